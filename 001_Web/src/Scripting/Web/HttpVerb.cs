@@ -1,0 +1,11 @@
+namespace LORNEREX.Mobile.Net.Http
+{
+    public enum HttpVerb
+    {
+        GET,
+        POST,
+        PUT,
+        DELETE,
+        HEAD
+    }
+}

@@ -1,0 +1,36 @@
+#region Using Directives
+
+using System.Net;
+
+#endregion
+
+namespace LORNEREX.Mobile.Net
+{
+    public sealed partial class WebProxyBypassWrapper : IWebProxy
+    {
+        #region Private Data Members
+
+        const string mHackProxyUri = "127.0.0.1:8888";
+        readonly IWebProxy mWebProxy;
+        readonly WebProxy mBypassList;
+
+        #endregion
+
+        #region Constructors/Destructor
+
+        public WebProxyBypassWrapper(IWebProxy webProxy, string[] bypassList)
+        {
+        }
+
+        #endregion
+
+        #region IWebProxy Members
+
+        public ICredentials Credentials
+        {
+            get;
+            set;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,10 @@
+namespace SharedDataLib.Mission.Enums
+{
+    public enum ERouteIterationStart
+    {
+        Reset,
+        Up,
+        Nearest,
+        NearestUp,
+    }
+}

@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+
+namespace SharedDataLib.Mission.Serialization
+{
+    public class SerializedNode
+    {
+        public SerializedNode()
+        {
+        }
+
+        public readonly List<SerializedNode> Children;
+
+        public readonly List<SerializedNodeComponent> Components;
+
+        public float eulerAnglesx;
+
+        public float eulerAnglesy;
+
+        public float eulerAnglesz;
+
+        public string name;
+
+        public float positionx;
+
+        public float positiony;
+
+        public float positionz;
+    }
+}

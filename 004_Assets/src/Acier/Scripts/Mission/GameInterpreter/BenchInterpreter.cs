@@ -1,0 +1,18 @@
+using Assets.Scripts.Mission.Logic.Engine;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.UI;
+using Assets.Scripts.Mission.UI.Widgets;
+using SolraDor.Messenger;
+using UnityEngine;
+using SolraDor.Common;
+
+
+namespace SolraDor.Acier
+{
+    public class BenchInterpreter : HotspotInterpreter
+    {
+        protected override void OnSetSelectedEnemy( EnemyCharacter _enemy )
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using Assets.Scripts.Mission.Logic.Engine;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.UI;
+using Assets.Scripts.Mission.UI.Widgets;
+using SolraDor.Common;
+using SolraDor.Messenger;
+using UnityEngine;
+
+namespace SolraDor.Acier
+{
+    public class HaystackInterpreter : HotspotInterpreter
+    {
+        public HaystackInterpreter()
+        {
+        }
+        protected override void OnSetSelectedEnemy(EnemyCharacter _enemy)
+        {
+        }
+    }
+}

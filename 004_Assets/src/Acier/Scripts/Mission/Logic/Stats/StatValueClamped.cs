@@ -1,0 +1,13 @@
+using System;
+using AcierProtocolSerializer;
+
+namespace Assets.Scripts.Mission.Logic.Stats
+{
+    public class StatValueClamped<T> : StatValue<T>, IStatValueCollectionCarrier, IReadonlyStatValueBase
+        where T : struct, IComparable<T>
+    {
+        readonly StatValueCollection m_StatValueCollection;
+        readonly IStatValueThresholdProvider<T> m_MaxValueThresholdProvider;
+        readonly IStatValueThresholdProvider<T> m_MinValueThresholdProvider;
+    }
+}

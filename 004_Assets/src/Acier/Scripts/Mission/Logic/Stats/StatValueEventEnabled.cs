@@ -1,0 +1,10 @@
+using SolraDor;
+using AcierProtocolSerializer;
+
+namespace Assets.Scripts.Mission.Logic.Stats
+{
+    public class StatValueEventEnabled<TValue> : StatValue<TValue>, IStatValueCollectionCarrier, IReadonlyStatValueBase where TValue : struct
+    {
+        readonly StatValueCollection m_StatValueCollection;
+    }
+}

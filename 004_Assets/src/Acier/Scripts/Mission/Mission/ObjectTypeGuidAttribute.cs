@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Assets.Scripts.Mission.Mission
+{
+    public class ObjectTypeGuidAttribute : PropertyAttribute
+    {
+    }
+}

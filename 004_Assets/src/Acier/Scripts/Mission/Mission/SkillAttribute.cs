@@ -1,0 +1,7 @@
+using UnityEngine;
+using SchemaTags = Tags;
+
+namespace Assets.Scripts.Mission.Mission
+{
+    public class SkillAttribute : PropertyAttribute { }
+}

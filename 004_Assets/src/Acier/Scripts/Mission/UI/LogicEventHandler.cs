@@ -1,0 +1,4 @@
+namespace Assets.Scripts.Mission.UI
+{
+    public delegate void LogicEventHandler<T>(T _event) where T : ILogicUiEvent;
+}

@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Mission.Utilities
+{
+    public interface IAcierDataDeSerializable : IAcierDataSerializable
+    {
+        void Read(IDataReader _dataReader);
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class AnimatorData : ScriptableObject
+{
+	[Serializable]
+	public class Event : IComparable<Event>
+	{
+		public float m_time;
+
+		public AnimatorEventType m_type;
+
+		public int m_blendID;
+
+		public bool m_OneTimeEvent;
+
+		public UnityEngine.Object m_payload;
+
+		public Event(Event _e)
+		{
+		}
+
+		public Event(float _time, AnimatorEventType _type, int _blendID, UnityEngine.Object _payload)
+		{
+		}
+	}
+
+	[Serializable]
+	public class MotionData
+	{
+		public string m_motion;
+
+		public List<Event> m_events;
+
+		public float m_rootMotionRotation;
+
+		public float m_rootMotionLength;
+
+		public MotionData(string _motion)
+		{
+		}
+
+		public MotionData(MotionData _other)
+		{
+		}
+
+		public void Merge(MotionData _other)
+		{
+		}
+
+		public void Sort()
+		{
+		}
+	}
+
+	[SerializeField]
+	private List<MotionData> m_motionData;
+
+	[HideInInspector]
+	[SerializeField]
+	private List<AnimatorEventType> m_allowedEventTypes;
+}

@@ -1,0 +1,8 @@
+namespace Assets.Scripts.UI.Screens.DecryptionScreen {
+    public enum EDecryptionScreenType {
+        Invalid = 0,
+        EncryptedItems,
+        Hacks,
+        Algorithms
+    }
+}

@@ -1,0 +1,16 @@
+using Resources;
+using AssetBundleAccess;
+
+using SolraDor.VisualEffects.Bundled;
+
+using UnityEngine;
+
+namespace Database
+{
+    public static class EffectHelper
+    {
+		//----------------------------------------------------------------------------------------------------
+		public static AnimationCurve m_easeCurve;
+		public static AnimationCurve m_fadeCurve;
+	}
+}

@@ -1,0 +1,90 @@
+using System;
+using SharedBaseLib.BBSerialization;
+
+namespace Database
+{
+	/// <summary> A cache free game id that is valid across sessions and is as cheap as an integer pointer  </summary>
+	public struct GameID
+	{
+		public static readonly GameID Invalid = default(GameID);
+
+		private static string s_emptyGuid = string.Empty;
+
+		private int m_Guid;
+
+		private DBEntry m_ParentDBEntry;
+
+		private string m_GuidString;
+
+		public int Guid
+		{
+			get
+			{
+				return m_Guid;
+			}
+			private set
+			{
+				m_Guid = value;
+			}
+		}
+
+		public DBEntry ParentDBEntry
+		{
+			get
+			{
+				return m_ParentDBEntry;
+			}
+			private set
+			{
+				m_ParentDBEntry = value;
+			}
+		}
+
+		public string GuidString
+		{
+			get
+			{
+				return m_GuidString;
+			}
+			private set
+			{
+				m_GuidString = value;
+			}
+		}
+
+		public GameID(string _guid, DBEntry _parent)
+		{
+			this = new GameID(_guid);
+			UpdateInfo(_guid, _parent);
+		}
+
+		public GameID(GameID _default, DBEntry _parent)
+		{
+			this = new GameID(_default.GuidString);
+			UpdateInfo(_default.m_GuidString, _parent);
+		}
+
+		private GameID(string _guid)
+			: this()
+		{
+			GuidString = _guid;
+			Guid = CacheDataSerializer.GetStaticHashCode(_guid);
+		}
+
+		private GameID(int _guidHash)
+			: this()
+		{
+			Guid = _guidHash;
+		}
+
+		private void UpdateInfo(string _guidString, DBEntry _parentDBEntry)
+		{
+			ParentDBEntry = _parentDBEntry;
+			if (!DBEntry.LightWeightMode)
+			{
+				GuidString = _guidString;
+				Guid = CacheDataSerializer.GetStaticHashCode(_guidString);
+			}
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Animation
+{
+    public interface IAnimation
+    {
+        AnimationController AnimationController { get; }
+    }
+}

@@ -1,0 +1,28 @@
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Utilities.AutoUpdating;
+using UnityEngine;
+using AutoUpdate = Assets.Scripts.Mission.Utilities.AutoUpdating.AutoUpdate;
+
+namespace Assets.Scripts.Animation
+{
+  public class AutoAnimationRotation : AutoRotationInterpolation
+  {
+    protected readonly IGameEntity m_entity;
+
+    public AutoAnimationRotation(IGameEntity _entity)
+    {
+    }
+
+    public override void Start()
+    {
+    }
+
+    public void Enter()
+    {
+    }
+
+    public void Exit()
+    {
+    }
+  }
+}

@@ -1,0 +1,4 @@
+public interface IDetachableAnimatorEventListener : IAnimatorEventListener
+{
+    bool Detach();
+}

@@ -1,0 +1,73 @@
+using AcierProtocol;
+using Assets.Scripts.Animation;
+using Assets.Scripts.Audio.AudioSources;
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.AwarenessObjects;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.Entities.Doors;
+using Assets.Scripts.Mission.Logic.LogEvents;
+using Assets.Scripts.Mission.Logic.Typedef;
+using Assets.Scripts.Mission.Utilities.AutoUpdating;
+using Assets.Scripts.Rendering;
+using UnityEngine;
+using Assets.Scripts.Mission.Utilities;
+using Assets.Scripts.Mission.Logic.ComponentDescriptions;
+using Assets.Scripts.Mission.Logic.Components.InteractionLocators;
+
+public class AnimationTaskInteractWithObject : AnimationTaskBase, IAnimatorEventListener
+{
+	public const AnimationTaskType sTaskType = AnimationTaskType.ANIMATION_TASK_MISSION_CHEST;
+	private readonly EObjectCategory m_ObjectCategory;
+	private readonly EObjectSubCategory m_objectSubCategory;
+	public static readonly AnimationTaskProperties Properties = null;
+
+	public EntityId InteractableObjectId { private set; get; }
+
+	public override void OnEnter()
+	{
+	}
+
+	public override void OnExit(bool _isCanceled)
+	{
+	}
+
+	public override void OnDispose()
+	{
+	}
+
+	private void OnInteractWithObjectEvent()
+	{
+	}
+
+	private void SetChestOpened(bool _opened)
+	{
+	}
+
+	public class Parameters : AnimationTaskParameters
+	{
+		private EntityId m_id;
+		private Locator m_locator;
+		private int m_loopCount;
+
+		public EntityId Id
+		{
+			set
+			{
+			}
+		}
+
+		public Locator SelectedLocator
+		{
+			set
+			{
+			}
+		}
+
+		public int LoopCount
+		{
+			set
+			{
+			}
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Utilities;
+using UnityEngine;
+
+public class AnimationTaskJumpDown : AnimationTaskBase, Assets.Scripts.Animation.IAnimation, Assets.Scripts.Animation.IParcourAnimation
+{
+	public const AnimationTaskType sTaskType = AnimationTaskType.ANIMATION_TASK_JUMP_DOWN;
+	public static float LandOffset = 0;
+	public static readonly AnimationTaskProperties Properties;
+
+	public float Height { private set; get; }
+
+	public OffMeshLinkEntity OffMeshLinkEntity { private set; get; }
+
+	public class Parameters : AnimationTaskParameters
+	{
+		private OffMeshLinkEntity m_OffMeshLink;
+
+		public OffMeshLinkEntity OffMeshLink
+		{
+			set
+			{
+			}
+		}
+	}
+}

@@ -1,0 +1,10 @@
+using AcierProtocol;
+using AcierProtocolSerializer;
+using Assets.Scripts.Mission.Logic.Entities;
+using UnityEngine;
+
+public class AnimationTaskLureReaction : AnimationTaskBase
+{
+	public const AnimationTaskType sTaskType = AnimationTaskType.ANIMATION_TASK_LURE_REACTION;
+	public static readonly AnimationTaskProperties Properties = null;
+}

@@ -1,0 +1,177 @@
+using AcierProtocol;
+using AcierProtocolSerializer;
+using Assets.Scripts.Animation;
+using Assets.Scripts.Animation.LookAt;
+using Assets.Scripts.Animation.Sequences.SplinterBomb;
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.AwarenessObjects;
+using Assets.Scripts.Mission.Logic.BeatScore;
+using Assets.Scripts.Mission.Logic.Components.InteractionLocators;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.Entities.Vehicles;
+using Assets.Scripts.Mission.Logic.LogEvents;
+using Assets.Scripts.Mission.Logic.Navigation;
+using Assets.Scripts.Mission.Logic.Navigation.ShadowArea;
+using LogEvents;
+using Messenger = SolraDor.Messenger;
+using Mathf = UnityEngine.Mathf;
+using Random = UnityEngine.Random;
+using SidePlayerControllerStoredInformations;
+using UnityEngine;
+
+namespace Assets.Scripts.Animation.Tasks
+{
+	public static class AnimationTaskManagerExtensions
+	{
+		public static void CreateAnimationTaskMoveToForcePlay(this AnimationTaskManager _animationTaskManager,
+			NavMeshPath _path, float _speed)
+		{
+		}
+
+		public static void CreateAnimationTaskMoveTo(this AnimationTaskManager _animationTaskManager,
+			Messenger.MoveToEvent _eventMoveTo)
+		{
+		}
+
+		public static void CreateAnimationTaskMoveTo(this AnimationTaskManager _animationTaskManager, NavMeshPath _path,
+			float _speed)
+		{
+		}
+
+		public static void CreateAnimationTaskMoveTo(this AnimationTaskManager _animationTaskManager, NavMeshPath _path,
+			float _speed, bool _resetAgentOnCancel, EStartIdleAnimAfterTaskPolicy _startIdleWhenFinishedPolicy,
+			bool _accelerate = true, float _stoppingDistanceSq = float.MaxValue)
+		{
+		}
+
+		public static void CreateAnimationTaskPlayerMoveTo(this AnimationTaskManager _animationTaskManager,
+			Messenger.MoveToEvent _eventMoveTo)
+		{
+		}
+
+		public static void CreateAnimationTaskPlayerMoveTo(this AnimationTaskManager _animationTaskManager,
+			NavMeshPath _path, float _speedFactor)
+		{
+		}
+
+		public static void CreateAnimationTaskPlayerMoveTo(this AnimationTaskManager _animationTaskManager,
+			NavMeshPath _path, float _speedFactor, bool _resetAgentOnCancel)
+		{
+		}
+
+		public static void CreateAnimationTaskPlayerMoveTo(this AnimationTaskManager _animationTaskManager,
+			NavMeshPath _path, float _speedFactor, bool _resetAgentOnCancel,
+			EStartIdleAnimAfterTaskPolicy _startIdleWhenFinishedPolicy, float _stoppingDistanceSq, bool _enableFacing,
+			Vector3 _facingDirection)
+		{
+		}
+
+		public static void CreateAnimationTaskPlayerMoveTo(this AnimationTaskManager _animationTaskManager,
+			NavMeshPath _path, bool _resetAgentOnCancel, EStartIdleAnimAfterTaskPolicy _startIdleWhenFinishedPolicy,
+			float _stoppingDistanceSq, bool _enableFacing, Vector3 _facingDirection, float _speed)
+		{
+		}
+
+		public static void CreateAnimationTaskIdleForcePlay(this AnimationTaskManager _animationTaskManager)
+		{
+		}
+
+		public static void CreateAnimationTaskIdleForcePlay(this AnimationTaskManager _animationTaskManager,
+			IdleType _idleType)
+		{
+		}
+
+		public static void CreateAnimationTaskIdle(this AnimationTaskManager _animationTaskManager,
+			bool _startWithCrossfade = false)
+		{
+		}
+
+		public static void CreateAnimationTaskBenchIdle(this AnimationTaskManager _animationTaskManager)
+		{
+		}
+
+		public static void CreateAnimationTaskNpcBenchIdle(this AnimationTaskManager _animationTaskManager,
+			Bench.Seat _seat)
+		{
+		}
+
+		public static void CreateAnimationTaskRooftopGardenIdle(this AnimationTaskManager _animationTaskManager)
+		{
+		}
+
+		public static void CreateAnimationTaskHayStackIdle(this AnimationTaskManager _animationTaskManager)
+		{
+		}
+
+		public static void CreateAnimationTaskBenchKillInstigator(this AnimationTaskManager _animationTaskManager,
+			GameObject _instigator, GameObject _target, float _distanceToTarget,
+			float _distanceToTargetNormalized, AnimationController.Direction _direction)
+		{
+		}
+
+		public static void CreateAnimationTaskBenchKillTarget(this AnimationTaskManager _animationTaskManager,
+			GameObject _instigator, GameObject _target, Bench _bench, float _distanceToTarget,
+			float _distanceToTargetNormalized, AnimationController.Direction _direction)
+		{
+		}
+
+		public static void CreateAnimationTaskHayStackKillInstigator(this AnimationTaskManager _animationTaskManager,
+			GameObject _instigator, GameObject _target, float _distanceHayStackToTarget)
+		{
+		}
+
+		public static void CreateAnimationTaskHayStackKillTarget(this AnimationTaskManager _animationTaskManager,
+			GameObject _instigator, GameObject _target, float _distanceHayStackToTarget)
+		{
+		}
+
+		public static void CreateAnimationTaskRooftopGardenKillInstigator(
+			this AnimationTaskManager _animationTaskManager, GameObject _instigator, GameObject _target,
+			float _distanceRooftopGardenToTarget, Locator _locator)
+		{
+		}
+
+		public static void CreateAnimationTaskRooftopGardenKillTarget(this AnimationTaskManager _animationTaskManager,
+			GameObject _instigator, GameObject _target, float _distanceRooftopGardenToTarget)
+		{
+		}
+
+		public static void CreateAnimationTaskThrowSmokeBomb(this AnimationTaskManager _animationTaskManager)
+		{
+		}
+
+		public static void CreateAnimationTaskThrowCoins(this AnimationTaskManager _animationTaskManager,
+			IPositionProvider _targetDirection)
+		{
+		}
+
+		public static void CreateAnimationTaskSplinterBomb(this AnimationTaskManager _animationTaskManager,
+			IPositionProvider _targetDirection)
+		{
+		}
+
+		public static void CreateAnimationTaskFanOfKnives(this AnimationTaskManager _animationTaskManager,
+			EntityId _targetEntityId)
+		{
+		}
+
+		private static void AddGetHit(AnimationTaskManager _animationTaskManager, AttackMeleeType _attackType)
+		{
+		}
+
+		private static void AddNpcTurning(AnimationTaskManager _animationTaskManager, EntityId _targetId,
+			AnimationTaskNpcTurning.TurnAccuracy _turnAccuracy)
+		{
+		}
+
+		private static void AddNpcTurning(AnimationTaskManager _animationTaskManager, Vector3 _lookAtPos,
+			AnimationTaskNpcTurning.TurnAccuracy _turnAccuracy)
+		{
+		}
+
+		private static void AddNpcTurning(AnimationTaskManager _animationTaskManager, float _targetAngle,
+			AnimationTaskNpcTurning.TurnAccuracy _turnAccuracy)
+		{
+		}
+	}
+}

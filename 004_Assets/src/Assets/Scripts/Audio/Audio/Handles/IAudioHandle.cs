@@ -1,0 +1,11 @@
+using Assets.Scripts.Audio;
+using SharedBaseLib.Core;
+using UnityEngine;
+
+namespace Assets.Scripts.Audio
+{
+    public interface IAudioHandle : IAudioLoadHandle, IAudioPlayHandle
+    {
+        void ChangeStoppedFinishedStrategy(EStoppedFinishedStrategy _eStrategy);
+    }
+}

@@ -1,0 +1,1064 @@
+namespace Assets.Scripts.Audio
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.Collections.ObjectModel;
+    using AcierProtocol;
+    using AcierProtocol.Audio;
+    using Database;
+    using LUX;
+    using Mission;
+    using SharedBaseLib.Core;
+    using SharedDataLib.Mission;
+    using SharedEnvironmentLib;
+    using UnityEngine;
+
+    /** @since 2014-04-30
+     *  responsible for
+     *  * sibilings of audio sources
+     *  * available channels
+     * */
+    public partial class AudioManager
+    {
+        private const float SlowMotionInterval = 0.02f;
+        private const float AllowSlowMotionAfterPauseTime = 0.8f;
+
+        private static AudioManager m_instance;
+        private static GameDB m_gameDb;
+        private static GameDB.SubDB m_audioControllerSubDb;
+
+        private AudioManagerInspector m_audioManagerInspector;
+        private AudioManagerCoroutineHelper m_coroutineHelper;
+        private MixGroupDuckingManager m_mixStateManager;
+        private DuckingSystemManager m_duckingSystem;
+        private AudioEventManager m_audioEventManager;
+        private AudioSourceFactory m_audioSourceFactory;
+
+        // note: each is a enumerator, start configured, and do not returning to start configurations, 
+        // note:    the enumerator does weird things if the lists are not the same size
+        private PoolEnumeratorConstruct<AudioSource> m_effectChannels;
+        private PoolEnumeratorConstruct<AudioSource> m_musicChannels;
+        private PoolEnumeratorConstruct<AudioSource> m_uiChannels;
+        private PoolEnumeratorConstruct<AudioSource>.SwapCondition m_swapCondition;
+        private List<float> m_channelVolumes;
+
+        // note: m_mixingGroupDuckingVolumes and m_mixingGroupVolumes should not exceed the asker normal value 1 (?)
+        private BBDictionary<GameID, float> m_mixingGroupDuckingVolumes; // used for volume calculations
+        private BBDictionary<GameID, float> m_mixingGroupVolumes; // used for ducking behaviour
+        private BBDictionary<GameID, float> m_mixingGroupDefaultVolumes; // used for resetting
+
+        // note: reason: stop of controller should affect all sounds which belong to the same controller
+        private List<AudioController> m_sharedAudioControllers;
+        private List<PlayingInfo> m_playing;
+
+        private float m_volume; // [0, 1]
+        private bool m_isDisabled;
+
+        // note: slowmotion is smoothed to next frame
+        private float m_slowMotionTick;
+        private bool m_slowMotionDirectionIsSlowingDown;
+        private float m_smoothTimeScale;
+        private float m_slowMotionFactorIncrease;
+
+        private float m_allowSlowMotionAfterPauseTimeTick;
+
+        private bool m_isPaused;
+
+        private readonly Type[] OnVolumeChangedDelegate = new[] { typeof(float), typeof(float), typeof(float), typeof(float) };
+        private readonly Type[] OnChannelVolumeChangedDelegate = new[] { typeof(ELayer), typeof(float) };
+        
+        // note: on volume change: (master, music, effect, ui)
+        public SimpleDelegate OnVolumeChanged;
+
+        // note: on channel volume change: (channel, volume) 
+        public SimpleDelegate OnChannelVolumeChanged;
+
+        /// ## PUBLIC ##
+        private AudioManager()
+        {
+            OnVolumeChanged = new SimpleDelegate(OnVolumeChangedDelegate);
+            OnChannelVolumeChanged = new SimpleDelegate(OnChannelVolumeChangedDelegate);
+        }
+
+        public static void Init()
+        {
+            if (m_instance != null)
+            {
+                // note: multi entry point games!!
+                Log.Error("AudioManager: Init(): Already initialized", LogHelper.ErrCodePowerfulCode);
+            }
+            else
+            {
+                m_instance = new AudioManager();
+            }
+
+            m_instance.PrivateInit();
+        }
+
+        private static void InitGameDb()
+        {
+            m_gameDb = new GameDB(2010);
+            m_audioControllerSubDb = m_gameDb.AllocateSubDB(23);
+            m_audioControllerSubDb.AddEntry(new GameID(1013)); // awarenesscalm
+            m_audioControllerSubDb.AddEntry(new GameID(1014)); // awarenessalert
+            m_audioControllerSubDb.AddEntry(new GameID(1019)); // generic loop part1 end
+            m_audioControllerSubDb.AddEntry(new GameID(1108)); // sfxmusicpause
+            m_audioControllerSubDb.AddEntry(new GameID(1245)); // firstpersonslowmotioneffect
+        }
+
+        public bool Disabled
+        {
+            set
+            {
+                m_isDisabled = value;
+                if (m_isDisabled)
+                {
+                    using (SwitchChannelsToEnumerator switchCtx
+                           = m_effectChannels.SwitchChannelsTo(m_swapCondition))
+                    {
+                        while (switchCtx.MoveNext())
+                        {
+                            switchCtx.Current.PlayOneShot(null);
+                            switchCtx.Current.Stop();
+                        }
+                    }
+                }
+            }
+        }
+
+        public void SetAudioListenerParent(Transform _parent)
+        {
+            if (m_audioManagerInspector.AudioListener != null)
+            {
+                m_audioManagerInspector.AudioListener.transform.parent = _parent;
+            }
+        }
+
+        public void ResetAudioListenerParent()
+        {
+            if (m_audioManagerInspector.AudioListener != null)
+            {
+                m_audioManagerInspector.AudioListener.transform.parent = m_audioManagerInspector.transform;
+                m_audioManagerInspector.AudioListener.transform.localPosition = Vector3.zero;
+            }
+        }
+
+        public void Load(GameID _eController)
+        {
+        }
+
+        public void Unload(GameID _eController)
+        {
+            AudioController audioController = m_audioControllerSubDb.Get(_eController) as AudioController;
+            ShelveableSound shelveableSound = audioController as ShelveableSound;
+            if (shelveableSound != null)
+            {
+                // note: remove from shared list
+                for (int i = 0; i < m_sharedAudioControllers.Count; ++i)
+                {
+                    if (m_sharedAudioControllers[i].Id.Equals(_eController))
+                    {
+                        m_sharedAudioControllers.RemoveAt(i);
+                        break;
+                    }
+                }
+            }
+            if (audioController != null)
+            {
+                audioController.Unload();
+            }
+        }
+
+        public void Play(GameID _eController)
+        {
+            foreach (AudioController audioController in m_sharedAudioControllers)
+            {
+                // note: already shared
+                if (audioController.Id == _eController)
+                {
+                    Log.Error("Requested sound already shared: " + _eController + ", " + 001, LogHelper.ErrCodePowerfulCode);
+                    return;
+                }
+            }
+
+            // note: start a new
+            AudioController newAudioController = m_audioControllerSubDb.Get(_eController) as AudioController;
+            if (newAudioController != null)
+            {
+                newAudioController.Play();
+                return;
+            }
+
+            Log.Error("Audio request error" + ", " + 002, LogHelper.ErrCodePowerfulCode);
+        }
+
+        public float Volume
+        {
+            set
+            {
+                if (Math.Abs(m_volume - value) > float.Epsilon)
+                {
+                    m_volume = value;
+                    VolumeChanged();
+                }
+            }
+        }
+
+        public void SetVolume(ELayer _eChannel, float _volume)
+        {
+            m_channelVolumes[(int)_eChannel] = _volume;
+            UpdateVolumes();
+            OnChannelVolumeChanged.Invoke(_eChannel, _volume);
+        }
+        
+        public void Update()
+        {
+            float timeScale = FixedTimestep.TimeScale;
+            UpdatePitchAccordingToTimeScale(timeScale);
+
+            // slowmotion is smoothed to next frame
+            if (Mathf.Abs(timeScale - Time.timeScale) > Mathf.Epsilon)
+            {
+                UpdateSmoothSlowMotionScale(timeScale);
+            }
+            else
+            {
+                m_smoothTimeScale = -1.0f;
+            }
+            m_mixStateManager.Update();
+            m_duckingSystem.Update();
+        }
+
+        public void OnResourceUnloaded(SRawSoundLoadDef _soundLoadDef)
+        {
+            // find sounds which depend on this _soundLoadDef
+            List<PlayingInfo> toStop = new List<PlayingInfo>(20);
+            foreach (PlayingInfo playing in m_playing)
+            {
+                if (playing.RawSoundLoadDef.Equals(_soundLoadDef))
+                {
+                    toStop.Add(playing);
+                }
+            }
+
+            // stop them
+            foreach (PlayingInfo playing in toStop)
+            {
+                RemovePlaying(playing);
+            }
+        }
+
+        // note: \public ##
+
+        // note: util functions ##
+
+        private void PrivateInit()
+        {
+            m_audioEventManager = new AudioEventManager();
+            m_audioEventManager.ConnectEvents();
+            m_sharedAudioControllers = new List<AudioController>();
+
+            GameObject container = GameObject.Find("AudioManagerContainer");
+            if (container == null || container.Equals(null))
+            { 
+                container = new GameObject("AudioManagerContainer", typeof(DontDestroy));
+            }
+            m_audioManagerInspector = container.AddComponent<AudioManagerInspector>();
+
+            GameObject go = new GameObject("AudioManagerCoroutineHelper", typeof(AudioManagerCoroutineHelper));
+            m_coroutineHelper = go.GetComponent<AudioManagerCoroutineHelper>();
+
+            m_playing = new List<PlayingInfo>(50);
+            m_channelVolumes = new List<float>(4);
+
+            IEnumerator<AudioSource> shuffleIterator;
+
+            /* start EFFECT_CHANNELS iterator */
+            {
+                m_effectChannels = new PoolEnumeratorConstruct<AudioSource>(AudioConfig.ChannelCounts[(int)ELayer.Sfx]);
+                shuffleIterator = m_effectChannels.ShuffleChannels();
+                while (shuffleIterator.MoveNext())
+                {
+                    AudioSourceFactory.CopyFromTemplate(AudioConfig.AudioSources[(int)ELayer.Sfx], shuffleIterator.Current);
+                    SetDefaultChannelSettings(shuffleIterator.Current);
+                }
+
+                m_swapCondition = channels =>
+                {
+                    if (channels.Length > 0)
+                    {
+                        return channels[0].clip == null || channels[0].Equals(null) || !channels[0].isPlaying;
+                    }
+                    return true;
+                };
+            }
+            /* end EFFECT_CHANNELS iterator */
+
+            /* start MUSIC_CHANNELS iterator */
+            {
+                m_musicChannels = new PoolEnumeratorConstruct<AudioSource>(1);
+                shuffleIterator = m_musicChannels.ShuffleChannels();
+                while (shuffleIterator.MoveNext())
+                {
+                    shuffleIterator.Current.gameObject.AddComponent<AudioThreeDSource>();
+                    AudioSourceFactory.CopyFromTemplate(AudioConfig.AudioSources[(int)ELayer.Music], shuffleIterator.Current);
+                    SetDefaultChannelSettings(shuffleIterator.Current);
+                }
+                if (AudioConfig.AudioSources[(int)ELayer.Music].clip != null)
+                {
+                    // note: background music is currently in 3d sound mode, but is used for np3, transition to 2d (shift) to background music transition
+                    m_musicChannels.Current.rolloffMode = AudioRolloffMode.Linear;
+                }
+            }
+            /* end MUSIC_CHANNELS iterator */
+
+            /* start UI_CHANNELS iterator */
+            {
+                m_uiChannels = new PoolEnumeratorConstruct<AudioSource>(AudioConfig.ChannelCounts[(int)ELayer.Ui]);
+                shuffleIterator = m_uiChannels.ShuffleChannels();
+                while (shuffleIterator.MoveNext())
+                {
+                    AudioSourceFactory.CopyFromTemplate(AudioConfig.AudioSources[(int)ELayer.Ui], shuffleIterator.Current);
+                    SetDefaultChannelSettings(shuffleIterator.Current);
+                }
+            }
+            /* end UI_CHANNELS iterator */
+
+            AudioConfig.AudioSources = null; // note: do the job
+
+            // note: channel volumes locals
+            m_channelVolumes.AddRange(new[] { AudioConfig.ChannelCounts[(int)ELayer.Master], AudioConfig.ChannelCounts[(int)ELayer.Music], AudioConfig.ChannelCounts[(int)ELayer.Sfx], AudioConfig.ChannelCounts[(int)ELayer.Ui] });
+
+            // note: default channel configurations
+            GameID[] mixingGroupIds = new[] { GameID.SfxMusicPause, GameID.SfxMusicSpecialAbility, GameID.SfxMusic, GameID.SfxEffect, GameID.SfxUi };
+
+            // note: remember default volumes
+            m_mixingGroupDefaultVolumes = new BBDictionary<GameID, float>(mixingGroupIds.Length);
+            m_mixingGroupDefaultVolumes[GameID.SfxMusicPause] = 1.0f; // dependent
+            m_mixingGroupDefaultVolumes[GameID.SfxMusicSpecialAbility] = 1.0f; // dependent
+            m_mixingGroupDefaultVolumes[GameID.SfxMusic] = 1.0f;
+            m_mixingGroupDefaultVolumes[GameID.SfxEffect] = 1.0f;
+            m_mixingGroupDefaultVolumes[GameID.SfxUi] = 1.0f;
+
+            // note: copy all references
+            m_mixingGroupVolumes = new BBDictionary<GameID, float>(m_mixingGroupDefaultVolumes);
+            m_mixingGroupDuckingVolumes = new BBDictionary<GameID, float>(m_mixingGroupDefaultVolumes);
+
+            // note: create holder
+            GameObject holder = new GameObject("UnusedAudioSource", typeof(AudioThreeDSource), typeof(DontDestroy));
+
+            // note: set up factory
+            m_audioSourceFactory = new AudioSourceFactory(holder.transform);
+
+            // note: set up parent
+            foreach (AudioSource audioSource in m_audioSourceFactory.GetAction())
+            {
+                audioSource.GetComponent<AudioThreeDSource>().ParentTransform = holder.transform;
+                audioSource.loop = false;
+                audioSource.dopplerLevel = 0.0f;
+            }
+
+            // note: setup state manager
+            GameDB.SubDB mixingGroupDb = new GameDB(46).AllocateSubDB(5, mixingGroupIds);
+
+            ReadOnlyCollection<PlayingInfo> playing = new ReadOnlyCollection<PlayingInfo>(m_playing);
+            m_mixStateManager = new MixGroupDuckingManager(ref m_mixingGroupVolumes, mixingGroupDb);
+            m_duckingSystem = new DuckingSystemManager(ref m_mixingGroupDuckingVolumes, mixingGroupDb, playing);
+
+            float soundLevelSettings = PlayerPrefs.GetFloat("SoundLevelSettings");
+            if (Math.Abs(soundLevelSettings) < Mathf.Epsilon)
+            {
+                soundLevelSettings = AudioConfig.ChannelCounts[(int)ELayer.Master];
+            }
+            SetVolume(ELayer.Master, soundLevelSettings);
+        }
+
+        private void OnPause(bool _isPaused)
+        {
+            m_isPaused = _isPaused;
+            if (_isPaused)
+            {
+                m_allowSlowMotionAfterPauseTimeTick = AllowSlowMotionAfterPauseTime;
+            }
+        }
+
+        private void UpdatePitchAccordingToTimeScale(float _timeScale)
+        {
+            using (SwitchChannelsToEnumerator switchCtx
+                   = m_effectChannels.SwitchChannelsTo(m_swapCondition))
+            {
+                while (switchCtx.MoveNext())
+                {
+                    AudioSource audioSource = switchCtx.Current;
+                    AudioManager.PlayingInfo playing = audioSource.Equals(null) ? null : audioSource.GetComponent<PingPongBackClip>().Playing;
+                    if (playing != null && !playing.Equals(null) && _timeScale < 1.0f - Mathf.Epsilon)
+                    {
+                        audioSource.pitch = audioSource.pitch / _timeScale;
+                    }
+                }
+            }
+
+            using (SwitchChannelsToEnumerator switchCtx
+                   = m_uiChannels.SwitchChannelsTo(m_swapCondition))
+            {
+                while (switchCtx.MoveNext())
+                {
+                    AudioSource audioSource = switchCtx.Current;
+                    AudioManager.PlayingInfo playing = audioSource.Equals(null) ? null : audioSource.GetComponent<PingPongBackClip>().Playing;
+                    if (playing != null && !playing.Equals(null) && !playing.AudioHandle.StoppedFinishedStrategy.AppliesToUiChannels())
+                    {
+                        if (_timeScale < 1.0f - Mathf.Epsilon)
+                        {
+                            audioSource.pitch = audioSource.pitch / _timeScale;
+                        }
+                    }
+                }
+            }
+
+            using (SwitchChannelsToEnumerator switchCtx = m_musicChannels.SwitchChannelsTo(m_swapCondition))
+            {
+                while (switchCtx.MoveNext())
+                {
+                    AudioSource audioSource = switchCtx.Current;
+                    if (_timeScale < 1.0f - Mathf.Epsilon)
+                    {
+                        audioSource.pitch = audioSource.pitch / _timeScale;
+                    }
+                }
+            }
+        }
+
+        private void UpdateSmoothSlowMotionScale(float _timeScale)
+        {
+            if (m_smoothTimeScale < 0.0f)
+            {
+                // note: first iteration with a new timeScale, create smoother factors
+                m_slowMotionDirectionIsSlowingDown = _timeScale < Time.timeScale;
+                m_slowMotionFactorIncrease = m_slowMotionDirectionIsSlowingDown
+                    ? -AudioConfig.ChannelCounts[(int)ELayer.SlowMotion]
+                    : AudioConfig.ChannelCounts[(int)ELayer.SlowMotionExit];
+                m_smoothTimeScale = Time.timeScale;
+                m_slowMotionTick = 0.0f;
+            }
+
+            // note: need subtraction since it's smoothed: reason: on slow-motion enter goes to 0 then task switch to minimum allowed timescale again
+            m_slowMotionTick -= Time.unscaledDeltaTime;
+            while (m_slowMotionTick < 0.0f)
+            {
+                m_slowMotionTick += SlowMotionInterval;
+                m_smoothTimeScale = Mathf.Clamp(m_smoothTimeScale + m_slowMotionFactorIncrease * SlowMotionInterval, _timeScale, 1.0f);
+            }
+
+            using (SwitchChannelsToEnumerator switchCtx
+                   = m_effectChannels.SwitchChannelsTo(m_swapCondition))
+            {
+                while (switchCtx.MoveNext())
+                {
+                    PlayingInfo playing = switchCtx.Current.GetComponent<PingPongBackClip>().Playing;
+                    if (playing != null && !playing.Equals(null))
+                    {
+                        if (m_slowMotionDirectionIsSlowingDown)
+                        {
+                            if (_timeScale < 1.0f - Mathf.Epsilon)
+                            {
+                                switchCtx.Current.pitch = switchCtx.Current.pitch / m_smoothTimeScale;
+                            }
+                        }
+                        else
+                        {
+                            if (_timeScale < 1.0f - Mathf.Epsilon)
+                            {
+                                switchCtx.Current.pitch = switchCtx.Current.pitch / m_smoothTimeScale;
+                            }
+                        }
+                    }
+                }
+            }
+
+            using (SwitchChannelsToEnumerator switchCtx
+                   = m_uiChannels.SwitchChannelsTo(m_swapCondition))
+            {
+                while (switchCtx.MoveNext())
+                {
+                    PlayingInfo playing = switchCtx.Current.GetComponent<PingPongBackClip>().Playing;
+                    if (playing != null
+                        && !playing.Equals(null)
+                        && !playing.AudioHandle.StoppedFinishedStrategy.AppliesToUiChannels())
+                    {
+                        if (m_slowMotionDirectionIsSlowingDown)
+                        {
+                            if (_timeScale < 1.0f - Mathf.Epsilon)
+                            {
+                                switchCtx.Current.pitch = switchCtx.Current.pitch / m_smoothTimeScale;
+                            }
+                        }
+                        else
+                        {
+                            if (_timeScale < 1.0f - Mathf.Epsilon)
+                            {
+                                switchCtx.Current.pitch = switchCtx.Current.pitch / m_smoothTimeScale;
+                            }
+                        }
+                    }
+                }
+            }
+
+            using (SwitchChannelsToEnumerator musicIterator
+                   = m_musicChannels.SwitchChannelsTo(m_swapCondition))
+            {
+                while (musicIterator.MoveNext())
+                {
+                    if (m_slowMotionDirectionIsSlowingDown)
+                    {
+                        if (_timeScale < 1.0f - Mathf.Epsilon)
+                        {
+                            musicIterator.Current.pitch = musicIterator.Current.pitch / m_smoothTimeScale;
+                        }
+                    }
+                    else
+                    {
+                        if (_timeScale < 1.0f - Mathf.Epsilon)
+                        {
+                            musicIterator.Current.pitch = musicIterator.Current.pitch / m_smoothTimeScale;
+                        }
+                    }
+                }
+            }
+        }
+
+        private void Stop(AudioHandle _handle)
+        {
+            if (_handle != null && !_handle.Equals(null))
+            {
+                _handle.Stop();
+            }
+        }
+
+        private void VolumeChanged()
+        {
+            // note: i think these summands shouldn't exceed the max value 1.0f
+            foreach (AudioSource channel in AudioConfig.AudioSources)
+            {
+                foreach (float volume in m_channelVolumes)
+                {
+                    channel.volume += m_volume * volume;
+                }
+            }
+
+            UpdateVolumes();
+            OnVolumeChanged.Invoke(m_channelVolumes[0], m_channelVolumes[1], m_channelVolumes[2], m_channelVolumes[3]);
+        }
+
+        private void UpdateVolumes()
+        {
+            using (SwitchChannelsToEnumerator switchCtx
+                   = m_effectChannels.SwitchChannelsTo(m_swapCondition))
+            {
+                while (switchCtx.MoveNext())
+                {
+                    PlayingInfo playing = switchCtx.Current.GetComponent<PingPongBackClip>().Playing;
+                    if (playing != null && !playing.Equals(null))
+                    {
+                        UpdateVolume(playing.AudioHandle);
+                    }
+                }
+            }
+
+            using (SwitchChannelsToEnumerator switchCtx
+                   = m_uiChannels.SwitchChannelsTo(m_swapCondition))
+            {
+                while (switchCtx.MoveNext())
+                {
+                    PlayingInfo playing = switchCtx.Current.GetComponent<PingPongBackClip>().Playing;
+                    if (playing != null && !playing.Equals(null))
+                    {
+                        UpdateVolume(playing.AudioHandle);
+                    }
+                }
+            }
+
+            using (SwitchChannelsToEnumerator switchCtx
+                   = m_musicChannels.SwitchChannelsTo(m_swapCondition))
+            {
+                while (switchCtx.MoveNext())
+                {
+                    PlayingInfo playing = switchCtx.Current.GetComponent<PingPongBackClip>().Playing;
+                    if (playing != null
+                        && !playing.Equals(null)
+                        && switchCtx.Current.clip != null)
+                    {
+                        UpdateVolume(playing.AudioHandle);
+                    }
+                }
+            }
+        }
+
+        private void UpdateVolume(AudioHandle _handle)
+        {
+            if (_handle.StoppedFinishedStrategy.AppliesToUiChannels())
+            {
+                _handle.Volume = m_volume * m_channelVolumes[(int)ELayer.Ui];
+            }
+            else
+            {
+                foreach (KeyValuePair<GameID, float> kvp in m_mixingGroupVolumes)
+                {
+                    if (_handle.AudioController.BelongsToGroup(kvp.Key))
+                    {
+                        _handle.Volume = m_volume * kvp.Value;
+                        break;
+                    }
+                }
+            }
+        }
+
+        private void SetDefaultChannelSettings(AudioSource _channel)
+        {
+            _channel.rolloffMode = AudioRolloffMode.Logarithmic;
+        }
+
+        private void StopAudioHandleOnChannel(AudioSource _audioSource)
+        {
+            if (_audioSource.gameObject.GetComponent<PingPongBackClip>() != null)
+            {
+                PlayingInfo playing = _audioSource.gameObject.GetComponent<PingPongBackClip>().Playing;
+                if (playing != null && !playing.Equals(null))
+                {
+                    RemovePlaying(playing);
+                    return;
+                }
+            }
+
+            _audioSource.Stop();
+            _audioSource.volume = 0.0f;
+        }
+
+        private void RemovePlaying(PlayingInfo _playing)
+        {
+            _playing.AudioSource.Stop();
+            _playing.AudioHandle.Stop();
+
+            ((ILoadStrategyUnloadAll)_playing.AudioHandle.LoadStrategy).UnloadAll();
+            _playing.AudioHandle = null;
+            _playing.RawSoundLoadDef = SRawSoundLoadDef.Invalid;
+            m_playing.Remove(_playing);
+        }
+
+        private class AudioHandle : IAudioLoadHandle, IAudioPlayHandle, IAudioHandle
+        {
+            private static readonly Type[] OnFinishedPlayingTypes = { typeof(SRawSoundLoadDef) };
+            private static readonly Type[] OnSheduledPlayTypes = { typeof(SRawSoundLoadDef) };
+
+            private VolumeFader m_volumeFader;
+            private AudioSource m_audioSource;
+
+            public AudioHandle(AudioController _controller, ILoadStrategy _loadStrategy, IStoppedFinishedStrategy _stoppedFinishedStrategy)
+            {
+                AudioController = _controller;
+                LoadStrategy = _loadStrategy;
+                StoppedFinishedStrategy = _stoppedFinishedStrategy;
+                m_volumeFader = new VolumeFader(this);
+            }
+
+            public AudioController AudioController { get; private set; }
+
+            public ILoadStrategy LoadStrategy { get; private set; }
+
+            public IStoppedFinishedStrategy StoppedFinishedStrategy { get; private set; }
+
+            public bool ShouldPlayOnLoadReady { private get; set; }
+
+            public bool UnloadOnPlayFailed { private get; set; } // #conditionalplayback#
+
+            public bool Loop { get; private set; }
+
+            public PlayResult LastPlayResult { get; private set; }
+
+            public SimpleDelegate OnFinishedEvent { set { StoppedFinishedStrategy.OnFinished = value; } }
+
+            public SimpleDelegate OnScheduledPlay { private get; set; }
+
+            public void ChangeStoppedFinishedStrategy(EStoppedFinishedStrategy _eStrategy)
+            {
+                SimpleDelegate onScheduledPlay = StoppedFinishedStrategy.OnScheduledPlay;
+                StoppedFinishedStrategy = FactoryStoppedFinishedStrategy.CreateStrategyByEnum(_eStrategy, this);
+                StoppedFinishedStrategy.OnScheduledPlay = onScheduledPlay;
+            }
+
+            public void Load()
+            {
+                LoadStrategy.Load();
+            }
+
+            public void Unload()
+            {
+                LoadStrategy.Unload();
+            }
+
+            public void SchedulePlayOnLoadReady()
+            {
+                ShouldPlayOnLoadReady = true;
+            }
+            // note: not called on _LoadCompleted
+
+            // note: not safe against multiple loads! -> lock here or set vars by value assignment ()
+            public void OnIsReadyToPlay(params object[] _objects)
+            {
+                if (ShouldPlayOnLoadReady)
+                {
+                    ShouldPlayOnLoadReady = false;
+                    LastPlayResult = StoppedFinishedStrategy.PlayLooped(Loop);
+                    if (UnloadOnPlayFailed) // #conditionalplayback#
+                    {
+                        if (!LastPlayResult.IsSuccess())
+                        {
+                            Unload();
+                            ShouldPlayOnLoadReady = false;
+                        }
+                    }
+                    if (OnScheduledPlay != null)
+                    {
+                        OnScheduledPlay.Invoke();
+                    }
+                }
+            }
+
+            public void Stop()
+            {
+                StoppedFinishedStrategy.Stop();
+                m_volumeFader.Stop();
+            }
+
+            public float Volume { private get; set; }
+
+            public float Pitch { private get; set; }
+
+            public bool IsPlaying { get; private set; }
+
+            public void OnStopped(SRawSoundLoadDef _soundLoadDef)
+            {
+                m_audioSource = null;
+                OnIsReadyToPlay();
+                IsPlaying = false;
+            }
+
+            public void OnFinished(SRawSoundLoadDef _soundLoadDef)
+            {
+                m_audioSource = null;
+                IsPlaying = false;
+            }
+        }
+
+        public class PlayResult
+        {
+            public static readonly PlayResult SuccessPlayOnReadyScheduled = new PlayResult(EPlayResult.SuccessPlayOnReadyScheduled);
+            public static readonly PlayResult SuccessPlayDelayed = new PlayResult(EPlayResult.SuccessPlayDelayed);
+            public static readonly PlayResult Success = new PlayResult(EPlayResult.Success);
+            public static readonly PlayResult Failed = new PlayResult(EPlayResult.Failed);
+            public static readonly PlayResult FailedNoAvailableChannels = new PlayResult(EPlayResult.FailedNoAvailableChannels);
+            public static readonly PlayResult FailedNotReadyToPlayYet = new PlayResult(EPlayResult.FailedNotReadyToPlayYet);
+
+            private enum EPlayResult
+            {
+                Success = 0,
+                SuccessPlayOnReadyScheduled,
+                SuccessPlayDelayed,
+                Failed = 50,
+                FailedNoAvailableChannels,
+                FailedNotReadyToPlayYet
+            }
+
+            private readonly EPlayResult m_ePlayResult;
+
+            private PlayResult(EPlayResult _ePlayResult)
+            {
+                m_ePlayResult = _ePlayResult;
+            }
+        }
+
+        public interface IMixGroupCarrier
+        {
+            GameID MixGroup { get; }
+        }
+
+        public class MixGroupCarrier : IMixGroupCarrier
+        {
+            public MixGroupCarrier(GameID _mixGroup)
+            {
+                MixGroup = _mixGroup;
+            }
+
+            public GameID MixGroup { get; private set; }
+        }
+
+        public interface IPlayingInfo : IMixGroupCarrier
+        {
+            IAudioHandle IAudioHandle { get; }
+        }
+
+        private partial class PlayingInfo : IMixGroupCarrier, IPlayingInfo
+        {
+            public AudioHandle AudioHandle;
+            public AudioSource AudioSource;
+            public SRawSoundLoadDef RawSoundLoadDef;
+        }
+
+        public partial class DuckingSystemManager : MixGroupDuckingManager
+        {
+            private const int QSamples = 2048;
+            private const float RefValue = 0.1f;
+            private const float UpdateInterval = 0.04f;
+
+            private readonly float[] m_floats;
+            private readonly ReadOnlyCollection<PlayingInfo> m_playing;
+            private float m_updateTick;
+
+            public bool UseAudioOutputData { set; private get; }
+
+            public override void Start(IMixGroupCarrier _carrier)
+            {
+            }
+
+            public override void Update()
+            {
+            }
+
+            private void UpdateAudioOutputData()
+            {
+                m_updateTick += Time.deltaTime;
+                if (m_updateTick > UpdateInterval)
+                {
+                    m_updateTick -= UpdateInterval;
+                    AudioListener.GetOutputData(m_floats, (int)ELayer.Music);
+                }
+            }
+
+            private void HandleCheckOnGroup(float _value, IPlayingInfo _playing)
+            {
+                if (_value > RefValue
+                    && _playing.IAudioHandle.IsPlaying)
+                {
+                    Start(_playing);
+                }
+                else
+                {
+                    Stop(_playing);
+                }
+            }
+        }
+
+        public class MixGroupDuckingManager
+        {
+            protected readonly List<DuckingData> m_running;
+            protected readonly List<DuckingData> m_ducked;
+
+            protected readonly GameDB.SubDB m_subDb;
+
+            protected readonly Dictionary<GameID, float> m_volumes;
+
+            public MixGroupDuckingManager(ref BBDictionary<GameID, float> _volumes, GameDB.SubDB _subDb)
+            {
+                m_running = new List<DuckingData>();
+                m_ducked = new List<DuckingData>();
+                m_subDb = _subDb;
+                m_volumes = _volumes;
+            }
+
+            public void SetVolume(GameID _eMixingGroups, float _volume)
+            {
+                m_volumes[_eMixingGroups] = _volume;
+            }
+
+            public virtual void Start(IMixGroupCarrier _carrier)
+            {
+                if (m_subDb.IsEntryOf(GameID.SfxMusicPause, _carrier.MixGroup))
+                {
+                    // note: reason: while menu is open, ducking is disabled, enabled at start input
+                    if (!PauseMan.Instance().IsPaused || GameInputLux.Instance().TapMapping.TapUsed)
+                    {
+                        Start(GameID.SfxMusicPause, AudioConfig.ChannelCounts[(int)ELayer.PauseDucking], AudioConfig.ChannelCounts[(int)ELayer.PauseDucking], _carrier);
+                    }
+                }
+
+                if (m_subDb.IsEntryOf(GameID.SfxMusicSpecialAbility, _carrier.MixGroup))
+                {
+                    Start(GameID.SfxMusicSpecialAbility, AudioConfig.ChannelCounts[(int)ELayer.SpecialAbilityDucking], AudioConfig.ChannelCounts[(int)ELayer.SpecialAbilityDucking], _carrier);
+                }
+            }
+
+            public virtual void Stop(IMixGroupCarrier _carrier)
+            {
+                if (m_subDb.IsEntryOf(GameID.SfxMusicPause, _carrier.MixGroup))
+                {
+                    Stop(GameID.SfxMusicPause, _carrier);
+                }
+
+                if (m_subDb.IsEntryOf(GameID.SfxMusicSpecialAbility, _carrier.MixGroup))
+                {
+                    Stop(GameID.SfxMusicSpecialAbility, _carrier);
+                }
+            }
+
+            public virtual void Update()
+            {
+                for (int i = m_running.Count - 1; i >= 0 && i < m_running.Count; i--)
+                {
+                    DuckingData data = m_running[i];
+                    if (data.ShouldStop)
+                    {
+                        data.ShouldStop = false;
+
+                        CoroutineHelper.CreateAndStart(GetFadeState(data, AudioConfig.ChannelCounts[(int)ELayer.PauseEffect], 0.0f));
+                        CoroutineHelper.CreateAndStart(GetHandleStayState(data));
+                    }
+                }
+            }
+
+            protected void Start(GameID _eMixingGroups, float _toVolume, float _time, IMixGroupCarrier _startedBy)
+            {
+                DuckingData data = new DuckingData
+                {
+                    MixingGroups = _eMixingGroups,
+                    StartedBy = _startedBy
+                };
+                data.Generator = GetFadeState(data, _toVolume, _time);
+                m_running.Add(data);
+
+                CoroutineHelper.CreateAndStart(data.Generator);
+                m_ducked.Add(data);
+            }
+
+            protected void Stop(GameID _eMixingGroups, IMixGroupCarrier _startedBy)
+            {
+                for (int i = 0; i < m_running.Count; i++)
+                {
+                    DuckingData data = m_running[i];
+                    if (data.MixingGroups.Equals(_eMixingGroups) && data.StartedBy.Equals(_startedBy))
+                    {
+                        data.ShouldStop = true;
+                        break;
+                    }
+                }
+            }
+
+            private IEnumerator GetHandleStayState(DuckingData _data)
+            {
+                float time = _data.FadeStayTime;
+                while (time > 0.0f)
+                {
+                    if (_data.ShouldStop)
+                    {
+                        _data.ShouldStop = false;
+                        time = _data.FadeStayTime;
+                    }
+
+                    yield return null;
+                    time -= Time.unscaledDeltaTime;
+                }
+
+                for (int i = 0; i < m_ducked.Count; ++i)
+                {
+                    if (m_ducked[i].Equals(_data))
+                    {
+                        m_ducked.RemoveAt(i);
+                        break;
+                    }
+                }
+
+                CoroutineHelper.CreateAndStart(GetFadeState(_data, 1.0f, AudioConfig.ChannelCounts[(int)ELayer.PauseEffect], true));
+            }
+
+            private IEnumerator GetFadeState(DuckingData _data, float _toVolume, float _time, bool _removeWhenFinished = false)
+            {
+                _data.DirectionReduce = _toVolume < m_volumes[_data.MixingGroups];
+                m_volumes[_data.MixingGroups] = _toVolume;
+                bool interrupted = false;
+                while (_time > 0.0f)
+                {
+                    if (_data.ShouldStop)
+                    {
+                        _data.ShouldStop = false;
+                        _data.DirectionReduce = _toVolume < m_volumes[_data.MixingGroups];
+                        
+                        // note: _data.Volume should, was set in target but not volume
+                        m_volumes[_data.MixingGroups] = _data.Volume; // note: correct volume
+
+                        _toVolume = /* reversed direction */ (_toVolume == 0.0f ? 1.0f : 0.0f);
+                        interrupted = true;
+                    }
+
+                    if (_data.DirectionReduce)
+                    {
+                        m_volumes[_data.MixingGroups] -= Time.unscaledDeltaTime;
+                    }
+                    else
+                    {
+                        m_volumes[_data.MixingGroups] += Time.unscaledDeltaTime;
+                    }
+                    _data.Volume = m_volumes[_data.MixingGroups];
+
+                    if (!interrupted)
+                    {
+                        _time -= Time.unscaledDeltaTime;
+                    }
+                    yield return null;
+                }
+
+                if (_removeWhenFinished)
+                {
+                    for (int i = 0; i < m_running.Count; ++i)
+                    {
+                        if (m_running[i].Equals(_data))
+                        {
+                            m_running.RemoveAt(i);
+                            break;
+                        }
+                    }
+                }
+            }
+
+            protected class DuckingData
+            {
+                public bool DirectionReduce;
+                public IMixGroupCarrier StartedBy;
+                public float FadeStayTime = AudioConfig.ChannelCounts[(int)ELayer.PauseFadeStayTime];
+                public IEnumerator Generator; // <==> MixingGroups
+                public GameID MixingGroups; // <==> Generator
+                public bool ShouldStop;
+                public float Volume;
+            }
+        }
+
+        private partial class VolumeFader : IVolumeFader
+        {
+            private bool m_shouldStop;
+            private AudioManager.AudioHandle m_handle;
+
+            public VolumeFader(AudioHandle _handle)
+            {
+                m_handle = _handle;
+            }
+
+            public IEnumerator Coroutine { get; private set; }
+
+            public bool IsRunning { get; private set; }
+
+            public void Start(float _volumeTo, float _time)
+            {
+                if (IsRunning)
+                {
+                    Stop();
+                }
+
+                Coroutine = FadeVolume(_volumeTo, _time);
+                CoroutineHelper.CreateAndStart(Coroutine);
+            }
+
+            public void Stop()
+            {
+                m_shouldStop = true;
+            }
+        }
+    }
+}

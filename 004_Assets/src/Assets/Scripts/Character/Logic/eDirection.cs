@@ -1,0 +1,9 @@
+public enum eDirection
+{
+    Invalid = -1,
+
+    Up = 0,
+    Down,
+    Left,
+    Right
+}

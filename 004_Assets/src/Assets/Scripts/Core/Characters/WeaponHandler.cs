@@ -1,0 +1,213 @@
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.Entities;
+using SharedBaseLib.Core;
+using UnityEngine;
+
+[RequireComponent(typeof (Animator))]
+[RequireComponent(typeof (AnimatorDataController))]
+public class WeaponHandler : MonoBehaviour, IAnimatorEventListener
+{
+    public delegate void WeaponDescDelegate(WeaponDesc _desc);
+
+    public class WeaponDesc
+    {
+        public WeaponDesc(Database.ItemDef.EWeaponTypes _type, EWeaponCategory _category,
+            Assets.Scripts.Audio.EAudioWeaponType _audioType,
+            string _drawBone, string _hideBone, Vector3 _rotation)
+        {
+            Type = _type;
+            DrawBone = _drawBone;
+            HideBone = _hideBone;
+            AudioType = _audioType;
+            if (_category != EWeaponCategory.Unarmed)
+                Category = _category;
+            else
+            {
+                switch (_type)
+                {
+                    case Database.ItemDef.EWeaponTypes.OneHandedSword:
+                    case Database.ItemDef.EWeaponTypes.TwoHandedSword:
+                    case Database.ItemDef.EWeaponTypes.LongSword:
+                        Category = EWeaponCategory.Swords;
+                        break;
+                    case Database.ItemDef.EWeaponTypes.Electric:
+                        Category = EWeaponCategory.Electrics;
+                        break;
+                    case Database.ItemDef.EWeaponTypes.Cane:
+                        Category = EWeaponCategory.Canes;
+                        break;
+                }
+            }
+
+            Rotation = _rotation;
+        }
+
+        public string HideBone { get; private set; }
+
+        public string DrawBone { get; private set; }
+
+        public Database.ItemDef.EWeaponTypes Type { get; private set; }
+
+        public EWeaponCategory Category { get; private set; }
+
+        public Assets.Scripts.Audio.EAudioWeaponType AudioType { get; private set; }
+
+        public Vector3 Rotation { get; private set; }
+    };
+
+    public event WeaponDescDelegate OnCurrentWeaponChanged = delegate { };
+
+    private static readonly BBDictionary<Database.ItemDef.EWeaponTypes, WeaponDesc> WeaponDescs = null;
+
+    private GameObject m_goWeapon;
+    private GameObject m_hideBone;
+    private GameObject m_drawBone;
+    private WeaponDesc m_weaponDesc;
+    private float m_distance;
+    private bool m_falling = false;
+    private Plane m_dropPlane;
+    private bool m_oldSide = false;
+    private bool m_attached = false;
+    private bool m_shown = true;
+    #region Properties
+
+    private WeaponDesc CurrentWeaponDesc
+    {
+        set
+        {
+            OnCurrentWeaponChanged(value);
+            
+            m_weaponDesc = value;
+        }
+    }
+
+    public Animator Animator { private set; get; }
+
+    #endregion Properties
+    
+    void Start()
+    {
+        Animator = GetComponent<Animator>();
+    }
+
+    public void Initialize(Database.ItemDef _def)
+    {
+        WeaponDesc desc = WeaponDescs[_def.Type_WeaponType];
+        if (desc.Type == Database.ItemDef.EWeaponTypes.OneHandedSword)
+        {
+            GetComponent<AnimatorDataController>().m_defAnimatorIndex = 2;
+        }
+        else
+        {
+            GetComponent<AnimatorDataController>().m_defAnimatorIndex = 0;
+        }
+        CurrentWeaponDesc = desc;
+        
+        m_hideBone = Skeleton.GetChildGameObjectOrNull(gameObject, m_weaponDesc.HideBone);
+        m_drawBone = Skeleton.GetChildGameObjectOrNull(gameObject, m_weaponDesc.DrawBone);
+    }
+
+    public void StartListenForAnimatorEvents()
+    {
+
+    }
+    
+    public void StopListenForAnimatorEvents()
+    {
+
+    }
+    
+    public void ShowWeapon(bool _show)
+    {
+
+        if (m_goWeapon != null)
+        {
+            bool isSheathed = Animator.GetInteger("iSheath") == 1;
+            if (_show)
+            {
+                // On attache notre arme seulement si elle est rangée.
+                if (isSheathed)
+                {
+                    GameObject weaponNode = Skeleton.GetChildGameObjectOrNull(gameObject, m_weaponDesc.HideBone);
+                    if (weaponNode != null)
+                        Skeleton.AttachTo(m_goWeapon, weaponNode);
+                }
+            }
+            else if (!isSheathed)
+            {
+                GameObject weaponNode = Skeleton.GetChildGameObjectOrNull(gameObject, m_weaponDesc.HideBone);
+                if (weaponNode != null)
+                {
+                    m_goWeapon.transform.parent = weaponNode.transform;
+                    if (m_oldSide)
+                        m_goWeapon.transform.localScale = new Vector3(1, 1, -1);
+                }
+            }
+            m_goWeapon.SetActive(_show);
+            m_shown = _show;
+        }
+    }
+
+    public void WeaponDraw(bool _unsheathed)
+    {
+        if (m_goWeapon != null)
+        {
+            GameObject weaponNode = Skeleton.GetChildGameObjectOrNull(gameObject, (_unsheathed) ? m_weaponDesc.DrawBone : m_weaponDesc.HideBone);
+            if (weaponNode != null)
+                Skeleton.AttachTo(m_goWeapon, weaponNode);
+        }
+    }
+
+    public void ForceAttach(bool _attach)
+    {
+        if (m_attached == _attach)
+            return;
+
+        // Si besoin on fait les trucs
+        if (_attach)
+        {
+            WeaponDraw(true);
+        }
+        else if (m_goWeapon.transform.parent == null || m_goWeapon.transform.parent.name == "MainController") // Si on détache de MainController, c'est qu'on repasse au sabre dans le dos.
+        {
+            WeaponDraw(false);
+        }
+
+        // Sélection de la bonne taille.
+        if (m_oldSide)
+            m_goWeapon.transform.localScale = (_attach ? new Vector3(1.0f, 1.0f, 1.0f) : new Vector3(1.0f, 1.0f, -1.0f));
+        else
+            m_goWeapon.transform.localScale = Vector3.one;
+
+        m_attached = _attach;
+    }
+    
+    public void DropToFloor(Character _owner)
+    {
+        CraftDesc craft = _owner.Craft;
+        m_falling = true;
+        m_dropPlane.Set3Points(craft.Position, craft.Position + craft.AtDir, craft.Position + craft.OrtDir);
+        m_distance = _owner.Physics.Height / 2.0f;
+        m_goWeapon.transform.parent = MissionManager.Instance.Root.transform;
+    }
+    
+    void LateUpdate()
+    {
+        if (m_falling)
+        {
+            // on viens de dépasser le seuil.
+            if (Vector3.Distance(transform.position, MissionManager.Instance.Actors[0].Character.Craft.Position) > 35.0f)
+            {
+                Destroy(m_goWeapon);
+                Destroy(this);
+            }
+            else
+            {
+                float fdist = m_dropPlane.GetDistanceToPoint(transform.position);
+                if (m_distance > fdist)
+                    m_distance = fdist;
+                transform.Translate(Vector3.down * m_distance, Space.World);
+            }
+        }
+    }
+}

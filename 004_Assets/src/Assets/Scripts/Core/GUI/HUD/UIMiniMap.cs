@@ -1,0 +1,81 @@
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.UI;
+using Assets.Scripts.UI.Ingame.Behaviours;
+using BaseLib;
+
+namespace Assets.Scripts.Mission.HUD
+{
+	public class UIMiniMap : UIBase
+	{
+	    UIMiniMapBehaviour m_uiMiniMapBehaviour;
+
+	    public UIMiniMap()
+	    {
+            
+	    }
+
+	    public override void UpdateFrame(float _deltaTime)
+	    {
+	    }
+
+	    //used to broadcast to all system the OnSceneLoaded method
+	    public override void OnSceneLoaded()
+	    {
+	        base.OnSceneLoaded();
+	        Init();
+	    }
+
+	    public override void OnSceneUnload()
+	    {
+	        base.OnSceneUnload();
+	        m_uiMiniMapBehaviour.Destroy();
+	    }
+
+	    public override void SetVisible(bool _value)
+	    {
+	        base.SetVisible(_value);
+        }
+
+	    public override void OnMissionEnded()
+        {
+        }
+
+	    public override void OnMissionOutroStarted()
+        {
+        }
+
+        public override void OnMissionLoaded()
+        {
+
+        }
+
+        public override void OnMissionUnloaded()
+        {
+        }
+	    
+        public override void OnMissionUnload()
+        {
+            base.OnMissionUnload();
+        }
+
+        #region Init
+        
+        void Init()
+        {
+            InitLogic();
+        }
+
+	    void InitLogic()
+	    {
+		}
+        #endregion
+
+        #region UI Update
+        
+        void OnAreasChanged()
+		{
+		}
+        #endregion
+    }
+}

@@ -1,0 +1,60 @@
+using Assets.Scripts.Mission.UI;
+using Assets.Scripts.UI.Ingame;
+using Assets.Scripts.UI.Ingame.Behaviours;
+using BaseLib;
+
+namespace Assets.Scripts.Mission.HUD
+{
+    public class UIMissionOutro : UIBase
+    {
+        #region Fields
+        private UIMissionOutroBehaviour m_missionOutroBehaviour;
+        private AnimationEventListener m_listener;
+        #endregion Fields
+
+        #region Public Functions
+
+        public override void OnMissionLoaded()
+        {
+        }
+
+        public override void OnMissionUnloaded()
+        {
+        }
+
+        public override void SetVisible(bool _value)
+        {
+        }
+
+        public override void OnMissionEnded()
+        {
+        }
+        #region Init
+        public void Init()
+        {
+        }
+        #endregion
+
+        #endregion
+
+        public override void OnMissionOutroStarted()
+        {
+			m_missionOutroBehaviour.RootAnimator.GetActive(true);
+
+            m_missionOutroBehaviour.controls.introAnimator.Play("OutroMask_B", delegate
+            {
+                m_missionOutroBehaviour.controls.introAnimator.Play("OutroMask_B", delegate
+                {
+                    m_missionOutroBehaviour.controls.introAnimator.Play("OutroMask_C", delegate
+                    {
+                        m_missionOutroBehaviour.RootAnimator.GetActive(false);
+                    });
+                });
+            });
+        }
+
+        private void OnAnimationEvent(string _desc)
+        {
+        }
+    }
+}

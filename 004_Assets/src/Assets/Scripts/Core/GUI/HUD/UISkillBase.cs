@@ -1,0 +1,73 @@
+using System;
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.UI;
+using Assets.Scripts.UI.Ingame.Behaviours.Skills;
+
+namespace Assets.Scripts.Mission.HUD
+{
+    public abstract class UISkillBase : UIBase
+    {
+        protected UISkillBase()
+        { }
+
+        protected abstract void Init();
+        protected abstract void InitLogic();
+        protected abstract void OnSkillUpdate(SkillEvent _message);
+
+        public override void OnSceneLoaded()
+        {
+            base.OnSceneLoaded();
+            Init();
+        }
+        
+        public override void OnMissionLoaded()
+        {
+            InitLogic();  
+            global::Mission.Instance.EntityManager.SendMsgToAll(new BuffRegistrationMessage("N_SkillUpdate", OnSkillUpdateCallback));
+        }
+
+        public override void OnMissionUnloaded()
+        {
+            base.OnMissionUnloaded();
+            global::Mission.Instance.EntityManager.SendMsgToAll(new BuffRegistrationMessage("N_SkillUpdate", OnSkillUpdateCallback, false));
+        }
+
+        protected virtual void OnSkillUpdateButton(SkillEvent _message, UISkillButtonBaseBehaviour _baseButton)
+        {
+            if(_baseButton.skillType.GetCurrent() == _message.Type)
+            {
+                UpdateSkillButtonState(_baseButton);
+            }
+        }
+
+        protected void UpdateSkillButtonState(UISkillButtonBaseBehaviour _baseButton)
+        {
+            var inCombat = PlayerEntityComponent.Instance.IsInCombat;
+
+            var skill = global::Mission.Instance.GameState.Player.GetSkill(_baseButton.skillType.GetCurrent());
+            var currentSkillInCooldown = skill != null && skill.InCooldown;
+            
+            var condition = AnimusCharacter.Current.IsSkillConditionComplete(_baseButton.skillType.GetCurrent());
+            var state = _baseButton.skillButtonState.GetActiveValue();
+
+            if(currentSkillInCooldown)
+            {
+                state = SkillButtonGroupBehaviour.EButtonStateMask.Locked;
+                _baseButton.progressBarOnScreenTimer.SetTimerText(PlayerEntityComponent.Instance.CurrentBuffManager.GetSkillCooldownRemainingDuration(_baseButton.skillType.GetCurrent()));
+            }
+            else
+            {
+                if(condition == EConditionEvaluation.True)
+                {
+					state = inCombat ? SkillButtonGroupBehaviour.EButtonStateMask.Combat : SkillButtonGroupBehaviour.EButtonStateMask.Stealth;
+                }
+                else
+                {
+                    state = condition == EConditionEvaluation.False ? SkillButtonGroupBehaviour.EButtonStateMask.Locked : SkillButtonGroupBehaviour.EButtonStateMask.Disabled;
+                }
+            }
+
+            _baseButton.skillButtonState.SetActiveValue(state);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using FensaZa.Communication;
+
+namespace SolraDor.Mission.Loading
+{
+    public class SceneLoadingModel : Model
+    {
+        public SceneLoadingModel()
+        {
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using Assets.Scripts.Animation;
+using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
+using Assets.Scripts.Mission.AI.Interfaces;
+using Assets.Scripts.Mission.AI.NpcBehavior;
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Components.Criminals;
+using Assets.Scripts.Mission.Logic.Components.Grid;
+using Assets.Scripts.Mission.Logic.Components.Hearings;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.Events;
+using Assets.Scripts.Mission.Logic.Movement.Params;
+using Assets.Scripts.Mission.Logic.Movement.Steerings;
+using Assets.Scripts.Mission.Restrictions;
+using Assets.Scripts.Mission.UI;
+using Assets.Scripts.Mission.Utilities;
+using Assets.Scripts.Mission.Utilities.AI.Blackboard;
+using SharedBaseLib.Core;
+using SharedBaseLib;
+using UnityEngine;
+using Random = UnityEngine.Random;
+
+namespace Assets.Scripts.Mission.AI.Actions
+{
+	public class PatrolActions : NpcBehaviorComponent
+	{
+		private const float CloseToPatrolThreshold = 4f;
+
+		private const float CloseToPatrolThresholdSqr = 16f;
+
+		public void AttachDefault()
+		{
+		}
+
+		public void AttachReturnToPatrol()
+		{
+		}
+
+		public void CancelPatrol()
+		{
+		}
+
+		public void AttachPatrol()
+		{
+		}
+
+		public class RuntimeData : NpcBehaviorComponent.BaseRuntimeData
+		{
+			private bool m_demandAttached;
+
+			public void DemandAttached(bool _demand)
+			{
+			}
+		}
+	}
+}

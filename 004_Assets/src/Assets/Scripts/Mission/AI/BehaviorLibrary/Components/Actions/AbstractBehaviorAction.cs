@@ -1,0 +1,29 @@
+using Assets.Scripts.Mission.Utilities;
+using UnityEngine.Assertions;
+
+namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions
+{
+	public abstract class AbstractBehaviorAction : BehaviorComponent, IHasDelegate, IHasCancelDelegate, IHasAttachDelegate
+	{
+		private int m_delegateEnumIndex;
+
+		public abstract string DelegateEnumEntry { get; protected set; }
+
+		public abstract void Attach();
+
+		protected AbstractBehaviorAction()
+		{
+		}
+
+		public virtual int DelegateEnumIndex
+		{
+			set
+			{
+			}
+		}
+
+		public virtual void Cancel(IBehaviorRuntimeData _runtimeData)
+		{
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using Assets.Scripts.Mission.Interfaces;
+
+namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.BehaviorRuntimeData
+{
+	public class SimpleRuntimeData : IBehaviorRuntimeData
+	{
+		private BehaviorReturnCode m_returnCode;
+
+		public SimpleRuntimeData()
+		{
+		}
+
+		public BehaviorReturnCode ReturnCode
+		{
+			set
+			{
+			}
+		}
+
+		public virtual void Reset()
+		{
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites;
+using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites.CompositeRuntimeData;
+using Assets.Scripts.Mission.Utilities;
+using UnityEngine.Assertions;
+
+namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Conditionals
+{
+	public class Branch : AbstractComposite
+	{
+		public Branch()
+		{
+		}
+
+		protected override void BehaveInternal(ITreeRuntimeData _runtimeData, IBehaviorRuntimeData _behaviorRuntimeData)
+		{
+		}
+	}
+}

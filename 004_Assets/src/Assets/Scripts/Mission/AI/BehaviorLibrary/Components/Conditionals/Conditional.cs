@@ -1,0 +1,48 @@
+using System;
+using System.Xml;
+using Assets.Scripts.Mission.Utilities;
+
+namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Conditionals
+{
+	public class Conditional : BehaviorComponent, IHasDelegate
+	{
+		private int m_delegateEnumIndex;
+
+		private Conditional.DelegateType m_delegate;
+
+		public Conditional()
+		{
+		}
+
+		public string DelegateEnumEntry
+		{
+			private set
+			{
+			}
+		}
+
+		public int DelegateEnumIndex
+		{
+			set
+			{
+			}
+		}
+
+		public Conditional.DelegateType Delegate
+		{
+			private set
+			{
+			}
+		}
+
+		protected override void BehaveInternal(ITreeRuntimeData _runtimeData, IBehaviorRuntimeData _behaviorRuntimeData)
+		{
+		}
+
+		public override void Read(XmlReader _reader)
+		{
+		}
+
+		public delegate bool DelegateType();
+	}
+}

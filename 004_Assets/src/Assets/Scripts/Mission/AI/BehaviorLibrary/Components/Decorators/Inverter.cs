@@ -1,0 +1,17 @@
+using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites;
+using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites.CompositeRuntimeData;
+using UnityEngine.Assertions;
+
+namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Decorators
+{
+	public class Inverter : AbstractComposite
+	{
+		public Inverter()
+		{
+		}
+
+		protected override void BehaveInternal(ITreeRuntimeData _runtimeData, IBehaviorRuntimeData _behaviorRuntimeData)
+		{
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites;
+using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites.CompositeRuntimeData;
+
+namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Decorators
+{
+	public class Wait : AbstractComposite
+	{
+		public Wait()
+		{
+		}
+
+		protected override void BehaveInternal(ITreeRuntimeData _runtimeData, IBehaviorRuntimeData _behaviorRuntimeData)
+		{
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Reflection;
+using System.Xml;
+using JetBrains.Annotations;
+
+namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
+{
+	public abstract class ParameterContainer : ICloneable, IParameterContainer
+	{
+		private PropertyInfo[] m_parameterDefinitions;
+
+		protected ParameterContainer()
+		{
+		}
+
+		public PropertyInfo[] ParameterDefinitions
+		{
+			protected set
+			{
+			}
+		}
+
+		public void Read(XmlReader _children)
+		{
+		}
+	}
+}

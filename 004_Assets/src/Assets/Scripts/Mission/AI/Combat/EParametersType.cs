@@ -1,0 +1,15 @@
+namespace Assets.Scripts.Mission.AI.Combat
+{
+    public enum EParametersType
+    {
+        Invalid,
+        CompareFloatParameters,
+        FloatParameters,
+        RandomFloatParameters,
+        CompareIntParameters,
+        IntParameters,
+        StringParameters,
+        BoolParameters,
+        ActiveCombatBehaviorParameters
+    }
+}

@@ -1,0 +1,8 @@
+namespace Assets.Scripts.Mission.AI.Formations
+{
+    public enum EFormationType
+    {
+        Invalid,
+        Circle
+    }
+}

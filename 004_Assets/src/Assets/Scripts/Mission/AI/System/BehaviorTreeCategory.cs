@@ -1,0 +1,9 @@
+namespace Assets.Scripts.Mission.AI.System
+{
+    public enum BehaviorTreeCategory
+    {
+        Npc,
+        CombatParticipant,
+        Crowd
+    }
+}

@@ -1,0 +1,67 @@
+using System;
+using AcierProtocol;
+using AcierProtocolSerializer;
+using AcierProtocolSerializer.Protobuf;
+using Assets.Scripts.Mission.Logic.RuleSystem;
+using AssetBundleData;
+using AssetId;
+using Database;
+using Database.EntryData;
+using SharedBaseLib.Core;
+using SharedBaseLib.Serialization;
+using SolraDor.ContentManager;
+using SolraDor.ContentManager.AssetAccess;
+using SolraDor.ContentManager.AssetDeliveryEnvironment;
+using SolraDor.Utils;
+using INamedDataObject = AcierProtocolSerializer.INamedDataObject;
+
+namespace Assets.Scripts.Mission.Definitions
+{
+    public static partial class Data
+    {
+        public const string DefaultTemplateTypeName = "__DefaultTemplate";
+
+        public abstract partial class Definition : DBEntry, IDefinition
+        {
+            private readonly int m_Id;
+            public abstract Type InstanceType { get; }
+
+            protected Definition(AssetBundleInfo _assetBundleInfo) : base(_assetBundleInfo, true)
+            {
+            }
+
+            protected Definition(AssetBundleInfo _assetBundleInfo, bool _addToDefinitionManager) : base(_assetBundleInfo, _addToDefinitionManager)
+            {
+            }
+
+            protected Definition(AssetBundleInfo _assetBundleInfo, bool _addToDefinitionManager, Definition _definition) : base(_assetBundleInfo, _addToDefinitionManager)
+            {
+                this.m_Id = _definition.m_Id;
+            }
+
+            public override void Serialize(SharedBaseLib.Serialization.DataSerializerBase _s)
+            {
+                base.Serialize(_s);
+            }
+
+            public virtual void InitializePass1()
+            {
+            }
+
+            public virtual void InitializePass2()
+            {
+            }
+        }
+
+        public interface IDefinition
+        {
+            int Id { get; }
+
+            GameID GameID { get; }
+
+            Type InstanceType { get; }
+
+            string Name { get; }
+        }
+    }
+}

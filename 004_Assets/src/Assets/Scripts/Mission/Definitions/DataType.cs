@@ -1,0 +1,21 @@
+using AssetId;
+using Database;
+using SharedBaseLib.Core;
+using SharedBaseLib.Debugging;
+using SharedBaseLib.Serialization;
+using SolraDor.Utils;
+
+namespace Assets.Scripts.Mission.Definitions
+{
+    public abstract partial class DataType<TType, TDefinition> : IDataType, System.IComparable<TType> where TType : DataType<TType, TDefinition>, IDataType where TDefinition : class, Data.IDefinition
+    {
+        private readonly GameID m_gameID;
+
+        protected abstract IDataManager<TType, TDefinition> DataManager { get; }
+
+        protected DataType(GameID _gameID)
+        {
+            this.m_gameID = new GameID(_gameID.Guid);
+        }
+    }
+}

@@ -1,0 +1,151 @@
+using System.Collections.ObjectModel;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.Entities.EntityTypes;
+using Assets.Scripts.Mission.Logic.Stats;
+using AssetBundleData;
+using Database;
+using SharedBaseLib.Core;
+using SharedBaseLib.Serialization;
+using SolraDor.Utils;
+using UnityEngine;
+
+namespace Assets.Scripts.Mission.Definitions
+{
+	public partial class InteractableObjectData : Singleton<InteractableObjectData>, IDataManager<InteractableObjectData.ObjectType, InteractableObjectData.IInteractableObjectDefinition>
+	{
+		private readonly BBDictionary<GameID, InteractableObjectDefinition> m_DefinitionsByGameID = new BBDictionary<GameID, InteractableObjectDefinition>();
+		private readonly BBDictionary<string, InteractableObjectDefinition> m_DefinitionsByName = new BBDictionary<string, InteractableObjectDefinition>();
+		private readonly BBList<ObjectType> m_Types = new BBList<ObjectType>();
+		private readonly ReadOnlyCollection<ObjectType> m_TypesAccess;
+
+		[Database("InteractableObjectDefinition")]
+		public class InteractableObjectDefinition : EntityData.EntityDefinition, IInteractableObjectDefinition, MapGeneratorData.IMapGeneratorEntityDefinitionAccess
+		{
+			protected EType m_EntityType = EType.NPC | EType.Humanoid | EType.CloseRange | EType.Immobile;
+			private AcierProtocol.EEra m_Age = AcierProtocol.EEra.Invalid;
+			private int m_MapWeight;
+			private int m_UnlockLevel;
+			private ObjectType m_Type;
+			private AcierProtocol.EObjectCategory m_Category = AcierProtocol.EObjectCategory.Invalid;
+			private AcierProtocol.EObjectSubCategory m_SubCategory = AcierProtocol.EObjectSubCategory.Invalid;
+			private GameID m_ResourceGameID;
+			private float m_InteractionDistance;
+
+			#region Serialization
+			public override void Serialize(DataSerializerBase _s)
+			{
+				base.Serialize(_s);
+
+				m_DataSerializer.Serialize(_s, ref m_Age);
+				m_DataSerializer.Serialize(_s, ref m_MapWeight);
+				m_DataSerializer.Serialize(_s, ref m_UnlockLevel);
+				m_DataSerializer.Serialize(_s, ref m_Type);
+				m_DataSerializer.Serialize(_s, ref m_Category);
+				m_DataSerializer.Serialize(_s, ref m_SubCategory);
+				m_DataSerializer.Serialize(_s, ref m_ResourceGameID);
+				m_DataSerializer.Serialize(_s, ref m_InteractionDistance);
+			}
+			#endregion Serialization
+
+			#region Properties
+			public AcierProtocol.EEra Age
+			{
+				set { m_Age = value; }
+			}
+
+			public int MapWeight
+			{
+				set { m_MapWeight = value; }
+			}
+
+			public int UnlockLevel
+			{
+				set { m_UnlockLevel = value; }
+			}
+
+			public ObjectType Type
+			{
+				set { m_Type = value; }
+			}
+
+			public AcierProtocol.EObjectCategory Category
+			{
+				set { m_Category = value; }
+			}
+
+			public AcierProtocol.EObjectSubCategory SubCategory
+			{
+				set { m_SubCategory = value; }
+			}
+
+			public GameID ResourceGameID
+			{
+				set { m_ResourceGameID = value; }
+			}
+
+			public float InteractionDistance
+			{
+				set { m_InteractionDistance = value; }
+			}
+			#endregion Properties
+
+			protected void PostConstructor()
+			{
+				if (m_SubCategory == AcierProtocol.EObjectSubCategory.LooseTreasure)
+				{
+					m_InteractionCanBeAborted = true;
+					m_InteractionIsSafe = false;
+				}
+
+				MapGeneratorData.FillFromStats(this, m_StatValues);
+			}
+		}
+
+		public interface IInteractableObjectDefinition : Data.IDefinition, DataWithStats.IDefinitionWithStats, EntityData.IEntityDefinition, MapGeneratorData.IMapGeneratorEntityDefinition, IReadonlyStatValueCollection
+		{
+			ObjectType Type { get; }
+			AcierProtocol.EObjectCategory Category { get; }
+			AcierProtocol.EObjectSubCategory SubCategory { get; }
+			GameID ResourceGameID { get; }
+			float InteractionDistance { get; }
+			bool InteractionCanBeAborted { get; }
+			bool InteractionIsSafe { get; }
+		}
+
+		public InteractableObjectData()
+		{
+			m_TypesAccess = new ReadOnlyCollection<ObjectType>(m_Types);
+		}
+
+		private void AddDefinition(InteractableObjectDefinition _definition)
+		{
+			m_DefinitionsByGameID.Add(_definition.GameID, _definition);
+			m_DefinitionsByName.Add(_definition.Name, _definition);
+			m_Types.Add(_definition.Type);
+		}
+	}
+
+	public static class MapGeneratorData
+	{
+		internal interface IMapGeneratorEntityDefinitionAccess : IMapGeneratorEntityDefinition
+		{
+			new AcierProtocol.EEra Age { get; set; }
+			new int MapWeight { get; set; }
+			new int UnlockLevel { get; set; }
+		}
+
+		internal static void FillFromStats(IMapGeneratorEntityDefinitionAccess _definition, StatValueCollection _stats)
+		{
+
+		}
+
+		public interface IMapGeneratorEntityDefinition
+		{
+			AcierProtocol.EEra Age { get; }
+
+			int MapWeight { get; }
+
+			int UnlockLevel { get; }
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace Assets.Scripts.Mission.Logic.Combat
+{
+    public enum AnimState
+    {
+        Idle,
+        Move,
+        Turn,
+        Attack,
+        Reaction,
+        Dead
+    }
+}

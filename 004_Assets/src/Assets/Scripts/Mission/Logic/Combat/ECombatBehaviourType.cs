@@ -1,0 +1,18 @@
+namespace Assets.Scripts.Mission.Logic.Combat
+{
+    public enum ECombatBehaviourType
+    {
+        Invalid,
+        InitAttack,
+        InitUnaware,
+        InitWithSkill,
+        Idle,
+        Attack,
+        Parry,
+        GetHit,
+        Die,
+        SkillAct, 
+        SkillReact,
+        External
+    }  
+}

@@ -1,0 +1,9 @@
+namespace Assets.Scripts.Mission.Logic.Combat
+{
+    public enum ECombatCameraMode
+    {
+        None,       // always keep as 0
+        Combat,
+        Kill 
+    }
+}

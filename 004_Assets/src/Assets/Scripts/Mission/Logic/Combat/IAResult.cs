@@ -1,0 +1,9 @@
+namespace Assets.Scripts.Mission.Logic.Combat
+{
+    public enum IAResult
+    {
+        Unknown,
+        Success,
+        Failed
+    }
+}

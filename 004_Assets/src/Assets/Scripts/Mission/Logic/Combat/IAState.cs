@@ -1,0 +1,10 @@
+namespace Assets.Scripts.Mission.Logic.Combat
+{
+    public enum IAState
+    {
+        None, 
+        Parry, 
+        Combo, 
+        Counter, 
+    }
+}

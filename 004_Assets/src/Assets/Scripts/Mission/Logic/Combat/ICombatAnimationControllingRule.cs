@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Mission.Logic.Combat
+{
+    public interface ICombatAnimationControllingRule
+    {
+        SkillActBehaviour.IParams SkillParams { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public interface ICrowdCharacterStatsCarrier : IDefinitionCarrier, IEntityStatsCarrier, IEntity
+    {
+        CrowdCharacterStats CrowdCharacterStats { get; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public interface IEnemyNpcStatsCarrier :
+        ICharacterStatsCarrier,
+        IDefinitionCarrier,
+        IEntityStatsCarrier,
+        IEntity
+    {
+        EnemyNpcStats EnemyNpcStats { get; }
+    }
+}

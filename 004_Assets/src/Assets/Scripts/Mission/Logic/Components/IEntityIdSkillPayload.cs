@@ -1,0 +1,9 @@
+using System;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public interface IEntityIdSkillPayload : ISkillPayload, IEquatable<ISkillPayload>
+    {
+        EntityId Id { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public interface IGameObjectProxyCarrier : IDefinitionCarrier, IEntityStatsCarrier, IEntity
+    {
+        GameObjectProxy GameObjectProxy { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public interface IHeadIconCarrier : IDefinitionCarrier, IEntityStatsCarrier, IEntity
+    {
+        HeadIcon HeadIcon { get; }
+    }
+}

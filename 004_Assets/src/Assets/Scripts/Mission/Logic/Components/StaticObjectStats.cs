@@ -1,0 +1,17 @@
+using Assets.Scripts.Mission.Definitions.SkillData.Attributes.Stats;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.Logic.Stats.Helpers;
+using Assets.Scripts.Mission.Utilities;
+using SolraDor.CommandLine;
+using SolraDor.Messenger;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public class StaticObjectStats : EntityStats
+    {
+        public static readonly IStatsHelper[] StatsHelpers =
+        {
+            new EntityStats.EstimatedTurnSpeedHelper()
+        };
+    }
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+using SharedBaseLib;
+using Assets.Scripts.Mission.Logic.EntityFactory;
+using Assets.Scripts.Mission.Util;
+using SolraDor.Pools;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    /// <summary>
+    /// Cache for weapon handler of entities
+    /// </summary>
+    public class WeaponHandlerCache : Component
+    {
+        #region Instance Variables
+        private readonly WeaponHandler[] m_weaponHandler;
+
+        #endregion
+
+        public override void Attach(EntityWrapperComponent _wrapperComponent)
+        {
+        }
+
+        public override void Detach()
+        {
+        }
+    }
+}

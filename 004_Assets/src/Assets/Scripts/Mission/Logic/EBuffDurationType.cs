@@ -1,0 +1,9 @@
+namespace Assets.Scripts.Mission.Logic
+{
+    public enum EBuffDurationType
+    {
+        Invalid = -1,
+        Finite,
+        Infinite
+    }
+}

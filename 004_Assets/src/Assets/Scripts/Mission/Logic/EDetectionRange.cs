@@ -1,0 +1,10 @@
+namespace Assets.Scripts.Mission.Logic
+{
+	public enum EDetectionRange
+	{
+        Close,
+        Normal,
+        Extended,
+        FarAway
+	}
+}

@@ -1,0 +1,12 @@
+namespace Assets.Scripts.Mission.Logic
+{
+    public enum ENotorietyNpcContinuous
+    {
+        WalkInAwarenessLow,
+        RunInAwarenessLow,
+        WalkInAwarenessHigh,
+        RunInAwarenessHigh,
+        RestrictedArea,
+        Combat
+    }
+}

@@ -1,0 +1,12 @@
+namespace Assets.Scripts.Mission.Logic
+{
+    public enum ESkillState
+    {
+        Idle,
+        Selected,
+        Triggered,
+        RuleApplied,
+        Active,
+        Removed,
+    }
+}

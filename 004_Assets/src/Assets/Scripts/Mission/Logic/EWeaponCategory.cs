@@ -1,0 +1,9 @@
+namespace Assets.Scripts.Mission.Logic
+{
+    public enum EWeaponCategory
+    {
+        Melee,
+        Ranged,
+        Count
+    }
+}

@@ -1,0 +1,56 @@
+using Assets.Scripts.Mission.ApproachProfiles.Actions;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.Utilities.Tagging;
+using SharedBaseLib;
+using Assets.Scripts.Mission.Logic.Data;
+
+
+namespace Assets.Scripts.Mission.Logic.Entities
+{
+    public abstract class AssassinCharacter
+        : Character
+            , IAssassinInteractionCarrier
+            , IPlayerStatsCarrier
+            , IRulesCarrier
+            , IAssassinCharacterStateMachinesCarrier
+            , ISkillsCarrier
+            , ICharacterVitalityCarrierEntity
+            , IPlayerMainCarrierEntity
+            , IPlayerProfileCarrierEntity
+            , ISuperBuffsStatsCarrier
+    {
+        private readonly AvatarDefinition m_avatarDefinition;
+        private readonly PlayerStats m_playerStats;
+
+        #region Properties
+
+        public event CharacterDiedEventHandler CharacterDied;
+
+        public Rules Rules { private set; get; }
+
+        public AssassinCharacterStateMachines AssassinCharacterStateMachines { private set; get; }
+
+        public Skills Skills { private set; get; }
+
+        public KillFromHaystack KillFromHaystack { protected set; get; }
+
+        public KillFromBench KillFromBench { protected set; get; }
+
+        public KillFromRooftopGarden KillFromRooftopGarden { protected set; get; }
+
+        #region Common carrier also useful for other types like the travellers, enemies ...
+
+        public abstract AssassinInteraction AssassinInteraction { get; protected set; }
+        #endregion
+
+        public override bool CanBePooled { set {} }
+
+        #endregion
+
+        public void InvokeCharacterDied()
+        {
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.Utilities.Tagging;
+
+using System;
+
+using SharedBaseLib;
+using SharedBaseLib.Core;
+
+
+namespace Assets.Scripts.Mission.Logic.Entities
+{
+    public class AwareInteractionCharacter
+        : InteractionCharacter
+            , IAwareInteractionCharacterStatsCarrier
+            , IAwareInteractionCharacterStateMachinesCarrier
+            , ICharacterVitalityCarrierEntity
+    {
+        #region Static Properties
+
+        private static Func<IEntity, Components.StateMachines> s_GetStateMachines = _entity => ((IInteractionCharacterStateMachinesCarrier)_entity).InteractionCharacterStateMachines;
+        private static Func<IEntity, InteractionCharacterStats> s_GetStats = _entity => ((IAwareInteractionCharacterStatsCarrier)_entity).AwareInteractionCharacterStats;
+
+        #endregion
+
+
+        public event CharacterDiedEventHandler CharacterDied;
+
+        public void InvokeCharacterDied()
+        {
+        }
+    }
+}

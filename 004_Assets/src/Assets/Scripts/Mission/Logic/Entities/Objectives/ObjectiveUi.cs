@@ -1,0 +1,31 @@
+using Mission;
+using SharedDataLib;
+using SharedDataLib.Mission;
+using Assets.Scripts.UI;
+using Assets.Scripts.UI.Missions;
+using Assets.Scripts.UI.ScreenManager;
+
+public class ObjectiveUi : ObjectiveBase<ObjectiveUiData> 
+
+{
+	public ObjectiveUi()
+	: base()
+	{
+	}
+	
+	public override void OnActivate()
+	{
+	}
+	
+	public override void OnDeactivate()
+	{
+	}
+	
+	public override void FrameUpdateImpl()
+	{
+	}
+
+	public void OnWidgetPress( string _path )
+	{
+	}
+}

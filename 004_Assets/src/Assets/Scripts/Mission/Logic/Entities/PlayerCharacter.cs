@@ -1,0 +1,26 @@
+using Acier.Core;
+using Assets.Scripts.Mission.Logic.Combat;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Instructions;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using FM.AttributeTools;
+using InitFieldAttribute = FM.AttributeTools.InitFieldAttribute;
+
+
+
+namespace Assets.Scripts.Mission.Logic.Entities
+{
+    public class PlayerCharacter : AssassinCharacter, IParticipantCarrier, IDefinitionCarrier, ICharacterStateMachinesCarrier, IAssassinCharacterStateMachinesCarrier, IPlayerCharacterStateMachinesCarrier, IEntityStatsCarrier, IGameObjectProxyCarrier, IHighlightCarrier, IPlayerEventHandlerCarrier, ISpacialEntityCarrier, IStateMachinesCarrier, IUnityComponentCacheCarrier, IVisionCarrier
+    {
+        public PlayerCharacterStateMachines PlayerCharacterStateMachines { private set; get; }
+
+        public PlayerEventHandler PlayerEventHandler { private set; get; }
+
+
+        public override AssassinInteraction AssassinInteraction { protected set; get; }
+
+        public CombatParticipantProxy CombatParticipantProxy { private set; get; }
+
+        public Vision Vision { private set; get; }
+    }
+}

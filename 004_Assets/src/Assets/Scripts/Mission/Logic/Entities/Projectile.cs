@@ -1,0 +1,18 @@
+using Assets.Scripts.Mission.Logic.Components;
+using AcierProtocol;
+using SharedBaseLib.Core;
+using FM.AttributeTools;
+
+namespace Assets.Scripts.Mission.Logic.Entities
+{
+    public class Projectile : Object, IDefinitionCarrier, IProjectileStateMachinesCarrier, IEntityStatsCarrier, IGameObjectProxyCarrier, IHighlightCarrier, IProjectileFlightCarrier, IProjectileStatsCarrier, ISpacialEntityCarrier, IStateMachinesCarrier, IUnityComponentCacheCarrier
+    {
+        public ProjectileDefinition ProjectileDefinition { private set; get; }
+
+        public ProjectileStats ProjectileStats { private set; get; }
+
+        public ProjectileStateMachines ProjectileStateMachines { private set; get; }
+
+        public ProjectileFlight ProjectileFlight { private set; get; }
+    }
+}

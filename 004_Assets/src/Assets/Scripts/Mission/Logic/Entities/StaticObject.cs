@@ -1,0 +1,16 @@
+using Assets.Scripts.Mission.Logic.Components;
+using SharedBaseLib.Core;
+using UnityEngine;
+using FM.AttributeTools;
+
+namespace Assets.Scripts.Mission.Logic.Entities
+{
+    public class StaticObject : Object, IDefinitionCarrier, IStaticObjectDefinitionCarrier, IEntityStatsCarrier, IStaticObjectStatsCarrier
+    {
+        public StaticObjectDefinition StaticObjectDefinition { private set; get; }
+
+        public StaticObjectStats StaticObjectStats { private set; get; }
+
+    }
+    
+}

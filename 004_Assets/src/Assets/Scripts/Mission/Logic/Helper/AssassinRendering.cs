@@ -1,0 +1,34 @@
+using Assets.Scripts.Environment.Entities;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.Logic.StateMachines.CharacterAwareness.SeachingState;
+using Assets.Scripts.Mission.Utilities.AssassinRendering;
+using ConfigCarrier;
+using SharedBaseLib;
+
+namespace Assets.Scripts.Mission.Logic
+{
+    public static class AssassinRendering
+    {
+        private static int m_outlineDeactivateCount = 0;
+
+        public static void DisableOutline()
+        {
+        }
+
+        public static void EnableOutline()
+        {
+        }
+
+        private static void ToggleOutline(bool _enable)
+        {
+        }
+
+        private static bool ms_mainCharacterVisible = false;
+
+        public static void ToggleVisible(bool _visible)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Assets.Scripts.Mission.Logic
+{
+    public interface IEntityFilter
+    {
+        bool Filter(IEntity _entity);
+
+        EEntityFilterType Type { get; }
+    }
+}

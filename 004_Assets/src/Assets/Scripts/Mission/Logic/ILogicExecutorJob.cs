@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Mission.Logic
+{
+    public interface ILogicExecutorJob
+    {
+        void Execute();
+    }
+}

@@ -1,0 +1,175 @@
+using System;
+using Assets.Scripts.Mission.ApplicationLogic.Demos;
+using Assets.Scripts.Mission.ApplicationLogic.Replay;
+using Assets.Scripts.Mission.Logic.Components.HourBasedReset;
+using Assets.Scripts.Mission.Logic.Entities.Items;
+using Assets.Scripts.Mission.Logic.Entities.Spawn;
+using Assets.Scripts.Mission.Logic.Interfaces;
+using Assets.Scripts.Mission.Logic.RuleSystem;
+using Assets.Scripts.Mission.MissionManagement;
+using Assets.Scripts.Mission.SpawnPoints;
+using Assets.Scripts.Mission.UI.Combat.Effects.EffectPools;
+using SharedBaseLib.Logging;
+using SharedBaseLib.System;
+using UnityEngine;
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Components.Vision;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.ApplicationLogic;
+using Assets.Scripts.Mission.MissionLibrary;
+using Assets.Scripts.Mission.Logic.Entities.EntityStats;
+using Assets.Scripts.Mission.Logic.States;
+using Assets.Scripts.Mission.Utilities;
+using Assets.Scripts.Mission.UI.LogicInterface;
+using Assets.Scripts.Mission.UI.Combat;
+using Assets.Scripts.Mission.Logic.Stats;
+using AcierProtocol;
+
+public static partial class LogicMain
+{
+    private static readonly EntityManager m_entityManager = new EntityManager();
+    private static readonly GameLogic m_gameLogic = new GameLogic();
+    private static readonly LogicExecutor m_logicExecutor = new LogicExecutor();
+    private static readonly TurnHandler m_turnHandler = null;
+    private static CombatController m_CombatController = null;
+
+    private static bool m_IsLoading;
+    public const float TurnDuration = 0.1f;
+    public const int TurnsPerSecond = 10;
+    static bool isRunning;
+    public static bool IsRunning
+    {
+        get { return isRunning; }
+        private set { isRunning = value; }
+    }
+    private static float m_globalTimeScale = 1f;
+
+    public static float GlobalTimeScale
+    {
+        set { m_globalTimeScale = value; }
+    }
+    static EMissionType missionType;
+    public static EMissionType MissionType
+    {
+        get { return missionType; }
+        private set { missionType = value; }
+    }
+
+    static GameObject player;
+    public static GameObject Player
+    {
+        get { return player; }
+        private set 
+        { 
+            player = value; 
+        }
+    }
+    static PlayerCharacter playerEntity;
+    public static PlayerCharacter PlayerEntity
+    {
+        get { return playerEntity; }
+        private set { playerEntity = value; }
+    }
+
+    static GameObject hireling;
+    public static GameObject Hireling
+    {
+        get { return hireling; }
+        private set 
+        { 
+            hireling = value;
+        }
+    }
+
+    private static Random32 random;
+    public static Random32 Random
+    {
+        get
+        {
+            return random;
+        }
+        private set
+        {
+            random = value;
+        }
+    }
+
+    public static void OnMissionLoad(EMissionType _missionType)
+    {
+        m_IsLoading = true;
+        MissionType = _missionType;
+    }
+
+    public static void OnMissionLoaded()
+    {
+        m_IsLoading = false;
+        IsRunning = true;
+        m_entityManager.Initialize();
+        m_logicExecutor.Reset();
+
+        Singletons.Get<INotorietyCalculator>().Initialize();
+
+        if (random == null)
+            random = new Random32(1337);
+
+        MemoryDebug.Snapshot("LogicMain.OnMissionLoaded");
+    }
+
+    public static void OnMissionUnloaded()
+    {
+        IsRunning = false;
+        LayoutCameraTeleportManager.RemoveAllActiveTeleport();
+    }
+
+    public static void InitPlayer(GameObject _go)
+    {
+        Player = _go;
+
+        playerEntity = new PlayerCharacter();
+
+        m_entityManager.Initialize();
+        var player = new PlayerComponentSet(playerEntity);
+        LogicComponentHelper.AttachSharedComponents(playerEntity);
+        LogicComponentHelper.AttachPlayerComponents(player);
+
+        playerEntity.Params.IsSelectable = false;
+        playerEntity.DetachSelectionIcon();
+        m_entityManager.AddEntity(playerEntity);
+        
+        playerEntity.AddState(new PlayerMoveBackwardsState());
+
+        m_entityManager.FinalizeEntities();
+    }
+
+    public static void UpdateFrame(float _timeDelta)
+    {
+        Time.timeScale = m_globalTimeScale;
+
+        m_entityManager.UpdateFrame();
+        m_gameLogic.UpdateFrame();
+        m_logicExecutor.UpdateFrame();
+
+        foreach (var character in IterateCharacters())
+            character.FinalizeStatesUpdate();
+
+        HourResetManager.Update(_timeDelta);
+        ParticleEffectPool.Update(_timeDelta);
+    }
+
+    public static void Initialize()
+    {
+        EffectsBuilder.Initialize();
+
+        // This has to happen after every context has registered its calls.
+        Singletons.Get<ApplicationContext>().InitProperties();
+        Singletons.Get<LogicInterfaceModule>().InitProperties();
+
+        PatrolManager.Initialize();
+    }
+
+    public static void AddJob(ILogicExecutorJob _job)
+    {
+        m_logicExecutor.AddJob(_job);
+    }
+}

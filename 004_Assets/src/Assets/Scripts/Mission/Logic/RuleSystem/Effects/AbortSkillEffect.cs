@@ -1,0 +1,17 @@
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.UI.LogicInterface;
+using Assets.Scripts.Mission.Utilities;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
+{
+    public class AbortSkillEffect : EffectBase<ISkillsCarrier>
+    {
+        private Enum<SkillTypes> m_SkillType;
+
+        public Enum<SkillTypes> SkillType
+        {
+            get { return m_SkillType; }
+            private set { m_SkillType = value; }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Entities.EntityStats;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.Logic.Stats.Buffs;
+using Assets.Scripts.Mission.UI.LogicInterface;
+using Assets.Scripts.Mission.Utilities;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
+{
+    using System.Diagnostics;
+
+    [DebuggerDisplay("m_SkillType = {m_SkillType}, m_Value = {m_Value} + {m_TurnDuration} 'turns'")]
+    public class ChangeSkillRankEffect<T, TPayload> : SkillEffectBase<T, TPayload>
+        where T : ISkillsCarrier
+        where TPayload : ISkillPayload
+    {
+        private readonly Enum<SkillTypes> m_SkillType;
+        private readonly int m_Value;
+        private readonly int m_TurnDuration;
+
+        private class EffectInstance : EffectInstanceBase
+        {
+            private readonly ISkillsCarrier m_Entity;
+            private readonly Enum<SkillTypes> m_SkillType;
+            private readonly int m_Value;
+            private readonly int m_EndTurn;
+
+            public override void Abort()
+            {
+                uint skillRank = (uint) m_Entity.GetSkillRank(m_SkillType);
+                uint newSkillRank;
+                if (m_Value < 0)
+                // use the max here too, because we want to revert how the smart buffer handled our input
+                // assuming 2 empowers that bring the skill rank to 5, the next one would only put us to 5 as well, but the third empower
+                // would bump us to 6+. In the end we would only lose 1 turn of that skill even though we would have gotten 2
+                {
+                    newSkillRank = (uint) System.Math.Max(m_Value + skillRank, 0);
+                }
+                else
+                {
+                    newSkillRank = skillRank - (uint) m_Value;
+                }
+
+                m_Entity.SetSkillRank(m_SkillType, newSkillRank);
+            }
+        }
+    }
+}

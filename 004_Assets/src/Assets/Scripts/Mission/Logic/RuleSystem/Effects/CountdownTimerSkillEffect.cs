@@ -1,0 +1,46 @@
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.Logic.Stats.StatTypes;
+using Assets.Scripts.Mission.UI.Combat;
+using SharedBaseLib.Core;
+using System;
+using UnityEngine;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
+{
+    // E.g. use for Skul59_RopeDart
+    public class CountdownTimerSkillEffect<T, TPayload> : SkillEffectBase<T, TPayload>
+        where T : ISkillsCarrier
+        where TPayload : ISkillPayload
+    {
+        readonly EStatType m_durationStat;
+
+        protected class EffectInstance : EffectInstanceBase
+        {
+            const int TurnsPerSecond = 10;
+            int m_lastTurnUpdate;
+            readonly int m_endTurn;
+            EntityId m_targetId;
+            readonly BBList<ICombatAnnotation> m_activeAnnotations = new BBList<ICombatAnnotation>();
+
+            public override void Abort()
+            {
+                foreach (var annotation in m_activeAnnotations)
+                    annotation.Release();
+            }
+
+            void AddAnnotation(ICombatAnnotation _annotation)
+            {
+                m_activeAnnotations.Add(_annotation);
+            }
+
+            void OnAnnotationRelease(ICombatAnnotation _o)
+            {
+                if(m_activeAnnotations.Contains(_o))
+                    m_activeAnnotations.Remove(_o);
+            }
+        }
+
+    }
+}

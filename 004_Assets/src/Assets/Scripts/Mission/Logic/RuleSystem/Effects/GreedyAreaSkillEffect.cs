@@ -1,0 +1,87 @@
+using Assets.Scripts.Mission.Definitions.WeaponDefinition;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.Entities.Disguises;
+using Assets.Scripts.Mission.Logic.Entities.EntityTypes;
+using Assets.Scripts.Mission.Logic.Items;
+using Assets.Scripts.Mission.Logic.States;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.Logic.Stats.Buffs;
+using Assets.Scripts.Mission.MissionManagement;
+using SharedBaseLib.Core;
+using UnityEngine;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
+{
+    public class GreedyAreaSkillEffect<T, TPayload> : SkillEffectBase<T, TPayload>
+        where T : ISkillsCarrier
+        where TPayload : ISkillPayload
+    {
+        protected class EffectInstance : EffectInstanceBase, SkillAreaHelper.IAreaInstance, IGreedyAreaEffectInstance
+        {
+            const float ScanClamping = 2f;
+            const float EnemyDistanceFactor = 0.7f;
+            const float ZoneRadius = 0.8f;
+            const int ZoneCount = 9;
+            const float CrowdRadius = 4f;
+
+            const EntityTypes.EType TargetType = EntityTypes.EType.NpcCharacter;
+
+            int m_lastTurnUpdate;
+            readonly int m_endTurn;
+            readonly float m_attractRadiusSqr;
+
+            int m_greedyCount;
+            readonly int m_maxGreedyCount;
+
+            BBList<SkillAreaHelper.AffectedNpc> m_affectedCharacters;
+
+            BBList<SkillAreaHelper.Zone> m_zones;
+            bool[,] m_zoneConnections;
+
+            public override void Abort()
+            {
+            }
+
+            #region greedy handler methods
+
+            public void FindNewTarget(GreedyConditionState.Payload _payload)
+            {
+            }
+
+            public void ReachedTarget(GreedyConditionState.Payload _payload)
+            {
+            }
+
+            void ScanForAreaCenter(IPositionEntity _entity, float _throwRange)
+            {
+            }
+
+            #endregion
+
+            #region properties
+
+            public BBList<SkillAreaHelper.AffectedNpc> AffectedCharacters
+            {
+                set { m_affectedCharacters = value; }
+            }
+
+            public BBList<SkillAreaHelper.Zone> Zones
+            {
+                set { m_zones = value; }
+            }
+
+            public bool[,] ZoneConnections
+            {
+                set { m_zoneConnections = value; }
+            }
+
+            public Vector3 AreaCenter
+            {
+                set { ; }
+            }
+        }
+
+        #endregion
+    }
+}

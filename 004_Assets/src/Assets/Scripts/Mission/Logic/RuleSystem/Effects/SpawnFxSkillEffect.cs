@@ -1,0 +1,20 @@
+using Assets.Scripts.Mission.Logic.Components;
+using UnityEngine;
+using Assets.Scripts.Manager;
+using SkillSystem;
+using SharedDataLib.Mission.Effects;
+using UniLinq;
+using Assets.Scripts.UI;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
+{
+    public class SpawnFxSkillEffect<TEntity, TPayload> : SkillEffectBase<TEntity, TPayload> where TEntity : ISkillsCarrier where TPayload : ISkillPayload
+    {
+        private sealed class FxSpawnState
+        {
+            public FxSpawnState()
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using Assets.Scripts.Mission.Definitions.PrefabData;
+using Assets.Scripts.Mission.Logic.Collider;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Definitions.ProjectileData;
+using Assets.Scripts.Mission.Logic.Movement.MovementData;
+using Assets.Scripts.Mission.Logic.Stats.StatTypes;
+using Assets.Scripts.Mission.Utilities.Cooldown;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Engine;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
+{
+    public class SpawnProjectileSkillEffect<TEntity, TPayload> : SkillEffectBase<TEntity, TPayload>
+        where TEntity : IRulesCarrier,
+            ISkillsCarrier,
+            IGameEntity where TPayload : ISkillPayload
+    {
+        private class EffectInstance : WrapperEffectInstance
+        {
+            private bool m_waiting;
+
+            public void Done()
+            {
+                if (m_waiting)
+                {
+                    m_waiting = false;
+                    base.Abort();
+                }
+            }
+        }
+
+        private readonly EProjectileType m_projectileType;
+
+        private readonly SkillEffectsWrapper m_hitEffectsWrapper;
+
+        private readonly SkillEffectsWrapper m_explodeEffectsWrapper;
+    }
+}

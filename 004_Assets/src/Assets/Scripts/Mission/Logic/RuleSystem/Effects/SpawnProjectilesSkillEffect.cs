@@ -1,0 +1,22 @@
+// ReSharper disable once CheckNamespace
+
+using System;
+using Assets.Scripts.Mission.Definitions;
+using Assets.Scripts.Mission.Definitions.ProjectileData;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.Weapons;
+using SharedBaseLib.Core;
+using SharedBaseLib.Logging;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
+{
+    public class SpawnProjectilesSkillEffect<TEntity, TPayload> : SkillEffectBase<TEntity, TPayload>
+        where TEntity : IRulesCarrier, ISkillsCarrier, IGameEntity
+        where TPayload : ISkillPayload
+    {
+        private readonly EProjectileType m_ProjectileType;
+        private readonly SkillEffectsWrapper m_HitEffectsWrapper;
+        private readonly Func<TEntity, EntityId, BBList<EnemyCharacter>> m_TargetsSelector;
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using Assets.Scripts.Engine;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Stats;
+using SharedBaseLib.Core;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem
+{
+    public class EffectsWrapper : ICloneable
+    {
+        public EffectsWrapper(BBList<IEffect> _effects)
+            : this(_effects, null)
+        {
+        }
+
+        public EffectsWrapper(BBList<IEffect> _effects, Predicate<IEffect, IRulesCarrier> _predicate)
+        {
+            this.m_EffectsPredicate = _predicate;
+            this.m_Effects = _effects;
+        }
+
+        protected EffectsWrapper(BBList<IEffect> _effects, Predicate<IEffect, IRulesCarrier> _predicate, IRulesCarrier _entity, BuffedReadonlyStatValueCollection _statValueCollection)
+        {
+            this.Entity = _entity;
+            this.StatValueCollection = _statValueCollection;
+            this.m_EffectsPredicate = _predicate;
+            this.m_Effects = _effects;
+        }
+
+        public void ApplyEffects(BBList<IEffectInstance> _effectInstances = null)
+        {
+        }
+
+        protected virtual void PrepareEffect(IEffect _effect)
+        {
+        }
+
+        public IRulesCarrier Entity
+        {
+            set
+            {
+                this.m_Entity = value;
+            }
+        }
+
+        public BuffedReadonlyStatValueCollection StatValueCollection
+        {
+            set
+            {
+                this.m_StatValueCollection = value;
+            }
+        }
+
+        protected readonly Predicate<IEffect, IRulesCarrier> m_EffectsPredicate;
+
+        protected readonly BBList<IEffect> m_Effects;
+
+        private IRulesCarrier m_Entity;
+
+        private BuffedReadonlyStatValueCollection m_StatValueCollection;
+    }
+}

@@ -1,0 +1,11 @@
+using Assets.Scripts.Mission.Utilities;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem
+{
+    public class RuleTypes : IEnumDefinition
+    {
+        public RuleTypes()
+        {
+        }
+    }
+}

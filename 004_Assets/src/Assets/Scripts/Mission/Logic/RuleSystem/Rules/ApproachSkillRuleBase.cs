@@ -1,0 +1,22 @@
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.RuleSystem.Triggers;
+using Assets.Scripts.Mission.Logic.StateMachines.AssassinMain.ActiveStance;
+using Assets.Scripts.Mission.UI.LogicInterface;
+using Assets.Scripts.Mission.UI.LogicInterface.LevelEditorItems.Animations;
+using SharedBaseLib.Core;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
+{
+        public abstract class ApproachSkillRuleBase : SkillRuleBase<AssassinCharacter>, IRule, ISkillRule, IApproachSkillRule
+        {
+            protected override void ApplyInternal(AssassinCharacter _entity, BBList<IEffect> _cumulatedEffects)
+            {
+                if (_entity.HasStateMachines && !_entity.StateMachinesHandle.NextStateComparer.HasNextState(EStateMachineType.MainStateMachine, EStateType.ChangeWeapon))
+                {
+                    base.ApplyInternal(_entity, _cumulatedEffects);
+                    return;
+                }
+            }
+        }
+}

@@ -1,0 +1,32 @@
+using Assets.Scripts.Mission.Definitions.GameObjectData;
+using Assets.Scripts.Mission.Logic.Archetypes.ArchetypeParameters;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Definitions.EffectData;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.Logic.StateMachines.PlayerMain.TargetState;
+using Assets.Scripts.Mission.Logic.World;
+using Assets.Scripts.Mission.UI.LogicInterface.LevelEditorItems.Animations;
+using Assets.Scripts.Mission.Utilities;
+using SharedBaseLib.Core;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
+{
+    public abstract class AssassinationRuleBase : ApproachSkillRuleBase, IRule, IEnforceableRule
+    {
+        private void EnemiesInRangeCollector(AssassinCharacter _entity, IBuffedStatsCollectionHandle _stats, EntityId _targetEntityId, IEntityIdSkillPayload _entityIdSkillPayload, BBList<EntityId> _targetEntityIds)
+        {
+        }
+
+        protected void SetTarget(Payload _payload, IEntityIdSkillPayload _entityIdSkillPayload)
+        {
+        }
+
+        public void Enforce(IRulesCarrier _entity, ISkillPayload _payload)
+        {
+        }
+
+        private const float EnemyRange = 15f;
+    }
+}

@@ -1,0 +1,25 @@
+using Assets.Scripts.Mission.Logic.Archetypes.ArchetypeParameters;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.RuleSystem.Effects;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.Logic.Stats.StatTypes;
+using Assets.Scripts.Mission.Logic.StateMachines.PlayerMain.Death;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
+{
+    public abstract class MaxHealthRuleBase : PassiveStatModifierRuleBase<PlayerCharacter>
+    {
+        protected abstract CustomBuffGenerator<float> AddMaxHealthEffect();
+      
+        protected readonly CustomBuffGenerator<float> m_Generator;
+        private class EffectInstance : EffectInstanceBase
+        {
+            private PlayerCharacter m_Entity;
+
+            public override void Abort()
+            {
+                this.m_Entity.ActiveMaxHealth = this.m_Entity.BuffedStatsHandle.MainStatsCollection.MaxHealth.Value - Ddl.Configured.Warrior.Barbarian.HealthPenalty;
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.RuleSystem.Triggers;
+using Assets.Scripts.Mission.UI.LogicInterface;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.Logic.Stats.StatTypes;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
+{
+    public abstract class PassiveStatModifierRuleBase<T> : RuleBase<T> where T : Character, IRulesCarrier, ISkillsCarrier
+    {
+        public CustomBuffGeneratorBase BuffGenerator
+        {
+            get
+            {
+                return this.m_BuffGenerator;
+            }
+            private set
+            {
+                this.m_BuffGenerator = value;
+            }
+        }
+
+        private CustomBuffGeneratorBase m_BuffGenerator;
+    }
+}

@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using Assets.Scripts.Engine;
+using Assets.Scripts.Mission.Definitions.RuleData;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Effects;
+using Assets.Scripts.Mission.Logic.RuleSystem.Effects;
+using Assets.Scripts.Mission.Logic.RuleSystem.Triggers;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.Logic.Stats.StatTypes;
+using SharedBaseLib.Core;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
+{
+        public abstract class RuleBase<T> : IRule where T : IRulesCarrier
+        {
+            private static readonly BBList<Predicate<IEffect, IRulesCarrier>> s_effectConditionsList;
+
+            private static readonly BBList<Predicate<ITrigger, IRulesCarrier>> s_triggerConditionsList;
+
+            private static readonly BBList<IEffect> s_UnfilteredEffects;
+            
+            protected static readonly TriggerSet s_TriggerSet = new TriggerSet();
+
+            private readonly IRuleDefinition m_Definition;
+
+            private readonly BBList<ITrigger> m_Triggers;
+
+            private readonly BBList<ITrigger> m_MandatoryTriggers;
+
+            private readonly BBList<IEffect> m_Effects;
+
+            private readonly ReadOnlyCollection<ITrigger> m_TriggersAccess;
+
+            private readonly ReadOnlyCollection<ITrigger> m_MandatoryTriggersAccess;
+
+            private readonly ReadOnlyCollection<IEffect> m_EffectsAccess;
+
+            private readonly BuffedReadonlyStatValueCollection m_StatValueCollection;
+
+            private IEnumerable<float> m_Parameters;
+            
+            protected RuleBase(IRuleDefinition _definition, IEnumerable<float> _parameters)
+            {
+                this.m_Parameters = _parameters;
+            }
+            
+            public IEnumerable<float> Parameters
+            {
+                get
+                {
+                    return this.m_Parameters;
+                }
+                private set
+                {
+                    this.m_Parameters = value;
+                }
+            }
+
+            public void Apply(IRulesCarrier _entity, BBList<IEffect> _cumulatedEffects)
+            {
+            }
+
+            protected virtual void PrepareTrigger(T _entity, ITrigger _trigger)
+            {
+            }
+
+            protected virtual void PrepareEffect(T _entity, IEffect _effect)
+            {
+            }
+
+            protected virtual void ApplyInternal(T _entity, BBList<IEffect> _unfilteredEffects)
+            {
+            }
+
+            protected static void AddRuleStats(RuleDefinition _definition, IEnumerable<EStatType> _statTypes)
+            {
+            }
+
+            protected void FilterEffects(T _entity, IList<IEffect> _sourceEffects, BBList<IEffect> _cumulatedEffects)
+            {
+            }
+
+            protected void FilterEffects(T _entity, IList<IEffect> _sourceEffects, BBList<IEffect> _cumulatedEffects, Predicate<IEffect, IRulesCarrier> _effectCondition)
+            {
+            }
+
+            private void FilterEffects(T _entity, IList<IEffect> _sourceEffects, BBList<IEffect> _cumulatedEffects, BBList<Predicate<IEffect, IRulesCarrier>> _effectConditions)
+            {
+            }
+        }
+}

@@ -1,0 +1,14 @@
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.RuleSystem.Triggers;
+using SharedBaseLib.Core;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
+{
+        public class SplinterBombRule : SkillRuleBase<AssassinCharacter>
+        {
+            private void TargetCollector(AssassinCharacter _entity, IBuffedStatsCollectionHandle _stats, EntityId _targetEntityId, IEntityIdProjectileSkillPayload _payload, BBList<EntityId> _targetEntityIds)
+            {
+            }
+        }
+}

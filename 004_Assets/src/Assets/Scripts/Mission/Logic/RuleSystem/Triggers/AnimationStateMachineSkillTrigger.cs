@@ -1,0 +1,36 @@
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.UI.LogicInterface.LevelEditorItems.Animations;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
+{
+        public class AnimationStateMachineSkillTrigger<T, TPayload> : CategorySkillTriggerBase<T, TPayload> where T : ISkillsCarrier where TPayload : ISkillPayload
+        {
+            public AnimatorStateMachineStatic.StateMachineHashValue StateMachineHash
+            {
+                get
+                {
+                    return this.m_Hash;
+                }
+                private set
+                {
+                    this.m_Hash = value;
+                }
+            }
+
+            public AnimationTaskManager.ELayer Layer
+            {
+                get
+                {
+                    return this.m_Layer;
+                }
+                private set
+                {
+                    this.m_Layer = value;
+                }
+            }
+
+            private AnimatorStateMachineStatic.StateMachineHashValue m_Hash;
+            
+            private AnimationTaskManager.ELayer m_Layer;
+        }
+}

@@ -1,0 +1,17 @@
+using Assets.Scripts.Mission.Logic.Entities;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
+{
+    public class AssassinAnonymousTrigger : CategoryTriggerBase<AssassinCharacter>, ITrigger, IActivityConditionTrigger
+    {
+        public bool ActivityCondition
+        {
+            set
+            {
+                this.m_activityCondition = value;
+            }
+        }
+
+        private bool m_activityCondition;
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using Assets.Scripts.Main.UI.DataModelDescGen;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.Logic.Stats.Computed;
+using Assets.Scripts.Mission.UI.LogicInterface;
+using SharedBaseLib.Core;
+using SharedBaseLib.Serialization;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
+{
+	public class AwareEnemiesCountSkillTrigger<T> : CategoryTriggerBase<T> where T : AssassinCharacter
+	{
+		private readonly Predicate<int> m_CountPredicate;
+	}
+}

@@ -1,0 +1,18 @@
+using Assets.Scripts.Main.UI.DataModelDescGen;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.Logic.Stats.Computed;
+using Assets.Scripts.Mission.UI.LogicInterface;
+using SharedBaseLib.Core;
+using SharedBaseLib.Serialization;
+using SharedEnvironmentLib.Data;
+using SharedEnvironmentLib.Serialization;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
+{
+	public class EntityInMinRangeSkillTrigger<T, TPayload> : EntityInRangeSkillTriggerBase<T, TPayload> where T : ISkillsCarrier, IGameEntity where TPayload : ISkillPayload
+	{
+		private readonly EntityInRange.RangeGetter<T> m_MinRangeGetter;
+	}
+}

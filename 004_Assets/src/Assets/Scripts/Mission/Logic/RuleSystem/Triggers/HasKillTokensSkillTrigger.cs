@@ -1,0 +1,16 @@
+using Assets.Scripts.Main.UI.DataModelDescGen;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.UI.LogicInterface;
+using SharedBaseLib.Serialization;
+using SharedEnvironmentLib.Data;
+using SharedEnvironmentLib.Serialization;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
+{
+	public class HasKillTokensSkillTrigger<TEntity, TPayload> : CategorySkillTriggerBase<TEntity, TPayload> where TEntity : ISkillsCarrier where TPayload : ISkillPayload
+	{
+		private readonly int m_killTokensRequired;
+	}
+}

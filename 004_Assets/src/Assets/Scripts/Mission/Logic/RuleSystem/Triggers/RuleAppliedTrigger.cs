@@ -1,0 +1,15 @@
+using Assets.Scripts.Main.UI.DataModelDescGen;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.UI.LogicInterface;
+using Assets.Scripts.Mission.Utilities;
+using SharedBaseLib.Serialization;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
+{
+	public class RuleAppliedTrigger<T> : TargetTriggerBase<T> where T : IRulesCarrier
+	{
+		private readonly Enum<RuleTypes> m_RuleType;
+	}
+}

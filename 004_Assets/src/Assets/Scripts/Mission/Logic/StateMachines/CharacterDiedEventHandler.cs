@@ -1,0 +1,6 @@
+using Assets.Scripts.Main.UI.DataModelDescGen;
+
+namespace Assets.Scripts.Mission.Logic.StateMachines
+{
+	public delegate void CharacterDiedEventHandler(ICharacterVitalityCarrierEntity _entity);
+}

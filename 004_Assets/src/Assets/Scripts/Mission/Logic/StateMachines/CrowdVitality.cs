@@ -1,0 +1,6 @@
+namespace Assets.Scripts.Mission.Logic.StateMachines
+{
+    internal class CrowdVitality
+    {
+    }
+}

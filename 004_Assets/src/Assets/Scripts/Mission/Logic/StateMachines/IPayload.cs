@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Mission.Logic.StateMachines
+{
+	public interface IPayload
+	{
+		void Reset();
+	}
+}

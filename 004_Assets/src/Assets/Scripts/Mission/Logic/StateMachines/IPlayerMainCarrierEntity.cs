@@ -1,0 +1,11 @@
+using Assets.Scripts.Main.UI.DataModelDescGen;
+using Assets.Scripts.Mission.Logic.Components;
+using SharedBaseLib.Serialization;
+
+namespace Assets.Scripts.Mission.Logic.StateMachines
+{
+	public interface IPlayerMainCarrierEntity : IDefinitionCarrier, IEntityStatsCarrier, IStateMachinesCarrier, IEntity
+	{
+		IPlayerMainCarrier PlayerMainCarrier { get; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Mission.Logic.StateMachines
+{
+	public interface IState
+	{
+		EStateType StateType { get; }
+	}
+}

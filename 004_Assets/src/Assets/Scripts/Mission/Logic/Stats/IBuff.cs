@@ -1,0 +1,36 @@
+using System;
+using Assets.Scripts.Main.UI.DataModelDescGen;
+using Assets.Scripts.Mission.Definitions.BuffData;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.UI.LogicInterface;
+using SharedBaseLib.Core;
+
+namespace Assets.Scripts.Mission.Logic.Stats
+{
+	public interface IBuff : ICloneable, IComparable<IBuff>
+	{
+		EBuffType Type { get; }
+
+		Type ValueType { get; }
+
+		IBuffDefinition Definition { get; }
+
+		StatTypes.EStatType StatType { get; }
+
+		EBuffDurationType DurationType { get; }
+
+		int StartTurn { get; }
+
+		int TurnDuration { get; }
+
+		int TurnInterval { get; }
+
+		bool IsRunning { get; }
+
+		bool GetIsActive(IEntity _carrier);
+
+		int Priority { get; }
+
+		void Abort();
+	}
+}

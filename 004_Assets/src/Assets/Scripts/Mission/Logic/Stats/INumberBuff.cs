@@ -1,0 +1,11 @@
+using System;
+using Assets.Scripts.Main.UI.DataModelDescGen;
+using SharedBaseLib.Core;
+
+namespace Assets.Scripts.Mission.Logic.Stats
+{
+	public interface INumberBuff : IBuff, ICloneable, IComparable<IBuff>
+	{
+		float Magnitude { get; }
+	}
+}

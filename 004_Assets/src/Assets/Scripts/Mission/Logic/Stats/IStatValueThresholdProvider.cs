@@ -1,0 +1,12 @@
+using System;
+using Assets.Scripts.Main.UI.DataModelDescGen;
+
+namespace Assets.Scripts.Mission.Logic.Stats
+{
+	public interface IStatValueThresholdProvider<T> where T : struct, IComparable<T>
+	{
+		T? GetThreshold(StatValueClamped<T> _statValue);
+
+		IStatValueThresholdProvider<T> Clone();
+	}
+}

@@ -1,0 +1,17 @@
+using Assets.Scripts.Mission.Utilities;
+using SharedBaseLib;
+using SharedBaseLib.Serialization;
+
+namespace Assets.Scripts.Mission.Logic.Stats
+{
+    public class StatEnumMapValue<TKey, TValue> : StatCollectionValue<TValue>, IStatEnumMapValue, IDataSerializable, IReadonlyStatCollectionValueBase, IStatCollectionValueBase, IReadonlyStatValueBase, IStatValueBase, IManagedStatValueBase, IAcierDataSerializable, IAcierDataTemplateSerializable, IAcierDataDeSerializable where TKey : struct where TValue : struct
+    {
+        public override void Read(IDataReader _dataReader)
+        {
+        }
+
+        public override void Serialize(string _name, DataSerializerBase _s, object _customData = null)
+        {
+        }
+    }
+}

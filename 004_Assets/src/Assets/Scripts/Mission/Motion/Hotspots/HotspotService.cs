@@ -1,0 +1,66 @@
+using System.Collections.Generic;
+using Assets.Scripts.Mission.Definitions;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Components.InteractionLocators;
+using Assets.Scripts.Mission.Logic.Entities;
+using FensaZa.Shared.MissionHolder;
+using SharedBaseLib.Core;
+using UnityEngine;
+using SolraDor.Utils;
+
+namespace Assets.Scripts.Mission.Motion.Hotspots
+{
+    public class HotspotService : Singleton<HotspotService>
+    {
+        private readonly RooftopGardenManager m_RooftopGardenManager;
+        private readonly BenchManager m_BenchManager;
+        private readonly HaystackManager m_HaystackManager;
+        private readonly CodexManager m_CodexManager;
+        private readonly InteractableMissionObjectManager m_InteractableMissionObjectManager;
+        private readonly OffMeshLinkManager m_OffmeshLinkManager;
+        private readonly List<IHotspotManager> m_objectManagers;
+        private readonly StalkingZoneManager m_StalkingZoneManager;
+        private readonly SpotInspectionManager m_spotInspectionManager;
+
+        public HotspotService()
+        {
+            m_objectManagers = new List<IHotspotManager>();
+
+            m_RooftopGardenManager = new RooftopGardenManager();
+            m_objectManagers.Add(m_RooftopGardenManager);
+
+            m_CodexManager = new CodexManager();
+            m_objectManagers.Add(m_CodexManager);
+
+            m_BenchManager = new BenchManager();
+            m_objectManagers.Add(m_BenchManager);
+
+            m_HaystackManager = new HaystackManager();
+            m_objectManagers.Add(m_HaystackManager);
+
+            m_InteractableMissionObjectManager = new InteractableMissionObjectManager();
+            m_objectManagers.Add(m_InteractableMissionObjectManager);
+
+            m_OffmeshLinkManager = new OffMeshLinkManager();
+            m_objectManagers.Add(m_OffmeshLinkManager);
+
+            m_StalkingZoneManager = new StalkingZoneManager();
+            m_objectManagers.Add(m_StalkingZoneManager);
+
+            m_spotInspectionManager = new SpotInspectionManager();
+        }
+    }
+
+    public class InteractableMissionObjectManager : HotspotManager<InteractableMissionObject>
+    {
+        protected override void CreateObject(GameObject _go)
+        {
+            var htmList = _go.GetComponentsInChildren<TappedMesh>();
+            foreach (var htm in htmList)
+            {
+                ProcessHtm(htm);
+            }
+        }
+    }
+
+}

@@ -1,0 +1,19 @@
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.Entities;
+using FensaZa.Shared.MissionHolder;
+using UnityEngine;
+using SolraDor.Messenger;
+
+namespace SolraDor.Acier
+{
+    public class RooftopGardenInterpreter : HotspotInterpreter
+    {
+        public RooftopGardenInterpreter()
+        {
+        }
+
+        protected override void OnSetSelectedEnemy(EnemyCharacter _enemy)
+        {
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.Entities;
+using UnityEngine;
+
+namespace Assets.Scripts.Mission.Motion.Hotspots
+{
+    public class StalkingZoneManager : HotspotManager<StalkingZone>
+    {
+        protected override void CreateObject(GameObject _go)
+        {
+            var htmList = _go.GetComponentsInChildren<TappedMesh>();
+            foreach (var htm in htmList)
+            {
+                if (htm != null && htm.gameObject != null)
+                    if (htm.gameObject.name.Contains("TriggerData_Stalking"))
+                    {
+                        ProcessHtm(htm);
+                        foreach (var htmobject in m_Objects)
+                        {
+                            ((StalkingZone) htmobject).FirstStalkerGun = htm.Data.mStart;
+                            ((StalkingZone) htmobject).SecondStalkerGun = htm.Data.mEnd;
+                        }
+                    }
+            }
+
+            var zoneListE = _go.GetComponentsInChildren<StalkingZoneComponent>();
+
+            m_Objects.Capacity = zoneListE.Length;
+
+            foreach (var zoneComponent in zoneListE)
+            {
+                IEntity entity;
+                bool result = MissionLogic.Instance.EntityRoot.CreateGameObject(zoneComponent, out entity, false);
+                if (result)
+                {
+                    StalkingZone szone = entity as StalkingZone;
+                    if (szone != null)
+                    {
+                        m_Objects.Add(szone);
+                    }
+                }
+            }
+
+            var zoneListT = _go.GetComponentsInChildren<StalkingZoneTriggerComponent>();
+
+            foreach (var zoneComponent in zoneListT)
+            {
+                IEntity entity;
+                MissionLogic.Instance.EntityRoot.CreateGameObject(zoneComponent, out entity, false);
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using SolraDor.Mission.Motion;
+
+namespace SolraDor.Acier
+{
+    public class IconInterpreter : AbstractInterpreter
+    {
+        public IconInterpreter()
+        {
+        }
+
+        public override void OnUpdate()
+        {
+        }
+    }
+}

@@ -1,0 +1,231 @@
+#if UNITY_DEBUG || DEBUG
+using System.Linq;
+#endif
+using System;
+using System.Diagnostics;
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Messaging;
+using Assets.Scripts.Mission.Selection;
+using SharedBaseLib.Core;
+using UnityEngine;
+using SolraDor.Messenger;
+using SolraDor.Mission.Motion;
+using SolraDor.Utils;
+using RaycastHit = UnityEngine.RaycastHit;
+
+namespace SolraDor.Acier
+{
+    public class MoveInterpreterTouch : AbstractInterpreter
+    {
+        const bool Debugging = false;
+
+        public AnimationCurve SelectMappingCurve;
+        public static float SelectMinDistance = 0;
+        public static float SelectMaxDistance = 15;
+        public static bool EnableMoveSpeedControl = true;
+
+        public static bool AutoSelectTarget = false;
+        public static float AutoSelectRadius = (3.0f);
+        public static float AutoSelectMinScreenMargin = (4.0f);
+        public static float AutoSelectReplaceDistanceThreshold = 0.1f;
+
+        // useless feature which is not finished or a finished work in progress should be constantly updated
+        public static bool StickyInput = false;
+        public static float MoveDistance = (1.0f);
+        public static float InputCorrectionDamping = 0.9f;
+        public static float InputCorrectionDragMultiplier = 3.0f;
+        public static float InputCorrectionBase = 0.4f;
+
+        // designers request that the input gesture needs to be stable for a timespan so that special interactions can be smoothed
+        public static float StickIdleStopMovementDelay;
+        private AnimationCurve m_speedCurve;
+
+        // tolerances for swipe gesture
+        private readonly float m_tapTolerance = 0.2f;
+
+        // test for objects even if they are above the tap (from the camera's view)
+        private readonly float m_tapDownRaycastTolerance = 1.0f; // in meters
+
+        // max distance for the touch raycast
+        private readonly float m_tapMaxDistance = 100.0f; // in meters
+
+        // helps find targets in case of a curvy path - which may not lead to the interesting object targeted
+        private readonly float m_tapMinOffsetToIgnorePath = 0.5f; // in meters
+
+        // allow cut from motion blocker when longer by this delta ...
+        private readonly float m_pathTooLongForBestHitTolerance = 1.0f;
+
+        MoveInterpreter m_moveInterpreter;
+
+        private bool m_hasInput;
+        private bool m_interruptApproach;
+        private float m_stopMovementTime;
+
+        readonly int m_rayCastLayer;
+        NavMeshPath m_Path;
+        RaycastHit m_raycastHit;
+        private GameObject m_hightlightedObject;
+        private bool m_inputEnabled = true;
+        public override bool InputEnabled
+        {
+            set
+            {
+                if (!value)
+                {
+                    InputUtils.HighlightObject(m_hightlightedObject, false);
+                }
+                else
+                {
+                    // Updating the highlights will be reenabled by the command in Update, when enough time has passed since the last touch input
+                    m_hightlightedObject = null;
+                }
+                m_inputEnabled = value;
+            }
+        }
+
+        private static Comparison<RaycastHit> s_raycastDistanceComparer = new Comparison<RaycastHit>((a, b) => a.distance.CompareTo(b.distance));
+
+        internal sealed class RaycastHitSortObject
+        {
+            public RaycastHit hit;
+            public float score;
+            public RaycastHitSortObject(RaycastHit _hit, float _score)
+            {
+                hit = _hit;
+                score = _score;
+            }
+        }
+
+        private static Comparison<RaycastHitSortObject> s_scoreComparer = new Comparison<RaycastHitSortObject>((a, b) => b.score.CompareTo(a.score));
+
+
+        public MoveInterpreterTouch(MoveInterpreter _parent)
+        {
+            m_moveInterpreter = _parent;
+        }
+
+        public override void OnUpdate()
+        {
+        }
+
+        /// <summary>
+        /// get hit object and highlight it.
+        /// if no hit is found, the highlighting will be removed
+        /// </summary>
+        /// <param name="_Pos">Touch position on screen</param>
+        /// <param name="_onlyCharacters">only checks targets, which are characters</param>
+        private void HighlightTouchedObject(Vector2 _Pos, bool _onlyCharacters = false)
+        {
+            m_hightlightedObject = null;
+            var ray = MissionLogic.Instance.CurrentCamera.ScreenPointToRay(_Pos);
+
+            RaycastHit[] hits;
+            if (!InputUtils.CheckRaytrace(ray, out hits, layerMask: _onlyCharacters ? MissionLogic.Instance.Input.CharacterLayerMask : ~MissionLogic.Instance.Input.NonInteractibleLayerMask))
+            {
+                HighlightClosestObject(_onlyCharacters);
+            }
+            else
+            {
+                m_hightlightedObject = hits[0].collider.gameObject;
+
+                InputUtils.HighlightObject(m_hightlightedObject, true);
+            }
+        }
+
+        private void HighlightClosestObject(bool _onlyCharacters = false)
+        {
+            HighlightClosestObject(LevelDesignMission.ActivePlayer.Position, _onlyCharacters);
+        }
+
+        private void HighlightClosestObject(Vector3 _position, bool _onlyCharacters = false)
+        {
+            if (!AutoSelectTarget)
+            {
+                InputUtils.HighlightObject(m_hightlightedObject, false);
+                return;
+            }
+
+            ISelectable targetedSelectable;
+            if (SelectionManager.Instance.Selection != null && SelectionManager.Instance.Selection.ClickTarget != null)
+            {
+                targetedSelectable = SelectionManager.Instance.Selection.ClickTarget;
+            }
+            else
+            {
+                IEntity closestEntity;
+                LevelDesignEntities.FindNearestEntity(_position, out closestEntity);
+                targetedSelectable = closestEntity as ISelectable;
+                if (targetedSelectable != null && !targetedSelectable.CanBeSelected)
+                    targetedSelectable = null;
+            }
+
+            // Cap highlight to interesting objects
+            if (targetedSelectable != null && 
+                (_onlyCharacters && !targetedSelectable.IsCharacterguard ||
+                 !_onlyCharacters && !targetedSelectable.IsInteractive))
+            {
+                targetedSelectable = null;
+            }
+
+            // Fade out or swap (needs to fade back in)
+            GameObject targetGameObject = null;
+            if (targetedSelectable != null)
+                targetGameObject = targetedSelectable.ActorController.go;
+            if (m_hightlightedObject == null ||
+                targetGameObject != m_hightlightedObject)
+                InputUtils.HighlightObject(m_hightlightedObject, false);
+
+            // Activate new highlight
+            if (targetedSelectable != null)
+            {
+                m_hightlightedObject = targetGameObject;
+                InputUtils.HighlightObject(m_hightlightedObject);
+            }
+        }
+
+        private void AbortOtherInteractions(EInteractionType _eventType)
+        {
+            EventType type = null;
+            switch (_eventType)
+            {
+                case EInteractionType.DoubleClick:
+                    break;
+                default:
+                    type = EventType.EventType_AbortClickInteraction.Create();
+                    break;
+            }
+
+            if (type != null)
+            {
+                m_moveInterpreter.Input.BroadcastLocalEvent(type);
+            }
+        }
+
+        private void BroadcastPath(NavMeshPath _path)
+        {
+            m_moveInterpreter.Input.DispatchIntent(new IntentPlayerFollowPath(_path));
+        }
+
+        private void BroadcastPath(NavMeshPath _path, Vector3 _facingDirection)
+        {
+            m_moveInterpreter.Input.DispatchIntent(new IntentPlayerFollowPath(_path, _facingDirection));
+        }
+
+        private void BroadcastStopMovement()
+        {
+            m_moveInterpreter.Input.DispatchIntent(new IntentPlayerStopMovement());
+        }
+
+        #region Debug methods
+
+        [Conditional("UNITY_DEBUG")]
+        [Conditional("UNITY_RELEASE")]
+        public void DrawDebug()
+        {
+        }
+
+        #endregion
+    }
+}

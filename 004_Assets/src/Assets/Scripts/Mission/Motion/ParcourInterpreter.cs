@@ -1,0 +1,30 @@
+using System;
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Messaging;
+using FensaZa.Shared.MissionHolder;
+using SolraDor.Acier;
+using UnityEngine;
+using Logger = SolraDor.Utils.Logger;
+using Object = UnityEngine.Object;
+
+public sealed class ParcourInterpreter : IconInterpreter
+{
+    private bool m_controllerMoving;
+    private bool m_enabled;
+
+    public ParcourInterpreter()
+    {
+    }
+
+    public override bool InputEnabled
+    {
+        set
+        {
+        }
+    }
+
+    public override void OnUpdate()
+    {
+    }
+}

@@ -1,0 +1,208 @@
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Components.InteractionLocators;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.Motion.Hotspots;
+using Assets.Scripts.Mission.UI;
+using Assets.Scripts.Mission.Utilities;
+using AcierProtocol;
+using FensaZa.Shared.MissionHolder;
+using SharedBaseLib.Core;
+using UnityEngine;
+using Logger = SolraDor.Utils.Logger;
+
+namespace Assets.Scripts.Mission.Motion
+{
+
+    public class TargetApproacher
+    {
+        private const float ApproachLinkDistance = 1.5f;
+        private const float ApproachLinkDistanceSqr = 2.25f;
+
+        public enum EStatus
+        {
+            Idle,
+            Running,
+            Failed,
+            Arrived
+        }
+
+        [System.Flags]
+        public enum EModeFlags
+        {
+            InDistance = 0,
+            AtRoofEdge = 1,
+            MinHeight = 2
+        }
+
+        private EntityId m_sourceEntityId;
+
+        private EntityId m_targetEntityId;
+
+        // use target locator or vector target depending on setup
+        private Locator m_targetLocator;
+
+        private EModeFlags m_modeFlags;
+        private float m_updateInterval;
+        private EMovementSpeed m_speedType;
+        private float m_speedValue;
+        private float m_approachDistanceSqr;
+        private float m_approachHeight;
+        private EStartIdleAnimAfterTaskPolicy m_startIdleAnimAfterTaskPolicy;
+        private bool m_retainPathOnCancel;
+
+        private EStatus m_status = EStatus.Idle;
+
+        private bool m_wasInParcour = false;
+
+        private OffMeshLinkEntity m_ApproachedLink;
+
+        private readonly NavMeshPath m_path;
+
+        private readonly SimpleGameTimer m_updateTimer;
+
+        // reserve memory for not perform allocations at runtime, use with care
+        private static readonly NavMeshPath s_navMeshPath = new NavMeshPath();
+        private static readonly BBList<OffMeshLinkManager.OffMeshLinkOctreeEntry> s_offMeshLinkBuffer 
+            = new BBList<OffMeshLinkManager.OffMeshLinkOctreeEntry>();
+
+        public TargetApproacher()
+        {
+            m_path = new NavMeshPath();
+            m_updateTimer = new SimpleGameTimer();
+        }
+
+        public EModeFlags ModeFlags
+        {
+            set { m_modeFlags = value; }
+        }
+
+        public float UpdateInterval
+        {
+            set { m_updateInterval = value; }
+        }
+
+        public EMovementSpeed SpeedType
+        {
+            set { m_speedType = value; }
+        }
+
+        public float SpeedValue
+        {
+            set { m_speedValue = value; }
+        }
+
+        public float ApproachDistanceSqr
+        {
+            set { m_approachDistanceSqr = value; }
+        }
+
+        public float ApproachHeight
+        {
+            set { m_approachHeight = value; }
+        }
+
+        public EStartIdleAnimAfterTaskPolicy StartIdleAnimAfterTaskPolicy
+        {
+            set { m_startIdleAnimAfterTaskPolicy = value; }
+        }
+
+        public bool RetainPathOnCancel
+        {
+            set { m_retainPathOnCancel = value; }
+        }
+
+        /// <summary>
+        /// Configures the approacher to use target entity id (obstacle) as a target
+        /// </summary>
+        public void SetData(EntityId _source, EntityId _target, EMovementSpeed _speed, float _distanceSqr)
+        {
+            m_sourceEntityId = _source;
+            m_targetEntityId = _target;
+            m_targetLocator = null;
+            m_speedType = _speed;
+            m_approachDistanceSqr = _distanceSqr;
+        }
+
+        public void SetData(EntityId _source, Vector3 _target, EMovementSpeed _speed, float _distanceSqr)
+        {
+            m_sourceEntityId = _source;
+            m_targetEntityId = EntityId.Invalid;
+            m_targetLocator = new StaticTargetLocator { Position = _target, StopOrientFacingDirection = false };
+            m_speedType = _speed;
+            m_approachDistanceSqr = _distanceSqr;
+        }
+
+        public void SetData(EntityId _source, Locator _target, EMovementSpeed _speed, float _distanceSqr)
+        {
+            m_sourceEntityId = _source;
+            m_targetEntityId = EntityId.Invalid;
+            m_targetLocator = _target;
+            m_speedType = _speed;
+            m_approachDistanceSqr = _distanceSqr;
+        }
+
+        public void SetData(EntityId _source, Vector3 _target, float _speedValue, float _distanceSqr)
+        {
+            m_sourceEntityId = _source;
+            m_targetEntityId = EntityId.Invalid;
+            m_targetLocator = new StaticTargetLocator { Position = _target, StopOrientFacingDirection = false };
+            m_speedType = EMovementSpeed.Left;
+            m_speedValue = _speedValue;
+            m_approachDistanceSqr = _distanceSqr;
+        }
+
+        /// <summary>
+        /// Configures the approacher to use a target entity id (can be obstacle or entity with locators)
+        /// </summary>
+        public void SetTarget(EntityId _target)
+        {
+            m_targetEntityId = _target;
+            m_targetLocator = null;
+        }
+
+        public void SetTarget(Vector3 _target)
+        {
+            m_targetEntityId = EntityId.Invalid;
+            m_targetLocator = new StaticTargetLocator { Position = _target, StopOrientFacingDirection = false };
+        }
+
+        public void SetTarget(Locator _target)
+        {
+            m_targetEntityId = EntityId.Invalid;
+            m_targetLocator = _target;
+        }
+
+        /// <summary>
+        /// Performs next approach step, based on the update interval.
+        /// Tries navmesh, off mesh links and parcours.
+        /// </summary>
+        public void Approach()
+        {
+        }
+
+        public void Reset()
+        {
+            m_sourceEntityId = EntityId.Invalid;
+            m_targetEntityId = EntityId.Invalid;
+            m_path.ClearCorners();
+        }
+
+        /// <summary>
+        /// timer was reset externally (we cannot block from that place or detect it), re-check running here
+        /// called as neccessary
+        /// </summary>
+        private void StartTimer()
+        {
+        }
+
+        private static void EnterParcour<TEntity, TStateMachine>(
+            StateMachineBase<TEntity, TStateMachine> _mainStatemachine,
+            AnimationController _animController)
+            where TEntity : IGameEntity, IStateMachinesCarrier
+            where TStateMachine : StateMachineBase<TEntity, TStateMachine>
+        {
+        }
+    }
+}

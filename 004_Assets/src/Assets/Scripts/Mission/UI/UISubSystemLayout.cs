@@ -1,0 +1,34 @@
+using System;
+using Assets.Scripts.Mission.HUD;
+using Assets.Scripts.Mission.UI;
+using Assets.Scripts.UI.Screens.Loading;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+namespace Assets.Scripts.Mission.UI
+{
+    [Serializable]
+    public class UISubSystemLayout : IUISubSystemLayout
+    {
+        [SerializeField]
+        private ScreenAnchor m_screenAnchor;
+        [SerializeField]
+        private EUISubSystem m_subSystem;
+
+        public Vector2 BorderOffset
+        {
+            set
+            {
+                
+            }
+        }
+
+        public ScreenAnchor ScreenAnchor
+        {
+            set
+            {
+                m_screenAnchor = value;
+            }
+        }
+    }
+}

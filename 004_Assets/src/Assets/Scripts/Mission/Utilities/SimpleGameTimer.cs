@@ -1,0 +1,20 @@
+using Assets.Scripts.Core;
+
+namespace Assets.Scripts.Mission.Utilities
+{
+    public class SimpleGameTimer
+    {
+        private float m_EndTime;
+        private bool m_IsStarted;
+
+        public void Start(float _duration)
+        {
+           
+        }
+
+        public void Reset()
+        {
+           
+        }
+    }
+}

@@ -1,0 +1,116 @@
+using Assets.Scripts.Audio;
+using Assets.Scripts.Misc;
+using Assets.Scripts.UI.DataManagement;
+using Assets.Scripts.UI.Interfaces;
+using Assets.Scripts.UI.ScreenManager;
+using Assets.Scripts.UI.Utils;
+using UnityEngine;
+using Assets.Scripts.UI.Highscore;
+using UILogicInterface = Assets.Scripts.Mission.UI.LogicInterface;
+
+namespace Assets.Scripts.UI.EnvironmentBridge
+{
+    public partial class EnvironmentBridgeMain : BehaviourSingleton<EnvironmentBridgeMain>, IManager
+    {
+        // The Earth Meshes
+        private Transform TerrainMesh;
+        public Transform Background;
+
+        private GameObject m_earthParent;
+        private GameObject m_atmosRing;
+        private GameObject EarthLight;
+        private GameObject Lensflare;
+        private GameObject EarthClouds;
+        private Transform EarthGlobe;
+        private Transform EarthLookAt;
+
+        //Sun
+        private Transform SunLight;
+        private Transform SunLookAt;
+
+        // Background / Background Prefab base parent
+        public GameObject EnvironmentParent;
+        public GameObject FootParticleRight;
+        public Transform AssassinParent;
+
+        public RuntimeAnimatorController PlayerAnimusAnimatorController;
+
+        private Camera m_gameCamera;
+
+        [SerializeField]
+        private Camera m_uiMainCamera;
+
+        private CameraMenuManager m_cameraMenuManager;
+
+        private EarthSpinManager m_earthSpinManager;
+
+        private bool m_initialized;
+
+        #region Properties
+
+        public CameraMenuManager CameraMenuManager
+        {
+            get { return m_cameraMenuManager; }
+            private set { m_cameraMenuManager = value; }
+        }
+
+        public EarthSpinManager EarthSpinManager
+        {
+            get { return m_earthSpinManager; }
+            private set { m_earthSpinManager = value; }
+        }
+
+        public bool Initialized
+        {
+            get { return m_initialized; }
+            private set { m_initialized = value; }
+        }
+
+        #endregion
+
+        #region IManager
+
+        public void Initialize()
+        {
+        }
+
+        public void PurgeManager()
+        {
+        }
+
+        public static void ResetManager()
+        {
+        }
+
+        #endregion
+
+        void Awake()
+        {
+            var pis = BehaviourSingleton<PlayerInfoScreenHelper>.Instance;
+
+            PlayerInfoHandler.Create();
+
+            var p = ((PlayerInfoScreenHelper)pis);
+            if (p._PlayerInfoHandler == null)
+            {
+                p.Create();
+            }
+
+            Initialized = true;
+
+            m_gameCamera = Camera.main;
+
+            var r = GetComponentInChildren<Renderer>();
+
+            if (r)
+                r.enabled = false;
+
+            ScreenManager.ScreenManager.Instance.LoadScreen(ScreenManager.EScreenID.EraSelection);
+        }
+
+        void Update()
+        {
+            CameraMotions();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Assets.Scripts.Mission.Utilities;
+using Assets.Scripts.Mission.Utilities.LogicTypes;
+using Assets.Scripts.UI.ScreenManager.Screens.Missions;
+using UnityEngine;
+
+public class ApproachEntityIcon : EntityIcon
+{
+    public const float Tolerance = 0.05f;
+    float m_visibleDistance = 0.0f;
+
+    public float VisibleDistance
+    {
+        set
+        {
+            m_visibleDistance = value;
+        }
+    }
+
+}

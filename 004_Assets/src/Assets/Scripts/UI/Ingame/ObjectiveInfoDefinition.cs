@@ -1,0 +1,9 @@
+using AcierProtocol;
+
+namespace Assets.Scripts.UI.Ingame
+{
+    public class ObjectiveInfoDefinition : SpriteControlDefinition
+    {
+        public EObjectiveType ObjectiveType { get; set; }
+    }
+}

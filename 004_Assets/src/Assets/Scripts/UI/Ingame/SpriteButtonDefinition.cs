@@ -1,0 +1,13 @@
+namespace Assets.Scripts.UI.Ingame
+{
+    public class SpriteButtonDefinition : SpriteControlDefinition, ISpriteButtonDefinition, ISpriteControlDefinition
+    {
+        public ISpriteButtonBehaviour ButtonSprite
+        {
+            set
+            {
+                SpriteBehaviour = value;
+            }
+        }
+    }
+}

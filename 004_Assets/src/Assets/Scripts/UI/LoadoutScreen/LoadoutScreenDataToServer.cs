@@ -1,0 +1,66 @@
+using System;
+using AcierProtocol;
+using Assets.Scripts.Mission.Core;
+using Assets.Scripts.Mission.Instantiation;
+using Assets.Scripts.Mission.Logic.Xml;
+using Assets.Scripts.Network;
+using Assets.Scripts.Network.SharedUtils;
+using Assets.Scripts.UI.Behaviours;
+using Assets.Scripts.UI.Loading;
+using Assets.Scripts.UI.Managers;
+using Assets.Scripts.UI.NGUIExtensions;
+using Assets.Scripts.UI.ScreenManager;
+using Assets.Scripts.UI.Types;
+using Assets.Scripts.Utils;
+using Mission;
+using Mission.DialogManager;
+using UnityEngine;
+
+namespace Assets.Scripts.UI.LoadoutScreen
+{
+    public class LoadoutScreenDataToServer : MonoBehaviour
+    {
+        [SerializeField]
+        private UIButton m_button;
+
+        private UIScreen m_screen;
+
+        private IAsyncDataResult<OpenMissionResponse> missionData;
+
+        private void Start()
+        {
+        }
+
+        private void OnEnable()
+        {
+        }
+
+        private void OnDestroy()
+        {
+        }
+
+        private void OnDisable()
+        {
+        }
+
+        private void OnScreenActivated()
+        {
+        }
+
+        private void OnButtonClick()
+        {
+        }
+
+        private void SendMissionDataAsync()
+        {
+        }
+
+        private void OpenMissionFinished(IAsyncResult _asyncResult)
+        {
+        }
+
+        private void LoadMission(String missionXml)
+        {
+        }
+    }
+}

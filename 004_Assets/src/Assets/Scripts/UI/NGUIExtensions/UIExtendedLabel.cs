@@ -1,0 +1,61 @@
+using Assets.Scripts.Localization;
+using Assets.Scripts.UI.CommonElements.DeviceLayout;
+using Assets.Scripts.UI.Localization;
+using UnityEngine;
+
+/// <summary>
+/// Extension for the regular UILabel of NGUI, adding localized text and device layout support.
+/// </summary>
+[ExecuteInEditMode]
+[AddComponentMenu("NGUI/BB/UI/Extended Label")]
+public class UIExtendedLabel : UILabel {
+	[SerializeField] private string m_tagNameId = "";
+	[SerializeField] private bool m_useLocalizedText = false;
+	[SerializeField] private int m_localizationKey = 0;
+	private int m_originalFontSize;
+	private Assets.Scripts.UI.Localization.StringMapper m_localizationVariables;
+
+	public string TagNameId {
+		set {
+		}
+	}
+
+	public bool UseLocalizedText {
+		set {
+		}
+	}
+
+	public Assets.Scripts.UI.Localization.StringId LocalizationKey {
+		set {
+		}
+	}
+
+	public void SetLocalizationKey(int _key, Assets.Scripts.UI.Localization.StringMapper _variables = null) {
+	}
+
+	protected override void Awake() {
+	}
+
+	protected override void OnStart() {
+	}
+
+	protected override void OnEnable() {
+	}
+
+	protected override void OnDisable() {
+	}
+
+	#region OnChange listeners
+
+	private void OnLanguageChange() {
+	}
+
+
+	private void OnDeviceLayoutChanged() {
+	}
+
+	// update the device layout
+	private void UpdateDeviceLayout() {
+	}
+	#endregion
+}

@@ -1,0 +1,71 @@
+using UnityEngine;
+
+[AddComponentMenu("NGUI/BB/UI/UIPortraitTexture")]
+[ExecuteInEditMode]
+public class UIPortraitTexture : UIWidget
+{
+	[HideInInspector]
+	[SerializeField] Texture m_texture;
+	[SerializeField, HideInInspector] Texture	m_maskingTexture;
+	[SerializeField, HideInInspector] Texture	m_foregroundTexture;
+	[HideInInspector]
+	[SerializeField] Material					m_materialRef;
+	[SerializeField, HideInInspector] Material	m_dynamicMaterial;
+	[SerializeField, HideInInspector] bool		m_backgroundOff;
+	[SerializeField, HideInInspector] bool		m_resizeWidgetToOrgSize;
+
+	[System.NonSerialized]
+	Rect	m_rect = new Rect();
+
+	public Vector2 OrgSize {
+		get;
+		private set;
+	}
+
+	public bool IsResizeWidgetToOrgSize {
+		set {
+		}
+	}
+
+	public override Material material {
+		set {
+		}
+	}
+
+	public override float alpha {
+		set {
+		}
+	}
+
+	public Color RarityColor {
+		set {
+		}
+	}
+
+	public Rect uvRect {
+		set {
+		}
+	}
+
+	public void SetMaterialData(Color[] _colors, Texture _mainTexture, Texture _maskingTexture, Texture _foregroundTexture,
+		bool _backgroundOff, Vector2 _orgSize) {
+	}
+
+	public override void MakePixelPerfect () {
+	}
+
+	void UpdateMaterial() {
+	}
+
+	void UpdateDynamicMaterial(Material _material) {
+	}
+
+	#region UIWidgetOverride
+
+	public override void OnFill(BetterList<Vector3> verts, BetterList<Vector2> uvs, BetterList<Color32> cols) {
+	}
+
+	protected override void OnDisable() {
+	}
+	#endregion
+}

@@ -1,0 +1,152 @@
+using System.Collections.Generic;
+using Assets.Scripts.UI.NGUIExtensions;
+using Assets.Scripts.UI.ScreenManager;
+using Assets.Scripts.UI.EnvironmentBridge;
+using SharedBaseLib.Core;
+using UIWidgetManager = Assets.Scripts.UI.UIScreenWidgetManager;
+using Assets.Scripts.UI.Screens.Popup;
+using UnityEngine;
+
+namespace Assets.Scripts.UI.ScreenManager
+{
+    public class UIScreenStack
+    {
+        private class ScreenGateKeeper
+        {
+            public enum EStages
+            {
+                ScreenDeactivated,
+                OutTweenFinished
+            }
+
+            private readonly bool[] m_flags = new bool[(int)EStages.OutTweenFinished + 1];
+
+            public UIScreen Screen { private get; set; }
+
+            public void Clear()
+            {
+            }
+
+            public void Set(EStages _stage)
+            {
+            }
+        }
+
+        public readonly List<EventDelegate> onScreenChanged = new List<EventDelegate>();
+        public readonly List<EventDelegate> onScreenPopped = new List<EventDelegate>();
+        public readonly List<EventDelegate> onScreenPushed = new List<EventDelegate>();
+
+        private readonly Stack<UIScreen> m_screenStack = new Stack<UIScreen>();
+
+        private readonly ScreenGateKeeper m_gateKeeper = new ScreenGateKeeper();
+
+        public bool IsScreenStacksModal { get; set; }
+
+        public UIScreen PreviousScreen { get; private set; }
+
+        public void PushScreen(UIScreen _screen, UITweener _tween)
+        {
+        }
+
+        public void PurgeStack()
+        {
+        }
+
+        private void ClearStack()
+        {
+        }
+
+        private void ActivateScreen(UIScreen _screen)
+        {
+        }
+
+        private void ManageEndScreenState()
+        {
+        }
+
+        private void OnScreenTweenFinished()
+        {
+        }
+
+        private void OnScreenDeactivated()
+        {
+        }
+    }
+
+    public static class ScreenExtensions
+    {
+        public static void ShowPopUpScreen(this UIScreenManager _manager, PopUpConfiguration _config)
+        {
+        }
+
+        public static void ShowLoadingOverlay(this UIScreenManager _manager, LoadingOverlayConfiguration _config)
+        {
+        }
+    }
+}
+namespace Assets.Scripts.UI
+{
+    public class UIScreenWidgetManager : SolraDor.Utils.Singleton<UIScreenWidgetManager>
+    {
+        public enum EUiScreenWidget
+        {
+            Invalid,
+            LoadingScreen,
+            EnemyUnitFrame,
+            PlayerUnitFrame,
+            ObjectiveTracker,
+            SkillWheel,
+            MiniMap,
+            Movement,
+            Debriefing,
+            Pause,
+            OnScreenMessage,
+            OnScreenTimer,
+            DownloadScreen,
+            MissionIntroduction,
+            MissionOutro
+        }
+
+        private BBDictionary<EUiScreenWidget, Assets.Scripts.UI.Ingame.Behaviours.UIBaseBehaviour> m_inGameScreenRegister;
+
+        private BBDictionary<EUiScreenWidget, Assets.Scripts.UI.Ingame.Behaviours.UIBaseBehaviour> m_sharedScreenRegister;
+
+        private BBDictionary<EUiScreenWidget, Assets.Scripts.UI.Ingame.Behaviours.UIBaseBehaviour> m_downloadScreenRegister;
+
+        public void UnRegisterAllInGameBehaviours()
+        {
+        }
+
+        public void UnRegisterAllDownloadBehaviours()
+        {
+        }
+
+        public void UnRegisterWidget(EUiScreenWidget _type)
+        {
+        }
+
+        private void UnRegisterWidget(EUiScreenWidget _type, Dictionary<EUiScreenWidget, Ingame.Behaviours.UIBaseBehaviour> _register)
+        {
+        }
+
+        public void RegisterAllInGameBehaviours()
+        {
+        }
+
+        public void RegisterAllSharedBehaviours(UIRoot _sharedUIRoot)
+        {
+        }
+
+        public void RegisterAllDownloadScreenBehaviours(UIRoot _downloadScreenRoot)
+        {
+        }
+
+        protected override void OnDestroy()
+        {
+        }
+
+        private void RegisterAllBehavioursFromUIRoot(UIRoot _uiRoot, Dictionary<EUiScreenWidget, Assets.Scripts.UI.Ingame.Behaviours.UIBaseBehaviour> _register)
+        {
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using Assets.Scripts.UI.Combat.Tabs;
+using Assets.Scripts.UI.Localization;
+using Assets.Scripts.UI.Utils;
+using Database;
+using SharedBaseLib.Debug;
+using UnityEngine;
+
+namespace Assets.Scripts.UI.Screens.DecryptionScreen
+{
+    public class UIInfoBoxHandler : MonoBehaviour, Interfaces.IInitialized<UIDecryptionData>
+    {
+        [SerializeField]
+        private UIExtendedLabel m_heading;
+
+        [SerializeField]
+        private UIExtendedLabel m_description;
+
+        private UIDecryptionData m_data;
+
+        private void Awake()
+        { }
+
+        public void Initialize(UIDecryptionData _data)
+        { }
+
+        public void Clear() { }
+
+        private void OnDestroy()
+        { }
+
+        private void OnDataUpdated()
+        { }
+    }
+}

@@ -1,0 +1,327 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Assets.Scripts.Audio;
+using Assets.Scripts.Logging;
+using UnityEngine;
+using Assets.Scripts.UI.Localization;
+using Assets.Scripts.UI.NGUIExtensions;
+using Assets.Scripts.UI.NGUIExtensions.Tweens;
+using Assets.Scripts.UI.ScreenManager;
+using Assets.Scripts.UI.ScreenManager.ContentHandling;
+using SharedBaseLib;
+using SharedBaseLib.Core;
+using Database;
+using UnityEngine.Assertions;
+
+namespace Assets.Scripts.UI.Screens.Popup
+{
+    public sealed class PopUpConfiguration
+    {
+        public delegate void CloseButtonPressHandler();
+
+
+        public string Heading;
+
+        public bool ShowCloseButton;
+        public GameID CloseButtonAudioControllerId;
+
+        public PopUpContentData Data;
+
+        public PopUpButtonConfiguration[] Buttons;
+        public CloseButtonPressHandler OnCloseButtonClicked;
+
+        public UIPopup.EContentAlignTarget Aligntarget;
+    }
+
+    public class UIPopup : UIScreen
+    {
+        public enum EContentType
+        {
+            ErrorMessage,
+            Skills,
+            Item,
+            FriendHireling,
+            InventorySpace
+
+        }
+        public enum EContentAlignTarget
+        {
+            Heading,
+            CloseButton,
+            Top,
+        }
+
+        [Serializable]
+        private sealed class PrefabHandle
+        {
+            public EContentType Type;
+            public string PrefabPath;
+
+
+        }
+
+        private const int CONTENT_HEAD_OFFSET = 20;
+        [HideInInspector]
+        [SerializeField]
+        private List<PrefabHandle> m_prefabs;
+
+        [SerializeField]
+        private GameObject m_buttonPrefab;
+
+        [SerializeField]
+        private UIWidget m_BackgroundFrame;
+
+        [SerializeField]
+        protected UILabel Header;
+
+        [SerializeField]
+        protected NGUIExtensions.UIAlignmentBox ButtonBar;
+
+        [SerializeField]
+        protected NGUIExtensions.UIAlignmentBox m_contentBox;
+
+        [SerializeField]
+        protected UIButton m_closeButton;
+
+        [SerializeField]
+        protected GameObject m_contentParent;
+
+        [SerializeField]
+        protected BBTweenAlpha m_popupTween;
+
+        
+        private PopUpContentView m_content;
+	    private PopUpConfiguration m_nextContent;
+	    private PopUpConfiguration.CloseButtonPressHandler m_closeHandler;
+        private GameID m_closeButtonAudioControllerId;
+	    private IAudioHandle m_closeButtonAudioHandle;
+
+        private GameID CloseButtonAudioControllerId
+        {
+            set
+            {
+                if (m_closeButtonAudioControllerId == value)
+                    return;
+
+                if (m_closeButtonAudioHandle != null)
+                {
+                    m_closeButtonAudioHandle.Stop();
+                    m_closeButtonAudioHandle = null;
+                }
+
+                m_closeButtonAudioControllerId = value;
+            }
+        }
+
+        public string this[EContentType _type]
+        {
+            set
+            {
+                var handle = m_prefabs.Find(_h => _h.Type == _type);
+
+                m_content = ContentLoader.Current.InstantiateChild<PopUpContentView>(m_contentParent, Resources.Load<GameObject>(handle.PrefabPath));
+
+                NGUITools.SetActive(m_content.gameObject, false);//delay active until real content is set
+            }
+        }
+
+        
+
+        public virtual void Configure(PopUpConfiguration _conf)
+        {
+            if (_conf == null)
+            {
+                Debug.LogError("PopUpConfiguaration was null! Why would you do that???");
+                return;
+            }
+
+            if (m_popupTween.IsActive)
+            {
+                Log.Warning("UIPopup is already changing its configuration. Waiting until m_popupTween has finished and customer is back to landing screen. New configuraion will be set immediately.");
+                StartCoroutine(ChangingConfigOnTweenFinished(_conf));
+
+                return;
+            }
+
+
+            m_popupTween.PlayForward();
+
+            
+        }
+        protected override void Awake()
+        {
+            m_dialog = UIScreenDataManager.EDialog.YourUIPopupBackground;
+            base.Awake();
+
+            
+        }
+
+        protected virtual void UpdateLayouts()
+        {
+        }
+
+        protected void OnButtonLayoutFinished()
+        {
+            this.EventAfterNextFrame(_f =>
+                {
+                    if (m_contentBox.IsDirty)
+                    {
+                        Log.Debug("Popup Contentbox Array Dirty => try repositioning");
+                        m_contentBox.FocusChildTheInnerWay(m_content.transform);
+                    }
+                });
+        }
+
+        protected void OnContentLayoutFinished()
+        {
+            m_contentParent.SetActive(true);
+
+            this.EventAfterNextFrame(_f =>
+                {
+                    UpdateLayouts();
+                });
+        }
+
+        protected virtual void Clear()
+        {
+            
+        }
+
+        protected override void DoDeActivate()
+        {
+            
+        }
+
+
+        protected override void OnDestroyScreen()
+        {
+        }
+
+        protected override void DoExit()
+        {
+            m_popupTween.PlayReverse();
+
+            base.DoExit();
+            
+        }
+
+        
+        private void ConfigButtons(PopUpButtonConfiguration[] _buttons)
+        {
+            Clear();
+
+            if (_buttons == null || _buttons.Length == 0)
+                return;
+
+            foreach (var conf in _buttons)
+            {
+                var button = ButtonBar.CreateChild(m_buttonPrefab);
+
+                button.GetComponent<UIButton>().onClick.Add(
+                    new EventDelegate(() =>
+                    {
+                        Log.Debug(LogHelpers.CreateMethodCallString(this, ""));
+						if (conf.AudiofeedbackEvent != null)
+							conf.AudiofeedbackEvent.Play();
+						
+                        if (conf.OnPress != null)
+                            conf.OnPress();
+
+                        if (conf.CloseOnPress)
+                            Exit();
+                    }
+                    )
+                    );
+
+                button.GetComponentInChildren<UIExtendedLabel>().SetStaticText(conf.Text);
+            }
+        }
+
+        private void OnRepositionContentBox()
+        {
+            if (!m_contentBox.IsDirty)
+                return;
+
+            m_contentBox.Reposition();
+        }
+
+        private void ConfigureHeading(string _heading)
+        {
+            bool show = !string.IsNullOrEmpty(_heading);
+           
+            Header.gameObject.SetActive(show);
+
+            if (!show)
+                return;
+
+            Header.SetText(_heading);
+        }
+
+        private void ConfigContent(PopUpContentData _data, PopUpConfiguration _config)
+        {
+            NGUITools.SetActive(m_content.gameObject, true);//activate content first to allow init routines in awake
+
+            m_content.DataUpdated(_data);
+
+            m_content.OnContentLayoutFinished -= OnContentLayoutFinished;
+            m_content.OnContentLayoutFinished += OnContentLayoutFinished;
+        }
+
+        private void ConfigureCloseButton(bool _show, GameID _audioControllerId)
+        {
+            if (_show == m_closeButton.gameObject.activeSelf)
+            {
+                if (_show)
+                    CloseButtonAudioControllerId = _audioControllerId;
+
+                return;
+            }
+
+            m_closeButton.gameObject.SetActive(_show);
+
+            if (_show)
+                CloseButtonAudioControllerId = _audioControllerId;
+        }
+
+        private void OnCloseClicked()
+        {
+            if (m_closeHandler != null)
+                m_closeHandler();
+
+            m_closeHandler = null;
+
+            if(UIStateManager.Instance.UIScreenBaseState.IsBaseState)
+                Exit();
+        }
+
+        private void OnChangingConfigOnTweenFinished()
+        {
+            if (m_nextContent == null)
+                return;
+            m_closeHandler = m_nextContent.OnCloseButtonClicked;
+            Configure(m_nextContent);
+            m_nextContent = null;
+        }
+
+        private IEnumerator ChangingConfigOnTweenFinished(PopUpConfiguration _conf)
+        {
+            m_closeButton.gameObject.SetActive(false);
+            m_nextContent = _conf;
+            if(_conf.Data != null)    
+                NGUITools.SetActive(m_content.gameObject, false);
+            
+            yield return new WaitForSeconds(AUTO_CONFIGURE_TIME);
+            if (m_nextContent != null)
+            {
+                Debug.Log(" async config executed", m_popupTween.gameObject);
+                m_closeHandler = m_nextContent.OnCloseButtonClicked;
+                Configure(m_nextContent);
+                m_popupTween.ComesFromStart = true;
+                m_nextContent = null;
+            }
+
+                
+        }
+    }
+}

@@ -1,0 +1,67 @@
+using UnityEngine;
+using Assets.Scripts.UI.NGUIExtensions.Tweens;
+using Assets.Scripts.UI.Localization;
+using AcierProtocol;
+
+namespace Assets.Scripts.UI.Screens.ShopScreen 
+{
+	public class UIShopCategoryDetails : UIShopBaseItem
+	{
+        [SerializeField]
+        private GameObject m_onSelectedTweensGameObject;
+        [SerializeField]
+        private GameObject m_onFadeOutTweensGameObject;
+        [SerializeField]
+        private BBTargetedTween m_categoryPressedTween;
+        [SerializeField]
+        private UIExtendedLabel m_categoryName;
+        [SerializeField]
+        private UISprite m_categoryBackground;
+
+        public BBTargetedTween[] SelectItemTweens
+        {
+            get;
+            private set;
+        }
+        public BBTargetedTween[] FadeOutItemTweens
+        {
+            get;
+            private set;
+        }
+
+        public override EShopNodeType ShopDataNodeType
+        {
+            get { return EShopNodeType.Category; }
+        }
+
+        public override void UpdateData(ShopBaseNode _baseNode)
+        {
+        }
+
+        protected override void OnAwake()
+        {
+            
+        }
+        protected override void OnDestroyItem()
+        {
+        }
+
+        protected override void OnItemPress(bool _pressed)
+        {
+           
+        }
+        protected override void OnItemDragStart()
+        {
+            
+        }
+        protected override void OnItemClicked()
+        {
+            
+        }
+
+        private void UpdateSubCategoryData(ShopCategoryNode _categoryNode)
+        {
+
+        }
+    }
+}

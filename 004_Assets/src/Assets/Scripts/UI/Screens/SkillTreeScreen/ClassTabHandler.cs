@@ -1,0 +1,110 @@
+using System.Collections.Generic;
+using AcierProtocol;
+using Assets.Scripts.Logging;
+using UnityEngine;
+using Assets.Scripts.UI.Localization;
+
+namespace Assets.Scripts.UI.Screens.SkillTreeScreen
+{
+    public class ClassTabHandler : MonoBehaviour
+    {
+        private const string s_SiloutteSprite = "aUI_img_chrDual_empty";
+
+        private static readonly StringId s_DefaultHeader = new StringId("skilltree_noSecondaryClass_header");
+        private static readonly StringId s_UnlockString = new StringId("skilltree_noSecondaryClass");
+        private static readonly StringId s_classAvailable = new StringId("skilltree_buy_classswitch");
+
+        private SkillTreeData m_data;
+
+        [SerializeField]
+        private UISprite m_image;
+        [SerializeField]
+        private UILabel m_classNameLabel;
+        [SerializeField]
+        private UILabel m_pointsLabel;
+        [SerializeField]
+        private UILabel m_unlockLabel;
+        [SerializeField]
+        private GameObject m_PointObject;
+        [SerializeField]
+        private UILabel m_subHeader;
+
+        private bool m_primary;
+
+        public List<EventDelegate> onClick;
+
+        public void Init(SkillTreeData _data, bool _primary)
+        {
+
+        }
+
+        public void Clear()
+        {
+
+        }
+
+        private void Awake()
+        {
+       
+        }
+
+        private void OnDisable()
+        {
+           
+        }
+
+        private void OnClick()
+        {
+           
+        }
+
+        private void DeactivateHandler()
+        {
+           
+        }
+
+        private void OnDataUpdated()
+        {
+            
+        }
+
+        private void UpdateHandler()
+        {
+            
+        }
+
+        private void UpdatePrimaryClass()
+        {
+            
+
+            UpdateWithClass(m_data.PrimaryClass);
+        }
+
+        private void UpdateSecondaryClass()
+        {
+            if (m_data.Secondarylass == null)
+            {
+                m_image.spriteName = s_SiloutteSprite;
+                m_classNameLabel.alpha = 0;
+                m_pointsLabel.alpha = 0;
+
+                m_unlockLabel.gameObject.SetActive(true);
+                m_subHeader.text = s_DefaultHeader.GetText();
+                m_unlockLabel.text = s_UnlockString.GetText();
+
+                return;
+            }
+
+            m_classNameLabel.alpha = 1;
+            m_pointsLabel.alpha = 1;
+
+           
+
+            UpdateWithClass(m_data.Secondarylass.TypeId);
+        }
+
+        private void UpdateWithClass(Assassin.EClassTypeId _type)
+        {
+        }
+    }
+}

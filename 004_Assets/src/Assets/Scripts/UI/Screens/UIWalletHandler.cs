@@ -1,0 +1,40 @@
+using UnityEngine;
+
+namespace Assets.Scripts.UI.Screens
+{
+  public class UIWalletHandler : MonoBehaviour
+  {
+    #region Fields
+
+    [SerializeField]
+    private UIExtendedLabel m_hardCurrencyLabel;
+    [SerializeField]
+    private UIExtendedLabel m_softCurrencyLabel;
+    [SerializeField]
+    private UIExtendedLabel m_socialCurrencyLabel;
+
+    #endregion
+
+    #region Methods
+
+    private void Start()
+    {
+      AppCache.Instance.UserHandler.AddOnProfileLoadListener(OnProfileUpdate);
+    }
+
+    private void OnDestroy()
+    {
+      AppCache.Instance.UserHandler.RemoveOnProfileLoadListener(OnProfileUpdate);
+    }
+
+    private void OnProfileUpdate()
+    {
+      TorbevoProtocol.UserProfile profile = AppCache.Instance.UserHandler.Profile;
+      m_hardCurrencyLabel.Text = TorbevoProtocol.UserProfile.ECurrencyType.HardCurrency.ToFormattedString(profile.GetCurrency(TorbevoProtocol.UserProfile.ECurrencyType.HardCurrency));
+      m_softCurrencyLabel.Text = TorbevoProtocol.UserProfile.ECurrencyType.SoftCurrency.ToFormattedString(profile.GetCurrency(TorbevoProtocol.UserProfile.ECurrencyType.SoftCurrency));
+      m_socialCurrencyLabel.Text = TorbevoProtocol.UserProfile.ECurrencyType.SocialCurrency.ToFormattedString(profile.GetCurrency(TorbevoProtocol.UserProfile.ECurrencyType.SocialCurrency));
+    }
+
+    #endregion
+  }
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class SkillWheelPreviewModel : MonoBehaviour
+{
+
+  public UITexture SkillIcon;
+}

@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using TorbevoProtocol;
+using Assets.Scripts.UI.Types;
+
+namespace Assets.Scripts.UI.State.AssassinSelection
+{
+  /// <summary>
+  /// Trigger data for selected assassin id.
+  /// </summary>
+  public class AssassinSelection
+  {
+    #region Fields
+
+    /// <summary>
+    /// invokes on selection change.
+    /// </summary>
+    public List<EventDelegate> onSelectionChange = new List<EventDelegate>();
+
+    private string m_id;
+
+    #endregion
+
+    #region Properties
+
+    /// <summary>
+    /// Sets assassin id.
+    /// </summary>
+    public string AssassinId
+    {
+      set
+      {
+        m_id = value;
+      }
+    }
+
+    #endregion
+
+    #region Methods
+
+    public void Clear()
+    {
+      m_id = EmptyID.Empty;
+    }
+
+    #endregion
+  }
+}

@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using Assets.Scripts.UI.Interfaces;
+using Assets.Scripts.UI.Types;
+
+namespace Assets.Scripts.UI.State.MissionSelection
+{
+  public class MissionSelection : IValidated
+  {
+    #region Fields
+
+    private UIMissionId m_missionId;
+
+    public List<EventDelegate> OnMissionChanged = new List<EventDelegate>();
+
+    #endregion
+
+    #region Constructors
+
+    #region Properties
+
+    public UIMissionId MissionID
+    {
+      set
+      {
+        m_missionId = value;
+      }
+    }
+
+    #endregion
+
+    #endregion
+
+    #region Methods
+
+    public void Clear()
+    {
+      m_missionId = UIMissionId.EmptyUIMission;
+    }
+
+    #endregion
+  }
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+
+namespace Assets.Scripts.UI.State.MissionSelection
+{
+  public abstract class UISelector : MonoBehaviour
+  {
+    public enum ETrigger
+    {
+      DelegateTrigger,
+      StandardTrigger
+    }
+
+    #region Fields
+
+    [SerializeField]
+    private ETrigger m_trigger;
+
+    #endregion
+
+    #region Methods
+
+    protected abstract void ReactOnClick();
+
+    private void OnClick()
+    {
+
+    }
+
+    public void OnDelegateClick()
+    {
+
+    }
+
+    #endregion
+  }
+}

@@ -1,0 +1,61 @@
+using Assets.Scripts.UI.Screens.DecryptionScreen;
+using Assets.Scripts.UI.Screens.Popup;
+using Assets.Scripts.UI.Screens.ScreenManagerTypes;
+using Assets.Scripts.UI.ScreenManager;
+using AcierProtocol;
+using SharedBaseLib.EventLogic;
+using UnityEngine;
+using Assets.Scripts.UI.ScreenManager.Controller;
+
+namespace Assets.Scripts.UI.Tutorial.Flow
+{
+    public partial class TutorialDecryptGoBack : TutorialFlowBase
+    {
+        [SerializeField]
+        private FullscreenBlocker m_blocker;
+
+        [SerializeField]
+        private UIStaticPopup m_popup;
+
+        [SerializeField]
+        private UIWidget m_information;
+
+        [SerializeField]
+        private UIWidget m_btnUp;
+
+        [SerializeField]
+        private UIWidget m_btnDown;
+
+        protected override void Awake()
+        {
+        }
+
+        public override void Activate()
+        {
+            m_blocker.IncrementDepth();
+            m_blocker.SetNonBlocked(new System.Collections.Generic.List<UIWidget>() { m_btnUp, m_btnDown });
+            board.Instance.Dispatch(new UIPopup.PopupEvent(m_popup, UIPopup.EEvent.AddDepthIncrement));
+            board.Instance.Dispatch(new Event(UIPopup.EEvent.Push, m_popup));
+            ScreenController.screens.ScreenChanged += OnScreenChanged;
+            base.Activate();
+        }
+
+        private void OnButtonClaimedClicked()
+        {
+        }
+
+        public override void Deactivate()
+        {
+            DestroyObject(m_blocker.gameObject);
+            DestroyObject(m_popup.gameObject);
+            base.Deactivate();
+        }
+
+        private void OnScreenChanged()
+        {
+
+            if (ScreenController.screens.CurrentScreen != UIScreen.EUIScreenId.DecryptionScreen)
+                Deactivate();
+        }
+    }
+}

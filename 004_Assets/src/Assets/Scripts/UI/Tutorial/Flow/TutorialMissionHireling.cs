@@ -1,0 +1,44 @@
+using Assets.Scripts.UI.Missions.MissionDetails;
+using Assets.Scripts.UI.Screens.AssassinInventoryScreen;
+using Assets.Scripts.UI.Screens.ScreenManagerTypes;
+using Assets.Scripts.UI.Missions.MissionSelection;
+using Assets.Scripts.UI.Screens.Popup;
+using Assets.Scripts.UI.ScreenManager;
+using UnityEngine;
+using Assets.Scripts.UI.ScreenManager.Controller;
+
+namespace Assets.Scripts.UI.Tutorial.Flow
+{
+    //5. Choose Hireling
+    public partial class TutorialMissionHireling : TutorialFlowBase
+    {
+        [SerializeField]
+        private FullscreenBlocker m_blocker;
+
+        [SerializeField]
+        private FullscreenBlocker m_hirelingListBlocker;
+
+        [SerializeField]
+        private UIWidget m_startButton;
+
+        [SerializeField]
+        private UIStaticPopup m_popup;
+
+        protected override void Awake()
+        {
+        }
+
+        public override void Activate()
+        {        
+            board.Instance.Dispatch(new UIPopup.PopupEvent(m_popup, UIPopup.EEvent.AddDepthIncrement));
+            board.Instance.Dispatch(new Event(UIPopup.EEvent.Push, m_popup));
+            base.Activate();
+        }
+
+        
+        public override void Deactivate()
+        {
+            base.Deactivate();
+        }
+    }
+}

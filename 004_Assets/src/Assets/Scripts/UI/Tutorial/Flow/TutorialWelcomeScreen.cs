@@ -1,0 +1,10 @@
+public partial class TutorialWelcomeScreen : Assets.Scripts.UI.Tutorial.TutorialFlowBase
+{
+    public override void Activate()
+    {
+    }
+
+    public override void Deactivate()
+    {
+    }
+}

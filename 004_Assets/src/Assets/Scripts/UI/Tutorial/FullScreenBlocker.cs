@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Assets.Scripts.UI.Tutorial
+{
+    [RequireComponent(typeof(UIWidget))]
+    public class FullscreenBlocker : MonoBehaviour
+    {
+        [SerializeField]
+        private List<UIWidget> m_widgets;
+
+        [SerializeField]
+        private int m_depthIncrement;
+
+        private bool m_depthIncremented;
+
+        public void SetNonBlocked(List<UIWidget> _widgets)
+        {
+            GetComponent<UIWidget>().depth = UI.Utils.Extensions.TransformExtensions.GetMaxWidgetDepth(transform.parent) + 1;
+            foreach (var widget in _widgets)
+                widget.depth = GetComponent<UIWidget>().depth + 1;
+        }
+
+        public void AddNonBlocked(List<UIWidget> _widgets)
+        {
+            foreach (var widget in _widgets)
+                widget.depth = SMath.Max(GetComponent<UIWidget>().depth + 1, widget.depth);
+        }
+
+        public void IncrementDepth()
+        {
+            GetComponent<UIWidget>().depth = SMath.Max(UI.Utils.Extensions.TransformExtensions.GetMaxWidgetDepth(transform.parent) + 1, GetComponent<UIWidget>().depth);
+        }
+
+        public void DecrementDepth()
+        {
+            GetComponent<UIWidget>().depth = 0;
+            if (m_depthIncremented)
+            {
+                m_depthIncremented = false;
+            }
+        }
+    }
+}

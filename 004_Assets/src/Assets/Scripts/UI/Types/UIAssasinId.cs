@@ -1,0 +1,10 @@
+namespace Assets.Scripts.UI.Types
+{
+    public class UIAssasinId : UIStringType
+    {
+        public UIAssasinId(string _id)
+            : base(_id)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Assets.Scripts.UI.Types
+{
+    public class UIMissionId : UIStringType
+    {
+        public UIMissionId(string _id)
+            : base(_id)
+        {
+        }
+    }
+}

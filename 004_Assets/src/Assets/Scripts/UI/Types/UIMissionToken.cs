@@ -1,0 +1,10 @@
+namespace Assets.Scripts.UI.Types
+{
+    public class UIMissionToken : UIStringType
+    {
+        public UIMissionToken(string _token)
+            : base(_token)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Assets.Scripts.UI.Types
+{
+    public class UIPath : UIStringType
+    {
+        public UIPath(string _id)
+            : base(_id)
+        {
+        }
+    }
+}

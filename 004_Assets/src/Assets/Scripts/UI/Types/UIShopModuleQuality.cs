@@ -1,0 +1,15 @@
+using AcierProtocol;
+using SharedBaseLib;
+using System;
+
+namespace Assets.Scripts.UI.Types
+{
+    public partial class UIShopModuleQuality : IFormattable
+    {
+        private readonly ShopModule.QualitySetting m_quality;
+
+        public UIShopModuleQuality(ShopModule.QualitySetting _quality)
+        {         
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Assets.Scripts.UI.Types
+{
+    public class UISkillId : UIStringType
+    {
+        public UISkillId(string _id)
+            : base(_id)
+        {
+        }
+    }
+}

@@ -1,0 +1,4 @@
+public interface ITimeScaleProvider
+{
+    float Evaluate();
+}

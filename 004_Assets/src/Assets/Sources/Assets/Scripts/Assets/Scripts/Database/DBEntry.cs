@@ -1,0 +1,104 @@
+using System;
+using SharedBaseLib.Serialization;
+
+namespace Database
+{
+	public class DBEntry
+	{
+		public enum EStatus
+		{
+			Production,
+			Obsolete,
+			WorkInProgress
+		}
+
+		private static bool s_lightWeightMode;
+
+		private GameID m_GameID;
+
+		private AssetBundleData.AssetBundleInfo m_AssetBundleInfo;
+
+		private string m_Name;
+
+		private EStatus m_Status;
+
+		public static bool LightWeightMode
+		{
+			get
+			{
+				return s_lightWeightMode;
+			}
+			set
+			{
+				s_lightWeightMode = value;
+			}
+		}
+
+		public GameID GameID
+		{
+			get
+			{
+				return m_GameID;
+			}
+			protected set
+			{
+				m_GameID = value;
+			}
+		}
+
+		public AssetBundleData.AssetBundleInfo AssetBundleInfo
+		{
+			get
+			{
+				return m_AssetBundleInfo;
+			}
+			private set
+			{
+				m_AssetBundleInfo = value;
+			}
+		}
+
+		public string Name
+		{
+			set
+			{
+				m_Name = value;
+			}
+		}
+
+		public EStatus Status
+		{
+			set
+			{
+				m_Status = value;
+			}
+		}
+
+		public DBEntry(AssetBundleData.AssetBundleInfo _assetBundleInfo)
+		{
+			AssetBundleInfo = _assetBundleInfo;
+		}
+
+		public DBEntry()
+		{
+		}
+
+		protected DBEntry(AssetBundleData.AssetBundleInfo _assetBundleInfo, DBEntry _entry)
+		{
+			AssetBundleInfo = _assetBundleInfo;
+			m_Status = _entry.m_Status;
+			m_GameID = _entry.GameID;
+			m_Name = _entry.m_Name;
+		}
+
+		public virtual void ClearCache()
+		{
+		}
+
+		public virtual void Serialize(DataSerializerBase _s)
+		{
+			_s.Serialize32(ref m_Status);
+			_s.Serialize(ref m_Name);
+		}
+	}
+}

@@ -1,0 +1,193 @@
+using System;
+using Assets.Scripts.Database;
+using SharedBaseLib.BBSerialization;
+using SharedBaseLib.Core;
+using SharedBaseLib.Serialization;
+
+namespace Database
+{
+	public class GameDB
+	{
+		public class SubDB
+		{
+			internal BBDictionary<GameID, DBEntry> m_data;
+
+			private string m_dbName;
+
+			private Type m_type;
+
+			public string Name
+			{
+				get
+				{
+					return m_dbName;
+				}
+				private set
+				{
+					m_dbName = value;
+				}
+			}
+
+			public Type Type
+			{
+				get
+				{
+					return m_type;
+				}
+				private set
+				{
+					m_type = value;
+				}
+			}
+
+			public SubDB(string _name, Type _type)
+			{
+				Name = _name;
+				Type = _type;
+				m_data = new BBDictionary<GameID, DBEntry>();
+			}
+		}
+
+		private BBDictionary<GameID, DBEntry> m_dictionary;
+
+		private BBDictionary<Type, SubDB> m_subDBs;
+
+		private BBDictionary<int, AssetBundleData.AssetBundleInfo> m_assetBundleInfos;
+
+		private static readonly Type[] s_SubDbTypes = new Type[40]
+		{
+			typeof(ModelDefinition),
+			typeof(ObjectDefinition),
+			typeof(MaterialDef),
+			typeof(ShaderDef),
+			typeof(ColorDef),
+			typeof(ColorTableDef),
+			typeof(HairpieceDef),
+			typeof(ButtonDef),
+			typeof(SplashScreenDef),
+			typeof(CameraDefinition),
+			typeof(HumanoidDef),
+			typeof(HeadDef),
+			typeof(AudioControllerDef),
+			typeof(BarberDef),
+			typeof(AudioMixingGroupDef),
+			typeof(AudioMixStateDef),
+			typeof(EffectPackage),
+			typeof(GraphicSetting),
+			typeof(HeightCameraDistanceCurveDef),
+			typeof(TriggerableCameraDefinition),
+			typeof(TriggerableCameraListDef),
+			typeof(HitboxDef),
+			typeof(ExploreCameraDef),
+			typeof(CodexDefinition),
+			typeof(MissionDefinition),
+			typeof(SegmentDefinition),
+			typeof(NavigationPointDefinition),
+			typeof(UnityMovieDefinition),
+			typeof(AssaCharacterCameraDefinition),
+			typeof(FightRadiusDefinition),
+			typeof(AnimatorDef),
+			typeof(TrapDef),
+			typeof(IfbAtlasDefinition),
+			typeof(AssaEnemyListDefinition),
+			typeof(AssaWeaponListDefinition),
+			typeof(AssaTrapListDefinition),
+			typeof(AssaTalentListDefinition),
+			typeof(AssaGameSettingDefinition),
+			typeof(AssaCraftingRecipeDefinition),
+			typeof(DownloadScreenDef)
+		};
+
+		public GameDB(string _filename, AssetBundleData.AssetBundleInfo.EQuality _quality)
+		{
+			if (_quality == AssetBundleData.AssetBundleInfo.EQuality.High)
+			{
+				m_subDBs = new BBDictionary<Type, SubDB>();
+				m_dictionary = new BBDictionary<GameID, DBEntry>();
+				string path = _filename + "core.database";
+				DataSerializer.Read(path, delegate(IDataReader _reader)
+				{
+					ushort classType;
+					GameID key;
+					while (DataSerializer.ReadClassType(_reader, out classType) && DataSerializer.ReadData<GameID>(_reader, "Definitions.GameID", out key))
+					{
+						DBEntry dBEntry = (DBEntry)EnumeratedDataClassTypeFactory.Instance.Instantiate(classType);
+						dBEntry.Read(_reader);
+						m_dictionary[key] = dBEntry;
+					}
+				});
+			}
+			else
+			{
+				CreateSubDBs(s_SubDbTypes);
+				AssetBundleData.AssetBundleInfo objectsAssetBundleInfo = AssetBundleData.GetObjectsAssetBundleInfo(_quality);
+				DataSerializer.Read(_filename + "lod.database", delegate(IDataReader _reader)
+				{
+					ushort classType2;
+					while (DataSerializer.ReadClassType(_reader, out classType2))
+					{
+						GameID key2;
+						if (!DataSerializer.ReadData<GameID>(_reader, "Definitions.GameID", out key2))
+						{
+							throw new UnsupportedModuleException(EModuleKind.GameDB_UBCO, string.Format("{0}.GetEntryCount (DBEntry is not loaded yet)", GetType().ToString()));
+						}
+						DBEntry dBEntry2 = (DBEntry)EnumeratedDataClassTypeFactory.Instance.Instantiate(classType2);
+						Type type = DataClassTypeFactory.Instance[classType2];
+						Type databaseEntryType = AssetBundleData.GetDatabaseEntryType(type);
+						SubDB subDB = m_subDBs.GetDefault(databaseEntryType);
+						if (subDB != null)
+						{
+							dBEntry2.Read(_reader);
+							if (!subDB.m_data.ContainsKey(key2))
+							{
+								subDB.m_data.Add(key2, dBEntry2);
+							}
+						}
+						else
+						{
+							_reader.Position += _reader.ReadInt32USE();
+						}
+						if (type == typeof(AssetBundleData.AssetBundleInfo))
+						{
+							AssetBundleData.AssetBundleInfo item = dBEntry2 as AssetBundleData.AssetBundleInfo;
+							if (item.Quality == objectsAssetBundleInfo.Quality)
+							{
+								m_assetBundleInfos[item.BundleNameHash] = item;
+							}
+						}
+					}
+				});
+			}
+		}
+
+		private void CreateSubDBs(Type[] _dbEntryTypes)
+		{
+			m_subDBs = new BBDictionary<Type, SubDB>();
+			foreach (Type type in _dbEntryTypes)
+			{
+				DatabaseAttribute dBName = AssetBundleData.GetDBName(type);
+				if (dBName == null)
+				{
+					throw new MissingMemberException(string.Format("Type {0} is missing Database attribute - unable to create Database", type.ToString()));
+				}
+				m_subDBs.Add(type, new SubDB(AssetBundleData.GetDBName(type).Name, type));
+				if (type == typeof(AssetBundleData.AssetBundleInfo))
+				{
+					m_assetBundleInfos = new BBDictionary<int, AssetBundleData.AssetBundleInfo>();
+				}
+			}
+		}
+
+		public void Dump()
+		{
+		}
+
+		public void ClearCachedResources()
+		{
+			foreach (DBEntry value in m_dictionary.Values)
+			{
+				value.ClearCache();
+			}
+		}
+	}
+}

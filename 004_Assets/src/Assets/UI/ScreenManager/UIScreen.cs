@@ -1,0 +1,131 @@
+using System.Collections.Generic;
+using Assets.Scripts.UI.NGUIExtensions;
+using UnityEngine;
+using CameraMenuManager = Assets.Scripts.UI.EnvironmentBridge.CameraMenuManager;
+using UnityEngine.Analytics;
+
+namespace Assets.Scripts.UI.ScreenManager
+{
+    [AddComponentMenu("UI/Screen")]
+    public class UIScreen : MonoBehaviour
+    {
+        public delegate void ChangedDelegate(UIScreen _old, UIScreen _new);
+
+        public event ChangedDelegate OnLooseFocus;
+
+        [SerializeField]
+        private UITweener m_in;
+
+        [SerializeField]
+        private UITweener m_out;
+
+        [SerializeField]
+        private bool m_modal;
+
+        [SerializeField]
+        private bool m_showTutorial;
+
+        [SerializeField]
+        private CameraMenuManager.EType m_cameraPosition;
+
+        [SerializeField]
+        private EScreenID m_id;
+
+        public EScreenID m_previousScreen;
+
+        public List<EventDelegate> onInit, onEnter, onExit, onActivate, onDeActivate, onGainFocus, onLooseFocus, onScreenDeActivated;
+
+        public CameraMenuManager.EType CameraPosition
+        {
+            set{}
+        }
+
+        public bool Modal { get; protected set; }
+
+        public bool Active
+        {
+            set{}
+        }
+
+        protected virtual void Awake()
+        {
+        }
+
+        protected virtual void Start()
+        {
+        }
+
+        protected virtual void OnDisable()
+        {
+        }
+
+        public virtual void Init()
+        {
+        }
+
+        public void Enter()
+        {
+        }
+
+        public void Exit()
+        {
+        }
+
+        public void Activate()
+        {
+        }
+
+        public void DeActivate()
+        {
+        }
+
+        public void GainFocus()
+        {
+        }
+
+        public void LooseFocus(UIScreen _old, UIScreen _new)
+        {
+        }
+
+        void OnDestroy()
+        {
+        }
+
+        private void ClearListeners()
+        {
+        }
+
+        [System.Diagnostics.Conditional("UNITY_EDITOR")]
+        private void DiagnoseListeners(List<EventDelegate> _listeners)
+        {
+        }
+
+        protected virtual void DoEnter()
+        {
+        }
+
+        protected virtual void DoExit()
+        {
+        }
+
+        protected virtual void DoActivate()
+        {
+        }
+
+        protected virtual void DoDeActivate()
+        {
+        }
+
+        protected virtual void DoGainFocus()
+        {
+        }
+
+        protected virtual void DoLooseFocus()
+        {
+        }
+
+        protected virtual void OnDestroyScreen()
+        {
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using Define;
+
+namespace Assets.Scripts.UI.ScreenManager
+{
+    public class UIScreenHistoryDetails
+    {
+        public enum EUIScreenGroups
+        {
+            None,
+            Missions,
+        }
+
+        private readonly Dictionary<EUIScreenGroups, EScreenID> m_lastScreenForScreenGroup = new Dictionary<EUIScreenGroups, EScreenID>(1);
+
+        public void OnScreenChange(EScreenID _screenId)
+        {
+        }
+
+        public void FixHistoryAfterMission()
+        {
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.StateMachines;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+public abstract class AssassinCharacterStateMachines : CharacterStateMachines, IPlayerApproachingTargetCarrier, ICharacterConditionCarrier, ICharacterDrawWeaponCarrier, ICharacterDrawMeleeWeaponCarrier, ICharacterVitalityCarrier, IPlayerMainCarrier, IPlayerProfileCarrier
+{
+  public abstract AssassinApproachingTarget AssassinApproachingTarget
+  {
+    protected set;
+    get;
+  }
+  public abstract IStateMachine<ICharacterVitalityCarrierEntity> CharacterVitality
+  {
+    protected set;
+    get;
+  }
+  public PlayerMain PlayerMain
+  {
+    private set;
+    get;
+  }
+  public PlayerProfile PlayerProfile
+  {
+    private set;
+    get;
+  }
+
+  public CharacterDrawWeaponBase[] CharacterDrawWeapon
+  {
+    private set;
+    get;
+  }
+
+  public PlayerDisguise PlayerDisguise
+  {
+    private set;
+    get;
+  }
+  public PlayerStalkingZone PlayerStalkingZone
+  {
+    private set;
+    get;
+  }
+  public CharacterCondition CharacterCondition
+  {
+    private set;
+    get;
+  }
+}
+}

@@ -1,0 +1,14 @@
+using Assets.Scripts.Mission.Definitions.AvatarData;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public class AvatarDefinition : CharacterDefinition
+    {
+        public new Assets.Scripts.Mission.Definitions.AvatarData.AvatarDefinition Definition
+        {
+            set
+            {
+            }
+        }
+    }
+}

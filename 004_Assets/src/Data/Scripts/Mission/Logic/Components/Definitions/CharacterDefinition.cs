@@ -1,0 +1,14 @@
+using Assets.Scripts.Mission.Definitions.CharacterData;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public abstract class CharacterDefinition : Definition
+    {
+        public ICharacterDefinition Definition
+        {
+            set
+            {
+            }
+        }
+    }
+}

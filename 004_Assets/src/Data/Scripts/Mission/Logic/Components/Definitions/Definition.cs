@@ -1,0 +1,16 @@
+using Assets.Scripts.Mission.Definitions.EntityData;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public abstract class Definition : Component
+    {
+        IEntityDefinition m_EntityDefinition;
+
+        public IEntityDefinition EntityDefinition
+        {
+            set
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Assets.Scripts.Mission.Definitions.InteractableObjectData;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public class InteractableObjectDefinition : Definition
+    {
+        public IInteractableObjectDefinition Definition
+        {
+            set
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Assets.Scripts.Mission.Definitions.NpcData;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public class NpcDefinition : CharacterDefinition
+    {
+        public new INpcDefinition Definition
+        {
+            set
+            {
+            }
+        }
+    }
+}

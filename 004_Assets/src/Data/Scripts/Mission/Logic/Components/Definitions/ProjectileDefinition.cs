@@ -1,0 +1,14 @@
+using Assets.Scripts.Mission.Definitions.ProjectileData;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public class ProjectileDefinition : Definition
+    {
+        public IProjectileDefinition Definition
+        {
+            set
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Assets.Scripts.Mission.Definitions.StaticObjectData;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public class StaticObjectDefinition : Definition
+    {
+        public IStaticObjectDefinition Definition
+        {
+            set
+            {
+            }
+        }
+    }
+}

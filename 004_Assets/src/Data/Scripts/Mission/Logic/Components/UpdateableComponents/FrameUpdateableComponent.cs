@@ -1,0 +1,25 @@
+using Assets.Scripts.Mission.Logic.Updateable;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+	public abstract class FrameUpdateableComponent : UpdateableComponent, IFrameUpdateableComponent
+	{
+		float m_LastFrameUpdateTime = 0.0f;
+		float m_NextFrameUpdateTime = 0.0f;
+
+        public float LastFrameUpdateTime { private set; get; }
+        public float NextFrameUpdateTime { private set; get; }
+
+		public virtual void DoFrameUpdate(float _deltaTime)
+		{
+		}
+
+		public override void OnRegistered()
+		{
+		}
+
+		public void ScheduleFrameUpdate(bool _resetLastFrameUpdateTime)
+		{
+		}
+	}
+}

@@ -1,0 +1,39 @@
+using Assets.Scripts.Mission.Logic.Updateable;
+using Assets.Scripts.Mission.Manager;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+	public abstract class TurnAndFrameUpdateableComponent : UpdateableComponent, ITurnUpdateableComponent, IFrameUpdateableComponent
+	{
+		int m_LastTurnUpdateTurn;
+		int m_NextTurnUpdateTurn;
+
+		float m_LastFrameUpdateTime = 0.0f;
+		float m_NextFrameUpdateTime = 0.0f;
+
+        public int LastTurnUpdateTurn { private set; get; }
+        public int NextTurnUpdateTurn { private set; get; }
+        public float LastFrameUpdateTime { private set; get; }
+        public float NextFrameUpdateTime { private set; get; }
+
+		public virtual void DoTurnUpdate(int _deltaTurns)
+		{
+		}
+
+		public void ScheduleTurnUpdate(bool _resetLastTurnUpdateTurn)
+		{
+		}
+
+		public virtual void DoFrameUpdate(float _deltaTime)
+		{
+		}
+
+		public void ScheduleFrameUpdate(bool _resetLastFrameUpdateTime)
+		{
+		}
+
+		public override void OnRegistered()
+		{
+		}
+	}
+}

@@ -1,0 +1,21 @@
+namespace Assets.Scripts.Mission.Logic.Components
+{
+	public abstract class UnityComponentListeningTurnAndFrameUpdateableComponent : TurnAndFrameUpdateableComponent
+	{
+		public override void Attach(EntityWrapperComponent _wrapperComponent)
+		{
+		}
+
+		private void EntityWrapperOnInitialized(EntityWrapperComponent wraper)
+		{
+		}
+
+		public override void Detach()
+		{
+		}
+
+		public virtual void OnAttachedAndInitialized()
+		{
+		}
+	}
+}

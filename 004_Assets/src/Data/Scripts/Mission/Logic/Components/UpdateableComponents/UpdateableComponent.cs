@@ -1,0 +1,16 @@
+using Assets.Scripts.Mission.Logic.Updateable;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+	public abstract class UpdateableComponent : Component, IUpdateableComponent
+	{
+		bool m_IsActive = false;
+
+		public virtual bool IsActive
+		{
+			set
+			{
+			}
+		}
+	}
+}

@@ -1,0 +1,13 @@
+using Assets.Scripts.Mission.GameServices;
+using SolraDor;
+using SolraDor.Common;
+using UnityEngine;
+
+public class CameraStateRoaming_Solnotor : CameraStateBase_Solnotor
+{
+    public bool EnableLookAt = false;
+
+    protected override void RetargetCharacterLookAt()
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class CameraTransition
+{
+    public enum EType { EaseFunction, None }
+
+    [SerializeField] private EType m_type;
+    [SerializeField] private Interpolate.EaseType m_easeType;
+    [SerializeField] private float m_easeDuration;
+
+    public CameraTransition(EType _type, Interpolate.EaseType _easeType, float _easeDuration)
+    {
+    }
+}

@@ -1,0 +1,6 @@
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.Entities.Actors;
+
+public class CameraStateKill : CameraStateScripted
+{
+}

@@ -1,0 +1,6 @@
+using Service_PlayerStateMachine;
+using UnityEngine;
+
+public class CameraStateScriptedHaystackAssassination : CameraStateScripted
+{    
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class FieldOfViewValues : MonoBehaviour
+{
+    [SerializeField] public float fieldOfView = 65;
+}

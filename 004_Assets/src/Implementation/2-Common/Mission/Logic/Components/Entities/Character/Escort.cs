@@ -1,0 +1,163 @@
+using System.Collections.Generic;
+using SharedBaseLib.Core;
+using Core.Tracing;
+using AcierProtocol;
+using Assets.Scripts.Mission.Internal.MessageSystem.Messages;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.Entities.Options;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.Motion;
+using Assets.Scripts.Mission.UI;
+using Assets.Scripts.Mission.Utilities;
+using UnityEngine;
+using SolraDor.Messenger;
+using SolraDor.Messenger.Driven;
+using Matrix = SharedEnvironmentLib.Geometry.Matrix;
+using SharedDataLib.Mission.Skills;
+using SharedDataLib.Mission;
+using SharedBaseLib.RTMath;
+using SharedDataLib.Resources;
+using System.Timers;
+using SharedEnvironmentLib.Utilities;
+using Assets.Scripts.Mission.AI.Components.Policies;
+using Assets.Scripts.Mission.Internal;
+using SharedDataLib.Mission.Enums;
+using SharedEnvironmentLib.Logging;
+using Assets.Scripts.Mission.Data;
+using Assets.Scripts.Mission.Internal.MessageSystem;
+using Assets.Scripts.Mission.UI.HUD;
+using SharedDataLib.EventManagement;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.Space;
+using Mission.Internal.MessageSystem.Subject;
+using SharedEnvironmentLib.Contract;
+using Assets.Scripts.Mission.AI.Formations;
+using Assets.Scripts.Mission.Logic.Components.Interfaces;
+using SharedDataLib.Secret;
+using Assets.Scripts.Mission.Utilities.Tuning;
+using Assets.Scripts.Mission.Native;
+using Assets.Scripts.Mission.Data.Fx;
+using Assets.Scripts.Mission.Logic.StateMachines.PlayerMainStates;
+using Assets.Scripts.Common.Utilities;
+using SharedBaseLib.Logogram;
+using UnityEngine.Assertions;
+using Assets.Scripts.Mission.Internal.Scene.Impl;
+using FensaZa.Debugging;
+using UnityEngine.AI;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    /// <summary>
+    /// Allows an NPC to be escorted by an enemy and
+    /// to collect information by killing the NPC.
+    /// In a way, this component adds a secondary objective to target
+    /// </summary>
+    public class Escort : TurnUpdateableComponent, IAnimatorEventListener
+    {
+        private const float TimeLeftInvalid = -1f;
+
+        /// <summary>
+        /// Makes sure enemies in range wait for a while and also to check if
+        /// they split to use different ways on their journey
+        /// </summary>
+        private readonly SimpleGameTimer m_threateningCountdown;
+        private readonly SimpleGameTimer m_resumePatrolTimer;
+
+        /// <summary>
+        /// List of as threatening annotated enemies
+        /// </summary>
+        /// <remarks>
+        /// Needed to remove the buff properly again.
+        /// </remarks>
+        private readonly BBList<EnemyCharacter> m_enemiesThreatening;
+
+        /// <summary>
+        /// List of all enemies that are in range of the escortee.
+        /// </summary>
+        private readonly BBList<EnemyCharacter> m_enemiesInRange;
+
+        /// <summary>
+        /// List of all enemies that arrived at their destination with this escortee.
+        /// </summary>
+        private readonly BBHashSet<EntityId> m_enemiesArrived;
+
+        private bool m_active;
+        private EntityId m_escortee;
+
+        // Killing escorted
+        private EntityId m_killer;
+
+        #region Public Interface
+
+        public void Init(EntityId _escortee, float _collectionRadius, float _maxSurviveDuration, float _resumePatrolDelay, int _enemyCountCap)
+        {
+        }
+
+        public override void DoTurnUpdate(int _deltaTurns)
+        {
+
+        }
+
+        public override bool IsActive
+        {
+            set
+            {
+
+            }
+        }
+
+        public float CollectionRadius { private set; get; }
+        public float MaxSurviveDuration { private set; get; }
+        public float ResumePatrolDelay { private set; get; }
+        public int EnemyCountCap { private set; get; }
+
+        /// <summary>
+        /// The killer has killed the escorted. That means the animation is about to be played.
+        /// </summary>
+        public bool IsEscorteeKilled { private set; get;}
+
+        public bool EscorteeGotHit { private set; get; }
+
+        /// <summary>
+        /// The killing animation is over.
+        /// </summary>
+        public bool HasEscorteeKillAnimEnded { private set; get;}
+
+        public void DeregisterArrivedEnemy(EntityId _enemyId)
+        {
+
+        }
+
+
+        // Communicate with MissionDataManager_UI in LogicInterface, so that
+        // HUD or Tactic or ... know the special escortee and kill state.
+        public void StartKillEscortee(NpcCharacter _source)
+        {
+        }
+
+        public void GetHitKillEscortee()
+        {
+        }
+
+        public void EndKillEscortee()
+        {
+        }
+        #endregion
+
+        #region Local Helpers...
+
+        private static void RemoveBuffFromEnemy(EntityId _enemyId)
+        {
+        }
+
+        private void LetEnemiesThreatEscort()
+        {
+        }
+
+        private void Reset()
+        {
+        }
+
+        #endregion
+    }
+}

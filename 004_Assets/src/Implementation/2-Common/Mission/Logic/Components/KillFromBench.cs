@@ -1,0 +1,44 @@
+using AcierProtocol;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.Entities.Options;
+using Assets.Scripts.Mission.Motion;
+using Assets.Scripts.Mission.Space;
+using SharedBaseLib.RTMath;
+using Core.Tracing;
+using SharedEnvironmentLib.Geometry;
+using UnityEngine;
+using Matrix = SharedEnvironmentLib.Geometry.Matrix;
+using Assets.Scripts.Mission.Internal;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.Logic.StateMachines.PlayerMainStates;
+using Assets.Scripts.Mission.Logic.Entities.Animator;
+using SolraDor.Messenger;
+using SolraDor.Messenger.Driven;
+using Assets.Scripts.Mission.Data;
+using Assets.Scripts.Mission.Utilities;
+using SharedDataLib.Mission;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    /// <summary>
+    /// The KillFromBench component manages the execution of kills against enemies that
+    /// round the corner - be it in a hideout leaning against a wall or hiding behind a haystack.
+    /// The component needs the follwing information
+    /// 
+    /// (1) A selected kill target (via soft lock or tap into highlighted enemy)
+    /// (2) A closest kill target (by default equal to the selected kill target)
+    /// (3) The distance between the player and the kill target (to) shadow step towards
+    /// (4) The position of the two locators (on the side in the hideout) and
+    ///     the encounter locator.
+    /// 
+    /// Essentially the component computes a path between the locators and checks whether the
+    /// kill target is in the "capture" or "interaction ellipsis" of the path. What not sounds
+    /// highly complicated is actually straight foreard.
+    /// </summary>
+    public class KillFromBench : KillFromHideout
+    {
+        public override void Update()
+        {
+        }
+    }
+}

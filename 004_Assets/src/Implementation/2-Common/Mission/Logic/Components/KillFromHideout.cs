@@ -1,0 +1,86 @@
+using AcierProtocol;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Motion;
+using Assets.Scripts.Mission.Space;
+using SharedBaseLib.RTMath;
+using Matrix = SharedEnvironmentLib.Geometry.Matrix;
+using Assets.Scripts.Mission.Internal;
+using Core.Tracing;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.Logic.StateMachines.PlayerMainStates;
+using Assets.Scripts.Mission.Logic.Entities.Animator;
+using Assets.Scripts.Mission.Data;
+using Assets.Scripts.Mission.Utilities;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    /// <summary>
+    /// The KillFromHideout component manages the execution of kills against enemies that
+    /// round the corner - be it in a hideout leaning against a wall or hiding behind a haystack.
+    /// The component needs the follwing information
+    /// 
+    /// (1) A selected kill target (via soft lock or tap into highlighted enemy)
+    /// (2) A closest kill target (by default equal to the selected kill target)
+    /// (3) The distance between the player and the kill target (to) shadow step towards
+    /// (4) The position of the two locators (on the side in the hideout) and
+    ///     the encounter locator.
+    /// 
+    /// Essentially the component computes a path between the locators and checks whether the
+    /// kill target is in the "capture" or "interaction ellipsis" of the path. What not sounds
+    /// highly complicated is actually straight foreard.
+    /// </summary>
+    public abstract class KillFromHideout : Component
+    {
+        #region Local fields
+
+        protected bool m_isExecutable;
+
+        private bool m_autoSelectionEnabled;
+        private Entities.EnemyCharacter m_selectedEnemy;
+        private Entities.EnemyCharacter m_closestEnemy;
+        private EntityId m_killTarget;
+
+        #endregion
+
+        #region Public Interface
+
+        public abstract bool IsIdling { get; }
+
+        public abstract bool IsExecuting { get; }
+
+        public bool AutoSelectionEnabled { set {  } }
+
+        #endregion
+
+        #region Controlling function
+
+        private void UpdateClosestEnemy()
+        {
+        }
+
+        public virtual void Update()
+        {
+        }
+
+        public void OnExitHideout()
+        {
+        }
+        #endregion
+
+        #region Local Helpers
+
+        public EnemyCharacter SelectedEnemy { set {  } }
+
+        public EnemyCharacter ClosestEnemy { set {  } }
+
+        public EntityId KillTarget { private set {  }
+            get {
+                return m_killTarget;
+            }
+
+        }
+
+        protected abstract bool OnKillInternal(EntityId _targetId);
+        #endregion
+    }
+}

@@ -1,0 +1,185 @@
+using Assets.Scripts.Mission.Logic.Definitions;
+using SolraDor.Messenger;
+using Assets.Scripts.Mission.Logic.Definitions.Filters;
+using Assets.Scripts.Mission.Definitions;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.Logic.StateMachines.InteractionStates;
+using Assets.Scripts.Mission.Logic.StateMachines.PlayerAlertLevelStates;
+using Assets.Scripts.Mission.Logic.StateMachines.PlayerMainStates;
+using Assets.Scripts.Mission.Space;
+using Assets.Scripts.Mission.Definitions.MatchData;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.Logic.System;
+using SharedBaseLib.Core;
+using SharedDataLib.Mission.Skills;
+using Assets.Scripts.Mission.Logic.Combat;
+using AcierProtocol;
+using IFacebook.WildernessLab.FacebookGames.Game;
+using Assets.Scripts.Mission.Logic.StateMachines.PlayerAlertLevelStates.BodyGameStates;
+using SharedDataLib.Mission.Globals;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    /// <summary>
+    /// Entity Component to keep track of mission specific data
+    /// filled for the results definition
+    /// </summary>
+    public class MissionResult : Component, IReadOnlyMissionResult
+    {
+        private readonly BBDictionary<EHotspot, int> m_hotspotCounter;
+        private readonly BBDictionary<EAlertLevel, int> m_notorietyCounter;
+        private readonly BBDictionary<string, int> m_skillUsage;
+
+        private int m_assassinations;
+        private int m_combatCount;
+        private int m_conqueredEnemyCount;
+        private int m_enterGroundCount;
+        private int m_enterRoofCount;
+        private int m_fledCount;
+        private int m_killedEnemyCount;
+        private float m_lowestBaseHealth;
+        private float m_lowestBaseHealthMax;
+        private int m_usedHidingSpotCount;
+        private int m_usedSkillsCount;
+
+        #region Get/Set
+        public int AssassinationCount { private set {  }
+            get {
+                return m_assassinations;
+            }
+        }
+
+        public int CombatCount { private set {  }
+            get {
+                return m_combatCount;
+            }
+        }
+
+        public int ConqueredEnemyCount { private set {  }
+            get {
+                return m_conqueredEnemyCount;
+            }
+        }
+
+        public int EnterGroundCount { private set {  }
+            get {
+                return m_enterGroundCount;
+            }
+        }
+
+        public int EnterRoofCount { private set {  }
+            get {
+                return m_enterRoofCount;
+            }
+        }
+
+        public int FledCount { private set {  }
+            get {
+                return m_fledCount;
+            }
+        }
+
+        public int KilledEnemyCount { private set {  }
+            get {
+                return m_killedEnemyCount;
+            }
+        }
+
+        public float LowestBaseHealth { private set {  }
+            get {
+                return m_lowestBaseHealth;
+            }
+        }
+
+        public float LowestBaseHealthMax { private set {  }
+            get {
+                return m_lowestBaseHealthMax;
+            }
+        }
+
+        public int UsedHidingSpotCount { private set {  }
+            get {
+                return m_usedHidingSpotCount;
+            }
+        }
+
+        public int UsedSkillsCount { private set {  }
+            get {
+                return m_usedSkillsCount;
+            }
+        }
+        #endregion
+
+        public void IncreaseCombatCounter()
+        {
+        }
+
+        public void IncreaseEnterGroundCounter()
+        {
+        }
+
+        public void IncreaseEnterRooftopCounter()
+        {
+        }
+
+        public void IncreaseFleeCounter()
+        {
+        }
+
+        public void IncreaseNotorietyCounter(EAlertLevel _level)
+        {
+        }
+
+        public void IncreaseUsedHotspotCount(EHotspot _hotspot)
+        {
+        }
+
+        public override void OnActivate()
+        {
+        }
+
+        public override void OnUnregistered()
+        {
+        }
+
+        public void ResetHealthStats()
+        {
+        }
+
+        #region Event Handling
+
+        private void OnNpcKilled(NPCKillEvent _message)
+        {
+
+        }
+
+        private void OnSkillEvent(SkillEvent _message)
+        {
+        }
+        
+        private void PlayerAlertLevelOnStateChanged(IStateMachine _stateMachine, EStateType _from, EStateType _to)
+        {
+        }
+
+        private void PlayerMainOnStateChanged(IStateMachine _stateMachine, EStateType _from, EStateType _to)
+        {
+        }
+        #endregion
+
+        #region Private Helper Functions
+
+        private void Reset()
+        {
+        }
+        #endregion
+
+        #region stats listener
+
+        private void StatsListener(IReadonlyStatValueBase _statValue, object _previousValue)
+        {
+
+
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,226 @@
+using SharedDataLib.Resources;
+using SharedBaseLib.Core;
+using Assets.Scripts.Mission.Logic.Entities;
+using Core.Tracing;
+using Assets.Scripts.Mission.Logic.Stats;
+using AcierProtocol;
+using SharedDataLib.Mission;
+using Assets.Scripts.Mission.Internal;
+using Assets.Scripts.Mission.Logic.Systems.Data;
+using Assets.Scripts.Contract.Tuning.IngameOverwrite;
+using Assets.Scripts.Mission.Logic.Stats.Skills;
+using Assets.Scripts.Mission.Logic.Systems;
+using Assets.Scripts.Mission.UI.LogicInterface;
+using SharedDataLib.Mission.Enums;
+using Assets.Scripts.Mission.Motion.WithoutAgent;
+using Assets.Scripts.Mission.Motion;
+using Assets.Scripts.Mission.Logic.Entities.Options;
+using UnityEngine;
+using Assets.Scripts.Mission.AI.Formations;
+using SharedEnvironmentLib.Utilities;
+using Assets.Scripts.Mission.Logic.Components.Interfaces;
+using Assets.Scripts.Mission.Utilities;
+using Assets.Scripts.Mission.Space;
+using Assets.Scripts.Mission.AI.Components.Policies;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public class Patrol : TurnUpdateableComponent, IIconPositionCarrier
+    {
+        #region Waypoint
+
+        public class Waypoint
+        {
+            public Waypoint()
+            {
+            }
+
+            public Waypoint(MissionWaypoint _waypoint)
+            {
+            }
+
+            public Waypoint(Vector3 _position, Quaternion _rotation)
+            {
+                Position = _position;
+                Rotation = _rotation;
+            }
+
+            public Vector3 Position { set {  } }
+
+            public Quaternion Rotation { set {  } }
+
+            public MissionWaypointData Data
+            {
+                private set
+                {
+                    if (value != null)
+                    {
+                        Position = new Vector3(value.X, value.Y, value.Z);
+                        Rotation = Quaternion.EulerRotation(0, ((float)value.Rotation * Mathf.Deg2Rad), 0);
+                    }
+                }
+            }
+        }
+        #endregion
+
+        private const int FollowAttachedIntervalTurns = 1;
+        private const int FollowNotAttachedIntervalTurns = 9;
+        private const int IdleAttachedIntervalTurns = 11;
+        private const int IdleNotAttachedIntervalTurns = 19;
+        private const int MaxApproacherUpdateIterations = 6;
+
+        // serialized definition
+        private int m_TurnUpdateIntervalTurns;
+
+        private readonly SimpleGameTimer m_idleTimer;
+
+        private readonly BBList<Waypoint> m_mainRoute;
+        private readonly BBList<Waypoint> m_sidetrack;
+
+        private bool m_sidetrackApproachMovingTarget;
+        private bool m_sidetrackHidingEntityShouldExit;
+        private int m_sidetrackTimeout;
+
+        private BBList<Waypoint> m_currentRoute;
+        private int m_currentWaypointIndex;
+        private int m_lastWaypointIndex;
+        private int m_oldCurrentWaypointIndex;
+        private int m_oldLastWaypointIndex;
+        private int m_currentDirection; // always up or down the route (for intuitive debug view only)
+
+        private bool m_forceReassignPositionIndices;
+        private int m_lastMemberCount;
+
+        private EFormationIterationType m_formationIterationType;
+        private bool m_membersShouldUpdate;
+
+        private bool m_triggerReloadRoute;
+        private bool m_triggerEvaluateWaypoint;
+        private ERouteIterationStart m_reloadIterationStart;
+
+        private bool m_sidetrackByShouldLeave;
+
+        private PatrolTargetApproacher m_approacher;
+        private IFormation m_formation;
+        private bool m_idles;
+        private bool m_hasAttachedMembers;
+
+        #region Get/Set
+        public PatrolTargetApproacher Approacher
+        {
+            private set
+            {
+            }
+            get
+            {
+                return m_approacher;
+            }
+        }
+
+        public IFormation Formation { private set {  }
+            get {
+                return m_formation;
+            }
+        }
+
+        public MissionNpcFormation MissionData { private set {  }
+            get {
+                return null;
+            }
+        }
+
+        public bool Idles { private set {  }
+            get {
+                return m_idles;
+            }
+        }
+
+        public bool HasAttachedMembers { private set {  }
+            get {
+                return m_hasAttachedMembers;
+            }
+        }
+
+        private int CurrentWaypointIndex { set {  } }
+
+        public Vector3 Position { private set {  } }
+
+        public Quaternion Rotation { private set {  } }
+
+        public BBList<Waypoint> CurrentRoute { private set {  }
+            get {
+                return m_currentRoute;
+            }
+        }
+
+        #endregion
+
+        public void TriggerReloadMainRoute(EFormationIterationType _newIterationType, ERouteIterationStart _newRouteIterationStart)
+        {
+        }
+
+        public void TriggerReloadMainRoute()
+        {
+        }
+
+        public override void OnRegistered()
+        {
+        }
+
+        public override void DoTurnUpdate(int _deltaTurns)
+        {
+        }
+
+        public void StartSidetrack(Vector3 _target, bool _sidetrackApproachMovingTarget, bool _hidingEntityShouldExit = true, int _timeout = -1, bool _warpTarget = false)
+        {
+        }
+
+        public void StopSidetrack()
+        {
+        }
+
+        public override void OnActivate()
+        {
+        }
+
+        private void Despawn()
+        {
+        }
+
+        /// <summary>
+        /// Warps the patrol and members to the current waypoint
+        /// </summary>
+        private void WarpPatrolAndMembers()
+        {
+        }
+
+        private void ReloadMainRoute()
+        {
+
+        }
+
+        private void EvaluateCurrentWaypoint()
+        {
+        }
+
+        private void SetNearestWaypointAsTarget(int _startIndex)
+        {
+        }
+
+        private void UpdateBackAndForth()
+        {
+        }
+
+        private void UpdateCirceling()
+        {
+        }
+
+        private void CalcNumberTurnsBetweenUpdates(bool _idles, bool _hasAttachedMembers)
+        {
+        }
+
+        private void UpdateReferenceSpeed()
+        {
+        }
+    }
+}

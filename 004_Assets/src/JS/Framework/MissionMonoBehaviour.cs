@@ -1,0 +1,50 @@
+using Mission;
+using PelteVan.Framework.AssetManagement;
+using PelteVan.Framework.DataStructures;
+using UnityEngine;
+
+
+using PelteVan.Framework.Core;
+using AcierProtocol;
+using SharedDataLib.Mission;
+
+public abstract class MissionMonoBehaviour : MonoBehaviour, IMissionBase
+{
+    private static MissionIDMapper s_missionIdMapper = null;
+
+    public bool IsDynamic { set
+                            {
+                            }
+                          }
+
+
+    // ----------
+    public abstract bool IsActive { get; protected set; }
+
+    public virtual void OnPostRead( MissionBaseData _nodeData )
+    {
+    }
+
+    protected int MissionLayerIndex;
+
+ // pour gerer le spawn/despawn 
+    private bool m_unregistered = false;
+
+    protected void Register(IMissionBase _missionObject )
+    {
+    }
+
+    public virtual void OnReadCompleted()
+    {
+    }
+
+    public static void Reset()
+    {
+    }
+
+
+    public abstract void OnDeserialized();
+    public abstract void OnPreActivate();
+    public abstract void OnActivate();
+    public abstract void OnDeactivate();
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class EnumFlagsAttribute : PropertyAttribute
+{
+	public EnumFlagsAttribute()
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using SharedBaseLib;
+using UnityEngine;
+
+namespace Mission
+{
+	public class EntityTrackingUtil
+	{
+		public EntityTrackingUtil()
+		{
+		}
+	}
+}

@@ -1,0 +1,64 @@
+using Assets.Scripts.Mission.Utilities;
+using SharedBaseLib.Serialization;
+using SharedBaseLib;
+
+namespace Assets.Scripts.Mission.Logic.Stats
+{
+	public class StatValue<T> : StatValueBase<T>, IStatValue<T>, IReadonlyStatValue<T>, IReadonlyStatValueBase, IStatValueBase, IManagedStatValueBase, IDataSerializable, IAcierDataSerializable, IAcierDataTemplateSerializable, IAcierDataDeSerializable where T : struct
+	{
+		public T Value
+		{
+			set
+			{
+				this.m_value = value;
+			}
+		}
+
+		public void Reset()
+		{
+		}
+
+		public override object ValueObject
+		{
+			set
+			{
+				if (!(value is T))
+				{
+					XDebug.Singleton.AlwaysAssert(false, string.Concat(new object[]
+					{
+						"ValueObject is not of compatible type, '",
+						this.StatType.ToStr(),
+						"'. Expected '",
+						typeof(T),
+						"', got '",
+						value.GetType(),
+						"'."
+					}));
+				}
+				this.m_value = (T)((object)value);
+			}
+		}
+
+		public override void ApplyBuff(IBuff _buff, IEntity _entity)
+		{
+			_buff.RunModifier<T>(_entity, this.StatType, ref this.m_value);
+		}
+
+		public void Read(IDataReader _dataReader)
+		{
+			this.m_value = _dataReader.GetDataAs<T>();
+		}
+
+		public virtual void Serialize(string _name, DataSerializerBase _s, object _customData = null)
+		{
+		}
+
+		static StatValue()
+		{
+		}
+
+		private static readonly T s_DefaultValue;
+
+		private T m_value;
+	}
+}

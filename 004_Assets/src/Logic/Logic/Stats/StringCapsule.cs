@@ -1,0 +1,12 @@
+namespace Assets.Scripts.Mission.Logic.Stats
+{
+	public struct StringCapsule
+	{
+		public StringCapsule(string _string)
+		{
+			this.m_string = _string;
+		}
+
+		private readonly string m_string;
+	}
+}

@@ -1,0 +1,41 @@
+namespace Assets.Scripts.Network.Model
+{
+	public enum EModificationType
+	{
+		Nothing,
+		Fine,
+		Polished,
+		Balanced,
+		Tapered,
+		Baselic,
+		Augsburger,
+		Chartreuse,
+		Fiorentine,
+		Roman,
+		Tempered,
+		Gleaming,
+		Colognian,
+		Milanese,
+		Ottoman,
+		Burgundian,
+		Insbrucker,
+		Missaglian,
+		Persian,
+		Solid,
+		Sharpened,
+		Resplendent,
+		Keen,
+		Helmschmieder,
+		Royal,
+		Landshutter,
+		Nuremberger,
+		Passau,
+		Flandrian,
+		Superiour,
+		Poisoned,
+		Exquisite,
+		Masterpiece,
+		Jagged,
+		Venetian
+	}
+}

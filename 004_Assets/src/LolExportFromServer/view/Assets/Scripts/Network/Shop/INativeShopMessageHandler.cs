@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Network.Shop
+{
+	public interface INativeShopMessageHandler
+	{
+		void OnNativeShopMessage(string _jsonMessage);
+	}
+}

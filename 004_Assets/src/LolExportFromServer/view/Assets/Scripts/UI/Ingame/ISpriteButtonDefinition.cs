@@ -1,0 +1,11 @@
+namespace Assets.Scripts.UI.Ingame
+{
+	public interface ISpriteButtonDefinition : ISpriteControlDefinition
+	{
+		ISpriteButtonBehaviour ButtonSprite
+		{
+			get;
+			set;
+		}
+	}
+}

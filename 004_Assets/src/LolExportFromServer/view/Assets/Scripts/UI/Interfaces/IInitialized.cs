@@ -1,0 +1,9 @@
+namespace Assets.Scripts.UI.Interfaces
+{
+	public interface IInitialized
+	{
+		void Initialize();
+
+		void Clear();
+	}
+}

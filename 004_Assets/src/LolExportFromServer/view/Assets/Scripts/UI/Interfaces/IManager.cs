@@ -1,0 +1,9 @@
+namespace Assets.Scripts.UI.Interfaces
+{
+	public interface IManager
+	{
+		void Initialize();
+
+		void PurgeManager();
+	}
+}

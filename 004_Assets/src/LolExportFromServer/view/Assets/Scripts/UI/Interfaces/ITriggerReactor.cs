@@ -1,0 +1,7 @@
+namespace Assets.Scripts.UI.Interfaces
+{
+	public interface ITriggerReactor
+	{
+		void HandleTrigger();
+	}
+}

@@ -1,0 +1,10 @@
+namespace Assets.Scripts.UI.Interfaces
+{
+	public interface IValidated
+	{
+		bool Valid
+		{
+			get;
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace Assets.Scripts.UI.Localization
+{
+	public interface INGUIFormatProvider
+	{
+		string Format(string _text);
+	}
+}

@@ -1,0 +1,8 @@
+namespace AnimationOrTween
+{
+    public enum EnableCondition
+    {
+        DoNothing = 0,
+        EnableThenPlay = 1
+    }
+}

@@ -1,0 +1,20 @@
+namespace AnimationOrTween
+{
+    public enum Trigger
+    {
+        OnClick,
+        OnHover,
+        OnPress,
+        OnHoverTrue,
+        OnHoverFalse,
+        OnPressTrue,
+        OnPressFalse,
+        OnActivate,
+        OnActivateTrue,
+        OnActivateFalse,
+        OnDoubleClick,
+        OnSelect,
+        OnSelectTrue,
+        OnSelectFalse
+    }
+}

@@ -1,0 +1,88 @@
+using SharedBaseLib.Core;
+
+namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
+{
+    /// <summary>
+    /// base class for data that IBehaviorTree's hold during runtime
+    /// </summary>
+    public class TreeRuntimeData : ITreeRuntimeData
+    {
+        #region MEMBERS
+
+        private BBList<BehaviorComponent> m_lastTicked;
+        private BBHashSet<BehaviorComponent> m_lastTickedSet;
+        private BBDictionary<BehaviorComponent, IBehaviorRuntimeData> m_behaviorRuntimeData;
+
+        #endregion // MEMBERS
+
+        #region PROPERTIES
+
+        /// <summary>
+        /// the set of the last behaviors ticked at the current turn of the IBehaviorTree 
+        /// this is set by the holding IBehaviorTree after a turn update
+        /// </summary>
+        public BBList<BehaviorComponent> LastTicked
+        {
+            set
+            {
+                m_lastTicked = value;
+            }
+        }
+
+        /// <summary>
+        /// a set-based version of our lastTicked for fast element search
+        /// </summary>
+        public BBHashSet<BehaviorComponent> LastTickedSet
+        {
+            private set
+            {
+                m_lastTickedSet = value;
+            }
+            get
+            {
+                return m_lastTickedSet;
+            }
+        }
+
+        /// <summary>
+        /// our runtime data association for IBehaviorTrees
+        /// </summary>
+        private BBDictionary<BehaviorComponent, IBehaviorRuntimeData> BehaviorRuntimeData
+        {
+            set
+            {
+                m_behaviorRuntimeData = value;
+            }
+        }
+
+        #endregion // PROPERTIES
+
+        #region PUBLIC
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public TreeRuntimeData()
+        {
+
+        }
+
+        /// <summary>
+        /// initializes all of the IBehaviorTree's runtime data reset structures etc.
+        /// </summary>
+        public virtual void Init()
+        {
+
+        }
+
+        /// <summary>
+        /// free and clear to make is ready for recycling
+        /// </summary>
+        public virtual void Dispose()
+        {
+
+        }
+
+        #endregion // PUBLIC
+    }
+}

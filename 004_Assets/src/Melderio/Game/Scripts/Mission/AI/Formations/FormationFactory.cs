@@ -1,0 +1,6 @@
+namespace Assets.Scripts.Mission.AI.Formations
+{
+    public class FormationFactory
+    {
+    }
+}

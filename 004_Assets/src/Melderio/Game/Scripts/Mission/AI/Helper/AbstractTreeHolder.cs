@@ -1,0 +1,56 @@
+using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
+using Assets.Scripts.VisualDebugging;
+
+namespace Assets.Scripts.Mission.AI.Helper
+{
+    public abstract class AbstractTreeHolder :
+        IBehaviorTreeHolder, SolraDor.Mission.Ai.IAIUpdateable
+    {
+        #region MEMBERS
+
+        private bool m_firstTurnUpdate;
+
+        #endregion // MEMBERS
+
+        #region PROPERTIES
+
+        public BehaviorTree BehaviorTree
+        {
+            private set;
+            get;
+        }
+
+        public IDelegateHolder DelegateHolder
+        {
+            private set;
+            get;
+        }
+
+        #endregion // PROPERTIES
+
+        public abstract void Init(IDelegateHolder _delegateHolder, string _assetPath);
+
+        protected void InitInternal(IDelegateHolder _delegateHolder, string _assetPath, int _preStartActionIndex)
+        {
+            DelegateHolder = _delegateHolder;
+        }
+
+        #region PUBLIC
+
+        /// <summary>
+        /// Proceeds one turn-loop.
+        /// </summary>
+        public virtual void UpdateTurn(ITreeRuntimeData _runtimeData)
+        { 
+            BehaviorTree.UpdateTurn(_runtimeData, m_firstTurnUpdate);
+
+            m_firstTurnUpdate = false;
+        }
+
+        #endregion // PUBLIC
+
+        #region IAIUpdateable
+
+        #endregion // IAIUpdateable
+    }
+}

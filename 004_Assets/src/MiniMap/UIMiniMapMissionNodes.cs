@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+
+using Assets.Scripts.UI.Managers;
+
+using Assets.Scripts.Utils;
+
+using Mission;
+using UnityEngine;
+
+namespace Assets.Scripts.UI.Ingame.MiniMap
+{
+    public class UIMiniMapMissionNodes
+    {
+        public UIMiniMapMissionNodes(GameObject _parent, UnityEngine.Object _iconTemplate, float _visibleSize)
+        {
+        }
+
+        private readonly List<MiniMapMissionNode> m_missionNodes;
+        private readonly float m_visibleSize;
+        private GameObject m_goRoot;
+        private UnityEngine.Object m_iconTemplet;
+
+        #region ADD/REMOVE ENTITIES FROM THE MINIMAP
+
+        #region MissionEvents
+        public void OnMissionLoaded(UIMapData _uiMapData)
+        {
+        }
+
+        public void OnMissionUnload()
+        {
+        }
+
+        private void OnMissionProgressed()
+        {
+        }
+
+        private void UpdateMissionNodes()
+        {
+        }
+        #endregion
+
+        private class MiniMapMissionNode
+        {
+            public readonly List<GameObject> GameObjects;
+            public readonly IMissionBase MissionNode;
+
+            public MiniMapMissionNode(IMissionBase _node)
+            {
+            }
+
+            public void Destroy()
+            {
+            }
+        }
+        #endregion
+
+        #region UPDATE
+        public void Update(ref Vector2 _mapSize, ref Vector2 _playerPosition, ref Vector2 _bgSize, float _bgRadius, float _cameraRotation)
+        {
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,16 @@
+using Assets.Scripts.Animation;
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Utilities;
+using UnityEngine;
+
+namespace Assets.Scripts.Mission.Logic.Entities
+{
+    public abstract partial class NpcCharacter : Character, ICharacterAiCarrier, INpcDefinitionCarrier, INpcStatsCarrier, INavAgentSurrogateCarrier
+    {
+        private readonly CharacterAi m_characterAi;
+        private readonly NpcDefinition m_npcDefinition;
+        private readonly NavAgentSurrogate m_navAgentSurrogate;
+        private readonly SelectionCollider m_selectionCollider;
+    }
+}

@@ -1,0 +1,16 @@
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
+{
+    using AcierProtocol;
+    using Assets.Scripts.Mission.Components;
+    using Assets.Scripts.Mission.Globals;
+    using Assets.Scripts.Mission.Logic.Components;
+    using Assets.Scripts.Mission.Logic.Entities;
+    using Assets.Scripts.Mission.Logic.Stats;
+    using Assets.Scripts.Mission.Utilities;
+
+    public class NotorietyChangeSkillEffect<T> : SkillEffectBase<T, EntityIdSkillPayload>
+        where T : ISkillsCarrier
+    {
+        private readonly float m_NotorietyMax;
+    }
+}

@@ -1,0 +1,252 @@
+using System.Collections.Generic;
+using Assets.Scripts.Mission.Logic.Engine;
+using Assets.Scripts.Mission.UI;
+using Assets.Scripts.Mission.UI.Widgets;
+using PelteVan.Framework.Graphics.Mesh;
+using PelteVan.Framework.UI;
+using SolraDor.Messenger;
+using UnityEngine;
+using SolraDor.Acier;
+using SolraDor.Common;
+using Exploration.Nude;
+using Debug = UnityEngine.Debug;
+
+public class AcierInputHandler : InputHandler
+{
+    public const int MovementTouchIndex = 0;
+    public const int LookTouchIndex = 1;
+    static AcierInputHandler ms_instance;
+
+    List<IInterpreter> m_interpreters = null;
+    IInterpreter m_activeInterpreter = null;
+
+    #region General technical variables
+
+    [SerializeField]
+    public Camera UiCamera { set { m_camera = value; } private get { return m_camera; } }
+
+    public bool ShowParcourFeedback = false;
+    public GameObject ParcourFeedback;
+    public bool ShowPlayerSpeed = false;
+
+    public bool EnableSecondTouchArea = false;
+    public bool DisableSecondTouchAreaInCombat = false;
+    public float SecondTouchMinX = 0;
+    public float SecondTouchMaxX = 1;
+    public float SecondTouchMinY = 0;
+    public float SecondTouchMaxY = 1;
+
+    public bool EnableTouchFeedback = false;
+
+    public bool EnableSelect = false;
+    public float TapMaxDuration = 0;
+
+    public bool EnableStick = false;
+    public AnimationCurve StickMappingCurve = null;
+    public float StickDamping = 0;
+    public float StickMinDistance = 0;
+    public float StickMaxDistance = 0;
+    public bool DragStick = false;
+
+    public bool EnableDoubleTap = false;
+    public float DoubleTapMaxDelay = 0;
+    public float DoubleTapMaxDistance = 0;
+    float m_lastTapTime = 0;
+    #endregion
+
+    public MoveInterpreter MoveInterpreter { private set { m_moveInterpreter = value; } get { return m_moveInterpreter; } }
+    public RooftopGardenInterpreter RooftopGardenInterpreter { private set { m_rooftopGardenInterpreter = value; } get { return m_rooftopGardenInterpreter; } }
+    public HaystackInterpreter HaystackInterpreter { private set { m_haystackInterpreter = value; } get { return m_haystackInterpreter; } }
+    public BenchInterpreter BenchInterpreter { private set { m_benchInterpreter = value; } get { return m_benchInterpreter; } }
+    public NpcInteractionInterpreter NpcInteractionInterpreter { private set { m_npcInteractionInterpreter = value; } get { return m_npcInteractionInterpreter; } }
+    public InteractWithObjectInterpreter InteractWithObjectInterpreter { private set { m_InteractWithObjectInteractor = value; } get { return m_InteractWithObjectInteractor; } }
+    public CombatInterpreter CombatInterpreter { private set { m_combatInterpreter = value; } get { return m_combatInterpreter; } }
+    public ParcourInterpreter ParcourInterpreter { private set { m_ParcourInterpreter = value; } get { return m_ParcourInterpreter; } }
+
+    [SerializeField]
+    public IInterpreter ActiveInterpreter { private set { m_activeInterpreter = value; } get { return m_activeInterpreter; } }
+
+    bool m_triggerOutroMove = false;
+
+    readonly TouchInternal[] m_touches = new TouchInternal[2]
+        { new TouchInternal(), new TouchInternal()};
+
+    public void OnMissionLoaded()
+    {
+    }
+
+    public void OnMissionUnload()
+    {
+    }
+
+    public void OnMissionUnloaded()
+    {
+    }
+
+    public void RegisterInterpreter(IInterpreter _interpreter)
+    {
+    }
+
+    public bool CancelTouchAtNextProcessTouchEvent { set { m_cancelTouchAtNextProcessTouchEvent = value; } private get { return m_cancelTouchAtNextProcessTouchEvent; } }
+
+
+    public void UnregisterInterpreter(IInterpreter _interpreter)
+    {
+    }
+
+    private void Awake()
+    {
+    }
+
+    private void Start()
+    {
+    }
+
+    public void DisableInput( )
+    {
+    }
+
+    private void Update()
+    {
+    }
+
+    void UpdateTouches()
+    {
+    }
+
+    private void UpdateMobileTouches()
+    {
+    }
+
+    Camera m_camera = null;
+
+    private void UpdateSimulatedTouches()
+    {
+    }
+
+    void CancelAllTouches()
+    {
+        
+    }
+
+    void ReleaseStandaloneTouch(int _button)
+    {
+      
+    }
+
+    void RestStandaloneTouch( int _button  )
+    {
+    }
+
+    void UpdateStandaloneTouch(int _button)
+    {
+       
+    }
+
+    bool m_cancelTouchAtNextProcessTouchEvent = false;
+    int m_fingerCount;
+    int FingerCount
+    {
+        set {
+       
+        }
+    }
+
+    public class TouchInternal
+    {
+        public enum ETouchState
+        {
+            None,
+            Touch,
+            Drag,
+            Select
+        }
+
+        public int fingerId;
+        public float startTime;
+        public bool isOnUi;
+
+        private TouchPhase m_phase;
+        private ETouchState m_state;
+
+        public TouchPhase phase
+        {
+            set
+            {
+                m_phase = value;
+            }
+        }
+
+        public ETouchState state
+        {
+            set
+            {
+                m_state = value;
+            }
+        }
+    }
+
+    private SolraDor.Acier.MoveInterpreter m_moveInterpreter;
+    private SolraDor.Acier.RooftopGardenInterpreter m_rooftopGardenInterpreter;
+    private SolraDor.Acier.HaystackInterpreter m_haystackInterpreter;
+    private SolraDor.Acier.BenchInterpreter m_benchInterpreter;
+    private SolraDor.Acier.NpcInteractionInterpreter m_npcInteractionInterpreter;
+    private SolraDor.Acier.InteractWithObjectInterpreter m_InteractWithObjectInteractor;
+    private CombatInterpreter m_combatInterpreter;
+    private ParcourInterpreter m_ParcourInterpreter;
+
+    void ProcessTouchEvents()
+    {
+    }
+
+    void HandleTouchGame(TouchInternal touch, EFingerId fingerId)
+    {
+
+     
+    }
+
+    void HandleTouchUi(TouchInternal touch, EFingerId fingerId)
+    {
+    }
+
+    void UpdateStickInput(TouchInternal _touch)
+    {
+    }
+
+    private void DispatchSelect(SelectEvent _event)
+    {
+     
+    }
+
+    private void DispatchDrag(DragEvent _event)
+    {
+        Dispatcher.Instance().Dispatch<DragEvent>(_event);
+    }
+
+    private void DispatchTouch(TouchEvent _event)
+    {
+        Dispatcher.Instance().Dispatch<TouchEvent>(_event);
+    }
+
+    private void DispatchTap(TapEvent _event)
+    {
+        Dispatcher.Instance().Dispatch<TapEvent>(_event);
+    }
+
+    void OnPlayerStateChange(PlayerStateChangeEvent _event)
+    {
+    }
+
+    void OnGUI()
+    {
+    }
+
+
+    public void StartOutro()
+    {
+    }
+
+    void TriggerOutroMove()
+    {
+    }
+}

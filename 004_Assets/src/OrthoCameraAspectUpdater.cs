@@ -1,0 +1,10 @@
+using Assets.Scripts.Flow;
+using Papers.Movies;
+using UnityEngine;
+
+public class OrthoCameraAspectUpdater : MonoBehaviour
+{
+    private void Update()
+    {
+    }
+}

@@ -1,0 +1,194 @@
+using System.Collections.Generic;
+using Assets.Scripts.Database;
+using Assets.Scripts.UI.ScreenManager;
+using Assets.Scripts.UI.ScreenManager.SceenPlaceholder;
+using Assets.Scripts.UI.Screens.AssassinInventoryScreen;
+using global::Database;
+using UnityEngine;
+using AcierEnvironment;
+using Assets.Scripts.UI.NGUIExtensions.Tweens;
+using Assets.Scripts.UI.Loading;
+using Assets.Scripts.Mission.UI.LogicInterface;
+using Assets.Scripts.UI.EnvironmentBridge;
+
+namespace Assets.Scripts.UI.Behaviours {
+	public class UIAssassinSelectionHelper : MonoBehaviour {
+		private const float PlaceholderAspectPositionFactor = -0.7f;
+
+		public delegate void AssassinLoadedCallback(UnityEngine.GameObject obj);
+
+		[HideInInspector]
+		public List<EventDelegate> onSelectionChange;
+
+		#region public inspector vars
+
+		[SerializeField]
+		private UIInteractiveAssassinContainer	m_assassinContainer;
+
+		[SerializeField]
+		private Material							m_placeHolderMaterial;
+
+		[SerializeField]
+		private int								m_assassinOffset;
+
+		[SerializeField]
+		private int								m_backgroundSize;
+
+		[SerializeField]
+		private bool								m_allowCreation = false;
+
+		[SerializeField]
+		private AssassinInfohandler				m_AssassinInfoHandler;
+
+		[SerializeField]
+		private UIWidget							m_loadingAnimContainer;
+
+		#endregion
+
+		#region private member variables
+
+		private UIScreen							m_screen								= null;
+		private UserProfile							m_profile								= null;
+		private CameraMenuManager					m_cameraManager							= null;
+
+		private bool								m_isScreenActive						= false;
+
+		private GameObject							m_currentAvatar							= null;
+		private GameObject							m_previousAvatar						= null;
+		private Transform							m_background							= null;
+
+		private AssassinLoadedCallback				m_AssassinLoadedCallback				= null;
+
+		private bool								m_isWaitingToSetupAvatars				= false;
+
+		private LoadAnimationManager.SLoadObjectInfo m_loadInfo;
+		private LoadAnimationManager m_loadAninMgr;
+
+		private bool m_isCreatingAssassin;
+
+		private static float		s_assassinAnimationNormalizedTime = 0;
+		private static int			s_assassinAnimationNameHash = 0;
+		private static GameObject m_transferredAssassin;
+
+ 		#endregion
+
+		public void UpdateAssassin(bool _transition)
+		{
+		}
+
+		private bool IsCreatingAssassin
+		{
+			set
+			{
+			}
+		}
+
+		#region Init and initialization of handler
+
+		void UpdatePlaceholderPosition(UIPlaceholder _placeholder) {
+		}
+
+		void Awake() {
+		}
+
+		void Start() {
+		}
+
+		void OnDisable()
+		{
+		}
+
+		void OnDestroy()
+		{
+		}
+
+		void DisableScreen()
+		{
+		}
+
+		#endregion
+
+		#region Avatar handling
+
+		void SetupAvatars(bool _transition)
+		{
+		}
+
+		void SetupScreen()
+		{
+		}
+
+		void EnableEventHandlers()
+		{
+		}
+
+		void DisableEventHandlers()
+		{
+		}
+
+		void EnableCameraHandlers()
+		{
+		}
+
+		void DisableCameraHandlers()
+		{
+		}
+
+		void ClearAvatars()
+		{
+		}
+
+		#endregion
+
+		#region Model creation and select
+
+		private void CreateAssassin(AssassinHandle _handle, bool _transition, AssassinLoadedCallback _assassinLoadedCallback) {
+		}
+
+		#endregion
+
+		void UpdateBackground(UIInteractiveAssassinContainer.EDrirection _direction) {
+		}
+
+		void OnSelectionChange()
+		{
+		}
+
+		void StoreAssassinRotation() {
+		}
+
+		void OnAvatarDrag(Vector2 _delta) {
+			if(m_currentAvatar != null && !m_isCreatingAssassin) {
+				if(UICamera.currentScheme == UICamera.ControlScheme.Mouse){
+					if(UICamera.mouseOverObject == gameObject){
+						m_currentAvatar.transform.Rotate(1, 0, 0, Space.World);
+						m_currentAvatar.transform.Rotate(0, 0, 1, Space.World);
+					}
+				} else {
+					if(UICamera.dragObject == gameObject){
+						m_loadAninMgr.SetupRotationOffset(-_delta.x, 0);
+					}
+				}
+			}
+		}
+
+		void Update()
+		{
+		}
+
+		void OnScreenActivate() {
+		}
+
+		void OnScreenDeactivate() {
+		}
+
+		void OnScreenLooseFocus(UIScreen _old, UIScreen _new)
+		{
+		}
+
+		#region Event Handler
+		void OnCameraEnd(CameraMenuManager.EType _eCurrent, CameraMenuManager.EType _eOld) {
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,167 @@
+using Assets.Scripts.UI.Utils;
+using AcierEnvironment;
+using UnityEngine;
+using System.Collections.Generic;
+
+namespace Assets.Scripts.UI.EnvironmentBridge
+{
+	public class CameraMenuManager
+	{
+		public delegate void ChangeStartedDelegate(EType _eCurrent, EType _eOld);
+		public delegate void CameraTweeningDelegate(EType _eCurrent, EType _eOld, float _progress);
+		public delegate void ChangeEndedDelegate(EType _eCurrent, EType _eOld);
+
+		public enum EType
+		{
+			None								= -1,
+
+			Missions							= 0,
+			MissionsEra							= 1,
+			MissionsEraLevel					= 2,
+
+			Assassins							= 3,
+			AssassinsNaming						= 4,
+			AssassinsInventory					= 5,
+			AssassinsStartTweenRight			= 6,
+			AssassinsStartTweenLeft				= 7,
+			AssassinsQuickSkills				= 8,
+			AssassinsSkillTree					= 9,
+			AssassinsStatistics					= 16,
+
+			Social								= 10,
+			Shop								= 11,
+			Codex								= 12,
+
+			Eula								= 13,
+			AccountCreation						= 14,
+			WelcomeScreen                       = 15,
+			AccountCreationCreateOrLogin		= 17,
+			AccountCreationTypeName				= 18,
+			AccountCreationConfirm				= 19,
+			Friends								= 20,
+			NewsFeed							= 21,
+		}
+
+		#region class private member variables
+
+		private EType									m_current					= EType.None;
+
+		private Dictionary<EType, CameraLocation>		m_cameraLocations			= new Dictionary<EType, CameraLocation>();
+		private Dictionary<EType, LensFlareLocation>	m_lensFlareLocations		= new Dictionary<EType, LensFlareLocation>();
+
+		private List<SmoothPositionTransition>			m_transitions				= new List<SmoothPositionTransition>();
+
+		private Camera									m_camera					= null;
+		private GameObject								m_lensFlare					= null;
+
+		private EnvironmentGlobeHelper					m_earthParent				= null;
+
+		private GameObject								m_light						= null;
+
+		private PositionTransitioner					m_positionTransitioner		= null;
+		private LookAtTransitioner						m_lookAtTransitioner		= null;
+
+		private float									m_nextAssassinOffset		= 0;
+		private bool									m_hasChangeEndedCallbackBeenCalled = false;
+
+		#endregion
+
+		#region events
+		public event ChangeStartedDelegate OnChangeStarted;
+		public event CameraTweeningDelegate OnCameraTweenUpdate;
+		public event ChangeEndedDelegate OnChangeEnded;
+		#endregion
+
+		#region private types
+
+		private class LensFlareLocation
+		{
+			public LensFlareLocation(Vector3 _position)
+			{
+			}
+
+			public Vector3 Position { set {} }
+		}
+
+		private class CameraLocation
+		{
+			private long m_positionSpeed;
+			private long m_lookatSpeed;
+
+			public CameraLocation(Vector3 _position, Vector3 _lookAt, long _positionSpeed, long _lookatSpeed)
+			{
+			}
+
+			public Vector3 Position { set {} }
+			public Vector3 LookAt { set {} }
+
+			public long PositionSpeed
+			{
+				set
+				{
+				}
+			}
+
+			public long LookatSpeed
+			{
+				set
+				{
+				}
+			}
+		}
+
+		#endregion
+
+		public CameraMenuManager(Camera _camera, GameObject _lensFlare, GameObject _earthParent, GameObject _atmosRing, GameObject _light)
+		{
+		}
+		
+		private void AddCameraLocations()
+		{
+		}
+
+		private void AddLensFlareLocations()
+		{
+		}
+
+		private void SetCameraLocation(EType _eType)
+		{
+		}
+
+		private void SetLensFlareLocation(EType _eType)
+		{
+		}
+
+		#region properties
+		public Camera Camera { set {} }
+		public bool IsTweening { get; private set; }
+		public EType Old { get; private set; }
+
+		public EType Current {
+			set	{}
+		}
+		#endregion
+
+		#region public functions
+
+		public void SetCurrentInstant(EType _eType)
+		{
+		}
+
+		#endregion
+
+		#region callbacks
+		private void OnChangeStartedCallback(EType _eCurrent, EType _eOld) {
+		}
+
+		private void OnChangeEndedCallback(EType _eCurrent, EType _eOld)
+		{
+		}
+		#endregion
+
+		public void Update()
+		{
+
+		}
+	}
+}

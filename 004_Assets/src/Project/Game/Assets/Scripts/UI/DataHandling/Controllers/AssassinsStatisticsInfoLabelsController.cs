@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using Assets.Scripts.Database;
+using Assets.Scripts.UI.DataHandling.Bridges;
+using Database;
+using Game.ItemHandling;
+using Mission.Classification;
+using UMAAssets.Scripts;
+using UnityEngine;
+
+
+namespace Assets.Scripts.UI.DataHandling.Controllers  
+{
+	public class AssassinsStatisticsInfoLabelsController : MonoBehaviour
+	{
+
+		#region PUBLIC
+
+		public List<StatisticsInfoLabel> InfoLabels;
+
+		#endregion
+
+		#region MONOBEHAVIOUR
+
+		void Awake () {
+		}
+		
+		void Update()
+		{
+		}
+
+		#endregion
+	}
+}

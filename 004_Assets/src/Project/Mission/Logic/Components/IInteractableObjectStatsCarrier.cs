@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public interface IInteractableObjectStatsCarrier : IDefinitionCarrier, IEntityStatsCarrier, IEntity
+    {
+        InteractableObjectStats InteractableObjectStats { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public interface IInteractionCharacterStatsCarrier : ICharacterStatsCarrier, IDefinitionCarrier, IEntityStatsCarrier, IEntity
+    {
+        InteractionCharacterStats InteractionCharacterStats { get; }
+    }
+}

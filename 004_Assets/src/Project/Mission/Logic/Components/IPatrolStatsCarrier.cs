@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public interface IPatrolStatsCarrier : IDefinitionCarrier, IEntityStatsCarrier, IEntity
+    {
+        PatrolStats PatrolStats { get; }
+    }
+}

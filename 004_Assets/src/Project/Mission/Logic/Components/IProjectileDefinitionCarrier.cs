@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public interface IProjectileDefinitionCarrier : IDefinitionCarrier
+    {
+        ProjectileDefinition ProjectileDefinition { get; }
+    }
+}

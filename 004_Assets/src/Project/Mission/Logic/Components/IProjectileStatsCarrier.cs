@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public interface IProjectileStatsCarrier : IEntityStatsCarrier
+    {
+        ProjectileStats ProjectileStats { get; }
+    }
+}

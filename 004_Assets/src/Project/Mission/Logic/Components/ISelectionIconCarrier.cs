@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public interface ISelectionIconCarrier : IDefinitionCarrier, IEntityStatsCarrier, IHeadIconCarrier, IEntity
+    {
+        SelectionIcon SelectionIcon { get; }
+    }
+}

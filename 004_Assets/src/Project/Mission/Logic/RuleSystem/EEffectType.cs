@@ -1,0 +1,51 @@
+namespace Assets.Scripts.Mission.Logic.RuleSystem
+{
+    public enum EEffectType
+    {
+        Invalid = -1,
+        ExitCombat = 0,
+        Fearsome = 1,
+        CombatInitSkill = 2,
+        CombatSwitchBehaviour = 3,
+        CombatReactSkill = 4,
+        CombatTargetMatchPayload = 5,
+        IncreaseKillTokenCount = 6,
+        WeaponDamage = 7,
+        GeneralDamage = 8,
+        Buff = 9,
+        SuperBuff = 10,
+        BuffAnimListening = 11,
+        MutipleTargetsWrapper = 12,
+        WrappedAnimListening = 13,
+        WrappedTargetCollecting = 14,
+        WrappedPassiveSkillEffects = 15,
+        WrappedDelayEffects = 16,
+        SilentDagger = 17,
+        SpawnFx = 18,
+        ChangeTargetStats = 19,
+        SwitchStateMachine = 20,
+        SpawnProjectile = 21,
+        SpawnProjectiles = 22,
+        StopApproaching = 23,
+        SkillFired = 24,
+        Action = 25,
+        AbortSkill = 26,
+        NotorietyChange = 27,
+        SweepWrapper = 28,
+        ChangeSkillRank = 29,
+        GiveHpByChance = 30,
+        SpawnHireling = 31,
+        RemoveSkill = 32,
+        ChooseAssassinSpeed = 33,
+        ExplicitStatsUpdate = 34,
+        GreedyArea = 35,
+        JackArea = 36,
+        CountdownTimer = 37,
+        UpdateLastKnownPosition = 38,
+        AddCrowdHotspot = 39,
+        Achievement = 40,
+
+
+        Count
+    }
+}

@@ -1,0 +1,48 @@
+namespace Assets.Scripts.Mission.Logic.RuleSystem
+{
+    public enum ETriggerType
+    {
+        Invalid = -1,
+        SkillFired = 0,
+        RuleApplied,
+        MaximumTriggeredSkills,
+        SkillRank,
+        BlockingSkillActive,
+        CombatActive,
+        CombatIdle,
+        CombatCanReact,
+        KillTokens,
+        Birth,
+        StateMachineState,
+        MainStateMachineState,
+        ProfileStateMachineState,
+        EntityInRange,
+        EntityInMinRange,
+        EntityInMinRangeApproaching,
+        EntityInMaxRange,
+        ClosestEnemyInRange,
+        TargetPredicate,
+        AllReadyForExitCombat,
+        Category,
+        EntityValid,
+        PlayerExposed,
+        LivingEnemy,
+        AnimationStateMachineState,
+        AnimationStateMachine,
+        EnemyKilled,
+        KilledEnemiesCount,
+        AwareEnemiesCount,
+        AssassinSpeed,
+        AssassinChosenSpeed,
+        CombatParticipantJoined,
+        CombatPlayerFleeAllowed,
+        EnemySelected,
+        NavMeshLayer,
+        HasTargetsNavMeshLayer,
+        SweetMusic,
+        AboveTarget,
+        PlayerStalking,
+
+        Count
+    }
+}

@@ -1,0 +1,15 @@
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
+{
+    using AcierProtocol;
+    using Assets.Scripts.Mission.Logic.Components;
+    using Assets.Scripts.Mission.Logic.Entities;
+    using Assets.Scripts.Mission.Logic.Stats;
+    using Assets.Scripts.Mission.UI;
+    using SharedBaseLib.Core;
+
+    public class AchievementSkillEffect : SkillEffectBase<AssassinCharacter, ISkillPayload>
+    {
+        private readonly GameCenterManager.AchievementsList m_achievement;
+        private readonly int m_increment;
+    }
+}

@@ -1,0 +1,15 @@
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Stats;
+using SharedBaseLib.Core;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
+{
+    public class ActionSkillEffect<T, TPayload> : SkillEffectBase<T, TPayload>
+        where T : ISkillsCarrier
+        where TPayload : ISkillPayload
+    {
+        public delegate IEffectInstance Action(IEffect _effect, T _entity, IBuffedStatsCollectionHandle _stats, EntityId _targetEntityId, TPayload _payload);
+
+        private readonly Action m_action;
+    }
+}

@@ -1,0 +1,16 @@
+using Assets.Scripts.Animation;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Combat;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.UI.LogicInterface;
+using Assets.Scripts.Mission.Utilities;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
+{
+    public class ExitCombatSkillEffect<T> : SkillEffectBase<T, EntityIdSkillPayload> 
+        where T : AssassinCharacter
+    {
+        private readonly ExitCombatMode m_exitCombatMode;
+    }
+}

@@ -1,0 +1,15 @@
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
+{
+    using Assets.Scripts.Mission.Combat;
+    using Assets.Scripts.Mission.Logic.Entities;
+    using Assets.Scripts.Mission.Logic.Stats;
+    using SharedBaseLib.Math;
+
+    public class SurgeOfFurySkillEffect : SweepSkillEffectWrapperBase<PlayerCharacter, ISkillPayload, PlayerCharacter>
+    {
+        private const float StartAngle = 180.0f;
+        private const float SweepAngle = 360f;
+        private const float SweepDuration = 0.600f;
+        private const float SweepExtraWidth = 0.125f;
+    }
+}

@@ -1,0 +1,9 @@
+namespace Assets.Scripts.Mission.Logic.RuleSystem
+{
+    using Assets.Scripts.Mission.Definitions.Data;
+
+    public interface IRulesCollectionCarrier : IDefinition
+    {
+        RulesCollection RulesCollection { get; }
+    }
+}

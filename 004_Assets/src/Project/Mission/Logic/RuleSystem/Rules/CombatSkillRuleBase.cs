@@ -1,0 +1,11 @@
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
+{
+    using SharedBaseLib.GameplayConstants.Types;
+    using Assets.Scripts.Mission.Logic.Combat;
+    using Assets.Scripts.Mission.Logic.Entities;
+
+    public abstract class CombatSkillRuleBase : SkillRuleBase<PlayerCharacter>, ICombatAnimationControllingRule
+    {
+        public abstract SkillActBehaviour.IParams SkillParams { get; }
+    }
+}

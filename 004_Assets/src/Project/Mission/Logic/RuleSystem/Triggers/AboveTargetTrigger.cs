@@ -1,0 +1,10 @@
+using Assets.Scripts.Engine;
+using Assets.Scripts.Mission.Logic.Entities;
+
+namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
+{
+    public class AboveTargetTrigger : CategorySkillTriggerBase<AssassinCharacter, IEntityIdSkillPayload>
+    {
+        private readonly float m_MinHeight;
+    }
+}

@@ -1,0 +1,29 @@
+using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
+using Assets.Scripts.Mission.AI.BehaviorLibrary.IO;
+using Assets.Scripts.Mission.AI.Helper;
+using Assets.Scripts.Utility.DynamicData;
+using SharedBaseLib.Core;
+using SharedBaseLib.IO;
+
+namespace Assets.Scripts.Mission.Logic.Combat
+{
+    public class CombatParticipantTreeHolder : AbstractTreeHolder
+    {
+        private CombatParticipantDelegateHolder m_cachedCombatParticipantDelegateHolder;
+
+        public CombatParticipantTreeHolder()
+            : base()
+        {
+        }
+
+        public override void Init(
+            IDelegateHolder _delegateHolder,
+            string _assetPath)
+        {
+        }
+
+        public override void UpdateTurn(ITreeRuntimeData _runtimeData)
+        {
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using Assets.Scripts.Animation;
+using Assets.Scripts.Audio;
+using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.Utilities;
+using Assets.Scripts.Utility;
+
+namespace Assets.Scripts.Mission.Logic.Combat
+{
+    public class DieBehaviour : CombatBehaviour
+    {
+        private bool m_playedAnimation;
+        private IReactAnimation m_reactAnimation;
+
+        public override void Start(params object[] _params)
+        {
+        }
+
+        public override void Update()
+        {
+        }
+
+        public void PlayReactAnimation()
+        {
+        }
+
+        public override void OnAnimatorStateEntered(
+            object _sender,
+            AnimatorStateMachine.StateEventArgs _state)
+        {
+        }
+    }
+}

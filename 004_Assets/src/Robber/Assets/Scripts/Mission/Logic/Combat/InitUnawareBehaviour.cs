@@ -1,0 +1,25 @@
+using Assets.Scripts.Mission.AI.NpcBehavior;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.Utilities;
+using Assets.Scripts.Utility.Mathematics;
+using SharedBaseLib.Core;
+using UnityEngine;
+
+namespace Assets.Scripts.Mission.Logic.Combat
+{
+    public class InitUnawareBehaviour : CombatBehaviour
+    {
+        public override void Start(params object[] _params)
+        {
+        }
+
+        public override void Update()
+        {
+        }
+
+        private void ExitBehaviorWhenNotBeingAttacked()
+        {
+        }
+    }
+}

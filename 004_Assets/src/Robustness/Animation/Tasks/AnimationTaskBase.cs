@@ -1,0 +1,267 @@
+using System;
+using System.Collections.Generic;
+using Assets.Scripts.Animation;
+using Assets.Scripts.Mission.Logic.Utilities;
+using Assets.Scripts.Misc.Extension;
+using Assets.Scripts.Mission;
+using IDataModel = Assets.Scripts.Mission.Data.Assets.IDataModel;
+using Assets.Scripts.Mission.Logic;
+using MissionHUD;
+using UnityEngine;
+using Assets.Scripts.Animation.Circuitry;
+using Assets.Scripts.Animation.Players;
+using Assets.Scripts.Mission.Logger;
+using MissionDebugLogManager;
+using UbiartDebugLogManager;
+using Mission.Logic.Entities.AI.Behaviours;
+using Mission.Logic.Entities.AI.Behaviours.NavigationBehaviours;
+using UnityEngine.Rendering;
+using Assets.Scripts.Mission.Utilities.AutoUpdating;
+
+public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
+{
+    private readonly int m_ID;
+    private AnimationController m_AnimationController;
+    private List<AnimationStateBase> m_States;
+    private int m_CurrentStateIndex;
+    private bool m_TaskStarted;
+    private bool m_IsFinished;
+    private string m_ProfilerTag;
+    public abstract AnimationTaskType TaskType { get; }
+
+    //to determine source
+    private static int s_idCounter = 0;
+
+    protected AnimationTaskBase(AnimationTaskParameters _parameters)
+        : base()
+    {
+        m_ID = s_idCounter++;
+        m_AnimationController = _parameters.AnimationController;
+    }
+
+    public AnimationController AnimationController
+    {
+        get { return m_AnimationController; }
+        private set { m_AnimationController = value; }
+    }
+
+    protected List<AnimationStateBase> States
+    {
+        get { return m_States; }
+        private set { m_States = value; }
+    }
+
+    public AnimationTaskManager.ELayer Layer
+    {
+        get;
+        private set;
+    }
+
+    public bool IsFinished
+    {
+        get { return m_IsFinished; }
+        protected set { m_IsFinished = value; }
+    }
+
+    protected virtual void OnStateExited(AnimationStateBase _state, bool _canceled)
+    {
+        m_CurrentStateIndex++;
+        if (m_CurrentStateIndex < m_States.Count && !_canceled)
+        {
+            //*** while to run empty transitions
+            while (m_CurrentStateIndex < States.Count && States[m_CurrentStateIndex].TransitionsOut.Count == 0 )
+            {
+                Tunable animationTrackName = m_States[m_CurrentStateIndex].AnimName;
+                if (m_States[m_CurrentStateIndex].IsAnimNameTunable)
+                    animationTrackName = m_States[m_CurrentStateIndex].TunableAnimName;
+
+                AnimatorStateMachine stateMachineToEnter = m_AnimationController.AnimationGraph.OwningSM;
+
+                TTools.SetString(m_AnimationController.ConfigName);
+                TTools.SetString(AnimationController.GetFullAnimationName(animationTrackName));
+                TTools.SetString(stateMachineToEnter.Name);
+                m_ProfilerTag = TTools.ComposeString("EnterAnimationState (deferred)");
+                TTools.EndSample(); TTools.EndSample(); TTools.EndSample();
+
+                TTools.BeginSample(m_ProfilerTag);
+                if (!stateMachineToEnter.EnterStateMachine(m_States[m_CurrentStateIndex], false))
+                {
+                    HandleAnimationStateEnter(m_States[m_CurrentStateIndex]);
+                    stateMachineToEnter.Update();
+                }
+                TTools.EndSample();
+
+                m_CurrentStateIndex++;
+            }
+            if (m_CurrentStateIndex < States.Count)
+            {
+               
+                Tunable animationTrackName = m_States[m_CurrentStateIndex].AnimName;
+                if (m_States[m_CurrentStateIndex].IsAnimNameTunable)
+                    animationTrackName = m_States[m_CurrentStateIndex].TunableAnimName;
+
+                AnimatorStateMachine stateMachineToEnter = m_AnimationController.AnimationGraph.OwningSM;
+
+                TTools.SetString(m_AnimationController.ConfigName);
+                TTools.SetString(AnimationController.GetFullAnimationName(animationTrackName));
+                TTools.SetString(stateMachineToEnter.Name);
+                m_ProfilerTag = TTools.ComposeString("EnterAnimationState (deferred)");
+                TTools.EndSample(); TTools.EndSample(); TTools.EndSample();
+
+                TTools.BeginSample(m_ProfilerTag);
+                if (!stateMachineToEnter.EnterStateMachine(m_States[m_CurrentStateIndex], false))
+                {
+                    HandleAnimationStateEnter(m_States[m_CurrentStateIndex]);
+                    stateMachineToEnter.Update();
+                }
+                TTools.EndSample();
+            }
+            else
+            {
+                IsFinished = true;
+            }
+        }
+        else
+        {
+            IsFinished = true;
+        }
+    }
+
+    #region Debug
+    public virtual void OnDrawGizmos() { }
+    #endregion Debug
+
+    protected virtual void CheckPreConditions()
+    {
+        for (var i = 0; i < m_States.Count; i++)
+        {
+            m_States[i].CheckPreCondition(this);
+        }
+    }
+
+    /// <summary>
+    /// The task is entered.
+    /// Contains the logic to enter the right AnimatorStateMachine.
+    /// </summary>
+    public virtual void OnEnter()
+    {
+        m_TaskStarted = false;
+
+        TTools.SetString(m_AnimationController.ConfigName);
+        TTools.SetString(TaskType.ToString());
+        m_ProfilerTag = TTools.ComposeString("EnterAnimationTask");
+        TTools.EndSample(); TTools.EndSample();
+
+        TTools.BeginSample(m_ProfilerTag);
+        var parcourAnimation = this as IParcourAnimation;
+
+        if (parcourAnimation != null)
+        {
+            if (parcourAnimation.DetermineParcourState(m_AnimationController))
+            {
+                m_AnimationController.FireParcourIsActive();
+            }
+            else
+            {
+                m_AnimationController.FireParcourIntroStarted();
+            }
+        }
+
+        if (m_States.Count > 0)
+        {
+            AnimatorStateMachine stateMachineToEnter = m_AnimationController.AnimationGraph.OwningSM;
+
+            Tunable animationTrackName = m_States[m_CurrentStateIndex].AnimName;
+            if (m_States[m_CurrentStateIndex].IsAnimNameTunable)
+                animationTrackName = m_States[m_CurrentStateIndex].TunableAnimName;
+
+            TTools.SetString(m_AnimationController.ConfigName);
+            TTools.SetString(AnimationController.GetFullAnimationName(animationTrackName));
+            TTools.SetString(stateMachineToEnter.Name);
+            m_ProfilerTag = TTools.ComposeString("EnterAnimationState (start)");
+            TTools.EndSample(); TTools.EndSample(); TTools.EndSample();
+
+            TTools.BeginSample(m_ProfilerTag);
+            if (!stateMachineToEnter.EnterStateMachine(m_States[m_CurrentStateIndex], false))
+            {
+                HandleAnimationStateEnter(m_States[m_CurrentStateIndex]);
+                stateMachineToEnter.Update();
+            }
+            TTools.EndSample();
+        }
+        else
+        {
+            IsFinished = true;
+        }
+    }
+
+    protected virtual void CheckPostConditions()
+    {
+        for (var i = m_States.Count - 1; i >= 0; --i)
+        {
+            m_States[i].CheckPostCondition(this);
+        }
+    }
+
+    public virtual void OnExit(bool _isCanceled)
+    {
+        if (m_CurrentStateIndex >= 0 && m_CurrentStateIndex < m_States.Count)
+        {
+            AnimationStateBase currentState = m_States[m_CurrentStateIndex];
+            if (currentState.HandleStateExit)
+            {
+                currentState.OnExit(false);
+            }
+        }
+    }
+
+    public virtual void OnUpdate()
+    {
+    }
+
+    public void Restart()
+    {
+        m_CurrentStateIndex = 0;
+        OnEnter();
+    }
+
+        public void SetCurrentStateIndex(Int32 _index)
+    {
+        m_CurrentStateIndex = _index;
+    }
+
+    private void HandleAnimationStateEnter(AnimationStateBase _animationState)
+    {
+        if (!_animationState.IsTransitionTask && _animationState is AnimationStateVanilla)
+        {
+            if (_animationState is AnimationStateVanillaAutoExit)
+            {
+                (_animationState as AnimationStateVanillaAutoExit).SetImportBodySnapshot(this);
+            }
+            _animationState.OnEnter(this);
+            if (_animationState.HandleStateEnter)
+            {
+                _animationState.OnEnter(m_AnimationController);
+            }
+        }
+    }
+
+    private void HandleAnimationStateExit(AnimationStateBase _animationState, bool _canceled)
+    {
+        if (!_animationState.IsTransitionTask && _animationState is AnimationStateVanilla)
+        {
+            _animationState.SynchronizeCurrentBodySnapShot(this);
+            _animationState.OnExit(this, _canceled);
+            if (_animationState.HandleStateExit)
+            {
+                TTools.SetString(m_AnimationController.Owner.SeeGameEntity().EntityId().ToString());
+                TTools.SetString(_animationState.AnimName ?? "NULL Animation!!!");
+                _animationState.OnExit(m_AnimationController, _canceled);
+            }
+        }
+    }
+    
+    public virtual void OnDispose()
+    {
+    }
+}

@@ -1,0 +1,53 @@
+using Assets.Scripts.Animation.Circuitry;
+using Assets.Scripts.Animation.Players;
+using Assets.Scripts.Misc.Extension;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Tools.Conversion;
+using ubiart.AnimationProperty;
+using SolraDor.Messenger;
+using UnityEngine;
+
+public class AnimationTaskClimbRebound : AnimationTaskBase, IAnimation, IParcourAnimation, IAnimatorEventListener
+{
+    #region params
+    public new class Parameters : AnimationTaskParameters
+    {
+        public ClimbReboundEvent ClimbReboundEvent { get; set; }
+
+        public Parameters()
+            : base(sTaskType)
+        {
+        }
+    }
+    public static readonly AnimationTaskProperties Properties = new AnimationTaskProperties()
+    {
+        Layer = AnimationTaskManager.ELayer.Default,
+        ParametersTemplate = new Parameters()
+    };
+    #endregion
+
+    public const AnimationTaskType sTaskType = AnimationTaskType.ClimbRebound;
+    public static float TargetDistanceToWall = 0f;
+
+    public override void OnEnter()
+    {
+        base.OnEnter();
+    }
+
+    public override void OnExit(bool _isCanceled)
+    {
+        base.OnExit(_isCanceled);
+    }
+
+    private void Finish()
+    {
+        IsFinished = true;
+    }
+
+    private ClimbReboundEvent m_event;
+
+    public override void OnUpdate()
+    {
+        base.OnUpdate();
+    }
+}

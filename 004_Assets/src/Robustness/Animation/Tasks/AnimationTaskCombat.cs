@@ -1,0 +1,57 @@
+using ubiart.AnimationProperty;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.Entities.Damages;
+using Assets.Scripts.Mission.Logic.Entities.Players;
+using UnityEngine;
+using Assets.Scripts.Misc.Extension;
+using Assets.Scripts.Animation.Circuitry;
+using Assets.Scripts.Animation.Players;
+using Assets.Scripts.Mission.Logic.Combat;
+
+public class AnimationTaskCombat : AnimationTaskBase, IAnimatorEventListener
+{
+    #region params
+    public new class Parameters : AnimationTaskParameters
+    {
+        public CombatParticipant Participant { get; set; }
+
+        public Parameters()
+            : base(sTaskType)
+        {
+        }
+    }
+    public static readonly AnimationTaskProperties Properties = new AnimationTaskProperties()
+    {
+        Layer = AnimationTaskManager.ELayer.Default,
+        ParametersTemplate = new Parameters()
+    };
+    #endregion
+
+    public const AnimationTaskType sTaskType = AnimationTaskType.Combat;
+
+    private bool m_rootMotion;
+
+    private CombatParticipant m_participant;
+
+    public bool Dead
+    {
+        private set;
+        get;
+    }
+
+    public void OnExitCombat(bool _dead)
+    {
+    }
+
+    public override void OnEnter()
+    {
+    }
+
+    public override void OnExit(bool _isCanceled)
+    {
+    }
+
+    public override void OnDispose()
+    {
+    }
+}

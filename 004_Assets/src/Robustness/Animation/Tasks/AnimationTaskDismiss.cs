@@ -1,0 +1,25 @@
+using ubiart.AnimationProperty;
+using Assets.Scripts.Misc.Extension;
+using Assets.Scripts.Animation.Circuitry;
+
+public class AnimationTaskDismiss : AnimationTaskBase
+{
+    #region params
+    public new class Parameters : AnimationTaskParameters
+    {
+        public int[] NpcIds { get; set; }
+
+        public Parameters()
+            : base(sTaskType)
+        {
+        }
+    }
+    public static readonly AnimationTaskProperties Properties = new AnimationTaskProperties()
+    {
+        Layer = AnimationTaskManager.ELayer.CapsuleOverride,
+        ParametersTemplate = new Parameters()
+    };
+    #endregion
+
+    public const AnimationTaskType sTaskType = AnimationTaskType.Dismiss;
+}

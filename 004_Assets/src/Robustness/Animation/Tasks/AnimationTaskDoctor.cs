@@ -1,0 +1,48 @@
+using ubiart.AnimationProperty;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Misc.Extension;
+using Assets.Scripts.Animation.Circuitry;
+using Assets.Scripts.Animation.Circuitry.Dimensions;
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.Logger;
+using Mission.Logic.Entities.AI.Behaviours;
+
+namespace Assets.Scripts.Animation.Tasks
+{
+    public class AnimationTaskDoctor : AnimationTaskBase
+    {
+        #region params
+        public new class Parameters : AnimationTaskParameters
+        {
+            public EType Type { get; set; }
+            public EntityId TargetEntityId { get; set; }
+
+            public Parameters()
+                : base(sTaskType)
+            {
+            }
+        }
+        public static readonly AnimationTaskProperties Properties = new AnimationTaskProperties()
+        {
+            Layer = AnimationTaskManager.ELayer.Default,
+            ParametersTemplate = new Parameters()
+        };
+        #endregion
+
+        public const AnimationTaskType sTaskType = AnimationTaskType.Doctor;
+        public enum EType
+        {
+            Accept,
+            Reject
+        }
+
+        private readonly EType m_Type;
+
+        protected override void CheckPreConditions()
+        {
+        }
+        protected override void CheckPostConditions()
+        {
+        }
+    }
+}

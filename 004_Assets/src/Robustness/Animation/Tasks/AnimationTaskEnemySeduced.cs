@@ -1,0 +1,38 @@
+using System;
+using Assets.Scripts.Animation.Circuitry;
+using Assets.Scripts.Mission.Logic.Entities.AI.Behaviours.ReactionBehaviours;
+
+namespace Assets.Scripts.Animation.Tasks
+{
+    public class AnimationTaskEnemySeduced : AnimationTaskBase
+    {
+        #region params
+        public new class Parameters : AnimationTaskParameters
+        {
+            public Int32 AnimatorNpcId { get; set; }
+
+            public Parameters()
+                : base(sTaskType)
+            {
+            }
+        }
+        public static readonly AnimationTaskProperties Properties = new AnimationTaskProperties()
+        {
+            Layer = AnimationTaskManager.ELayer.CapsuleOverride,
+            ParametersTemplate = new Parameters()
+        };
+        #endregion
+        
+        private bool m_rootMotion;
+
+        public const AnimationTaskType sTaskType = AnimationTaskType.EnemySeduced;
+
+        public override void OnEnter()
+        {
+        }
+
+        public override void OnExit(bool _isCanceled)
+        {
+        }
+    }
+}

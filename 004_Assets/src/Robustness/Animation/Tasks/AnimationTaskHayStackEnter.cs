@@ -1,0 +1,18 @@
+using Assets.Scripts.Mission.Logic.Entities;
+using ubiart.AnimationProperty;
+using Assets.Scripts.Animation.Circuitry;
+using UnityEngine;
+using Assets.Scripts.Constants;
+using Assets.Scripts.Mission.Logic.Components.InteractionLocators;
+
+
+public class AnimationTaskHayStackEnter : AnimationTaskHideoutEnterBase
+{
+    #region params
+    public static readonly new AnimationTaskProperties Properties = new AnimationTaskProperties()
+    {
+        Layer = AnimationTaskManager.ELayer.Default,
+        ParametersTemplate = new Parameters(AnimationTaskType.HayStackEnter)
+    };
+    #endregion
+}

@@ -1,0 +1,15 @@
+using Assets.Scripts.Mission.Logic.Entities;
+using ubiart.AnimationProperty;
+using Assets.Scripts.Animation.Circuitry;
+using Assets.Scripts.Constants;
+
+public class AnimationTaskHayStackIdle : AnimationTaskHideoutIdleBase
+{
+    #region params
+    public static readonly  new AnimationTaskProperties Properties = new AnimationTaskProperties()
+    {
+        Layer = AnimationTaskManager.ELayer.Default,
+        ParametersTemplate = new Parameters { AnimationTaskType = sTaskType }
+    };
+    #endregion
+}

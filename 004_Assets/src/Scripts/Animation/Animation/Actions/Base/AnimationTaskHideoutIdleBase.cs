@@ -1,0 +1,4 @@
+public abstract class AnimationTaskHideoutIdleBase : AnimationTaskBase
+{
+    public readonly AnimationTaskType sTaskType;
+}

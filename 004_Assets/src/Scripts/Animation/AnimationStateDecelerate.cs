@@ -1,0 +1,6 @@
+public class AnimationStateDecelerate : AnimationStateBase
+{
+    public override void OnUpdate()
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using Assets.Scripts.Animation.States;
+
+using SolraDor.CommonReflection;
+
+internal class AnimationStateLureReaction : AnimationStatePlaySimple
+{
+    private const string StateName = "LureReaction";
+
+    public override void OnEnter()
+    {
+        base.OnEnter();
+    }
+
+    public override void OnExit( bool _isCanceled )
+    {
+        base.OnExit( _isCanceled );
+    }
+}

@@ -1,0 +1,5 @@
+public enum AnimatorCategory
+{
+    Undefined,
+    AttackMelee
+}

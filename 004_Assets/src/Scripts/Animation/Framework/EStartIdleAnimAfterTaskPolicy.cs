@@ -1,0 +1,6 @@
+public enum EStartIdleAnimAfterTaskPolicy
+{
+    DontCare = 0,
+    No,
+    Yes
+}

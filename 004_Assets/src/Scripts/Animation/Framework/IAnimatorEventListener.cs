@@ -1,0 +1,4 @@
+public interface IAnimatorEventListener
+{
+    bool OnAnimatorEvent(AnimatorEvent _event);
+}

@@ -1,0 +1,79 @@
+using Assets.Scripts.Animation;
+using Assets.Scripts.Mission;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Utils;
+using SolraDor.Messenger;
+using SolraDor.Profiling;
+using UnityEngine;
+using DebugExt=AcierDebug.DebugExt;
+using MovementStates = AnimatorStates_PlayerParkour.MovementStates;
+
+public class AnimationTaskAssassinateLeapInstigator : AnimationTaskBase, IAnimatorEventListener
+{
+    public const AnimationTaskType sTaskType = AnimationTaskType.AssassinateLeapInstigator;
+
+    private GameObject m_Target;
+    private GameObject m_Instigator;
+    private AnimationController.Direction m_targetDir;
+    private bool      m_initiated = false;
+
+    public static readonly AnimationTaskProperties Properties = new AnimationTaskProperties( sTaskType );
+
+    public GameObject Target
+    {
+        private set { m_Target = value; }
+        get { return m_Target; }
+    }
+
+    public GameObject Instigator
+    {
+        private set { m_Instigator = value; }
+        get { return m_Instigator; }
+    }
+
+    //------------------------------------------------------------------------
+
+    private void OnStateMachineEntered(object sender, AnimatorStateMachine.StateMachineEventArgs _event)
+    {
+    }
+
+    private void OnStateMachineExited(object sender, AnimatorStateMachine.StateMachineEventArgs _event)
+    {
+    }
+
+    public override void OnUpdate()
+    {
+    }
+
+    public override void OnDrawGizmos()
+    {
+    }
+
+    public override void OnDispose()
+    {
+    }
+
+    //--------------------------------------------------------------------------------
+
+    public class Parameters : AnimationTaskParameters
+    {
+        private GameObject m_Instigator = null;
+        private GameObject m_Target = null;
+        private bool       m_WithKillCam = false;
+    
+        public GameObject Instigator
+        {
+            set { m_Instigator = value; }
+        }
+    
+        public GameObject Target
+        {
+            set { m_Target = value; }
+        }
+        
+        public bool WithKillCam
+        {
+            set { m_WithKillCam = value; }
+        }
+    }
+}

@@ -1,0 +1,72 @@
+using Assets.Scripts.Animation;
+using Assets.Scripts.Graphics;
+using Assets.Scripts.Mission;
+using Assets.Scripts.Mission.Logic.Entities;
+using SolraDor.CommonReflection;
+using SolraDor.Messenger;
+using SolraDor.Profiling;
+using UnityEngine;
+using MovementStates = AnimatorStates_PlayerParkour.MovementStates;
+
+public class AnimationTaskAssassinateLeapTarget : AnimationTaskBase, IAnimatorEventListener
+{
+    public const AnimationTaskType sTaskType = AnimationTaskType.AssassinateLeapTarget;
+
+    private float     m_SlerpDurationSec = 0.2f;
+    private float     m_SlerpCurrent     = 0.0f;
+    private bool      m_StartSlerp       = false;
+
+    private Character m_Instigator;
+    private Character m_Target;
+    private AnimationController.Direction m_TargetDir;
+    private bool m_reactionStarted;
+
+    public static readonly AnimationTaskProperties Properties = new AnimationTaskProperties( sTaskType );
+
+    //------------------------------------------------------------------------
+
+    private void OnStateMachineEntered(object sender, AnimatorStateMachine.StateMachineEventArgs _event)
+    {
+    }
+
+    private void OnStartReaction()
+    {
+    }
+
+    public override void OnEnter()
+    {
+    }
+
+    public override void OnUpdate()
+    {
+    }
+
+    public override void OnDispose()
+    {
+        m_Target = null;
+        m_Instigator = null;
+
+        m_SlerpCurrent = 0;
+        m_StartSlerp = false;
+
+        m_TargetDir = AnimationController.Direction.F;
+
+    }
+
+
+    public class Parameters : AnimationTaskParameters
+    {
+        private Character m_Instigator = null;
+        private Character m_Target    = null;
+
+        public Character Instigator
+        {
+            set { m_Instigator = value; }
+        }
+
+        public Character Target
+        {
+            set { m_Target = value; }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Assets.Scripts.Audio
+{
+    public interface IConstFuture
+    {
+        int Index { get; }
+        SRawSoundLoadDef SoundLoadDef { get; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Assets.Scripts.Audio
+{
+    public enum EAudioWeaponType
+    {
+        Slash = 0,
+        Blunt,
+        Stab,
+        Arrow
+    }
+}

@@ -1,0 +1,11 @@
+namespace Assets.Scripts.Audio
+{
+    public enum ELayer
+    {
+        Invalid = 0,
+
+        Effect,
+        Music,
+        UI
+    }
+}

@@ -1,0 +1,9 @@
+namespace Assets.Scripts.Audio
+{
+    public enum EStoppedFinishedStrategy
+    {
+        UnloadAll = 0,
+        UnloadCurrent,
+        UnloadNone
+    }
+}

@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Crowd
+{
+    public enum EConditionalType
+    {
+        Crowd_HasDestination = 0
+    }
+}

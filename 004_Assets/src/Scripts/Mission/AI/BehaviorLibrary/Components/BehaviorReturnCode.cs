@@ -1,0 +1,10 @@
+namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
+{
+    public enum BehaviorReturnCode
+    {
+        NotCalled = 0,
+        Failure,
+        Success,
+        Running
+    };
+}

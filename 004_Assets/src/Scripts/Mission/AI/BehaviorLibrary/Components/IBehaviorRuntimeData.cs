@@ -1,0 +1,9 @@
+namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
+{
+    public interface IBehaviorRuntimeData
+    {
+        BehaviorReturnCode ReturnCode { get; set; }
+
+        void Reset();
+    }
+}

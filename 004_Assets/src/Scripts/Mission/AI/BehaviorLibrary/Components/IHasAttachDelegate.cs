@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
+{
+    public interface IHasAttachDelegate
+    {
+        void Attach();
+    }
+}

@@ -1,0 +1,248 @@
+using System;
+using System.Collections.ObjectModel;
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.RuleSystem;
+using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.Logic.Stats.StatModifiers;
+using Assets.Scripts.Mission.Logic.Stats.StatTypes;
+using Assets.Scripts.Mission.Motion;
+using Assets.Scripts.Mission.UI.LogicInterface;
+using Assets.Scripts.Mission.Utilities;
+using AssetBundleData;
+using Database;
+using SharedBaseLib.Core;
+using SharedBaseLib.Serialization;
+using SolraDor.Utils;
+
+namespace Assets.Scripts.Mission.Definitions
+{
+	public class SkillData : Singleton<SkillData>
+	{
+		private readonly BBList<SkillDefinition> m_Definitions = new BBList<SkillDefinition>();
+		private readonly ApproachSkillDefinition[] m_SkillDefinitionsByInteractionReason;
+
+		#region ISkillDefinitionAccess
+		private readonly BBList<ISkillDefinition> m_ActiveSkillDefinitions = new BBList<ISkillDefinition>();
+		private readonly BBList<IApproachSkillDefinition> m_ApproachSkillDefinitions = new BBList<IApproachSkillDefinition>();
+		private readonly ReadOnlyCollection<ISkillDefinition> m_ActiveSkillDefinitionsAccess;
+		private readonly ReadOnlyCollection<IApproachSkillDefinition> m_ApproachSkillDefinitionsAccess;
+		#endregion ISkillDefinitionAccess
+
+
+		private static readonly BBDictionary<string, SkillPreview> s_SkillPreviewCache = new BBDictionary<string, SkillPreview>();
+
+		private static BBList<float> s_parameters = null;
+
+		#region Nested classes
+		public class SkillPreview
+		{
+			public enum EBonusType
+			{
+				Invalid, Additive, Multiplicative
+			}
+
+			private StatTypes.EStatType m_StatType;
+			private StatTypes.EStatType m_RuleStatType;
+			private float m_Magnitude;
+			private EBonusType m_BonusType;
+
+			public SkillPreview(StatTypes.EStatType _statType, StatTypes.EStatType _ruleStatType, float _magnitude, EBonusType _bonusType)
+			{
+				StatType = _statType;
+				RuleStatType = _ruleStatType;
+				Magnitude = _magnitude;
+				BonusType = _bonusType;
+			}
+
+			public StatTypes.EStatType StatType
+			{
+				set { m_StatType = value; }
+			}
+
+			public StatTypes.EStatType RuleStatType
+			{
+				set { m_RuleStatType = value; }
+			}
+
+			public float Magnitude
+			{
+				set { m_Magnitude = value; }
+			}
+
+			public EBonusType BonusType
+			{
+				set { m_BonusType = value; }
+			}
+		}
+
+		[Database("SkillDefinition")]
+		public class SkillDefinition : Data.Definition, ISkillDefinition
+		{
+			#region Fields
+			private Enum<SkillTypes> m_Type = SkillTypes.Invalid;
+			private int m_Rank;
+			private int m_MaxRank;
+			private Enum<SkillTypes> m_BaseSkillType = SkillTypes.Invalid;
+			private Enum<RuleTypes> m_RuleType = RuleTypes.Invalid;
+			private ETriggerCategoryFlags m_Categories;
+			private ESkillActivationType m_ActivationType;
+			private int m_Priority;
+			private bool m_Blocking = true;
+			private bool m_Abortable;
+			private bool m_ForceSkillWheel = false;
+
+			private LocaKey m_NameLocaKey;
+			private LocaKey m_DescriptionLocaKey;
+			private UnityResource m_IconUp;
+			private UnityResource m_IconDown;
+			#endregion Fields
+
+			#region Serialization
+			public override void Serialize(DataSerializerBase _s)
+			{
+				base.Serialize(_s);
+
+				m_DataSerializer.Serialize(_s, ref m_Type);
+				m_DataSerializer.Serialize(_s, ref m_BaseSkillType);
+				m_DataSerializer.Serialize(_s, ref m_RuleType);
+				m_DataSerializer.Serialize(_s, ref m_Categories);
+				m_DataSerializer.Serialize(_s, ref m_ActivationType);
+				m_DataSerializer.Serialize(_s, ref m_Priority);
+				m_DataSerializer.Serialize(_s, ref m_Blocking);
+				m_DataSerializer.Serialize(_s, ref m_Abortable);
+				m_DataSerializer.Serialize(_s, ref m_ForceSkillWheel);
+			}
+			#endregion Serialization
+
+			#region Properties
+			public LocaKey NameLocaKey
+			{
+				set { m_NameLocaKey = value; }
+			}
+
+			public LocaKey DescriptionLocaKey
+			{
+				set { m_DescriptionLocaKey = value; }
+			}
+
+			public UnityResource IconUp
+			{
+				set { m_IconUp = value; }
+			}
+
+			public UnityResource IconDown
+			{
+				set { m_IconDown = value; }
+			}
+			#endregion Properties
+
+			#region Methods
+			public override void InitializePass1()
+			{
+			}
+
+			protected void FillRankDefinitions(AssetBundleInfo _assetBundleInfo)
+			{
+			}
+			#endregion Methods
+		}
+
+		public class ApproachSkillDefinition : SkillDefinition, IApproachSkillDefinition
+		{
+			#region Fields
+			private EInteractionReason m_InteractionReason;
+			private IconMaterial m_IconMaterial;
+			private AcierProtocol.EMovementSpeed m_Speed;
+			private bool m_StopAfterApproaching;
+			private bool m_RetainPathAfterApproaching;
+			private TargetApproacher.EModeFlags m_ApproachingModeFlags = TargetApproacher.k_DefaultModeIndep;
+			#endregion Fields
+
+			#region Serialization
+			public override void Serialize(DataSerializerBase _s)
+			{
+				base.Serialize(_s);
+
+				m_DataSerializer.Serialize(_s, ref m_InteractionReason);
+			}
+			#endregion Serialization
+		}
+
+		public interface IApproachSkillDefinition : Data.IDefinition, ISkillDefinition
+		{
+			EInteractionReason InteractionReason { get; }
+
+			IconMaterial IconMaterial { get; }
+
+			float MaxDistance { get; }
+
+			float MinDistance { get; }
+
+			float StartDistance { get; }
+
+			float MinHeight { get; }
+
+			float StartHeight { get; }
+
+			AcierProtocol.EMovementSpeed Speed { get; }
+
+			bool StopAfterApproaching { get; }
+
+			bool RetainPathAfterApproaching { get; }
+
+			TargetApproacher.EModeFlags ApproachingModeFlags { get; }
+		}
+
+		public interface ISkillDefinition : Data.IDefinition
+		{
+			Enum<SkillTypes> Type { get; }
+
+			int Rank { get; }
+
+			Enum<SkillTypes> BaseSkillType { get; }
+
+			int MaxRank { get; }
+
+			Enum<RuleTypes> RuleType { get; }
+
+			RuleData.IRuleDefinition RuleDefinition { get; }
+
+			ETriggerFrequency Frequency { get; }
+
+			ETriggerCategoryFlags Categories { get; }
+
+			ESkillActivationType ActivationType { get; }
+
+			bool Blocking { get; }
+
+			bool ForceSkillWheel { get; }
+
+			bool Abortable { get; }
+
+			int Priority { get; }
+
+			LocaKey NameLocaKey { get; }
+
+			LocaKey DescriptionLocaKey { get; }
+
+			UnityResource IconUp { get; }
+
+			UnityResource IconDown { get; }
+		}
+		#endregion Nested classes
+
+		#region Construction
+		public SkillData()
+		{
+		}
+		#endregion Construction
+
+		private void AddDefinition(SkillDefinition _definition)
+		{
+		}
+
+		private void AddApproachSkill(ApproachSkillDefinition _definition)
+		{
+		}
+	}
+}

@@ -1,0 +1,101 @@
+using System.Runtime.CompilerServices;
+using TorbevoProtocol;
+using Assets.Scripts.Database;
+using ProtoBuf;
+using SharedBaseLib.IO;
+using System.Collections.Generic;
+
+using UnityEngine;
+
+namespace Assets.Scripts.UI.Mail
+{
+    public static class MailCache
+    {
+        public delegate void HandleCacheUpdate();
+
+        public delegate void HandleMailRead(MailHeader _header, bool _read);
+       
+        #region public
+
+        public static event HandleCacheUpdate OnCacheUpdated;
+        public static event HandleCacheUpdate OnHeaderRemoved;
+        public static event HandleCacheUpdate OnHeaderAdded;
+        public static event HandleCacheUpdate OnBodyRemoved;
+        public static event HandleCacheUpdate OnBodyAdded;
+
+        public static event HandleMailRead OnMailRead;
+
+        public static void Save()
+        {
+        }
+
+        public static void Load()
+        {
+        }
+
+        public static void Clear()
+        {
+        }
+
+        public static void ClearDirectory()
+        {
+        }
+
+        public static void AddHeaders(List<MailHeader> _headers)
+        {
+        }
+
+        public static void RemoveHeader(MailHeader _header)
+        {
+        }
+
+        public static void AddBody(MailHeader _header, MailBody _body)
+        {
+        }
+
+        public static void MarkAsRead(MailHeader _header, bool _read)
+        {
+        }
+     
+        #endregion
+
+        #region private
+
+        private static void Updated(bool _save = true, HandleCacheUpdate _event = null)
+        {
+        }
+
+        private static readonly string s_StoragePath = "RuntimeCache/Mails";
+        private static readonly string s_HeaderPath = s_StoragePath + "/Headers.pb";
+        private static readonly string s_BodyPath =   s_StoragePath + "/Bodies/";
+        private static readonly TorbevoProtocolSerializer s_serializer = new TorbevoProtocolSerializer();
+
+        private static void LoadMail()
+        {
+        }
+
+        private static void SaveMail()
+        {
+        }
+
+        private static void ClearAndCreateDirectory(string _path)
+        {
+        }
+
+        private static void RemoveExpiredMails()
+        {
+        }
+
+
+        private sealed class CompareHeaders : IEqualityComparer<MailHeader>
+        {
+            public CompareHeaders()
+            {
+            }
+        }
+        #endregion
+
+        private static List<MailHeader> m_headersList;
+        private static Dictionary<string, MailBody> m_bodies;
+    }
+}

@@ -1,0 +1,111 @@
+using System.Collections.Generic;
+using Assets.Scripts.UI.Interfaces;
+
+using FensaZa;
+using TorbevoProtocol;
+
+using SharedBaseLib.Data;
+
+using Assets.Scripts.UI.SocialScreen;
+using TorbevoDebug;
+using Assets.Scripts.Database;
+using Assets.Scripts.UI.Localization;
+
+using UnityEngine;
+
+namespace Assets.Scripts.UI.Mail
+{
+    public class RecieverListController : MonoBehaviour, IInitialized
+    {
+        public delegate void HandleRecieverSelected(FriendProfile _reciever);
+
+        public event HandleRecieverSelected OnRecieverSelected;
+
+        #region public
+
+        public bool Visible
+        {
+            set { } 
+        }
+
+        public void Initialize()
+        {
+        }
+
+        public void Clear()
+        {
+        }
+        #endregion
+
+        #region private
+
+        [SerializeField]
+        private UIExtendedWrapContent m_wrapper;
+        [SerializeField]
+        private UIButton m_selectButton;
+        [SerializeField]
+        private Transform m_anchorTarget;
+        [SerializeField]
+        private GameObject m_content;
+        [SerializeField]
+        private GameObject m_loadingIndicator;
+        [SerializeField]
+        private GameObject m_helpContent;
+        [SerializeField]
+        private GameObject m_background;
+        [SerializeField]
+        private UIExtendedLabel m_helpLabel;
+
+        private List<FriendProfile> m_recievers;
+        private FriendTab m_selected;
+        private FriendProfile m_profile;
+
+        private void UpdateList(List<FriendProfile> _recievers)
+        {
+
+        }
+
+        void OnEnable()
+        {
+        }
+
+        void OnDisable()
+        {
+        }
+
+        private void EnableListeners()
+        {
+        }
+
+        private void DisableListeners()
+        {
+        }
+
+        void Awake()
+        {
+        }
+
+        void OnItemUpdated(Transform _transform, int _index)
+        {
+        }
+
+        void OnItemCreated(Transform _transform)
+        {
+        }
+
+        void OnItemSelected()
+        {
+        }
+
+        void OnSelectButtonClicked()
+        {
+        }
+
+        private void UpdateController()
+        {
+        }
+
+        private static readonly StringId s_NoFriendsId = new StringId(1062);
+        #endregion
+    }
+}

@@ -1,0 +1,41 @@
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.UI.LogicInterface;
+using Assets.Scripts.Mission.Utilities;
+using SolraDor.Utils;
+
+namespace SolraDor.Messenger
+{
+    /// <summary>
+    /// Define an event representing the use of a skill.
+    /// </summary>
+    public class SkillEvent : Message
+    {
+        private EntityId m_entityId;
+        public EntityId EntityId
+        {
+            get { return m_entityId; }
+            private set { m_entityId = value; }
+        }
+
+        private ESkillEventType m_subType;
+        public ESkillEventType SubType
+        {
+            get { return m_subType; }
+            private set { m_subType = value; }
+        }
+
+        private Enum<SkillTypes> m_skillType;
+        public Enum<SkillTypes> SkillType
+        {
+            get { return m_skillType; }
+            private set { m_skillType = value; }
+        }
+
+        public SkillEvent(EntityId _entityId, ESkillEventType _subType, Enum<SkillTypes> _skillType)
+        {
+            EntityId = _entityId;
+            SubType = _subType;
+            SkillType = _skillType;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SolraDor.Messenger
+{
+    [System.Serializable]
+    public abstract class Message : IMessage
+    {   
+    }
+}

@@ -1,0 +1,109 @@
+using System.Collections.Generic;
+using Assets.Scripts.UI.NGUIExtensions;
+using UnityEngine;
+using ScreenDimentionsUtils = Assets.Scripts.UI.Layout.ScreenDimentionsUtils;
+using UIDimensions = Assets.Scripts.UI.Layout.ScreenDimentionsUtils.Dimensions;
+
+namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
+{
+    public class InventoryListHandler : MonoBehaviour
+    {
+        [SerializeField]
+        UIExtendedWrapContent m_wrapper;
+
+        [SerializeField]
+        BoxCollider m_filterButtonCollider;
+
+        [SerializeField]
+        UIButton m_filterButton;
+
+        [SerializeField]
+        UILabel m_Label;
+
+        [SerializeField]
+        UISprite m_Highlight;
+
+        [SerializeField]
+        UIButton m_FilterButton;
+
+
+        [SerializeField]
+        UISprite m_filterEyeButton;
+
+        public List<EventDelegate> onSelectionChange;
+
+        public event UIExtendedWrapContent.OnUpdateItemDelegate ItemUpdate;
+
+        public bool FilterActive { get; private set; }
+
+        private AcierProtocol.Item m_selectedItem;
+
+        private List<AcierProtocol.Item> m_items;
+        private bool m_filterHiddenItems;
+
+        public Dictionary<AcierProtocol.Item.EItemCategory, AcierProtocol.Item> CompareItems;
+
+        public void OnScreenInit()
+        {
+        }
+
+        private void OnItemUpdated(Transform _transform, int _index)
+        {
+            if (ItemUpdate != null)
+                ItemUpdate(_transform, _index);
+        }
+
+        private void OnItemCreated(Transform _transform)
+        {
+            if (CompareItems != null)
+                Compare(_transform.GetComponent<InventoryListItemHandler>(), _transform.GetComponent<InventoryListItemHandler>().Item);
+        }
+
+        private void Compare(InventoryListItemHandler _handler, AcierProtocol.Item _item)
+        {
+            AcierProtocol.Item compareItem;
+
+            CompareItems.TryGetValue(_item.Category, out compareItem);
+               _handler.Compare(compareItem);
+        }
+
+
+
+        public void Init(List<AcierProtocol.Item> _items, bool _filterActive)
+        {
+            m_filterHiddenItems = _filterActive;
+            m_items = _items;
+            m_wrapper.Init(m_items.Count, m_items);
+        }
+
+        void Awake()
+        {
+            m_wrapper.onItemUpdated += OnItemUpdated;
+            m_wrapper.onItemCreated += OnItemCreated;
+        }
+
+        void OnItemSelected()
+        {
+            var handler = InventoryListItemHandler.Current;
+
+            // no item, the click refers to a filtered item
+            if (handler.Item != null)
+            {
+                this.m_selectedItem = handler.Item;
+
+                foreach (var ed in onSelectionChange)
+                {
+                    ed.Execute();
+                }
+            }
+           
+        }
+
+
+        void OnDestroy()
+        {
+            m_wrapper.onItemUpdated -= OnItemUpdated;
+            m_wrapper.onItemCreated -= OnItemCreated;
+        }
+    }
+}

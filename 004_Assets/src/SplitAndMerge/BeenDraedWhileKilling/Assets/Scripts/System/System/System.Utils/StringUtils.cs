@@ -1,0 +1,9 @@
+namespace System.Utils
+{
+	public class StringUtils
+	{
+		public StringUtils()
+		{
+		}
+	}
+}

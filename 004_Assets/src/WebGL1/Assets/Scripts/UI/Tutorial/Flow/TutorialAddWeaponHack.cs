@@ -1,0 +1,75 @@
+using Assets.Scripts.UI.Database;
+using Assets.Scripts.UI.Interfaces;
+using Assets.Scripts.UI.Screens.DecryptionScreen;
+using Assets.Scripts.UI.Screens.Popup;
+using Assets.Scripts.UI.Utils;
+using UnityEngine;
+
+namespace Assets.Scripts.UI.Tutorial.Flow
+{
+    public class TutorialAddWeaponHack : TutorialFlowBase
+    {
+        #region Serialized Data
+
+        [SerializeField]
+        private FullscreenBlocker m_blocker;
+        [SerializeField]
+        private UIStaticPopup m_popup;
+
+        [SerializeField]
+        private UIWidget m_information;
+        [SerializeField]
+        private UIWidget m_addWeaponHackButton;
+        [SerializeField]
+        private UIDecryptionScreenDetails m_decryptionDetails;
+        [SerializeField]
+        private UIToggle m_hacksToggle;
+        [SerializeField]
+        private UIWidget m_btnUp;
+        [SerializeField]
+        private UIWidget m_btnDown;
+
+        #endregion Serialized Data
+
+        protected override void Awake()
+        {
+            base.Awake();
+            if (m_blocker == null)
+            {
+                m_blocker = GetComponentInChildren<FullscreenBlocker>(true);
+            }
+        }
+
+        public override void Activate()
+        {
+            m_popup.SetActive(true);
+            m_popup.SetBody(GuiDatabaseManager.GetLocalization("tut_dec_scr_encrypted_items", "addweaponhacktipbody"));
+            m_popup.SetScreenPosition(GuiDatabaseManager.GetLocalization("all", "PositionCenter"));
+            m_popup.SetArrowPosition(GuiDatabaseManager.GetLocalization("all", "PositionNone"));
+            // Setup blocker
+            m_blocker.SetActive(true);
+            m_blocker.m_onFullscreenButtonPressed.Add(new EventDelegate(this.CompleteFlow));
+
+            m_information.Activate();
+            m_addWeaponHackButton.Activate();
+            m_decryptionDetails.CurrentResource.OnCurrentResourceChange += DecryptionDataOnOnCurrentResourceChange;
+            UISetup.ForceButtonState(m_hacksToggle, true);
+            UISetup.ForceButtonState(m_btnUp, true);
+            UISetup.ForceButtonState(m_btnDown, false);
+        }
+
+        private void DecryptionDataOnOnCurrentResourceChange()
+        {
+            CompleteFlow();
+        }
+
+        public override void Deactivate()
+        {
+            m_popup.SetActive(false);
+            m_blocker.SetActive(false);
+            m_information.DeactivateAndNotify();
+            m_addWeaponHackButton.DeactivateAndNotify();
+            m_decryptionDetails.CurrentResource.OnCurrentResourceChange -= DecryptionDataOnOnCurrentResourceChange;
+        }
+    }
+}

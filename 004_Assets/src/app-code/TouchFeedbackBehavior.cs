@@ -1,0 +1,37 @@
+using Assets.Scripts.UI.Ingame;
+using Assets.Scripts.UI.Animus;
+using Utils;
+using UnityEngine;
+
+public class TouchFeedbackBehavior : UIControlBehaviour
+{
+    public SpriteRenderer[] TouchSprite;
+    public SpriteRenderer[] SelectSprite;
+    public SpriteRenderer[] StickDeadzoneSprite;
+    public SpriteRenderer[] StickSizeSprite;
+    public SpriteRenderer[] StickSprite;
+
+    public void Init()
+    {
+    }
+
+    public void SetVisible(bool _visible)
+    {
+    }
+
+    public void UpdateControl(AcierInputHandler.TouchInternal _touch, int _index, float _stickMinDistance, float _stickMaxDistance, float _tapMaxDuration)
+    {
+    }
+    
+    public void UpdateStickFeedback(AcierInputHandler.TouchInternal _touch, int _index, float _stickMinDistance, float _stickMaxDistance, float _tapMaxDuration)
+    {
+    }
+    
+    public void UpdateCameraFeedback(AcierInputHandler.TouchInternal _touch, int _index, float _stickMinDistance, float _stickMaxDistance, float _tapMaxDuration)
+    {
+    }
+
+    private void UpdateTouchSprite(Vector2 _position, Vector2 _stickInput, float _sizeFactor, Color _color, SpriteRenderer _sprite, float _stickMinDistance, float _stickMaxDistance, float layer = 0, bool rotate = false)
+    {
+    }
+}

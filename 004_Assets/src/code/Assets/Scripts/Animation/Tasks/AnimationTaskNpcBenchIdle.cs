@@ -1,0 +1,28 @@
+using Assets.Scripts.Mission.Logic.Entities.Bench;
+
+public class AnimationTaskNpcBenchIdle : AnimationTaskBase
+{
+	public const AnimationTaskType sTaskType = AnimationTaskType.NpcBenchIdle;
+
+	private Seat m_seat;
+
+	private bool m_firstUpdate;
+
+	public static readonly AnimationTaskProperties Properties;
+
+	public override void OnUpdate()
+	{
+	}
+
+	public class Parameters : AnimationTaskParameters
+	{
+		private Seat m_seat;
+
+		public Seat Seat
+		{
+			set
+			{
+			}
+		}
+	}
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+using Assets.Scripts.Mission;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.Entities.Player;
+
+namespace Assets.Scripts.Animation.Tasks
+{
+	public class AnimationTaskPigeonDelivery : AnimationTaskBase, IAnimatorEventListener
+	{
+		public const AnimationTaskType sTaskType = AnimationTaskType.PigeonDelivery;
+
+		private GameObject m_Pigeon;
+
+		private Animator m_PigeonAnimator;
+
+		private bool m_playerAnimationDone;
+
+		public static readonly AnimationTaskProperties Properties;
+
+		private void OnStateExited(object sender, AnimatorStateMachine.StateEventArgs _event)
+		{
+		}
+
+		private void SpawnPigeon()
+		{
+		}
+
+		public override void OnDispose()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.Model;
+
+public class AnimationTaskRooftopGardenEnter : AnimationTaskHideoutEnterBase
+{
+	public static readonly AnimationTaskProperties Properties;
+}

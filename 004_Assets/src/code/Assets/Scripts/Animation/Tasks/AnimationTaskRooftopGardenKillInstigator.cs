@@ -1,0 +1,6 @@
+using Assets.Scripts.Mission.Logic;
+
+public class AnimationTaskRooftopGardenKillInstigator : AnimationTaskHideoutKillInstigatorBase
+{
+	public static readonly AnimationTaskProperties Properties;
+}

@@ -1,0 +1,50 @@
+using UnityEngine;
+using Assets.Scripts.Mission.Logic.Entities.Bow;
+using Assets.Scripts.Mission.Logic.Events.Bow;
+
+namespace Assets.Scripts.Animation.Tasks
+{
+	internal class AnimationTaskSheathBow : AnimationTaskBase
+	{
+		public const AnimationTaskType sTaskType = AnimationTaskType.SheathBow;
+
+		private Animator m_bowAnimator;
+
+		public static readonly AnimationTaskProperties Properties;
+
+		public Animator BowAnimator
+		{
+			set
+			{
+			}
+		}
+
+		public override void OnEnter()
+		{
+		}
+
+		public override void OnDispose()
+		{
+		}
+
+		private void OnCombatRangeBowExited(object _sender, AnimatorStateMachine.StateMachineEventArgs _e)
+		{
+		}
+
+		private void OnEnterSetParameters(Animator _animator)
+		{
+		}
+
+		public class Parameters : AnimationTaskParameters
+		{
+			private Animator m_bowAnimator;
+
+			public Animator BowAnimator
+			{
+				set
+				{
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,6 @@
+public class AnimationTaskSplinterBomb : AnimationTaskSimpleUpperbodyBase
+{
+	public const AnimationTaskType sTaskType = AnimationTaskType.SplinterBomb;
+
+	public static readonly AnimationTaskProperties Properties;
+}

@@ -1,0 +1,6 @@
+public class AnimationTaskThrowCoins : AnimationTaskSimpleUpperbodyBase
+{
+	public const AnimationTaskType sTaskType = AnimationTaskType.ThrowCoins;
+
+	public static readonly AnimationTaskProperties Properties;
+}

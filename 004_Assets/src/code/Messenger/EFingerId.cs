@@ -1,0 +1,6 @@
+namespace SolraDor.Messenger {
+    public enum EFingerId {
+        First,
+        Second,
+    }
+}

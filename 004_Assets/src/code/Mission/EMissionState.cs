@@ -1,0 +1,14 @@
+namespace Mission {
+    public enum EMissionState {
+        NoMission,
+        Loading,
+        WaitingForGo,
+        ShowIntroduction,
+        ShowOutro,
+        InProgress,
+        Failed,
+        Success,
+        Reloading,
+        Unloading,
+    }
+}

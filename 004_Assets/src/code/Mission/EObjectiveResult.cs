@@ -1,0 +1,7 @@
+namespace Mission {
+    public enum EObjectiveResult {
+        Undefined,
+        Fulfilled,
+        Failed,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Mission {
+    public enum EProgressState {
+        NotStarted,
+        InProgress,
+        InRange,
+        Fulfilled,
+        Failed
+    }
+}

@@ -1,0 +1,6 @@
+namespace Mission {
+    public interface IObjectiveTimer {
+        int GetTime();
+        bool HasTimer { get; }
+    }
+}

@@ -1,0 +1,3 @@
+namespace Assets.Scripts.UI.Screens.Popup {
+    public delegate void UIPopupQueueItem();
+}

@@ -1,0 +1,8 @@
+namespace Assets.Scripts.UI.Screens.ShopScreen {
+    public enum EShopDataType {
+        Base,
+        Category,
+        Item,
+        HCItem,
+    }
+}

@@ -1,0 +1,6 @@
+namespace Assets.Scripts.UI.Utils {
+    public interface ITransitionable {
+        void UpdateTransition(SmoothPositionTransition _transition);
+        bool IsDone { get; }
+    }
+}

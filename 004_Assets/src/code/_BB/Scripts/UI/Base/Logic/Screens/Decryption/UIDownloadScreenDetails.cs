@@ -1,0 +1,139 @@
+namespace Assets.Scripts.UI
+{
+    using Assets.Scripts.Database;
+    using Assets.Scripts.UI.Ingame.Behaviours;
+    using Assets.Scripts.UI.InputEvents;
+    using AcierProtocol;
+    using Assets.Scripts.UI.Audio.Data;
+    using Assets.Scripts.UI.Network;
+    using Assets.Scripts.UI.Screens;
+    using Assets.Scripts.UI.TutorialManager;
+    using UnityEngine;
+    using LORNEREX.Environment.Core.Event;
+    using Brick.UI.Screen;
+    using Brick.UI;
+    
+    public class UIDownloadScreenDetails : UIBaseBehaviour
+    {
+        public delegate void DownloadScreenClosed(bool fade);
+        public static DownloadScreenClosed DownloadScreenClosedEvent;
+
+        public enum EState
+        {
+            None,
+            LoadingData,
+            LoadingMission,
+            WaitForTap,
+            Closing,
+        }
+
+        public delegate void TapScreen();
+        public delegate void ScreenClosed();
+        
+        [SerializeField]
+        private GameObject m_progressSpinner;
+
+        [SerializeField]
+        private UILabel m_progressLabel;
+
+        [SerializeField]
+        private UILabel m_legalLabel;
+        
+        [SerializeField]
+        private UILabel m_privacyLabel;
+
+        [SerializeField]
+        private BlendImagesInDownloadScreen m_BlendImagesComponent;
+        
+        [SerializeField]
+        private TweenAlpha m_downloadWidgetTween;
+        
+        private EState m_currentState;
+
+        public TapScreen OnTapScreen;
+        public ScreenClosed OnScreenClosed;
+
+        public EState CurrentState { set { m_currentState = value; UpdateState(); } }
+
+        public void Open()
+        {
+            SetWidgetsEnabled(true);
+            m_downloadWidgetTween.Play(true);
+        }
+        
+        public void Close()
+        {
+            m_progressLabel.enabled = false;
+            m_progressSpinner.SetActive(false);
+            m_downloadWidgetTween.Play(false);
+        }
+        
+        public void OnTOSTapped()
+        {
+            Application.OpenURL(Settings.TOS_URL);
+        }
+
+        private void OnClick()
+        {
+            if (m_currentState == EState.WaitForTap)
+            {
+                if (OnTapScreen != null)
+                {
+                    OnTapScreen();
+                }
+            }
+        }
+
+        private void OnOpenTweenFinished()
+        {
+        }
+
+        private void OnCloseTweenFinished()
+        {
+            SetWidgetsEnabled(false);
+            if (OnScreenClosed != null)
+            {
+                OnScreenClosed();
+            }
+        }
+        
+        private void UpdateState()
+        {
+            switch (m_currentState)
+            {
+                case EState.LoadingData:
+                {
+                    m_progressSpinner.SetActive(true);
+                    m_progressLabel.enabled = true;
+                    break;
+                }
+                case EState.LoadingMission:
+                {
+                    break;
+                }
+                case EState.WaitForTap:
+                {
+                    break;
+                }
+                case EState.Closing:
+                {
+                    HideProgress();
+                    m_downloadWidgetTween.enabled = true;
+                    m_downloadWidgetTween.onFinished.Add(new EventDelegate(OnCloseTweenFinished));
+                    m_downloadWidgetTween.Play(false);
+                    if (DownloadScreenClosedEvent != null)
+                    {
+                        DownloadScreenClosedEvent(false);
+                    }
+                    break;
+                }
+            }
+        }
+
+        private void HideProgress()
+        {
+            m_progressLabel.enabled = false;
+            m_progressSpinner.SetActive(false);
+        }
+    }
+}

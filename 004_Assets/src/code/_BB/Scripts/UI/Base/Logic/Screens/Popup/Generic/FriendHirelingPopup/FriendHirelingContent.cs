@@ -1,0 +1,52 @@
+namespace Assets.Scripts.UI.Screens.Popup.FriendHirelingPopup
+{
+    using AcierProtocol;
+    using Assets.Scripts.UI.Localization;
+    using Assets.Scripts.UI.Localization.Resources;
+    using UnityEngine;
+
+    public partial class FriendHirelingContent : PopUpContentView<FriendHirelingContent.FriendHirelingData>
+    {
+        public partial class FriendHirelingData : PopUpContentData
+        {
+            private HirelingAssassin m_Hireling;
+            
+            public HirelingAssassin Hireling
+            {
+                set
+                {
+                    m_Hireling = value;
+                }
+            }
+        }
+        
+        [SerializeField]
+        private UIExtendedLabel m_classLabel;
+        
+        [SerializeField]
+        private UILabel m_assassinLabel;
+        
+        [SerializeField]
+        private UILabel m_usernameLabel;
+        
+        [SerializeField]
+        private UILabel m_levelLabel;
+        
+        [SerializeField]
+        private UILabel m_rewardLabel;
+        
+        [SerializeField]
+        private UIExtendedLabel m_questionLabel;
+        
+        [SerializeField]
+        private UIPortraitTexture m_portraitTexture;
+
+        protected override void Render(FriendHirelingData _data)
+        {
+        }
+        
+        private void Awake()
+        {
+        }
+    }
+}

@@ -1,0 +1,50 @@
+namespace Assets.Scripts.UI.Screens.Popup.FriendHirelingPopup
+{
+    using System;
+    using LORNEREX;
+    using AcierProtocol;
+    using Assets.Scripts.UI.Network;
+    using Assets.Scripts.UI.ScreenManager;
+    using Assets.Scripts.UI.SocialScreen;
+    using UnityEngine;
+    using Assets.Scripts.UI.Localization;
+    using Assets.Scripts.UI.Screens.Popup.Generic.FriendManagementPopup;
+
+    // ReSharper disable once InconsistentNaming
+    public partial class FriendHirelingPopup
+    {
+        private static FriendErrorHandler ErrorHandlerAddFriend;
+
+        private static HirelingAssassin m_Hireling;
+        
+        public static HirelingAssassin Hireling
+        {
+            set
+            {
+                m_Hireling = value;
+            }
+        }
+        
+        private static PopUpButtonConfiguration.ButtonPressHandler ProceedPressedPressedHandler = delegate
+        {
+            Proceed();
+        };
+        
+        private static PopUpConfiguration.CloseButtonPressHandler CancelPressedHandler = delegate
+        {
+            Popup.PopupManager.ClosePopup(EPopup.FriendHirelingPopup);
+        };
+
+        private static void Proceed()
+        {
+            RequestFriendHireling();
+        }
+
+        private static void OnResponseFriendHireling(IAsyncResult _response)
+        {
+            PopupManager.ClosePopup(EPopup.FriendHirelingPopup);
+        }
+        
+        private static UINetworkAdaptor.DataStoreRequest ResponseFriendHireling = OnResponseFriendHireling;
+    }
+}

@@ -1,0 +1,11 @@
+using AcierProtocol;
+using Assets.Scripts.UI.Types;
+using DataLib;
+using UnityEngine;
+
+namespace Assets.Scripts.UI.Utils
+{
+    public class EraPinGlobeLocationDescription
+    {
+    }
+}

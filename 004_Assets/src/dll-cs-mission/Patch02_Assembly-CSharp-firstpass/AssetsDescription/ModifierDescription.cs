@@ -1,0 +1,10 @@
+using AcierProtocol;
+using Assets.Scripts.UI.Localization;
+
+namespace Assets.Scripts.UI.Utils
+{
+    public class ModifierDescription
+    {
+        public StringId UnitId;
+    }
+}

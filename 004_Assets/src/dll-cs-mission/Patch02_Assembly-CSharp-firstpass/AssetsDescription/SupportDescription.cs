@@ -1,0 +1,11 @@
+using Assets.Scripts.UI.Localization;
+
+namespace Assets.Scripts.UI.Utils
+{
+    public class SupportDescription
+    {
+        public StringId HeadingId;
+
+        public StringId DescriptionId;
+    }
+}

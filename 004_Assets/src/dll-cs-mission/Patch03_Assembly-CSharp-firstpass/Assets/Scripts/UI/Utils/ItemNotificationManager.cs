@@ -1,0 +1,26 @@
+using AcierProtocol;
+using Assets.Scripts.Mission.Cards.UI;
+using Assets.Scripts.UI.Panels.Inventory;
+using Assets.Scripts.UI.ScreenManager;
+using Assets.Scripts.UI.Panels.SimpleElements;
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Assets.Scripts.UI.Utils
+{
+    public class ItemNotificationManager
+    {
+        public List<EventDelegate> onInventoryNotificationChange;
+
+        private List<String> m_newIDs;
+
+        private void OnDestroy()
+        {
+        }
+
+        public void SendUpdate(Inventory _newInventory, Inventory _oldInventory, List<EquippedItem> _equippedItems)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Assets.Scripts.UI.Utils
+{
+    public class CurrencyDescription
+    {
+        public string IconName;
+
+        public int LocaKey;
+    }
+}

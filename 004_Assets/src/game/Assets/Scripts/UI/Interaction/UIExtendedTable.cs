@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Generic.Container;
+using Generic.Container.ContainerExtensions;
+
+[AddComponentMenu("NGUI/LORNEREX/Interaction/Extended Table")]
+public class UIExtendedTable : UITable {
+    [SerializeField] private int m_rows = 1;
+
+    protected void RepositionByRowVariableSize (List<Transform> _children) {
+
+    }
+
+    [ContextMenu ("Execute")]
+    public override void Reposition () {
+
+    }
+}

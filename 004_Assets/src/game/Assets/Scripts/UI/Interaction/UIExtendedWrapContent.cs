@@ -1,0 +1,95 @@
+using System.Collections.Generic;
+using Assets.Scripts.UI.Utils;
+using UnityEngine;
+
+[AddComponentMenu("NGUI/LORNEREX/Interaction/Extended Wrap Content")]
+public class UIExtendedWrapContent : MonoBehaviour
+{
+    [SerializeField] private int m_rows = 1;
+    [SerializeField] private int m_maxItemCount;
+    [SerializeField] private GameObject m_childPrefab;
+
+    private int m_itemSize;
+    private int m_oppositeMovementChildSize;
+    private Transform m_cachedTransform;
+    private UIPanel m_panel;
+    private UIWrapScrollView m_wrapScrollView;
+    private bool m_isHorizontal;
+    private List<Transform> m_children;
+    private UIFocusChildInScrollView m_focusChildInScrollView;
+    private OnUpdateItemDelegate _OnUpdateItem;
+    private OnItemCreatedDelegate _OnItemCreated;
+
+    public delegate void OnUpdateItemDelegate(Transform _transform, int _index);
+    public delegate void OnItemCreatedDelegate(Transform _transform);
+
+    public event OnUpdateItemDelegate OnUpdateItem
+    {
+        add { _OnUpdateItem += value; }
+        remove { _OnUpdateItem -= value; }
+    }
+
+    public event OnItemCreatedDelegate OnItemCreated
+    {
+        add { _OnItemCreated += value; }
+        remove { _OnItemCreated -= value; }
+    }
+
+    public int MaxItemCount { set { m_maxItemCount = value; } }
+    public void Init()
+    {
+
+    }
+
+    public void SetFocusOnChildByIndex(int _index)
+    {
+
+    }
+
+    [ContextMenu("Sort Based on Scroll Movement")]
+    public void SortBasedOnScrollMovement()
+    {
+
+    }
+
+    protected virtual void OnMove(UIPanel _panel)
+    {
+
+        WrapContent();
+    }
+
+    protected virtual void UpdateItem(Transform _item, int _index)
+    {
+
+    }
+
+    private void OnDestroy()
+    {
+
+    }
+
+    private void WrapContent()
+    {
+
+    }
+
+    private void UpdateChildPosition(Vector3 _newPosition, int _childIndex)
+    {
+
+    }
+
+    private void ResetChildPositions()
+    {
+
+    }
+
+    private void ValidateChildren()
+    {
+
+    }
+
+    private void CreateItem()
+    {
+
+    }
+}

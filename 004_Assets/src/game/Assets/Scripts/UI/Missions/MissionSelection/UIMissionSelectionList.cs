@@ -1,0 +1,105 @@
+namespace Assets.Scripts.UI.Missions.MissionSelection
+{
+    using System.Collections.Generic;
+    using Assets.Scripts.State;
+    using Diagnostics;
+    using Entry;
+    using State.MissionSelection;
+    using TweenHandling;
+    using UI.ScreenManager;
+    using UI.Utils;
+    using UnityEngine;
+    using Utils.Extensions;
+
+    public class UIMissionSelectionList : MonoBehaviour
+    {
+        [SerializeField] private TweenHandler                           m_tweenHandler;
+        [SerializeField] private UIWidget                               m_anchorTarget;
+
+        private UIScreen                                                m_screen;
+        private UIExtendedWrapContent                                   m_container;
+        private int m_lastSelectedItemIndex = 123456;
+        private string m_lastSelectedTabId = null;
+        private readonly List<AcierProtocol.Mission>                    m_generatedMissionList;
+        private UIMissionRegionData                                     m_storyMissionRegionData;
+        private int                                                     m_storyMissionCount;
+        private int                                                     m_generatedMissionCount;
+        private Database.RegionDefinition                               m_regionDefinition;
+        private OnMissionListInitializedDelegate                        _OnMissionListInitialized;
+        private bool _Initialized;
+
+        public delegate void OnMissionListInitializedDelegate(List<Transform> _missionWidgets);
+
+        public event OnMissionListInitializedDelegate OnMissionListInitialized
+        {
+            add { _OnMissionListInitialized += value; }
+            remove { _OnMissionListInitialized -= value; }
+        }
+
+        private void OnEnable()
+        {
+            OnMissionListChanged();
+        }
+
+        private void OnDisable()
+        {
+
+        }
+
+        private void Awake()
+        {
+
+        }
+
+        private void OnDestroy()
+        {
+
+        }
+
+        private void OnFinishedFocusChild()
+        {
+
+        }
+
+        private void OnScreenActivate()
+        {
+
+        }
+
+        private void OnScreenInit()
+        {
+
+        }
+
+        private void FillTweenHandler()
+        {
+
+        }
+
+        public bool Initialized { get { return _Initialized; } private set { _Initialized = value; } }
+
+        private void OnMissionListChanged()
+        {
+        }
+
+        private void OnItemCreated(Transform _transform)
+        {
+
+        }
+
+        private void OnUpdateItem(Transform _transform, int _index)
+        {
+
+        }
+
+        private void UpdateMissionList(bool _focusLastItem)
+        {
+
+        }
+
+        private void OnClickTab()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace Assets.Scripts.UI.Missions
+{
+    using Interfaces;
+    using AcierProtocol;
+    using UnityEngine;
+
+    public class UIClearMission : MonoBehaviour, ITriggerReactor
+    {
+
+        public void HandleTrigger()
+        {
+
+        }
+
+    }
+}

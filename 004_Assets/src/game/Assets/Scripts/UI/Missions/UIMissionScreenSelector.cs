@@ -1,0 +1,12 @@
+namespace Assets.Scripts.UI.Missions
+{
+    using ScreenManager;
+
+    public class UIMissionScreenSelector : UIInputReactor
+    {
+        protected override void DoReactOnClick()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,151 @@
+namespace Assets.Scripts.UI.NGUIExtensions.Tweens
+{
+    using System.Collections.Generic;
+    using Assets.Scripts.Diagnostics;
+    using Assets.Scripts.UI.Utils;
+    using UnityEngine;
+
+    public abstract class BBTargetedTween : UITweener
+    {
+        [SerializeField] private GameObject             m_target;
+        [SerializeField] private BBTargetedTween        m_templateTween;
+        [SerializeField] protected bool               m_incrementValueWithFrom;
+        [SerializeField] private bool                   m_isDeactivated;
+        [SerializeField] private UITweener              m_refTween;
+        [SerializeField] private bool                   m_hideTargetOnPrepareTween;
+        [SerializeField] private int                    m_startOrder;
+        [SerializeField] private float                  m_delayModifier = 1.0f;
+
+        [HideInInspector]
+        public List< EventDelegate >                  OnBeforeTweenStart;
+
+        private Transform                               m_transform;
+        private UIRect                                  m_rect;
+        private bool                                    m_isTweenValidationAllowed;
+        protected bool                                    m_isInitialized;
+
+        public bool IsTweenValidationAllowed        { set { m_isTweenValidationAllowed = value; } }
+        public UITweener ReferenceTween            { set { m_refTween = value; } }
+        public int StartOrder                       { set { m_startOrder = value; } }
+        public bool IsDeactivated                   { set { m_isDeactivated = value; } }
+        public GameObject Target                    { set { m_target = value; UpdatedCachedTarget(); } }
+
+        public virtual void ValidateTween()
+        {
+
+        }
+
+        public virtual void CopyFrom(BBTargetedTween _template)
+        {
+            m_templateTween = _template;
+        }
+
+        [ContextMenu("Play Forward")]
+        public void StartTweenPlayForward()
+        {
+            m_isInitialized = true;
+
+            if(m_refTween != null)
+            {
+                m_delay += m_refTween.PlayForwardAndGetRemainingTime() * m_delayModifier;
+                enabled = true;
+            }
+
+            ValidateTween();
+            PlayForward();
+        }
+
+        [ContextMenu("Play Reverse")]
+        public void StartTweenPlayReverse()
+        {
+            m_isInitialized = true;
+
+            if(m_refTween != null)
+            {
+                m_delay += m_refTween.PlayReverseAndGetRemainingTime() * m_delayModifier;
+                enabled = true;
+            }
+            else if(m_incrementValueWithFrom)
+            {
+                m_amountPerDelta = -m_amountPerDelta;
+            }
+
+            ValidateTween();
+            PlayReverse();
+        }
+
+        public void PrepareTweenForStart()
+        {
+            if(m_target == null)
+            {
+                return;
+            }
+
+            SetTweenToBeginning();
+
+            if(m_hideTargetOnPrepareTween)
+            {
+                m_target.SetActive(false);
+            }
+        }
+
+        public void SetTweenToBeginning()
+        {
+            if(m_target == null)
+            {
+                return;
+            }
+
+            OnUpdate(0, true);
+            enabled = false;
+        }
+
+        public void SetTweenToEnd()
+        {
+            if(m_target == null)
+            {
+                return;
+            }
+
+            OnUpdate(1, true);
+            enabled = false;
+        }
+
+        protected virtual void Init()
+        {
+
+        }
+
+        protected override void Start()
+        {
+
+        }
+
+        protected virtual void UpdatedCachedTarget()
+        {
+            m_transform = m_target.transform;
+            m_rect = m_target.GetComponent<UIRect>();
+        }
+
+        protected void OnValidate()
+        {
+            Init();
+            ValidateTween();
+
+            if(m_isDeactivated)
+            {
+                SetTweenToEnd();
+            }
+        }
+
+        private void TriggerOnBeforeStart()
+        {
+
+        }
+
+        private void Awake()
+        {
+
+        }
+    }
+}

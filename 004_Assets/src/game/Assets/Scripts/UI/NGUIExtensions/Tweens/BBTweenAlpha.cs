@@ -1,0 +1,46 @@
+namespace Assets.Scripts.UI.NGUIExtensions.Tweens
+{
+    using UnityEngine;
+    using Extensions;
+
+    [AddComponentMenu("NGUI/LORNEREX/Tween/Targeted Tween Alpha")]
+    public class BBTweenAlpha : BBTargetedTween
+    {
+        [Range(0, 1)]
+        public float from = 1f;
+        [Range(0, 1)]
+        public float to = 1f;
+        [Range(0, 1)]
+        private float m_defaultFrom = 1f;
+        [Range(0, 1)]
+        private float m_defaultTo = 1f;
+
+
+
+
+
+        public float value
+        {
+            set
+            {
+
+            }
+        }
+
+        public override void ValidateTween()
+        {
+
+        }
+
+        private void Awake()
+        {
+
+        }
+
+        protected override void OnUpdate(float factor, bool isFinished) { }
+
+        public override void SetStartToCurrentValue() { }
+
+        public override void SetEndToCurrentValue() { }
+    }
+}

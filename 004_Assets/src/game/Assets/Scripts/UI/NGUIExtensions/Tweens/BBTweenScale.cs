@@ -1,0 +1,53 @@
+namespace Assets.Scripts.UI.NGUIExtensions.Tweens
+{
+    using UI.Utils;
+    using UnityEngine;
+
+    [AddComponentMenu("NGUI/LORNEREX/Tween/Targeted Tween Scale")]
+    public class BBTweenScale : BBTargetedTween
+    {
+        public bool updateTable = false;
+
+        private UITable mTable;
+
+
+
+        public Vector3 value
+        {
+            set
+            {
+
+            }
+        }
+
+        public override void ValidateTween()
+        {
+
+        }
+
+        protected override void OnUpdate(float factor, bool isFinished) { }
+
+        private void Awake()
+        {
+
+        }
+
+        [ContextMenu("Set 'From' to current value")]
+        public override void SetStartToCurrentValue() { }
+
+        [ContextMenu("Set 'To' to current value")]
+        public override void SetEndToCurrentValue() { }
+
+        [ContextMenu("Assume value of 'From'")]
+        private void SetCurrentValueToStart()
+        {
+
+        }
+
+        [ContextMenu("Assume value of 'To'")]
+        private void SetCurrentValueToEnd()
+        {
+
+        }
+    }
+}

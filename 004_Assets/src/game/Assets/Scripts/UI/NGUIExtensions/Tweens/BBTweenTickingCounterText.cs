@@ -1,0 +1,46 @@
+namespace Assets.Scripts.UI.NGUIExtensions.Tweens
+{
+    using UnityEngine;
+
+    [AddComponentMenu("NGUI/LORNEREX/Tween/Targeted Tween Ticker Text")]
+    public class BBTweenTickingCounterText : BBTargetedTween
+    {
+        public long from;
+        public long to;
+        private long m_defaultFrom, m_defaultTo;
+        private int m_currentValue;
+        private string m_sufix;
+        private UILabel m_numberText;
+
+        public string StringSufix { set { if (value != null) m_sufix = " " + value; } }
+
+        public int value
+        {
+            set
+            {
+
+            }
+        }
+
+        public override void ValidateTween()
+        {
+
+        }
+
+        protected override void UpdatedCachedTarget()
+        {
+
+        }
+
+        protected override void OnUpdate(float factor, bool isFinished) { }
+
+        private void Awake()
+        {
+
+        }
+
+        public override void SetStartToCurrentValue() { }
+
+        public override void SetEndToCurrentValue() { }
+    }
+}

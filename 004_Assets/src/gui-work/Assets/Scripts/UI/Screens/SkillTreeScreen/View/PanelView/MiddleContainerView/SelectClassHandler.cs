@@ -1,0 +1,105 @@
+using System.Collections.Generic;
+
+using TorbevoProtocol;
+using TorbevoProtocol.Assassin_extensions;
+using Assets.Scripts.UI.Localization;
+using UnityEngine;
+
+using Assets.Scripts.UI.NGUIExtensions;
+using Assets.Scripts.UI.Screens.SkillTreeScreen;
+
+using EClassTypeId = TorbevoProtocol.Assassin.EClassTypeId;
+
+namespace Assets.Scripts.UI.Screens.SkillTreeScreen
+{
+    public class SelectClassHandler : MonoBehaviour
+    {
+	    public List<EventDelegate> onClick;
+	    [SerializeField]
+        private UIButton m_tab;
+		[SerializeField]
+		private UIButton m_select;
+		[SerializeField]
+		private UISprite m_lock;
+		[SerializeField]
+		private UIExtendedLabel m_heading;
+		[SerializeField]
+		private UIExtendedLabel m_description1;
+		[SerializeField]
+		private UIExtendedLabel m_description2;
+		[SerializeField]
+		private UIExtendedLabel m_description3;
+		[SerializeField]
+		private UISprite m_classImage;
+		[SerializeField]
+		private EClassTypeId m_type;
+
+	    private UIExtendedLabel[] m_descriptions;
+	    private SkillTreeData m_data;
+		public static SelectClassHandler Current = null;
+        #region methods
+        public void Init(SkillTreeData _data)
+        {
+
+        }
+
+        public void Clear()
+        {
+
+        }
+
+		public bool Visible
+		{
+			set
+			{
+
+			}
+		}
+		
+		private void Awake()
+		{
+
+		}
+
+		private void Start()
+		{
+
+		}
+
+		private void OnEnable()
+		{
+
+		}
+
+		private void OnDisable()
+		{
+
+		}
+
+		private void OnDestroy()
+		{
+
+		}
+		
+		private void OnDataUpdated()
+		{
+
+		}
+
+		private void EnableListeners()
+		{
+
+		}
+
+		private void DisableListeners()
+		{
+
+		}
+
+		private void OnButtonClick()
+		{
+
+		}
+        #endregion method
+    }
+}

@@ -1,0 +1,77 @@
+using System.Collections.Generic;
+
+using UnityEngine;
+
+using Assets.Scripts.UI.NGUIExtensions;
+using Assets.Scripts.UI.Utils.Extensions;
+
+using TorbevoProtocol;
+using Assets.Scripts.Mission.Cache;
+using Assets.Scripts.Mission.Definitions.SkillData;
+using Assets.Scripts.UI.Screens.SkillTreeScreen;
+using Assets.Scripts.UI.Types;
+using TorbevoProtocol.AssassinSkillInTraining;
+using TorbevoProtocol.Assassin_extensions;
+
+namespace Assets.Scripts.UI.Screens.SkillTreeScreen
+{
+	public class TierHandler : MonoBehaviour
+	{
+		public static TierHandler Current;
+		public List<EventDelegate> onUnlock;
+		[SerializeField]
+		private SkillButtonHandler m_activeHandler;
+		[SerializeField]
+		private SkillButtonHandler m_passiveOneHandler;
+		[SerializeField]
+		private SkillButtonHandler m_passiveTwoHandler;
+		[SerializeField]
+		private LockHandler m_lockHandler;
+		[SerializeField]
+		private UIAlignmentBox m_skillsContainer;
+
+		private SkillTreeData m_data;
+		private SkillButtonHandler[] m_handlers;
+		private SkillButtonHandler m_Highlighted;
+		private int m_index;
+#region methods
+		public void Init(SkillTreeData _data, int _tierIndex)
+		{
+
+		}
+
+		public void Clear()
+		{
+
+		}
+
+		private void Awake()
+		{
+
+		}
+
+		private void OnDestroy()
+		{
+
+		}
+
+		private void OnUnlock()
+		{
+		}
+
+		private void OnDataChanged()
+		{
+		}
+
+		private void UpdateHandler()
+		{
+
+		}
+		
+		private void OnReposition()
+		{
+
+		}
+#endregion methods
+	}
+}

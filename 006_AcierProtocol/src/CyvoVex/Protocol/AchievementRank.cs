@@ -1,0 +1,54 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+
+
+
+
+namespace AcierProtocol
+{
+	[Serializable]
+	[ProtoContract(Name="AchievementRank")]
+	public partial class AchievementRank: IExtensible
+	{
+		private int _idx;
+		private bool _claimed;
+		private long _unlockDate;
+		private bool _isRead;
+		private IExtension extensionObject;
+	
+		public AchievementRank()
+		{
+		}
+		
+		[ProtoMember(1, IsRequired = false, Name="idx", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(0)]
+		public int idx
+		{
+			set { _idx = value;}
+		}
+		
+		[ProtoMember(2, IsRequired = false, Name="claimed", DataFormat = DataFormat.Default)]
+		[DefaultValue(false)]
+		public bool claimed
+		{
+			set { _claimed = value;}
+		}
+		
+		[ProtoMember(3, IsRequired = false, Name="unlockDate", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(0L)]
+		public long unlockDate
+		{
+			set { _unlockDate = value;}
+		}
+		
+		[ProtoMember(4, IsRequired = false, Name="isRead", DataFormat = DataFormat.Default)]
+		[DefaultValue(false)]
+		public bool isRead
+		{
+			set { _isRead = value;}
+		}
+	}
+	
+}

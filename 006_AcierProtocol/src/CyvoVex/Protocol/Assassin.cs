@@ -1,0 +1,233 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+
+
+
+
+namespace AcierProtocol
+{
+	[Serializable]
+	[ProtoContract(Name="Assassin")]
+	public partial class Assassin: IExtensible
+	{
+		
+		[ProtoContract(Name="EClassTypeId")]
+		public enum EClassTypeId
+		{
+			
+			[ProtoEnum(Name="None", Value=1)]
+			None = 1,
+			
+			[ProtoEnum(Name="Berserker", Value=2)]
+			Berserker = 2,
+			
+			[ProtoEnum(Name="Shadowblade", Value=3)]
+			Shadowblade = 3,
+			
+			[ProtoEnum(Name="Trickster", Value=4)]
+			Trickster = 4,
+			
+			[ProtoEnum(Name="Thief", Value=5)]
+			Thief = 5}
+		
+		private string _id;
+		private string _name;
+		private int _skillPoints;
+		private AcierProtocol.Assassin.EClassTypeId _classTypeId;
+		private AcierProtocol.Assassin.EClassTypeId _extendedClassTypeId;
+		private int _level;
+		private long _xp;
+		private long _hitPoints;
+		private long _strength;
+		private long _precision;
+		private long _baseWeapon;
+		private long _armoreRating;
+		private long _incognito;
+		private long _evasion;
+		private string _humanoidGuid;
+		private string _weaponGuid;
+		private string _headGuid;
+		private readonly List<EquippedItem> _equippedItems;
+		private AssassinSkillTiers _baseClassskillTiers;
+		private AssassinSkillTiers _extendedClassskillTiers;
+		private AssassinSkillInTraining _assassinSkillInTraining;
+		private SkillWheel _skillWheel;
+		private int _pointsToSpendForExtendedClass;
+		private string _colorSetting;
+		private IExtension extensionObject;
+	
+		public Assassin()
+		{
+		}
+		
+		[ProtoMember(1, IsRequired = true, Name="id", DataFormat = DataFormat.Default)]
+		public string id
+		{
+			set { _id = value;}
+		}
+		
+		[ProtoMember(2, IsRequired = false, Name="name", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string name
+		{
+			set { _name = value;}
+		}
+		
+		[ProtoMember(3, IsRequired = false, Name="skillPoints", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(0)]
+		public int skillPoints
+		{
+			set { _skillPoints = value;}
+		}
+		
+		[ProtoMember(4, IsRequired = false, Name="classTypeId", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(AcierProtocol.Assassin.EClassTypeId.None)]
+		public AcierProtocol.Assassin.EClassTypeId classTypeId
+		{
+			set { _classTypeId = value;}
+		}
+		
+		[ProtoMember(5, IsRequired = false, Name="extendedClassTypeId", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(AcierProtocol.Assassin.EClassTypeId.None)]
+		public AcierProtocol.Assassin.EClassTypeId extendedClassTypeId
+		{
+			set { _extendedClassTypeId = value;}
+		}
+		
+		[ProtoMember(6, IsRequired = false, Name="level", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(0)]
+		public int level
+		{
+			set { _level = value;}
+		}
+		
+		[ProtoMember(7, IsRequired = false, Name="xp", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(0L)]
+		public long xp
+		{
+			set { _xp = value;}
+		}
+		
+		[ProtoMember(8, IsRequired = false, Name="hitPoints", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(0L)]
+		public long hitPoints
+		{
+			set { _hitPoints = value;}
+		}
+		
+		[ProtoMember(9, IsRequired = false, Name="strength", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(0L)]
+		public long strength
+		{
+			set { _strength = value;}
+		}
+		
+		[ProtoMember(10, IsRequired = false, Name="precision", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(0L)]
+		public long precision
+		{
+			set { _precision = value;}
+		}
+		
+		[ProtoMember(11, IsRequired = false, Name="baseWeapon", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(0L)]
+		public long baseWeapon
+		{
+			set { _baseWeapon = value;}
+		}
+		
+		[ProtoMember(12, IsRequired = false, Name="armoreRating", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(0L)]
+		public long armoreRating
+		{
+			set { _armoreRating = value;}
+		}
+		
+		[ProtoMember(13, IsRequired = false, Name="incognito", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(0L)]
+		public long incognito
+		{
+			set { _incognito = value;}
+		}
+		
+		[ProtoMember(14, IsRequired = false, Name="evasion", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(0L)]
+		public long evasion
+		{
+			set { _evasion = value;}
+		}
+		
+		[ProtoMember(15, IsRequired = false, Name="humanoidGuid", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string humanoidGuid
+		{
+			set { _humanoidGuid = value;}
+		}
+		
+		[ProtoMember(16, IsRequired = false, Name="weaponGuid", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string weaponGuid
+		{
+			set { _weaponGuid = value;}
+		}
+		
+		[ProtoMember(17, IsRequired = false, Name="headGuid", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string headGuid
+		{
+			set { _headGuid = value;}
+		}
+
+		[ProtoMember(18, Name="equippedItems", DataFormat = DataFormat.Default)]
+		public List<EquippedItem> equippedItems
+		{
+			get { return _equippedItems; }
+		}
+		
+		[ProtoMember(20, IsRequired = false, Name="baseClassskillTiers", DataFormat = DataFormat.Default)]
+		[DefaultValue(null)]
+		public AssassinSkillTiers baseClassskillTiers
+		{
+			set { _baseClassskillTiers = value;}
+		}
+		
+		[ProtoMember(21, IsRequired = false, Name="extendedClassskillTiers", DataFormat = DataFormat.Default)]
+		[DefaultValue(null)]
+		public AssassinSkillTiers extendedClassskillTiers
+		{
+			set { _extendedClassskillTiers = value;}
+		}
+		
+		[ProtoMember(22, IsRequired = false, Name="assassinSkillInTraining", DataFormat = DataFormat.Default)]
+		[DefaultValue(null)]
+		public AssassinSkillInTraining assassinSkillInTraining
+		{
+			set { _assassinSkillInTraining = value;}
+		}
+		
+		[ProtoMember(23, IsRequired = false, Name="skillWheel", DataFormat = DataFormat.Default)]
+		[DefaultValue(null)]
+		public SkillWheel skillWheel
+		{
+			set { _skillWheel = value;}
+		}
+		
+		[ProtoMember(24, IsRequired = false, Name="pointsToSpendForExtendedClass", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(0)]
+		public int pointsToSpendForExtendedClass
+		{
+			set { _pointsToSpendForExtendedClass = value;}
+		}
+		
+		[ProtoMember(25, IsRequired = false, Name="colorSetting", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string colorSetting
+		{
+			set { _colorSetting = value;}
+		}
+	}
+	
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+
+
+
+
+
+namespace AcierProtocol
+{
+	[Serializable]
+	[ProtoContract(Name="AssassinSkillTiers")]
+	public partial class AssassinSkillTiers: IExtensible
+	{
+		private readonly List<AssassinSkillTier_> _skillTiers;
+		private IExtension extensionObject;
+	
+		public AssassinSkillTiers()
+		{
+		}
+
+		[ProtoMember(1, Name="skillTiers", DataFormat = DataFormat.Default)]
+		public List<AssassinSkillTier_> skillTiers
+		{
+			get { return _skillTiers; }
+		}
+		
+	}
+	
+}

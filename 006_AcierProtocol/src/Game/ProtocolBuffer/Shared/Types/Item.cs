@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace AcierProtocol
+{
+    [Serializable, ProtoContract(Name = @"Item")]
+    public partial class Item : IExtensible
+    {
+        [ProtoContract(Name = @"EItemCategory")]
+        public enum EItemCategory
+        {
+            
+            [ProtoEnum(Name = @"None", Value = 1)]
+            None = 1,
+            
+            [ProtoEnum(Name = @"Sword", Value = 2)]
+            Sword = 2,
+            
+            [ProtoEnum(Name = @"Blunt", Value = 3)]
+            Blunt = 3,
+            
+            [ProtoEnum(Name = @"Dagger", Value = 4)]
+            Dagger = 4,
+            
+            [ProtoEnum(Name = @"Polearm", Value = 5)]
+            Polearm = 5,
+            
+            [ProtoEnum(Name = @"TwoHanded", Value = 6)]
+            TwoHanded = 6,
+            
+            [ProtoEnum(Name = @"DualWield", Value = 7)]
+            DualWield = 7,
+            
+            [ProtoEnum(Name = @"Boots", Value = 8)]
+            Boots = 8,
+            [ProtoEnum(Name = @"Legs", Value = 9)]
+            Legs = 9,
+            [ProtoEnum(Name = @"Chest", Value = 10)]
+            Chest = 10,
+            [ProtoEnum(Name = @"Arms", Value = 11)]
+            Arms = 11,
+            [ProtoEnum(Name = @"Shoulder", Value = 12)]
+            Shoulder = 12,
+            [ProtoEnum(Name = @"Insignia", Value = 13)]
+            Insignia = 13,
+            [ProtoEnum(Name = @"Outfit", Value = 14)]
+            Outfit = 14,
+        }
+        [ProtoContract(Name = @"EItemQuality")]
+        public enum EItemQuality
+        {
+            [ProtoEnum(Name = @"Mundane", Value = 1)]
+            Mundane = 1,
+
+            [ProtoEnum(Name = @"Common", Value = 2)]
+            Common = 2,
+
+            [ProtoEnum(Name = @"Uncommon", Value = 3)]
+            Uncommon = 3,
+
+            [ProtoEnum(Name = @"Rare", Value = 4)]
+            Rare = 4,
+
+            [ProtoEnum(Name = @"Perfect", Value = 5)]
+            Perfect = 5,
+        }
+        [ProtoContract(Name = @"EItemUberCategory")]
+        public enum EItemUberCategory
+        {
+            [ProtoEnum(Name = @"Weapon_", Value = 1)]
+            Weapon_ = 1,
+
+            [ProtoEnum(Name = @"Armor_", Value = 2)]
+            Armor_ = 2,
+
+            [ProtoEnum(Name = @"Outfit_", Value = 3)]
+            Outfit_ = 3,
+
+            [ProtoEnum(Name = @"Insignia_", Value = 4)]
+            Insignia_ = 4,
+        }
+
+        private string _id;
+
+        [ProtoMember(1, IsRequired = true, Name = @"id", DataFormat = ProtoBuf.DataFormat.Default)]
+        public string id
+        {
+            set { this._id = value; }
+        }
+
+        private Item.EItemCategory _category;
+
+        [DefaultValue(Item.EItemCategory.None), ProtoMember(2, IsRequired = false, Name = @"category", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
+        public Item.EItemCategory category
+        {
+            set { this._category = value; }
+        }
+
+        private Item.EItemQuality _quality;
+
+        [DefaultValue(Item.EItemQuality.Mundane), ProtoMember(3, IsRequired = false, Name = @"quality", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
+        public Item.EItemQuality quality
+        {
+            set { this._quality = value; }
+        }
+
+        private int _level;
+
+        [DefaultValue(0), ProtoMember(4, IsRequired = false, Name = @"level", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
+        public int level
+        {
+            set { this._level = value; }
+        }
+
+        private readonly List<Modification> _modifications = new List<Modification>();
+
+        [ProtoMember(5, Name = @"modifications", DataFormat = ProtoBuf.DataFormat.Default)]
+        public List<Modification> modifications
+        {
+            get { return _modifications; }
+        }
+
+        private System.String _guid;
+
+        [DefaultValue(""), ProtoMember(6, IsRequired = false, Name = @"guid", DataFormat = ProtoBuf.DataFormat.Default)]
+        public string guid
+        {
+            set { this._guid = value; }
+        }
+
+        private bool _isFinalName;
+
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"isFinalName", DataFormat = ProtoBuf.DataFormat.Default), DefaultValue(false)]
+        public bool isFinalName
+        {
+            set { this._isFinalName = value; }
+        }
+
+        private LangKey _langKey = null;
+
+        [DefaultValue(null), ProtoMember(8, IsRequired = false, Name = @"langKey", DataFormat = ProtoBuf.DataFormat.Default)]
+        public LangKey langKey
+        {
+            set { this._langKey = value; }
+        }
+
+        private long _createdAt = 0;
+
+        [DefaultValue(0L), ProtoMember(9, IsRequired = false, Name = @"createdAt", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
+        public long createdAt
+        {
+            set { this._createdAt = value; }
+        }
+        
+        private int _stackSize = 0;
+
+        [ProtoMember(10, IsRequired = false, Name = @"stackSize", DataFormat = ProtoBuf.DataFormat.TwosComplement), DefaultValue(0)]
+        public int stackSize
+        {
+            set { this._stackSize = value; }
+        }
+
+        private int _baseValue = 0;
+
+        [ProtoMember(11, IsRequired = false, Name = @"baseValue", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
+        [System.ComponentModel.DefaultValue(0)]
+        public int baseValue
+        {
+            set { this._baseValue = value; }
+        }
+
+        private string _templateName = "";
+
+        [ProtoMember(12, IsRequired = false, Name = @"templateName", DataFormat = ProtoBuf.DataFormat.Default), DefaultValue("")]
+        public string templateName
+        {
+            set { this._templateName = value; }
+        }
+
+        private IExtension extensionObject;
+    }
+}

@@ -1,0 +1,871 @@
+namespace AcierProtocol
+{
+	#region Messages
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"Error")]
+	public partial class Error : global::ProtoBuf.IExtensible
+	{
+		private ErrorCategory _category;
+		private ErrorCode _code;
+		        
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name = @"category", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public ErrorCategory category
+		{
+			set {  }
+		}
+		      
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name = @"code", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public ErrorCode code
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DailyRewardMapping")]
+	public partial class DailyRewardMapping : global::ProtoBuf.IExtensible
+	{        
+		private readonly global::System.Collections.Generic.List<DailyRewardTable> _dailyRewards = new global::System.Collections.Generic.List<DailyRewardTable>();
+		[global::ProtoBuf.ProtoMember(1, Name = @"dailyRewards", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<DailyRewardTable> dailyRewards
+		{
+			get { return _dailyRewards; }
+		}
+
+		[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DailyRewardTable")]
+		public partial class DailyRewardTable : global::ProtoBuf.IExtensible
+		{        
+			private readonly global::System.Collections.Generic.List<WeightedLoot> _lootTable = new global::System.Collections.Generic.List<WeightedLoot>();
+			[global::ProtoBuf.ProtoMember(1, Name = @"lootTable", DataFormat = global::ProtoBuf.DataFormat.Default)]
+			public global::System.Collections.Generic.List<WeightedLoot> lootTable
+			{
+				get { return _lootTable; }
+			}
+			
+			#region IExtensible
+			private global::ProtoBuf.IExtension extensionObject;
+			#endregion
+		}
+
+		[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"WeightedLoot")]
+		public partial class WeightedLoot : global::ProtoBuf.IExtensible
+		{
+			private int _weight;
+				    
+			[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"weight", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+			[global::System.ComponentModel.DefaultValue(default(int))]
+			public int weight
+			{
+				set {  }
+			}
+			private WeightedLoot.ItemTemplates _items = null;
+			[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"items", DataFormat = global::ProtoBuf.DataFormat.Default)]
+			[global::System.ComponentModel.DefaultValue(null)]
+			public WeightedLoot.ItemTemplates items
+			{
+				set {  }
+			}
+			private Resources _resources = null;
+			[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"resources", DataFormat = global::ProtoBuf.DataFormat.Default)]
+			[global::System.ComponentModel.DefaultValue(null)]
+			public Resources resources
+			{
+				set {  }
+			}
+
+			[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ItemTemplates")]
+			public partial class ItemTemplates : global::ProtoBuf.IExtensible
+			{        
+				private readonly global::System.Collections.Generic.List<string> _itemTemplate = new global::System.Collections.Generic.List<string>();
+				[global::ProtoBuf.ProtoMember(1, Name = @"itemTemplate", DataFormat = global::ProtoBuf.DataFormat.Default)]
+				public global::System.Collections.Generic.List<string> itemTemplate
+				{
+					get { return _itemTemplate; }
+				}
+				
+				#region IExtensible
+				private global::ProtoBuf.IExtension extensionObject;
+				#endregion
+			}
+			
+			#region IExtensible
+			private global::ProtoBuf.IExtension extensionObject;
+			#endregion
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DifficultyConfigurationInteger")]
+	public partial class DifficultyConfigurationInteger : global::ProtoBuf.IExtensible
+	{        
+		private readonly global::System.Collections.Generic.List<ProbabilityValueInt> _probabilityValue = new global::System.Collections.Generic.List<ProbabilityValueInt>();
+		[global::ProtoBuf.ProtoMember(1, Name = @"probabilityValue", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<ProbabilityValueInt> probabilityValue
+		{
+			get { return _probabilityValue; }
+		}
+		    
+		private int _difficultyLevel;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"difficultyLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int difficultyLevel
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DifficultyConfigurationString")]
+	public partial class DifficultyConfigurationString : global::ProtoBuf.IExtensible
+	{        
+		private readonly global::System.Collections.Generic.List<ProbabilityValueString> _probabilityValue = new global::System.Collections.Generic.List<ProbabilityValueString>();
+		[global::ProtoBuf.ProtoMember(1, Name = @"probabilityValue", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<ProbabilityValueString> probabilityValue
+		{
+			get { return _probabilityValue; }
+		}
+		    
+		private int _difficultyLevel;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"difficultyLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int difficultyLevel
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DifficultyConfigurationDouble")]
+	public partial class DifficultyConfigurationDouble : global::ProtoBuf.IExtensible
+	{        
+		private readonly global::System.Collections.Generic.List<ProbabilityValueDouble> _probabilityValue = new global::System.Collections.Generic.List<ProbabilityValueDouble>();
+		[global::ProtoBuf.ProtoMember(1, Name = @"probabilityValue", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<ProbabilityValueDouble> probabilityValue
+		{
+			get { return _probabilityValue; }
+		}
+		    
+		private int _difficultyLevel;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"difficultyLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int difficultyLevel
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DifficultyConfigurationFloat")]
+	public partial class DifficultyConfigurationFloat : global::ProtoBuf.IExtensible
+	{        
+		private readonly global::System.Collections.Generic.List<ProbabilityValueFloat> _probabilityValue = new global::System.Collections.Generic.List<ProbabilityValueFloat>();
+		[global::ProtoBuf.ProtoMember(1, Name = @"probabilityValue", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<ProbabilityValueFloat> probabilityValue
+		{
+			get { return _probabilityValue; }
+		}
+		    
+		private int _difficultyLevel;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"difficultyLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int difficultyLevel
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DifficultyConfigurationECompare")]
+	public partial class DifficultyConfigurationECompare : global::ProtoBuf.IExtensible
+	{        
+		private readonly global::System.Collections.Generic.List<ProbabilityValueECompare> _probabilityValue = new global::System.Collections.Generic.List<ProbabilityValueECompare>();
+		[global::ProtoBuf.ProtoMember(1, Name = @"probabilityValue", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<ProbabilityValueECompare> probabilityValue
+		{
+			get { return _probabilityValue; }
+		}
+		    
+		private int _difficultyLevel;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"difficultyLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int difficultyLevel
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DifficultyConfigurationEAlertLevel")]
+	public partial class DifficultyConfigurationEAlertLevel : global::ProtoBuf.IExtensible
+	{        
+		private readonly global::System.Collections.Generic.List<ProbabilityValueEAlertLevel> _probabilityValue = new global::System.Collections.Generic.List<ProbabilityValueEAlertLevel>();
+		[global::ProtoBuf.ProtoMember(1, Name = @"probabilityValue", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<ProbabilityValueEAlertLevel> probabilityValue
+		{
+			get { return _probabilityValue; }
+		}
+		    
+		private int _difficultyLevel;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"difficultyLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int difficultyLevel
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DifficultyConfigurationELimitType")]
+	public partial class DifficultyConfigurationELimitType : global::ProtoBuf.IExtensible
+	{        
+		private readonly global::System.Collections.Generic.List<ProbabilityValueELimitType> _probabilityValue = new global::System.Collections.Generic.List<ProbabilityValueELimitType>();
+		[global::ProtoBuf.ProtoMember(1, Name = @"probabilityValue", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<ProbabilityValueELimitType> probabilityValue
+		{
+			get { return _probabilityValue; }
+		}
+		    
+		private int _difficultyLevel;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"difficultyLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int difficultyLevel
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DifficultyConfigurationEObjectSubCategory")]
+	public partial class DifficultyConfigurationEObjectSubCategory : global::ProtoBuf.IExtensible
+	{        
+		private readonly global::System.Collections.Generic.List<ProbabilityValueEObjectSubCategory> _probabilityValue = new global::System.Collections.Generic.List<ProbabilityValueEObjectSubCategory>();
+		[global::ProtoBuf.ProtoMember(1, Name = @"probabilityValue", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<ProbabilityValueEObjectSubCategory> probabilityValue
+		{
+			get { return _probabilityValue; }
+		}
+		    
+		private int _difficultyLevel;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"difficultyLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int difficultyLevel
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DifficultyConfigurationEMissionAreaType")]
+	public partial class DifficultyConfigurationEMissionAreaType : global::ProtoBuf.IExtensible
+	{        
+		private readonly global::System.Collections.Generic.List<ProbabilityValueEMissionAreaType> _probabilityValue = new global::System.Collections.Generic.List<ProbabilityValueEMissionAreaType>();
+		[global::ProtoBuf.ProtoMember(1, Name = @"probabilityValue", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<ProbabilityValueEMissionAreaType> probabilityValue
+		{
+			get { return _probabilityValue; }
+		}
+		    
+		private int _difficultyLevel;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"difficultyLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int difficultyLevel
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DifficultyConfigurationENpcInteractionType")]
+	public partial class DifficultyConfigurationENpcInteractionType : global::ProtoBuf.IExtensible
+	{        
+		private readonly global::System.Collections.Generic.List<ProbabilityValueENpcInteractionType> _probabilityValue = new global::System.Collections.Generic.List<ProbabilityValueENpcInteractionType>();
+		[global::ProtoBuf.ProtoMember(1, Name = @"probabilityValue", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<ProbabilityValueENpcInteractionType> probabilityValue
+		{
+			get { return _probabilityValue; }
+		}
+		    
+		private int _difficultyLevel;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"difficultyLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int difficultyLevel
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DifficultyConfigurationBoolean")]
+	public partial class DifficultyConfigurationBoolean : global::ProtoBuf.IExtensible
+	{        
+		private readonly global::System.Collections.Generic.List<ProbabilityValueBoolean> _probabilityValue = new global::System.Collections.Generic.List<ProbabilityValueBoolean>();
+		[global::ProtoBuf.ProtoMember(1, Name = @"probabilityValue", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<ProbabilityValueBoolean> probabilityValue
+		{
+			get { return _probabilityValue; }
+		}
+		    
+		private int _difficultyLevel;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"difficultyLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int difficultyLevel
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DifficultyConfigurationETemplateTargetKind")]
+	public partial class DifficultyConfigurationETemplateTargetKind : global::ProtoBuf.IExtensible
+	{        
+		private readonly global::System.Collections.Generic.List<ProbabilityValueETemplateTargetKind> _probabilityValue = new global::System.Collections.Generic.List<ProbabilityValueETemplateTargetKind>();
+		[global::ProtoBuf.ProtoMember(1, Name = @"probabilityValue", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<ProbabilityValueETemplateTargetKind> probabilityValue
+		{
+			get { return _probabilityValue; }
+		}
+		    
+		private int _difficultyLevel;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"difficultyLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int difficultyLevel
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"GetMailHeadersRequest")]
+	public partial class GetMailHeadersRequest : global::ProtoBuf.IExtensible
+	{
+		private long _lastTimestamp;
+		private int _maxHeaders;
+		        
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"lastTimestamp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(long))]
+		public long lastTimestamp
+		{
+			set {  }
+		}
+		      
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"maxHeaders", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int maxHeaders
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"GetMailHeadersResponse")]
+	public partial class GetMailHeadersResponse : global::ProtoBuf.IExtensible
+	{
+		private MailHeaders _headers = null;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"headers", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue(null)]
+		public MailHeaders headers
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"GetMailBodyRequest")]
+	public partial class GetMailBodyRequest : global::ProtoBuf.IExtensible
+	{
+		private string _mailId;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"mailId", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string mailId
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"GetMailBodyResponse")]
+	public partial class GetMailBodyResponse : global::ProtoBuf.IExtensible
+	{
+		private MailBody _mailBody = null;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"mailBody", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue(null)]
+		public MailBody mailBody
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DeleteMailsRequest")]
+	public partial class DeleteMailsRequest : global::ProtoBuf.IExtensible
+	{        
+		private readonly global::System.Collections.Generic.List<string> _mailIds = new global::System.Collections.Generic.List<string>();
+		[global::ProtoBuf.ProtoMember(1, Name = @"mailIds", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<string> mailIds
+		{
+			get { return _mailIds; }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DeleteMailsResponse")]
+	public partial class DeleteMailsResponse : global::ProtoBuf.IExtensible
+	{        
+		private readonly global::System.Collections.Generic.List<string> _failedIds = new global::System.Collections.Generic.List<string>();
+		[global::ProtoBuf.ProtoMember(1, Name = @"failedIds", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<string> failedIds
+		{
+			get { return _failedIds; }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"EndMissionRequest")]
+	public partial class EndMissionRequest : global::ProtoBuf.IExtensible
+	{
+		private string _missionToken;
+		private bool _won;
+		private MissionResult _missionResult = null;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"missionToken", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string missionToken
+		{
+			set {  }
+		}
+		      
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"won", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue(default(bool))]
+		public bool won
+		{
+			set {  }
+		}
+		      
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"missionResult", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue(null)]
+		public MissionResult missionResult
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"EndMissionResponse")]
+	public partial class EndMissionResponse : global::ProtoBuf.IExtensible
+	{
+		private MissionReward _missionReward = null;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"missionReward", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue(null)]
+		public MissionReward missionReward
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DiscoveryServiceRequest")]
+	public partial class DiscoveryServiceRequest : global::ProtoBuf.IExtensible
+	{
+		private string _acierClientBuildVersion;
+		private EPlatform _platform;
+		private uint _acierClientProtocolVersion;
+		private EServerEnvironment _environment;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"acierClientBuildVersion", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string acierClientBuildVersion
+		{
+			set {  }
+		}
+		      
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"platform", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(EPlatform.AppleDevice)]
+		public EPlatform platform
+		{
+			set {  }
+		}
+		      
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"acierClientProtocolVersion", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(uint))]
+		public uint acierClientProtocolVersion
+		{
+			set {  }
+		}
+		      
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"environment", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(EServerEnvironment.Trunk)]
+		public EServerEnvironment environment
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DiscoveryServiceResponse")]
+	public partial class DiscoveryServiceResponse : global::ProtoBuf.IExtensible
+	{
+		private string _cdnUrl;
+		private string _serverUrl;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"cdnUrl", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string cdnUrl
+		{
+			set {  }
+		}
+		      
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"serverUrl", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string serverUrl
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CreateAssassinRequest")]
+	public partial class CreateAssassinRequest : global::ProtoBuf.IExtensible
+	{
+		private Assassin.EClassTypeId _classType;
+		private string _firstName;
+		private string _lastName;
+		private string _headGuid;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"classType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(Assassin.EClassTypeId.None)]
+		public Assassin.EClassTypeId classType
+		{
+			set {  }
+		}
+		      
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"firstName", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string firstName
+		{
+			set {  }
+		}
+		      
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"lastName", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string lastName
+		{
+			set {  }
+		}
+		      
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"headGuid", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string headGuid
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CreateAssassinResponse")]
+	public partial class CreateAssassinResponse : global::ProtoBuf.IExtensible
+	{
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DeleteAssassinRequest")]
+	public partial class DeleteAssassinRequest : global::ProtoBuf.IExtensible
+	{
+		private string _assassinId;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"assassinId", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string assassinId
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DeleteAssassinResponse")]
+	public partial class DeleteAssassinResponse : global::ProtoBuf.IExtensible
+	{
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"EquipItemRequest")]
+	public partial class EquipItemRequest : global::ProtoBuf.IExtensible
+	{
+		private string _assassinId;
+		private string _itemId;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"assassinId", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string assassinId
+		{
+			set {  }
+		}
+		      
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"itemId", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string itemId
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"EquipItemResponse")]
+	public partial class EquipItemResponse : global::ProtoBuf.IExtensible
+	{
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DecryptItemRequest")]
+	public partial class DecryptItemRequest : global::ProtoBuf.IExtensible
+	{
+		private Resources _investedResources = null;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"investedResources", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue(null)]
+		public Resources investedResources
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DecryptItemResponse")]
+	public partial class DecryptItemResponse : global::ProtoBuf.IExtensible
+	{
+		private Item _item = null;
+		private string _debugLog;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"item", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue(null)]
+		public Item item
+		{
+			set {  }
+		}
+		      
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"debugLog", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string debugLog
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"EquippedItem")]
+	public partial class EquippedItem : global::ProtoBuf.IExtensible
+	{
+		private Item _item = null;
+		private EInventorySlot _slot;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"item", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue(null)]
+		public Item item
+		{
+			set {  }
+		}
+		      
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"slot", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(EInventorySlot.SlotWeapon)]
+		public EInventorySlot slot
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"FriendProfile")]
+	public partial class FriendProfile : global::ProtoBuf.IExtensible
+	{
+		private UserProfile _userProfile = null;
+		private EFriendType _friendType;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"userProfile", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue(null)]
+		public UserProfile userProfile
+		{
+			set {  }
+		}
+		      
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"friendType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(EFriendType.FriendTypeBidirectional)]
+		public EFriendType friendType
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"FriendProfiles")]
+	public partial class FriendProfiles : global::ProtoBuf.IExtensible
+	{        
+		private readonly global::System.Collections.Generic.List<FriendProfile> _friendProfiles = new global::System.Collections.Generic.List<FriendProfile>();
+		[global::ProtoBuf.ProtoMember(1, Name = @"friendProfiles", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<FriendProfile> friendProfiles
+		{
+			get { return _friendProfiles; }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"FBStatusRequest")]
+	public partial class FBStatusRequest : global::ProtoBuf.IExtensible
+	{
+		private string _accessToken;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"accessToken", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string accessToken
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"FBStatusResponse")]
+	public partial class FBStatusResponse : global::ProtoBuf.IExtensible
+	{
+		private EFBStatus _status;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"status", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(EFBStatus.Registered)]
+		public EFBStatus status
+		{
+			set {  }
+		}
+			
+		#region IExtensible
+		private global::ProtoBuf.IExtension extensionObject;
+		#endregion
+	}
+
+	#endregion
+}
