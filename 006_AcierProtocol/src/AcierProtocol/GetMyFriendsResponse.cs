@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace AcierProtocol
 {
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name="GetMyFriendsResponse")]
-	public class GetMyFriendsResponse : global::ProtoBuf.IExtensible
+	public partial class GetMyFriendsResponse : global::ProtoBuf.IExtensible
 	{
 		private FriendProfiles _friends;
 		private global::ProtoBuf.IExtension extensionObject;
@@ -16,9 +16,13 @@ namespace AcierProtocol
 		[DefaultValue(null)]
 		public FriendProfiles friends
 		{
+			get { return _friends; }
 			set
 			{
+				_friends = value;
 			}
 		}
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 }

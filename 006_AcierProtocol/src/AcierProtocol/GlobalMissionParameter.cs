@@ -6,22 +6,22 @@ using ProtoBuf;
 namespace AcierProtocol
 {
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name="GlobalMissionParameter")]
-	public class GlobalMissionParameter : global::ProtoBuf.IExtensible
+	public partial class GlobalMissionParameter : global::ProtoBuf.IExtensible
 	{
-		private EGlobalMissionParameter _name;
-		private ParameterType _type;
-		private readonly List<DifficultyConfigurationInteger> _difficultyValuesInteger;
-		private readonly List<DifficultyConfigurationFloat> _difficultyValuesFloat;
-		private readonly List<DifficultyConfigurationDouble> _difficultyValuesDouble;
-		private readonly List<DifficultyConfigurationString> _difficultyValuesString;
-		private readonly List<DifficultyConfigurationEAlertLevel> _difficultyValuesEAlertLevel;
-		private readonly List<DifficultyConfigurationECompare> _difficultyValuesECompare;
-		private readonly List<DifficultyConfigurationELimitType> _difficultyValuesELimitType;
-		private readonly List<DifficultyConfigurationEObjectSubCategory> _difficultyValuesEObjectSubCategory;
-		private readonly List<DifficultyConfigurationBoolean> _difficultyValuesBoolean;
-		private readonly List<DifficultyConfigurationETemplateTargetKind> _difficultyValuesETemplateTargetKind;
-		private readonly List<DifficultyConfigurationENpcInteractionType> _difficultyValuesENpcInteractionType;
-		private readonly List<DifficultyConfigurationEMissionAreaType> _difficultyValuesEMissionAreaType;
+		private EGlobalMissionParameter _name = EGlobalMissionParameter.DoctorLimit;
+		private ParameterType _type = ParameterType.Integer_ParameterType;
+		private readonly List<DifficultyConfigurationInteger> _difficultyValuesInteger = new List<DifficultyConfigurationInteger>();
+		private readonly List<DifficultyConfigurationFloat> _difficultyValuesFloat = new List<DifficultyConfigurationFloat>();
+		private readonly List<DifficultyConfigurationDouble> _difficultyValuesDouble = new List<DifficultyConfigurationDouble>();
+		private readonly List<DifficultyConfigurationString> _difficultyValuesString = new List<DifficultyConfigurationString>();
+		private readonly List<DifficultyConfigurationEAlertLevel> _difficultyValuesEAlertLevel = new List<DifficultyConfigurationEAlertLevel>();
+		private readonly List<DifficultyConfigurationECompare> _difficultyValuesECompare = new List<DifficultyConfigurationECompare>();
+		private readonly List<DifficultyConfigurationELimitType> _difficultyValuesELimitType = new List<DifficultyConfigurationELimitType>();
+		private readonly List<DifficultyConfigurationEObjectSubCategory> _difficultyValuesEObjectSubCategory = new List<DifficultyConfigurationEObjectSubCategory>();
+		private readonly List<DifficultyConfigurationBoolean> _difficultyValuesBoolean = new List<DifficultyConfigurationBoolean>();
+		private readonly List<DifficultyConfigurationETemplateTargetKind> _difficultyValuesETemplateTargetKind = new List<DifficultyConfigurationETemplateTargetKind>();
+		private readonly List<DifficultyConfigurationENpcInteractionType> _difficultyValuesENpcInteractionType = new List<DifficultyConfigurationENpcInteractionType>();
+		private readonly List<DifficultyConfigurationEMissionAreaType> _difficultyValuesEMissionAreaType = new List<DifficultyConfigurationEMissionAreaType>();
 		private global::ProtoBuf.IExtension extensionObject;
 		public GlobalMissionParameter()
 		{
@@ -29,15 +29,19 @@ namespace AcierProtocol
 		[global::ProtoBuf.ProtoMember(1, IsRequired=false, Name="name", DataFormat=global::ProtoBuf.DataFormat.TwosComplement), DefaultValue(EGlobalMissionParameter.DoctorLimit)]
 		public EGlobalMissionParameter name
 		{
+			get { return _name; }
 			set
 			{
+				_name = value;
 			}
 		}
 		[global::ProtoBuf.ProtoMember(2, IsRequired=false, Name="type", DataFormat=global::ProtoBuf.DataFormat.TwosComplement), DefaultValue(ParameterType.Integer_ParameterType)]
 		public ParameterType type
 		{
+			get { return _type; }
 			set
 			{
+				_type = value;
 			}
 		}
 		[global::ProtoBuf.ProtoMember(4, Name="difficultyValuesInteger", DataFormat=global::ProtoBuf.DataFormat.Default)]
@@ -136,5 +140,7 @@ namespace AcierProtocol
 				return _difficultyValuesEMissionAreaType;
 			}
 		}
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 }

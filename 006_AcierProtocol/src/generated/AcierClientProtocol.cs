@@ -11,18 +11,22 @@ namespace AcierProtocol
 		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name = @"category", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public ErrorCategory category
 		{
-			set {  }
+			get { return _category; }
+			set { _category = value; }
 		}
 		      
 		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name = @"code", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public ErrorCode code
 		{
-			set {  }
+			get { return _code; }
+			set { _code = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -49,6 +53,8 @@ namespace AcierProtocol
 			#region IExtensible
 			private global::ProtoBuf.IExtension extensionObject;
 			#endregion
+			global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+				{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 		}
 
 		[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"WeightedLoot")]
@@ -60,21 +66,24 @@ namespace AcierProtocol
 			[global::System.ComponentModel.DefaultValue(default(int))]
 			public int weight
 			{
-				set {  }
+				get { return _weight; }
+				set { _weight = value; }
 			}
 			private WeightedLoot.ItemTemplates _items = null;
 			[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"items", DataFormat = global::ProtoBuf.DataFormat.Default)]
 			[global::System.ComponentModel.DefaultValue(null)]
 			public WeightedLoot.ItemTemplates items
 			{
-				set {  }
+				get { return _items; }
+				set { _items = value; }
 			}
 			private Resources _resources = null;
 			[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"resources", DataFormat = global::ProtoBuf.DataFormat.Default)]
 			[global::System.ComponentModel.DefaultValue(null)]
 			public Resources resources
 			{
-				set {  }
+				get { return _resources; }
+				set { _resources = value; }
 			}
 
 			[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ItemTemplates")]
@@ -90,16 +99,22 @@ namespace AcierProtocol
 				#region IExtensible
 				private global::ProtoBuf.IExtension extensionObject;
 				#endregion
+				global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+					{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 			}
 			
 			#region IExtensible
 			private global::ProtoBuf.IExtension extensionObject;
 			#endregion
+			global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+				{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -118,12 +133,15 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int difficultyLevel
 		{
-			set {  }
+			get { return _difficultyLevel; }
+			set { _difficultyLevel = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -142,12 +160,15 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int difficultyLevel
 		{
-			set {  }
+			get { return _difficultyLevel; }
+			set { _difficultyLevel = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -166,12 +187,15 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int difficultyLevel
 		{
-			set {  }
+			get { return _difficultyLevel; }
+			set { _difficultyLevel = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -190,12 +214,15 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int difficultyLevel
 		{
-			set {  }
+			get { return _difficultyLevel; }
+			set { _difficultyLevel = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -214,12 +241,15 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int difficultyLevel
 		{
-			set {  }
+			get { return _difficultyLevel; }
+			set { _difficultyLevel = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -238,12 +268,15 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int difficultyLevel
 		{
-			set {  }
+			get { return _difficultyLevel; }
+			set { _difficultyLevel = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -262,12 +295,15 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int difficultyLevel
 		{
-			set {  }
+			get { return _difficultyLevel; }
+			set { _difficultyLevel = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -286,12 +322,15 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int difficultyLevel
 		{
-			set {  }
+			get { return _difficultyLevel; }
+			set { _difficultyLevel = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -310,12 +349,15 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int difficultyLevel
 		{
-			set {  }
+			get { return _difficultyLevel; }
+			set { _difficultyLevel = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -334,12 +376,15 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int difficultyLevel
 		{
-			set {  }
+			get { return _difficultyLevel; }
+			set { _difficultyLevel = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -358,12 +403,15 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int difficultyLevel
 		{
-			set {  }
+			get { return _difficultyLevel; }
+			set { _difficultyLevel = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -382,12 +430,15 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int difficultyLevel
 		{
-			set {  }
+			get { return _difficultyLevel; }
+			set { _difficultyLevel = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -401,19 +452,23 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long lastTimestamp
 		{
-			set {  }
+			get { return _lastTimestamp; }
+			set { _lastTimestamp = value; }
 		}
 		      
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"maxHeaders", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int maxHeaders
 		{
-			set {  }
+			get { return _maxHeaders; }
+			set { _maxHeaders = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -425,29 +480,35 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(null)]
 		public MailHeaders headers
 		{
-			set {  }
+			get { return _headers; }
+			set { _headers = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"GetMailBodyRequest")]
 	public partial class GetMailBodyRequest : global::ProtoBuf.IExtensible
 	{
-		private string _mailId;
+		private string _mailId = "";
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"mailId", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string mailId
 		{
-			set {  }
+			get { return _mailId; }
+			set { _mailId = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -459,12 +520,15 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(null)]
 		public MailBody mailBody
 		{
-			set {  }
+			get { return _mailBody; }
+			set { _mailBody = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -481,6 +545,8 @@ namespace AcierProtocol
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -497,39 +563,46 @@ namespace AcierProtocol
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"EndMissionRequest")]
 	public partial class EndMissionRequest : global::ProtoBuf.IExtensible
 	{
-		private string _missionToken;
+		private string _missionToken = "";
 		private bool _won;
 		private MissionResult _missionResult = null;
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"missionToken", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string missionToken
 		{
-			set {  }
+			get { return _missionToken; }
+			set { _missionToken = value; }
 		}
 		      
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"won", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(default(bool))]
 		public bool won
 		{
-			set {  }
+			get { return _won; }
+			set { _won = value; }
 		}
 		      
 		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"missionResult", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
 		public MissionResult missionResult
 		{
-			set {  }
+			get { return _missionResult; }
+			set { _missionResult = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -541,119 +614,138 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(null)]
 		public MissionReward missionReward
 		{
-			set {  }
+			get { return _missionReward; }
+			set { _missionReward = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DiscoveryServiceRequest")]
 	public partial class DiscoveryServiceRequest : global::ProtoBuf.IExtensible
 	{
-		private string _acierClientBuildVersion;
-		private EPlatform _platform;
+		private string _acierClientBuildVersion = "";
+		private EPlatform _platform = EPlatform.AppleDevice;
 		private uint _acierClientProtocolVersion;
-		private EServerEnvironment _environment;
+		private EServerEnvironment _environment = EServerEnvironment.Trunk;
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"acierClientBuildVersion", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string acierClientBuildVersion
 		{
-			set {  }
+			get { return _acierClientBuildVersion; }
+			set { _acierClientBuildVersion = value; }
 		}
 		      
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"platform", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(EPlatform.AppleDevice)]
 		public EPlatform platform
 		{
-			set {  }
+			get { return _platform; }
+			set { _platform = value; }
 		}
 		      
 		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"acierClientProtocolVersion", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(uint))]
 		public uint acierClientProtocolVersion
 		{
-			set {  }
+			get { return _acierClientProtocolVersion; }
+			set { _acierClientProtocolVersion = value; }
 		}
 		      
 		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"environment", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(EServerEnvironment.Trunk)]
 		public EServerEnvironment environment
 		{
-			set {  }
+			get { return _environment; }
+			set { _environment = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DiscoveryServiceResponse")]
 	public partial class DiscoveryServiceResponse : global::ProtoBuf.IExtensible
 	{
-		private string _cdnUrl;
-		private string _serverUrl;
+		private string _cdnUrl = "";
+		private string _serverUrl = "";
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"cdnUrl", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string cdnUrl
 		{
-			set {  }
+			get { return _cdnUrl; }
+			set { _cdnUrl = value; }
 		}
 		      
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"serverUrl", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string serverUrl
 		{
-			set {  }
+			get { return _serverUrl; }
+			set { _serverUrl = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CreateAssassinRequest")]
 	public partial class CreateAssassinRequest : global::ProtoBuf.IExtensible
 	{
-		private Assassin.EClassTypeId _classType;
-		private string _firstName;
-		private string _lastName;
-		private string _headGuid;
+		private Assassin.EClassTypeId _classType = Assassin.EClassTypeId.None;
+		private string _firstName = "";
+		private string _lastName = "";
+		private string _headGuid = "";
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"classType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(Assassin.EClassTypeId.None)]
 		public Assassin.EClassTypeId classType
 		{
-			set {  }
+			get { return _classType; }
+			set { _classType = value; }
 		}
 		      
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"firstName", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string firstName
 		{
-			set {  }
+			get { return _firstName; }
+			set { _firstName = value; }
 		}
 		      
 		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"lastName", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string lastName
 		{
-			set {  }
+			get { return _lastName; }
+			set { _lastName = value; }
 		}
 		      
 		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"headGuid", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string headGuid
 		{
-			set {  }
+			get { return _headGuid; }
+			set { _headGuid = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -663,23 +755,28 @@ namespace AcierProtocol
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"DeleteAssassinRequest")]
 	public partial class DeleteAssassinRequest : global::ProtoBuf.IExtensible
 	{
-		private string _assassinId;
+		private string _assassinId = "";
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"assassinId", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string assassinId
 		{
-			set {  }
+			get { return _assassinId; }
+			set { _assassinId = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -689,31 +786,37 @@ namespace AcierProtocol
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"EquipItemRequest")]
 	public partial class EquipItemRequest : global::ProtoBuf.IExtensible
 	{
-		private string _assassinId;
-		private string _itemId;
+		private string _assassinId = "";
+		private string _itemId = "";
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"assassinId", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string assassinId
 		{
-			set {  }
+			get { return _assassinId; }
+			set { _assassinId = value; }
 		}
 		      
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"itemId", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string itemId
 		{
-			set {  }
+			get { return _itemId; }
+			set { _itemId = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -723,6 +826,8 @@ namespace AcierProtocol
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -734,12 +839,15 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(null)]
 		public Resources investedResources
 		{
-			set {  }
+			get { return _investedResources; }
+			set { _investedResources = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -747,24 +855,28 @@ namespace AcierProtocol
 	public partial class DecryptItemResponse : global::ProtoBuf.IExtensible
 	{
 		private Item _item = null;
-		private string _debugLog;
+		private string _debugLog = "";
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"item", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
 		public Item item
 		{
-			set {  }
+			get { return _item; }
+			set { _item = value; }
 		}
 		      
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"debugLog", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string debugLog
 		{
-			set {  }
+			get { return _debugLog; }
+			set { _debugLog = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -772,24 +884,28 @@ namespace AcierProtocol
 	public partial class EquippedItem : global::ProtoBuf.IExtensible
 	{
 		private Item _item = null;
-		private EInventorySlot _slot;
+		private EInventorySlot _slot = EInventorySlot.SlotWeapon;
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"item", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
 		public Item item
 		{
-			set {  }
+			get { return _item; }
+			set { _item = value; }
 		}
 		      
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"slot", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(EInventorySlot.SlotWeapon)]
 		public EInventorySlot slot
 		{
-			set {  }
+			get { return _slot; }
+			set { _slot = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -797,24 +913,28 @@ namespace AcierProtocol
 	public partial class FriendProfile : global::ProtoBuf.IExtensible
 	{
 		private UserProfile _userProfile = null;
-		private EFriendType _friendType;
+		private EFriendType _friendType = EFriendType.FriendTypeBidirectional;
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"userProfile", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
 		public UserProfile userProfile
 		{
-			set {  }
+			get { return _userProfile; }
+			set { _userProfile = value; }
 		}
 		      
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"friendType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(EFriendType.FriendTypeBidirectional)]
 		public EFriendType friendType
 		{
-			set {  }
+			get { return _friendType; }
+			set { _friendType = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
@@ -831,40 +951,48 @@ namespace AcierProtocol
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"FBStatusRequest")]
 	public partial class FBStatusRequest : global::ProtoBuf.IExtensible
 	{
-		private string _accessToken;
+		private string _accessToken = "";
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"accessToken", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string accessToken
 		{
-			set {  }
+			get { return _accessToken; }
+			set { _accessToken = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"FBStatusResponse")]
 	public partial class FBStatusResponse : global::ProtoBuf.IExtensible
 	{
-		private EFBStatus _status;
+		private EFBStatus _status = EFBStatus.Registered;
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"status", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(EFBStatus.Registered)]
 		public EFBStatus status
 		{
-			set {  }
+			get { return _status; }
+			set { _status = value; }
 		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;
 		#endregion
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
 	#endregion

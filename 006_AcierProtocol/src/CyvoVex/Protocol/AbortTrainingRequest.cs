@@ -12,7 +12,7 @@ namespace AcierProtocol
 	[ProtoContract(Name="AbortTrainingRequest")]
 	public partial class AbortTrainingRequest: IExtensible
 	{
-		private string _assassinId;
+		private string _assassinId = "";
 		private IExtension extensionObject;
 	
 		public AbortTrainingRequest()
@@ -23,9 +23,12 @@ namespace AcierProtocol
 		[DefaultValue("")]
 		public string assassinId
 		{
+			get { return _assassinId; }
 			set { _assassinId = value;}
 		}
 		
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

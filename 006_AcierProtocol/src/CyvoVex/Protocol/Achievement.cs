@@ -13,8 +13,8 @@ namespace AcierProtocol
 	[ProtoContract(Name="Achievement")]
 	public partial class Achievement: IExtensible
 	{
-		private string _definitionId;
-		private readonly List<AchievementRank> _ranks;
+		private string _definitionId = "";
+		private readonly List<AchievementRank> _ranks = new List<AchievementRank>();
 		private IExtension extensionObject;
 	
 		public Achievement()
@@ -25,6 +25,7 @@ namespace AcierProtocol
 		[DefaultValue("")]
 		public string definitionId
 		{
+			get { return _definitionId; }
 			set { _definitionId = value;}
 		}
 
@@ -34,6 +35,8 @@ namespace AcierProtocol
 			get { return _ranks; }
 		}
 		
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

@@ -13,7 +13,7 @@ namespace AcierProtocol
 	[ProtoContract(Name="AchievementCategoryMapping")]
 	public partial class AchievementCategoryMapping: IExtensible
 	{
-		private readonly List<AchievementCategoryMapping.Category> _categories;
+		private readonly List<AchievementCategoryMapping.Category> _categories = new List<AchievementCategoryMapping.Category>();
 		private IExtension extensionObject;
 	
 		public AchievementCategoryMapping()
@@ -24,8 +24,8 @@ namespace AcierProtocol
 		[ProtoContract(Name="Category")]
 		public partial class Category: IExtensible
 		{
-			private string _id;
-			private readonly List<AchievementCategoryMapping.Category> _subCategories;
+			private string _id = "";
+			private readonly List<AchievementCategoryMapping.Category> _subCategories = new List<AchievementCategoryMapping.Category>();
 			private IExtension extensionObject;
 		
 			public Category()
@@ -36,6 +36,7 @@ namespace AcierProtocol
 			[DefaultValue("")]
 			public string id
 			{
+				get { return _id; }
 				set { _id = value;}
 			}
 
@@ -45,6 +46,8 @@ namespace AcierProtocol
 				get { return _subCategories; }
 			}
 			
+			global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+				{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 		}
 
 		[ProtoMember(1, Name="categories", DataFormat = DataFormat.Default)]
@@ -53,6 +56,8 @@ namespace AcierProtocol
 			get { return _categories; }
 		}
 		
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

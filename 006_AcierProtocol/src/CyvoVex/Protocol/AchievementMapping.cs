@@ -13,7 +13,7 @@ namespace AcierProtocol
 	[ProtoContract(Name="AchievementMapping")]
 	public partial class AchievementMapping: IExtensible
 	{
-		private readonly List<AchievementMapping.Definition> _achievements;
+		private readonly List<AchievementMapping.Definition> _achievements = new List<AchievementMapping.Definition>();
 		private IExtension extensionObject;
 	
 		public AchievementMapping()
@@ -24,7 +24,7 @@ namespace AcierProtocol
 		[ProtoContract(Name="Condition")]
 		public partial class Condition: IExtensible
 		{
-			private AcierProtocol.ECounterType _counterType;
+			private AcierProtocol.ECounterType _counterType = ECounterType.MissionsFinished;
 			private long _goal;
 			private IExtension extensionObject;
 		
@@ -36,6 +36,7 @@ namespace AcierProtocol
 			[DefaultValue(ECounterType.MissionsFinished)]
 			public ECounterType counterType
 			{
+				get { return _counterType; }
 				set { _counterType = value;}
 			}
 			
@@ -43,17 +44,20 @@ namespace AcierProtocol
 			[DefaultValue(0L)]
 			public long goal
 			{
+				get { return _goal; }
 				set { _goal = value;}
 			}
+			global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+				{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 		}
 		
 		[Serializable]
 		[ProtoContract(Name="Definition")]
 		public partial class Definition: IExtensible
 		{
-			private string _id;
-			private string _categoryId;
-			private readonly List<AchievementMapping.RankDefinition> _ranks;
+			private string _id = "";
+			private string _categoryId = "";
+			private readonly List<AchievementMapping.RankDefinition> _ranks = new List<AchievementMapping.RankDefinition>();
 			private bool _hidden;
 			private IExtension extensionObject;
 		
@@ -65,6 +69,7 @@ namespace AcierProtocol
 			[DefaultValue("")]
 			public string id
 			{
+				get { return _id; }
 				set { _id = value;}
 			}
 			
@@ -72,6 +77,7 @@ namespace AcierProtocol
 			[DefaultValue("")]
 			public string categoryId
 			{
+				get { return _categoryId; }
 				set { _categoryId = value;}
 			}
 
@@ -85,8 +91,11 @@ namespace AcierProtocol
 			[DefaultValue(false)]
 			public bool hidden
 			{
+				get { return _hidden; }
 				set { _hidden = value;}
 			}
+			global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+				{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 		}
 		
 		[Serializable]
@@ -94,10 +103,10 @@ namespace AcierProtocol
 		public partial class RankDefinition: IExtensible
 		{
 			private int _idx;
-			private readonly List<AchievementMapping.Condition> _conditions;
-			private AcierProtocol.EAchievementConditionCombinationType _combinationType;
+			private readonly List<AchievementMapping.Condition> _conditions = new List<AchievementMapping.Condition>();
+			private AcierProtocol.EAchievementConditionCombinationType _combinationType = EAchievementConditionCombinationType.CombinationTypeAll;
 			private Resources _resources;
-			private string _itemTemplate;
+			private string _itemTemplate = "";
 			private IExtension extensionObject;
 		
 			public RankDefinition()
@@ -108,6 +117,7 @@ namespace AcierProtocol
 			[DefaultValue(0)]
 			public int idx
 			{
+				get { return _idx; }
 				set { _idx = value;}
 			}
 
@@ -121,6 +131,7 @@ namespace AcierProtocol
 			[DefaultValue(EAchievementConditionCombinationType.CombinationTypeAll)]
 			public EAchievementConditionCombinationType combinationType
 			{
+				get { return _combinationType; }
 				set { _combinationType = value;}
 			}
 			
@@ -128,6 +139,7 @@ namespace AcierProtocol
 			[DefaultValue(null)]
 			public Resources resources
 			{
+				get { return _resources; }
 				set { _resources = value;}
 			}
 			
@@ -135,8 +147,11 @@ namespace AcierProtocol
 			[DefaultValue("")]
 			public string itemTemplate
 			{
+				get { return _itemTemplate; }
 				set { _itemTemplate = value;}
 			}
+			global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+				{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 		}
 
 		[ProtoMember(1, Name="achievements", DataFormat = DataFormat.Default)]
@@ -145,6 +160,8 @@ namespace AcierProtocol
 			get { return _achievements; }
 		}
 		
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

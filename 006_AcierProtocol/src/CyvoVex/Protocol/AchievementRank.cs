@@ -26,6 +26,7 @@ namespace AcierProtocol
 		[DefaultValue(0)]
 		public int idx
 		{
+			get { return _idx; }
 			set { _idx = value;}
 		}
 		
@@ -33,6 +34,7 @@ namespace AcierProtocol
 		[DefaultValue(false)]
 		public bool claimed
 		{
+			get { return _claimed; }
 			set { _claimed = value;}
 		}
 		
@@ -40,6 +42,7 @@ namespace AcierProtocol
 		[DefaultValue(0L)]
 		public long unlockDate
 		{
+			get { return _unlockDate; }
 			set { _unlockDate = value;}
 		}
 		
@@ -47,8 +50,11 @@ namespace AcierProtocol
 		[DefaultValue(false)]
 		public bool isRead
 		{
+			get { return _isRead; }
 			set { _isRead = value;}
 		}
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

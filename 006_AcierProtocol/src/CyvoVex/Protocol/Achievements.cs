@@ -12,7 +12,7 @@ namespace AcierProtocol
 	[ProtoContract(Name="Achievements")]
 	public partial class Achievements: IExtensible
 	{
-		private readonly List<Achievement> _entries;
+		private readonly List<Achievement> _entries = new List<Achievement>();
 		private IExtension extensionObject;
 	
 		public Achievements()
@@ -25,6 +25,8 @@ namespace AcierProtocol
 			get { return _entries; }
 		}
 		
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

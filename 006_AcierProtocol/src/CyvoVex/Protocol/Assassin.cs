@@ -34,10 +34,10 @@ namespace AcierProtocol
 			Thief = 5}
 		
 		private string _id;
-		private string _name;
+		private string _name = "";
 		private int _skillPoints;
-		private AcierProtocol.Assassin.EClassTypeId _classTypeId;
-		private AcierProtocol.Assassin.EClassTypeId _extendedClassTypeId;
+		private AcierProtocol.Assassin.EClassTypeId _classTypeId = AcierProtocol.Assassin.EClassTypeId.None;
+		private AcierProtocol.Assassin.EClassTypeId _extendedClassTypeId = AcierProtocol.Assassin.EClassTypeId.None;
 		private int _level;
 		private long _xp;
 		private long _hitPoints;
@@ -47,16 +47,16 @@ namespace AcierProtocol
 		private long _armoreRating;
 		private long _incognito;
 		private long _evasion;
-		private string _humanoidGuid;
-		private string _weaponGuid;
-		private string _headGuid;
-		private readonly List<EquippedItem> _equippedItems;
+		private string _humanoidGuid = "";
+		private string _weaponGuid = "";
+		private string _headGuid = "";
+		private readonly List<EquippedItem> _equippedItems = new List<EquippedItem>();
 		private AssassinSkillTiers _baseClassskillTiers;
 		private AssassinSkillTiers _extendedClassskillTiers;
 		private AssassinSkillInTraining _assassinSkillInTraining;
 		private SkillWheel _skillWheel;
 		private int _pointsToSpendForExtendedClass;
-		private string _colorSetting;
+		private string _colorSetting = "";
 		private IExtension extensionObject;
 	
 		public Assassin()
@@ -66,6 +66,7 @@ namespace AcierProtocol
 		[ProtoMember(1, IsRequired = true, Name="id", DataFormat = DataFormat.Default)]
 		public string id
 		{
+			get { return _id; }
 			set { _id = value;}
 		}
 		
@@ -73,6 +74,7 @@ namespace AcierProtocol
 		[DefaultValue("")]
 		public string name
 		{
+			get { return _name; }
 			set { _name = value;}
 		}
 		
@@ -80,6 +82,7 @@ namespace AcierProtocol
 		[DefaultValue(0)]
 		public int skillPoints
 		{
+			get { return _skillPoints; }
 			set { _skillPoints = value;}
 		}
 		
@@ -87,6 +90,7 @@ namespace AcierProtocol
 		[DefaultValue(AcierProtocol.Assassin.EClassTypeId.None)]
 		public AcierProtocol.Assassin.EClassTypeId classTypeId
 		{
+			get { return _classTypeId; }
 			set { _classTypeId = value;}
 		}
 		
@@ -94,6 +98,7 @@ namespace AcierProtocol
 		[DefaultValue(AcierProtocol.Assassin.EClassTypeId.None)]
 		public AcierProtocol.Assassin.EClassTypeId extendedClassTypeId
 		{
+			get { return _extendedClassTypeId; }
 			set { _extendedClassTypeId = value;}
 		}
 		
@@ -101,6 +106,7 @@ namespace AcierProtocol
 		[DefaultValue(0)]
 		public int level
 		{
+			get { return _level; }
 			set { _level = value;}
 		}
 		
@@ -108,6 +114,7 @@ namespace AcierProtocol
 		[DefaultValue(0L)]
 		public long xp
 		{
+			get { return _xp; }
 			set { _xp = value;}
 		}
 		
@@ -115,6 +122,7 @@ namespace AcierProtocol
 		[DefaultValue(0L)]
 		public long hitPoints
 		{
+			get { return _hitPoints; }
 			set { _hitPoints = value;}
 		}
 		
@@ -122,6 +130,7 @@ namespace AcierProtocol
 		[DefaultValue(0L)]
 		public long strength
 		{
+			get { return _strength; }
 			set { _strength = value;}
 		}
 		
@@ -129,6 +138,7 @@ namespace AcierProtocol
 		[DefaultValue(0L)]
 		public long precision
 		{
+			get { return _precision; }
 			set { _precision = value;}
 		}
 		
@@ -136,6 +146,7 @@ namespace AcierProtocol
 		[DefaultValue(0L)]
 		public long baseWeapon
 		{
+			get { return _baseWeapon; }
 			set { _baseWeapon = value;}
 		}
 		
@@ -143,6 +154,7 @@ namespace AcierProtocol
 		[DefaultValue(0L)]
 		public long armoreRating
 		{
+			get { return _armoreRating; }
 			set { _armoreRating = value;}
 		}
 		
@@ -150,6 +162,7 @@ namespace AcierProtocol
 		[DefaultValue(0L)]
 		public long incognito
 		{
+			get { return _incognito; }
 			set { _incognito = value;}
 		}
 		
@@ -157,6 +170,7 @@ namespace AcierProtocol
 		[DefaultValue(0L)]
 		public long evasion
 		{
+			get { return _evasion; }
 			set { _evasion = value;}
 		}
 		
@@ -164,6 +178,7 @@ namespace AcierProtocol
 		[DefaultValue("")]
 		public string humanoidGuid
 		{
+			get { return _humanoidGuid; }
 			set { _humanoidGuid = value;}
 		}
 		
@@ -171,6 +186,7 @@ namespace AcierProtocol
 		[DefaultValue("")]
 		public string weaponGuid
 		{
+			get { return _weaponGuid; }
 			set { _weaponGuid = value;}
 		}
 		
@@ -178,6 +194,7 @@ namespace AcierProtocol
 		[DefaultValue("")]
 		public string headGuid
 		{
+			get { return _headGuid; }
 			set { _headGuid = value;}
 		}
 
@@ -191,6 +208,7 @@ namespace AcierProtocol
 		[DefaultValue(null)]
 		public AssassinSkillTiers baseClassskillTiers
 		{
+			get { return _baseClassskillTiers; }
 			set { _baseClassskillTiers = value;}
 		}
 		
@@ -198,6 +216,7 @@ namespace AcierProtocol
 		[DefaultValue(null)]
 		public AssassinSkillTiers extendedClassskillTiers
 		{
+			get { return _extendedClassskillTiers; }
 			set { _extendedClassskillTiers = value;}
 		}
 		
@@ -205,6 +224,7 @@ namespace AcierProtocol
 		[DefaultValue(null)]
 		public AssassinSkillInTraining assassinSkillInTraining
 		{
+			get { return _assassinSkillInTraining; }
 			set { _assassinSkillInTraining = value;}
 		}
 		
@@ -212,6 +232,7 @@ namespace AcierProtocol
 		[DefaultValue(null)]
 		public SkillWheel skillWheel
 		{
+			get { return _skillWheel; }
 			set { _skillWheel = value;}
 		}
 		
@@ -219,6 +240,7 @@ namespace AcierProtocol
 		[DefaultValue(0)]
 		public int pointsToSpendForExtendedClass
 		{
+			get { return _pointsToSpendForExtendedClass; }
 			set { _pointsToSpendForExtendedClass = value;}
 		}
 		
@@ -226,8 +248,11 @@ namespace AcierProtocol
 		[DefaultValue("")]
 		public string colorSetting
 		{
+			get { return _colorSetting; }
 			set { _colorSetting = value;}
 		}
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

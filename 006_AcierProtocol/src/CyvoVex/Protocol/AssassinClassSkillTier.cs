@@ -13,7 +13,7 @@ namespace AcierProtocol
 	public partial class AssassinClassSkillTier: IExtensible
 	{
 		private AcierProtocol.Assassin.EClassTypeId _classTypeId;
-		private readonly List<AssassinSkillTier> _tiers;
+		private readonly List<AssassinSkillTier> _tiers = new List<AssassinSkillTier>();
 		private IExtension extensionObject;
 	
 		public AssassinClassSkillTier()
@@ -23,6 +23,7 @@ namespace AcierProtocol
 		[ProtoMember(1, IsRequired = true, Name="classTypeId", DataFormat = DataFormat.TwosComplement)]
 		public AcierProtocol.Assassin.EClassTypeId classTypeId
 		{
+			get { return _classTypeId; }
 			set { _classTypeId = value;}
 		}
 
@@ -32,6 +33,8 @@ namespace AcierProtocol
 			get { return _tiers; }
 		}
 		
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

@@ -14,7 +14,7 @@ namespace AcierProtocol
 	public partial class AssassinLevelToMissionBudget: IExtensible
 	{
 		private int _levelSliceWidth;
-		private readonly List<AssassinLevelToMissionBudget.BudgetMappingSlice> _slices;
+		private readonly List<AssassinLevelToMissionBudget.BudgetMappingSlice> _slices = new List<AssassinLevelToMissionBudget.BudgetMappingSlice>();
 		private long _version;
 		private IExtension extensionObject;
 	
@@ -27,7 +27,7 @@ namespace AcierProtocol
 		public partial class BudgetMappingSlice: IExtensible
 		{
 			private int _slice;
-			private readonly List<AssassinLevelToMissionBudget.BudgetMappingSlice.BudgetMapping> _budgetMappings;
+			private readonly List<AssassinLevelToMissionBudget.BudgetMappingSlice.BudgetMapping> _budgetMappings = new List<AssassinLevelToMissionBudget.BudgetMappingSlice.BudgetMapping>();
 			private IExtension extensionObject;
 		
 			public BudgetMappingSlice()
@@ -38,7 +38,7 @@ namespace AcierProtocol
 			[ProtoContract(Name="BudgetMapping")]
 			public partial class BudgetMapping: IExtensible
 			{
-				private string _objective;
+				private string _objective = "";
 				private int _easy;
 				private int _medium;
 				private int _hard;
@@ -52,6 +52,7 @@ namespace AcierProtocol
 				[DefaultValue("")]
 				public string objective
 				{
+					get { return _objective; }
 					set { _objective = value;}
 				}
 				
@@ -59,6 +60,7 @@ namespace AcierProtocol
 				[DefaultValue(0)]
 				public int easy
 				{
+					get { return _easy; }
 					set { _easy = value;}
 				}
 				
@@ -66,6 +68,7 @@ namespace AcierProtocol
 				[DefaultValue(0)]
 				public int medium
 				{
+					get { return _medium; }
 					set { _medium = value;}
 				}
 				
@@ -73,14 +76,18 @@ namespace AcierProtocol
 				[DefaultValue(0)]
 				public int hard
 				{
+					get { return _hard; }
 					set { _hard = value;}
 				}
+				global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+					{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 			}
 			
 			[ProtoMember(1, IsRequired = false, Name="slice", DataFormat = DataFormat.TwosComplement)]
 			[DefaultValue(0)]
 			public int slice
 			{
+				get { return _slice; }
 				set { _slice = value;}
 			}
 
@@ -89,12 +96,15 @@ namespace AcierProtocol
 			{
 				get { return _budgetMappings; }
 			}
+			global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+				{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 		}
 		
 		[ProtoMember(1, IsRequired = false, Name="levelSliceWidth", DataFormat = DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int levelSliceWidth
 		{
+			get { return _levelSliceWidth; }
 			set { _levelSliceWidth = value;}
 		}
 
@@ -108,8 +118,11 @@ namespace AcierProtocol
 		[DefaultValue(0L)]
 		public long version
 		{
+			get { return _version; }
 			set { _version = value;}
 		}
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

@@ -24,6 +24,7 @@ namespace AcierProtocol
 		[DefaultValue(0)]
 		public int level
 		{
+			get { return _level; }
 			set { _level = value;}
 		}
 		
@@ -31,8 +32,11 @@ namespace AcierProtocol
 		[DefaultValue(false)]
 		public bool unlocked
 		{
+			get { return _unlocked; }
 			set { _unlocked = value;}
 		}
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

@@ -42,8 +42,8 @@ namespace AcierProtocol
 			[ProtoEnum(Name="None_SkillType", Value=3)]
 			None_SkillType = 3}
 		
-		private AcierProtocol.AssassinSkillInTraining.SkillClass _skillClass;
-		private AcierProtocol.AssassinSkillInTraining.SkillType _skillType;
+		private AcierProtocol.AssassinSkillInTraining.SkillClass _skillClass = AcierProtocol.AssassinSkillInTraining.SkillClass.None_SkillClass;
+		private AcierProtocol.AssassinSkillInTraining.SkillType _skillType = AcierProtocol.AssassinSkillInTraining.SkillType.Active;
 		private long _startTime;
 		private long _remainingTimeInMs;
 		private long _totalTimeInMs;
@@ -58,6 +58,7 @@ namespace AcierProtocol
 		[DefaultValue(AcierProtocol.AssassinSkillInTraining.SkillClass.None_SkillClass)]
 		public AcierProtocol.AssassinSkillInTraining.SkillClass skillClass
 		{
+			get { return _skillClass; }
 			set { _skillClass = value;}
 		}
 		
@@ -65,6 +66,7 @@ namespace AcierProtocol
 		[DefaultValue(AcierProtocol.AssassinSkillInTraining.SkillType.Active)]
 		public AcierProtocol.AssassinSkillInTraining.SkillType skillType
 		{
+			get { return _skillType; }
 			set { _skillType = value;}
 		}
 		
@@ -72,6 +74,7 @@ namespace AcierProtocol
 		[DefaultValue(0L)]
 		public long startTime
 		{
+			get { return _startTime; }
 			set { _startTime = value;}
 		}
 		
@@ -79,6 +82,7 @@ namespace AcierProtocol
 		[DefaultValue(0L)]
 		public long remainingTimeInMs
 		{
+			get { return _remainingTimeInMs; }
 			set { _remainingTimeInMs = value;}
 		}
 		
@@ -86,6 +90,7 @@ namespace AcierProtocol
 		[DefaultValue(0L)]
 		public long totalTimeInMs
 		{
+			get { return _totalTimeInMs; }
 			set { _totalTimeInMs = value;}
 		}
 		
@@ -93,8 +98,11 @@ namespace AcierProtocol
 		[DefaultValue(0)]
 		public int tierId
 		{
+			get { return _tierId; }
 			set { _tierId = value;}
 		}
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

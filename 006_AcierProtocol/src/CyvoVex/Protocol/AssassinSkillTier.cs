@@ -25,6 +25,7 @@ namespace AcierProtocol
 		[ProtoMember(1, IsRequired = true, Name="tierId", DataFormat = DataFormat.TwosComplement)]
 		public int tierId
 		{
+			get { return _tierId; }
 			set { _tierId = value;}
 		}
 		
@@ -32,6 +33,7 @@ namespace AcierProtocol
 		[DefaultValue(0)]
 		public int activeSkillLevel
 		{
+			get { return _activeSkillLevel; }
 			set { _activeSkillLevel = value;}
 		}
 		
@@ -39,6 +41,7 @@ namespace AcierProtocol
 		[DefaultValue(0)]
 		public int passiveOneSkillLevel
 		{
+			get { return _passiveOneSkillLevel; }
 			set { _passiveOneSkillLevel = value;}
 		}
 		
@@ -46,8 +49,11 @@ namespace AcierProtocol
 		[DefaultValue(0)]
 		public int passiveTwoSkillLevel
 		{
+			get { return _passiveTwoSkillLevel; }
 			set { _passiveTwoSkillLevel = value;}
 		}
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

@@ -25,6 +25,7 @@ namespace AcierProtocol
 		[DefaultValue(0)]
 		public int tier
 		{
+			get { return _tier; }
 			set { _tier = value;}
 		}
 		
@@ -32,6 +33,7 @@ namespace AcierProtocol
 		[DefaultValue(null)]
 		public AssassinSkills skills
 		{
+			get { return _skills; }
 			set { _skills = value;}
 		}
 		
@@ -39,8 +41,11 @@ namespace AcierProtocol
 		[DefaultValue(0)]
 		public int pointsRemaining
 		{
+			get { return _pointsRemaining; }
 			set { _pointsRemaining = value;}
 		}
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

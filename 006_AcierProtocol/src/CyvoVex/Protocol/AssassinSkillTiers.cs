@@ -12,7 +12,7 @@ namespace AcierProtocol
 	[ProtoContract(Name="AssassinSkillTiers")]
 	public partial class AssassinSkillTiers: IExtensible
 	{
-		private readonly List<AssassinSkillTier_> _skillTiers;
+		private readonly List<AssassinSkillTier_> _skillTiers = new List<AssassinSkillTier_>();
 		private IExtension extensionObject;
 	
 		public AssassinSkillTiers()
@@ -25,6 +25,8 @@ namespace AcierProtocol
 			get { return _skillTiers; }
 		}
 		
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

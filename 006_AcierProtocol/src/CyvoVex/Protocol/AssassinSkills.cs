@@ -25,6 +25,7 @@ namespace AcierProtocol
 		[DefaultValue(null)]
 		public AssassinSkill activeSkill
 		{
+			get { return _activeSkill; }
 			set { _activeSkill = value;}
 		}
 		
@@ -32,6 +33,7 @@ namespace AcierProtocol
 		[DefaultValue(null)]
 		public AssassinSkill passiveOneSkill
 		{
+			get { return _passiveOneSkill; }
 			set { _passiveOneSkill = value;}
 		}
 		
@@ -39,8 +41,11 @@ namespace AcierProtocol
 		[DefaultValue(null)]
 		public AssassinSkill passiveTwoSkill
 		{
+			get { return _passiveTwoSkill; }
 			set { _passiveTwoSkill = value;}
 		}
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

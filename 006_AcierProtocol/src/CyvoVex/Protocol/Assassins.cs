@@ -12,7 +12,7 @@ namespace AcierProtocol
 	[ProtoContract(Name="Assassins")]
 	public partial class Assassins: IExtensible
 	{
-		private readonly List<Assassin> _assassins;
+		private readonly List<Assassin> _assassins = new List<Assassin>();
 		private IExtension extensionObject;
 	
 		public Assassins()
@@ -25,6 +25,8 @@ namespace AcierProtocol
 			get { return _assassins; }
 		}
 		
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

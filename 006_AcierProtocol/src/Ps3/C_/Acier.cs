@@ -219,14 +219,17 @@ namespace AcierProtocol
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"VerifyReceiptResponse")]
   public partial class VerifyReceiptResponse : global::ProtoBuf.IExtensible
   {
-    private string _transactionId;
+    private string _transactionId = "";
     [global::ProtoBuf.ProtoMember(1, IsRequired=false, Name=@"transactionId", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string transactionId
     {
-      set{}
+      get { return _transactionId; }
+      set { _transactionId = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
 
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"UserProfile")]
@@ -236,148 +239,171 @@ namespace AcierProtocol
     [global::ProtoBuf.ProtoMember(1, IsRequired=true, Name=@"version", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
     public double version
     {
-      set{}
+      get { return _version; }
+      set { _version = value; }
     }
     private string _id;
     [global::ProtoBuf.ProtoMember(2, IsRequired=true, Name=@"id", DataFormat=global::ProtoBuf.DataFormat.Default)]
     public string id
     {
-      set{}
+      get { return _id; }
+      set { _id = value; }
     }
     private string _userName = "";
     [global::ProtoBuf.ProtoMember(3, IsRequired=false, Name=@"userName", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string userName
     {
-      set{}
+      get { return _userName; }
+      set { _userName = value; }
     }
     private int _level = default(int);
     [global::ProtoBuf.ProtoMember(4, IsRequired=false, Name=@"level", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int level
     {
-      set{}
+      get { return _level; }
+      set { _level = value; }
     }
     private long _xp = default(long);
     [global::ProtoBuf.ProtoMember(5, IsRequired=false, Name=@"xp", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long xp
     {
-      set{}
+      get { return _xp; }
+      set { _xp = value; }
     }
     private Inventory _Inventory = null;
     [global::ProtoBuf.ProtoMember(7, IsRequired=false, Name=@"Inventory", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public Inventory Inventory
     {
-      set{}
+      get { return _Inventory; }
+      set { _Inventory = value; }
     }
     private Assassins _assassins = null;
     [global::ProtoBuf.ProtoMember(8, IsRequired=false, Name=@"assassins", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public Assassins assassins
     {
-      set{}
+      get { return _assassins; }
+      set { _assassins = value; }
     }
     private HirelingAssassins _hirelingAssassins = null;
     [global::ProtoBuf.ProtoMember(9, IsRequired=false, Name=@"hirelingAssassins", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public HirelingAssassins hirelingAssassins
     {
-      set{}
+      get { return _hirelingAssassins; }
+      set { _hirelingAssassins = value; }
     }
     private string _lastUserAssassionId = "";
     [global::ProtoBuf.ProtoMember(10, IsRequired=false, Name=@"lastUserAssassionId", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string lastUserAssassionId
     {
-      set{}
+      get { return _lastUserAssassionId; }
+      set { _lastUserAssassionId = value; }
     }
     private int _hardCurrency = default(int);
     [global::ProtoBuf.ProtoMember(11, IsRequired=false, Name=@"hardCurrency", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int hardCurrency
     {
-      set{}
+      get { return _hardCurrency; }
+      set { _hardCurrency = value; }
     }
     private int _softCurrency = default(int);
     [global::ProtoBuf.ProtoMember(12, IsRequired=false, Name=@"softCurrency", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int softCurrency
     {
-      set{}
+      get { return _softCurrency; }
+      set { _softCurrency = value; }
     }
     private int _socialCurrency = default(int);
     [global::ProtoBuf.ProtoMember(13, IsRequired=false, Name=@"socialCurrency", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int socialCurrency
     {
-      set{}
+      get { return _socialCurrency; }
+      set { _socialCurrency = value; }
     }
     private Resources _resources = null;
     [global::ProtoBuf.ProtoMember(14, IsRequired=false, Name=@"resources", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public Resources resources
     {
-      set{}
+      get { return _resources; }
+      set { _resources = value; }
     }
     private Missions _missions = null;
     [global::ProtoBuf.ProtoMember(15, IsRequired=false, Name=@"missions", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public Missions missions
     {
-      set{}
+      get { return _missions; }
+      set { _missions = value; }
     }
     private Counters _counters = null;
     [global::ProtoBuf.ProtoMember(16, IsRequired=false, Name=@"counters", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public Counters counters
     {
-      set{}
+      get { return _counters; }
+      set { _counters = value; }
     }
     private long _lastActivity = default(long);
     [global::ProtoBuf.ProtoMember(17, IsRequired=false, Name=@"lastActivity", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long lastActivity
     {
-      set{}
+      get { return _lastActivity; }
+      set { _lastActivity = value; }
     }
     private int _dirtyFlags = default(int);
     [global::ProtoBuf.ProtoMember(18, IsRequired=false, Name=@"dirtyFlags", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int dirtyFlags
     {
-      set{}
+      get { return _dirtyFlags; }
+      set { _dirtyFlags = value; }
     }
     private FriendProfiles _friends = null;
     [global::ProtoBuf.ProtoMember(19, IsRequired=false, Name=@"friends", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public FriendProfiles friends
     {
-      set{}
+      get { return _friends; }
+      set { _friends = value; }
     }
     private string _userIdHash = "";
     [global::ProtoBuf.ProtoMember(20, IsRequired=false, Name=@"userIdHash", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string userIdHash
     {
-      set{}
+      get { return _userIdHash; }
+      set { _userIdHash = value; }
     }
     private int _maxFriends = default(int);
     [global::ProtoBuf.ProtoMember(21, IsRequired=false, Name=@"maxFriends", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int maxFriends
     {
-      set{}
+      get { return _maxFriends; }
+      set { _maxFriends = value; }
     }
     private Achievements _achievements = null;
     [global::ProtoBuf.ProtoMember(22, IsRequired=false, Name=@"achievements", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public Achievements achievements
     {
-      set{}
+      get { return _achievements; }
+      set { _achievements = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
 
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"XpPerLevelTable")]
@@ -395,7 +421,8 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long version
     {
-      set{}
+      get { return _version; }
+      set { _version = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;
     
@@ -407,17 +434,23 @@ namespace AcierProtocol
       [global::System.ComponentModel.DefaultValue(default(int))]
       public int level
       {
-        set{}
+        get { return _level; }
+        set { _level = value; }
       }
       private long _xp = default(long);
       [global::ProtoBuf.ProtoMember(2, IsRequired=false, Name=@"xp", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
       [global::System.ComponentModel.DefaultValue(default(long))]
       public long xp
       {
-        set{}
+        get { return _xp; }
+        set { _xp = value; }
       }
       private global::ProtoBuf.IExtension extensionObject;
+      global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
 
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"VerifyReceiptRequest")]
@@ -428,50 +461,60 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue("")]
     public string receiptData
     {
-      set{}
+      get { return _receiptData; }
+      set { _receiptData = value; }
     }
     private string _transactionId = "";
     [global::ProtoBuf.ProtoMember(2, IsRequired=false, Name=@"transactionId", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string transactionId
     {
-      set{}
+      get { return _transactionId; }
+      set { _transactionId = value; }
     }
     private string _currencyCode = "";
     [global::ProtoBuf.ProtoMember(3, IsRequired=false, Name=@"currencyCode", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string currencyCode
     {
-      set{}
+      get { return _currencyCode; }
+      set { _currencyCode = value; }
     }
     private string _costDecimal = "";
     [global::ProtoBuf.ProtoMember(4, IsRequired=false, Name=@"costDecimal", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string costDecimal
     {
-      set{}
+      get { return _costDecimal; }
+      set { _costDecimal = value; }
     }
     private string _formattedPrice = "";
     [global::ProtoBuf.ProtoMember(5, IsRequired=false, Name=@"formattedPrice", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string formattedPrice
     {
-      set{}
+      get { return _formattedPrice; }
+      set { _formattedPrice = value; }
     }
     private string _storeCountry = "";
     [global::ProtoBuf.ProtoMember(6, IsRequired=false, Name=@"storeCountry", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string storeCountry
     {
-      set{}
+      get { return _storeCountry; }
+      set { _storeCountry = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
 
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"UpdateSkillWheelResponse")]
   public partial class UpdateSkillWheelResponse : global::ProtoBuf.IExtensible
   {
     private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
 
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"UpdateStaticsRequest")]
@@ -482,7 +525,8 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(null)]
     public ItemMasterTable itemMasterTable
     {
-      set{}
+      get { return _itemMasterTable; }
+      set { _itemMasterTable = value; }
     }
 
     private MissionConfigurations _missionConfigurations = null;
@@ -490,169 +534,196 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(null)]
     public MissionConfigurations missionConfigurations
     {
-      set{}
+      get { return _missionConfigurations; }
+      set { _missionConfigurations = value; }
     }
     private AssassinLevelToMissionBudget _assassinLevelToMissionBudget = null;
     [global::ProtoBuf.ProtoMember(3, IsRequired=false, Name=@"assassinLevelToMissionBudget", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public AssassinLevelToMissionBudget assassinLevelToMissionBudget
     {
-      set{}
+      get { return _assassinLevelToMissionBudget; }
+      set { _assassinLevelToMissionBudget = value; }
     }
     private AvatarClassDefinitions _avatarClassDefinitions = null;
     [global::ProtoBuf.ProtoMember(4, IsRequired=false, Name=@"avatarClassDefinitions", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public AvatarClassDefinitions avatarClassDefinitions
     {
-      set{}
+      get { return _avatarClassDefinitions; }
+      set { _avatarClassDefinitions = value; }
     }
     private TimeTable _timeTable = default(TimeTable);
     [global::ProtoBuf.ProtoMember(5, IsRequired=false, Name=@"timeTable", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public TimeTable timeTable
     {
-      set{}
+      get { return _timeTable; }
+      set { _timeTable = value; }
     }
     private ItemSellMapping _itemSellMapping = null;
     [global::ProtoBuf.ProtoMember(6, IsRequired=false, Name=@"itemSellMapping", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public ItemSellMapping itemSellMapping
     {
-      set{}
+      get { return _itemSellMapping; }
+      set { _itemSellMapping = value; }
     }
     private XpPerLevelTable _xpPerLevelTable = null;
     [global::ProtoBuf.ProtoMember(7, IsRequired=false, Name=@"xpPerLevelTable", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public XpPerLevelTable xpPerLevelTable
     {
-      set{}
+      get { return _xpPerLevelTable; }
+      set { _xpPerLevelTable = value; }
     }
     private LocationUnlockMappings _locationUnlockMappings = null;
     [global::ProtoBuf.ProtoMember(8, IsRequired=false, Name=@"locationUnlockMappings", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public LocationUnlockMappings locationUnlockMappings
     {
-      set{}
+      get { return _locationUnlockMappings; }
+      set { _locationUnlockMappings = value; }
     }
     private Globals _globals = null;
     [global::ProtoBuf.ProtoMember(9, IsRequired=false, Name=@"globals", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public Globals globals
     {
-      set{}
+      get { return _globals; }
+      set { _globals = value; }
     }
     private LevelSliceToRewardMapping _levelSliceToRewardMapping = null;
     [global::ProtoBuf.ProtoMember(11, IsRequired=false, Name=@"levelSliceToRewardMapping", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public LevelSliceToRewardMapping levelSliceToRewardMapping
     {
-      set{}
+      get { return _levelSliceToRewardMapping; }
+      set { _levelSliceToRewardMapping = value; }
     }
     private TimeToHardCurrencyMapping _timeToHardCurrencyMapping = null;
     [global::ProtoBuf.ProtoMember(12, IsRequired=false, Name=@"timeToHardCurrencyMapping", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public TimeToHardCurrencyMapping timeToHardCurrencyMapping
     {
-      set{}
+      get { return _timeToHardCurrencyMapping; }
+      set { _timeToHardCurrencyMapping = value; }
     }
     private ShopTable _shopTable = null;
     [global::ProtoBuf.ProtoMember(13, IsRequired=false, Name=@"shopTable", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public ShopTable shopTable
     {
-      set{}
+      get { return _shopTable; }
+      set { _shopTable = value; }
     }
     private StoryMissionRewardMapping _storyMissionRewardMapping = null;
     [global::ProtoBuf.ProtoMember(14, IsRequired=false, Name=@"storyMissionRewardMapping", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public StoryMissionRewardMapping storyMissionRewardMapping
     {
-      set{}
+      get { return _storyMissionRewardMapping; }
+      set { _storyMissionRewardMapping = value; }
     }
     private ItemDecryptionMapping _itemDecryptionMapping = null;
     [global::ProtoBuf.ProtoMember(15, IsRequired=false, Name=@"itemDecryptionMapping", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public ItemDecryptionMapping itemDecryptionMapping
     {
-      set{}
+      get { return _itemDecryptionMapping; }
+      set { _itemDecryptionMapping = value; }
     }
     private InventorySlotCostsMapping _inventorySlotCostsMapping = null;
     [global::ProtoBuf.ProtoMember(16, IsRequired=false, Name=@"inventorySlotCostsMapping", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public InventorySlotCostsMapping inventorySlotCostsMapping
     {
-      set{}
+      get { return _inventorySlotCostsMapping; }
+      set { _inventorySlotCostsMapping = value; }
     }
     private AssassinSlotCostsMapping _assassinSlotCostsMapping = null;
     [global::ProtoBuf.ProtoMember(17, IsRequired=false, Name=@"assassinSlotCostsMapping", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public AssassinSlotCostsMapping assassinSlotCostsMapping
     {
-      set{}
+      get { return _assassinSlotCostsMapping; }
+      set { _assassinSlotCostsMapping = value; }
     }
     private MissionCatalog _missionCatalog = null;
     [global::ProtoBuf.ProtoMember(18, IsRequired=false, Name=@"missionCatalog", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public MissionCatalog missionCatalog
     {
-      set{}
+      get { return _missionCatalog; }
+      set { _missionCatalog = value; }
     }
     private RandomMissionList _randomMissionList = null;
     [global::ProtoBuf.ProtoMember(19, IsRequired=false, Name=@"randomMissionList", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public RandomMissionList randomMissionList
     {
-      set{}
+      get { return _randomMissionList; }
+      set { _randomMissionList = value; }
     }
     private RandomNumberBlob _randomNumberBlob = null;
     [global::ProtoBuf.ProtoMember(20, IsRequired=false, Name=@"randomNumberBlob", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public RandomNumberBlob randomNumberBlob
     {
-      set{}
+      get { return _randomNumberBlob; }
+      set { _randomNumberBlob = value; }
     }
     private MissionBlackList _missionBlackList = null;
     [global::ProtoBuf.ProtoMember(21, IsRequired=false, Name=@"missionBlackList", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public MissionBlackList missionBlackList
     {
-      set{}
+      get { return _missionBlackList; }
+      set { _missionBlackList = value; }
     }
     private MaxFriendsMapping _maxFriendsMapping = null;
     [global::ProtoBuf.ProtoMember(22, IsRequired=false, Name=@"maxFriendsMapping", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public MaxFriendsMapping maxFriendsMapping
     {
-      set{}
+      get { return _maxFriendsMapping; }
+      set { _maxFriendsMapping = value; }
     }
     private MissionLocationToLevelMapping _missionLocationToLevelMapping = null;
     [global::ProtoBuf.ProtoMember(23, IsRequired=false, Name=@"missionLocationToLevelMapping", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public MissionLocationToLevelMapping missionLocationToLevelMapping
     {
-      set{}
+      get { return _missionLocationToLevelMapping; }
+      set { _missionLocationToLevelMapping = value; }
     }
     private AchievementCategoryMapping _achievementCategoryMapping = null;
     [global::ProtoBuf.ProtoMember(24, IsRequired=false, Name=@"achievementCategoryMapping", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public AchievementCategoryMapping achievementCategoryMapping
     {
-      set{}
+      get { return _achievementCategoryMapping; }
+      set { _achievementCategoryMapping = value; }
     }
     private AchievementMapping _achievementMapping = null;
     [global::ProtoBuf.ProtoMember(25, IsRequired=false, Name=@"achievementMapping", DataFormat=global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public AchievementMapping achievementMapping
     {
-      set{}
+      get { return _achievementMapping; }
+      set { _achievementMapping = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
 
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"UpdateStaticsResponse")]
   public partial class UpdateStaticsResponse : global::ProtoBuf.IExtensible
   {
     private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
 }
 

@@ -13,6 +13,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue("")]
     public string sessionToken
     {
+      get { return _sessionToken; }
       set { _sessionToken = value; }
     }
     private string _userProfileHash = default(string);
@@ -20,6 +21,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue("")]
     public string userProfileHash
     {
+      get { return _userProfileHash; }
       set { _userProfileHash = value; }
     }
     private string _requestToken = default(string);
@@ -27,6 +29,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue("")]
     public string requestToken
     {
+      get { return _requestToken; }
       set { _requestToken = value; }
     }
     private AcierProtocol.RegisterUserRequest _registerUserRequest = default(AcierProtocol.RegisterUserRequest);
@@ -34,6 +37,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.RegisterUserRequest))]
     public AcierProtocol.RegisterUserRequest registerUserRequest
     {
+      get { return _registerUserRequest; }
       set { _registerUserRequest = value; }
     }
     private AcierProtocol.AuthAccountRequest _authAccountRequest = default(AcierProtocol.AuthAccountRequest);
@@ -41,6 +45,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.AuthAccountRequest))]
     public AcierProtocol.AuthAccountRequest authAccountRequest
     {
+      get { return _authAccountRequest; }
       set { _authAccountRequest = value; }
     }
     private AcierProtocol.GetUserProfileRequest _getUserProfileRequest = default(AcierProtocol.GetUserProfileRequest);
@@ -48,6 +53,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.GetUserProfileRequest))]
     public AcierProtocol.GetUserProfileRequest getUserProfileRequest
     {
+      get { return _getUserProfileRequest; }
       set { _getUserProfileRequest = value; }
     }
     private AcierProtocol.IncrementCounterRequest _incrementCounterRequest = default(AcierProtocol.IncrementCounterRequest);
@@ -55,6 +61,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.IncrementCounterRequest))]
     public AcierProtocol.IncrementCounterRequest incrementCounterRequest
     {
+      get { return _incrementCounterRequest; }
       set { _incrementCounterRequest = value; }
     }
     private AcierProtocol.ModifyProfileNameRequest _modifyProfileNameRequest = default(AcierProtocol.ModifyProfileNameRequest);
@@ -62,6 +69,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.ModifyProfileNameRequest))]
     public AcierProtocol.ModifyProfileNameRequest modifyProfileNameRequest
     {
+      get { return _modifyProfileNameRequest; }
       set { _modifyProfileNameRequest = value; }
     }
     private AcierProtocol.FBStatusRequest _fbStatusRequest = default(AcierProtocol.FBStatusRequest);
@@ -69,6 +77,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.FBStatusRequest))]
     public AcierProtocol.FBStatusRequest fbStatusRequest
     {
+      get { return _fbStatusRequest; }
       set { _fbStatusRequest = value; }
     }
     private AcierProtocol.GetServerTimeRequest _getServerTimeRequest = default(AcierProtocol.GetServerTimeRequest);
@@ -76,6 +85,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.GetServerTimeRequest))]
     public AcierProtocol.GetServerTimeRequest getServerTimeRequest
     {
+      get { return _getServerTimeRequest; }
       set { _getServerTimeRequest = value; }
     }
     private AcierProtocol.DiscoveryServiceRequest _discoveryServiceRequest = default(AcierProtocol.DiscoveryServiceRequest);
@@ -83,6 +93,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.DiscoveryServiceRequest))]
     public AcierProtocol.DiscoveryServiceRequest discoveryServiceRequest
     {
+      get { return _discoveryServiceRequest; }
       set { _discoveryServiceRequest = value; }
     }
     private AcierProtocol.OpenMissionRequest _openMissionRequest = default(AcierProtocol.OpenMissionRequest);
@@ -90,6 +101,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.OpenMissionRequest))]
     public AcierProtocol.OpenMissionRequest openMissionRequest
     {
+      get { return _openMissionRequest; }
       set { _openMissionRequest = value; }
     }
     private AcierProtocol.EndMissionRequest _endMissionRequest = default(AcierProtocol.EndMissionRequest);
@@ -97,6 +109,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.EndMissionRequest))]
     public AcierProtocol.EndMissionRequest endMissionRequest
     {
+      get { return _endMissionRequest; }
       set { _endMissionRequest = value; }
     }
     private AcierProtocol.EquipItemRequest _equipItemRequest = default(AcierProtocol.EquipItemRequest);
@@ -104,6 +117,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.EquipItemRequest))]
     public AcierProtocol.EquipItemRequest equipItemRequest
     {
+      get { return _equipItemRequest; }
       set { _equipItemRequest = value; }
     }
     private AcierProtocol.DecryptItemRequest _decryptItemRequest = default(AcierProtocol.DecryptItemRequest);
@@ -111,6 +125,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.DecryptItemRequest))]
     public AcierProtocol.DecryptItemRequest decryptItemRequest
     {
+      get { return _decryptItemRequest; }
       set { _decryptItemRequest = value; }
     }
     private AcierProtocol.UnequipItemRequest _unequipItemRequest = default(AcierProtocol.UnequipItemRequest);
@@ -118,6 +133,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.UnequipItemRequest))]
     public AcierProtocol.UnequipItemRequest unequipItemRequest
     {
+      get { return _unequipItemRequest; }
       set { _unequipItemRequest = value; }
     }
     private AcierProtocol.SellItemRequest _sellItemRequest = default(AcierProtocol.SellItemRequest);
@@ -125,6 +141,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.SellItemRequest))]
     public AcierProtocol.SellItemRequest sellItemRequest
     {
+      get { return _sellItemRequest; }
       set { _sellItemRequest = value; }
     }
     private AcierProtocol.CreateAssassinRequest _createAssassinRequest = default(AcierProtocol.CreateAssassinRequest);
@@ -132,6 +149,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.CreateAssassinRequest))]
     public AcierProtocol.CreateAssassinRequest createAssassinRequest
     {
+      get { return _createAssassinRequest; }
       set { _createAssassinRequest = value; }
     }
     private AcierProtocol.TrainAssassinRequest _trainAssassinRequest = default(AcierProtocol.TrainAssassinRequest);
@@ -139,6 +157,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.TrainAssassinRequest))]
     public AcierProtocol.TrainAssassinRequest trainAssassinRequest
     {
+      get { return _trainAssassinRequest; }
       set { _trainAssassinRequest = value; }
     }
     private AcierProtocol.ResetSkillTreeRequest _resetSkillTreeRequest = default(AcierProtocol.ResetSkillTreeRequest);
@@ -146,6 +165,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.ResetSkillTreeRequest))]
     public AcierProtocol.ResetSkillTreeRequest resetSkillTreeRequest
     {
+      get { return _resetSkillTreeRequest; }
       set { _resetSkillTreeRequest = value; }
     }
     private AcierProtocol.SetExtendedClassTypeRequest _setExtendedClassTypeRequest = default(AcierProtocol.SetExtendedClassTypeRequest);
@@ -153,6 +173,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.SetExtendedClassTypeRequest))]
     public AcierProtocol.SetExtendedClassTypeRequest setExtendedClassTypeRequest
     {
+      get { return _setExtendedClassTypeRequest; }
       set { _setExtendedClassTypeRequest = value; }
     }
     private AcierProtocol.UpdateSkillWheelRequest _updateSkillWheelRequest = default(AcierProtocol.UpdateSkillWheelRequest);
@@ -160,6 +181,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.UpdateSkillWheelRequest))]
     public AcierProtocol.UpdateSkillWheelRequest updateSkillWheelRequest
     {
+      get { return _updateSkillWheelRequest; }
       set { _updateSkillWheelRequest = value; }
     }
     private AcierProtocol.QuickFinishTrainingRequest _quickFinishTrainingRequest = default(AcierProtocol.QuickFinishTrainingRequest);
@@ -167,6 +189,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.QuickFinishTrainingRequest))]
     public AcierProtocol.QuickFinishTrainingRequest quickFinishTrainingRequest
     {
+      get { return _quickFinishTrainingRequest; }
       set { _quickFinishTrainingRequest = value; }
     }
     private AcierProtocol.AbortTrainingRequest _abortTrainingRequest = default(AcierProtocol.AbortTrainingRequest);
@@ -174,6 +197,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.AbortTrainingRequest))]
     public AcierProtocol.AbortTrainingRequest abortTrainingRequest
     {
+      get { return _abortTrainingRequest; }
       set { _abortTrainingRequest = value; }
     }
     private AcierProtocol.UnlockTierRequest _unlockTierRequest = default(AcierProtocol.UnlockTierRequest);
@@ -181,6 +205,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.UnlockTierRequest))]
     public AcierProtocol.UnlockTierRequest unlockTierRequest
     {
+      get { return _unlockTierRequest; }
       set { _unlockTierRequest = value; }
     }
     private AcierProtocol.UnlockPassiveSkillRequest _unlockPassiveSkillRequest = default(AcierProtocol.UnlockPassiveSkillRequest);
@@ -188,6 +213,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.UnlockPassiveSkillRequest))]
     public AcierProtocol.UnlockPassiveSkillRequest unlockPassiveSkillRequest
     {
+      get { return _unlockPassiveSkillRequest; }
       set { _unlockPassiveSkillRequest = value; }
     }
     private AcierProtocol.RemoveHirelingAndMissionRequest _removeHirelingAndMissionRequest = default(AcierProtocol.RemoveHirelingAndMissionRequest);
@@ -195,6 +221,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.RemoveHirelingAndMissionRequest))]
     public AcierProtocol.RemoveHirelingAndMissionRequest removeHirelingAndMissionRequest
     {
+      get { return _removeHirelingAndMissionRequest; }
       set { _removeHirelingAndMissionRequest = value; }
     }
     private AcierProtocol.DeleteAssassinRequest _deleteAssassinRequest = default(AcierProtocol.DeleteAssassinRequest);
@@ -202,6 +229,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.DeleteAssassinRequest))]
     public AcierProtocol.DeleteAssassinRequest deleteAssassinRequest
     {
+      get { return _deleteAssassinRequest; }
       set { _deleteAssassinRequest = value; }
     }
     private AcierProtocol.CheatRequest _cheatRequest = default(AcierProtocol.CheatRequest);
@@ -209,6 +237,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.CheatRequest))]
     public AcierProtocol.CheatRequest cheatRequest
     {
+      get { return _cheatRequest; }
       set { _cheatRequest = value; }
     }
     private AcierProtocol.UpdateStaticsRequest _updateStaticsRequest = default(AcierProtocol.UpdateStaticsRequest);
@@ -216,6 +245,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.UpdateStaticsRequest))]
     public AcierProtocol.UpdateStaticsRequest updateStaticsRequest
     {
+      get { return _updateStaticsRequest; }
       set { _updateStaticsRequest = value; }
     }
     private AcierProtocol.GetStaticsRequest _getStaticsRequest = default(AcierProtocol.GetStaticsRequest);
@@ -223,6 +253,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.GetStaticsRequest))]
     public AcierProtocol.GetStaticsRequest getStaticsRequest
     {
+      get { return _getStaticsRequest; }
       set { _getStaticsRequest = value; }
     }
     private AcierProtocol.CheckVersionRequest _checkVersionRequest = default(AcierProtocol.CheckVersionRequest);
@@ -230,6 +261,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.CheckVersionRequest))]
     public AcierProtocol.CheckVersionRequest checkVersionRequest
     {
+      get { return _checkVersionRequest; }
       set { _checkVersionRequest = value; }
     }
     private AcierProtocol.GetProductIdentifierRequest _getProductIdentifierRequest = default(AcierProtocol.GetProductIdentifierRequest);
@@ -237,6 +269,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.GetProductIdentifierRequest))]
     public AcierProtocol.GetProductIdentifierRequest getProductIdentifierRequest
     {
+      get { return _getProductIdentifierRequest; }
       set { _getProductIdentifierRequest = value; }
     }
     private AcierProtocol.VerifyReceiptRequest _verifyReceiptRequest = default(AcierProtocol.VerifyReceiptRequest);
@@ -244,6 +277,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.VerifyReceiptRequest))]
     public AcierProtocol.VerifyReceiptRequest verifyReceiptRequest
     {
+      get { return _verifyReceiptRequest; }
       set { _verifyReceiptRequest = value; }
     }
     private AcierProtocol.PurchaseInGameItemRequest _purchaseInGameItemRequest = default(AcierProtocol.PurchaseInGameItemRequest);
@@ -251,6 +285,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.PurchaseInGameItemRequest))]
     public AcierProtocol.PurchaseInGameItemRequest purchaseInGameItemRequest
     {
+      get { return _purchaseInGameItemRequest; }
       set { _purchaseInGameItemRequest = value; }
     }
     private AcierProtocol.PurchaseAssassinSlotRequest _purchaseAssassinSlotRequest = default(AcierProtocol.PurchaseAssassinSlotRequest);
@@ -258,6 +293,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.PurchaseAssassinSlotRequest))]
     public AcierProtocol.PurchaseAssassinSlotRequest purchaseAssassinSlotRequest
     {
+      get { return _purchaseAssassinSlotRequest; }
       set { _purchaseAssassinSlotRequest = value; }
     }
     private AcierProtocol.PurchaseInventorySlotRequest _purchaseInventorySlotRequest = default(AcierProtocol.PurchaseInventorySlotRequest);
@@ -265,6 +301,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.PurchaseInventorySlotRequest))]
     public AcierProtocol.PurchaseInventorySlotRequest purchaseInventorySlotRequest
     {
+      get { return _purchaseInventorySlotRequest; }
       set { _purchaseInventorySlotRequest = value; }
     }
     private AcierProtocol.GetMailHeadersRequest _getMailHeadersRequest = default(AcierProtocol.GetMailHeadersRequest);
@@ -272,6 +309,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.GetMailHeadersRequest))]
     public AcierProtocol.GetMailHeadersRequest getMailHeadersRequest
     {
+      get { return _getMailHeadersRequest; }
       set { _getMailHeadersRequest = value; }
     }
     private AcierProtocol.GetMailBodyRequest _getMailBodyRequest = default(AcierProtocol.GetMailBodyRequest);
@@ -279,6 +317,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.GetMailBodyRequest))]
     public AcierProtocol.GetMailBodyRequest getMailBodyRequest
     {
+      get { return _getMailBodyRequest; }
       set { _getMailBodyRequest = value; }
     }
     private AcierProtocol.ProcessMailFriendRequest _processMailFriendRequest = default(AcierProtocol.ProcessMailFriendRequest);
@@ -286,6 +325,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.ProcessMailFriendRequest))]
     public AcierProtocol.ProcessMailFriendRequest processMailFriendRequest
     {
+      get { return _processMailFriendRequest; }
       set { _processMailFriendRequest = value; }
     }
     private AcierProtocol.ProcessMailGiftRequest _processMailGiftRequest = default(AcierProtocol.ProcessMailGiftRequest);
@@ -293,6 +333,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.ProcessMailGiftRequest))]
     public AcierProtocol.ProcessMailGiftRequest processMailGiftRequest
     {
+      get { return _processMailGiftRequest; }
       set { _processMailGiftRequest = value; }
     }
     private AcierProtocol.SendMailRequest _sendMailRequest = default(AcierProtocol.SendMailRequest);
@@ -300,6 +341,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.SendMailRequest))]
     public AcierProtocol.SendMailRequest sendMailRequest
     {
+      get { return _sendMailRequest; }
       set { _sendMailRequest = value; }
     }
     private AcierProtocol.DeleteMailsRequest _deleteMailsRequest = default(AcierProtocol.DeleteMailsRequest);
@@ -307,6 +349,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.DeleteMailsRequest))]
     public AcierProtocol.DeleteMailsRequest deleteMailsRequest
     {
+      get { return _deleteMailsRequest; }
       set { _deleteMailsRequest = value; }
     }
     private AcierProtocol.SendFriendRequestRequest _sendFriendRequestRequest = default(AcierProtocol.SendFriendRequestRequest);
@@ -314,6 +357,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.SendFriendRequestRequest))]
     public AcierProtocol.SendFriendRequestRequest sendFriendRequestRequest
     {
+      get { return _sendFriendRequestRequest; }
       set { _sendFriendRequestRequest = value; }
     }
     private AcierProtocol.GetMyFriendsRequest _getMyFriendsRequest = default(AcierProtocol.GetMyFriendsRequest);
@@ -321,6 +365,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.GetMyFriendsRequest))]
     public AcierProtocol.GetMyFriendsRequest getMyFriendsRequest
     {
+      get { return _getMyFriendsRequest; }
       set { _getMyFriendsRequest = value; }
     }
     private AcierProtocol.RemoveFriendRequest _removeFriendRequest = default(AcierProtocol.RemoveFriendRequest);
@@ -328,6 +373,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.RemoveFriendRequest))]
     public AcierProtocol.RemoveFriendRequest removeFriendRequest
     {
+      get { return _removeFriendRequest; }
       set { _removeFriendRequest = value; }
     }
     private AcierProtocol.GetTwitterTimelineRequest _getTwitterTimelineRequest = default(AcierProtocol.GetTwitterTimelineRequest);
@@ -335,6 +381,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.GetTwitterTimelineRequest))]
     public AcierProtocol.GetTwitterTimelineRequest getTwitterTimelineRequest
     {
+      get { return _getTwitterTimelineRequest; }
       set { _getTwitterTimelineRequest = value; }
     }
     private AcierProtocol.ReadAchievementRequest _readAchievementRequest = default(AcierProtocol.ReadAchievementRequest);
@@ -342,6 +389,7 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.ReadAchievementRequest))]
     public AcierProtocol.ReadAchievementRequest readAchievementRequest
     {
+      get { return _readAchievementRequest; }
       set { _readAchievementRequest = value; }
     }
     private AcierProtocol.ClaimAchievementRequest _claimAchievementRequest = default(AcierProtocol.ClaimAchievementRequest);
@@ -349,9 +397,12 @@ namespace AcierProtocol
     [global::System.ComponentModel.DefaultValue(default(AcierProtocol.ClaimAchievementRequest))]
     public AcierProtocol.ClaimAchievementRequest claimAchievementRequest
     {
+      get { return _claimAchievementRequest; }
       set { _claimAchievementRequest = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
 
 }

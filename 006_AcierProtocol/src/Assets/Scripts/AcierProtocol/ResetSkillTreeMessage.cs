@@ -12,9 +12,12 @@ namespace AcierProtocol
 		[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = true, Name=@"assassinId", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public string assassinId
 		{
+			get { return _assassinId; }
 			set { _assassinId = value; }
 		}
 		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 	
@@ -23,6 +26,8 @@ namespace AcierProtocol
 	{
 		public ResetSkillTreeResponse() {}
 		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

@@ -14,6 +14,7 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long amount
 		{
+			get { return _amount; }
 			set { _amount = value; }
 		}
 		private AcierProtocol.EResourceType _type = AcierProtocol.EResourceType.HardCurrency;
@@ -21,9 +22,12 @@ namespace AcierProtocol
 		[global::System.ComponentModel.DefaultValue(AcierProtocol.EResourceType.HardCurrency)]
 		public AcierProtocol.EResourceType type
 		{
+			get { return _type; }
 			set { _type = value; }
 		}
 		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 	
@@ -39,6 +43,8 @@ namespace AcierProtocol
 			get { return _resources; }
 		}
 		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
 }

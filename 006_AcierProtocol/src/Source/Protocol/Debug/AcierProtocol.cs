@@ -78,6 +78,8 @@ namespace AcierProtocol
             set => _missionXml = value;
         }
         private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"Modification")]
@@ -243,6 +245,8 @@ namespace AcierProtocol
             Venetian = 35,
         }
 
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ModifierObjective")]
@@ -322,6 +326,8 @@ namespace AcierProtocol
             set => _mapIcon = value;
         }
         private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ModifyProfileNameRequest")]
@@ -352,6 +358,8 @@ namespace AcierProtocol
             set => _uplayAccessToken = value;
         }
         private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ModifyProfileNameResponse")]
@@ -374,6 +382,8 @@ namespace AcierProtocol
             set => _password = value;
         }
         private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"Module")]
@@ -388,6 +398,8 @@ namespace AcierProtocol
             set => _buffGuid = value;
         }
         private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"Modules")]
@@ -399,6 +411,8 @@ namespace AcierProtocol
             => _modules;
 
         private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ObjectiveDifficultyPair")]
@@ -421,6 +435,8 @@ namespace AcierProtocol
             set => _difficulty = value;
         }
         private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"OpenMissionRequest")]
@@ -451,6 +467,8 @@ namespace AcierProtocol
             set => _hirelingId = value;
         }
         private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"OpenMissionResponse")]
@@ -465,6 +483,8 @@ namespace AcierProtocol
             set => _missionToken = value;
         }
         private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"Parameter")]
@@ -555,6 +575,8 @@ namespace AcierProtocol
             => _difficultyValuesEMissionAreaType;
 
         private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"PopulationConfiguration")]
@@ -597,6 +619,8 @@ namespace AcierProtocol
             => _difficultyValues;
 
         private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ProbabilityValueBoolean")]
@@ -619,6 +643,8 @@ namespace AcierProtocol
             set => _Value = value;
         }
         private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ProbabilityValueDouble")]
@@ -641,6 +667,8 @@ namespace AcierProtocol
             set => _Value = value;
         }
         private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ProbabilityValueEAlertLevel")]
@@ -663,6 +691,8 @@ namespace AcierProtocol
             set => _Value = value;
         }
         private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ProbabilityValueECompare")]
@@ -685,6 +715,8 @@ namespace AcierProtocol
             set => _Value = value;
         }
         private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ProbabilityValueELimitType")]
@@ -707,6 +739,8 @@ namespace AcierProtocol
             set => _Value = value;
         }
         private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ProbabilityValueEMissionAreaType")]
@@ -729,8 +763,521 @@ namespace AcierProtocol
             set => _Value = value;
         }
         private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ProbabilityValueENpcInteractionType")]
+    public partial class ProbabilityValueENpcInteractionType : global::ProtoBuf.IExtensible
+    {
+        private float _Probability = default;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"Probability", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::System.ComponentModel.DefaultValue(default(float))]
+        public float Probability
+        {
+            get => _Probability;
+            set => _Probability = value;
+        }
+        private AcierProtocol.ENpcInteractionType _Value = AcierProtocol.ENpcInteractionType.CivilianCover_ENpcInteractionType;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"Value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(AcierProtocol.ENpcInteractionType.CivilianCover_ENpcInteractionType)]
+        public AcierProtocol.ENpcInteractionType Value
+        {
+            get => _Value;
+            set => _Value = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ProbabilityValueEObjectSubCategory")]
+    public partial class ProbabilityValueEObjectSubCategory : global::ProtoBuf.IExtensible
+    {
+        private float _Probability = default;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"Probability", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::System.ComponentModel.DefaultValue(default(float))]
+        public float Probability
+        {
+            get => _Probability;
+            set => _Probability = value;
+        }
+        private AcierProtocol.EObjectSubCategory _Value = AcierProtocol.EObjectSubCategory.Chest;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"Value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(AcierProtocol.EObjectSubCategory.Chest)]
+        public AcierProtocol.EObjectSubCategory Value
+        {
+            get => _Value;
+            set => _Value = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ProbabilityValueETemplateTargetKind")]
+    public partial class ProbabilityValueETemplateTargetKind : global::ProtoBuf.IExtensible
+    {
+        private float _Probability = default;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"Probability", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::System.ComponentModel.DefaultValue(default(float))]
+        public float Probability
+        {
+            get => _Probability;
+            set => _Probability = value;
+        }
+        private AcierProtocol.ETemplateTargetKind _Value = AcierProtocol.ETemplateTargetKind.Escape_ETemplateTargetKind;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"Value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(AcierProtocol.ETemplateTargetKind.Escape_ETemplateTargetKind)]
+        public AcierProtocol.ETemplateTargetKind Value
+        {
+            get => _Value;
+            set => _Value = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ProbabilityValueFloat")]
+    public partial class ProbabilityValueFloat : global::ProtoBuf.IExtensible
+    {
+        private float _Probability = default;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"Probability", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::System.ComponentModel.DefaultValue(default(float))]
+        public float Probability
+        {
+            get => _Probability;
+            set => _Probability = value;
+        }
+        private float _Value = default;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"Value", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::System.ComponentModel.DefaultValue(default(float))]
+        public float Value
+        {
+            get => _Value;
+            set => _Value = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ProbabilityValueInt")]
+    public partial class ProbabilityValueInt : global::ProtoBuf.IExtensible
+    {
+        private float _Probability = default;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"Probability", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::System.ComponentModel.DefaultValue(default(float))]
+        public float Probability
+        {
+            get => _Probability;
+            set => _Probability = value;
+        }
+        private int _Value = default;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"Value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int Value
+        {
+            get => _Value;
+            set => _Value = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ProbabilityValueString")]
+    public partial class ProbabilityValueString : global::ProtoBuf.IExtensible
+    {
+        private float _Probability = default;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"Probability", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::System.ComponentModel.DefaultValue(default(float))]
+        public float Probability
+        {
+            get => _Probability;
+            set => _Probability = value;
+        }
+        private string _Value = "";
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"Value", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string Value
+        {
+            get => _Value;
+            set => _Value = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ProcessMailFriendRequest")]
+    public partial class ProcessMailFriendRequest : global::ProtoBuf.IExtensible
+    {
+        private string _mailHeaderId = "";
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"mailHeaderId", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string mailHeaderId
+        {
+            get => _mailHeaderId;
+            set => _mailHeaderId = value;
+        }
+        private bool _accept = default;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"accept", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(default(bool))]
+        public bool accept
+        {
+            get => _accept;
+            set => _accept = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ProcessMailFriendResponse")]
+    public partial class ProcessMailFriendResponse : global::ProtoBuf.IExtensible
+    {
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ProcessMailGiftRequest")]
+    public partial class ProcessMailGiftRequest : global::ProtoBuf.IExtensible
+    {
+        private string _mailHeaderId = "";
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"mailHeaderId", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string mailHeaderId
+        {
+            get => _mailHeaderId;
+            set => _mailHeaderId = value;
+        }
+        private bool _accept = default;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"accept", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(default(bool))]
+        public bool accept
+        {
+            get => _accept;
+            set => _accept = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ProcessMailGiftResponse")]
+    public partial class ProcessMailGiftResponse : global::ProtoBuf.IExtensible
+    {
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"PurchaseAssassinSlotRequest")]
+    public partial class PurchaseAssassinSlotRequest : global::ProtoBuf.IExtensible
+    {
+        private uint _numAlreadyPurchasedSlots = default;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"numAlreadyPurchasedSlots", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(uint))]
+        public uint numAlreadyPurchasedSlots
+        {
+            get => _numAlreadyPurchasedSlots;
+            set => _numAlreadyPurchasedSlots = value;
+        }
+        private AcierProtocol.EResourceType _paymentResource = AcierProtocol.EResourceType.HardCurrency;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"paymentResource", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(AcierProtocol.EResourceType.HardCurrency)]
+        public AcierProtocol.EResourceType paymentResource
+        {
+            get => _paymentResource;
+            set => _paymentResource = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"PurchaseAssassinSlotResponse")]
+    public partial class PurchaseAssassinSlotResponse : global::ProtoBuf.IExtensible
+    {
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"PurchaseInGameItemRequest")]
+    public partial class PurchaseInGameItemRequest : global::ProtoBuf.IExtensible
+    {
+        private string _shopItemId = "";
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"shopItemId", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string shopItemId
+        {
+            get => _shopItemId;
+            set => _shopItemId = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"PurchaseInGameItemResponse")]
+    public partial class PurchaseInGameItemResponse : global::ProtoBuf.IExtensible
+    {
+        private int _spentAmount = default;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"spentAmount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int spentAmount
+        {
+            get => _spentAmount;
+            set => _spentAmount = value;
+        }
+        private readonly global::System.Collections.Generic.List<AcierProtocol.Resource> _rewards = new global::System.Collections.Generic.List<AcierProtocol.Resource>();
+        [global::ProtoBuf.ProtoMember(2, Name = @"rewards", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public global::System.Collections.Generic.List<AcierProtocol.Resource> rewards
+            => _rewards;
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"PurchaseInventorySlotRequest")]
+    public partial class PurchaseInventorySlotRequest : global::ProtoBuf.IExtensible
+    {
+        private uint _numAlreadyPurchasedSlots = default;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"numAlreadyPurchasedSlots", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(uint))]
+        public uint numAlreadyPurchasedSlots
+        {
+            get => _numAlreadyPurchasedSlots;
+            set => _numAlreadyPurchasedSlots = value;
+        }
+        private AcierProtocol.EResourceType _paymentResource = AcierProtocol.EResourceType.HardCurrency;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"paymentResource", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(AcierProtocol.EResourceType.HardCurrency)]
+        public AcierProtocol.EResourceType paymentResource
+        {
+            get => _paymentResource;
+            set => _paymentResource = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"PurchaseInventorySlotResponse")]
+    public partial class PurchaseInventorySlotResponse : global::ProtoBuf.IExtensible
+    {
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"QuickFinishTrainingRequest")]
+    public partial class QuickFinishTrainingRequest : global::ProtoBuf.IExtensible
+    {
+        private string _assassinId = "";
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"assassinId", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string assassinId
+        {
+            get => _assassinId;
+            set => _assassinId = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"QuickFinishTrainingResponse")]
+    public partial class QuickFinishTrainingResponse : global::ProtoBuf.IExtensible
+    {
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"RandomMissionList")]
+    public partial class RandomMissionList : global::ProtoBuf.IExtensible
+    {
+        private readonly global::System.Collections.Generic.List<string> _missions = new global::System.Collections.Generic.List<string>();
+        [global::ProtoBuf.ProtoMember(1, Name = @"missions", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public global::System.Collections.Generic.List<string> missions
+            => _missions;
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"RandomNumberBlob")]
+    public partial class RandomNumberBlob : global::ProtoBuf.IExtensible
+    {
+        private readonly global::System.Collections.Generic.List<int> _numbers = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(1, Name = @"numbers", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public global::System.Collections.Generic.List<int> numbers
+            => _numbers;
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ReadAchievementRequest")]
+    public partial class ReadAchievementRequest : global::ProtoBuf.IExtensible
+    {
+        private string _achievementId = "";
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"achievementId", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string achievementId
+        {
+            get => _achievementId;
+            set => _achievementId = value;
+        }
+        private int _rankIdx = default;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"rankIdx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int rankIdx
+        {
+            get => _rankIdx;
+            set => _rankIdx = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"ReadAchievementResponse")]
+    public partial class ReadAchievementResponse : global::ProtoBuf.IExtensible
+    {
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"RegisterUserRequest")]
+    public partial class RegisterUserRequest : global::ProtoBuf.IExtensible
+    {
+        private AcierProtocol.TrackingDeviceInfo _trackingDeviceInfo = default;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"trackingDeviceInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(default(AcierProtocol.TrackingDeviceInfo))]
+        public AcierProtocol.TrackingDeviceInfo trackingDeviceInfo
+        {
+            get => _trackingDeviceInfo;
+            set => _trackingDeviceInfo = value;
+        }
+        private AcierProtocol.TrackingAppInfo _trackingAppInfo = default;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"trackingAppInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(default(AcierProtocol.TrackingAppInfo))]
+        public AcierProtocol.TrackingAppInfo trackingAppInfo
+        {
+            get => _trackingAppInfo;
+            set => _trackingAppInfo = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"RegisterUserResponse")]
+    public partial class RegisterUserResponse : global::ProtoBuf.IExtensible
+    {
+        private string _username = "";
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"username", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string username
+        {
+            get => _username;
+            set => _username = value;
+        }
+        private string _password = "";
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"password", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string password
+        {
+            get => _password;
+            set => _password = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"RemoveFriendRequest")]
+    public partial class RemoveFriendRequest : global::ProtoBuf.IExtensible
+    {
+        private string _userIdHash = "";
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"userIdHash", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string userIdHash
+        {
+            get => _userIdHash;
+            set => _userIdHash = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"RemoveFriendResponse")]
+    public partial class RemoveFriendResponse : global::ProtoBuf.IExtensible
+    {
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"RemoveHirelingAndMissionRequest")]
+    public partial class RemoveHirelingAndMissionRequest : global::ProtoBuf.IExtensible
+    {
+        private string _hirelingId = "";
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"hirelingId", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string hirelingId
+        {
+            get => _hirelingId;
+            set => _hirelingId = value;
+        }
+        private string _missionId = "";
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"missionId", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string missionId
+        {
+            get => _missionId;
+            set => _missionId = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"RemoveHirelingAndMissionResponse")]
+    public partial class RemoveHirelingAndMissionResponse : global::ProtoBuf.IExtensible
+    {
+        [global::ProtoBuf.ProtoContract(Name = @"ResultType")]
+        public enum ResultType
+        {
+            [global::ProtoBuf.ProtoEnum(Name = @"SUCCESS", Value = 0)]
+            SUCCESS = 0,
+            [global::ProtoBuf.ProtoEnum(Name = @"WASNT_DEAD", Value = 1)]
+            WASNT_DEAD = 1,
+        }
+
+        private AcierProtocol.RemoveHirelingAndMissionResponse.ResultType _operationResult = AcierProtocol.RemoveHirelingAndMissionResponse.ResultType.SUCCESS;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"operationResult", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(AcierProtocol.RemoveHirelingAndMissionResponse.ResultType.SUCCESS)]
+        public AcierProtocol.RemoveHirelingAndMissionResponse.ResultType operationResult
+        {
+            get => _operationResult;
+            set => _operationResult = value;
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
 }
 
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

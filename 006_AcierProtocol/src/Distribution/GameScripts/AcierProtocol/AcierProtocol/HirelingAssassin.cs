@@ -10,12 +10,14 @@ namespace AcierProtocol {
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"userIdHash", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string userIdHash {
+      get { return _userIdHash; }
       set { _userIdHash = value; }
     }
     private HirelingAssassin.EHirelingType _hirelingType = default(HirelingAssassin.EHirelingType);
 
     [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name = @"hirelingType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public HirelingAssassin.EHirelingType hirelingType {
+      get { return _hirelingType; }
       set { _hirelingType = value; }
     }
     private string _userName = default(string);
@@ -23,6 +25,7 @@ namespace AcierProtocol {
     [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"userName", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string userName {
+      get { return _userName; }
       set { _userName = value; }
     }
     private string _assassinName = default(string);
@@ -30,6 +33,7 @@ namespace AcierProtocol {
     [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"assassinName", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string assassinName {
+      get { return _assassinName; }
       set { _assassinName = value; }
     }
     private string _humanoidGuid = default(string);
@@ -37,6 +41,7 @@ namespace AcierProtocol {
     [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"humanoidGuid", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string humanoidGuid {
+      get { return _humanoidGuid; }
       set { _humanoidGuid = value; }
     }
     private string _headGuid = default(string);
@@ -44,6 +49,7 @@ namespace AcierProtocol {
     [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"headGuid", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string headGuid {
+      get { return _headGuid; }
       set { _headGuid = value; }
     }
     private Assassin.EClassTypeId _classTypeId = Assassin.EClassTypeId.None;
@@ -51,6 +57,7 @@ namespace AcierProtocol {
     [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = @"classTypeId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(Assassin.EClassTypeId.None)]
     public Assassin.EClassTypeId classTypeId {
+      get { return _classTypeId; }
       set { _classTypeId = value; }
     }
     private string _hirelingId = default(string);
@@ -58,6 +65,7 @@ namespace AcierProtocol {
     [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"hirelingId", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string hirelingId {
+      get { return _hirelingId; }
       set { _hirelingId = value; }
     }
     private int _level = default(int);
@@ -65,6 +73,7 @@ namespace AcierProtocol {
     [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name = @"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int level {
+      get { return _level; }
       set { _level = value; }
     }
     private string _weaponGuid = default(string);
@@ -72,6 +81,7 @@ namespace AcierProtocol {
     [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name = @"weaponGuid", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string weaponGuid {
+      get { return _weaponGuid; }
       set { _weaponGuid = value; }
     }
     private string _colorSetting = default(string);
@@ -79,6 +89,7 @@ namespace AcierProtocol {
     [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name = @"colorSetting", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string colorSetting {
+      get { return _colorSetting; }
       set { _colorSetting = value; }
     }
     
@@ -96,6 +107,8 @@ namespace AcierProtocol {
     }
   
     private IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
   
 }

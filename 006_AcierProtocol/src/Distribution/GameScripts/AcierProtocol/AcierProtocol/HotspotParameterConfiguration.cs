@@ -11,6 +11,7 @@ namespace AcierProtocol {
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"budget", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int budget {
+      get { return _budget; }
       set { _budget = value; }
     }
     private EHotspotParameter _name = default(EHotspotParameter);
@@ -18,6 +19,7 @@ namespace AcierProtocol {
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"name", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(EHotspotParameter.WorldHotspotCountHaystack)]
     public EHotspotParameter name {
+      get { return _name; }
       set { _name = value; }
     }
     private readonly List<DifficultyConfigurationInteger> _difficultyValues = new List<DifficultyConfigurationInteger>();
@@ -27,5 +29,7 @@ namespace AcierProtocol {
     }
   
     private IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
 }

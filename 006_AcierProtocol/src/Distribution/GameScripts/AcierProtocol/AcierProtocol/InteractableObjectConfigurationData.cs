@@ -11,6 +11,7 @@ namespace AcierProtocol {
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"guid", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string guid {
+      get { return _guid; }
       set { _guid = value; }
     }
     private EObjectCategory _category = default(EObjectCategory);
@@ -18,6 +19,7 @@ namespace AcierProtocol {
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"category", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(EObjectCategory.HidingSpot_EObjectCategory)]
     public EObjectCategory category {
+      get { return _category; }
       set { _category = value; }
     }
     private readonly List<EObjectSubCategory> _subCategories = new List<EObjectSubCategory>();
@@ -27,5 +29,7 @@ namespace AcierProtocol {
     }
   
     private IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
 }

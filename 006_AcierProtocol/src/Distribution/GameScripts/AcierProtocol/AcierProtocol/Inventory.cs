@@ -16,8 +16,11 @@ namespace AcierProtocol {
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"maxSize", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int maxSize {
+      get { return _maxSize; }
       set { _maxSize = value; }
     }
     private IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
 }

@@ -16,6 +16,7 @@ namespace AcierProtocol {
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"version", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long version {
+      get { return _version; }
       set { _version = value; }
     }
     
@@ -27,6 +28,7 @@ namespace AcierProtocol {
       [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"purchaseIndex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
       [global::System.ComponentModel.DefaultValue(default(uint))]
       public uint purchaseIndex {
+        get { return _purchaseIndex; }
         set { _purchaseIndex = value; }
       }
       private Resources _costs = null;
@@ -34,10 +36,16 @@ namespace AcierProtocol {
       [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"costs", DataFormat = global::ProtoBuf.DataFormat.Default)]
       [global::System.ComponentModel.DefaultValue(null)]
       public Resources costs {
+        get { return _costs; }
         set { _costs = value; }
       }
       private IExtension extensionObject;
+      global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
+    private IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
   
 }

@@ -87,22 +87,25 @@ namespace AcierProtocol
         [ProtoMember(1, IsRequired = true, Name = @"id", DataFormat = ProtoBuf.DataFormat.Default)]
         public string id
         {
+            get { return this._id; }
             set { this._id = value; }
         }
 
-        private Item.EItemCategory _category;
+        private Item.EItemCategory _category = Item.EItemCategory.None;
 
         [DefaultValue(Item.EItemCategory.None), ProtoMember(2, IsRequired = false, Name = @"category", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
         public Item.EItemCategory category
         {
+            get { return this._category; }
             set { this._category = value; }
         }
 
-        private Item.EItemQuality _quality;
+        private Item.EItemQuality _quality = Item.EItemQuality.Mundane;
 
         [DefaultValue(Item.EItemQuality.Mundane), ProtoMember(3, IsRequired = false, Name = @"quality", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
         public Item.EItemQuality quality
         {
+            get { return this._quality; }
             set { this._quality = value; }
         }
 
@@ -111,6 +114,7 @@ namespace AcierProtocol
         [DefaultValue(0), ProtoMember(4, IsRequired = false, Name = @"level", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
         public int level
         {
+            get { return this._level; }
             set { this._level = value; }
         }
 
@@ -122,11 +126,12 @@ namespace AcierProtocol
             get { return _modifications; }
         }
 
-        private System.String _guid;
+        private System.String _guid = "";
 
         [DefaultValue(""), ProtoMember(6, IsRequired = false, Name = @"guid", DataFormat = ProtoBuf.DataFormat.Default)]
         public string guid
         {
+            get { return this._guid; }
             set { this._guid = value; }
         }
 
@@ -135,6 +140,7 @@ namespace AcierProtocol
         [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"isFinalName", DataFormat = ProtoBuf.DataFormat.Default), DefaultValue(false)]
         public bool isFinalName
         {
+            get { return this._isFinalName; }
             set { this._isFinalName = value; }
         }
 
@@ -143,6 +149,7 @@ namespace AcierProtocol
         [DefaultValue(null), ProtoMember(8, IsRequired = false, Name = @"langKey", DataFormat = ProtoBuf.DataFormat.Default)]
         public LangKey langKey
         {
+            get { return this._langKey; }
             set { this._langKey = value; }
         }
 
@@ -151,6 +158,7 @@ namespace AcierProtocol
         [DefaultValue(0L), ProtoMember(9, IsRequired = false, Name = @"createdAt", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
         public long createdAt
         {
+            get { return this._createdAt; }
             set { this._createdAt = value; }
         }
         
@@ -159,6 +167,7 @@ namespace AcierProtocol
         [ProtoMember(10, IsRequired = false, Name = @"stackSize", DataFormat = ProtoBuf.DataFormat.TwosComplement), DefaultValue(0)]
         public int stackSize
         {
+            get { return this._stackSize; }
             set { this._stackSize = value; }
         }
 
@@ -168,6 +177,7 @@ namespace AcierProtocol
         [System.ComponentModel.DefaultValue(0)]
         public int baseValue
         {
+            get { return this._baseValue; }
             set { this._baseValue = value; }
         }
 
@@ -176,9 +186,12 @@ namespace AcierProtocol
         [ProtoMember(12, IsRequired = false, Name = @"templateName", DataFormat = ProtoBuf.DataFormat.Default), DefaultValue("")]
         public string templateName
         {
+            get { return this._templateName; }
             set { this._templateName = value; }
         }
 
         private IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 }

@@ -16,6 +16,7 @@ namespace AcierProtocol
             [DefaultValue(0d), ProtoMember(1, IsRequired = false, Name = @"amount", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
             public double amount
             {
+                get { return this._amount; }
                 set { this._amount = value; }
             }
 
@@ -24,10 +25,13 @@ namespace AcierProtocol
             [DefaultValue(0), ProtoMember(2, IsRequired = false, Name = @"level", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
             public int level
             {
+                get { return this._level; }
                 set { this._level = value; }
             }
 
             private IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+              { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
         }
         [Serializable, ProtoContract(Name = @"DecryptionAlgorithmConfig")]
         public partial class DecryptionAlgorithmConfig : IExtensible
@@ -37,6 +41,7 @@ namespace AcierProtocol
             [DefaultValue(EResourceType.HardCurrency), ProtoMember(1, IsRequired = false, Name = @"type", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
             public EResourceType type
             {
+                get { return this._type; }
                 set { this._type = value; }
             }
 
@@ -45,6 +50,7 @@ namespace AcierProtocol
             [DefaultValue(0), ProtoMember(2, IsRequired = false, Name = @"value", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
             public int value
             {
+                get { return this._value; }
                 set { this._value = value; }
             }
 
@@ -53,10 +59,13 @@ namespace AcierProtocol
             [DefaultValue(0), ProtoMember(3, IsRequired = false, Name = @"maxLevel", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
             public int maxLevel
             {
+                get { return this._maxLevel; }
                 set { this._maxLevel = value; }
             }
 
             private IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+              { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
         }
         [Serializable, ProtoContract(Name = @"EncryptedItemMapping")]
         public partial class EncryptedItemMapping : IExtensible
@@ -66,6 +75,7 @@ namespace AcierProtocol
             [DefaultValue(0d), ProtoMember(1, IsRequired = false, Name = @"amount", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
             public double amount
             {
+                get { return this._amount; }
                 set { this._amount = value; }
             }
 
@@ -74,10 +84,13 @@ namespace AcierProtocol
             [DefaultValue(0d), ProtoMember(2, IsRequired = false, Name = @"value", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
             public double value
             {
+                get { return this._value; }
                 set { this._value = value; }
             }
 
             private IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+              { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
         }
         [Serializable, ProtoContract(Name = @"ItemQualityMapping")]
         public partial class ItemQualityMapping : IExtensible
@@ -87,6 +100,7 @@ namespace AcierProtocol
             [DefaultValue(Item.EItemQuality.Mundane), ProtoMember(1, IsRequired = false, Name = @"quality", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
             public Item.EItemQuality quality
             {
+                get { return this._quality; }
                 set { this._quality = value; }
             }
 
@@ -95,10 +109,13 @@ namespace AcierProtocol
             [System.ComponentModel.DefaultValue(0d), ProtoMember(2, IsRequired = false, Name = @"value", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
             public double value
             {
+                get { return this._value; }
                 set { this._value = value; }
             }
 
             private IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+              { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
         }
 
         private readonly List<ItemQualityMapping> _itemQualityMapping = new List<ItemQualityMapping>();
@@ -134,5 +151,7 @@ namespace AcierProtocol
         }
 
         private IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 }

@@ -16,6 +16,7 @@ namespace AcierProtocol
             [DefaultValue(0), ProtoMember(1, IsRequired = false, Name = @"minAvatarLevel", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
             public int minAvatarLevel
             {
+                get { return this._minAvatarLevel; }
                 set { this._minAvatarLevel = value; }
             }
 
@@ -24,6 +25,7 @@ namespace AcierProtocol
             [DefaultValue(0), ProtoMember(2, IsRequired = false, Name = @"minProgression", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
             public int minProgression
             {
+                get { return this._minProgression; }
                 set { this._minProgression = value; }
             }
 
@@ -32,10 +34,13 @@ namespace AcierProtocol
             [DefaultValue(Assassin.EClassTypeId.None), ProtoMember(3, IsRequired = false, Name = @"avatarType", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
             public Assassin.EClassTypeId avatarType
             {
+                get { return this._avatarType; }
                 set { this._avatarType = value; }
             }
 
             private IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+              { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
         }
         [Serializable, ProtoContract(Name = @"ItemMacroTableRange")]
         public partial class ItemMacroTableRange : IExtensible
@@ -45,6 +50,7 @@ namespace AcierProtocol
             [ProtoMember(1, IsRequired = true, Name = @"range", DataFormat = ProtoBuf.DataFormat.Default)]
             public global::AcierProtocol.ItemMasterTable.ItemMacroTableRange.Range range
             {
+                get { return this._range; }
                 set { this._range = value; }
             }
 
@@ -69,6 +75,7 @@ namespace AcierProtocol
                     [ProtoMember(1, IsRequired = true, Name = @"itemTemplateTableName", DataFormat = ProtoBuf.DataFormat.Default)]
                     public string itemTemplateTableName
                     {
+                        get { return this._itemTemplateTableName; }
                         set { this._itemTemplateTableName = value; }
                     }
 
@@ -77,6 +84,7 @@ namespace AcierProtocol
                     [ProtoMember(2, IsRequired = true, Name = @"weight", DataFormat = ProtoBuf.DataFormat.FixedSize)]
                     public float weight
                     {
+                        get { return this._weight; }
                         set { this._weight = value; }
                     }
 
@@ -85,10 +93,13 @@ namespace AcierProtocol
                     [DefaultValue(null), ProtoMember(3, IsRequired = false, Name = @"criteria", DataFormat = ProtoBuf.DataFormat.Default)]
                     public Criteria criteria
                     {
+                        get { return this._criteria; }
                         set { this._criteria = value; }
                     }
 
                     private IExtension extensionObject;
+                    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
                 }
 
                 private string _name;
@@ -96,6 +107,7 @@ namespace AcierProtocol
                 [ProtoMember(1, IsRequired = true, Name = @"name", DataFormat = ProtoBuf.DataFormat.Default)]
                 public string name
                 {
+                    get { return this._name; }
                     set { this._name = value; }
                 }
 
@@ -104,6 +116,7 @@ namespace AcierProtocol
                 [ProtoMember(2, IsRequired = true, Name = @"itemUberCategory", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
                 public Item.EItemUberCategory itemUberCategory
                 {
+                    get { return this._itemUberCategory; }
                     set { _itemUberCategory = value; }
                 }
 
@@ -116,6 +129,8 @@ namespace AcierProtocol
                 }
 
                 private IExtension extensionObject;
+                global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                  { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
             }
             [Serializable, ProtoContract(Name = @"Range")]
             public partial class Range : IExtensible
@@ -125,6 +140,7 @@ namespace AcierProtocol
                 [ProtoMember(1, IsRequired = true, Name = @"min", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
                 public int min
                 {
+                    get { return this._min; }
                     set { this._min = value; }
                 }
 
@@ -133,11 +149,16 @@ namespace AcierProtocol
                 [ProtoMember(2, IsRequired = true, Name = @"max", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
                 public int max
                 {
+                    get { return this._max; }
                     set { this._max = value; }
                 }
 
                 private IExtension extensionObject;
+                global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                  { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
             }
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+              { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
         }
         [Serializable, ProtoContract(Name = @"ItemModTable")]
         public partial class ItemModTable : IExtensible
@@ -150,6 +171,7 @@ namespace AcierProtocol
                 [ProtoMember(1, IsRequired = true, Name = @"skillGuid", DataFormat = ProtoBuf.DataFormat.Default)]
                 public string skillGuid
                 {
+                    get { return this._skillGuid; }
                     set { this._skillGuid = value; }
                 }
 
@@ -158,6 +180,7 @@ namespace AcierProtocol
                 [ProtoMember(2, IsRequired = true, Name = @"minValue", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
                 public int minValue
                 {
+                    get { return this._minValue; }
                     set { this._minValue = value; }
                 }
 
@@ -166,6 +189,7 @@ namespace AcierProtocol
                 [ProtoMember(3, IsRequired = true, Name = @"maxValue", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
                 public int maxValue
                 {
+                    get { return this._maxValue; }
                     set { this._maxValue = value; }
                 }
 
@@ -174,10 +198,13 @@ namespace AcierProtocol
                 [ProtoMember(4, IsRequired = true, Name = @"weight", DataFormat = ProtoBuf.DataFormat.FixedSize)]
                 public float weight
                 {
+                    get { return this._weight; }
                     set { this._weight = value; }
                 }
 
                 private IExtension extensionObject;
+                global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                  { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
             }
 
             private string _name;
@@ -185,6 +212,7 @@ namespace AcierProtocol
             [ProtoMember(1, IsRequired = true, Name = @"name", DataFormat = ProtoBuf.DataFormat.Default)]
             public string name
             {
+                get { return this._name; }
                 set { this._name = value; }
             }
 
@@ -197,6 +225,8 @@ namespace AcierProtocol
             }
 
             private IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+              { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
         }
         [Serializable, ProtoContract(Name = @"ItemTemplateTable")]
         public partial class ItemTemplateTable : IExtensible
@@ -235,6 +265,8 @@ namespace AcierProtocol
                     }
 
                     private IExtension extensionObject;
+                    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
                 }
 
                 private string _name;
@@ -242,6 +274,7 @@ namespace AcierProtocol
                 [ProtoMember(1, IsRequired = true, Name = @"name", DataFormat = ProtoBuf.DataFormat.Default)]
                 public string name
                 {
+                    get { return this._name; }
                     set { this._name = value; }
                 }
 
@@ -250,6 +283,7 @@ namespace AcierProtocol
                 [ProtoMember(2, IsRequired = true, Name = @"guid", DataFormat = ProtoBuf.DataFormat.Default)]
                 public string guid
                 {
+                    get { return this._guid; }
                     set { this._guid = value; }
                 }
 
@@ -258,6 +292,7 @@ namespace AcierProtocol
                 [ProtoMember(3, IsRequired = true, Name = @"level", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
                 public int level
                 {
+                    get { return this._level; }
                     set { this._level = value; }
                 }
 
@@ -274,6 +309,7 @@ namespace AcierProtocol
                 [ProtoMember(5, IsRequired = true, Name = @"quality", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
                 public Item.EItemQuality quality
                 {
+                    get { return this._quality; }
                     set { this._quality = value; }
                 }
 
@@ -298,6 +334,7 @@ namespace AcierProtocol
                 [ProtoMember(8, IsRequired = true, Name = @"maxModCount", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
                 public int maxModCount
                 {
+                    get { return this._maxModCount; }
                     set { this._maxModCount = value; }
                 }
 
@@ -306,6 +343,7 @@ namespace AcierProtocol
                 [ProtoMember(9, IsRequired = true, Name = @"baseStatStr", DataFormat = ProtoBuf.DataFormat.Default)]
                 public string baseStatStr
                 {
+                    get { return this._baseStatStr; }
                     set { this._baseStatStr = value; }
                 }
 
@@ -314,6 +352,7 @@ namespace AcierProtocol
                 [ProtoMember(10, IsRequired = true, Name = @"minBaseStatValue", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
                 public int minBaseStatValue
                 {
+                    get { return this._minBaseStatValue; }
                     set { this._minBaseStatValue = value; }
                 }
 
@@ -322,6 +361,7 @@ namespace AcierProtocol
                 [ProtoMember(11, IsRequired = true, Name = @"maxBaseStatValue", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
                 public int maxBaseStatValue
                 {
+                    get { return this._maxBaseStatValue; }
                     set { this._maxBaseStatValue = value; }
                 }
 
@@ -330,10 +370,13 @@ namespace AcierProtocol
                 [ProtoMember(12, IsRequired = true, Name = @"category", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
                 public Item.EItemCategory category
                 {
+                    get { return this._category; }
                     set { this._category = value; }
                 }
 
                 private IExtension extensionObject;
+                global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                  { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
             }
             [Serializable, ProtoContract(Name = @"ItemTemplateRef")]
             public partial class ItemTemplateRef : IExtensible
@@ -343,6 +386,7 @@ namespace AcierProtocol
                 [ProtoMember(1, IsRequired = true, Name = @"itemTemplateName", DataFormat = ProtoBuf.DataFormat.Default)]
                 public string itemTemplateName
                 {
+                    get { return this._itemTemplateName; }
                     set { this._itemTemplateName = value; }
                 }
 
@@ -351,6 +395,7 @@ namespace AcierProtocol
                 [ProtoMember(2, IsRequired = true, Name = @"weight", DataFormat = ProtoBuf.DataFormat.FixedSize)]
                 public float weight
                 {
+                    get { return this._weight; }
                     set { this._weight = value; }
                 }
 
@@ -359,10 +404,13 @@ namespace AcierProtocol
                 [DefaultValue(null), ProtoMember(3, IsRequired = false, Name = @"criteria", DataFormat = ProtoBuf.DataFormat.Default)]
                 public Criteria criteria
                 {
+                    get { return this._criteria; }
                     set { this._criteria = value; }
                 }
 
                 private IExtension extensionObject;
+                global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+                  { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
             }
 
             private string _name;
@@ -370,6 +418,7 @@ namespace AcierProtocol
             [ProtoMember(1, IsRequired = true, Name = @"name", DataFormat = ProtoBuf.DataFormat.Default)]
             public string name
             {
+                get { return this._name; }
                 set { this._name = value; }
             }
 
@@ -382,6 +431,8 @@ namespace AcierProtocol
             }
 
             private IExtension extensionObject;
+            global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+              { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
         }
 
         private readonly List<global::AcierProtocol.ItemMasterTable.ItemMacroTableRange> _itemMacroTableRanges = new List<global::AcierProtocol.ItemMasterTable.ItemMacroTableRange>();
@@ -421,9 +472,12 @@ namespace AcierProtocol
         [DefaultValue(0L), ProtoMember(5, IsRequired = false, Name = @"version", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
         public long version
         {
+            get { return this._version; }
             set { this._version = value; }
         }
 
         private IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 }

@@ -12,6 +12,7 @@ namespace AcierProtocol {
     [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string id
     {
+      get { return _id; }
       set { _id = value; }
     }
     private ERuntimeMissionType _type;
@@ -19,6 +20,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(typeof(ERuntimeMissionType), "RandomMission")]
     public ERuntimeMissionType type
     {
+      get { return _type; }
       set { _type = value; }
     }
     private LocationSet _locationSet;
@@ -27,6 +29,7 @@ namespace AcierProtocol {
           [global::System.ComponentModel.DefaultValue(null)]
     public LocationSet locationSet
     {
+      get { return _locationSet; }
       set { _locationSet = value; }
     }
     private ObjectiveDifficultyPair _objectiveDifficultyPair;
@@ -35,6 +38,7 @@ namespace AcierProtocol {
           [global::System.ComponentModel.DefaultValue(null)]
     public ObjectiveDifficultyPair objectiveDifficultyPair
     {
+      get { return _objectiveDifficultyPair; }
       set { _objectiveDifficultyPair = value; }
     }
     private EObjectiveType _objectiveBaseType;
@@ -42,6 +46,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"objectiveBaseType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(typeof(EObjectiveType), "Deliver_EObjectiveType")]
     public EObjectiveType objectiveBaseType
     {
+      get { return _objectiveBaseType; }
       set { _objectiveBaseType = value; }
     }
     private LangKey _objectiveLangKey;
@@ -50,6 +55,7 @@ namespace AcierProtocol {
           [global::System.ComponentModel.DefaultValue(null)]
     public LangKey objectiveLangKey
     {
+      get { return _objectiveLangKey; }
       set { _objectiveLangKey = value; }
     }
     private EMissionChallenge _challengeLevel;
@@ -57,6 +63,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"challengeLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(typeof(EMissionChallenge), "EasyChallenge")]
     public EMissionChallenge challengeLevel
     {
+      get { return _challengeLevel; }
       set { _challengeLevel = value; }
     }
     private string _baseName;
@@ -64,6 +71,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"baseName", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValueAttribute("")]
     public string baseName
     {
+      get { return _baseName; }
       set { _baseName = value; }
     }
     private LangKey _missionDescription;
@@ -72,6 +80,7 @@ namespace AcierProtocol {
           [global::System.ComponentModel.DefaultValue(null)]
     public LangKey missionDescription
     {
+      get { return _missionDescription; }
       set { _missionDescription = value; }
     }
     private LangKey _missionFlavorTextLoca;
@@ -80,6 +89,7 @@ namespace AcierProtocol {
           [global::System.ComponentModel.DefaultValue(null)]
     public LangKey missionFlavorTextLoca
     {
+      get { return _missionFlavorTextLoca; }
       set { _missionFlavorTextLoca = value; }
     }
     private string _objectiveType;
@@ -87,6 +97,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"objectiveType", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValueAttribute("")]
     public string objectiveType
     {
+      get { return _objectiveType; }
       set { _objectiveType = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;
@@ -130,6 +141,7 @@ namespace AcierProtocol {
             [global::System.ComponentModel.DefaultValue(null)]
       public LocationSet location
       {
+        get { return _location; }
         set { _location = value; }
       }
       private readonly global::System.Collections.Generic.List<MissionInfo> _missions = new global::System.Collections.Generic.List<MissionInfo>();
@@ -147,6 +159,7 @@ namespace AcierProtocol {
               [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"objectiveBaseType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(typeof(EObjectiveType), "Deliver_EObjectiveType")]
         public EObjectiveType objectiveBaseType
         {
+          get { return _objectiveBaseType; }
           set { _objectiveBaseType = value; }
         }
         private string _baseName;
@@ -154,6 +167,7 @@ namespace AcierProtocol {
               [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"baseName", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValueAttribute("")]
         public string baseName
         {
+          get { return _baseName; }
           set { _baseName = value; }
         }
         private string _objective;
@@ -161,6 +175,7 @@ namespace AcierProtocol {
               [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"objective", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValueAttribute("")]
         public string objective
         {
+          get { return _objective; }
           set { _objective = value; }
         }
         private LangKey _objectiveLangKey;
@@ -169,6 +184,7 @@ namespace AcierProtocol {
               [global::System.ComponentModel.DefaultValue(null)]
         public LangKey objectiveLangKey
         {
+          get { return _objectiveLangKey; }
           set { _objectiveLangKey = value; }
         }
         private int _missionDescription;
@@ -176,6 +192,7 @@ namespace AcierProtocol {
               [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"missionDescription", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0)]
         public int missionDescription
         {
+          get { return _missionDescription; }
           set { _missionDescription = value; }
         }
         private int _missionFlavorTextLoca;
@@ -183,6 +200,7 @@ namespace AcierProtocol {
               [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"missionFlavorTextLoca", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0)]
         public int missionFlavorTextLoca
         {
+          get { return _missionFlavorTextLoca; }
           set { _missionFlavorTextLoca = value; }
         }
         private global::ProtoBuf.IExtension extensionObject;
@@ -210,6 +228,7 @@ namespace AcierProtocol {
           [global::System.ComponentModel.DefaultValue(null)]
     public GlobalsMap globalsMap
     {
+      get { return _globalsMap; }
       set { _globalsMap = value; }
     }
     private LocationMap _locationMap;
@@ -218,6 +237,7 @@ namespace AcierProtocol {
           [global::System.ComponentModel.DefaultValue(null)]
     public LocationMap locationMap
     {
+      get { return _locationMap; }
       set { _locationMap = value; }
     }
     private MissionDefinitionMap _missionDefinitionMap;
@@ -226,6 +246,7 @@ namespace AcierProtocol {
           [global::System.ComponentModel.DefaultValue(null)]
     public MissionDefinitionMap missionDefinitionMap
     {
+      get { return _missionDefinitionMap; }
       set { _missionDefinitionMap = value; }
     }
     private readonly global::System.Collections.Generic.List<InteractableObjectConfigurationData> _interactableObjects = new global::System.Collections.Generic.List<InteractableObjectConfigurationData>();
@@ -269,18 +290,21 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"baseType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(EObjective.Deliver)]
     public EObjective baseType
     {
+      get { return _baseType; }
       set { _baseType = value; }
     }
     private EObjectiveType _iconType = EObjectiveType.Deliver_EObjectiveType;
           [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"iconType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(EObjectiveType.Deliver_EObjectiveType)]
     public EObjectiveType iconType
     {
+      get { return _iconType; }
       set { _iconType = value; }
     }
     private string _objectiveKind = "";
           [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"objectiveKind", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValueAttribute("")]
     public string objectiveKind
     {
+      get { return _objectiveKind; }
       set { _objectiveKind = value; }
     }
     private readonly global::System.Collections.Generic.List<int> _locaGroup = new global::System.Collections.Generic.List<int>();
@@ -337,6 +361,7 @@ namespace AcierProtocol {
             [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"mission", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValueAttribute("")]
       public string mission
       {
+        get { return _mission; }
         set { _mission = value; }
       }
       private LocationSet _location;
@@ -345,6 +370,7 @@ namespace AcierProtocol {
             [global::System.ComponentModel.DefaultValue(null)]
       public LocationSet location
       {
+        get { return _location; }
         set { _location = value; }
       }
       private int _unlockLevel;
@@ -352,6 +378,7 @@ namespace AcierProtocol {
             [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"unlockLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0)]
       public int unlockLevel
       {
+        get { return _unlockLevel; }
         set { _unlockLevel = value; }
       }
       private global::ProtoBuf.IExtension extensionObject;
@@ -373,6 +400,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"spawnInPreviousPhase", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValueAttribute(false)]
     public bool spawnInPreviousPhase
     {
+      get { return _spawnInPreviousPhase; }
       set { _spawnInPreviousPhase = value; }
     }
     private bool _unitSpawnProvider;
@@ -380,6 +408,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"unitSpawnProvider", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValueAttribute(false)]
     public bool unitSpawnProvider
     {
+      get { return _unitSpawnProvider; }
       set { _unitSpawnProvider = value; }
     }
     private bool _primaryObjective;
@@ -387,6 +416,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"primaryObjective", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValueAttribute(false)]
     public bool primaryObjective
     {
+      get { return _primaryObjective; }
       set { _primaryObjective = value; }
     }
     private int _sharedId;
@@ -394,6 +424,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"sharedId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0)]
     public int sharedId
     {
+      get { return _sharedId; }
       set { _sharedId = value; }
     }
     private readonly global::System.Collections.Generic.List<EObjectiveTextPlaceHolder> _placeHolders = new global::System.Collections.Generic.List<EObjectiveTextPlaceHolder>();
@@ -415,6 +446,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"description", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValueAttribute("")]
     public string description
     {
+      get { return _description; }
       set { _description = value; }
     }
     private string _shortDescription;
@@ -422,12 +454,14 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"shortDescription", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValueAttribute("")]
     public string shortDescription
     {
+      get { return _shortDescription; }
       set { _shortDescription = value; }
     }
     private EObjective _objectiveType = EObjective.Deliver;
           [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"objectiveType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(EObjective.Deliver)]
     public EObjective objectiveType
     {
+      get { return _objectiveType; }
       set { _objectiveType = value; }
     }
     private readonly global::System.Collections.Generic.List<Parameter> _parameters = new global::System.Collections.Generic.List<Parameter>();
@@ -455,6 +489,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"mapIcon", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(EMapIconType.Invalid_EMapIconType)]
     public EMapIconType mapIcon
     {
+      get { return _mapIcon; }
       set { _mapIcon = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;
@@ -492,6 +527,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"phase", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0L)]
     public long phase
     {
+      get { return _phase; }
       set { _phase = value; }
     }
     private long _phaseNextFail;
@@ -499,6 +535,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"phaseNextFail", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0L)]
     public long phaseNextFail
     {
+      get { return _phaseNextFail; }
       set { _phaseNextFail = value; }
     }
     private long _phaseNextSuccess;
@@ -506,6 +543,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"phaseNextSuccess", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0L)]
     public long phaseNextSuccess
     {
+      get { return _phaseNextSuccess; }
       set { _phaseNextSuccess = value; }
     }
     private float _budgetWeight;
@@ -513,6 +551,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"budgetWeight", DataFormat = global::ProtoBuf.DataFormat.FixedSize), DefaultValueAttribute(0F)]
     public float budgetWeight
     {
+      get { return _budgetWeight; }
       set { _budgetWeight = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;
@@ -529,6 +568,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"assassinationCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0)]
     public int assassinationCount
     {
+      get { return _assassinationCount; }
       set { _assassinationCount = value; }
     }
     private int _combatCount;
@@ -536,6 +576,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"combatCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0)]
     public int combatCount
     {
+      get { return _combatCount; }
       set { _combatCount = value; }
     }
     private int _conqueredEnemyCount;
@@ -543,6 +584,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"conqueredEnemyCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0)]
     public int conqueredEnemyCount
     {
+      get { return _conqueredEnemyCount; }
       set { _conqueredEnemyCount = value; }
     }
     private int _enterGroundCount;
@@ -550,6 +592,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"enterGroundCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0)]
     public int enterGroundCount
     {
+      get { return _enterGroundCount; }
       set { _enterGroundCount = value; }
     }
     private int _enterRoofCount;
@@ -557,6 +600,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"enterRoofCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0)]
     public int enterRoofCount
     {
+      get { return _enterRoofCount; }
       set { _enterRoofCount = value; }
     }
     private int _fledCount;
@@ -564,6 +608,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"fledCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0)]
     public int fledCount
     {
+      get { return _fledCount; }
       set { _fledCount = value; }
     }
     private int _killedEnemyCount;
@@ -571,6 +616,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"killedEnemyCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0)]
     public int killedEnemyCount
     {
+      get { return _killedEnemyCount; }
       set { _killedEnemyCount = value; }
     }
     private float _lowestBaseHealth;
@@ -578,6 +624,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"lowestBaseHealth", DataFormat = global::ProtoBuf.DataFormat.FixedSize), DefaultValueAttribute(0F)]
     public float lowestBaseHealth
     {
+      get { return _lowestBaseHealth; }
       set { _lowestBaseHealth = value; }
     }
     private float _lowestBaseHealthMax;
@@ -585,6 +632,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"lowestBaseHealthMax", DataFormat = global::ProtoBuf.DataFormat.FixedSize), DefaultValueAttribute(0F)]
     public float lowestBaseHealthMax
     {
+      get { return _lowestBaseHealthMax; }
       set { _lowestBaseHealthMax = value; }
     }
     private int _usedHidingSpotCount;
@@ -592,6 +640,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"usedHidingSpotCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0)]
     public int usedHidingSpotCount
     {
+      get { return _usedHidingSpotCount; }
       set { _usedHidingSpotCount = value; }
     }
     private int _usedSkillsCount;
@@ -599,6 +648,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"usedSkillsCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0)]
     public int usedSkillsCount
     {
+      get { return _usedSkillsCount; }
       set { _usedSkillsCount = value; }
     }
     private readonly global::System.Collections.Generic.List<NotorietyStats> _notorietyStats = new global::System.Collections.Generic.List<NotorietyStats>();
@@ -630,6 +680,7 @@ namespace AcierProtocol {
             [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"hotspotName", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValueAttribute("")]
       public string hotspotName
       {
+        get { return _hotspotName; }
         set { _hotspotName = value; }
       }
       private int _num;
@@ -637,6 +688,7 @@ namespace AcierProtocol {
             [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0)]
       public int num
       {
+        get { return _num; }
         set { _num = value; }
       }
       private global::ProtoBuf.IExtension extensionObject;
@@ -653,6 +705,7 @@ namespace AcierProtocol {
             [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(typeof(EAlertLevel), "Anonymous")]
       public EAlertLevel level
       {
+        get { return _level; }
         set { _level = value; }
       }
       private int _num;
@@ -660,6 +713,7 @@ namespace AcierProtocol {
             [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0)]
       public int num
       {
+        get { return _num; }
         set { _num = value; }
       }
       private global::ProtoBuf.IExtension extensionObject;
@@ -676,6 +730,7 @@ namespace AcierProtocol {
             [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"skillName", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValueAttribute("")]
       public string skillName
       {
+        get { return _skillName; }
         set { _skillName = value; }
       }
       private int _num;
@@ -683,6 +738,7 @@ namespace AcierProtocol {
             [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0)]
       public int num
       {
+        get { return _num; }
         set { _num = value; }
       }
       private global::ProtoBuf.IExtension extensionObject;
@@ -704,6 +760,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"skillPoints", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0)]
     public int skillPoints
     {
+      get { return _skillPoints; }
       set { _skillPoints = value; }
     }
     private long _xp;
@@ -711,6 +768,7 @@ namespace AcierProtocol {
           [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"xp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValueAttribute(0L)]
     public long xp
     {
+      get { return _xp; }
       set { _xp = value; }
     }
     private readonly global::System.Collections.Generic.List<Item> _items = new global::System.Collections.Generic.List<Item>();
@@ -726,6 +784,7 @@ namespace AcierProtocol {
           [global::System.ComponentModel.DefaultValue(null)]
     public Resources resources
     {
+      get { return _resources; }
       set { _resources = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;

@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+
+namespace SharedBaseLib.Core
+{
+    /// <summary>
+    /// The game's list: a List with the helpers its callers use.
+    /// </summary>
+    public class BBList<T> : List<T>
+    {
+        public BBList()
+        {
+        }
+
+        public BBList(int _capacity) : base(_capacity)
+        {
+        }
+
+        public BBList(IEnumerable<T> _items) : base(_items)
+        {
+        }
+
+        /// <summary>
+        /// The items as a plain list; setting it replaces them.
+        /// </summary>
+        public List<T> Content
+        {
+            get { return this; }
+            set
+            {
+                Clear();
+                if (value != null)
+                {
+                    AddRange(value);
+                }
+            }
+        }
+
+        public bool IsEmpty()
+        {
+            return Count == 0;
+        }
+
+        public void DebugPrintToConsole()
+        {
+            for (int i = 0; i < Count; i++)
+            {
+                Console.WriteLine("[" + i + "] " + this[i]);
+            }
+        }
+    }
+}
