@@ -21,6 +21,10 @@ namespace SolraDor.Utils
         /// </summary>
         public static void Initialize()
         {
+            if (m_Instance == null)
+            {
+                m_Instance = new T();
+            }
         }
 
         /// <summary>
@@ -28,6 +32,11 @@ namespace SolraDor.Utils
         /// </summary>
         public static void Shutdown()
         {
+            if (m_Instance != null)
+            {
+                m_Instance.OnDestroy();
+                m_Instance = default(T);
+            }
         }
 
         /// <summary>
@@ -40,12 +49,19 @@ namespace SolraDor.Utils
         /// <summary>
         /// Accessor to singleton instance.
         /// </summary>
-        public static T Instance { get; }
+        public static T Instance
+        {
+            get
+            {
+                Initialize();
+                return m_Instance;
+            }
+        }
 
         /// <summary>
         /// Singleton instance has been created.
         /// </summary>
-        public static Boolean IsAvailable { get; }
+        public static Boolean IsAvailable { get { return m_Instance != null; } }
 
         #region Constructor/Destructor
         protected Singleton()
