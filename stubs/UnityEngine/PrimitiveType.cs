@@ -1,0 +1,13 @@
+// Stand-in for Unity's UnityEngine.PrimitiveType.
+namespace UnityEngine
+{
+    public enum PrimitiveType
+    {
+        Sphere,
+        Capsule,
+        Cylinder,
+        Cube,
+        Plane,
+        Quad
+    }
+}
