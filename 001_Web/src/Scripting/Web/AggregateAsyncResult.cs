@@ -1,5 +1,6 @@
 #region Using Directives
 
+using System;
 
 #endregion
 
@@ -15,6 +16,15 @@ namespace LORNEREX.Mobile.Net
 
     public sealed partial class AggregateAsyncResult<C> : AsyncResult<C>
     {
+        #region Constructors/Destructor
+
+        public AggregateAsyncResult(C context, AsyncCallback callback, object state, IAsyncCallbackScheduler scheduler)
+            : base(context, callback, state, scheduler)
+        {
+        }
+
+        #endregion
+
         #region Methods
 
         public void Observe()

@@ -1,6 +1,7 @@
 #region Using Directives
 
 using System;
+using System.Diagnostics;
 
 #endregion
 
@@ -12,6 +13,22 @@ namespace LORNEREX.Mobile.Net
 
         public AsyncCallbackExceptionEventArgs(IAsyncResult asyncResult, Exception exception)
         {
+            AsyncResult = asyncResult;
+            Exception = exception;
+        }
+
+        #endregion
+
+        #region Properties/Indexers/Events
+
+        public IAsyncResult AsyncResult
+        {
+            get;
+        }
+
+        public Exception Exception
+        {
+            get;
         }
 
         #endregion
@@ -34,11 +51,15 @@ namespace LORNEREX.Mobile.Net
         {
             add
             {
+                mInvocationException += value;
             }
             remove
             {
+                mInvocationException -= value;
             }
         }
+
+        EventHandler<AsyncCallbackExceptionEventArgs> mInvocationException;
         #endregion
 
         #region Constructors/Destructor
@@ -57,12 +78,27 @@ namespace LORNEREX.Mobile.Net
 
         public void Schedule(AsyncCallback callback, IAsyncResult asyncResult)
         {
+            Schedule(new DeferredAsyncCallback(callback, asyncResult));
         }
 
         #endregion
 
         protected void InvokeCallback(DeferredAsyncCallback deferredCallback)
         {
+            try
+            {
+                deferredCallback.Invoke();
+            }
+            catch (Exception exception)
+            {
+                EventHandler<AsyncCallbackExceptionEventArgs> handler = mInvocationException;
+                if (null == handler)
+                {
+                    Trace.TraceError("Asynchronous callback failed: " + exception);
+                    return;
+                }
+                handler(this, new AsyncCallbackExceptionEventArgs(deferredCallback.AsyncResult, exception));
+            }
         }
 
         #endregion

@@ -28,15 +28,19 @@ namespace LORNEREX.Mobile.Net
 
         public NetworkReachability InternetReachability
         {
+            get { return mInternetReachability; }
             set
             {
+                mInternetReachability = value;
             }
         }
 
         public bool AttemptRepair
         {
+            get { return mAttemptRepair; }
             set
             {
+                mAttemptRepair = value;
             }
         }
 

@@ -39,6 +39,13 @@ namespace LORNEREX.Mobile.Net
 
         public AsyncResult(C context, AsyncCallback callback, object state, IAsyncCallbackScheduler scheduler)
         {
+            mSentinel = new EnumSentinel<AsyncResultState>(AsyncResultState.Processing);
+            mAsyncWaitHandle = new ManualResetEvent(false);
+            mContext = context;
+            mCallback = callback;
+            mState = state;
+            mScheduler = scheduler;
+            mDuration = Stopwatch.StartNew();
         }
 
         #endregion
@@ -47,34 +54,34 @@ namespace LORNEREX.Mobile.Net
 
         public C Context
         {
-            get;
+            get { return mContext; }
         }
 
         public Exception Exception
         {
-            get;
+            get { return mException; }
         }
 
         #region IAsyncResult Members
 
         public object AsyncState
         {
-            get;
+            get { return mState; }
         }
 
         public WaitHandle AsyncWaitHandle
         {
-            get;
+            get { return mAsyncWaitHandle; }
         }
 
         public bool CompletedSynchronously
         {
-            get;
+            get { return mSynchronous; }
         }
 
         public bool IsCompleted
         {
-            get;
+            get { return mSentinel.State == AsyncResultState.Completed; }
         }
 
         #endregion
@@ -85,16 +92,41 @@ namespace LORNEREX.Mobile.Net
 
         protected void Complete(Exception exception, bool synchronous)
         {
+            mSentinel.Transition(AsyncResultState.Completing, AsyncResultState.Processing);
+            mDuration.Stop();
+            mException = exception;
+            mSynchronous = synchronous;
+            mSentinel.Transition(AsyncResultState.Completed, AsyncResultState.Completing);
+            mAsyncWaitHandle.Set();
+
+            if (null == mCallback)
+            {
+                return;
+            }
+            if (null == mScheduler)
+            {
+                mCallback(this);
+            }
+            else
+            {
+                mScheduler.Schedule(mCallback, this);
+            }
         }
 
         protected void Complete(bool synchronous)
         {
+            Complete(null, synchronous);
         }
 
         #region Cross-Invocation Support Methods
 
         public void End()
         {
+            mAsyncWaitHandle.WaitOne();
+            if (null != mException)
+            {
+                throw mException;
+            }
         }
 
         #endregion

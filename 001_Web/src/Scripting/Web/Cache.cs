@@ -19,15 +19,20 @@ namespace LORNEREX.Mobile.Net
         #region Constructors/Destructor
 
         public Snapshot(T content, TimeSpan timeToLive)
+            : this(content, DateTime.UtcNow, timeToLive)
         {
         }
 
         public Snapshot(T content, DateTime generated, TimeSpan timeToLive)
+            : this(content, generated, timeToLive < DateTime.MaxValue - generated ? generated + timeToLive : DateTime.MaxValue)
         {
         }
 
         public Snapshot(T content, DateTime generated, DateTime expiry)
         {
+            mContent = content;
+            mGenerated = generated;
+            mExpiry = expiry;
         }
 
         #endregion
@@ -36,12 +41,12 @@ namespace LORNEREX.Mobile.Net
 
         public T Content
         {
-            get;
+            get { return mContent; }
         }
 
         public bool Live
         {
-            get;
+            get { return DateTime.UtcNow < mExpiry; }
         }
 
         #endregion
@@ -58,12 +63,15 @@ namespace LORNEREX.Mobile.Net
         #region Constructors/Destructor
 
         public ContentTimeToLive(T content)
+            : this(content, TimeSpan.MaxValue)
         {
         }
 
 
         public ContentTimeToLive(T content, TimeSpan maximumTimeToLive)
         {
+            mContent = content;
+            MaximumTimeToLive = maximumTimeToLive;
         }
 
         #endregion
@@ -71,6 +79,11 @@ namespace LORNEREX.Mobile.Net
         #region Properties/Indexers/Events
 
         public T Content
+        {
+            get { return mContent; }
+        }
+
+        public TimeSpan MaximumTimeToLive
         {
             get;
         }
@@ -86,6 +99,8 @@ namespace LORNEREX.Mobile.Net
         readonly EndFetch mEndFetch;
         volatile Snapshot<T> mContentSnapshot;
         static readonly Snapshot<T> ExpiredSnapshot;
+        readonly TimeSpan mMaxLifespan;
+        AsyncValueResult<T, Cache<T>> mFetchAsyncResult;
 
         #endregion
 
@@ -93,23 +108,95 @@ namespace LORNEREX.Mobile.Net
 
         public Cache(TimeSpan maxLifespan, BeginFetch beginFetch, EndFetch endFetch)
         {
+            mMaxLifespan = maxLifespan;
+            mBeginFetch = beginFetch;
+            mEndFetch = endFetch;
+            mContentSnapshot = ExpiredSnapshot;
         }
 
         static Cache()
         {
+            ExpiredSnapshot = new Snapshot<T>(default(T), DateTime.MinValue, DateTime.MinValue);
         }
 
         #endregion
 
         #region Methods
 
+        /// <summary>
+        /// Gives the content: at once while it is live, else once it has been fetched again.
+        /// </summary>
+        public IAsyncResult BeginGet(AsyncCallback callback, object state, IAsyncCallbackScheduler scheduler = null)
+        {
+            AsyncValueResult<T, Cache<T>> overallAsyncResult = new AsyncValueResult<T, Cache<T>>(this, callback, state, scheduler);
+            Snapshot<T> snapshot = mContentSnapshot;
+            if (snapshot.Live)
+            {
+                overallAsyncResult.Complete(snapshot.Content, true);
+                return overallAsyncResult;
+            }
+            // Readers that come while a fetch is under way observe that fetch rather than start another.
+            AsyncValueResult<T, Cache<T>> fetchAsyncResult;
+            bool fetch = false;
+            lock (mBeginFetch)
+            {
+                fetchAsyncResult = mFetchAsyncResult;
+                if (null == fetchAsyncResult || fetchAsyncResult.IsCompleted)
+                {
+                    mFetchAsyncResult = fetchAsyncResult = new AsyncValueResult<T, Cache<T>>(this, null, null, null);
+                    fetch = true;
+                }
+            }
+            new WaitHandleMonitor(fetchAsyncResult, (Action<AsyncValueResult<T, Cache<T>>, AsyncValueResult<T, Cache<T>>>)FetchedObserved,
+                                  fetchAsyncResult, overallAsyncResult);
+            if (fetch)
+            {
+                mBeginFetch(Fetched, fetchAsyncResult, null);
+            }
+            return overallAsyncResult;
+        }
+
+        public T EndGet(IAsyncResult asyncResult)
+        {
+            AsyncValueResult<T, Cache<T>> overallAsyncResult = (AsyncValueResult<T, Cache<T>>)asyncResult;
+            overallAsyncResult.End();
+            return overallAsyncResult.Result;
+        }
+
+        public void Invalidate()
+        {
+            mContentSnapshot = ExpiredSnapshot;
+        }
+
         void Fetched(IAsyncResult asyncResult)
         {
+            AsyncValueResult<T, Cache<T>> fetchAsyncResult = (AsyncValueResult<T, Cache<T>>)asyncResult.AsyncState;
+            ContentTimeToLive<T> content;
+            try
+            {
+                content = mEndFetch(asyncResult);
+            }
+            catch (Exception exception)
+            {
+                fetchAsyncResult.CompleteWithError(exception, false);
+                return;
+            }
+            TimeSpan timeToLive = content.MaximumTimeToLive < mMaxLifespan ? content.MaximumTimeToLive : mMaxLifespan;
+            mContentSnapshot = new Snapshot<T>(content.Content, timeToLive);
+            fetchAsyncResult.Complete(content.Content, false);
         }
 
         static void FetchedObserved(AsyncValueResult<T, Cache<T>> fetchAsyncResult,
                                     AsyncValueResult<T, Cache<T>> overallAsyncResult)
         {
+            if (null != fetchAsyncResult.Exception)
+            {
+                overallAsyncResult.CompleteWithError(fetchAsyncResult.Exception, false);
+            }
+            else
+            {
+                overallAsyncResult.Complete(fetchAsyncResult.Result, false);
+            }
         }
 
         #endregion

@@ -1,5 +1,7 @@
 #region Using Directives
 
+using System.Collections.Generic;
+using System.Threading;
 
 #endregion
 
@@ -17,6 +19,7 @@ namespace LORNEREX.Mobile.Net.Collections
 
         public ConcurrentQueue()
         {
+            mHead = new Node(default(T));
         }
 
         #endregion
@@ -25,6 +28,21 @@ namespace LORNEREX.Mobile.Net.Collections
 
         public void Enqueue(T value)
         {
+            mHead.InsertHead(value);
+        }
+
+        /// <summary>
+        /// Takes every queued value at once, oldest first.
+        /// </summary>
+        public List<T> DequeueAll()
+        {
+            List<T> values = new List<T>();
+            for (Node node = mHead.DetachNext(); null != node; node = node.Next)
+            {
+                values.Add(node.Value);
+            }
+            values.Reverse();
+            return values;
         }
 
         #endregion
@@ -44,6 +62,7 @@ namespace LORNEREX.Mobile.Net.Collections
 
             public Node(T value)
             {
+                mValue = value;
             }
 
             #endregion
@@ -52,7 +71,12 @@ namespace LORNEREX.Mobile.Net.Collections
 
             public T Value
             {
-                get;
+                get { return mValue; }
+            }
+
+            public Node Next
+            {
+                get { return (Node)mNext; }
             }
 
             #endregion
@@ -61,6 +85,19 @@ namespace LORNEREX.Mobile.Net.Collections
 
             public void InsertHead(T value)
             {
+                Node node = new Node(value);
+                object next;
+                do
+                {
+                    next = mNext;
+                    node.mNext = next;
+                }
+                while (Interlocked.CompareExchange(ref mNext, node, next) != next);
+            }
+
+            public Node DetachNext()
+            {
+                return (Node)Interlocked.Exchange(ref mNext, null);
             }
 
             #endregion

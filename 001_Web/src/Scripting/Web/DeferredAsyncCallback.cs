@@ -12,6 +12,8 @@ namespace LORNEREX.Mobile.Net
 
         public DeferredAsyncCallback(AsyncCallback callback, IAsyncResult asyncResult)
         {
+            m_callback = callback;
+            m_asyncResult = asyncResult;
         }
 
         #endregion
@@ -20,7 +22,7 @@ namespace LORNEREX.Mobile.Net
 
         public IAsyncResult AsyncResult
         {
-            get;
+            get { return m_asyncResult; }
         }
 
         #endregion
@@ -29,6 +31,7 @@ namespace LORNEREX.Mobile.Net
 
         public void Invoke()
         {
+            m_callback(m_asyncResult);
         }
 
         #endregion

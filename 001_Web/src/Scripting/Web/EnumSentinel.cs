@@ -1,6 +1,7 @@
 #region Using Directives
 
 using System;
+using System.Threading;
 
 #endregion
 
@@ -18,6 +19,7 @@ namespace LORNEREX.Mobile.Net
 
         public EnumSentinel(TEnum state)
         {
+            mState = state.ToInt32(null);
         }
 
         #endregion
@@ -26,7 +28,7 @@ namespace LORNEREX.Mobile.Net
 
         public TEnum State
         {
-            get;
+            get { return (TEnum)Enum.ToObject(typeof(TEnum), mState); }
         }
 
         #endregion
@@ -35,6 +37,19 @@ namespace LORNEREX.Mobile.Net
 
         public void Transition(TEnum newState, TEnum oldState)
         {
+            if (!TryTransition(newState, oldState))
+            {
+                throw new InvalidOperationException("Expected state " + oldState + " but was " + State);
+            }
+        }
+
+        /// <summary>
+        /// Moves to newState only if the current state is oldState; tells whether it did.
+        /// </summary>
+        public bool TryTransition(TEnum newState, TEnum oldState)
+        {
+            int expected = oldState.ToInt32(null);
+            return Interlocked.CompareExchange(ref mState, newState.ToInt32(null), expected) == expected;
         }
 
         #endregion

@@ -1,6 +1,8 @@
 #region Using Directives
 
+using System.IO;
 using System.Net;
+using System.Text;
 
 #endregion
 
@@ -20,6 +22,9 @@ namespace LORNEREX.Mobile.Net.Http
 
         public HttpResult(HttpStatusCode statusCode, WebHeaderCollection headers, IPayload payload)
         {
+            mStatusCode = statusCode;
+            mHeaders = headers;
+            mPayload = payload;
         }
 
         #endregion
@@ -28,22 +33,36 @@ namespace LORNEREX.Mobile.Net.Http
 
         public HttpStatusCode StatusCode
         {
-            get;
+            get { return mStatusCode; }
         }
 
         public WebHeaderCollection Headers
         {
-            get;
+            get { return mHeaders; }
         }
 
         public IPayload Payload
         {
-            get;
+            get { return mPayload; }
         }
 
         public bool Succeeded
         {
-            get;
+            get { return (int)mStatusCode >= 200 && (int)mStatusCode < 300; }
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// The response body as UTF-8 text, when it was received into memory.
+        /// </summary>
+        public string DataAsString()
+        {
+            StreamPayload payload = mPayload as StreamPayload;
+            MemoryStream content = null == payload ? null : payload.Content as MemoryStream;
+            return null == content ? null : Encoding.UTF8.GetString(content.ToArray());
         }
 
         #endregion

@@ -1,3 +1,5 @@
+using System.Threading;
+
 namespace LORNEREX.Mobile.Net
 {
     public sealed class InterlockedObject<T> where T : class
@@ -12,6 +14,7 @@ namespace LORNEREX.Mobile.Net
 
         public InterlockedObject(T value = null)
         {
+            mObject = value;
         }
 
         #endregion
@@ -20,7 +23,19 @@ namespace LORNEREX.Mobile.Net
 
         public T Value
         {
-            get;
+            get { return (T)mObject; }
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Sets the value and returns the previous one, atomically.
+        /// </summary>
+        public T Exchange(T value)
+        {
+            return (T)Interlocked.Exchange(ref mObject, value);
         }
 
         #endregion

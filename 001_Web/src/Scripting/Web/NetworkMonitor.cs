@@ -1,6 +1,7 @@
 #region Using Directives
 
 using System;
+using System.Net.NetworkInformation;
 using UnityEngine;
 using LORNEREX.Mobile.Net.Http;
 using RequestContext = LORNEREX.Mobile.Net.OwnerContext<object, object>;
@@ -45,6 +46,12 @@ namespace LORNEREX.Mobile.Net
 
         static NetworkMonitor()
         {
+            mRepairConnection = new InterlockedObject<Action>();
+            mInternetEndpoint = new Uri("http://captive.apple.com/");
+            mResource = new Uri("hotspot-detect.html", UriKind.Relative);
+            mPingClient = new HttpClient(mInternetEndpoint, null, false, 10000);
+            mInternetReachabilityCache = new Cache<ReachabilityLevel>(TimeSpan.FromSeconds(30),
+                                                                      BeginInternetReachability, EndInternetReachability);
         }
 
         #endregion
@@ -53,19 +60,92 @@ namespace LORNEREX.Mobile.Net
 
         public static void EnregisterRepairConnection(Action repairConnection)
         {
+            mRepairConnection.Exchange(repairConnection);
+        }
+
+        /// <summary>
+        /// Finds how far the network reaches: no network, a network without the Internet, or the Internet (checked by
+        /// fetching a known page); the answer is kept for a while.
+        /// </summary>
+        public static IAsyncResult BeginGetInternetReachability(AsyncCallback callback, object state,
+                                                                IAsyncCallbackScheduler scheduler = null)
+        {
+            return mInternetReachabilityCache.BeginGet(callback, state, scheduler);
+        }
+
+        public static ReachabilityLevel EndGetInternetReachability(IAsyncResult asyncResult)
+        {
+            mInternetReachability = mInternetReachabilityCache.EndGet(asyncResult);
+            return mInternetReachability;
+        }
+
+        static IAsyncResult BeginInternetReachability(AsyncCallback callback, object state, IAsyncCallbackScheduler scheduler)
+        {
+            AsyncValueResult<ContentTimeToLive<ReachabilityLevel>, AsyncReachabilityResultContext> overallAsyncResult =
+                new AsyncValueResult<ContentTimeToLive<ReachabilityLevel>, AsyncReachabilityResultContext>(
+                    new AsyncReachabilityResultContext(), callback, state, scheduler);
+            overallAsyncResult.Context.AttemptRepair = null != mRepairConnection.Value;
+            DynamicInvoke readReachability = delegate
+            {
+                return NetworkInterface.GetIsNetworkAvailable()
+                    ? NetworkReachability.ReachableViaLocalAreaNetwork
+                    : NetworkReachability.NotReachable;
+            };
+            UnityInvoke.Application.BeginInvoke(readReachability, new object[] { new object[0] },
+                                                InternetReachabilityInvoked, overallAsyncResult, null);
+            return overallAsyncResult;
+        }
+
+        static ContentTimeToLive<ReachabilityLevel> EndInternetReachability(IAsyncResult asyncResult)
+        {
+            AsyncValueResult<ContentTimeToLive<ReachabilityLevel>, AsyncReachabilityResultContext> overallAsyncResult =
+                (AsyncValueResult<ContentTimeToLive<ReachabilityLevel>, AsyncReachabilityResultContext>)asyncResult;
+            overallAsyncResult.End();
+            return overallAsyncResult.Result;
         }
 
         static void InternetReachabilityInvoked(IAsyncResult asyncResult)
         {
+            AsyncValueResult<ContentTimeToLive<ReachabilityLevel>, AsyncReachabilityResultContext> overallAsyncResult =
+                (AsyncValueResult<ContentTimeToLive<ReachabilityLevel>, AsyncReachabilityResultContext>)asyncResult.AsyncState;
+            overallAsyncResult.Context.InternetReachability = (NetworkReachability)UnityInvoke.Application.EndInvoke(asyncResult);
+            HandleNetworkReachability(overallAsyncResult);
         }
 
         static void HandleNetworkReachability(
             AsyncValueResult<ContentTimeToLive<ReachabilityLevel>, AsyncReachabilityResultContext> overallAsyncResult)
         {
+            if (NetworkReachability.NotReachable == overallAsyncResult.Context.InternetReachability)
+            {
+                overallAsyncResult.Complete(new ContentTimeToLive<ReachabilityLevel>(ReachabilityLevel.None), false);
+                return;
+            }
+            mPingClient.BeginSend(mResource.ToString(), HttpVerb.GET, null, null, null,
+                                  AcquiredInternetReachabilityResponse, overallAsyncResult);
         }
 
         static void AcquiredInternetReachabilityResponse(IAsyncResult asyncResult)
         {
+            AsyncValueResult<ContentTimeToLive<ReachabilityLevel>, AsyncReachabilityResultContext> overallAsyncResult =
+                (AsyncValueResult<ContentTimeToLive<ReachabilityLevel>, AsyncReachabilityResultContext>)asyncResult.AsyncState;
+            bool reached;
+            try
+            {
+                reached = mPingClient.EndSend(asyncResult).Succeeded;
+            }
+            catch (MobileNetException)
+            {
+                reached = false;
+            }
+            ReachabilityLevel reachability = !reached ? ReachabilityLevel.Local
+                : NetworkReachability.ReachableViaCarrierDataNetwork == overallAsyncResult.Context.InternetReachability
+                    ? ReachabilityLevel.InternetViaDataCarrier : ReachabilityLevel.Internet;
+            Action repairConnection = mRepairConnection.Value;
+            if (!reached && overallAsyncResult.Context.AttemptRepair && null != repairConnection)
+            {
+                repairConnection();
+            }
+            overallAsyncResult.Complete(new ContentTimeToLive<ReachabilityLevel>(reachability), false);
         }
 
         static void ReachabilityChangedInvoked(IAsyncResult asyncResult)

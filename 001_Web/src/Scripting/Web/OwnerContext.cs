@@ -13,6 +13,8 @@ namespace LORNEREX.Mobile.Net
 
         public OwnerContext(O owner, C context)
         {
+            mOwner = owner;
+            mContext = context;
         }
 
         #endregion
@@ -21,13 +23,15 @@ namespace LORNEREX.Mobile.Net
 
         public O Owner
         {
-            get;
+            get { return mOwner; }
         }
 
         public C Context
         {
+            get { return mContext; }
             set
             {
+                mContext = value;
             }
         }
         #endregion

@@ -19,6 +19,8 @@ namespace LORNEREX.Mobile.Net.Http
 
         public RangeModifier(int start, int end)
         {
+            mStart = start;
+            mEnd = end;
         }
 
         #endregion
@@ -29,6 +31,7 @@ namespace LORNEREX.Mobile.Net.Http
 
         public void ModifyHttpRequest(HttpWebRequest httpRequest)
         {
+            httpRequest.AddRange(mStart, mEnd);
         }
 
         #endregion

@@ -20,11 +20,15 @@ namespace LORNEREX.Mobile.Net
         #region Constructors/Destructor
 
         public StreamPayload(Stream content, bool autoClose)
+            : this(content, mDefaultContentType, autoClose)
         {
         }
 
         public StreamPayload(Stream content, string contentType, bool autoClose)
         {
+            mContent = content;
+            mContentType = contentType;
+            mAutoClose = autoClose;
         }
 
         #endregion
@@ -33,14 +37,14 @@ namespace LORNEREX.Mobile.Net
 
         public Stream Content
         {
-            get;
+            get { return mContent; }
         }
 
         #region IPayload Members
 
         public string ContentType
         {
-            get;
+            get { return mContentType; }
         }
         #endregion
 
@@ -52,10 +56,20 @@ namespace LORNEREX.Mobile.Net
 
         public void Serialize(Stream destination)
         {
+            mContent.CopyTo(destination);
+            if (mAutoClose)
+            {
+                mContent.Close();
+            }
         }
 
         public void Generate(Stream source)
         {
+            source.CopyTo(mContent);
+            if (mAutoClose)
+            {
+                mContent.Close();
+            }
         }
 
         #endregion

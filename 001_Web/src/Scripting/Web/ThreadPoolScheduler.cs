@@ -1,5 +1,6 @@
 #region Using Directives
 
+using System.Threading;
 
 #endregion
 
@@ -21,6 +22,7 @@ namespace LORNEREX.Mobile.Net
 
         static ThreadPoolScheduler()
         {
+            m_defaultScheduler = new ThreadPoolScheduler();
         }
 
         #endregion
@@ -29,7 +31,7 @@ namespace LORNEREX.Mobile.Net
 
         public static ThreadPoolScheduler DefaultScheduler
         {
-            get;
+            get { return m_defaultScheduler; }
         }
 
         #endregion
@@ -38,6 +40,7 @@ namespace LORNEREX.Mobile.Net
 
         protected override void Schedule(DeferredAsyncCallback deferredCallback)
         {
+            ThreadPool.QueueUserWorkItem(ThreadPoolCallback, deferredCallback);
         }
 
         #endregion
@@ -46,6 +49,7 @@ namespace LORNEREX.Mobile.Net
 
         void ThreadPoolCallback(object state)
         {
+            InvokeCallback((DeferredAsyncCallback)state);
         }
 
         #endregion

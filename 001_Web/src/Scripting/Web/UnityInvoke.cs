@@ -24,6 +24,8 @@ namespace LORNEREX.Mobile.Net
 
         static UnityInvoke()
         {
+            mApplicationDispatcher = new SynchronizeInvokeDispatcher(false);
+            mApplicationCallbackDispatcher = new AsyncCallbackDispatcher();
         }
 
         #endregion
@@ -32,12 +34,12 @@ namespace LORNEREX.Mobile.Net
 
         public static IExtendedSynchronizeInvoke Application
         {
-            get;
+            get { return mApplicationDispatcher; }
         }
 
         public static AsyncCallbackDispatcher ApplicationCallbackDispatcher
         {
-            get;
+            get { return mApplicationCallbackDispatcher; }
         }
 
         #endregion
@@ -46,10 +48,13 @@ namespace LORNEREX.Mobile.Net
 
         void Awake()
         {
+            mApplicationDispatcher.TakeOwnership();
         }
 
         void Update()
         {
+            mApplicationDispatcher.ProcessInvocations();
+            mApplicationCallbackDispatcher.Dispatch();
         }
 
         #endregion

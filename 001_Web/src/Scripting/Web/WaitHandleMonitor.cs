@@ -21,11 +21,21 @@ namespace LORNEREX.Mobile.Net
         #region Constructors/Destructor
 
         public WaitHandleMonitor(IAsyncResult asyncResult, Delegate method, params object[] args)
+            : this(asyncResult.AsyncWaitHandle, method, args)
         {
         }
 
         public WaitHandleMonitor(WaitHandle waitHandle, Delegate method, params object[] args)
         {
+            mMethod = method;
+            mArgs = args;
+            mRegisteredWaitHandle = new InterlockedObject<RegisteredWaitHandle>();
+            mRegisteredWaitHandle.Exchange(
+                ThreadPool.RegisterWaitForSingleObject(waitHandle, WaitHandleCompleted, null, Timeout.Infinite, true));
+            if (mCompleted)
+            {
+                UnregisterWaitHandle();
+            }
         }
 
         #endregion
@@ -34,10 +44,18 @@ namespace LORNEREX.Mobile.Net
 
         void WaitHandleCompleted(object state, bool timedOut)
         {
+            mCompleted = true;
+            UnregisterWaitHandle();
+            mMethod.DynamicInvoke(mArgs);
         }
 
         void UnregisterWaitHandle()
         {
+            RegisteredWaitHandle registeredWaitHandle = mRegisteredWaitHandle.Exchange(null);
+            if (null != registeredWaitHandle)
+            {
+                registeredWaitHandle.Unregister(null);
+            }
         }
 
         #endregion

@@ -1,5 +1,6 @@
 #region Using Directives
 
+using System;
 using System.Net;
 
 #endregion
@@ -20,6 +21,8 @@ namespace LORNEREX.Mobile.Net
 
         public WebProxyBypassWrapper(IWebProxy webProxy, string[] bypassList)
         {
+            mWebProxy = webProxy;
+            mBypassList = new WebProxy(mHackProxyUri, true, bypassList);
         }
 
         #endregion
@@ -30,6 +33,16 @@ namespace LORNEREX.Mobile.Net
         {
             get;
             set;
+        }
+
+        public Uri GetProxy(Uri destination)
+        {
+            return IsBypassed(destination) ? destination : mWebProxy.GetProxy(destination);
+        }
+
+        public bool IsBypassed(Uri host)
+        {
+            return mBypassList.IsBypassed(host) || mWebProxy.IsBypassed(host);
         }
         #endregion
     }

@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace Acier.Tests.Web
+{
+    /// <summary>
+    /// An HttpListener on 127.0.0.1 and a free port. It answers "METHOD path body" and counts requests;
+    /// /slow answers after two seconds, /missing answers 404.
+    /// </summary>
+    sealed class LoopbackHttpServer : IDisposable
+    {
+        readonly HttpListener m_listener = new HttpListener();
+        int m_requests;
+
+        public LoopbackHttpServer()
+        {
+            Url = "http://127.0.0.1:" + FreePort() + "/";
+            m_listener.Prefixes.Add(Url);
+            m_listener.Start();
+            Task.Run(Serve);
+        }
+
+        public string Url { get; }
+
+        public int Requests => m_requests;
+
+        public static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        async Task Serve()
+        {
+            while (m_listener.IsListening)
+            {
+                HttpListenerContext context;
+                try
+                {
+                    context = await m_listener.GetContextAsync();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                _ = Task.Run(async () =>
+                {
+                    Interlocked.Increment(ref m_requests);
+                    string body = new StreamReader(context.Request.InputStream).ReadToEnd();
+                    string path = context.Request.Url.AbsolutePath;
+                    if (path == "/slow")
+                    {
+                        await Task.Delay(2000);
+                    }
+                    context.Response.StatusCode = path == "/missing" ? 404 : 200;
+                    byte[] answer = Encoding.UTF8.GetBytes(context.Request.HttpMethod + " " + path + " " + body + " " + m_requests);
+                    try
+                    {
+                        context.Response.OutputStream.Write(answer, 0, answer.Length);
+                        context.Response.Close();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                });
+            }
+        }
+
+        public void Dispose()
+        {
+            m_listener.Close();
+        }
+    }
+}
