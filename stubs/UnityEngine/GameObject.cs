@@ -16,6 +16,9 @@ namespace UnityEngine
         private bool m_activeSelf = true;
         internal bool m_dontDestroyOnLoad;
 
+        /// <summary>An asset (a prefab loaded by Resources or an AssetBundle): not in the scene, never awake.</summary>
+        internal bool m_isAsset;
+
         public string tag { get; set; } = "Untagged";
 
         public int layer { get; set; }
@@ -64,7 +67,7 @@ namespace UnityEngine
         {
             get
             {
-                if (m_destroyed || !m_activeSelf)
+                if (m_destroyed || !m_activeSelf || m_isAsset)
                 {
                     return false;
                 }

@@ -1,0 +1,9 @@
+// Stand-in for Unity's UnityEngine.AnimationBlendMode.
+namespace UnityEngine
+{
+    public enum AnimationBlendMode
+    {
+        Blend,
+        Additive
+    }
+}

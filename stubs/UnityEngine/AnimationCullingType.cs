@@ -1,0 +1,11 @@
+// Stand-in for Unity's UnityEngine.AnimationCullingType.
+namespace UnityEngine
+{
+    public enum AnimationCullingType
+    {
+        AlwaysAnimate,
+        BasedOnRenderers,
+        BasedOnClipBounds,
+        BasedOnUserBounds
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for Unity's UnityEngine.AnimationEvent.
+namespace UnityEngine
+{
+    public sealed class AnimationEvent
+    {
+        public string stringParameter { get; set; }
+        public float floatParameter { get; set; }
+        public int intParameter { get; set; }
+        public Object objectReferenceParameter { get; set; }
+        public string functionName { get; set; }
+        public float time { get; set; }
+        public SendMessageOptions messageOptions { get; set; }
+        public AnimationState animationState { get; set; }
+        public AnimatorStateInfo animatorStateInfo { get; set; }
+        public AnimatorClipInfo animatorClipInfo { get; set; }
+    }
+}

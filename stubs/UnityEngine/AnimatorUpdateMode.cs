@@ -1,0 +1,10 @@
+// Stand-in for Unity's UnityEngine.AnimatorUpdateMode.
+namespace UnityEngine
+{
+    public enum AnimatorUpdateMode
+    {
+        Normal,
+        AnimatePhysics,
+        UnscaledTime
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for Unity's UnityEngine.NavMeshPathStatus.
+namespace UnityEngine
+{
+    public enum NavMeshPathStatus
+    {
+        PathComplete,
+        PathPartial,
+        PathInvalid
+    }
+}

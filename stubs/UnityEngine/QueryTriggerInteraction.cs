@@ -1,0 +1,10 @@
+// Stand-in for Unity's UnityEngine.QueryTriggerInteraction.
+namespace UnityEngine
+{
+    public enum QueryTriggerInteraction
+    {
+        UseGlobal,
+        Ignore,
+        Collide
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for Unity's UnityEngine.RenderTexture.
+namespace UnityEngine
+{
+    public class RenderTexture : Texture
+    {
+        public RenderTexture(int width, int height, int depth)
+        {
+            this.width = width;
+            this.height = height;
+            this.depth = depth;
+        }
+
+        public int depth { get; set; }
+        public static RenderTexture active { get; set; }
+
+        public bool Create() { return true; }
+        public void Release() { }
+        public bool IsCreated() { return true; }
+        public static RenderTexture GetTemporary(int width, int height, int depthBuffer = 0) { return new RenderTexture(width, height, depthBuffer); }
+        public static void ReleaseTemporary(RenderTexture temp) { }
+    }
+}

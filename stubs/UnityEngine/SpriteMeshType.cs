@@ -1,0 +1,9 @@
+// Stand-in for Unity's UnityEngine.SpriteMeshType.
+namespace UnityEngine
+{
+    public enum SpriteMeshType
+    {
+        FullRect,
+        Tight
+    }
+}
