@@ -5,5 +5,16 @@ namespace UnityEngine
     {
         public static float volume { get; set; } = 1f;
         public static bool pause { get; set; }
+
+        /// <summary>Silence: the stand-in mixes no sound.</summary>
+        public static void GetOutputData(float[] samples, int channel)
+        {
+            System.Array.Clear(samples, 0, samples.Length);
+        }
+
+        public static void GetSpectrumData(float[] samples, int channel, FFTWindow window)
+        {
+            System.Array.Clear(samples, 0, samples.Length);
+        }
     }
 }

@@ -1,0 +1,154 @@
+// The host: Unity's part and no more. It loads the first scene, "Startup", whose root object carries the
+// component named on the command line (default: the game's Startup class), runs the player loop at a
+// fixed frame step, and reads commands from standard input:
+//   tap <object>           press and release (OnPress true/false, OnClick) on an active object
+//   text <object> <text>   put text into an input field (its value or text), then submit it
+//   touch <x> <y>          a finger down and up at a screen point
+//   back                   the back key (Escape)
+//   frames <n>             run n frames
+//   quit
+// After each command it prints the active GameObject tree (with label texts).
+using System;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+internal static class Program
+{
+    private const int SettleFrames = 10;
+
+    private static int Main(string[] args)
+    {
+        string componentName = args.Length > 0 ? args[0] : "Startup";
+        Assembly game = Assembly.Load("Acier");
+        Type startup = game.GetType(componentName) ?? TypesOf(game).FirstOrDefault(t => t.Name == componentName);
+        if (startup == null || !typeof(Component).IsAssignableFrom(startup))
+        {
+            Console.WriteLine("No component '" + componentName + "' in the game assembly.");
+            return 1;
+        }
+        PlayerLoop.SceneNames.AddRange(new[] { "Startup", "UI" });
+        PlayerLoop.SceneLoader = scene =>
+        {
+            var root = new GameObject(scene);
+            if (scene == "Startup")
+            {
+                root.AddComponent(startup);
+            }
+        };
+        PlayerLoop.LoadScene("Startup");
+        Run(SettleFrames);
+        string line;
+        while (!Application.QuitRequested && (line = Console.ReadLine()) != null)
+        {
+            string[] words = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0)
+            {
+                continue;
+            }
+            switch (words[0])
+            {
+                case "quit":
+                    return 0;
+                case "frames":
+                    Run(words.Length > 1 && int.TryParse(words[1], out int n) ? n : 1);
+                    break;
+                case "tap":
+                    Send(words, go =>
+                    {
+                        go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+                        go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+                        go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                    });
+                    break;
+                case "text":
+                    Send(words, go =>
+                    {
+                        Component field = go.GetComponents<Component>().FirstOrDefault(c => Writable(c, "value") != null || Writable(c, "text") != null);
+                        (Writable(field, "value") ?? Writable(field, "text"))?.SetValue(field, words.Length > 2 ? words[2] : string.Empty);
+                        go.SendMessage("OnSubmit", SendMessageOptions.DontRequireReceiver);
+                    });
+                    break;
+                case "touch":
+                    var at = new Vector2(words.Length > 1 ? float.Parse(words[1]) : 0f, words.Length > 2 ? float.Parse(words[2]) : 0f);
+                    Input.SetTouches(new Touch { fingerId = 0, position = at, phase = TouchPhase.Began, tapCount = 1 });
+                    PlayerLoop.RunFrame();
+                    Input.SetTouches(new Touch { fingerId = 0, position = at, phase = TouchPhase.Ended, tapCount = 1 });
+                    Run(SettleFrames);
+                    break;
+                case "back":
+                    Input.SetKey(KeyCode.Escape, true);
+                    PlayerLoop.RunFrame();
+                    Input.SetKey(KeyCode.Escape, false);
+                    Run(SettleFrames);
+                    break;
+                default:
+                    Console.WriteLine("? tap <object> | text <object> <text> | touch <x> <y> | back | frames <n> | quit");
+                    break;
+            }
+        }
+        return 0;
+    }
+
+    private static Type[] TypesOf(Assembly a)
+    {
+        try
+        {
+            return a.GetTypes();
+        }
+        catch (ReflectionTypeLoadException e)
+        {
+            return e.Types.Where(t => t != null).ToArray();
+        }
+    }
+
+    private static void Send(string[] words, Action<GameObject> action)
+    {
+        GameObject go = words.Length > 1 ? Find(words[1]) : null;
+        if (go == null)
+        {
+            Console.WriteLine("No active object '" + (words.Length > 1 ? words[1] : string.Empty) + "'.");
+            return;
+        }
+        action(go);
+        Run(SettleFrames);
+    }
+
+    private static GameObject Find(string name)
+    {
+        return GameObject.Find(name) ?? Object.FindObjectsOfType<Transform>().Select(t => t.gameObject).FirstOrDefault(g => g.name == name);
+    }
+
+    private static PropertyInfo Writable(object target, string name)
+    {
+        PropertyInfo p = target?.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.Public);
+        return p != null && p.CanWrite && p.PropertyType == typeof(string) ? p : null;
+    }
+
+    private static void Run(int frames)
+    {
+        PlayerLoop.RunFrames(frames);
+        Console.WriteLine("--- frame " + Time.frameCount + ", scene " + Application.loadedLevelName);
+        foreach (GameObject root in PlayerLoop.RootObjects)
+        {
+            Print(root.transform, 0);
+        }
+    }
+
+    private static void Print(Transform t, int depth)
+    {
+        if (!t.gameObject.activeInHierarchy)
+        {
+            return;
+        }
+        PropertyInfo label = null;
+        Component withText = t.GetComponents<Component>().FirstOrDefault(c => (label = Writable(c, "text")) != null);
+        string text = withText != null ? label.GetValue(withText) as string : null;
+        Console.WriteLine(new string(' ', depth * 2) + t.name + (string.IsNullOrEmpty(text) ? string.Empty : " \"" + text + "\""));
+        foreach (Transform child in t)
+        {
+            Print(child, depth + 1);
+        }
+    }
+}
