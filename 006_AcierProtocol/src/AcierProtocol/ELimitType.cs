@@ -74,5 +74,8 @@ namespace AcierProtocol
 
         [ProtoEnum(Name = "KilledUnitsByAssassination", Value = 22)]
         KilledUnitsByAssassination = 22,
+
+        [ProtoEnum(Name = "NONE", Value = 23)]
+        NONE = 23,
     }
 }

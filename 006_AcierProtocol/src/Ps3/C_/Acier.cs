@@ -166,7 +166,9 @@ namespace AcierProtocol
     [global::ProtoBuf.ProtoEnum(Name=@"BackAndForth", Value=0)]
     BackAndForth = 0,
     [global::ProtoBuf.ProtoEnum(Name=@"Circeling", Value=1)]
-    Circeling = 1
+    Circeling = 1,
+    [global::ProtoBuf.ProtoEnum(Name=@"RouteIteration", Value=2)]
+    RouteIteration = 2
   }
 
   [global::ProtoBuf.ProtoContract(Name=@"EFormationIterationDirection")]

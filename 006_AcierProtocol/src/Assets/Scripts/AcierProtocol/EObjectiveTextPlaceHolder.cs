@@ -27,6 +27,16 @@ namespace AcierProtocol
 		[ProtoEnum(Name=@"SecondarySeconds_EObjectiveTextPlaceHolder", Value=10)]
 		SecondarySeconds_EObjectiveTextPlaceHolder = 10,
 		[ProtoEnum(Name=@"SecondaryTotalSeconds_EObjectiveTextPlaceHolder", Value=11)]
-		SecondaryTotalSeconds_EObjectiveTextPlaceHolder = 11
+		SecondaryTotalSeconds_EObjectiveTextPlaceHolder = 11,
+		[ProtoEnum(Name=@"None", Value=12)]
+		None = 12,
+		[ProtoEnum(Name=@"TypeGuidOnly", Value=13)]
+		TypeGuidOnly = 13,
+		[ProtoEnum(Name=@"TargetAmount", Value=14)]
+		TargetAmount = 14,
+		[ProtoEnum(Name=@"TargetName", Value=15)]
+		TargetName = 15,
+		[ProtoEnum(Name=@"TargetInfo", Value=16)]
+		TargetInfo = 16
 	}
 }
