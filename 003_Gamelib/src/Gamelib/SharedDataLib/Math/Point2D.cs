@@ -15,6 +15,10 @@ namespace SharedDataLib.Math
 
 		public float this[int _i]
 		{
+			get
+			{
+				return (_i == 0) ? this.x : this.y;
+			}
 			set
 			{
 				switch (_i)

@@ -24,8 +24,72 @@ namespace SharedDataLib.Math
 			}
 		}
 
+		public float X
+		{
+			get
+			{
+				return this.x;
+			}
+			set
+			{
+				this.x = value;
+			}
+		}
+
+		public float Y
+		{
+			get
+			{
+				return this.y;
+			}
+			set
+			{
+				this.y = value;
+			}
+		}
+
+		public float Z
+		{
+			get
+			{
+				return this.z;
+			}
+			set
+			{
+				this.z = value;
+			}
+		}
+
+		public float XFloat
+		{
+			get
+			{
+				return this.x;
+			}
+		}
+
+		public float YFloat
+		{
+			get
+			{
+				return this.y;
+			}
+		}
+
+		public float ZFloat
+		{
+			get
+			{
+				return this.z;
+			}
+		}
+
 		public float this[int _i]
 		{
+			get
+			{
+				return (_i == 0) ? this.x : ((_i == 1) ? this.y : this.z);
+			}
 			set
 			{
 				switch (_i)

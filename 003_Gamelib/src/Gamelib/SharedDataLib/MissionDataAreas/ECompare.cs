@@ -10,12 +10,12 @@ namespace SharedDataLib.Mission
 			int num = Enum.GetValues(typeof(AcierProtocol.ECompare)).Length;
 			ECompareUtils.Values = new AcierProtocol.ECompare[num];
 			int num2 = 0;
-			ECompareUtils.Values[num2++] = AcierProtocol.ECompare.Equals;
-			ECompareUtils.Values[num2++] = AcierProtocol.ECompare.NotEquals;
+			ECompareUtils.Values[num2++] = AcierProtocol.ECompare.Equal;
+			ECompareUtils.Values[num2++] = AcierProtocol.ECompare.Unequal;
 			ECompareUtils.Values[num2++] = AcierProtocol.ECompare.Less;
-			ECompareUtils.Values[num2++] = AcierProtocol.ECompare.LessEquals;
+			ECompareUtils.Values[num2++] = AcierProtocol.ECompare.LessEqual;
 			ECompareUtils.Values[num2++] = AcierProtocol.ECompare.Greater;
-			ECompareUtils.Values[num2++] = AcierProtocol.ECompare.GreaterEquals;
+			ECompareUtils.Values[num2++] = AcierProtocol.ECompare.GreaterEqual;
 		}
 	}
 }

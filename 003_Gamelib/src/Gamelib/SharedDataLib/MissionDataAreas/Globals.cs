@@ -16,8 +16,18 @@ namespace SharedDataLib.Mission
 			Thieves
 		}
 
+		private static bool s_Initialized;
+
+		/// <summary>
+		/// Registers the reader of every mission node type (once).
+		/// </summary>
 		public static void Init()
 		{
+			if (Globals.s_Initialized)
+			{
+				return;
+			}
+			Globals.s_Initialized = true;
 			MissionSectorsData.InitializeFactory();
 			AreaNodeData.InitializeFactory();
 			MissionRootData.InitializeFactory();
@@ -35,6 +45,28 @@ namespace SharedDataLib.Mission
 			ObjectiveStayInRangeMobileData.InitializeFactory();
 			ObjectiveStayInRangeStaticData.InitializeFactory();
 			MissionAchievementEntryData.InitializeFactory();
+			MissionSpawnStaticObjectData.InitializeFactory();
+			MissionTargetData.InitializeFactory();
+			MissionTextAnnotationData.InitializeFactory();
+			MissionWaypointData.InitializeFactory();
+			ObjectiveDeliverData.InitializeFactory();
+			ObjectiveDeliverNotorietyData.InitializeFactory();
+			ObjectiveEscapeData.InitializeFactory();
+			ObjectiveEscortData.InitializeFactory();
+			ObjectiveHotspotData.InitializeFactory();
+			ObjectiveIdentifyData.InitializeFactory();
+			ObjectiveInteractionData.InitializeFactory();
+			ObjectiveKillData.InitializeFactory();
+			ObjectiveKillEnemyTypeData.InitializeFactory();
+			ObjectiveLimitData.InitializeFactory();
+			ObjectiveNotorietyData.InitializeFactory();
+			ObjectiveParkourData.InitializeFactory();
+			ObjectiveSkillLimitData.InitializeFactory();
+			ObjectiveStayAliveData.InitializeFactory();
+			ObjectiveTimeLimitData.InitializeFactory();
+			ObjectiveUiData.InitializeFactory();
+			TemplateSpawnPointData.InitializeFactory();
+			TemplateTargetData.InitializeFactory();
 		}
 	}
 }

@@ -11,6 +11,8 @@ namespace SharedDataLib.Mission
 
 		private MissionAchievementEntryData(XmlReader _node) : base(_node, MissionAchievementEntryData.OnReadElement)
 		{
+			this.m_Achievement = MissionAchievementEntryData.sAchievement;
+			MissionAchievementEntryData.sAchievement = null;
 		}
 
 		public MissionAchievementEntryData()

@@ -44,6 +44,7 @@ namespace SharedDataLib.Mission
 		{
 			this.DoNotRenderOnMiniMap = MissionAreaBaseData.sData.DoNotRenderOnMiniMap;
 			this.Type = MissionAreaBaseData.sData.Type;
+			MissionAreaBaseData.sData = new MissionAreaBaseData.Deserialized();
 		}
 
 		protected MissionAreaBaseData()

@@ -22,6 +22,8 @@ namespace SharedDataLib.Mission
 			}
 		})
 		{
+			this.AreaSize = MissionAreaData.sData.AreaSize;
+			MissionAreaData.sData = new MissionAreaData.Deserialized();
 		}
 
 		public MissionAreaData()

@@ -37,6 +37,9 @@ namespace SharedDataLib.Mission
 			}
 		})
 		{
+			this.Radius = MissionAreaMovingData.sData.Radius;
+			this.Target = MissionAreaMovingData.sData.Target;
+			MissionAreaMovingData.sData = new MissionAreaMovingData.Deserialized();
 		}
 
 		public MissionAreaMovingData()

@@ -36,7 +36,7 @@ namespace SharedDataLib.Mission
 		{
 		}
 
-		protected MissionBaseData(XmlReader _node, MissionDataSerializer.HandleElement _handler) 
+		protected MissionBaseData(XmlReader _node, MissionDataSerializer.HandleElement _handler = null) 
                     : base(_node, delegate(string name, XmlReader content)
                         {
 			                if (name != null)
@@ -78,6 +78,17 @@ namespace SharedDataLib.Mission
 			this.RemoveAtId = MissionBaseData.sData.RemoveAtId;
 			this.MapIcon = MissionBaseData.sData.MapIcon;
 			this.ClampMapIconOnBorder = MissionBaseData.sData.ClampMapIconOnBorder;
+			MissionBaseData.sData = new MissionBaseData.Deserialized();
+		}
+
+		/// <summary>
+		/// Writes this node: an element named NodeName that holds its values.
+		/// </summary>
+		public void Write(XmlWriter _writer)
+		{
+			_writer.WriteStartElement(this.NodeName);
+			this.Serialize(_writer);
+			_writer.WriteEndElement();
 		}
 
 		protected virtual void Serialize(XmlWriter _writer)

@@ -19,6 +19,8 @@ namespace SharedDataLib.Mission
 
 		private MissionCodexEntryData(XmlReader _node) : base(_node, MissionCodexEntryData.OnReadElement)
 		{
+			this.m_TypeGuid = MissionCodexEntryData.sTypeGuid;
+			MissionCodexEntryData.sTypeGuid = null;
 		}
 
 		public MissionCodexEntryData()

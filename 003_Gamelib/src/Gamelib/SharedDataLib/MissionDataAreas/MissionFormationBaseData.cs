@@ -61,6 +61,7 @@ namespace SharedDataLib.Mission
 			this.IterationType = MissionFormationBaseData.sData.IterationType;
 			this.Type = MissionFormationBaseData.sData.Type;
 			this.FixedLeaderSlot = MissionFormationBaseData.sData.FixedLeaderSlot;
+			MissionFormationBaseData.sData = new MissionFormationBaseData.Deserialized();
 		}
 
 		protected MissionFormationBaseData()

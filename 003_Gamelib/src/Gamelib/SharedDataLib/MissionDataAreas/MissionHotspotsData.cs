@@ -17,11 +17,11 @@ namespace SharedDataLib.Mission
 
 		private class Deserialized
 		{
-			internal List<MissionHotspotsData.Hotspot> Benches;
+			internal List<MissionHotspotsData.Hotspot> Benches = new List<MissionHotspotsData.Hotspot>();
 
-			internal List<MissionHotspotsData.Hotspot> Haystacks;
+			internal List<MissionHotspotsData.Hotspot> Haystacks = new List<MissionHotspotsData.Hotspot>();
 
-			internal List<MissionHotspotsData.Hotspot> RoofGardens;
+			internal List<MissionHotspotsData.Hotspot> RoofGardens = new List<MissionHotspotsData.Hotspot>();
 		}
 
 		public class Hotspot : IHotspot
@@ -47,11 +47,11 @@ namespace SharedDataLib.Mission
 			internal Hotspot(XmlReader _reader)
 			{
 				_reader.ReadStartElement();
-				this.UniqueId = _reader.ReadContentAsInt();
-				this.Active = _reader.ReadContentAsBoolean();
-				this.m_Position.x = _reader.ReadContentAsFloat();
-				this.m_Position.y = _reader.ReadContentAsFloat();
-				this.m_Position.z = _reader.ReadContentAsFloat();
+				this.UniqueId = _reader.ReadElementContentAsInt();
+				this.Active = _reader.ReadElementContentAsBoolean();
+				this.m_Position.x = _reader.ReadElementContentAsFloat();
+				this.m_Position.y = _reader.ReadElementContentAsFloat();
+				this.m_Position.z = _reader.ReadElementContentAsFloat();
 				_reader.ReadEndElement();
 			}
 
@@ -101,6 +101,10 @@ namespace SharedDataLib.Mission
 			}
 		})
 		{
+			this.Benches = MissionHotspotsData.sData.Benches;
+			this.Haystacks = MissionHotspotsData.sData.Haystacks;
+			this.RoofGardens = MissionHotspotsData.sData.RoofGardens;
+			MissionHotspotsData.sData = new MissionHotspotsData.Deserialized();
 		}
 
 		public MissionHotspotsData()
@@ -152,19 +156,19 @@ namespace SharedDataLib.Mission
 			{
 				current.Serialize(_writer);
 			}
-			_writer.WriteEndElement();
+			_writer.WriteFullEndElement();
 			_writer.WriteStartElement("Haystacks");
 			foreach (MissionHotspotsData.Hotspot current2 in this.Haystacks)
 			{
 				current2.Serialize(_writer);
 			}
-			_writer.WriteEndElement();
+			_writer.WriteFullEndElement();
 			_writer.WriteStartElement("RoofGardens");
 			foreach (MissionHotspotsData.Hotspot current3 in this.RoofGardens)
 			{
 				current3.Serialize(_writer);
 			}
-			_writer.WriteEndElement();
+			_writer.WriteFullEndElement();
 		}
 	}
 }

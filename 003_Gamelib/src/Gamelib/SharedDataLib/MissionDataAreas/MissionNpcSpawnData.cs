@@ -11,6 +11,8 @@ namespace SharedDataLib.Mission
 
 		private MissionNpcSpawnData(XmlReader _node) : base(_node, MissionNpcSpawnData.OnReadElement)
 		{
+			this.TypeGuid = MissionNpcSpawnData.sTypeGuid;
+			MissionNpcSpawnData.sTypeGuid = null;
 		}
 
 		public MissionNpcSpawnData()

@@ -24,6 +24,21 @@ namespace SharedDataLib.Mission
 
 		internal MissionSector(XmlReader _node)
 		{
+			bool isEmpty = _node.IsEmptyElement;
+			_node.ReadStartElement("Sector");
+			if (isEmpty)
+			{
+				return;
+			}
+			while (_node.IsStartElement("Vertex"))
+			{
+				_node.ReadStartElement();
+				float x = _node.ReadElementContentAsFloat("X", "");
+				float y = _node.ReadElementContentAsFloat("Y", "");
+				this.Vertices.Add(new Point2D(x, y));
+				_node.ReadEndElement();
+			}
+			_node.ReadEndElement();
 		}
 
 		internal void Serialize(XmlWriter _writer)

@@ -12,7 +12,7 @@ namespace SharedDataLib.Mission
 
 		private class Deserialized
 		{
-			internal List<MissionSector> Sectors;
+			internal List<MissionSector> Sectors = new List<MissionSector>();
 		}
 
 		public MissionSectorsData()
@@ -39,6 +39,8 @@ namespace SharedDataLib.Mission
 			}
 		})
 		{
+			this.Sectors = MissionSectorsData.sData.Sectors;
+			MissionSectorsData.sData = new MissionSectorsData.Deserialized();
 		}
 
 		protected override string NodeName
@@ -66,7 +68,7 @@ namespace SharedDataLib.Mission
 			{
 				current.Serialize(_writer);
 			}
-			_writer.WriteEndElement();
+			_writer.WriteFullEndElement();
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace SharedDataLib.Mission
 			internal bool IsMimic;
 		}
 
-		protected MissionSpawnEntityData(XmlReader _node, MissionDataSerializer.HandleElement _handler) 
+		protected MissionSpawnEntityData(XmlReader _node, MissionDataSerializer.HandleElement _handler = null) 
                     : base(_node, delegate(string name, XmlReader content)
 		                {
 			                if (name == "IsMimic")
@@ -27,6 +27,7 @@ namespace SharedDataLib.Mission
 		                })
 		{
 			this.IsMimic = MissionSpawnEntityData.sData.IsMimic;
+			MissionSpawnEntityData.sData = new MissionSpawnEntityData.Deserialized();
 		}
 
 		protected MissionSpawnEntityData()

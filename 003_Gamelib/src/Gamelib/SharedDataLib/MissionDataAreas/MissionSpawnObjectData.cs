@@ -11,6 +11,8 @@ namespace SharedDataLib.Mission
 
 		private MissionSpawnObjectData(XmlReader _node) : base(_node, MissionSpawnObjectData.OnReadElement)
 		{
+			this.TypeGuid = MissionSpawnObjectData.sTypeGuid;
+			MissionSpawnObjectData.sTypeGuid = null;
 		}
 
 		public MissionSpawnObjectData()

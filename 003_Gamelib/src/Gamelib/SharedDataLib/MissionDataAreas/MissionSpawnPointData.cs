@@ -37,6 +37,9 @@ namespace SharedDataLib.Mission
 			}
 		})
 		{
+			this.SpawnCount = MissionSpawnPointData.sData.SpawnCount;
+			this.SpawnDelaySec = MissionSpawnPointData.sData.SpawnDelaySec;
+			MissionSpawnPointData.sData = new MissionSpawnPointData.Deserialized();
 		}
 
 		public MissionSpawnPointData()

@@ -56,6 +56,28 @@ namespace SharedDataLib.Mission
 
 		private MissionRootData(XmlReader _node) : base(_node, MissionRootData.OnReadElement)
 		{
+			MissionRootData.Deserialized data = MissionRootData.sData;
+			this.MissionDesc = new MissionDesc();
+			this.MissionDesc.BaseName = data.BaseName;
+			this.MissionDesc.GUID = data.GUID;
+			this.MissionDesc.GenerationTime = data.GenerationTime;
+			this.MissionDesc.Description = data.Desc;
+			this.MissionDesc.ShortDescription = data.ShortDescription;
+			this.MissionDesc.Name = data.Name;
+			this.MissionDesc.BriefingText = data.BriefingText;
+			this.MissionDesc.DebriefingText = data.DebriefingText;
+			this.MissionDesc.Scene = data.Scene;
+			this.MissionDesc.FlavorText = data.FlavorText;
+			this.MissionDesc.Hidden = data.Hidden;
+			this.MissionDesc.MissionType = data.MissionType;
+			this.MissionDesc.ObjectiveType = data.ObjectiveType;
+			this.MissionDesc.DifficultyLevel = data.DifficultyLevel;
+			this.MissionDesc.Region = data.Region;
+			this.MissionDesc.Age = data.Age;
+			this.MissionDesc.Mood = data.Mood;
+			this.MissionDesc.CrowdDensity = data.CrowdDensity;
+			this.MissionDesc.MaxCrowdEntities = data.MaxCrowdEntities;
+			MissionRootData.sData = new MissionRootData.Deserialized();
 		}
 
 		public AcierProtocol.EEra Age

@@ -21,6 +21,8 @@ public sealed class ObjectiveGetInRangeMobileData : ObjectiveGetInRangeData
 
 	private ObjectiveGetInRangeMobileData(XmlReader _node) : base(_node, ObjectiveGetInRangeMobileData.OnReadMobileElement)
 	{
+		this.Range = ObjectiveGetInRangeMobileData.sData.Range;
+		ObjectiveGetInRangeMobileData.sData = new ObjectiveGetInRangeMobileData.Deserialized();
 	}
 
 	protected override string NodeName
@@ -86,6 +88,8 @@ public sealed class ObjectiveGetInRangeStaticData : ObjectiveGetInRangeData
 
 	private ObjectiveGetInRangeStaticData(XmlReader _node) : base(_node, ObjectiveGetInRangeStaticData.OnReadStaticElement)
 	{
+		this.m_TypeGuid = ObjectiveGetInRangeStaticData.sTypeGuid;
+		ObjectiveGetInRangeStaticData.sTypeGuid = null;
 	}
 
 	protected override string NodeName
@@ -152,6 +156,9 @@ public sealed class ObjectiveStayInRangeMobileData : ObjectiveStayInRangeData
 
 	private ObjectiveStayInRangeMobileData(XmlReader _node) : base(_node, ObjectiveStayInRangeMobileData.OnReadMobileElement)
 	{
+		this.ToTargetID = ObjectiveStayInRangeMobileData.sData.ToTargetID;
+		this.Range = ObjectiveStayInRangeMobileData.sData.Range;
+		ObjectiveStayInRangeMobileData.sData = new ObjectiveStayInRangeMobileData.Deserialized();
 	}
 
 	protected override string NodeName

@@ -23,8 +23,12 @@ namespace SharedDataLib.Mission
             Highlight,
         }
 
-        private ObjectiveUiData(XmlReader _node)
+        private ObjectiveUiData(XmlReader _node) : base(_node, handleElement)
         {
+            TargetPath = sData.TargetPath;
+            Action = sData.Action;
+            WaitForInput = sData.WaitForInput;
+            sData = new Deserialized();
         }
 
 
@@ -34,19 +38,29 @@ namespace SharedDataLib.Mission
 
         static ObjectiveUiData()
         {
+            sData = new Deserialized();
+            serializeHandler = WriteData;
+            deserializeHandler = (_reader) => new ObjectiveUiData(_reader);
+            handleElement = ReadElement;
         }
 
 
         public static void InitializeFactory()
         {
+            s_DeserializationFactory.Add("Ui", deserializeHandler);
+            s_SerializationFactory.Add("Ui", serializeHandler);
         }
 
 
 
-        protected override string NodeName { get; }
+        protected override string NodeName { get; } = "Ui";
 
         protected override void Serialize(XmlWriter _writer)
         {
+            base.Serialize(_writer);
+            MissionDataSerializer.SerializeAttribute(_writer, "targetPath", TargetPath);
+            MissionDataSerializer.SerializeAttribute(_writer, "action", Action);
+            MissionDataSerializer.SerializeAttribute(_writer, "waitForInput", WaitForInput);
         }
 
         public string TargetPath;
@@ -59,6 +73,7 @@ namespace SharedDataLib.Mission
 
         private static void WriteData(MissionDataSerializer serializer, XmlWriter writer)
         {
+            ((ObjectiveUiData)serializer).Serialize(writer);
         }
 
 
@@ -67,6 +82,18 @@ namespace SharedDataLib.Mission
 
         private static void ReadElement(string name, XmlReader content)
         {
+            switch (name)
+            {
+                case "targetPath":
+                    sData.TargetPath = MissionDataSerializer.GetString(content);
+                    break;
+                case "action":
+                    sData.Action = (EAction)Enum.Parse(typeof(EAction), MissionDataSerializer.GetString(content));
+                    break;
+                case "waitForInput":
+                    sData.WaitForInput = MissionDataSerializer.GetBool(content);
+                    break;
+            }
         }
 
         private static MissionDataSerializer.HandleElement handleElement;

@@ -16,8 +16,11 @@ namespace SharedDataLib.Mission
 
         private static TemplateSpawnPointData.Deserialized sData;
 
-        private TemplateSpawnPointData(XmlReader _node)
+        private TemplateSpawnPointData(XmlReader _node) : base(_node, handleElement)
         {
+            spawnPointKind = sData.SpawnPointKind;
+            MaxEntityCount = sData.MaxEntityCount;
+            sData = new Deserialized();
         }
 
 
@@ -27,19 +30,28 @@ namespace SharedDataLib.Mission
 
         static TemplateSpawnPointData()
         {
+            sData = new Deserialized();
+            serializeHandler = WriteData;
+            deserializeHandler = (_reader) => new TemplateSpawnPointData(_reader);
+            handleElement = ReadElement;
         }
 
 
         public static void InitializeFactory()
         {
+            s_DeserializationFactory.Add("TemplateSpawnPoint", deserializeHandler);
+            s_SerializationFactory.Add("TemplateSpawnPoint", serializeHandler);
         }
 
 
 
-        protected override string NodeName { get; }
+        protected override string NodeName { get; } = "TemplateSpawnPoint";
 
         protected override void Serialize(XmlWriter _writer)
         {
+            base.Serialize(_writer);
+            MissionDataSerializer.SerializeAttribute(_writer, "spawnPointKind", spawnPointKind);
+            MissionDataSerializer.SerializeAttribute(_writer, "maxEntityCount", MaxEntityCount);
         }
 
         private ESpawnPointKind spawnPointKind;
@@ -48,6 +60,7 @@ namespace SharedDataLib.Mission
         {
             set
             {
+                spawnPointKind = value;
             }
         }
 
@@ -57,6 +70,7 @@ namespace SharedDataLib.Mission
 
         private static void WriteData(MissionDataSerializer serializer, XmlWriter writer)
         {
+            ((TemplateSpawnPointData)serializer).Serialize(writer);
         }
 
 
@@ -65,6 +79,15 @@ namespace SharedDataLib.Mission
 
         private static void ReadElement(string name, XmlReader content)
         {
+            switch (name)
+            {
+                case "spawnPointKind":
+                    sData.SpawnPointKind = (ESpawnPointKind)Enum.Parse(typeof(ESpawnPointKind), MissionDataSerializer.GetString(content));
+                    break;
+                case "maxEntityCount":
+                    sData.MaxEntityCount = MissionDataSerializer.GetInt(content);
+                    break;
+            }
         }
 
         private static MissionDataSerializer.HandleElement handleElement;

@@ -15,8 +15,10 @@ namespace SharedDataLib.Mission
 
         private static Deserialized sData;
 
-        private TemplateTargetData(XmlReader _node)
+        private TemplateTargetData(XmlReader _node) : base(_node, handleElement)
         {
+            subCategories = sData.SubCategories;
+            sData = new Deserialized();
         }
 
 
@@ -26,19 +28,27 @@ namespace SharedDataLib.Mission
 
         static TemplateTargetData()
         {
+            sData = new Deserialized();
+            serializeHandler = WriteData;
+            deserializeHandler = (_reader) => new TemplateTargetData(_reader);
+            handleElement = ReadElement;
         }
 
 
         public static void InitializeFactory()
         {
+            s_DeserializationFactory.Add("TemplateTarget", deserializeHandler);
+            s_SerializationFactory.Add("TemplateTarget", serializeHandler);
         }
 
 
 
-        protected override string NodeName { get; }
+        protected override string NodeName { get; } = "TemplateTarget";
 
         protected override void Serialize(XmlWriter _writer)
         {
+            base.Serialize(_writer);
+            MissionDataSerializer.SerializeAttribute(_writer, "subCategories", subCategories);
         }
 
         private int subCategories;
@@ -47,6 +57,7 @@ namespace SharedDataLib.Mission
         {
             set
             {
+                subCategories = value;
             }
         }
 
@@ -54,6 +65,7 @@ namespace SharedDataLib.Mission
 
         private static void WriteData(MissionDataSerializer serializer, XmlWriter writer)
         {
+            ((TemplateTargetData)serializer).Serialize(writer);
         }
 
 
@@ -62,6 +74,10 @@ namespace SharedDataLib.Mission
 
         private static void ReadElement(string name, XmlReader content)
         {
+            if (name == "subCategories")
+            {
+                sData.SubCategories = MissionDataSerializer.GetInt(content);
+            }
         }
 
         private static MissionDataSerializer.HandleElement handleElement;

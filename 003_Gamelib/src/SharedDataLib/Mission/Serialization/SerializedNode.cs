@@ -6,6 +6,8 @@ namespace SharedDataLib.Mission.Serialization
     {
         public SerializedNode()
         {
+            Children = new List<SerializedNode>();
+            Components = new List<SerializedNodeComponent>();
         }
 
         public readonly List<SerializedNode> Children;

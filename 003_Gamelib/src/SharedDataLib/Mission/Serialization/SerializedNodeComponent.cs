@@ -6,6 +6,10 @@ namespace SharedDataLib.Mission.Serialization
     {
         public SerializedNodeComponent(SerializedNode _ownerNode, MissionBaseData _data, string _componentType)
         {
+            Node = _ownerNode;
+            NodeData = _data;
+            DataType = _data.GetType();
+            ComponentType = _componentType;
         }
 
         private MissionBaseData nodeData;

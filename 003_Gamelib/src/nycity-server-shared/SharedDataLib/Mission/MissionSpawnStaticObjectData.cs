@@ -1,4 +1,4 @@
-using TorbevoProtocol;
+using AcierProtocol;
 using System;
 using System.Xml;
 using System.Xml.Serialization;
@@ -18,6 +18,10 @@ namespace SharedDataLib.Mission
 
 		MissionSpawnStaticObjectData(XmlReader _node) : base(_node)
 		{
+			ResetValues(null, null);
+			MissionDataSerializer.Deserialize(_node, null, sElementHandler);
+			TypeGuid = sTypeGuid;
+			m_scale = sScale;
 		}
 
 		public MissionSpawnStaticObjectData() : base()

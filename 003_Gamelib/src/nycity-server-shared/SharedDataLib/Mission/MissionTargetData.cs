@@ -53,6 +53,12 @@ namespace SharedDataLib.Mission
 
 		public static void InitializeFactory()
 		{
+			MissionLoader.RegisterGenereator(
+				"Target",
+				(_node) =>
+				{
+					return new MissionTargetData(_node);
+				});
 		}
 
 		protected override void Serialize(XmlWriter _writer)

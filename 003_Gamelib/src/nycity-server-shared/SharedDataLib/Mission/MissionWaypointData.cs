@@ -1,4 +1,4 @@
-using TorbevoProtocol;
+using AcierProtocol;
 using System;
 using System.Xml;
 using System.Xml.Serialization;
@@ -9,7 +9,7 @@ namespace SharedDataLib.Mission
 	[Serializable]
 	public sealed class MissionWaypointData : MissionBaseData
 	{
-		public ENpcIdleCategory IdleCategory = ENpcIdleCategory.IDLE;
+		public ENpcIdleCategory IdleCategory = ENpcIdleCategory.NpcTypeDefault;
 		public float IdleTime;
 		public ERotationAtWaypoint RotationType;
 		public EMovementSpeed MinSpeed;
@@ -18,8 +18,8 @@ namespace SharedDataLib.Mission
 		public EFormationIterationType ActivationIterationType;
 		public ERouteIterationStart ActivationIterationStartType;
 
-		const EMovementSpeed MinSpeedDefault = EMovementSpeed.WALK;
-		const EMovementSpeed MaxSpeedDefault = EMovementSpeed.SPRINT;
+		const EMovementSpeed MinSpeedDefault = EMovementSpeed.Walk;
+		const EMovementSpeed MaxSpeedDefault = EMovementSpeed.Sprint;
 		const EFormationIterationType ActivationIterationTypeDefault = EFormationIterationType.RouteIteration;
 		const ERouteIterationStart ActivationIterationStartTypeDefault = ERouteIterationStart.Up;
 
@@ -117,7 +117,7 @@ namespace SharedDataLib.Mission
 			if (IdleTime > 0)
 				MissionDataSerializer.SerializeAttribute(_writer, "idleTime", IdleTime);
 
-			if (RotationType != ERotationAtWaypoint.NONE)
+			if (RotationType != ERotationAtWaypoint.None)
 				MissionDataSerializer.SerializeAttribute(_writer, "rotationType", RotationType.ToString());
 
 			if (MinSpeed != MinSpeedDefault)
@@ -138,9 +138,9 @@ namespace SharedDataLib.Mission
 
 		static void ResetValues(MissionDataSerializer serializer, XmlWriter writer)
 		{
-			sData.IdleCategory = ENpcIdleCategory.IDLE;
+			sData.IdleCategory = ENpcIdleCategory.NpcTypeDefault;
 			sData.IdleTime = 0;
-			sData.RotationType = ERotationAtWaypoint.NONE;
+			sData.RotationType = ERotationAtWaypoint.None;
 			sData.MinSpeed = MinSpeedDefault;
 			sData.MaxSpeed = MaxSpeedDefault;
 			sData.WarpTarget = false;

@@ -1,4 +1,4 @@
-using TorbevoProtocol;
+using AcierProtocol;
 using System;
 using System.Collections.Generic;
 using System.Xml;

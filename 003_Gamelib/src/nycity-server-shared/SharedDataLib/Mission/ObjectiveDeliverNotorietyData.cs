@@ -1,4 +1,4 @@
-using TorbevoProtocol;
+using AcierProtocol;
 using System;
 using System.Xml;
 using System.Xml.Serialization;
@@ -88,7 +88,7 @@ namespace SharedDataLib.Mission
 		{
 			sData.FleeOnTransgression = false;
 			sData.FleeTargetID = 0;
-			sData.MaxNotoriety = EAlertLevel.CITIZEN;
+			sData.MaxNotoriety = EAlertLevel.Anonymous;
 		}
 
 		static void OnElement(string name, XmlReader content)

@@ -1,4 +1,4 @@
-using TorbevoProtocol;
+using AcierProtocol;
 using System;
 using System.Xml;
 using System.Xml.Serialization;

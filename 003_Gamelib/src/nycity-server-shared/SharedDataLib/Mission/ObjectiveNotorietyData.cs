@@ -1,4 +1,4 @@
-using TorbevoProtocol;
+using AcierProtocol;
 using System;
 using System.Xml;
 using System.Xml.Serialization;
@@ -16,10 +16,10 @@ namespace SharedDataLib.Mission
 
 		class Deserialized
 		{
-			internal EAlertLevel MaxNotoriety = EAlertLevel.CITIZEN;
+			internal EAlertLevel MaxNotoriety = EAlertLevel.Anonymous;
 			internal bool FailOnTransgression = false;
 			internal int StayBelowSec = 0;
-			internal ECompare Comparer = ECompare.LESS;
+			internal ECompare Comparer = ECompare.Less;
 			internal bool ResetIfInvalidated = false;
 		}
 
@@ -93,7 +93,7 @@ namespace SharedDataLib.Mission
 			MissionDataSerializer.SerializeAttribute(_writer, "maxNotoriety", MaxNotoriety);
 			if (StayBelowSec != 0)
 				MissionDataSerializer.SerializeAttribute(_writer, "stayBelowSec", StayBelowSec);
-			if (Comparer != ECompare.LESS)
+			if (Comparer != ECompare.Less)
 				MissionDataSerializer.SerializeAttribute(_writer, "comparer", Comparer);
 			if (ResetIfInvalidated)
 				MissionDataSerializer.SerializeAttribute(_writer, "resetIfInvalidated", ResetIfInvalidated);
@@ -102,9 +102,9 @@ namespace SharedDataLib.Mission
 		static void ResetValues(MissionDataSerializer serializer, XmlWriter writer)
 		{
 			sData.FailOnTransgression = false;
-			sData.MaxNotoriety = EAlertLevel.CITIZEN;
+			sData.MaxNotoriety = EAlertLevel.Anonymous;
 			sData.StayBelowSec = 0;
-			sData.Comparer = ECompare.LESS;
+			sData.Comparer = ECompare.Less;
 			sData.ResetIfInvalidated = false;
 		}
 
