@@ -93,6 +93,11 @@ namespace LORNEREX.Mobile.Net.Http
                 httpRequest.ServerCertificateValidationCallback = CertificateValidator.ValidateServerCertificate;
                 foreach (IHttpRequestModifier modifier in mModifiers)
                 {
+                    if (modifier is AddSignatureHeader)
+                    {
+                        ((AddSignatureHeader)modifier).Sign(httpRequest, null == mRequestPayloadStream ? null : mRequestPayloadStream.ToArray());
+                        continue;
+                    }
                     modifier.ModifyHttpRequest(httpRequest);
                 }
                 mRequest = httpRequest;
@@ -156,13 +161,24 @@ namespace LORNEREX.Mobile.Net.Http
                 }
                 using (response)
                 {
+                    MemoryStream content = new MemoryStream();
+                    using (Stream responseStream = response.GetResponseStream())
+                    {
+                        responseStream.CopyTo(content);
+                    }
+                    foreach (IHttpRequestModifier modifier in mModifiers)
+                    {
+                        if (modifier is VerifySignatureHeader && !((VerifySignatureHeader)modifier).Verify(response, content.ToArray()))
+                        {
+                            Dispose(MobileNetException.EStatus.TrustFailure);
+                            return;
+                        }
+                    }
                     IPayload payload = mResponsePayload.Value;
                     if (null != payload)
                     {
-                        using (Stream responseStream = response.GetResponseStream())
-                        {
-                            payload.Generate(responseStream);
-                        }
+                        content.Position = 0;
+                        payload.Generate(content);
                     }
                     result = new HttpResult(response.StatusCode, response.Headers, payload);
                 }

@@ -47,7 +47,8 @@ namespace LORNEREX.Mobile.Net
         static NetworkMonitor()
         {
             mRepairConnection = new InterlockedObject<Action>();
-            mInternetEndpoint = new Uri("http://captive.apple.com/");
+            // The game server is the known host to reach: ACIER_SERVER_URL, as NetworkDataStore reads it.
+            mInternetEndpoint = new Uri(Environment.GetEnvironmentVariable("ACIER_SERVER_URL") ?? "http://127.0.0.1:8330/acier/v1/api");
             mResource = new Uri("hotspot-detect.html", UriKind.Relative);
             mPingClient = new HttpClient(mInternetEndpoint, null, false, 10000);
             mInternetReachabilityCache = new Cache<ReachabilityLevel>(TimeSpan.FromSeconds(30),

@@ -1,11 +1,9 @@
 using System;
 using System.IO;
 using LORNEREX.Mobile.Net;
-using Console = DebugConsole.Console;
 using UnityEngine;
 
 using LORNEREX.Serialization;
-using Assets.Scripts.Mission.Utilities;
 using SharedBaseLib.Core;
 
 namespace Assets.Scripts.Network
@@ -19,22 +17,21 @@ namespace Assets.Scripts.Network
 
         public AcierPayload()
         {
-           
         }
 
         public AcierPayload(AcierProtocol.Request acierRequest)
         {
-          
+            m_request = acierRequest;
         }
 
         public void Serialize(Stream destination)
         {
-           
+            g_serializer.Serialize(destination, m_request);
         }
 
         public void Generate(Stream source)
         {
-           
+            response = (AcierProtocol.Response)g_serializer.Deserialize(source, null, typeof(AcierProtocol.Response));
         }
 
         public string ContentType

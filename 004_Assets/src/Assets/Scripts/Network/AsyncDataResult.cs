@@ -21,7 +21,14 @@ namespace Assets.Scripts.Network
 
         public void Complete( Response _originResponse, T _result, Exception _exception, bool _synchronous )
         {
-            
+            OriginResponse = _originResponse;
+            mResult = _result;
+            Complete(_exception, _synchronous);
+        }
+
+        public T Result()
+        {
+            return mResult;
         }
     }
 }

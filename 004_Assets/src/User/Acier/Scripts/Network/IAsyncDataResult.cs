@@ -18,6 +18,9 @@ namespace Assets.Scripts.Network {
         /// <summary>Gets the result from the asynchronous task.</summary>
         T Result();
 
+        /// <summary>Waits for the asynchronous task and gives its exception, or null when it succeeded.</summary>
+        Exception EndGetResult();
+
         /// <summary>Sets the result from the asynchronous task.</summary>
         void Complete(Response _originResponse, T _result, Exception _exception, bool _synchronous);
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using LORNEREX.Mobile.Net;
 using AcierProtocol;
-using AcierProtocolSerializer;
 
 namespace Assets.Scripts.Network
 {

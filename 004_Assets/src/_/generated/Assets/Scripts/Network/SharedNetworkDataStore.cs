@@ -1,20 +1,17 @@
-using FensaZa;
-using FensaZa.Utilities;
-using FensaZa.Utilities.SignatureVerification;
 using AcierProtocol;
-using Assets.Scripts.Network.Http;
 using Assets.Scripts.Network.Model;
+using Assets.Scripts.Network.Error;
 using Assets.Scripts.Network.Session;
 using LORNEREX.Mobile.Net;
 using LORNEREX.Mobile.Net.Http;
 using LORNEREX.Mobile.Security;
 using ProtoBuf;
-using SharedBaseLib.Security.Cryptography;
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Text;
 using UnityEngine;
+using static System.Text.Encoding;
 
 namespace Assets.Scripts.Network
 {
@@ -65,7 +62,7 @@ namespace Assets.Scripts.Network
         {
             m_ServerPath = _serverPath;
 
-            m_Sentinel = new EnumSentinel<ESessionState>(ESessionState.FIRST_CONNECTION);
+            m_Sentinel = new EnumSentinel<ESessionState>(ESessionState.SessionStateCreated);
 
             m_httpClient = new HttpClient();
 
@@ -92,9 +89,10 @@ namespace Assets.Scripts.Network
                 delegate(IHttpWebRequest request, IAsyncResult asyncResult)
                 {
                     IsConnectionAlive = true;
+                    Exception exception = ExceptionOf(asyncResult);
                     
                     // Give priority to server rejection...
-                    if (null != asyncResult.Exception && false == (asyncResult.Exception is WebStatusException))
+                    if (null != exception && false == (exception is WebStatusException))
                     {
                         RaiseShowConnectingNotification(asyncResult);
                     }
@@ -113,30 +111,113 @@ namespace Assets.Scripts.Network
             set { m_userProfileHash = value; }
         }
 
+        /// <summary>
+        /// The user profile, as the server last sent it.
+        /// </summary>
+        public UserProfile UserProfile { get; protected set; }
+
+        /// <summary>
+        /// Whether the server answered the last request.
+        /// </summary>
+        public bool IsConnectionAlive { get; protected set; }
+
+        /// <summary>
+        /// Raised when a request could not reach the server (its callback waits for the next Update), and when the
+        /// server answers again.
+        /// </summary>
+        public event AsyncCallback ShowConnectingNotification;
+        public event Action HideConnectingNotification;
+
+        protected void RaiseShowConnectingNotification(IAsyncResult _asyncResult)
+        {
+            IsConnectionAlive = false;
+            AsyncCallback handler = ShowConnectingNotification;
+            if (null != handler)
+            {
+                handler(_asyncResult);
+            }
+        }
+
+        protected void RaiseHideConnectingNotification()
+        {
+            Action handler = HideConnectingNotification;
+            if (null != handler)
+            {
+                handler();
+            }
+        }
+
+        /// <summary>
+        /// The failure of a request: the client's, or the server's rejection of it with an error status.
+        /// </summary>
+        protected Exception ExceptionOf(IAsyncResult _asyncResult)
+        {
+            try
+            {
+                HttpResult result = m_httpClient.EndSend(_asyncResult);
+                return result.Succeeded ? null : new WebStatusException((uint)result.StatusCode, "Server answered " + (int)result.StatusCode);
+            }
+            catch (Exception exception)
+            {
+                return exception;
+            }
+        }
+
+        /// <summary>
+        /// Reads the server's Response to a request and takes the session data it carries; the exception is the
+        /// failure of the request, its rejection, or the error the Response holds.
+        /// </summary>
+        protected Response ReadResponse(IAsyncResult _asyncResult, out Exception _exception)
+        {
+            _exception = ExceptionOf(_asyncResult);
+            if (null != _exception && false == (_exception is WebStatusException))
+            {
+                return null;
+            }
+            Response response = ((AcierPayload)m_httpClient.EndSend(_asyncResult).Payload).response;
+            if (null == _exception && null != response.error)
+            {
+                _exception = new AcierErrorException(new Error.Error(response.error.code, response.error.category));
+            }
+            if (null == _exception)
+            {
+                m_token = string.IsNullOrEmpty(response.sessionToken) ? m_token : response.sessionToken;
+                m_userProfileHash = string.IsNullOrEmpty(response.userProfileHash) ? m_userProfileHash : response.userProfileHash;
+                UserProfile = response.userProfile ?? UserProfile;
+            }
+            if (s_LogNetworkResults)
+            {
+                Debug.Log("Response: " + (null == _exception ? "ok" : _exception.Message));
+            }
+            return response;
+        }
+
         protected void OnGenericRequestComplete<T>(IAsyncResult _asyncResult, ResponseDelegate<T> complete) where T : ProtoBuf.IExtensible
         {
             Debug.Log("OnGenericRequestComplete: " + _asyncResult.ToString());
-            _asyncResult.OnDoneNotification(delegate(IAsyncResult asyncResult) {
-                AsyncCallback callback = m_dispatcher.Release(asyncResult);
+            AsyncCallback callback = m_dispatcher.Release(_asyncResult);
 
-                Debug.Log("CALLBACK: " + callback + " ASYNCRESULT: " + asyncResult.ToString());
+            Debug.Log("CALLBACK: " + callback + " ASYNCRESULT: " + _asyncResult.ToString());
 
+            if (null != callback)
+            {
+                Exception exception;
+                Response response = ReadResponse(_asyncResult, out exception);
 
-                if (null != callback)
-                {
-                    Response response = (Response)asyncResult;
+                T translatedResponse = (null == exception) ? complete(response) : default(T);
 
-                    T translatedResponse = complete(response);
-
-                    callback((asyncResult.Exception != null) ? asyncResult : response);
-
-
-                }
-            });  
+                AsyncDataResult<T> result = new AsyncDataResult<T>();
+                result.Complete(response, translatedResponse, exception, false);
+                callback(result);
+            }
         }
 
+        /// <summary>
+        /// Runs the callbacks of the requests that could not reach the server.
+        /// </summary>
         public void Update()
         {
+            m_dispatcher.Dispatch();
         }
 
         protected void OnCheckVersionComplete(IAsyncResult _asyncResult)
@@ -160,6 +241,10 @@ namespace Assets.Scripts.Network
 
         protected void Send(Request request, AsyncCallback _callback, object _state)
         {
+            request.sessionToken = m_token;
+            request.userProfileHash = m_userProfileHash;
+            request.requestToken = m_requestToken = Guid.NewGuid().ToString("N");
+            BeginCreate(string.Empty, null, new AcierPayload(request), new AcierPayload(), _callback, _state, null);
         }
 
         protected void BeginCreate(string _resource, IEnumerable<IHttpRequestModifier> _modifiers, IPayload _requestPayload, IPayload _responsePayload, AsyncCallback _callback, object _state, IAsyncCallbackScheduler _scheduler)
