@@ -1,0 +1,27 @@
+// Stand-in for the game server: starts it on 127.0.0.1 until standard input closes or "quit" is typed.
+using System;
+
+namespace GameServer
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            int port = 8330;
+            if (args.Length > 0 && !int.TryParse(args[args.Length - 1], out port))
+            {
+                Console.Error.WriteLine("usage: GameServer [--port] <port>");
+                return 2;
+            }
+            using (GameServer server = new GameServer(port))
+            {
+                Console.WriteLine("Game server stand-in on " + server.Url + " (client setting: ACIER_SERVER_URL=" + server.ApiUrl + ")");
+                string line;
+                while (null != (line = Console.ReadLine()) && "quit" != line.Trim())
+                {
+                }
+            }
+            return 0;
+        }
+    }
+}
