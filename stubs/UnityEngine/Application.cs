@@ -58,7 +58,7 @@ namespace UnityEngine
         public static string LastOpenedUrl { get; private set; }
 
         /// <summary>True once Quit was called; a host stops running frames.</summary>
-        public static bool QuitRequested { get; private set; }
+        public static bool QuitRequested { get; internal set; }
 
         public static void OpenURL(string url)
         {

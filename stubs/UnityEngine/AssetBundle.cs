@@ -138,13 +138,14 @@ namespace UnityEngine
 
         private Object LoadPath(string path, Type type)
         {
-            string key = path + "|" + type.FullName;
+            Type form = AssetFile.FormFor(type);
+            string key = path + "|" + form.FullName;
             if (!m_assets.TryGetValue(key, out Object asset) || asset == null)
             {
-                asset = AssetFile.Load(path, m_files[path](), type, (p, t) => FindPath(p) != null ? LoadPath(FindPath(p), t) : Resources.Load(p, t));
+                asset = AssetFile.Load(path, m_files[path](), form, (p, t) => FindPath(p) != null ? LoadPath(FindPath(p), t) : Resources.Load(p, t));
                 m_assets[key] = asset;
             }
-            return asset;
+            return AssetFile.As(asset, type);
         }
 
         public Object mainAsset

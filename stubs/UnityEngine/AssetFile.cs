@@ -53,11 +53,24 @@ namespace UnityEngine
             {
                 asset = new TextAsset(name, data);
             }
+            return As(asset, type);
+        }
+
+        /// <summary>The loaded asset as the type asked for: a prefab's component, else the asset or null.</summary>
+        public static Object As(Object asset, Type type)
+        {
+            type = type ?? typeof(Object);
             if (asset is GameObject go && type != typeof(Object) && type != typeof(GameObject))
             {
                 return go.GetComponent(type) as Object;
             }
             return type.IsInstanceOfType(asset) ? asset : null;
+        }
+
+        /// <summary>The form a file is loaded in for a type: its own, or as text, or as a sprite.</summary>
+        public static Type FormFor(Type type)
+        {
+            return type == typeof(TextAsset) || type == typeof(Sprite) ? type : typeof(Object);
         }
     }
 }

@@ -42,17 +42,14 @@ namespace UnityEngine
 
         private static Object LoadFile(string file, Type type)
         {
-            string key = file + "|" + (type ?? typeof(Object)).FullName;
-            if (s_loaded.TryGetValue(key, out Object cached) && cached != null)
+            Type form = AssetFile.FormFor(type);
+            string key = file + "|" + form.FullName;
+            if (!s_loaded.TryGetValue(key, out Object asset) || asset == null)
             {
-                return cached;
-            }
-            Object asset = AssetFile.Load(file, File.ReadAllBytes(file), type, Load);
-            if (asset != null)
-            {
+                asset = AssetFile.Load(file, File.ReadAllBytes(file), form, Load);
                 s_loaded[key] = asset;
             }
-            return asset;
+            return AssetFile.As(asset, type);
         }
 
         public static Object Load(string path)
