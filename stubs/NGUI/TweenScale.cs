@@ -1,0 +1,41 @@
+// Stand-in for NGUI's TweenScale: tweens the object's local scale.
+using UnityEngine;
+
+public class TweenScale : UITweener
+{
+    [HideInInspector] public Vector3 from = Vector3.one;
+    [HideInInspector] public Vector3 to = Vector3.one;
+
+    public Vector3 value
+    {
+        get { return transform.localScale; }
+        set { transform.localScale = value; }
+    }
+
+    protected override void OnUpdate(float factor, bool isFinished)
+    {
+        value = from * (1f - factor) + to * factor;
+    }
+
+    public static TweenScale Begin(GameObject go, float duration, Vector3 scale)
+    {
+        TweenScale comp = Begin<TweenScale>(go, duration);
+        comp.from = comp.value;
+        comp.to = scale;
+        if (duration <= 0f)
+        {
+            comp.value = scale;
+        }
+        return comp;
+    }
+
+    public override void SetStartToCurrentValue()
+    {
+        from = value;
+    }
+
+    public override void SetEndToCurrentValue()
+    {
+        to = value;
+    }
+}
