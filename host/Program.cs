@@ -1,8 +1,8 @@
 // The host: Unity's part and no more. It loads the first scene, "Startup", whose root object carries the
 // component named on the command line (default: the game's Startup class), runs the player loop at a
 // fixed frame step, and reads commands from standard input:
-//   tap <object>           press and release (OnPress true/false, OnClick) on an active object
-//   text <object> <text>   put text into an input field (its value or text), then submit it
+//   tap <object>           an NGUI tap (OnPress true/false, OnClick) on an active object
+//   text <object> <text>   type text into an NGUI input field, then submit it
 //   touch <x> <y>          a finger down and up at a screen point
 //   back                   the back key (Escape)
 //   frames <n>             run n frames
@@ -55,20 +55,10 @@ internal static class Program
                     Run(words.Length > 1 && int.TryParse(words[1], out int n) ? n : 1);
                     break;
                 case "tap":
-                    Send(words, go =>
-                    {
-                        go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
-                        go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
-                        go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
-                    });
+                    Send(words, go => UICamera.Click(go));
                     break;
                 case "text":
-                    Send(words, go =>
-                    {
-                        Component field = go.GetComponents<Component>().FirstOrDefault(c => Writable(c, "value") != null || Writable(c, "text") != null);
-                        (Writable(field, "value") ?? Writable(field, "text"))?.SetValue(field, words.Length > 2 ? words[2] : string.Empty);
-                        go.SendMessage("OnSubmit", SendMessageOptions.DontRequireReceiver);
-                    });
+                    Send(words, go => UICamera.Type(go, (words.Length > 2 ? words[2] : string.Empty) + "\n"));
                     break;
                 case "touch":
                     var at = new Vector2(words.Length > 1 ? float.Parse(words[1]) : 0f, words.Length > 2 ? float.Parse(words[2]) : 0f);
