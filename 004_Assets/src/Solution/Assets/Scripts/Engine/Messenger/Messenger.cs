@@ -46,6 +46,18 @@ namespace SolraDor.Messenger
         /// </summary>
         private static Messenger sInstance = null;
 
+        public static Messenger Instance
+        {
+            get
+            {
+                if (sInstance == null)
+                {
+                    sInstance = new Messenger();
+                }
+                return sInstance;
+            }
+        }
+
         public void Clean()
         {
             foreach (var type in mEventTable)
