@@ -1,5 +1,4 @@
 using System;
-using Resources;
 using SharedBaseLib.Serialization;
 
 namespace Database

@@ -64,17 +64,33 @@ namespace Database
 			UpdateInfo(_default.m_GuidString, _parent);
 		}
 
-		private GameID(string _guid)
+		public GameID(string _guid)
 			: this()
 		{
 			GuidString = _guid;
 			Guid = CacheDataSerializer.GetStaticHashCode(_guid);
 		}
 
-		private GameID(int _guidHash)
+		public GameID(int _guidHash)
 			: this()
 		{
 			Guid = _guidHash;
+		}
+
+		public static bool operator ==(GameID _a, GameID _b)
+		{
+			return _a.Guid == _b.Guid;
+		}
+
+		public static bool operator !=(GameID _a, GameID _b)
+		{
+			return _a.Guid != _b.Guid;
+		}
+
+		/// <summary> The id as the data files and the local storage write it </summary>
+		public static implicit operator string(GameID _id)
+		{
+			return _id.GuidString;
 		}
 
 		private void UpdateInfo(string _guidString, DBEntry _parentDBEntry)

@@ -6,7 +6,6 @@ using UnityEngine;
 using UDebug = UnityEngine.Debug;
 using UObject = UnityEngine.Object;
 
-using SharedBaseLib.Utils;
 using SharedBaseLib.Serialization;
 
 using FensaZa.AssetBundles;

@@ -284,6 +284,14 @@ namespace Assets.Scripts.Database
             HasBuildIndex = true;
         }
 
+        /// <summary>
+        /// Writes what changed when the storage is shut down.
+        /// </summary>
+        protected override void OnDestroy()
+        {
+            Save();
+        }
+
         private void Save()
         {
             if (!m_shouldSave)

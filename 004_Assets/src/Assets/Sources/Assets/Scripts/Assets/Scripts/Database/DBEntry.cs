@@ -95,6 +95,12 @@ namespace Database
 		{
 		}
 
+		/// <summary> Reads the entry the reader is at and moves the reader past it </summary>
+		public void Read(IDataReader _reader)
+		{
+			DataSerializer.ReadEntry(_reader, Serialize);
+		}
+
 		public virtual void Serialize(DataSerializerBase _s)
 		{
 			_s.Serialize32(ref m_Status);

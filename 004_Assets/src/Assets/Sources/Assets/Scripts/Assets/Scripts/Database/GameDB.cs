@@ -46,6 +46,12 @@ namespace Database
 				Type = _type;
 				m_data = new BBDictionary<GameID, DBEntry>();
 			}
+
+			/// <summary> The entry with this id, or null when this database has none </summary>
+			public DBEntry Get(GameID _id)
+			{
+				return m_data.GetDefault(_id);
+			}
 		}
 
 		private BBDictionary<GameID, DBEntry> m_dictionary;
@@ -120,7 +126,7 @@ namespace Database
 			else
 			{
 				CreateSubDBs(s_SubDbTypes);
-				AssetBundleData.AssetBundleInfo objectsAssetBundleInfo = AssetBundleData.GetObjectsAssetBundleInfo(_quality);
+				AssetBundleData.AssetBundleInfo objectsAssetBundleInfo = AssetBundleData.AssetBundleInfo.GetObjectsAssetBundleInfo(_quality);
 				DataSerializer.Read(_filename + "lod.database", delegate(IDataReader _reader)
 				{
 					ushort classType2;
@@ -133,7 +139,7 @@ namespace Database
 						}
 						DBEntry dBEntry2 = (DBEntry)EnumeratedDataClassTypeFactory.Instance.Instantiate(classType2);
 						Type type = DataClassTypeFactory.Instance[classType2];
-						Type databaseEntryType = AssetBundleData.GetDatabaseEntryType(type);
+						Type databaseEntryType = AssetBundleData.AssetBundleInfo.GetDatabaseEntryType(type);
 						SubDB subDB = m_subDBs.GetDefault(databaseEntryType);
 						if (subDB != null)
 						{
@@ -165,17 +171,41 @@ namespace Database
 			m_subDBs = new BBDictionary<Type, SubDB>();
 			foreach (Type type in _dbEntryTypes)
 			{
-				DatabaseAttribute dBName = AssetBundleData.GetDBName(type);
+				DatabaseAttribute dBName = AssetBundleData.AssetBundleInfo.GetDBName(type);
 				if (dBName == null)
 				{
 					throw new MissingMemberException(string.Format("Type {0} is missing Database attribute - unable to create Database", type.ToString()));
 				}
-				m_subDBs.Add(type, new SubDB(AssetBundleData.GetDBName(type).Name, type));
+				m_subDBs.Add(type, new SubDB(AssetBundleData.AssetBundleInfo.GetDBName(type).Name, type));
 				if (type == typeof(AssetBundleData.AssetBundleInfo))
 				{
 					m_assetBundleInfos = new BBDictionary<int, AssetBundleData.AssetBundleInfo>();
 				}
 			}
+		}
+
+		/// <summary> The entry with this id, or null when the database has none </summary>
+		public DBEntry GetEntry(GameID _id)
+		{
+			if (m_dictionary != null)
+			{
+				return m_dictionary.GetDefault(_id);
+			}
+			foreach (SubDB subDB in m_subDBs.Values)
+			{
+				DBEntry entry = subDB.Get(_id);
+				if (entry != null)
+				{
+					return entry;
+				}
+			}
+			return null;
+		}
+
+		/// <summary> The database of the entries of this type, or null when it isn't loaded </summary>
+		public SubDB GetSubDB(Type _type)
+		{
+			return m_subDBs.GetDefault(_type);
 		}
 
 		public void Dump()

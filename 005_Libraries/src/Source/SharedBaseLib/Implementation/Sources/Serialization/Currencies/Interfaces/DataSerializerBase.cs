@@ -1,7 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+
 namespace SharedBaseLib.Serialization
 {
     /// <summary>
     /// Base of the serializers that read or write <see cref="IDataSerializable"/> data.
+    /// Values are named sections of the current section; a value serialized without a name is the next
+    /// section in order.
     /// </summary>
     public abstract class DataSerializerBase
     {
@@ -9,5 +15,107 @@ namespace SharedBaseLib.Serialization
         /// True when this serializer reads data into the objects, false when it writes them out.
         /// </summary>
         public abstract bool IsReader { get; }
+
+        /// <summary>
+        /// Enters the named section (the next one when no name is given); returns true when it is missing.
+        /// Every enter is closed by <see cref="SerializeExit"/>.
+        /// </summary>
+        public abstract bool SerializeEnter(string _name);
+
+        public abstract void SerializeExit(string _name);
+
+        /// <summary>The text of the named value of the current section (the next one when no name is given), null when missing.</summary>
+        protected abstract string ReadText(string _name);
+
+        /// <summary>The number of sections in the current section.</summary>
+        protected abstract int CountSections();
+
+        /// <summary>A parameter (attribute) of the current section, or the default when missing.</summary>
+        public abstract T OptParam<T>(string _name, T _default);
+
+        public void Serialize<T>(ref T _value, string _name = null)
+        {
+            if (typeof(IDataSerializable).IsAssignableFrom(typeof(T)))
+            {
+                if (_value == null)
+                {
+                    _value = (T)Activator.CreateInstance(typeof(T), true);
+                }
+                ((IDataSerializable)_value).Serialize(_name, this);
+                return;
+            }
+            string text = ReadText(_name);
+            if (text != null)
+            {
+                _value = (T)FromText(typeof(T), text);
+            }
+        }
+
+        public void Serialize32<T>(ref T _value, string _name = null)
+        {
+            Serialize(ref _value, _name);
+        }
+
+        public void Use<T>(string _name, ref T _value)
+        {
+            Serialize(ref _value, _name);
+        }
+
+        public T Deserialize<T>(T _default, params string[] _path)
+        {
+            for (int i = 0; i < _path.Length - 1; ++i)
+            {
+                SerializeEnter(_path[i]);
+            }
+            T value = _default;
+            Serialize(ref value, _path.Length > 0 ? _path[_path.Length - 1] : null);
+            for (int i = _path.Length - 2; i >= 0; --i)
+            {
+                SerializeExit(_path[i]);
+            }
+            return value;
+        }
+
+        public string Value(string _name)
+        {
+            return ReadText(_name);
+        }
+
+        public void SerializeList<T>(ref List<T> _list, string _name = null)
+        {
+            if (_list == null)
+            {
+                _list = new List<T>();
+            }
+            _list.Clear();
+            if (!SerializeEnter(_name))
+            {
+                int count = CountSections();
+                for (int i = 0; i < count; ++i)
+                {
+                    T item = default(T);
+                    Serialize(ref item);
+                    _list.Add(item);
+                }
+            }
+            SerializeExit(_name);
+        }
+
+        protected static object FromText(Type _type, string _text)
+        {
+            if (_type.IsEnum)
+            {
+                return Enum.Parse(_type, _text, true);
+            }
+            if (_type == typeof(string))
+            {
+                return _text;
+            }
+            if (typeof(IConvertible).IsAssignableFrom(_type))
+            {
+                return Convert.ChangeType(_text, _type, CultureInfo.InvariantCulture);
+            }
+            return Activator.CreateInstance(_type, _text);
+        }
     }
 }
