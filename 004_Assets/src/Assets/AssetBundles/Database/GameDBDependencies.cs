@@ -1,4 +1,3 @@
-using Resources;
 using SharedBaseLib.Core;
 using SolraDor.Utils;
 
