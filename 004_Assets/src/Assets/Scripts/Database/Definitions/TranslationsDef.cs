@@ -1,4 +1,8 @@
+using System.Collections;
+using System.Collections.Generic;
 using AcierProtocol;
+using Assets.Scripts.UI.Localization;
+using SharedBaseLib.Core;
 
 using SharedBaseLib.Serialization;
 
@@ -15,6 +19,10 @@ namespace Assets.Scripts.Database {
 
         UnityResource m_translationText;
 
+        char m_config = '=';
+
+        BBDictionary<string, StringId> m_keys = new BBDictionary<string, StringId>();
+
         public TranslationsDef(AssetBundleInfo _assetBundleInfo)
             : base(_assetBundleInfo) {
         }
@@ -25,6 +33,12 @@ namespace Assets.Scripts.Database {
         public int LocaID { set { m_locaID = value; } }
 
         public UnityResource TranslationResource { set { m_translationText = value; } }
+
+        /// <summary>The character between a key and its text in the language texts.</summary>
+        public char Config { get { return m_config; } }
+
+        /// <summary>The string id of each key of the language texts read so far.</summary>
+        public BBDictionary<string, StringId> Keys { get { return m_keys; } }
         #endregion
 
         #region implementation
@@ -36,7 +50,19 @@ namespace Assets.Scripts.Database {
 
             _s.Serialize(ref m_locaID, "LocaID");
 
+            _s.Serialize(ref m_config, "Separator");
+
             m_translationText.SerializeSafe(_s, "TranslationTextResource");
+        }
+
+        /// <summary>Reads the keys of a language text into <see cref="Keys"/>.</summary>
+        public IEnumerator LoadStrings(string _text) {
+            foreach (KeyValuePair<string, string> line in LocalisationFile.ReadLines(_text, m_config)) {
+                if (!m_keys.ContainsKey(line.Key)) {
+                    m_keys.Add(line.Key, new StringId(line.Key));
+                }
+            }
+            yield break;
         }
 
         public override void ClearCache() {

@@ -1,4 +1,7 @@
 using System;
+using System.Xml.Linq;
+using SharedBaseLib.BBSerialization;
+using SharedBaseLib.Core;
 using SharedBaseLib.Serialization;
 
 namespace Database
@@ -93,6 +96,27 @@ namespace Database
 
 		public virtual void ClearCache()
 		{
+		}
+
+		/// <summary> The first entry of the data file at the resource path (written as the database files are), or null when there is none </summary>
+		public static DBEntry NewFromFile(string _path)
+		{
+			UnityEngine.TextAsset file = BBResources.Load(_path) as UnityEngine.TextAsset;
+			if (file == null)
+			{
+				return null;
+			}
+			using (XmlDataReader reader = new XmlDataReader(XDocument.Parse(file.text).Root))
+			{
+				ushort classType;
+				if (!DataSerializer.ReadClassType(reader, out classType))
+				{
+					return null;
+				}
+				DBEntry entry = (DBEntry)EnumeratedDataClassTypeFactory.Instance.Instantiate(classType);
+				entry.Read(reader);
+				return entry;
+			}
 		}
 
 		/// <summary> Reads the entry the reader is at and moves the reader past it </summary>
