@@ -22,6 +22,7 @@ namespace Database
 
         public List<AudioMixingGroupDef.DuckingInfo> DuckingInfos
 	    {
+            get { return m_duckingInfos; }
             set { m_duckingInfos = value; }
 	    }
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using Resources;
 using SharedBaseLib.Serialization;
 
 namespace Database
@@ -27,6 +26,7 @@ namespace Database
 
 	    public List<DuckingInfo> DuckingInfos
 	    {
+            get { return m_duckingInfos; }
             set { m_duckingInfos = value; }
 	    }
 		#endregion

@@ -27,6 +27,12 @@ namespace SharedBaseLib.Serialization
             m_sections.Push(new Section { Element = _element });
         }
 
+        /// <summary>A reader of the entry the data reader is at.</summary>
+        public DataSerializer(EMode _mode, IDataReader _reader)
+            : this(((XmlDataReader)_reader).Entry)
+        {
+        }
+
         public override bool IsReader
         {
             get { return true; }

@@ -11,6 +11,12 @@ namespace SharedBaseLib.Serialization
     /// </summary>
     public abstract class DataSerializerBase
     {
+        public enum EMode
+        {
+            Read,
+            Write
+        }
+
         /// <summary>
         /// True when this serializer reads data into the objects, false when it writes them out.
         /// </summary>
