@@ -1,6 +1,6 @@
 using SharedBaseLib;
-using SharedBaseLib.Proto;
 using FensaZa.Communication;
+using FensaZa.Provider;
 using UnityEngine;
 
 namespace FensaZa
@@ -16,8 +16,20 @@ namespace FensaZa
             m_providerManager = new ProviderManager();
         }
 
+        /// <summary>
+        /// Puts the mission data provider on the object; it reads the bundles from the content at _url.
+        /// </summary>
         public void Initialize(GameObject _gameObject, string _url)
         {
+            MissionDataProvider missionDataProvider = _gameObject.AddComponent<MissionDataProvider>();
+            missionDataProvider.BaseURL = _url;
+            m_providerManager.RegisterProvider(missionDataProvider);
+        }
+
+        public bool BeginRead<T>(Request _request)
+            where T : Message
+        {
+            return m_providerManager.BeginRead<T>(_request);
         }
 
         public static NetworkProvider Instance

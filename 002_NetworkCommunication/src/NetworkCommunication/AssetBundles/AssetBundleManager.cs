@@ -142,6 +142,20 @@ namespace FensaZa.AssetBundles
 			}
 		}
 
+		/// <summary>
+		/// Calls _listener(event, bundle, progress) on each event of the type until it answers false.
+		/// </summary>
+		public void AddListener(EBundleEvent _type, Func<object, AssetBundleData.AssetBundleInfo, float, bool> _listener)
+		{
+			BBList<Func<object, AssetBundleData.AssetBundleInfo, float, bool>> functors = m_Listeners.Get((int)_type, null);
+			if (functors == null)
+			{
+				functors = new BBList<Func<object, AssetBundleData.AssetBundleInfo, float, bool>>();
+				m_Listeners.Add((int)_type, functors);
+			}
+			functors.Add(_listener);
+		}
+
 		void InvokeEvent(EBundleEvent _type, BundleInfo _info, float _progress)
 		{
 			BBList<Func<object, AssetBundleData.AssetBundleInfo, float, bool>> functors = m_Listeners.Get((int)_type, null);
@@ -183,6 +197,25 @@ namespace FensaZa.AssetBundles
 				// If no queued item are currently downloading, then start the job
                 QueueJob();
 			}
+			else
+			{
+				if (info.Requesters.Contains(_requester) == false)
+					info.Requesters.Add(_requester);
+				// Already loaded: served from memory
+				if (info.Bundle != null)
+					InvokeEvent(EBundleEvent.ESuccess, info, 1.0f);
+			}
+		}
+
+		/// <summary>
+		/// The requester no longer uses its bundles: those nobody else uses can be unloaded.
+		/// </summary>
+		public void RemoveRequester(IProvider _requester)
+		{
+			m_dictAssetBundleRefs.ForEach(delegate(ref BundleInfo element)
+			{
+				element.Requesters.Remove(_requester);
+			});
 		}
 
 		public void AbortOutstandingDownloads()
@@ -192,6 +225,7 @@ namespace FensaZa.AssetBundles
 			if (m_currentJob == null)
 				return;
 
+			m_dictAssetBundleRefs.Remove(m_currentJob.Info.FileHash);
 			InvokeEvent(EBundleEvent.EAbort, m_currentJob, 0);
 			SharedBaseLib.Core.Updater.RemoveUpdatableObject(m_currentJob.Load);
 			m_currentJob = null;
@@ -271,9 +305,14 @@ namespace FensaZa.AssetBundles
 				get { return Bundle != null || IsPathValid(FullURL) == false; }
 			}
 
+			IEnumerator m_loading;
+
 			internal void Load()
 			{
-				LoadAsync().MoveNext();
+				if (m_loading == null)
+					m_loading = LoadAsync();
+				if (m_loading.MoveNext() == false)
+					SharedBaseLib.Core.Updater.RemoveUpdatableObject(Load);
 			}
 
 			internal IEnumerator LoadAsync()
@@ -297,8 +336,14 @@ namespace FensaZa.AssetBundles
 #if UNITY_EDITOR
 						Debug.Log("Requested Bundle: "+debug);
 #endif
+						while (item.IsDone == false)
+							yield return null;
+
 						if (item.Object == null)
 						{
+							// Forget the bundle, so that it is asked for again next time
+							AssetBundleManager.Instance.m_dictAssetBundleRefs.Remove(Info.FileHash);
+							AssetBundleManager.Instance.LastError = item.Error;
 							AssetBundleManager.Instance.InvokeEvent(EBundleEvent.EFail, this, 0.0f);
 							AssetBundleManager.Instance.PotentialConnectionIssue = true;
 						}

@@ -28,7 +28,17 @@ namespace FensaZa.Communication
 
         protected abstract IEnumerator UpdateAsync();
 
-		public virtual void OnDestroy(){}
+		protected virtual void Start()
+		{
+			Running = true;
+			StartCoroutine(UpdateAsync());
+		}
+
+		public virtual void OnDestroy()
+		{
+			Running = false;
+			FensaZa.AssetBundles.AssetBundleManager.Instance.RemoveRequester(this);
+		}
 
 		public abstract bool BeginRead<T>(Request _request)
 			where T : Message;

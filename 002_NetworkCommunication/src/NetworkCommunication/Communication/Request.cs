@@ -8,6 +8,8 @@ namespace FensaZa.Communication
 
         public Params Param	{ get { return m_param; } }
 
+        public RequestResult RequestResult	{ get; internal set; }
+
         protected Request(Params _param)
         {
             m_param	= _param;

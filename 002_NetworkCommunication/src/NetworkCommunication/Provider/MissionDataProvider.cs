@@ -11,9 +11,6 @@ using System.Linq;
 using FensaZa.AssetBundles;
 using SharedDataLib.Mission;
 
-using SharedBaseLib.Proto;
-
-using MissionList		= SharedDataLib.Mission.MissionList;
 using MissionDesc		= SharedDataLib.Mission.MissionDesc;
 
 namespace FensaZa.Provider
@@ -46,19 +43,41 @@ namespace FensaZa.Provider
 		IEnumerator UpdateNetworkState(MissionProviderInput _input, AssetBundleManager _assetBundleManager)
 		{
 			AssetBundleData.AssetBundleInfo[] bundles = _input.AssetBundles.content.ToArray();
+			Data = new MissionData();
+
+			// Count down the bundles of this request as the bundle manager reports them loaded, failed or aborted
+			int pending = bundles.Length;
+			RequestResult.Status status = RequestResult.Status.Suceeded;
+			Func<object, AssetBundleData.AssetBundleInfo, float, bool> listener = delegate(object _event, AssetBundleData.AssetBundleInfo _info, float _progress)
+			{
+				if (pending == 0 || bundles.Any(b => b.FileHash == _info.FileHash) == false)
+					return pending > 0;
+				if ((AssetBundleManager.EBundleEvent)_event == AssetBundleManager.EBundleEvent.ESuccess)
+					AssetBundleLoaded(_info);
+				else
+					status = RequestResult.Status.Failed;
+				pending--;
+				m_currentRequest.Progress((bundles.Length - pending) / (float)bundles.Length);
+				return pending > 0;
+			};
+			_assetBundleManager.AddListener(AssetBundleManager.EBundleEvent.ESuccess, listener);
+			_assetBundleManager.AddListener(AssetBundleManager.EBundleEvent.EFail, listener);
+			_assetBundleManager.AddListener(AssetBundleManager.EBundleEvent.EAbort, listener);
 
 			foreach (AssetBundleData.AssetBundleInfo bundleInfo in bundles)
 			{
 				_assetBundleManager.DownloadAssetBundle(this, m_baseURL, bundleInfo);
 			}
 
-			OnBundleManagerFinished();
-			yield break;
+			while (pending > 0)
+				yield return null;
+
+			OnBundleManagerFinished(status);
 		}
 
-		void OnBundleManagerFinished()
+		void OnBundleManagerFinished(RequestResult.Status _status)
 		{
-			Result = new QueryResult(m_currentRequest, new RequestResult(RequestResult.Status.Suceeded));
+			Result = new QueryResult(m_currentRequest, new RequestResult(_status));
 			m_currentRequest.EndRead(Result.Request.RequestResult, m_missionData);
 		}
 
@@ -76,7 +95,7 @@ namespace FensaZa.Provider
 
 		Query<MissionData> Convert( Request _askedRequest )
 		{
-			Query<MissionData> result = new Query<MissionData>(_askedRequest.Param);
+			Query<MissionData> result = _askedRequest as Query<MissionData> ?? new Query<MissionData>(_askedRequest.Param);
 			return result;
 		}
 
@@ -93,6 +112,8 @@ namespace FensaZa.Provider
                 {
                     m_currentRequest = null;
                 }
+                while (m_queuedRequests.Count == 0)
+                    yield return new WaitForEndOfFrame();
                 if (m_queuedRequests.Count > 0)
                 {
                     do
@@ -101,7 +122,7 @@ namespace FensaZa.Provider
                     } while (m_currentRequest == null);
                     MissionProviderInput query = m_currentRequest.Param as MissionProviderInput;
 
-                    StartCoroutine(UpdateNetworkState(query, assetBundleManager));
+                    yield return StartCoroutine(UpdateNetworkState(query, assetBundleManager));
                 }
 
                 while (m_currentRequest == null)

@@ -4,7 +4,6 @@ using FensaZa.Communication;
 using SharedBaseLib.Core;
 using SharedDataLib.Mission;
 
-using MissionList		= SharedDataLib.Mission.MissionList;
 using MissionDesc		= SharedDataLib.Mission.MissionDesc;
 
 namespace FensaZa.Provider

@@ -34,6 +34,14 @@ namespace SharedBaseLib.Core
             return Get(_key, default(TValue));
         }
 
+        /// <summary>
+        /// Stores the value under the key, replacing any value there.
+        /// </summary>
+        public void Set(TKey _key, TValue _value)
+        {
+            this[_key] = _value;
+        }
+
         public bool TryGetRead(TKey _key, out TValue _value)
         {
             return TryGetValue(_key, out _value);
