@@ -4,7 +4,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Security.Cryptography;
-using System.Text;
 using System.Threading;
 using System.Xml;
 using FensaZa;
@@ -13,6 +12,8 @@ using FensaZa.Communication;
 using FensaZa.Provider;
 using SharedBaseLib.Core;
 using UnityEngine;
+using SharedDataLib.Mission;
+using SharedDataLib.Mission.Serialization;
 using Xunit;
 using AssetBundleInfo = AssetBundleData.AssetBundleInfo;
 
@@ -24,7 +25,6 @@ namespace Acier.Tests.AssetBundles
     /// The shipped mission's bundles (its scene, and the mission itself) served on 127.0.0.1 and read through
     /// NetworkProvider and MissionDataProvider, with the player loop run as Unity would.
     /// </summary>
-    [Collection("PlayerLoop")]
     public class MissionBundleTests : IDisposable
     {
         readonly BundleServer m_server = new BundleServer();
@@ -42,13 +42,15 @@ namespace Acier.Tests.AssetBundles
                 dir = dir.Parent;
             }
             m_missionXml = File.ReadAllText(Path.Combine(dir.FullName, "003_Gamelib", "src", "Missions", "santacroce_0001.xml"));
-            // The header names the bundles. (Read as plain XML: the mission reader keeps its state in statics,
-            // and MissionDataTests may be reading at the same time.)
-            XmlDocument mission = new XmlDocument();
-            mission.LoadXml(m_missionXml);
-            XmlElement header = (XmlElement)mission.SelectSingleNode("//MissionRootData");
-            string scene = header.GetAttribute("Scene");
-            string baseName = header.GetAttribute("BaseName");
+            // The mission's header names its bundles
+            SerializedNode root;
+            using (XmlReader reader = XmlReader.Create(new StringReader(m_missionXml), new XmlReaderSettings { IgnoreWhitespace = true, IgnoreComments = true }))
+            {
+                root = MissionSerializerReader.ReadGameObject(reader);
+            }
+            MissionDesc desc = root.Components.Select(c => c.NodeData).OfType<MissionRootData>().Single().MissionDesc;
+            string scene = desc.Scene;
+            string baseName = desc.BaseName;
 
             // Each run has bundles of its own content, so the cache of an earlier run does not serve them
             m_sceneBundle = Serve(scene + ".unity3d", "scene.txt", "Scene " + scene + " " + m_run);
