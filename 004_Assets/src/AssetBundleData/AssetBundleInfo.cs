@@ -40,6 +40,21 @@ namespace AssetBundleData
             get { return m_bundleName; }
         }
 
+        /// <summary>The bundle's path under the content URL.</summary>
+        public string SubPath { get; set; }
+
+        /// <summary>The hash of the bundle's file: its version in the download cache.</summary>
+        public string FileHash { get; set; }
+
+        /// <summary>A bundle loaded only on demand is never unloaded by the asset bundle manager.</summary>
+        public bool LoadOnDemand { get; set; }
+
+        /// <summary>The bundle is built under the name of its file.</summary>
+        public SharedBaseLib.System.Cache.CacheEntry CacheEntry
+        {
+            get { return new SharedBaseLib.System.Cache.CacheEntry(System.IO.Path.GetFileNameWithoutExtension(SubPath)); }
+        }
+
         public int BundleNameHash
         {
             get { return SharedBaseLib.BBSerialization.CacheDataSerializer.GetStaticHashCode(m_bundleName); }
