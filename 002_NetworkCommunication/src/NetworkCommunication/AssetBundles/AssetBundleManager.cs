@@ -30,8 +30,14 @@ namespace FensaZa.AssetBundles
 			m_Info = _info;
 			m_Name = _resource;
 
-			m_bundleLoadEnum = m_Info.LoadAsync();
+			m_bundleLoadEnum = m_Info == null ? null : m_Info.LoadAsync();
 		}
+
+		/// <summary>True when the asset can't be had: its bundle isn't here or doesn't hold it.</summary>
+		public bool Failed { get { return uObject == null; } }
+
+		/// <summary>The asset, from its bundle once the bundle is here.</summary>
+		public T uObject { get { return m_Info == null || m_Info.Bundle == null ? null : m_Info.Bundle.LoadAsset(m_Name, typeof(T)) as T; } }
 
 		#region IAsyncResult Members
 
@@ -116,6 +122,12 @@ namespace FensaZa.AssetBundles
 		}
 
 		#endregion
+
+		/// <summary>The bundle asked for with this info, or null.</summary>
+		internal BundleInfo Find(AssetBundleData.AssetBundleInfo _bundleInfo)
+		{
+			return _bundleInfo == null ? null : m_dictAssetBundleRefs.Get(_bundleInfo.FileHash ?? string.Empty, null);
+		}
 
 		AssetBundleManager()
 		{

@@ -10,7 +10,6 @@ using Assets.Scripts.UI.Interfaces;
 
 using SharedBaseLib;
 using SharedBaseLib.Core;
-using Assets.Scripts.UI.ScreenManager;
 
 using UnityEngine;
 
