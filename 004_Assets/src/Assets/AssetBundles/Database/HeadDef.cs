@@ -29,7 +29,7 @@ namespace Database
 			}
 		}
 
-		public AcierProtocol.EEra Age = AcierProtocol.EEra.None;
+		public AcierProtocol.EEra Age = AcierProtocol.EEra.Common;
 
 		public EBodyTypes BodyTypes = EBodyTypes.Male;
 

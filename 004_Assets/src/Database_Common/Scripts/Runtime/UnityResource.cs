@@ -60,6 +60,14 @@ namespace Database {
 
         #region serializer
 
+        /// <summary>Serializes the resource as the named section, making it when reading.</summary>
+        public static void SerializeUnityRef(DataSerializerBase _s, ref UnityResource _resource, string _name) {
+            if (_resource == null && _s.IsReader) {
+                _resource = new UnityResource();
+            }
+            _resource.SerializeSafe(_s, _name);
+        }
+
         protected override void SerializeInternal(DataSerializerBase _s, object _customData = null) {
 
             _s.Serialize(ref m_assetGuid, "Guid");

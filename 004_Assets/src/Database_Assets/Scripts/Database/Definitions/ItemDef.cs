@@ -44,7 +44,7 @@ namespace Database {
             NoWeapon = 512
         }
 
-        EEra m_era = EEra.Undefined;
+        EEra m_era = EEra.Common;
         EItemType m_itemType = EItemType.Prop;
         UnityResource m_itemPrefab;
         EWeaponTypes m_weaponType;
