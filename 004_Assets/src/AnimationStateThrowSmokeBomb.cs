@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using AnimatorStates_PlayerParkour;
 
 public class AnimationStateThrowSmokeBomb : AnimationStateBase
 {

@@ -1,5 +1,3 @@
-using Assets.Scripts.Flow;
-using Papers.Movies;
 using UnityEngine;
 
 public class OrthoCameraAspectUpdater : MonoBehaviour

@@ -1,9 +1,7 @@
 using System;
-using Assets.Scripts.Flow;
 using UnityEngine;
 using Random = UnityEngine.Random;
 using SharedBaseLib;
-using Core.Dialogs;
 
 namespace Assets.Scripts.UI.Ingame
 {

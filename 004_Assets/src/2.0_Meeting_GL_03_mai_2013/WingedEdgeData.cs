@@ -1,4 +1,3 @@
-using PelteVan.Framework.DataStructures;
 using UnityEngine;
 
 namespace Mission.WingedEdge

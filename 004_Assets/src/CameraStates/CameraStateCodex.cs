@@ -1,8 +1,6 @@
 using Assets.Scripts.Mission.Camera;
 using Assets.Scripts.Mission.Logic.Components;
-using Assets.Scripts.Mission.Logic.Entities.Actors;
 using UnityEngine;
-using Utils;
 
 public class CameraStateCodex : CameraStateBase
 {

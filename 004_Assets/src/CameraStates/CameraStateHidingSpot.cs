@@ -1,6 +1,5 @@
 using System.ComponentModel.Design;
 using Assets.Scripts.Mission.Camera;
-using Assets.Scripts.Mission.Logic.Cameras;
 using SolraDor.Debug;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using System;
 using Assets.Scripts.Mission.Camera;
-using Assets.Scripts.Mission.Logic.Entities.Actors;
 using SolraDor;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using System;
 using AcierProtocol;
 using SharedDataLib;
 using UnityEngine;
-using Utils;
 
 namespace Assets.Scripts.UI.Ingame.Implementation
 {

@@ -2,7 +2,6 @@ using System;
 
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.UI.Ingame.Behaviours;
-using Assets.Scripts.UI.Managers;
 using Assets.Scripts.UI.Tutorial;
 
 using SharedBaseLib;
@@ -11,15 +10,6 @@ using SharedBaseLib.Core;
 using UnityEngine;
 
 using AcierProtocol;
-using Assets.Scripts.Core;
-using Assets.Scripts.Mission.Core;
-using Assets.Scripts.Mission.Logic.Xml;
-using GamePhysics;
-using Mission.DialogManager;
-using Mission.Instantiation;
-using Mission.Properties;
-using Mission.Tools.Blueprints;
-using Mission.WeatherManagement.Implementations;
 
 namespace Assets.Scripts.UI.Ingame.Implementation
 {

@@ -1,4 +1,3 @@
-using Acier;
 using AcierProtocol;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using Assets.Scripts.Reporting.Core.Interfaces;
 using SharedBaseLib.Core;
 using UnityEngine;
 using SolraDor.Utils;

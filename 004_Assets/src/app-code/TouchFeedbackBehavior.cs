@@ -1,6 +1,4 @@
 using Assets.Scripts.UI.Ingame;
-using Assets.Scripts.UI.Animus;
-using Utils;
 using UnityEngine;
 
 public class TouchFeedbackBehavior : UIControlBehaviour

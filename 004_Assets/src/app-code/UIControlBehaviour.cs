@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Assets.Scripts.UI.Ingame;
-using Assets.Scripts.UI.Animus;
-using Assets.Scripts.Core.Narrative;
-using Assets.Scripts.Flow;
-using MissionScreen;
 
 public abstract class UIControlBehaviour : MonoBehaviour,
                                            ISpriteControlBehaviour

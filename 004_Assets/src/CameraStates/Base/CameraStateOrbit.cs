@@ -2,7 +2,6 @@ using Assets.Scripts.Mission.Camera;
 using Assets.Scripts.Mission.Logic.Entities;
 using SolraDor;
 using UnityEngine;
-using Utils;
 
 public abstract class CameraStateOrbit : CameraStateRaycast
 {

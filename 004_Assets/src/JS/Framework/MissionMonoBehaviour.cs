@@ -1,10 +1,7 @@
 using Mission;
-using PelteVan.Framework.AssetManagement;
-using PelteVan.Framework.DataStructures;
 using UnityEngine;
 
 
-using PelteVan.Framework.Core;
 using AcierProtocol;
 using SharedDataLib.Mission;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using AnimatorStates_PlayerParkour;
 
 /// <summary>
 /// Acceleration state. Multiple acceleration states are linked after each other to approach an obstacle

@@ -1,5 +1,4 @@
 using UnityEngine;
-using AnimatorStates_PlayerParkour;
 
 public class AnimationStateApproachLink : AnimationStateBase
 {

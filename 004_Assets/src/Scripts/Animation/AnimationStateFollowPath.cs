@@ -1,10 +1,6 @@
-using SolraDor.CommonReflection;
 using Assets.Scripts.Animation;
-using Assets.Scripts.Graphics;
-using Assets.Scripts.Mission.AcierNavigation;
 using Assets.Scripts.Mission.Logic.Entities;
 using UnityEngine;
-using AnimatorStates_PlayerParkour;
 
 public class AnimationStateFollowPath : AnimationStateBase, IAnimatorEventListener
 {

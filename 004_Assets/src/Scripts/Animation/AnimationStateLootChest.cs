@@ -1,11 +1,8 @@
 using Assets.Scripts.Animation;
-using Assets.Scripts.Mission.AcierNavigation;
 using Assets.Scripts.Mission.Logic.Entities;
 
 using UnityEngine;
 
-using AnimatorStates_PlayerParkour;
-using Assets.Scripts.Graphics;
 
 public class AnimationStateLootChest : AnimationStateBase, IAnimatorEventListener
 {

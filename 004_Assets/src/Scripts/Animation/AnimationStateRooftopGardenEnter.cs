@@ -1,6 +1,6 @@
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission.AcierNavigation;
-using Assets.Scripts.Mission.Logic.Components.InteractionLocators;
+using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 using Assets.Scripts.Mission.Logic.Entities;
 using UnityEngine;
 

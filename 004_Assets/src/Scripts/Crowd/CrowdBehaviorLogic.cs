@@ -1,9 +1,6 @@
 using Assets.Scripts.Animation;
-using Assets.Scripts.Common.Managers;
-using Constants;
 using SharedBaseLib;
 using SharedBaseLib.Core;
-using SharedBaseLib.Log;
 using UnityEngine;
 using Random = UnityEngine.Random;
 using SolraDor;

@@ -1,4 +1,3 @@
-using Assets.Scripts.AI;
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
 using UnityEngine;
 using SharedBaseLib.Core;

@@ -1,6 +1,6 @@
 namespace Assets.Scripts.UI.Utils
 {
-    using AcierProtocol.Assassin;
+    using static AcierProtocol.Assassin;
     using Assets.Scripts.UI.Localization;
 
     public class ClassDescription

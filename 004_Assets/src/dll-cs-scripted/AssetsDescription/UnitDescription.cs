@@ -1,6 +1,6 @@
 namespace Assets.Scripts.UI.Utils
 {
-    using Assets.Scripts.Mission.Logic.Stats.StatTypes;
+    using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
     using Assets.Scripts.UI.Localization;
 
     public class UnitDescription

@@ -1,32 +1,19 @@
 using System.Collections.Generic;
 using AcierProtocol;
-using Assets.Scripts.IFacebook;
-using Assets.Scripts.Mission.Logic.Engine;
-using Assets.Scripts.Mission.Logic.Helpers;
 using Assets.Scripts.Mission.Logic.CharacterPooling;
-using Assets.Scripts.Mission.Logic.Characters;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Mission;
 using Assets.Scripts.Mission.UI;
-using Assets.Scripts.Mission.UI.Widgets;
 using Mission;
 using SolraDor.Mission.Motion;
 
-using UnityEngine.AI;
-using PelteVan.Framework.DataStructures;
 using Mission.WingedEdge;
-using CyvelioSharedDataLib.Game;
 using UnityEngine;
 using SolraDor.Acier;
 using SolraDor.Common;
 using SolraDor.Messenger;
-using Assets.Scripts.Mission.Logic.Character;
-using PelteVan.Framework.Debug;
-using PelteVan.Framework.Graphics.Material;
-using PelteVan.Framework.Core;
 
 
-using PelteVan.Framework.Time;
 
 namespace Assets.Scripts.Mission
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using Resources;
 using SharedBaseLib.Serialization;
 
 namespace Database

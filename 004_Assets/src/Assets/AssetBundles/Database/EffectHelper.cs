@@ -1,7 +1,4 @@
-using Resources;
-using AssetBundleAccess;
 
-using SolraDor.VisualEffects.Bundled;
 
 using UnityEngine;
 

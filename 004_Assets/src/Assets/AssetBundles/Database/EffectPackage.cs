@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 
-using Resources;
 
 using SharedBaseLib.Serialization;
 
-using SolraDor.VisualEffects;
 
 namespace Database
 {

@@ -6,7 +6,7 @@ namespace Assets.Scripts.Audio
     using Mission;
     using Mission.Logic.Animus;
     using Mission.Logic.StateMachines;
-    using Mission.SceneLoader;
+    using static Mission.SceneLoader;
     using Mission.UI;
     using SharedBaseLib;
     using SharedBaseLib.Core;

@@ -1,7 +1,6 @@
 namespace Assets.Scripts.Audio
 {
     using AcierProtocol;
-    using LUX;
     using UnityEngine;
 
     /** @since 2014-05-05

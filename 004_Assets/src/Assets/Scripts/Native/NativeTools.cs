@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Assets.Scripts.Core;
 using Assets.Scripts.Network.Support;
-using Assets.Scripts.UI.Ingame.Helpers.InputField;
 using UnityEngine;
 
 namespace Assets.Scripts.Native

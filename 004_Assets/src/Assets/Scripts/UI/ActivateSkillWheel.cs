@@ -1,4 +1,3 @@
-using Assets.Scripts.UI.State.SkillWheel;
 using UnityEngine;
 
 public class ActivateSkillWheel : MonoBehaviour

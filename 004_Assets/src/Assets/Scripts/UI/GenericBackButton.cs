@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.Utils;
 using UnityEngine;
-using Assets.Scripts.Misc;
 
 namespace Assets.Scripts.UI
 {

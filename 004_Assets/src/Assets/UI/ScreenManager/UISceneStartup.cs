@@ -1,5 +1,4 @@
 using Assets.Scripts.UI.EnvironmentBridge;
-using SolraDor.Input;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.ScreenManager

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Assets.Scripts.UI.NGUIExtensions;
 using UnityEngine;
 using CameraMenuManager = Assets.Scripts.UI.EnvironmentBridge.CameraMenuManager;
-using UnityEngine.Analytics;
 
 namespace Assets.Scripts.UI.ScreenManager
 {

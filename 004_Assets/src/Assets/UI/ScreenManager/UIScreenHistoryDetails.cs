@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Define;
 
 namespace Assets.Scripts.UI.ScreenManager
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.Facebook.Scripts.Development;
 using Assets.Scripts.UI.NGUIExtensions;
 using UnityEngine;
 

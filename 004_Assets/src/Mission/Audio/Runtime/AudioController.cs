@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Assets.Scripts.Audio.FootstepPlayer;
 using Database;
 
 namespace Assets.Scripts.Audio

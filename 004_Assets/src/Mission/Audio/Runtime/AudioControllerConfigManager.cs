@@ -1,7 +1,5 @@
 using Assets.Scripts.Audio;
-using Assets.Scripts.Mission.Data;
 using Database;
-using SolraDor.SerializationTools.Json;
 using SolraDor.Utils;
 using UnityEngine;
 

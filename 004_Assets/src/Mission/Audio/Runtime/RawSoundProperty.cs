@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.Mission.Data;
 using Database;
 
 namespace Assets.Scripts.Audio

@@ -1,7 +1,7 @@
 using Assets.Scripts.Animation.Circuitry;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Components.InteractionLocators;
+using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 using IFunComponent = Assets.Scripts.Mission.Logic.Components.IFunComponent;
 
 public class AnimationTaskCodex : AnimationTaskBase

@@ -1,7 +1,4 @@
 using Assets.Scripts.Mission.Logic.Entities;
-using ubiart.AnimationProperty;
-using Assets.Scripts.Animation.Circuitry;
-using Assets.Scripts.Constants;
 
 public class AnimationTaskHayStackIdle : AnimationTaskHideoutIdleBase
 {

@@ -1,7 +1,4 @@
 using Assets.Scripts.Mission.Logic.Entities;
-using ubiart.AnimationProperty;
-using Assets.Scripts.Constants;
-using Assets.Scripts.Animation.Circuitry;
 using UnityEngine;
 
 

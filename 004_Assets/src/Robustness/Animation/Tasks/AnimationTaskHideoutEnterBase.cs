@@ -4,7 +4,7 @@ using ubiart.AnimationProperty;
 using Assets.Scripts.Animation.Circuitry;
 using UnityEngine;
 using Assets.Scripts.Constants;
-using Assets.Scripts.Mission.Logic.Components.InteractionLocators;
+using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 
 public abstract class AnimationTaskHideoutEnterBase : AnimationTaskBase
 {

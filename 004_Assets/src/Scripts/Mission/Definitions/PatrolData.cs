@@ -1,6 +1,5 @@
 using Assets.Scripts.Mission.AI.Formations;
 using Assets.Scripts.Mission.Logic;
-using Assets.Scripts.Mission.Logic.Entities.EntityTypes;
 using Assets.Scripts.Mission.Logic.Stats;
 using AssetBundleData;
 using Database;

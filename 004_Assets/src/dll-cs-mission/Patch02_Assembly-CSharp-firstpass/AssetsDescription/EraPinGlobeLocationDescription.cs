@@ -1,6 +1,5 @@
 using AcierProtocol;
 using Assets.Scripts.UI.Types;
-using DataLib;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.Utils

@@ -1,22 +1,12 @@
 using AcierProtocol;
-using Assets.Scripts.Mission.Logic.Engine;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.UI;
-using Assets.Scripts.Mission.UI.Widgets;
 using SolraDor.Common;
 using SolraDor.Messenger;
 using UnityEngine;
-using PelteVan.Framework.AssetManagement;
 using Mission;
-using PelteVan.Framework.Graphics.Blend;
-using PelteVan.Framework.Graphics.Material;
-using PelteVan.Framework.Graphics.ParticleSystem;
-using PelteVan.Framework.Math;
 using Debug = UnityEngine.Debug;
 using Random = UnityEngine.Random;
-using CyvelioSharedDataLib.Game;
-using PelteVan.Framework.Core;
-using PelteVan.Framework.Timer;
 
 public sealed class CombatInterpreter : SolraDor.Acier.IconInterpreter
 {

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
-using Exploration.Nude;
 using Mission;
 using UnityEngine;
 using SolraDor.Acier;
 using SolraDor.Utils;
 using SolraDor.Common;
 using SolraDor.Mission.Motion;
-using SolraDor.UI;
 using SolraDor.Messenger;
 
 namespace SolraDor.Mission.Motion

@@ -2,7 +2,7 @@ using AcierProtocol;
 using AcierProtocolSerializer;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Components.InteractionLocators;
+using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 using UnityEngine;
 using Assets.Scripts.Mission.Utilities.AutoUpdating;
 using Assets.Scripts.Localization;

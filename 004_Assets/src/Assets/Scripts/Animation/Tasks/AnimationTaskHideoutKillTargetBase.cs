@@ -13,7 +13,7 @@ using UnityEngine;
 using Assets.Scripts.Mission.Logic.Typedef;
 using Assets.Scripts.Localization;
 using Assets.Scripts.Mission.Navigation;
-using Assets.Scripts.Mission.Logic.Components.InteractionLocators;
+using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 
 public class AnimationTaskHideoutKillTargetBase : AnimationTaskBase, IAnimatorEventListener
 {

@@ -12,7 +12,7 @@ using Assets.Scripts.Rendering;
 using UnityEngine;
 using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.Mission.Logic.ComponentDescriptions;
-using Assets.Scripts.Mission.Logic.Components.InteractionLocators;
+using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 
 public class AnimationTaskInteractWithObject : AnimationTaskBase, IAnimatorEventListener
 {

@@ -6,7 +6,7 @@ using Assets.Scripts.Animation.Sequences.SplinterBomb;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.AwarenessObjects;
 using Assets.Scripts.Mission.Logic.BeatScore;
-using Assets.Scripts.Mission.Logic.Components.InteractionLocators;
+using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.Entities.Vehicles;
 using Assets.Scripts.Mission.Logic.LogEvents;

@@ -1,9 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Weltara.Math;
-using Weltara.Geometry.Primitives;
-using Weltara.Helpers;
 
 public class Billboard : MonoBehaviour
 {

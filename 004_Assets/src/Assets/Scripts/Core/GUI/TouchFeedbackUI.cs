@@ -1,8 +1,6 @@
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.UI;
-using Assets.Scripts.Mission.Utilities.Math;
 using Assets.Scripts.UI.Ingame;
-using BaseLib;
 using UnityEngine;
 
 public class TouchFeedbackUI : BaseUI

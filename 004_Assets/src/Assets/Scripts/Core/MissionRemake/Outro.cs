@@ -1,4 +1,3 @@
-using Assets.Scripts.Mission.View;
 using UnityEngine;
 
 public partial class Outro : MonoBehaviour

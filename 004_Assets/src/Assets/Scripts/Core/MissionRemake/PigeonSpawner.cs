@@ -1,9 +1,5 @@
 using System.Collections.Generic;
-using Animation;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.View;
-using ProceduralLevel;
-using SharedGameLogic;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission.Environment

@@ -6,7 +6,7 @@ using UnityEngine;
 using AssetBundleData;
 using Database;
 
-using Assets.Scripts.UI.LocationSelectionData;
+using static Assets.Scripts.UI.LocationSelectionData;
 namespace Assets.Scripts.Database {
     [Database("RegionDefinition")]
     public class RegionDefinition : DBEntry {

@@ -1,6 +1,5 @@
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.ScreenManager;
-using DataLib;
 using UnityEngine;
 
 public class ControlsNavigation : MonoBehaviour

@@ -1,6 +1,5 @@
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.ScreenManager;
-using ShopHandlers;
 using Common = SolraDor.Common;
 
 public class GenericOptionsTab : UnityEngine.MonoBehaviour

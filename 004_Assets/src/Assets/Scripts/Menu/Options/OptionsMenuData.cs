@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.ScreenManager;
-using DataLib;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Assets.Scripts.UI.EnvironmentBridge;

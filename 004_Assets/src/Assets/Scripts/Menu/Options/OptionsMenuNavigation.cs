@@ -1,13 +1,7 @@
 using System.Collections.Generic;
-using Assets.Scripts.Menu.EntryPoint;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.ScreenManager;
-using Assets.Scripts.UI.Screens.MainMenu.Social.Load;
-using DataLib;
-using GameLib;
-using IFacebook;
 using Assets.Scripts.UI.Screens.Popup;
-using Assets.Scripts.UI.Screens.Popup.Managers;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 

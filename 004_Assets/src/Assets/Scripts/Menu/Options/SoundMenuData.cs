@@ -1,7 +1,5 @@
 using Assets.Scripts.Audio;
 using Assets.Scripts.UI.NGUIExtensions;
-using DataLib;
-using IFacebook;
 using UnityEngine;
 using Prefs = PlayerPrefsExtension;
 

@@ -1,8 +1,6 @@
 using Assets.Scripts.Audio;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.ScreenManager;
-using DataLib;
-using HelpBrokenScreen;
 using UnityEngine;
 using Prefs = PlayerPrefsExtension;
 

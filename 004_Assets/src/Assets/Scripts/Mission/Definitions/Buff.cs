@@ -4,7 +4,7 @@ using Database;
 using Database.EntryData;
 
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.Stats.StatTypes;
+using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.Mission.Data;
 

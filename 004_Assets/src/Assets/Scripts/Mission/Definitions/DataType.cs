@@ -1,7 +1,5 @@
-using AssetId;
 using Database;
 using SharedBaseLib.Core;
-using SharedBaseLib.Debugging;
 using SharedBaseLib.Serialization;
 using SolraDor.Utils;
 

@@ -1,10 +1,7 @@
 using SolraDor.Utils;
-using SolraDor.GUI;
 using SolraDor;
 using AssetBundleData;
 using SharedBaseLib.Core;
-using SharedBaseLib.Debugging;
-using SolraDor.ContentManager;
 
 namespace Assets.Scripts.Mission.Definitions
 {

@@ -1,4 +1,4 @@
-using Assets.Scripts.Mission.Definitions.Data;
+using static Assets.Scripts.Mission.Definitions.Data;
 using System.Collections.ObjectModel;
 
 namespace Assets.Scripts.Mission.Definitions

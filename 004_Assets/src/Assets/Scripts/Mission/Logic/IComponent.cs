@@ -1,4 +1,3 @@
-using Assets.Scripts.Mission.Platform;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission.Logic

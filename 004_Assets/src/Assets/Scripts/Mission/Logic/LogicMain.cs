@@ -14,7 +14,7 @@ using SharedBaseLib.System;
 using UnityEngine;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Components;
-using Assets.Scripts.Mission.Logic.Components.Vision;
+using static Assets.Scripts.Mission.Logic.Components.Vision;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.ApplicationLogic;
 using Assets.Scripts.Mission.MissionLibrary;

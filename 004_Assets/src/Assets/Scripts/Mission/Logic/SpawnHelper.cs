@@ -23,7 +23,7 @@ using Assets.Scripts.Mission.UI.SelectionIcon;
 using Assets.Scripts.Mission.Utilities.Pooling;
 
 using Assets.Scripts.Mission.Camera;
-using Assets.Scripts.Mission.Definitions.AvatarData;
+using static Assets.Scripts.Mission.Definitions.AvatarData;
 using Assets.Scripts.Mission.Definitions.BuffDbEntry;
 using Assets.Scripts.Mission.Definitions.CombatGroupData;
 using Assets.Scripts.Mission.Definitions.ComponentDefinition;

@@ -6,7 +6,6 @@ using System.Diagnostics;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Messaging;
 using Assets.Scripts.Mission.Selection;
 using SharedBaseLib.Core;
 using UnityEngine;

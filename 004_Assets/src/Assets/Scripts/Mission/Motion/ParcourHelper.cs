@@ -2,8 +2,6 @@ using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Assets.Scripts.Mission.Messaging;
-using FensaZa.Shared.MissionHolder;
 using SharedBaseLib.Core;
 using UnityEngine;
 

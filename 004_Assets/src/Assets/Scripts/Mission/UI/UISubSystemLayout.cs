@@ -1,7 +1,6 @@
 using System;
 using Assets.Scripts.Mission.HUD;
 using Assets.Scripts.Mission.UI;
-using Assets.Scripts.UI.Screens.Loading;
 using UnityEngine;
 using Object = UnityEngine.Object;
 

@@ -1,11 +1,6 @@
 using System.Collections.Generic;
-using Assets.Scripts.Animation.AnimalDesign.Avatars;
-using Assets.Scripts.Animation.AnimalDesign.Netlogo;
-using Assets.Scripts.Core;
-using core;
 using Database;
 using UnityEngine;
-using Database.Elements;
 using Assets.Scripts.UI.Ingame.Helpers;
 
 namespace Assets.Scripts.Mission.Utilities

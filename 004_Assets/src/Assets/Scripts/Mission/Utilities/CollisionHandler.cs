@@ -1,5 +1,4 @@
 using UnityEngine;
-using SolraDor.Utilities.Attributes;
 
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Components;

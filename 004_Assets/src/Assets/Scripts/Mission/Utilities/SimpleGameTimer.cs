@@ -1,4 +1,3 @@
-using Assets.Scripts.Core;
 
 namespace Assets.Scripts.Mission.Utilities
 {

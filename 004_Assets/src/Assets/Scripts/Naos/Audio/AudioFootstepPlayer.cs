@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Assets.Scripts.Mission.Logic.StateMachines.PlayerMain;
+using static Assets.Scripts.Mission.Logic.StateMachines.PlayerMain;
 using SolraDor.CommonReferentials;
 using UnityEngine;
 

@@ -1,11 +1,8 @@
 using Assets.Scripts.Audio;
-using Assets.Scripts.Misc;
-using Assets.Scripts.UI.DataManagement;
 using Assets.Scripts.UI.Interfaces;
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.Utils;
 using UnityEngine;
-using Assets.Scripts.UI.Highscore;
 using UILogicInterface = Assets.Scripts.Mission.UI.LogicInterface;
 
 namespace Assets.Scripts.UI.EnvironmentBridge

@@ -4,7 +4,6 @@ using Assets.Scripts.UI.State;
 using Assets.Scripts.UI.Localization;
 using Database; 
 using Assets.Scripts.UI.Loading;
-using UnityEngine.Assertions;
 
 /// <summary>
 /// Basically does all the work concerning the instantiation of the operation points

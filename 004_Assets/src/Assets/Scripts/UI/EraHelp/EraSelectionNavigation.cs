@@ -2,7 +2,6 @@ using Assets.Scripts.UI.Loading;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using Assets.Scripts.Main; 
 using Assets.Scripts.UI;
 
 public class EraSelectionNavigation : MonoBehaviour

@@ -1,4 +1,3 @@
-using Assets.Scripts.UI.DataManagement;
 using UnityEngine;
 
 /// <summary>

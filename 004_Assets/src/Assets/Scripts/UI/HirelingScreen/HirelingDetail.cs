@@ -1,4 +1,4 @@
-using Assets.Scripts.Mission.Definitions.SkillData;
+using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.Mission.LogicModules.AbilitiesModule;
 using Assets.Scripts.Mission.LogicModules.DynamicModule;
 using Assets.Scripts.Mission.LogicModules.FightingModule;

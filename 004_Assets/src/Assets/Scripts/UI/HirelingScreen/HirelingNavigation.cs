@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Assets.Scripts.Misc;
-using Assets.Scripts.Mission.Definitions.SkillData;
+using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.UI.DataManagement;
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.ScreenManager.Screens.Missions;

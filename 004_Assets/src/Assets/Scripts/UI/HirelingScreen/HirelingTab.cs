@@ -1,4 +1,4 @@
-using Assets.Scripts.Mission.Definitions.SkillData;
+using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.Misc;
 using Assets.Scripts.UI.DataManagement;
 using AcierProtocol;

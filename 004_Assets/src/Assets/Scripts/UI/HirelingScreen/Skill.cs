@@ -1,5 +1,4 @@
 using Assets.Scripts.UI.ScreenManager;
-using Assets.Scripts.Misc;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using UnityEngine;
 

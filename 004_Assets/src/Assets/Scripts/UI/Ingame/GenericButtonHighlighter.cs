@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.UI.DataManagement;
 using UnityEngine;
 
 public class GenericButtonHighlighter : MonoBehaviour

@@ -1,8 +1,6 @@
-using Assets.Scripts.Core;
 using Assets.Scripts.UI.Behaviours;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.Loading;
-using Assets.Scripts.UI.Managers;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.Screens.AssassinInventoryScreen;
@@ -10,8 +8,6 @@ using Assets.Scripts.UI.Types;
 
 using Database;
 
-using MasterData;
-using MissionScreen;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.LoadoutScreen {

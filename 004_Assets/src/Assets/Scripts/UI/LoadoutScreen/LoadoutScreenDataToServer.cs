@@ -1,19 +1,12 @@
 using System;
 using AcierProtocol;
-using Assets.Scripts.Mission.Core;
-using Assets.Scripts.Mission.Instantiation;
-using Assets.Scripts.Mission.Logic.Xml;
 using Assets.Scripts.Network;
-using Assets.Scripts.Network.SharedUtils;
 using Assets.Scripts.UI.Behaviours;
 using Assets.Scripts.UI.Loading;
-using Assets.Scripts.UI.Managers;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.Types;
-using Assets.Scripts.Utils;
 using Mission;
-using Mission.DialogManager;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.LoadoutScreen

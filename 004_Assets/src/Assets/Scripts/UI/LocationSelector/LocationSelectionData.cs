@@ -5,9 +5,6 @@ using Assets.Scripts.UI.Localization;
 using Database;
 using AcierProtocol;
 using Assets.Scripts.UI.Loading;
-using Assets.Scripts.Main;
-using UnityEngine.Assertions;
-using DataStore;
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.Missions;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.Main;
 using Assets.Scripts.UI.State.MissionSelection;
 namespace Assets.Scripts.UI {
 	public class LocationselectionTab : MonoBehaviour {

@@ -1,5 +1,3 @@
-using Assets.Scripts.Localization;
-using Assets.Scripts.UI.CommonElements.DeviceLayout;
 using Assets.Scripts.UI.Localization;
 using UnityEngine;
 

@@ -1,7 +1,5 @@
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.Network.Error;
-using Assets.Scripts.UI.Modals;
-using Assets.Scripts.UI.Network.Specialized;
 
 namespace Assets.Scripts.UI.Network {
 	/// <summary>

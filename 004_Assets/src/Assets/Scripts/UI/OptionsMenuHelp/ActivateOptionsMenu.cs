@@ -1,9 +1,5 @@
-using Assets.Scripts.Main;
-using Assets.Scripts.Main.InGameOptions;
 using Assets.Scripts.UI.ScreenManager;
-using Assets.Scripts.UI.ScreenTransitioner;
 using Assets.Scripts.UI.State;
-using Assets.Scripts.UI.State.EventHandlers;
 using UnityEngine;
 
 namespace Assets.Scripts.UI {

@@ -1,9 +1,6 @@
 using UnityEngine;
 using Database;
-using Assets.Scripts.UI.Popup.Specialized;
-using Assets.Scripts.UI.State.MasterState;
 using Assets.Scripts.UI.State;
-using Assets.Scripts.Controls;
 
 public class ControlsData : MonoBehaviour 
 {

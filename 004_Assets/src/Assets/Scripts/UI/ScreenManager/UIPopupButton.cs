@@ -1,4 +1,3 @@
-using Assets.Framework.Audio;
 using Assets.Scripts.Audio;
 using Assets.Scripts.UI.NGUIExtensions;
 using UnityEngine;

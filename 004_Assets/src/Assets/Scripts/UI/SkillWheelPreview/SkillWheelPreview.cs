@@ -2,7 +2,6 @@
 
 using System.Collections.Generic;
 using Assets.Scripts.UI.ScreenManager;
-using Assets.Scripts.UI.State.SkillWheel;
 using UnityEngine;
 
 #endregion

@@ -1,13 +1,9 @@
-using Assets.Scripts.UI.Screens.AnimusScreen;
-using Assets.Scripts.UI.Screens.GameOptionsMenu;
-using Assets.Scripts.UI.Screens.ScreenManagerTypes;
 using AcierProtocol;
 using SharedBaseLib.Core;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
 using SharedBaseLib;
-using Assets.Scripts.UI.ScreenManager.Controller;
 
 namespace Assets.Scripts.UI.Tutorial
 {

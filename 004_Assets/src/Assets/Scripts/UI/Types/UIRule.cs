@@ -1,4 +1,4 @@
-using Assets.Scripts.Mission.Logic.Stats.StatTypes;
+using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
 using Assets.Scripts.Mission.Logic.Stats;
 using Assets.Scripts.UI.Localization;
 using SharedBaseLib;

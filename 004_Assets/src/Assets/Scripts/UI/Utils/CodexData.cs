@@ -8,7 +8,7 @@ using Assets.Scripts.UI.Screens.CharacterInfo;
 using Database;
 using SharedBaseLib.Core;
 using UnityEngine;
-using Assets.Scripts.Mission.Logic.Stats.StatTypes;
+using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
 
 namespace Assets.Scripts.UI
 {

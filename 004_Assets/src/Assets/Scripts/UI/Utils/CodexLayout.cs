@@ -1,9 +1,7 @@
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.Screens.DecryptionScreen;
 using UnityEngine;
-using Assets.Scripts.UI.Screens.Tutorial.TutorialManager;
 using Database;
-using SharedBaseLib.Debug;
 using SharedDataLib;
 
 namespace Assets.Scripts.UI

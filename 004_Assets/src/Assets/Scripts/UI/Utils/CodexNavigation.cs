@@ -1,14 +1,10 @@
 using System.Collections.Generic;
 using Assets.Scripts.Database;
-using Assets.Scripts.Protocol;
 using Assets.Scripts.UI.Loading;
-using Assets.Scripts.UI.NGUIExtensions.ExtraComponents;
 using Assets.Scripts.UI.ScreenManager;
 using UnityEngine;
 using Assets.Scripts.UI.Localization;
-using Assets.Scripts.UI.Screens.Tutorial.TutorialManager;
 using Assets.Scripts.UI.Utils;
-using SharedBaseLib.Debug;
 
 namespace Assets.Scripts.UI
 {

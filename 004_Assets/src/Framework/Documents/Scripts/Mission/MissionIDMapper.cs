@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BB.AcierProtocol;
 using SharedDataLib.Mission;
 namespace Mission
 {

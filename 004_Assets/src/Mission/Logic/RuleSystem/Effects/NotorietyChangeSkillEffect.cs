@@ -1,8 +1,6 @@
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
 {
     using AcierProtocol;
-    using Assets.Scripts.Mission.Components;
-    using Assets.Scripts.Mission.Globals;
     using Assets.Scripts.Mission.Logic.Components;
     using Assets.Scripts.Mission.Logic.Entities;
     using Assets.Scripts.Mission.Logic.Stats;

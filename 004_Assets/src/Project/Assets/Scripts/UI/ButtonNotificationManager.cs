@@ -1,8 +1,6 @@
 using UnityEngine;
 using AcierProtocol;
 using Assets.Scripts.Database;
-using Assets.Scripts.Game.Social;
-using Assets.Scripts.UI.Ingame_HUD.Codex;
 using Assets.Scripts.UI.NGUIExtensions.Tweens;
 using global::Database;
 

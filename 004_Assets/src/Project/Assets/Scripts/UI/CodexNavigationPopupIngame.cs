@@ -1,5 +1,3 @@
-using Assets.Scripts.UI.Ingame_HUD.Codex;
-using AssetSources;
 using UnityEngine;
 
 namespace Assets.Scripts.UI {

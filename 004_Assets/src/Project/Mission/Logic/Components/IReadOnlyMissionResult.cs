@@ -1,5 +1,5 @@
 using AcierProtocol;
-using SharedDataLib.Mission.Globals;
+using static SharedDataLib.Mission.Globals;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -1,7 +1,7 @@
 namespace Assets.Scripts.Mission.Logic.RuleSystem
 {
     using Assets.Scripts.Engine;
-    using Assets.Scripts.Mission.Definitions.RuleData;
+    using static Assets.Scripts.Mission.Definitions.RuleData;
     using Assets.Scripts.Mission.Logic.Components;
     using Assets.Scripts.Mission.Logic.Stats;
     using Assets.Scripts.Mission.Utilities;

@@ -1,6 +1,6 @@
 namespace Assets.Scripts.Mission.Logic.RuleSystem
 {
-    using Assets.Scripts.Mission.Definitions.Data;
+    using static Assets.Scripts.Mission.Definitions.Data;
 
     public interface IRulesCollectionCarrier : IDefinition
     {

@@ -1,7 +1,7 @@
 namespace Assets.Scripts.Mission.Logic.RuleSystem
 {
     using Assets.Scripts.Mission.Logic.Components;
-    using Assets.Scripts.Mission.Definitions.SkillData;
+    using static Assets.Scripts.Mission.Definitions.SkillData;
     using Assets.Scripts.Mission.UI.LogicInterface;
     using Assets.Scripts.Mission.Utilities;
 

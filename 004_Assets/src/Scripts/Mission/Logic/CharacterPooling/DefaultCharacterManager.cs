@@ -4,7 +4,7 @@ using Assets.Scripts.Common.Components;
 using Assets.Scripts.Common.Logic;
 using Assets.Scripts.Mission.Definitions;
 using Assets.Scripts.Mission.Definitions.Animations;
-using Assets.Scripts.Mission.Definitions.NpcData;
+using static Assets.Scripts.Mission.Definitions.NpcData;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StatsEffects;
 using Assets.Scripts.Mission.Logic.Components;

@@ -1,4 +1,3 @@
-using SharedBaseLib.Analytics;
 
 using UnityEngine;
 

@@ -1,12 +1,9 @@
 using UnityEngine;
 
 using FensaZa;
-using TorbevoDebug;
 
-using TorbevoProtocol;
 
 using SharedBaseLib;
-using SharedBaseLib.Data;
 
 using Assets.Scripts.Database;
 

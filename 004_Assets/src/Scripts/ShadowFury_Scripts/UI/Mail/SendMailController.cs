@@ -1,10 +1,8 @@
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.Localization;
 
-using TorbevoProtocol;
 using FensaZa;
 
-using Mobile;
 
 using System;
 using UnityEngine;

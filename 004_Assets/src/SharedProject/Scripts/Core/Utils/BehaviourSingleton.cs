@@ -1,4 +1,3 @@
-using Assets.Scripts.UI.Screens.MainMenuScreen;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.Utils

@@ -1,6 +1,6 @@
 using AcierProtocol;
-using AcierProtocol.Assassin;
-using AcierProtocol.AssassinSkillInTraining;
+using static AcierProtocol.Assassin;
+using static AcierProtocol.AssassinSkillInTraining;
 using Assets.Scripts.UI.Types;
 using System;
 using System.Collections.Generic;

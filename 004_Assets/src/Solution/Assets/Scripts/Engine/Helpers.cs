@@ -4,16 +4,11 @@ using SharedDataLib;
 using SharedDataLib.Mission;
 using AcierProtocol;
 using Assets.Scripts.UI.Screens;
-using SharedDataLib.Exception;
-using Assets.Scripts.Mission.MainService;
 using System.Collections.Generic;
 using SharedBaseLib.Core;
-using Assets.Scripts.Mission.Service;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.UI;
 using Assets.Scripts.UI.Types;
-using Mobile.Provider.MissionList;
-using Mobile.Service;
 
 namespace Assets.Scripts.Engine
 {

@@ -1,6 +1,4 @@
 using UnityEngine;
-using FensaZa.Lobby;
-using Mobile.Provider;
 using AcierProtocol;
 using Assets.Scripts.UI.Screens;
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 using AcierProtocol;
-using Assets.Scripts.Mission.Definitions.SkillData;
+using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.UI.Screens;
 using Assets.Scripts.UI.Types;
 

@@ -3,7 +3,7 @@ using Mobile.Provider;
 using FensaZa.Lobby;
 using AcierProtocol;
 using Assets.Scripts.UI.Screens;
-using Assets.Scripts.Mission.Definitions.SkillData;
+using static Assets.Scripts.Mission.Definitions.SkillData;
 using AcierProtocol.TableSkill;
 using Assets.Scripts.UI.Types;
 using AcierProtocol.TableManager;

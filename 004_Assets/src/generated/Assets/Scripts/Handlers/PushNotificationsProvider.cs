@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using SharedBaseLib;
 using AssetBundleData;
 using Assets.Scripts.UI;
-using SharedBaseLib.Data;
 using FensaZa.Provider;
 
 #region IPHONE

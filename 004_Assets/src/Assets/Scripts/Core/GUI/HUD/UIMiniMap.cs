@@ -2,7 +2,6 @@ using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.UI.Ingame.Behaviours;
-using BaseLib;
 
 namespace Assets.Scripts.Mission.HUD
 {

@@ -1,12 +1,7 @@
-using Animation;
 using Assets.Scripts.Mission.Logic;
-using Assets.Scripts.Mission.Logic.GameModes;
-using Assets.Scripts.Mission.Logic.Tracker.Messages;
-using Assets.Scripts.Mission.Logic.Tracker.Points;
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.UI.Ingame.Behaviours;
-using BaseLib;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission.HUD

@@ -2,16 +2,10 @@ using System.Collections.Generic;
 using FensaZa;
 using AcierProtocol;
 using Assets.Scripts.Mission.Logic;
-using Assets.Scripts.Mission.Logic.Messages;
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.UI.Ingame;
 using Assets.Scripts.UI.Ingame.Behaviours;
-using BaseLib;
-using DataLib;
-using NetworkSFS;
-using Resources;
-using SolraDor.Helper;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission.HUD

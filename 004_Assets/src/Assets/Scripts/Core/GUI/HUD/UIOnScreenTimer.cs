@@ -1,10 +1,8 @@
 using System;
 using Assets.Scripts.Audio;
 using Assets.Scripts.Mission.Logic;
-using Assets.Scripts.Mission.Logic.Messages;
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.UI.Ingame.Behaviours;
-using BaseLib;
 
 namespace Assets.Scripts.Mission.HUD
 {

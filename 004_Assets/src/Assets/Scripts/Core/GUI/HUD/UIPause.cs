@@ -1,6 +1,5 @@
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.UI.Ingame.Behaviours;
-using BaseLib;
 
 namespace Assets.Scripts.Mission.HUD
 {

@@ -1,8 +1,6 @@
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.UI;
-using Assets.Scripts.Mission.Utilities.Math;
 using Assets.Scripts.UI.Ingame.Behaviours;
-using BaseLib;
 
 namespace Assets.Scripts.Mission.HUD
 {

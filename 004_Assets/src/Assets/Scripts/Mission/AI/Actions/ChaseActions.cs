@@ -7,7 +7,7 @@ using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.Events;
 using SharedBaseLib.Core;
 using Assets.Scripts.Mission.Logic.Components;
-using Assets.Scripts.Mission.Logic.Components.InteractionLocators;
+using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.Utilities;
 using SharedBaseLib;

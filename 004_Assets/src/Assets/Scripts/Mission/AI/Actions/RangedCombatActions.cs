@@ -1,20 +1,9 @@
-using Assets.Scripts.Constants;
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
-using Assets.Scripts.Mission.AI.Interfaces;
 using Assets.Scripts.Mission.AI.NpcBehavior;
 using Assets.Scripts.Mission.Logic.Components;
-using Assets.Scripts.Mission.Logic.Criminals;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.Players;
-using Assets.Scripts.Mission.Logic.Events;
-using Assets.Scripts.Mission.Logic.HeroStateActions;
-using Assets.Scripts.Mission.Logic.HeroStateActions.Items.ActiveInventoryItems;
-using Assets.Scripts.Mission.Logic.Movement.Params;
-using Assets.Scripts.Mission.Logic.Movement.Steerings;
-using Assets.Scripts.Mission.Logic.StateMachines.NpcStates;
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.Mission.Utilities;
-using Assets.Scripts.Mission.Utilities.AI.Blackboard;
 using SharedBaseLib.Core;
 using UnityEngine;
 

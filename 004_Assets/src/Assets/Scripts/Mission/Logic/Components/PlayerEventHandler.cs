@@ -1,8 +1,6 @@
 using UnityEngine;
 
-using SolraDor.CommandLine;
 using SolraDor.Messenger;
-using SolraDor.Pools;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

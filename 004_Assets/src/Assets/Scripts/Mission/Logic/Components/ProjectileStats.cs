@@ -1,9 +1,7 @@
 using Assets.Scripts.Mission.Definitions.SkillData.Attributes.Stats;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.Stats.Helpers;
 using Assets.Scripts.Mission.Utilities;
-using SolraDor.CommandLine;
 using SolraDor.Messenger;
 
 namespace Assets.Scripts.Mission.Logic.Components

@@ -8,7 +8,7 @@ using SharedBaseLib;
 using SharedBaseLib.Core;
 using System.Collections.ObjectModel;
 using Assets.Scripts.Mission.Definitions.SkillData.Attributes;
-using Assets.Scripts.Mission.Definitions.SkillData;
+using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.Mission.Logic.RuleSystem.Effects;
 using Assets.Scripts.Mission.UI.LogicInterface;
 

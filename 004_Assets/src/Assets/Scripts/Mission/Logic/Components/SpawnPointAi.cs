@@ -1,5 +1,3 @@
-using Assets.Scripts.Mission.Logic.Services;
-using Assets.Scripts.Mission.ServiceHandler;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using SharedBaseLib.Core;
 
 using Assets.Scripts.Mission.Definitions.SkillData.Attributes;
-using SolraDor.Pools;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -1,8 +1,6 @@
 using Assets.Scripts.Mission.Definitions.SkillData.Attributes.Stats;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.Stats.Helpers;
 using Assets.Scripts.Mission.Utilities;
-using SolraDor.CommandLine;
 using SolraDor.Messenger;
 
 namespace Assets.Scripts.Mission.Logic.Components

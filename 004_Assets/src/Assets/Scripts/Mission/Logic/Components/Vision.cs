@@ -1,6 +1,5 @@
 using UnityEngine;
 using SharedBaseLib.Core;
-using SolraDor.Pools;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -1,8 +1,5 @@
 using UnityEngine;
 using SharedBaseLib;
-using Assets.Scripts.Mission.Logic.EntityFactory;
-using Assets.Scripts.Mission.Util;
-using SolraDor.Pools;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -6,7 +6,7 @@ using Assets.Scripts.Mission.Utilities;
 using SharedBaseLib;
 using SharedBaseLib.Core;
 using UnityEngine;
-using Assets.Scripts.Mission.Definitions.SkillData;
+using static Assets.Scripts.Mission.Definitions.SkillData;
 using SolraDor.Pools;
 
 namespace Assets.Scripts.Mission.Logic.Entities

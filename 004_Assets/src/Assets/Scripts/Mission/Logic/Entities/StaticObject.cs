@@ -1,7 +1,6 @@
 using Assets.Scripts.Mission.Logic.Components;
 using SharedBaseLib.Core;
 using UnityEngine;
-using FM.AttributeTools;
 
 namespace Assets.Scripts.Mission.Logic.Entities
 {

@@ -1,10 +1,6 @@
-using Assets.Scripts.Environment.Entities;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Assets.Scripts.Mission.Logic.StateMachines.CharacterAwareness.SeachingState;
-using Assets.Scripts.Mission.Utilities.AssassinRendering;
-using ConfigCarrier;
 using SharedBaseLib;
 
 namespace Assets.Scripts.Mission.Logic

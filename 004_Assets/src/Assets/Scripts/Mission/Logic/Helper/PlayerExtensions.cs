@@ -12,7 +12,7 @@ using AcierProtocol;
 using C.Acier.Core;
 using Assets.Scripts.Mission.Logic.Base.ActionConditions;
 using Assets.Scripts.Mission.Logic.Base.ActionConditions.Concrete;
-using Assets.Scripts.Mission.Logic.StateMachines.PlayerMain;
+using static Assets.Scripts.Mission.Logic.StateMachines.PlayerMain;
 
 namespace Assets.Scripts.Mission.Logic
 {

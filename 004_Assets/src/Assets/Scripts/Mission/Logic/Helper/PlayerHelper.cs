@@ -1,7 +1,6 @@
 using SharedBaseLib.Core;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.StateMachines.PlayerProfile;
 using AcierProtocol;
 
 namespace Assets.Scripts.Mission.Logic

@@ -1,6 +1,4 @@
 using System;
-using Assets.Scripts.Environment.Entities;
-using Assets.Scripts.Helper;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Utilities;

@@ -1,4 +1,3 @@
-using Assets.Scripts.Main.UI.DataModelDescGen;
 
 namespace Assets.Scripts.Mission.Logic.StateMachines
 {

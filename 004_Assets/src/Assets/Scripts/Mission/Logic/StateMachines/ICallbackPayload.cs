@@ -1,5 +1,4 @@
 using System;
-using Assets.Scripts.Main.UI.DataModelDescGen;
 using SharedBaseLib.Serialization;
 
 namespace Assets.Scripts.Mission.Logic.StateMachines

@@ -1,5 +1,3 @@
-using Assets.Scripts.Main.UI.DataModelDescGen;
-using Assets.Scripts.Main.Utilities;
 using Assets.Scripts.Mission.Logic.Combat;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Utilities;

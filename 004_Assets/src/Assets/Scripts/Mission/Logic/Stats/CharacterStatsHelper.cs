@@ -1,5 +1,4 @@
 using Assets.Scripts.Engine;
-using Assets.Scripts.Mission.Logic.Gameplay;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 

@@ -1,6 +1,6 @@
 using System;
 using Assets.Scripts.Main.UI.DataModelDescGen;
-using Assets.Scripts.Mission.Definitions.BuffData;
+using static Assets.Scripts.Mission.Definitions.BuffData;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using SharedBaseLib.Core;

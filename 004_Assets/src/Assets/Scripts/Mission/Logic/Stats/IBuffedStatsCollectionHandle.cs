@@ -1,6 +1,4 @@
 using System;
-using Assets.Scripts.Main.UI.DataModelDescGen;
-using Assets.Scripts.Main.Utilities;
 using SharedBaseLib.Core;
 using StatTypes = Assets.Scripts.Mission.Logic.Stats.StatTypes;
 

@@ -1,5 +1,4 @@
 using System;
-using Assets.Scripts.Main.UI.DataModelDescGen;
 
 namespace Assets.Scripts.Mission.Logic.Stats
 {

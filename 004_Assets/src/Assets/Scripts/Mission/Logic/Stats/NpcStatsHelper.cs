@@ -1,4 +1,3 @@
-using Assets.Scripts.Mission.Logic.Gameplay;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using UnityEngine;

@@ -1,6 +1,6 @@
 using System.Linq;
 using Assets.Scripts.Mission.Definitions;
-using Assets.Scripts.Mission.Definitions.NpcData;
+using static Assets.Scripts.Mission.Definitions.NpcData;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;

@@ -1,7 +1,6 @@
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
-using FensaZa.Shared.MissionHolder;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission.Motion.Hotspots

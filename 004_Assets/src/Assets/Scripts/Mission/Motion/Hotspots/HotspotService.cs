@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Assets.Scripts.Mission.Definitions;
 using Assets.Scripts.Mission.Logic.Components;
-using Assets.Scripts.Mission.Logic.Components.InteractionLocators;
+using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 using Assets.Scripts.Mission.Logic.Entities;
 using FensaZa.Shared.MissionHolder;
 using SharedBaseLib.Core;

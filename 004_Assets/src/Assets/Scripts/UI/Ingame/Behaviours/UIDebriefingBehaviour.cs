@@ -1,15 +1,10 @@
-using Acier.Core.Utils;
-using Acier.Core.Utils.Extensions;
 using AcierProtocol;
 using Assets.Scripts.Audio;
-using Assets.Scripts.Definitions;
 using Assets.Scripts.UI.Ingame.Behaviours.Debriefing;
 using Assets.Scripts.UI.Screens.Popup;
 using Assets.Scripts.UI.TweenHandling;
-using Assets.Scripts.Utils;
 using SharedDataLib;
 using SharedDataLib.Mission;
-using SharedDataLib.ObjectiveSystem;
 using System.Linq;
 using UnityEngine;
 

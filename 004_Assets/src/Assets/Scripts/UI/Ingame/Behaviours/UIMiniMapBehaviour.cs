@@ -1,6 +1,4 @@
-using Assets.Scripts.Definitions;
 using Assets.Scripts.UI.Ingame.MiniMap;
-using Assets.Scripts.Utils;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours

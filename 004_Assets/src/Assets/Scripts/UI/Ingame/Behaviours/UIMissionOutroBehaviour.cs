@@ -1,5 +1,3 @@
-using Acier.Core.Utils;
-using Assets.Scripts.Utils;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours

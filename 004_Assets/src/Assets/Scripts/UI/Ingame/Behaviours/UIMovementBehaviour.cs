@@ -3,7 +3,7 @@ using Acier.Core.Utils.Extensions;
 using Acier.InputManagement;
 using Assets.Scripts.Audio;
 using Assets.Scripts.Definitions;
-using Assets.Scripts.Mission.Definitions.SkillData;
+using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.Mission.Logic.Character;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.UI.LogicInterface;

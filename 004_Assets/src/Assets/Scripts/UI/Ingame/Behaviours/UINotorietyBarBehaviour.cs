@@ -1,5 +1,4 @@
 using UnityEngine;
-using Acier.Core.Utils;
 using AcierProtocol;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours

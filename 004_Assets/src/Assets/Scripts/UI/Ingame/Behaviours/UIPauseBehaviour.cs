@@ -1,9 +1,7 @@
-using Acier.InputManagement;
 using Assets.Scripts.Audio;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.TweenHandling;
 using Assets.Scripts.UI.Utils;
-using Assets.Scripts.Utils;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours

@@ -1,7 +1,5 @@
 using UnityEngine;
 using AcierProtocol;
-using SharedDataLib.Actor;
-using Assets.Scripts.Definitions;
 using Assets.Scripts.UI.Ingame.Behaviours;
 using Assets.Scripts.Mission.UI.LogicInterface;
 

@@ -1,7 +1,7 @@
 using Acier.Core.Utils;
 using Assets.Scripts.Audio;
 using Assets.Scripts.Definitions;
-using Assets.Scripts.Mission.Definitions.SkillData;
+using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.Mission.Logic.Component.Skills;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.UI.LogicInterface;

@@ -1,6 +1,5 @@
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.UI.Ingame.Behaviours.Skills;
-using Assets.Scripts.Utils;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours

@@ -1,5 +1,5 @@
 using AcierProtocol;
-using Assets.Scripts.Mission.Logic.Stats.StatTypes;
+using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
 using Assets.Scripts.Protocol;
 using Assets.Scripts.UI.Localization;
 using Database;

@@ -1,6 +1,4 @@
 using AcierProtocol;
-using AcierProtocol.Utils;
-using Assets.Scripts.Protocol;
 using Assets.Scripts.UI.Utils;
 using Database;
 using UnityEngine;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using AcierProtocol;
 using Assets.Scripts.Database;
-using Assets.Scripts.Mission.Logic.Stats.StatTypes;
+using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
 using Assets.Scripts.Protocol;
 using Assets.Scripts.UI.Loading;
 using Assets.Scripts.UI.Localization;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using AcierProtocol;
 using Assets.Scripts.Database;
-using Assets.Scripts.Mission.Generation;
-using Assets.Scripts.Protocol;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.Utils;
 using Database;

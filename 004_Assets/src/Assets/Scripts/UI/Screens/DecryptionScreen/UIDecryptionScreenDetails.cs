@@ -1,7 +1,5 @@
 using System;
 using AcierProtocol;
-using Assets.Scripts.Common;
-using Assets.Scripts.Protocol;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.Screens.AssassinInventoryScreen;

@@ -1,8 +1,6 @@
-using Assets.Scripts.UI.Combat.Tabs;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.Utils;
 using Database;
-using SharedBaseLib.Debug;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.Screens.DecryptionScreen

@@ -2,7 +2,6 @@ using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.NGUIExtensions.Tweens;
 using Assets.Scripts.UI.Utils;
 using Database;
-using SharedBaseLib.Debug;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.Screens.DecryptionScreen

@@ -2,17 +2,14 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Assets.Scripts.Audio;
-using Assets.Scripts.Logging;
 using UnityEngine;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.NGUIExtensions.Tweens;
 using Assets.Scripts.UI.ScreenManager;
-using Assets.Scripts.UI.ScreenManager.ContentHandling;
 using SharedBaseLib;
 using SharedBaseLib.Core;
 using Database;
-using UnityEngine.Assertions;
 
 namespace Assets.Scripts.UI.Screens.Popup
 {

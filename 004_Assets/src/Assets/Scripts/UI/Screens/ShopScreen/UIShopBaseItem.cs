@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using AcierProtocol;
 using UnityEngine;
 using Assets.Scripts.UI.NGUIExtensions.Tweens;
-using Assets.Scripts.UI.Screens.HUD;
 using Assets.Scripts.UI.Localization;
 
 namespace Assets.Scripts.UI.Screens.ShopScreen 

@@ -1,11 +1,8 @@
 using AcierProtocol;
 using UnityEngine;
-using Assets.Scripts.Logging;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.NGUIExtensions.Tweens;
 using Assets.Scripts.UI.ScreenManager;
-using Assets.Scripts.UI.ScreenManager.ContentHandling;
-using Assets.Scripts.UI.Screens.HUD;
 using Assets.Scripts.UI.Screens.Popup;
 using Assets.Scripts.UI.Localization;
 using SharedBaseLib;

@@ -1,4 +1,3 @@
-using Assets.Scripts.Logging;
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.TweenHandling;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using AcierProtocol;
-using Assets.Scripts.Logging;
 using Assets.Scripts.UI.ScreenManager;
 using UnityEngine;
 

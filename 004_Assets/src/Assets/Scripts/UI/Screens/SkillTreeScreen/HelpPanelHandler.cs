@@ -1,5 +1,4 @@
 using AcierProtocol;
-using Assets.Scripts.Logging;
 using UnityEngine;
 using Assets.Scripts.UI.Localization;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using AcierProtocol;
-using Assets.Scripts.Logging;
 using UnityEngine;
 using Assets.Scripts.UI.Localization;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using TorbevoProtocol;
 using Assets.Scripts.UI.Types;
 
 namespace Assets.Scripts.UI.State.AssassinSelection

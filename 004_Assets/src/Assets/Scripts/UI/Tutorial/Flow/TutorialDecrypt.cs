@@ -1,8 +1,6 @@
 using Assets.Scripts.UI.Screens.Popup;
-using Assets.Scripts.UI.Screens.ScreenManagerTypes;
 using Assets.Scripts.UI.ScreenManager;
 using UnityEngine;
-using Assets.Scripts.UI.ScreenManager.Controller;
 
 namespace Assets.Scripts.UI.Tutorial.Flow
 {

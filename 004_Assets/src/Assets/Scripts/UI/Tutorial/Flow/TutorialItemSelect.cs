@@ -1,6 +1,5 @@
 using Assets.Scripts.UI.Screens.AssassinInventoryScreen;
 using Assets.Scripts.UI.Screens.Popup;
-using Assets.Scripts.UI.Screens.ScreenManagerTypes;
 using Assets.Scripts.UI.ScreenManager;
 using AcierProtocol;
 using UnityEngine;

@@ -1,11 +1,9 @@
 using Assets.Scripts.UI.Screens;
 using Assets.Scripts.UI.Screens.Popup;
-using Assets.Scripts.UI.Screens.ScreenManagerTypes;
 using Assets.Scripts.UI.ScreenManager;
 using AcierProtocol;
 using System.Collections.Generic;
 using SharedBaseLib;
-using SharedBaseLib.EventLogic;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.Tutorial.Flow

@@ -1,13 +1,10 @@
-using Assets.Scripts.UI.Missions.MissionDetails;
 using Assets.Scripts.UI.Screens;
 using Assets.Scripts.UI.Screens.AssassinInventoryScreen;
 using Assets.Scripts.UI.Screens.Popup;
-using Assets.Scripts.UI.Screens.ScreenManagerTypes;
 using Assets.Scripts.UI.ScreenManager;
 using AcierProtocol;
 using System.Collections.Generic;
 using UnityEngine;
-using Assets.Scripts.UI.ScreenManager.Controller;
 
 namespace Assets.Scripts.UI.Tutorial.Flow
 {

@@ -1,12 +1,8 @@
-using Assets.Scripts.UI.Missions.Campaign;
 using Assets.Scripts.UI.Missions.MissionSelection;
 using Assets.Scripts.UI.Screens.Popup;
-using Assets.Scripts.UI.Screens.ScreenManagerTypes;
 using Assets.Scripts.UI.ScreenManager;
-using SharedBaseLib.EventLogic;
 using System.Collections.Generic;
 using UnityEngine;
-using Assets.Scripts.UI.ScreenManager.Controller;
 
 namespace Assets.Scripts.UI.Tutorial.Flow
 {

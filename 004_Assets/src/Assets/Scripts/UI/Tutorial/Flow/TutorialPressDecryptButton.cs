@@ -1,11 +1,8 @@
 using Assets.Scripts.UI.Screens.DecryptionScreen;
 using Assets.Scripts.UI.Screens.Popup;
-using Assets.Scripts.UI.Screens.ScreenManagerTypes;
 using Assets.Scripts.UI.ScreenManager;
 using AcierProtocol;
-using SharedBaseLib.EventLogic;
 using UnityEngine;
-using Assets.Scripts.UI.ScreenManager.Controller;
 
 namespace Assets.Scripts.UI.Tutorial.Flow
 {

@@ -1,6 +1,4 @@
 using Assets.Scripts.UI.NGUIExtensions;
-using DataLib;
-using Define;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.ScreenManager.Popup.Widgets

@@ -1,5 +1,5 @@
 using Assets.Scripts.Manager.Utils;
-using Assets.Scripts.Mission.Definitions.CharacterData;
+using static Assets.Scripts.Mission.Definitions.CharacterData;
 using AcierProtocol;
 using Assets.Scripts.Mission.Logic.Combat;
 using Assets.Scripts.Mission.Logic.Entities;

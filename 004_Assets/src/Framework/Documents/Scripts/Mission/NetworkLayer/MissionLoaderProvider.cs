@@ -1,23 +1,14 @@
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.Definitions;
-using BB.AcierProtocol;
 using LORNEREX.Mobile.Net;
 using LORNEREX.Mobile.Net.Http;
 using Database;
 using FensaZa.Communication;
-using PelteVan.Framework;
-using PelteVan.Framework.AssetLoading;
 using SharedDataLib.Mission.Serialization;
-using SharedDataLib.Mission.Serialization.Character;
-using PelteVan.Framework.Debug;
-using PelteVan.Framework.DataSerialization;
-using PelteVan.Framework.DataStructures;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Xml.Serialization;
-using SharedDataLib.Mission.Serialization.Setup;
 using Debug = UnityEngine.Debug;
-using BB.AcierProtocolSerializer;
 
 /// <summary>
 /// Define the request needed to load a mission 

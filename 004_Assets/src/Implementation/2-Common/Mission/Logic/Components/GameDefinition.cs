@@ -30,7 +30,7 @@ using Assets.Scripts.Mission.AI.DataHolders;
 using Assets.Scripts.Mission.Logic.Definitions.Filters;
 using IFacebook.WildernessLab.FacebookGames.Game;
 using Entity = Assets.Scripts.Mission.Logic.Entities.Entity;
-using Assets.Scripts.Mission.Definitions.GameData;
+using static Assets.Scripts.Mission.Definitions.GameData;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

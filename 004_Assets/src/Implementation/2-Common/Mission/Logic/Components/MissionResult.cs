@@ -16,7 +16,7 @@ using Assets.Scripts.Mission.Logic.Combat;
 using AcierProtocol;
 using IFacebook.WildernessLab.FacebookGames.Game;
 using Assets.Scripts.Mission.Logic.StateMachines.PlayerAlertLevelStates.BodyGameStates;
-using SharedDataLib.Mission.Globals;
+using static SharedDataLib.Mission.Globals;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

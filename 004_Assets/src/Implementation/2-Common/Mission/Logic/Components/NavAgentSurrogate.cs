@@ -1,9 +1,6 @@
 using Assets.Scripts.Mission.Logic.Stats;
 using UnityEngine;
-using Core.Tracing;
 using Assets.Scripts.Mission.Utilities;
-using Assets.Scripts.Mission.Space;
-using Assets.Scripts.Mission.Logic.Systems;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

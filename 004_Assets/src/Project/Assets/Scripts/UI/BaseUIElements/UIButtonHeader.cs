@@ -1,4 +1,3 @@
-using Assets.Scripts.UI.Followers;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.Behaviours {

@@ -1,5 +1,4 @@
 using Assets.Scripts.UI.NGUIExtensions.Tweens;
-using AcierEnvironment;
 using UnityEngine;
 
 

@@ -1,6 +1,5 @@
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
 {
-    using SharedBaseLib.GameplayConstants.Types;
     using Assets.Scripts.Mission.Logic.Combat;
     using Assets.Scripts.Mission.Logic.Entities;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using Assets.Scripts.UI.ScreenManager;
-using Assets.Scripts.UI.ScreenManager.Screens;
 
 using UnityEngine;
 

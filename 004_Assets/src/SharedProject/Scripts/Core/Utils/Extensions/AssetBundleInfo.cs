@@ -1,6 +1,5 @@
 using FensaZa.Communication;
 using FensaZa.Provider;
-using Assets.Scripts.Assassin.Plugin;
 using System;
 using UnityEngine;
 

@@ -1,5 +1,5 @@
-using FensaZa.Provider.MissionList;
-using Assets.Scripts.Mission.SceneLoader;
+using static FensaZa.Provider.MissionList;
+using static Assets.Scripts.Mission.SceneLoader;
 using SharedDataLib.Mission;
 using System;
 using System.Collections.Generic;

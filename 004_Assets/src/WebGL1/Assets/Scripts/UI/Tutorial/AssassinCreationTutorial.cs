@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Assets.Scripts.UI.Interfaces;
-using Assets.Scripts.UI.SceneManagement;
-using Assets.Scripts.UI.Screens.AssassinManagementScreen;
-using Assets.Scripts.UI.Screens.AssassinSummaryScreen;
 using Assets.Scripts.UI.Tutorial.Flow;
-using Assets.Scripts.UI.UIState;
 using Assets.Scripts.UI.Utils;
 
 namespace Assets.Scripts.UI.Tutorial

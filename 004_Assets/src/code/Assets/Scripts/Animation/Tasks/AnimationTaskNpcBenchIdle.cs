@@ -1,4 +1,4 @@
-using Assets.Scripts.Mission.Logic.Entities.Bench;
+using static Assets.Scripts.Mission.Logic.Entities.Bench;
 
 public class AnimationTaskNpcBenchIdle : AnimationTaskBase
 {

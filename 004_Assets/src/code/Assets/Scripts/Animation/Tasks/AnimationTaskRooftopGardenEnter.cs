@@ -1,7 +1,6 @@
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Model;
 
 public class AnimationTaskRooftopGardenEnter : AnimationTaskHideoutEnterBase
 {

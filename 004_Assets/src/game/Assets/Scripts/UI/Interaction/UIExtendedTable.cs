@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Generic.Container;
-using Generic.Container.ContainerExtensions;
 
 [AddComponentMenu("NGUI/LORNEREX/Interaction/Extended Table")]
 public class UIExtendedTable : UITable {

@@ -1,8 +1,5 @@
 namespace Assets.Scripts.UI.Missions
 {
-    using Environment;
-    using Model;
-    using Providers.Interfaces;
     using UnityEngine;
 
     public class UILoadMission : MonoBehaviour

@@ -3,7 +3,6 @@ namespace Assets.Scripts.UI.NGUIExtensions
     using System.Collections.Generic;
     using UnityEngine;
     using Utils.Extensions;
-    using Assets.Scripts.State;
 
     [AddComponentMenu("NGUI/Interaction/Alignment Box")]
     public class UIAlignmentBox : UIWidgetContainer

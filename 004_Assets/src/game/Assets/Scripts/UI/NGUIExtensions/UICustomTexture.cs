@@ -1,5 +1,4 @@
 using UnityEngine;
-using Environment;
 
 [ExecuteInEditMode][AddComponentMenu("NGUI/UI/NGUI UICustomTexture")]
 public class UICustomTexture : UIWidget

@@ -1,6 +1,5 @@
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
-using Assets.Scripts.Mission.Restrictions;
 
 namespace Assets.Scripts.Mission.AI.Actions.Parameters
 {

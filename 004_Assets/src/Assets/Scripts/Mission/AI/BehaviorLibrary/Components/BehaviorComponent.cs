@@ -1,6 +1,5 @@
 using System.Xml;
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites;
-using Assets.Scripts.Mission.Interfaces;
 
 namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
 {

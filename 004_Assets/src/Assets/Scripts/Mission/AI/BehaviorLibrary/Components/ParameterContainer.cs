@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using System.Xml;
-using JetBrains.Annotations;
 
 namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
 {

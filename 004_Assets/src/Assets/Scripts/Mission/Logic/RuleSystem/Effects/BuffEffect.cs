@@ -1,6 +1,5 @@
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.Stats.Buffs;
 using SharedBaseLib.Core;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects

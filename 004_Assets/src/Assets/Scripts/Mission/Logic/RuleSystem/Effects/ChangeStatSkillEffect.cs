@@ -3,7 +3,7 @@ using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.States;
 using Assets.Scripts.Mission.Logic.Stats;
 using Assets.Scripts.Mission.Logic.Stats.Buffs;
-using Assets.Scripts.Mission.Logic.Stats.StatTypes;
+using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
 using Assets.Scripts.Mission.Utilities;
 using SharedBaseLib.Core;
 

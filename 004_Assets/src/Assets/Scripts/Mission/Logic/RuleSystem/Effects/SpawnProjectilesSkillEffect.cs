@@ -2,7 +2,7 @@
 
 using System;
 using Assets.Scripts.Mission.Definitions;
-using Assets.Scripts.Mission.Definitions.ProjectileData;
+using static Assets.Scripts.Mission.Definitions.ProjectileData;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.Weapons;

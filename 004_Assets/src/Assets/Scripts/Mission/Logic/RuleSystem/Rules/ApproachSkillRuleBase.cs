@@ -1,9 +1,7 @@
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.RuleSystem.Triggers;
-using Assets.Scripts.Mission.Logic.StateMachines.AssassinMain.ActiveStance;
 using Assets.Scripts.Mission.UI.LogicInterface;
-using Assets.Scripts.Mission.UI.LogicInterface.LevelEditorItems.Animations;
 using SharedBaseLib.Core;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules

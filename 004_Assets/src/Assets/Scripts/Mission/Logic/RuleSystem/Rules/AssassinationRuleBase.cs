@@ -5,7 +5,7 @@ using Assets.Scripts.Mission.Logic.Definitions.EffectData;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.Stats;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Assets.Scripts.Mission.Logic.StateMachines.PlayerMain.TargetState;
+using static Assets.Scripts.Mission.Logic.StateMachines.PlayerMain.TargetState;
 using Assets.Scripts.Mission.Logic.World;
 using Assets.Scripts.Mission.UI.LogicInterface.LevelEditorItems.Animations;
 using Assets.Scripts.Mission.Utilities;

@@ -1,4 +1,3 @@
-using Assets.Scripts.Main.UI.DataModelDescGen;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.Logic.Stats;

@@ -1,6 +1,4 @@
 using AcierProtocol;
-using Assets.Scripts.Misc;
-using Assets.Scripts.UI.DataManagement;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing

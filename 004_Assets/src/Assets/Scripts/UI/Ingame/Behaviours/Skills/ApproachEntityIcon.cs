@@ -1,6 +1,4 @@
 using Assets.Scripts.Mission.Utilities;
-using Assets.Scripts.Mission.Utilities.LogicTypes;
-using Assets.Scripts.UI.ScreenManager.Screens.Missions;
 using UnityEngine;
 
 public class ApproachEntityIcon : EntityIcon

@@ -1,6 +1,6 @@
 using Assets.Scripts.Misc;
 using Assets.Scripts.Mission;
-using Assets.Scripts.Mission.Definitions.SkillData;
+using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.Mission.LogicModules.EntityModule;
 using Assets.Scripts.Mission.Libraries.SkillSystem;
 using Assets.Scripts.Mission.UI.LogicInterface;

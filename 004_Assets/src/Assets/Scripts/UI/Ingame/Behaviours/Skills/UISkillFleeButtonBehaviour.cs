@@ -1,5 +1,5 @@
 using Assets.Scripts.Misc;
-using Assets.Scripts.Mission.Definitions.SkillData;
+using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.Mission.Factory;
 using Assets.Scripts.Mission.LogicModules.EntityModule;
 using Assets.Scripts.Mission.LogicModules.FightingModule;

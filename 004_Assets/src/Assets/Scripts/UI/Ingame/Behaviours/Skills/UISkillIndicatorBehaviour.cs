@@ -1,4 +1,3 @@
-using Assets.Scripts.Misc;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours.Skills

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.Misc;
-using Assets.Scripts.UI.ScreenManager.Screens.Missions;
 using Vector2 = UnityEngine.Vector2;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours.Skills

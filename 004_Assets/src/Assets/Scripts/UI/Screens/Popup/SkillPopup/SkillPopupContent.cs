@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using AcierProtocol;
-using Assets.Scripts.Logging;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.Types;
 using Assets.Scripts.UI.Utils.Extensions;

@@ -1,4 +1,4 @@
-using Assets.Scripts.Mission.Definitions.AvatarData;
+using static Assets.Scripts.Mission.Definitions.AvatarData;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -1,4 +1,4 @@
-using Assets.Scripts.Mission.Definitions.CharacterData;
+using static Assets.Scripts.Mission.Definitions.CharacterData;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

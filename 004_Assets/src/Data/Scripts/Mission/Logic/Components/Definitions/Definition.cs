@@ -1,4 +1,4 @@
-using Assets.Scripts.Mission.Definitions.EntityData;
+using static Assets.Scripts.Mission.Definitions.EntityData;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -1,4 +1,4 @@
-using Assets.Scripts.Mission.Definitions.InteractableObjectData;
+using static Assets.Scripts.Mission.Definitions.InteractableObjectData;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

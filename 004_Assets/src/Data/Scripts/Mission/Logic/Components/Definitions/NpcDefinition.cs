@@ -1,4 +1,4 @@
-using Assets.Scripts.Mission.Definitions.NpcData;
+using static Assets.Scripts.Mission.Definitions.NpcData;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -1,4 +1,4 @@
-using Assets.Scripts.Mission.Definitions.PatrolData;
+using static Assets.Scripts.Mission.Definitions.PatrolData;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -1,4 +1,4 @@
-using Assets.Scripts.Mission.Definitions.ProjectileData;
+using static Assets.Scripts.Mission.Definitions.ProjectileData;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

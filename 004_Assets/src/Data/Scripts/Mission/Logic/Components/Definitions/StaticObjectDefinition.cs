@@ -1,4 +1,4 @@
-using Assets.Scripts.Mission.Definitions.StaticObjectData;
+using static Assets.Scripts.Mission.Definitions.StaticObjectData;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

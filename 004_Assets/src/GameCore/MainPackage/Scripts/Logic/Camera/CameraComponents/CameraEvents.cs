@@ -1,9 +1,6 @@
-using Assets.Scripts.Mission.Logic.Services.StateMachine.Player.MissionGame;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Service_PlayerStateMachine;
 using SolraDor;
 using SolraDor.Common;
-using SolraDor.Math;
 using SolraDor.Messenger;
 using UnityEngine;
 

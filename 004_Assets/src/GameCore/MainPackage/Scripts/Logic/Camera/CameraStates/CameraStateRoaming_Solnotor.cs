@@ -1,4 +1,3 @@
-using Assets.Scripts.Mission.GameServices;
 using SolraDor;
 using SolraDor.Common;
 using UnityEngine;

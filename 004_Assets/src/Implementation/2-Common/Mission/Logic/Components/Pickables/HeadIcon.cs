@@ -1,8 +1,6 @@
 using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.Mission.Logic.Entities;
-using Core.Tracing;
 using System.Collections.ObjectModel;
-using Assets.Scripts.Mission.Internal;
 using SharedBaseLib.Core;
 using System;
 

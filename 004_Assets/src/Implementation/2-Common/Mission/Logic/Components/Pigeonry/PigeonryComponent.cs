@@ -1,8 +1,5 @@
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Missions.Data.Singletons;
 using SharedBaseLib.Core;
-using SharedEnvironmentLib.Contract;
-using SharedEnvironmentLib.Utilities;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission.Logic.Components

@@ -1,5 +1,4 @@
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
-using Assets.Scripts.VisualDebugging;
 
 namespace Assets.Scripts.Mission.AI.Helper
 {

@@ -1,9 +1,9 @@
-using Assets.Scripts.Mission.AI.Actions.ChaseActions;
-using Assets.Scripts.Mission.AI.Actions.FleeActions;
-using Assets.Scripts.Mission.AI.Actions.PatrolActions;
-using Assets.Scripts.Mission.AI.Actions.RangedCombatActions;
-using Assets.Scripts.Mission.AI.Actions.ReactOnTargetActions;
-using Assets.Scripts.Mission.AI.Actions.SidetrackedActions;
+using static Assets.Scripts.Mission.AI.Actions.ChaseActions;
+using static Assets.Scripts.Mission.AI.Actions.FleeActions;
+using static Assets.Scripts.Mission.AI.Actions.PatrolActions;
+using static Assets.Scripts.Mission.AI.Actions.RangedCombatActions;
+using static Assets.Scripts.Mission.AI.Actions.ReactOnTargetActions;
+using static Assets.Scripts.Mission.AI.Actions.SidetrackedActions;
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 

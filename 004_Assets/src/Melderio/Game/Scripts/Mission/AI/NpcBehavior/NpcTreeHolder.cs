@@ -3,8 +3,6 @@ using Assets.Scripts.Mission.AI.Helper;
 using Assets.Scripts.Mission.AI.System;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Motion;
-using Assets.Scripts.VisualDebugging;
-using SolraDor.VisualDebugging;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission.AI.NpcBehavior

@@ -1,7 +1,5 @@
-using Assets.Scripts.Game;
 using AcierProtocol;
 using System.Collections.Generic;
-using Assets.Scripts.UI.AssassinStatisticsScreen.DataHandling.Controllers;
 using Assets.Scripts.UI.Screens.AssassinInventoryScreen;
 using Assets.Scripts.UI.AssassinStatisticsScreen;
 using Assets.Scripts.UI.Behaviours;

@@ -1,6 +1,5 @@
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.StateMachine.InputStateMachine;
 
 namespace Assets.Scripts.Mission.Logic.Combat
 {

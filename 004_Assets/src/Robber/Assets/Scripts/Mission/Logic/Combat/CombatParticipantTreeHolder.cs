@@ -1,7 +1,5 @@
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
-using Assets.Scripts.Mission.AI.BehaviorLibrary.IO;
 using Assets.Scripts.Mission.AI.Helper;
-using Assets.Scripts.Utility.DynamicData;
 using SharedBaseLib.Core;
 using SharedBaseLib.IO;
 

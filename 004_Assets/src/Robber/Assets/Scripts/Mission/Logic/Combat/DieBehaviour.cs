@@ -3,7 +3,6 @@ using Assets.Scripts.Audio;
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.Utilities;
-using Assets.Scripts.Utility;
 
 namespace Assets.Scripts.Mission.Logic.Combat
 {

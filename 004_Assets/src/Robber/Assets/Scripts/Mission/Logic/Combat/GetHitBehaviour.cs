@@ -1,11 +1,9 @@
 using Assets.Scripts.Animation;
 using Assets.Scripts.Audio;
-using Assets.Scripts.CodeToEntityBlueprint;
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.Utilities;
-using Assets.Scripts.Utility;
 
 namespace Assets.Scripts.Mission.Logic.Combat
 {

@@ -2,7 +2,6 @@ using Assets.Scripts.Mission.AI.NpcBehavior;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.Utilities;
-using Assets.Scripts.Utility.Mathematics;
 using SharedBaseLib.Core;
 using UnityEngine;
 

@@ -1,11 +1,9 @@
 using Assets.Scripts.Animation;
 using Assets.Scripts.Audio;
-using Assets.Scripts.CodeToEntityBlueprint;
 using Assets.Scripts.Mission.AI.NpcBehavior;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.Utilities;
-using Assets.Scripts.Mission.Vo;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission.Logic.Combat

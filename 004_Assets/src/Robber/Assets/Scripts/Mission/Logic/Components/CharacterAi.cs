@@ -1,7 +1,5 @@
 using Assets.Scripts.Mission.AI.NpcBehavior;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.StateMachine.InputStateMachine;
-using SolraDor.DebugUi;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission.Logic.Components

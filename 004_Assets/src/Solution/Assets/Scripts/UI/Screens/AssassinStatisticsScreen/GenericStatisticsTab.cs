@@ -1,5 +1,4 @@
 using UnityEngine;
-using SolraDor.Analytic;
 
 namespace Assets.Scripts.UI.AssassinStatisticsScreen
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.UI.Extensions;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen

@@ -1,11 +1,5 @@
-using Assets.Scripts.GUI.Debug;
-using Assets.Scripts.GUI.ErrorHandle;
 using Assets.Scripts.Mission.HUD;
 using Assets.Scripts.Mission.Logic;
-using Assets.Scripts.Mission.Logic.Events;
-using Assets.Scripts.Mission.Logic.Missions;
-using Assets.Scripts.Mission.Logic.Npcs;
-using Assets.Scripts.Mission.Managers;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using AcierProtocol;
 using SolraDor.Messenger;

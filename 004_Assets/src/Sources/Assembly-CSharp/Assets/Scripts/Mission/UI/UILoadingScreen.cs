@@ -1,7 +1,5 @@
-using Assets.Scripts.GUI.ErrorHandle;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Utilities;
-using Assets.Scripts.Shared;
 using Assets.Scripts.UI.LoadingScreen;
 using System;
 using SolraDor;

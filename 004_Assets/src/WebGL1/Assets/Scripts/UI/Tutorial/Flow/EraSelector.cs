@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using AcierProtocol;
-using Assets.Scripts.UI.Database;
 using Assets.Scripts.UI.Interfaces;
-using Assets.Scripts.UI.SceneManagement;
 using Assets.Scripts.UI.Screens.Popup;
 using Assets.Scripts.UI.Types;
 using Assets.Scripts.UI.Utils;

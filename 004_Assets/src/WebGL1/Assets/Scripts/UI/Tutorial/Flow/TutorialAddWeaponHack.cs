@@ -1,4 +1,3 @@
-using Assets.Scripts.UI.Database;
 using Assets.Scripts.UI.Interfaces;
 using Assets.Scripts.UI.Screens.DecryptionScreen;
 using Assets.Scripts.UI.Screens.Popup;

@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using AcierProtocol;
 using Assets.Scripts.UI.Interfaces;
-using Assets.Scripts.UI.Providers;
 using Assets.Scripts.UI.Screens.AssassinNamingScreen;
-using Assets.Scripts.UI.UIState;
 using Assets.Scripts.UI.Utils;
 using UnityEngine;
 

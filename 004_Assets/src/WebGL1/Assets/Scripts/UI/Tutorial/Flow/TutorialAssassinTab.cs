@@ -1,4 +1,3 @@
-using Assets.Scripts.UI.Database;
 using Assets.Scripts.UI.Screens;
 using Assets.Scripts.UI.Screens.Popup;
 using Assets.Scripts.UI.Utils;

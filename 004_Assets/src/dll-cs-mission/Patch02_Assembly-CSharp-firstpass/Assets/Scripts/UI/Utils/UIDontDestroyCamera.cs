@@ -1,4 +1,3 @@
-using Assets.Scripts.UI.Panels;
 using System;
 using UnityEngine;
 

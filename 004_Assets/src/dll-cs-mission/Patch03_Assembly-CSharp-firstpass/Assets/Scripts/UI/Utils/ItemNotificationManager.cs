@@ -1,8 +1,5 @@
 using AcierProtocol;
-using Assets.Scripts.Mission.Cards.UI;
-using Assets.Scripts.UI.Panels.Inventory;
 using Assets.Scripts.UI.ScreenManager;
-using Assets.Scripts.UI.Panels.SimpleElements;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

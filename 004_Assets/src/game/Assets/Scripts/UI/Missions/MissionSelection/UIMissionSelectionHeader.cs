@@ -1,6 +1,5 @@
 namespace Assets.Scripts.UI.Missions.MissionSelection
 {
-    using Providers.Interfaces;
     using State.MissionSelection;
     using UI.Loading;
     using UI.ScreenManager;

@@ -1,9 +1,6 @@
 namespace Assets.Scripts.UI.Missions.MissionSelection
 {
     using System.Collections.Generic;
-    using Assets.Scripts.State;
-    using Diagnostics;
-    using Entry;
     using State.MissionSelection;
     using TweenHandling;
     using UI.ScreenManager;

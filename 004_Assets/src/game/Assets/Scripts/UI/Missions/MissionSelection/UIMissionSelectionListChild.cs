@@ -5,7 +5,7 @@ namespace Assets.Scripts.UI.Missions.MissionSelection
     using Assets.Scripts.Model;
     using AcierProtocol;
     using AcierProtocol.Element.Region;
-    using FensaZa.Provider.MissionList;
+    using static FensaZa.Provider.MissionList;
     using UI.NGUIExtensions.Tweens;
     using TweenHandling;
     using UI.Utils;

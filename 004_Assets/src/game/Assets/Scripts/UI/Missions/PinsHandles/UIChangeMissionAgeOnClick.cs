@@ -1,8 +1,6 @@
 namespace Assets.Scripts.UI.Missions.PinsHandles
 {
     using Database;
-    using Entry;
-    using Model;
 
     public class UIChangeMissionAgeOnClick : UIChangePageOnClickBase
     {

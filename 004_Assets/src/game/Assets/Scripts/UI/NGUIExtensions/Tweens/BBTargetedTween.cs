@@ -1,7 +1,6 @@
 namespace Assets.Scripts.UI.NGUIExtensions.Tweens
 {
     using System.Collections.Generic;
-    using Assets.Scripts.Diagnostics;
     using Assets.Scripts.UI.Utils;
     using UnityEngine;
 

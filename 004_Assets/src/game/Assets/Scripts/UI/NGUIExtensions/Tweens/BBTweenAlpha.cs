@@ -1,7 +1,6 @@
 namespace Assets.Scripts.UI.NGUIExtensions.Tweens
 {
     using UnityEngine;
-    using Extensions;
 
     [AddComponentMenu("NGUI/LORNEREX/Tween/Targeted Tween Alpha")]
     public class BBTweenAlpha : BBTargetedTween

@@ -1,6 +1,5 @@
 namespace Assets.Scripts.UI.NGUIExtensions.Tweens
 {
-    using Assets.Scripts.Diagnostics;
     using UnityEngine;
 
     [AddComponentMenu("NGUI/LORNEREX/Tween/Targeted Tween Slerp")]

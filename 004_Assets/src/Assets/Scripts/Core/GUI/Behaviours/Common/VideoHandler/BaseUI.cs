@@ -1,6 +1,5 @@
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.UI.Ingame;
-using BaseLib;
 using UnityEngine;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using Assets.Scripts.Mission.Utilities;
-using UnityEngine.Assertions;
 
 namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions
 {

@@ -1,5 +1,4 @@
 using System.Xml;
-using Assets.Scripts.Mission.Interfaces.Actions;
 using Assets.Scripts.Mission.Utilities;
 
 namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions

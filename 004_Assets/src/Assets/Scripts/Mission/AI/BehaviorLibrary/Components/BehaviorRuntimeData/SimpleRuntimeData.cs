@@ -1,4 +1,3 @@
-using Assets.Scripts.Mission.Interfaces;
 
 namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.BehaviorRuntimeData
 {

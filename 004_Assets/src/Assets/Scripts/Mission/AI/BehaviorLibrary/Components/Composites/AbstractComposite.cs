@@ -1,7 +1,5 @@
 using System.Xml;
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions;
-using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites.CompositeRuntimeData;
-using JetBrains.Annotations;
 using SharedBaseLib.Core;
 using Debug = UnityEngine.Debug;
 

@@ -1,4 +1,3 @@
-using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites.CompositeRuntimeData;
 
 namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites
 {

@@ -1,4 +1,3 @@
-using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites.CompositeRuntimeData;
 using Assets.Scripts.Mission.Utilities;
 
 namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites

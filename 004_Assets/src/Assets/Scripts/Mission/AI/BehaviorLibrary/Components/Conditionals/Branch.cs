@@ -1,7 +1,5 @@
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites;
-using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites.CompositeRuntimeData;
 using Assets.Scripts.Mission.Utilities;
-using UnityEngine.Assertions;
 
 namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Conditionals
 {

@@ -1,6 +1,5 @@
 using System.Xml;
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites;
-using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites.CompositeRuntimeData;
 
 namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Decorators
 {

@@ -1,6 +1,5 @@
 using System.Xml;
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites;
-using UnityEngine.Assertions;
 
 namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Decorators
 {

@@ -1,6 +1,4 @@
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites;
-using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites.CompositeRuntimeData;
-using UnityEngine.Assertions;
 
 namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Decorators
 {

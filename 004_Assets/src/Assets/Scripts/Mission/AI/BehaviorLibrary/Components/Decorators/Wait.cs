@@ -1,5 +1,4 @@
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites;
-using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites.CompositeRuntimeData;
 
 namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Decorators
 {

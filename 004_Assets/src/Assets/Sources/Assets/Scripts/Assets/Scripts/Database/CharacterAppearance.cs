@@ -2,7 +2,7 @@ using System.Linq;
 using AcierProtocol;
 using Assets.Scripts.Database.Hack;
 using Assets.Scripts.Mission;
-using Assets.Scripts.Mission.Definitions.AvatarData;
+using static Assets.Scripts.Mission.Definitions.AvatarData;
 using Database;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using Assets.Scripts.Mission.Camera;
-using Ricochet.Chasesystem;
 using SolraDor;
 using SolraDor.Common;
 using UnityEngine;

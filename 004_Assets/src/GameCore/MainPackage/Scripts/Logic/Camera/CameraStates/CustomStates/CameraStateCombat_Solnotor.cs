@@ -1,4 +1,3 @@
-using Assets.Scripts.Mission.Logic.Entities.Components;
 using UnityEngine;
 
 public class CameraStateCombat_Solnotor : CameraStateBase_Solnotor

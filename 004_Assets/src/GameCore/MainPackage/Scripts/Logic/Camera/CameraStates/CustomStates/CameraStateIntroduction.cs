@@ -1,7 +1,5 @@
 using Assets.Scripts.Mission.Camera;
-using Assets.Scripts.Mission.Logic.Cameras;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using StateMachines.Player;
 using SolraDor.Common;
 using UnityEngine;
 

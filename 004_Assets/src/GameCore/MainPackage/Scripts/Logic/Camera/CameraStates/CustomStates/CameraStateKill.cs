@@ -1,5 +1,4 @@
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.Actors;
 
 public class CameraStateKill : CameraStateScripted
 {

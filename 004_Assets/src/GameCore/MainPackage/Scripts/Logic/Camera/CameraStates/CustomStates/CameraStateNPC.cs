@@ -1,5 +1,3 @@
-using Assets.Scripts.Mission.Logic.Entities.Actors;
-using Assets.Scripts.Mission.Logic.Entities.Components;
 using UnityEngine;
 
 public class CameraStateNPC : CameraStateScripted

@@ -1,4 +1,3 @@
-using Service_PlayerStateMachine;
 using UnityEngine;
 
 public class CameraStateScriptedLeapAssassination : CameraStateScripted

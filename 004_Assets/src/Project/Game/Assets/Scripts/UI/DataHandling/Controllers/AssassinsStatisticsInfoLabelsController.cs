@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using Assets.Scripts.Database;
 using Assets.Scripts.UI.DataHandling.Bridges;
 using Database;
-using Game.ItemHandling;
-using Mission.Classification;
-using UMAAssets.Scripts;
 using UnityEngine;
 
 

@@ -1,12 +1,10 @@
 using Assets.Scripts.Mission.Logic;
-using Assets.Scripts.Mission.MainService;
 using Assets.Scripts.UI;
 using Assets.Scripts.UI.Types;
 using Assets.Scripts.UI.Utils;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using SolraDor;
-using SolraDor.ContextAccess;
 using SolraDor.Utils;
 
 

@@ -1,9 +1,6 @@
-using Assets.Scripts.GUI.Debug;
 using Assets.Scripts.Mission.HUD;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Combat;
-using Assets.Scripts.Mission.Logic.Events;
-using Assets.Scripts.Mission.Logic.Skills;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using AcierProtocol;
 using UnityEngine;

@@ -1,6 +1,6 @@
 using AcierProtocol;
 using Assets.Scripts.Communication.Messages;
-using Assets.Scripts.Mission.Logic.Stats.StatTypes;
+using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
 using Assets.Scripts.UI.Localization;
 using System;
 using Database;

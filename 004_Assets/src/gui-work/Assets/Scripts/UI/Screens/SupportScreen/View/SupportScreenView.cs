@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Assets.Scripts.UI.Screens.Common;
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.Localization;
 

@@ -2,16 +2,10 @@ namespace Assets.Scripts.UI
 {
     using Assets.Scripts.Database;
     using Assets.Scripts.UI.Ingame.Behaviours;
-    using Assets.Scripts.UI.InputEvents;
     using AcierProtocol;
-    using Assets.Scripts.UI.Audio.Data;
     using Assets.Scripts.UI.Network;
     using Assets.Scripts.UI.Screens;
-    using Assets.Scripts.UI.TutorialManager;
     using UnityEngine;
-    using LORNEREX.Environment.Core.Event;
-    using Brick.UI.Screen;
-    using Brick.UI;
     
     public class UIDownloadScreenDetails : UIBaseBehaviour
     {

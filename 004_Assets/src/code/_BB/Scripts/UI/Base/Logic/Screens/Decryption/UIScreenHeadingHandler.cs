@@ -1,10 +1,7 @@
 namespace Assets.Scripts.UI.Screens.DecryptionScreen
 {
     using System.Collections.Generic;
-    using Acier.Screens.Decryption;
     using Assets.Scripts.UI.Localization;
-    using Assets.Scripts.UI.Screens.DecryptionScreen.Configuration;
-    using Assets.Scripts.UI.Screens.DecryptionScreen.Data;
     using Assets.Scripts.UI.Interfaces;
     using UnityEngine;
 

@@ -1,13 +1,8 @@
 namespace Assets.Scripts.UI.Screens.DecryptionScreen
 {
     using System.Collections.Generic;
-    using Acier.Screens.Decryption;
     using Assets.Scripts.UI.Network;
-    using Assets.Scripts.UI.Screens.DecryptionScreen.Configuration;
-    using Assets.Scripts.UI.Screens.DecryptionScreen.Data;
-    using LORNEREX.SharedDataLib.Environment;
     using AcierProtocol;
-    using Assets.Scripts.UI.Audio;
     using Assets.Scripts.UI.Interfaces;
     using Assets.Scripts.UI.SocialScreen;
     using UnityEngine;

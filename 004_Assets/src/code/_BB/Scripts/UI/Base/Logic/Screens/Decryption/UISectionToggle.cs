@@ -1,8 +1,5 @@
 namespace Assets.Scripts.UI.Screens.DecryptionScreen
 {
-    using Acier.Screens.Decryption;
-    using Assets.Scripts.UI.Screens.DecryptionScreen.Configuration;
-    using Assets.Scripts.UI.Screens.DecryptionScreen.Data;
     using Screens;
     using Assets.Scripts.UI.Interfaces;
     using UnityEngine;

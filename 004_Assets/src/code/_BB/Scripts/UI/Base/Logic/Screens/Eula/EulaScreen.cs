@@ -3,13 +3,10 @@ namespace Assets.Scripts.UI.Screens
     using System.Collections.Generic;
     using LORNEREX;
     using Assets.Scripts.Database;
-    using Acier.Data;
     using AcierProtocol;
     using Assets.Scripts.UI.EnvironmentBridge;
     using Assets.Scripts.UI.Network;
     using Assets.Scripts.UI.Screens.Popup;
-    using Assets.Scripts.UI.Screens.Popup.Generic;
-    using Assets.Scripts.UI.TutorialManager;
     using UnityEngine;
 
     public class EulaScreen : MonoBehaviour

@@ -2,12 +2,9 @@ namespace Assets.Scripts.UI.LoadingScreen
 {
     using AcierProtocol;
     using Assets.Scripts.Database;
-    using Assets.Scripts.UI.Audio.Data;
     using Assets.Scripts.UI.Ingame.Behaviours;
     using Assets.Scripts.UI.Localization;
-    using Assets.Scripts.UI.Localization.Resources;
     using Assets.Scripts.UI.SocialScreen;
-    using LORNEREX.SharedDataLib.Mission;
     using UnityEngine;
 
     public class UILoadingScreenDetails : UIBaseBehaviour

@@ -1,11 +1,9 @@
 namespace Assets.Scripts.UI.Screens
 {
     using System.Linq;
-    using Acier.Data;
     using AcierProtocol;
     using Assets.Scripts.UI.Mail;
     using Assets.Scripts.UI.ScreenManager;
-    using Assets.Scripts.UI.TutorialManager;
     using UnityEngine;
 
     public class MailScreen : MonoBehaviour

@@ -3,11 +3,9 @@ namespace Assets.Scripts.UI.Screens.NewsFeedScreen
     using System.Collections.Generic;
     using Assets.Scripts.UI.NGUIExtensions.Tweens;
     using Assets.Scripts.UI.ScreenManager;
-    using Assets.Scripts.UI.ScreenManager.Screens;
     using Assets.Scripts.UI.TweenHandling;
     using Screens.NewsFeedScreen.Data;
     using UnityEngine;
-    using UnityEngine.SocialPlatforms;
 
     public class UINewsFeedDetails : MonoBehaviour
     {

@@ -2,11 +2,7 @@ namespace Assets.Scripts.UI.Screens.Popup.ItemPopup
 {
     using AcierProtocol;
     using LORNEREX;
-    using LORNEREX.Brick.Logic.Selector;
-    using Acier.Data;
-    using Assets.Scripts.UI.Components;
     using Assets.Scripts.UI.EnvironmentBridge;
-    using Assets.Scripts.UI.InputEvents;
     using Assets.Scripts.UI.Localization;
     using Assets.Scripts.UI.NGUIExtensions;
     using Assets.Scripts.UI.ScreenManager.Popup.Widgets;

@@ -3,10 +3,10 @@ using UnityEngine;
 using TorbevoProtocol.Assassin_extensions;
 
 using Assets.Scripts.Mission.Cache;
-using Assets.Scripts.Mission.Definitions.SkillData;
+using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.Mission.Definitions.SkillData.Passive;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.Stats.StatTypes;
+using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
 using Assets.Scripts.Mission.Utils.Passives;
 using Assets.Scripts.UI.Events;
 using Assets.Scripts.UI.Localization;

@@ -8,7 +8,7 @@ using Assets.Scripts.UI.Types;
 using Assets.Scripts.UI.Utils.Extensions;
 
 using TorbevoProtocol;
-using Assets.Scripts.Mission.Definitions.SkillData;
+using static Assets.Scripts.Mission.Definitions.SkillData;
 
 namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 {

@@ -1,12 +1,10 @@
 using UnityEngine;
 
 
-using Assets.Scripts.Mission.Cache;
 using Assets.Scripts.UI.Screens.SkillTreeScreen;
 using Assets.Scripts.UI.Types;
 using Assets.Scripts.UI.Utils.Extensions;
 
-using TorbevoProtocol;
 
 namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 {

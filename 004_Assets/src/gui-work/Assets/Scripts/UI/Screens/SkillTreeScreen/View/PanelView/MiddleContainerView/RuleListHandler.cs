@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using Assets.Scripts.Mission.Cache;
-using Assets.Scripts.Mission.Logic.Stats.StatTypes;
+using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.Types;

@@ -5,7 +5,6 @@ using UnityEngine;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.Utils;
 using Assets.Scripts.UI.Types;
-using TorbevoProtocol.Assassin_extensions;
 
 namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 {

@@ -9,7 +9,7 @@ using UnityEngine;
 
 using Assets.Scripts.Mission.Cache;
 using Assets.Scripts.Mission.Cache.Players;
-using Assets.Scripts.Mission.Definitions.SkillData;
+using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.Mission.Logic.Stats;
 using Assets.Scripts.Network.Utils;
 using Assets.Scripts.Network.Utils.Extensions;
@@ -17,7 +17,7 @@ using Assets.Scripts.UI.EnvironmentBridge;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.Screens.Common;
-using Assets.Scripts.UI.Screens.Popup.PopUpConfiguration;
+using static Assets.Scripts.UI.Screens.Popup.PopUpConfiguration;
 using Assets.Scripts.UI.Screens.Reward;
 using Assets.Scripts.UI.Screens.SkillTreeScreen;
 using Assets.Scripts.UI.Types;

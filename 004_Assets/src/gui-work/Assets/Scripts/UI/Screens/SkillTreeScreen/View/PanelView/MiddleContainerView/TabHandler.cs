@@ -5,7 +5,6 @@ using UnityEngine;
 using Assets.Scripts.UI.TweenHandling;
 using Assets.Scripts.UI.Screens.SkillTreeScreen;
 
-using TorbevoProtocol;
 
 namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 {

@@ -7,7 +7,7 @@ using Assets.Scripts.UI.Utils.Extensions;
 
 using TorbevoProtocol;
 using Assets.Scripts.Mission.Cache;
-using Assets.Scripts.Mission.Definitions.SkillData;
+using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.UI.Screens.SkillTreeScreen;
 using Assets.Scripts.UI.Types;
 using TorbevoProtocol.AssassinSkillInTraining;

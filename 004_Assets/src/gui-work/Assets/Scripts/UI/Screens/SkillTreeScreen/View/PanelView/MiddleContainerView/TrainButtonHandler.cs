@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 
-using TorbevoProtocol;
 using UnityEngine;
 
-using Assets.Scripts.Mission.Cache;
 using Assets.Scripts.UI.Localization;
 
-using TorbevoProtocol.AssassinSkillInTraining;
 
 namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 {

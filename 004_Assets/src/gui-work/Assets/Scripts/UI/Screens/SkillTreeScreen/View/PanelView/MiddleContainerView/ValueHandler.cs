@@ -1,7 +1,6 @@
 using UnityEngine;
 using Assets.Scripts.UI.Screens.SkillTreeScreen;
 
-using TorbevoProtocol;
 
 namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 {

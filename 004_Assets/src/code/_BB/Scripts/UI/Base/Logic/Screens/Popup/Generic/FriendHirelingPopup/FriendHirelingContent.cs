@@ -2,7 +2,6 @@ namespace Assets.Scripts.UI.Screens.Popup.FriendHirelingPopup
 {
     using AcierProtocol;
     using Assets.Scripts.UI.Localization;
-    using Assets.Scripts.UI.Localization.Resources;
     using UnityEngine;
 
     public partial class FriendHirelingContent : PopUpContentView<FriendHirelingContent.FriendHirelingData>

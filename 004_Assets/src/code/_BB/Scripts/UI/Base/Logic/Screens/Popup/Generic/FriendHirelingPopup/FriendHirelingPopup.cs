@@ -8,7 +8,6 @@ namespace Assets.Scripts.UI.Screens.Popup.FriendHirelingPopup
     using Assets.Scripts.UI.SocialScreen;
     using UnityEngine;
     using Assets.Scripts.UI.Localization;
-    using Assets.Scripts.UI.Screens.Popup.Generic.FriendManagementPopup;
 
     // ReSharper disable once InconsistentNaming
     public partial class FriendHirelingPopup
