@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using Resources;
 
 using SolraDor.VisualEffects;
 

@@ -58,7 +58,19 @@ namespace Database {
             }
         }
 
+        /// <summary>The bounds of the loaded texture (its size in pixels); empty while none is loaded.</summary>
+        public Bounds GetBounds() {
+            Texture texture = m_object as Texture;
+            return texture == null ? new Bounds() : new Bounds(Vector3.zero, new Vector3(texture.width, texture.height, 0f));
+        }
+
         #region serializer
+
+        /// <summary>Serializes the resource as the named section and returns it, made when reading.</summary>
+        public static UnityResource SerializeUnityResource(DataSerializerBase _s, UnityResource _resource, string _name) {
+            SerializeUnityRef(_s, ref _resource, _name);
+            return _resource;
+        }
 
         /// <summary>Serializes the resource as the named section, making it when reading.</summary>
         public static void SerializeUnityRef(DataSerializerBase _s, ref UnityResource _resource, string _name) {

@@ -59,7 +59,7 @@ namespace Database {
         ECharType m_characterType;
         EAtlasPage m_atlasPage;
         EArmorType m_armorType = EArmorType.Leather;
-        EEra m_era = EEra.Undefined;
+        EEra m_era = EEra.Common;
 
         List<string> m_bodyAtlasMaterials = new List<string>();
 
@@ -67,33 +67,34 @@ namespace Database {
             : base(_assetBundleInfo) {
         }
 
-        public UnityResource Body { set { m_body = value; } }
-        public UnityResource BodyPortrait { set { m_bodyPortrait = value; } }
-        public UnityResource BodyPortraitMask { set { m_bodyPortraitMask = value;} }
+        public UnityResource Body { get { return m_body; } set { m_body = value; } }
+        public UnityResource BodyPortrait { get { return m_bodyPortrait; } set { m_bodyPortrait = value; } }
+        public UnityResource BodyPortraitMask { get { return m_bodyPortraitMask; } set { m_bodyPortraitMask = value; } }
         public Vector2 BodyPortraitOrgSize { private set; get; }
-        public UnityResource BodyItemImage { set { m_bodyItemImage = value; } }
-        public UnityResource BodyItemImageMask { set { m_bodyItemImageMask = value;} }
+        public UnityResource BodyItemImage { get { return m_bodyItemImage; } set { m_bodyItemImage = value; } }
+        public UnityResource BodyItemImageMask { get { return m_bodyItemImageMask; } set { m_bodyItemImageMask = value; } }
         public Vector2 BodyItemImageOrgSize { private set; get; }
-        public UnityResource BodyItemShopImage { set { m_bodyItemShopImage = value; } }
-        public UnityResource BodyItemShopImageMask { set { m_bodyItemShopImageMask = value;} }
+        public UnityResource BodyItemShopImage { get { return m_bodyItemShopImage; } set { m_bodyItemShopImage = value; } }
+        public UnityResource BodyItemShopImageMask { get { return m_bodyItemShopImageMask; } set { m_bodyItemShopImageMask = value; } }
         public Vector2 BodyItemShopImageOrgSize { private set; get; }
         public Color BodyColor0 { set { m_bodyColor0 = value; } }
         public Color BodyColor1 { set { m_bodyColor1 = value; } }
-        public GameID? Head { set { m_head = value; } }
-        public GameID? ColorTable { set { m_headTexture = value; } }
+        public GameID? Head { get { return m_head; } set { m_head = value; } }
+        public GameID? ColorTable { get { return m_headTexture; } set { m_headTexture = value; } }
 
-        public bool RandomColor { set {m_randomColor = value;} }
-        public bool MaySitOnBench { set { m_maySitOnBench = value;}}
-        public bool RandomHeadMaterial { set { m_randomHeadMaterial = value;}}
+        public bool RandomColor { get { return m_randomColor; } set { m_randomColor = value; } }
+        public bool MaySitOnBench { get { return m_maySitOnBench; } set { m_maySitOnBench = value; } }
+        public bool RandomHeadMaterial { get { return m_randomHeadMaterial; } set { m_randomHeadMaterial = value; } }
 
-        public uint WeaponFlags {set{m_WeaponFlags = value;}}
+        public uint WeaponFlags { get { return m_WeaponFlags; } set { m_WeaponFlags = value; } }
 
-        public ECharType CharType { set { m_characterType = value;}}
-        public EAtlasPage AtlasPage { set { m_atlasPage = value; } }
-        public EEra Age { set { m_era = value;}}
+        public ECharType CharType { get { return m_characterType; } set { m_characterType = value; } }
+        public EAtlasPage AtlasPage { get { return m_atlasPage; } set { m_atlasPage = value; } }
+        public EEra Age { get { return m_era; } set { m_era = value; } }
         public EArmorType ArmorType {set {m_armorType = value;}}
 
         public List<string> BodyAtlasMaterials {
+            get{return m_bodyAtlasMaterials;}
             set{m_bodyAtlasMaterials = value;}
         }
 
@@ -111,21 +112,21 @@ namespace Database {
             base.Serialize(_s);
 
             m_body = UnityResource.SerializeUnityResource(_s, m_body, "Body");
-            m_bodyPortrait.SerializeSafe(_s, "BodyPortrait");
+            UnityResource.SerializeUnityRef(_s, ref m_bodyPortrait, "BodyPortrait");
             m_bodyPortraitMask.SerializeSafe(_s, "BodyPortraitMask");
            
             if (_s.IsReader) {
                 BodyPortraitOrgSize = m_bodyPortrait.GetBounds().size;
             }
 
-            m_bodyItemImage.SerializeSafe(_s, "BodyItemImage");
+            UnityResource.SerializeUnityRef(_s, ref m_bodyItemImage, "BodyItemImage");
             m_bodyItemImageMask.SerializeSafe(_s, "BodyItemImageMask");
             
             if (_s.IsReader) {
                 BodyItemImageOrgSize = m_bodyItemImage.GetBounds().size;
             }
 
-            m_bodyItemShopImage.SerializeSafe(_s, "BodyItemShopImage");
+            UnityResource.SerializeUnityRef(_s, ref m_bodyItemShopImage, "BodyItemShopImage");
             m_bodyItemShopImageMask.SerializeSafe(_s, "BodyItemShopImageMask");
             
             if (_s.IsReader) {

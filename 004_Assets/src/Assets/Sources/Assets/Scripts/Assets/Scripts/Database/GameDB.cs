@@ -54,6 +54,9 @@ namespace Database
 			}
 		}
 
+		/// <summary> The id of no entry (the id of <see cref="GameID.Invalid"/>) </summary>
+		public const int InvalidID = 0;
+
 		private BBDictionary<GameID, DBEntry> m_dictionary;
 
 		private BBDictionary<Type, SubDB> m_subDBs;

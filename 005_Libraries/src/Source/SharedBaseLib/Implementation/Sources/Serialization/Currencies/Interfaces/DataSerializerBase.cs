@@ -67,6 +67,25 @@ namespace SharedBaseLib.Serialization
             Serialize(ref _value, _name);
         }
 
+        /// <summary>Serializes a reference to another entry (its id); null when the value is missing.</summary>
+        public void SerializeDef<T>(ref T? _value, string _name) where T : struct
+        {
+            string text = ReadText(_name);
+            _value = text == null ? (T?)null : (T)FromText(typeof(T), text);
+        }
+
+        /// <summary>Serializes a color written "r g b [a]" (0 to 1); the color stays as it is when the value is missing.</summary>
+        public UnityEngine.Color SerializeColor(UnityEngine.Color _value, string _name)
+        {
+            string text = ReadText(_name);
+            if (text == null)
+            {
+                return _value;
+            }
+            float[] c = Array.ConvertAll(text.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries), _t => float.Parse(_t, CultureInfo.InvariantCulture));
+            return new UnityEngine.Color(c[0], c[1], c[2], c.Length > 3 ? c[3] : 1f);
+        }
+
         public T Deserialize<T>(T _default, params string[] _path)
         {
             for (int i = 0; i < _path.Length - 1; ++i)

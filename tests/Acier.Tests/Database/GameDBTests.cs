@@ -1,0 +1,65 @@
+using System;
+using System.IO;
+using AssetBundleData;
+using Assets.Scripts.Database;
+using Database;
+using Xunit;
+
+namespace Acier.Tests.Database
+{
+    public class GameDBTests
+    {
+        private static string DatabaseDir()
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Acier.sln")))
+            {
+                dir = dir.Parent;
+            }
+            return Path.Combine(dir.FullName, "004_Assets", "src", "Resources", "Database") + Path.DirectorySeparatorChar;
+        }
+
+        [Fact]
+        public void TheHighQualityDatabaseFindsItsEntriesByGameID()
+        {
+            GameDB db = new GameDB(DatabaseDir(), AssetBundleInfo.EQuality.High);
+
+            Assert.IsType<QualityDefinition>(db.GetEntry(new GameID("quality_ipad")));
+            Assert.IsType<TranslationsDef>(db.GetEntry(new GameID("translations")));
+            Assert.Single(((AudioMixingGroupDef)db.GetEntry(new GameID("sfx_music"))).DuckingInfos);
+            Assert.Null(db.GetEntry(new GameID("no_such_entry")));
+            Assert.Null(db.GetSubDB(typeof(ColorDef)));
+        }
+
+        [Fact]
+        public void TheLowerQualityDatabaseKeepsOnlyTheEntriesOfItsSubDatabases()
+        {
+            GameDB db = new GameDB(DatabaseDir(), AssetBundleInfo.EQuality.Low);
+
+            GameDB.SubDB colors = db.GetSubDB(typeof(ColorDef));
+            Assert.Equal("ColorDefinition", colors.Name);
+            Assert.IsType<ColorDef>(colors.Get(new GameID("color_white")));
+            Assert.Null(colors.Get(new GameID("button_play")));
+            Assert.Single(((AudioMixingGroupDef)db.GetSubDB(typeof(AudioMixingGroupDef)).Get(new GameID("sfx_music"))).DuckingInfos);
+            Assert.IsType<SplashScreenDef>(db.GetEntry(new GameID("splash_main")));
+            Assert.Null(db.GetSubDB(typeof(QualityDefinition)));
+            Assert.Null(db.GetEntry(new GameID("quality_iphone")));
+        }
+
+        [Fact]
+        public void AnEntryWithoutGameIDIsRefused()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "acier-db-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(dir + "lod.database", "<Database><Entry Class=\"ColorDef\"><Status>Production</Status></Entry></Database>");
+            try
+            {
+                Assert.Throws<UnsupportedModuleException>(() => new GameDB(dir, AssetBundleInfo.EQuality.Medium));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
