@@ -5,6 +5,15 @@ namespace SolraDor.Messenger
 {
 	public class TapEvent : InputEvent
 	{
+		public TapEvent(Vector2 _normalizedPosition, Vector2 _position, Vector2 _screenPosition, EFingerId _fingerId)
+			: base(1)
+		{
+			NormalizedPosition = _normalizedPosition;
+			Position = _position;
+			ScreenPosition = _screenPosition;
+			FingerId = _fingerId;
+		}
+
 		#region ComputedProperties
 		public Vector2 NormalizedPosition { get; private set; }
 		public Vector2 Position { get; private set; }

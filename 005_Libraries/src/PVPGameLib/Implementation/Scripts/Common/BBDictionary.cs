@@ -17,6 +17,10 @@ namespace SharedBaseLib.Core
         {
         }
 
+        public BBDictionary(int _capacity) : base(_capacity)
+        {
+        }
+
         /// <summary>
         /// The value stored under the key, or _default when there is none.
         /// </summary>
