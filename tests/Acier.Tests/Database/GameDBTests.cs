@@ -24,7 +24,9 @@ namespace Acier.Tests.Database
         {
             GameDB db = new GameDB(DatabaseDir(), AssetBundleInfo.EQuality.High);
 
-            Assert.IsType<QualityDefinition>(db.GetEntry(new GameID("quality_ipad")));
+            DBEntry ipad = db.GetEntry(new GameID("quality_ipad"));
+            Assert.IsType<QualityDefinition>(ipad);
+            Assert.True(ipad.GameID == new GameID("quality_ipad"));
             Assert.IsType<TranslationsDef>(db.GetEntry(new GameID("translations")));
             Assert.Single(((AudioMixingGroupDef)db.GetEntry(new GameID("sfx_music"))).DuckingInfos);
             Assert.Null(db.GetEntry(new GameID("no_such_entry")));

@@ -119,9 +119,10 @@ namespace Database
 			}
 		}
 
-		/// <summary> Reads the entry the reader is at and moves the reader past it </summary>
+		/// <summary> Reads the entry the reader is at (its id too) and moves the reader past it </summary>
 		public void Read(IDataReader _reader)
 		{
+			DataSerializer.ReadData(_reader, "Definitions.GameID", out m_GameID);
 			DataSerializer.ReadEntry(_reader, Serialize);
 		}
 
