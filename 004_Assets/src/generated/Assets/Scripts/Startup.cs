@@ -126,18 +126,18 @@ public class Startup : MonoBehaviour
 			switch(m_quality){
                 case AssetBundleInfo.EQuality.Low:
 					QualitySettings.DisableAllQualityLevels();
-					QualitySettings.EnableQualityLevel((int)Globals.Instance.DevicesProfile.RenderProfile.RenderProfile.Low);
-					QualitySettings.SetQualityLevel((int)Globals.Instance.DevicesProfile.RenderProfile.RenderProfile.Low, true);
+					QualitySettings.EnableQualityLevel((int)Globals.Instance.DevicesProfile.RenderProfile.Low);
+					QualitySettings.SetQualityLevel((int)Globals.Instance.DevicesProfile.RenderProfile.Low, true);
 					break;
 				case AssetBundleInfo.EQuality.Med:
 					QualitySettings.DisableAllQualityLevels();
-					QualitySettings.EnableQualityLevel((int)Globals.Instance.DevicesProfile.RenderProfile.RenderProfile.Mid);
-					QualitySettings.SetQualityLevel((int)Globals.Instance.DevicesProfile.RenderProfile.RenderProfile.Mid, true);
+					QualitySettings.EnableQualityLevel((int)Globals.Instance.DevicesProfile.RenderProfile.Mid);
+					QualitySettings.SetQualityLevel((int)Globals.Instance.DevicesProfile.RenderProfile.Mid, true);
 				 	break;
 				default: //HIGH
 					QualitySettings.DisableAllQualityLevels();
-					QualitySettings.EnableQualityLevel((int)Globals.Instance.DevicesProfile.RenderProfile.RenderProfile.High);
-					QualitySettings.SetQualityLevel((int)Globals.Instance.DevicesProfile.RenderProfile.RenderProfile.High, true);
+					QualitySettings.EnableQualityLevel((int)Globals.Instance.DevicesProfile.RenderProfile.High);
+					QualitySettings.SetQualityLevel((int)Globals.Instance.DevicesProfile.RenderProfile.High, true);
 					break;
 			}
 		}

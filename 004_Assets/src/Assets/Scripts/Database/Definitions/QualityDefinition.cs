@@ -31,6 +31,8 @@ namespace Assets.Scripts.Database {
         bool m_downScaling = false;
 
         bool m_matchingDevice;
+
+        UnityResource m_spriteFontAsset;
         public QualityDefinition(AssetBundleInfo _assetBundleInfo)
             : base(_assetBundleInfo) {
         }
@@ -54,6 +56,8 @@ namespace Assets.Scripts.Database {
         public bool DownScaling { set { m_downScaling = value; } }
 
         public bool MatchingDevice { set { m_matchingDevice = value;}}
+
+        public UnityResource SpriteFontAsset { get { return m_spriteFontAsset; } }
         #endregion
 
         public override void Serialize(DataSerializerBase _s) {
