@@ -1,4 +1,3 @@
-using Assets.Scripts.UI.Screens.MainMenuScreen;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.Utils
@@ -9,12 +8,47 @@ namespace Assets.Scripts.UI.Utils
         private static object m_lock = new object();
         private static bool m_quitting = false;
 
+        /// <summary>
+        /// The one instance: the one in the scene, else one created on its own object (kept across scene loads).
+        /// </summary>
+        public static T Instance
+        {
+            get
+            {
+                lock (m_lock)
+                {
+                    if (m_instance == null && !m_quitting)
+                    {
+                        m_instance = FindObjectOfType<T>();
+                        if (m_instance == null)
+                        {
+                            GameObject owner = new GameObject(typeof(T).Name);
+                            DontDestroyOnLoad(owner);
+                            m_instance = owner.AddComponent<T>();
+                        }
+                        m_instance.Init();
+                    }
+                    return m_instance;
+                }
+            }
+        }
+
         public static void Reset()
         {
+            lock (m_lock)
+            {
+                m_instance = null;
+                m_quitting = false;
+            }
         }
 
         public void Init()
         {
+            if (!m_inited)
+            {
+                m_inited = true;
+                OnInit();
+            }
         }
 
         public void Purge()
@@ -33,6 +67,11 @@ namespace Assets.Scripts.UI.Utils
 
         private void OnDestroy()
         {
+            Purge();
+            if (m_instance == this)
+            {
+                DestroyInstance();
+            }
         }
 
         protected virtual void OnInit()

@@ -1,5 +1,4 @@
 using AcierProtocol;
-using Assets.Scripts.UI.UIState;
 using Assets.Scripts.UI.Types;
 
 namespace Assets.Scripts.UI.State

@@ -246,7 +246,7 @@ namespace Assets.Scripts.Network
         /// <summary>
         /// Sends a request in the envelope; the result completes with the response of type T the envelope carries.
         /// </summary>
-        private IAsyncDataResult<T> SendRequest<T>(Request _request, AsyncCallback _callback, IAsyncCallbackScheduler _scheduler,
+        public IAsyncDataResult<T> SendRequest<T>(Request _request, AsyncCallback _callback, IAsyncCallbackScheduler _scheduler,
             object _state = null, AsyncCallback _handler = null) where T : ProtoBuf.IExtensible
         {
             AsyncDataResult<T> result = new AsyncDataResult<T>(_state);

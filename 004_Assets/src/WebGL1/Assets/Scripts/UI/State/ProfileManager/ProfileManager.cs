@@ -7,16 +7,14 @@ using Assets.Scripts.Network;
 using LORNEREX.Mobile.Net;
 using Assets.Scripts.UI.Database;
 using AcierProtocol;
-using Assets.Scripts.UI.Debugging.CheatConsole;
 using Assets.Scripts.UI.Interfaces;
 using Assets.Scripts.UI.Providers;
-using Assets.Scripts.UI.SceneManagement;
-using Assets.Scripts.UI.UIState;
 using Assets.Scripts.UI.Utils;
 using UnityEngine;
-using Assets.Scripts.UI.Screens.PlayerTier;
 using Assets.Scripts.Network.Error;
 using Resource = AcierProtocol.Resource;
+using Resources = AcierProtocol.Resources;
+using Error = Assets.Scripts.Network.Error.Error;
 using Assets.Scripts.UI.Types;
 
 namespace Assets.Scripts.UI.State.ProfileManager
@@ -86,7 +84,38 @@ namespace Assets.Scripts.UI.State.ProfileManager
 
 		private NetworkDataStore DataStore { get; set; }
 
+		/// <summary>
+		/// Whether the user profile has arrived from the server.
+		/// </summary>
+		public bool Valid
+		{
+			get { return m_profile != null; }
+		}
+
 		#endregion Members
+
+		public ProfileManager()
+		{
+			ForceErrorCount = -1;
+			m_timer = new UnityTimer(s_UpdateTimer, HandleTimerEvent);
+		}
+
+		/// <summary>
+		/// A request failed with an error that retrying cannot mend: it is logged (unless the caller handles it itself)
+		/// and handed to the caller's callback.
+		/// </summary>
+		private void HandleFatalError<T>(Exception _error, DelegateAsyncResult<T> _delegateAsyncResult, AsyncCallback _callback,
+			IAsyncCallbackScheduler _scheduler, Action<T> _delegateHandleUpdate)
+		{
+			if (!Error.CancelLoggingFatal)
+			{
+				CRDebug.LogError("ProfileManager: fatal error: " + _error.Message);
+			}
+			if (_callback != null)
+			{
+				_callback.CopyAsyncDataResultAndShedule<T>(null, _error, _scheduler);
+			}
+		}
 
 		#region PlayerData
 
@@ -101,32 +130,26 @@ namespace Assets.Scripts.UI.State.ProfileManager
 
 			int deltaTimeMs = 0;
 
-			foreach (var assassin in _profile.AssassinsToTrain)
+			foreach (var assassin in _profile.assassins.assassins)
 			{
-				if (assassin.TrainingSlots[0].HasStarted && !assassin.TrainingSlots[0].HasFinished)
+				AssassinSkillInTraining training = assassin.assassinSkillInTraining;
+				if (training != null && training.remainingTimeInMs > 0)
 				{                    
-					deltaTimeMs = (int)((nowServerTime - assassin.TrainingSlots[0].TrainingNonSkippable.StartTime.AsTimeServer).TotalMilliseconds);
-					assassin.TrainingSlots[0].DeltaMilliseconds = deltaTimeMs <= assassin.TrainingSlots[0].TrainingNonSkippable.DurationMillis ? deltaTimeMs : assassin.TrainingSlots[0].TrainingNonSkippable.DurationMillis;
+					deltaTimeMs = (int)((nowServerTime - DateTimeOffset.FromUnixTimeMilliseconds(training.startTime).UtcDateTime).TotalMilliseconds);
+					training.remainingTimeInMs = training.totalTimeInMs - (deltaTimeMs <= training.totalTimeInMs ? deltaTimeMs : training.totalTimeInMs);
 				}				
-
-				if (assassin.TrainingSlots[1].HasStarted && !assassin.TrainingSlots[1].HasFinished)
-				{                    
-					assassin.TrainingSlots[1].DeltaMilliseconds = assassin.TrainingSlots[0].DeltaMilliseconds;
-				}
 			}
 		}
 
 		private void Merge(Counter _counter)
 		{
-			foreach (KeyValuePair<System.Reflection.PropertyInfo, Counter.CounterElement> property in _counter.GetCounterProperties())
-			{
-				property.Key.SetValue(m_profile.UserCounter, property.Value, null);
-			}
+			m_profile.counters.counters.RemoveAll(_c => _c.type == _counter.type);
+			m_profile.counters.counters.Add(_counter);
 		}
 
         private void Merge(FriendProfiles _friends)
         {
-            m_profile.Friends = _friends;
+            m_profile.friends = _friends;
         }
 
 		private void Merge(AcierProtocol.UserProfile userProfile)
@@ -163,13 +186,13 @@ namespace Assets.Scripts.UI.State.ProfileManager
         #endregion PlayerData
 
 		private void GenericDataStoreCall<T>(DelegateAsyncResult<T> delegateAsyncResult, AsyncCallback _callback = null,
-			IAsyncCallbackScheduler _scheduler = null, Action<T> delegateHandleUpdate = null, int _callDepth = 0) where T : ProtoBuf.IExtensible
+			IAsyncCallbackScheduler _scheduler = null, Action<T> delegateHandleUpdate = null, int _callDepth = 0)
 		{
 			DataProvider.Instance.StartCoroutine(GenericDataStoreCallRoutine(delegateAsyncResult, _callback, _scheduler, delegateHandleUpdate, _callDepth));
 		}
 
 		private IEnumerator GenericDataStoreCallRoutine<T>(DelegateAsyncResult<T> delegateAsyncResult, AsyncCallback _callback,
-			IAsyncCallbackScheduler _scheduler, Action<T> delegateHandleUpdate, int _callDepth) where T : ProtoBuf.IExtensible
+			IAsyncCallbackScheduler _scheduler, Action<T> delegateHandleUpdate, int _callDepth)
 		{
 			Error.DataStoreRetryResult dataStoreRetryResult = Error.DataStoreRetryResult.CONTINUE;
 			IAsyncDataResult<T> result = null;
@@ -225,7 +248,7 @@ namespace Assets.Scripts.UI.State.ProfileManager
 						result = delegateAsyncResult();
 					}
 				}
-				catch (HttpException e)
+				catch (WebStatusException e)
 				{
 					error = e;
 				}
@@ -240,7 +263,8 @@ namespace Assets.Scripts.UI.State.ProfileManager
 
                 if (error == null)
                 {
-                    T value = result.GetResult();
+                    T value = result.Result();
+                    if (result.OriginResponse != null && result.OriginResponse.userProfile != null) { SetUserProfile(result.OriginResponse.userProfile); }
                     if (value != null && delegateHandleUpdate != null)
                     {
 						delegateHandleUpdate(value);
@@ -303,8 +327,8 @@ namespace Assets.Scripts.UI.State.ProfileManager
         public void UpdateUserProfile(AsyncCallback _callback = null, IAsyncCallbackScheduler _scheduler = null,
 		    int _callDepth = 0)
 		{
-            UpdateResourcesRequest req = new UpdateResourcesRequest {UserIdHash = GlobalVars.UserIdHashkey};
-			DelegateAsyncResult<AcierProtocol.UpdateResourcesResponse> delegateAsyncResult =
+            GetUserProfileRequest req = new GetUserProfileRequest();
+			DelegateAsyncResult<AcierProtocol.GetUserProfileResponse> delegateAsyncResult =
 				() => DataProvider.Instance.RequestAcierService.UpdateResources(req);
 			GenericDataStoreCall(delegateAsyncResult, _callback, _scheduler, ResponseHandler.HandleUpdateResourcesResponse, _callDepth);
 		}
@@ -316,12 +340,11 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			// create the request
 			VerifyReceiptRequest req = new VerifyReceiptRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				TransactionId = _transactionId,
-				ReceiptData = _receiptData,
-                StoreCurrencyCode = _currencyCode,
-                RealCost = _cost,
-                FormattedPrice = _formattedPrice
+				transactionId = _transactionId,
+				receiptData = _receiptData,
+                currencyCode = _currencyCode,
+                costDecimal = _cost,
+                formattedPrice = _formattedPrice
 			};
 
 			// start the request
@@ -330,16 +353,6 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			GenericDataStoreCall(delegateAsyncResult, _callback, _scheduler, (response) =>
 			{
 				ResponseHandler.HandleVerifyReceiptResponse(response);
-				if (response.IsSuccess)
-				{
-					if (response.ResourceRewards != null)
-					{
-						foreach (var resource in response.ResourceRewards)
-						{
-							m_profile.UserCounter.IncreaseCounter(resource.ResourceType, resource.Amount);
-						}
-					}
-				}
 			});
 		}
 
@@ -348,10 +361,9 @@ namespace Assets.Scripts.UI.State.ProfileManager
         {
             var message = new ModifyProfileNameRequest
             {
-                UserIdHash = GlobalVars.UserIdHashkey,
-                NewProfileName = _profileName,
-                FbAccessToken = _fbAccessToken,
-                UplayAccessToken = _uplayAccessToken
+                username = _profileName,
+                fbAccessToken = _fbAccessToken,
+                uplayAccessToken = _uplayAccessToken
             };
 
             DelegateAsyncResult<AcierProtocol.ModifyProfileNameResponse> delegateAsyncResult =
@@ -362,14 +374,13 @@ namespace Assets.Scripts.UI.State.ProfileManager
         public void QueryFbStatus(string _fbAccessToken, AsyncCallback _callback = null, IAsyncCallbackScheduler _scheduler = null)
         {
 			// Create the request
-			QueryFbStatusRequest message = new QueryFbStatusRequest
+			FBStatusRequest message = new FBStatusRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				FbAccessToken = _fbAccessToken
+				accessToken = _fbAccessToken
 			};
 
 			// start the request
-			DelegateAsyncResult<AcierProtocol.QueryFbStatusResponse> delegateAsyncResult =
+			DelegateAsyncResult<AcierProtocol.FBStatusResponse> delegateAsyncResult =
 				() => DataProvider.Instance.RequestAcierService.QueryFbStatus(message);
 			GenericDataStoreCall(delegateAsyncResult, _callback, _scheduler, ResponseHandler.HandleQueryFbStatusResponse);
         }
@@ -400,26 +411,15 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			// Create the request
 			TrainAssassinRequest message = new TrainAssassinRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				SkillClass = _skillTierClass,
-				TierId = _tierId,
-				AssassinId = _assassinId,
-				SkillType = _tierSkillType
+				skillClass = _skillTierClass,
+				tierId = _tierId,
+				assassinId = _assassinId,
+				skillType = _tierSkillType
 			};
             DelegateAsyncResult<AcierProtocol.TrainAssassinResponse> delegateAsyncResult =
                 () => DataProvider.Instance.RequestAcierService.TrainAssassin(message);
 			GenericDataStoreCall(delegateAsyncResult, delegate(IAsyncResult ar)
 				{
-					AcierProtocol.TrainAssassinResponse result = ((IAsyncDataResult<AcierProtocol.TrainAssassinResponse>)ar).GetResult();
-        			// Check if counter deductions changed on backend
-					if (result.UpdatedAssassin != null) { m_profile.Assassins[_assassinId] = result.UpdatedAssassin; }
-					if (result.ResourceDeductions != null)
-					{
-						foreach (Resource resource in result.ResourceDeductions)
-						{
-							m_profile.UserCounter.DecreaseCounter(resource.ResourceType, resource.Amount);
-						}
-					}
 					_callback(ar);
         		}, _scheduler, ResponseHandler.HandleTrainAssassinResponse);
 		}
@@ -429,33 +429,12 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			// Create the request
 			QuickFinishTrainingRequest message = new QuickFinishTrainingRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				AssassinId = _assassinId
+				assassinId = _assassinId
 			};
             DelegateAsyncResult<AcierProtocol.QuickFinishTrainingResponse> delegateAsyncResult =
                 () => DataProvider.Instance.RequestAcierService.QuickFinishTraining(message);
 			GenericDataStoreCall(delegateAsyncResult, delegate(IAsyncResult ar)
 				{
-					AcierProtocol.QuickFinishTrainingResponse result = ((IAsyncDataResult<AcierProtocol.QuickFinishTrainingResponse>)ar).GetResult();
-					if (result.UpdatedAssassin != null)
-					{
-						m_profile.Assassins[_assassinId] = result.UpdatedAssassin;
-						m_profile.UserCounter[EResourceType.HardCurrency] -= _calculatedPrice;
-						if (Assassin.WillSkillCompleteOnQuickFinish((int)m_profile.UserCounter[EResourceType.HardCurrency] + _calculatedPrice,
-							m_profile.Assassins[_assassinId], _calculatedPrice))
-						{
-							Assassin.ExecuteAssassinUpdate(m_profile.Assassins[_assassinId]);
-						}
-					}
-
-					if (result.ResourceDeductions != null)
-					{
-						foreach (var resource in result.ResourceDeductions)
-						{
-							m_profile.UserCounter.DecreaseCounter(resource.ResourceType, resource.Amount);
-						}
-					}
-
 				_callback(ar);
 			}, _scheduler, ResponseHandler.HandleQuickFinishTrainingResponse);
 		}
@@ -465,27 +444,12 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			// Create the request
 			AbortTrainingRequest message = new AbortTrainingRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				AssassinId = _assassinId
+				assassinId = _assassinId
 			};
 			DelegateAsyncResult<AcierProtocol.AbortTrainingResponse> delegateAsyncResult =
 				() => DataProvider.Instance.RequestAcierService.AbortTraining(message);
 			GenericDataStoreCall(delegateAsyncResult, delegate (IAsyncResult ar)
 			{
-				AcierProtocol.AbortTrainingResponse result = ((IAsyncDataResult<AcierProtocol.AbortTrainingResponse>)ar).GetResult();
-				if (result.UpdatedAssassin != null)
-				{
-					m_profile.Assassins[_assassinId] = result.UpdatedAssassin;
-				}
-
-				if (result.ResourceDeductions != null)
-				{
-					foreach (var resource in result.ResourceDeductions)
-					{
-						m_profile.UserCounter.DecreaseCounter(resource.ResourceType, resource.Amount);
-					}
-				}
-
 				_callback(ar);
 			}, _scheduler, ResponseHandler.HandleAbortTrainingResponse);
 		}
@@ -495,47 +459,15 @@ namespace Assets.Scripts.UI.State.ProfileManager
             // Create the request
             UnlockTierRequest message = new UnlockTierRequest 
             {
-                UserIdHash = GlobalVars.UserIdHashkey,
-                AssassinId = _assassinId,
-                TierId = _tierId,
-                SkiClass = _skillClass
+                assassinId = _assassinId,
+                tierId = _tierId,
+                skillClass = _skillClass
             };
         
             DelegateAsyncResult<AcierProtocol.UnlockTierResponse> delegateAsyncResult =
                 () => DataProvider.Instance.RequestAcierService.UnlockTier(message);
 	        GenericDataStoreCall(delegateAsyncResult, delegate(IAsyncResult ar)
 				{
-                    AcierProtocol.UnlockTierResponse response = ((IAsyncDataResult<AcierProtocol.UnlockTierResponse>)ar).GetResult();
-                    if (response.UpdatedAssassin != null)
-                    {
-                        Assassin assassin = m_profile.Assassins[_assassinId];
-
-                        int hardCurrencyReward = 0;
-
-                        if (assassin.CharacterLevel > 0)
-                        {
-                            assassin.ExperiencePoints -= ScreenDependencies.Instance.Tutorial.IntroVideoActive
-                                ? 0
-                                : GuiDatabaseManager.TemplateManager.AvatarDefinition[(Assassin.EClassTypeId)assassin.AvatarType].XpRequirementForLevel(assassin.CharacterLevel, assassin.AvatarType);
-                            if (_skillClass == AssassinSkillInTraining.SkillClass.CLASSIC)
-                            {
-                                hardCurrencyReward =
-                                    (int)
-                                    ((ClassicPassiveSkill.ESkill)assassin.ClassicPassiveSkillTier + 1).GetBbReward();
-                            }
-                            else if (_skillClass == AssassinSkillInTraining.SkillClass.EXTENDED)
-                            {
-                                hardCurrencyReward =
-                                    (int)
-                                    ((ExtendedPassiveSkill.ESkill)assassin.ExtendedPassiveSkillTier + 1).GetBbReward();
-                            }
-                        }
-
-                        m_profile.Assassins[_assassinId] = response.UpdatedAssassin;
-                        m_profile.UserCounter[EResourceType.HardCurrency] += hardCurrencyReward;
-
-                        Assassin.ExecuteAssassinUpdate(m_profile.Assassins[_assassinId]);
-                    }
                     _callback(ar);
 	        }, _scheduler, ResponseHandler.HandleUnlockTierResponse);
         }
@@ -545,22 +477,15 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			// Create the request
 			UnlockPassiveSkillRequest message = new UnlockPassiveSkillRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				AssassinId = _assassinId,
-				TierId = _tierId,
-				SkillClass = _skillClass
+				assassinId = _assassinId,
+				tierId = _tierId,
+				skillClass = _skillClass
 			};
 
 			DelegateAsyncResult<AcierProtocol.UnlockPassiveSkillResponse> delegateAsyncResult =
 				() => DataProvider.Instance.RequestAcierService.UnlockPassiveSkill(message);
 			GenericDataStoreCall(delegateAsyncResult, delegate (IAsyncResult ar)
 				{
-					AcierProtocol.UnlockPassiveSkillResponse response = ((IAsyncDataResult<AcierProtocol.UnlockPassiveSkillResponse>)ar).GetResult();
-					if (response.UpdatedAssassin != null)
-					{
-						m_profile.Assassins[_assassinId] = response.UpdatedAssassin;
-						m_profile.UserCounter[EResourceType.HardCurrency] -= response.ResourceDeductions[0].Amount;
-					}
 					_callback(ar);
 				}, _scheduler, ResponseHandler.HandleUnlockPassiveSkillResponse);
 		}
@@ -569,26 +494,13 @@ namespace Assets.Scripts.UI.State.ProfileManager
 		{
 			EquipItemRequest message = new EquipItemRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				ItemGuid = _itemId,
-				AssassinId = _assassinId
+				itemId = _itemId,
+				assassinId = _assassinId
 			};
 			DelegateAsyncResult<AcierProtocol.EquipItemResponse> delegateAsyncResult =
 				() => DataProvider.Instance.RequestAcierService.EquipItem(message);
 			GenericDataStoreCall(delegateAsyncResult, delegate (IAsyncResult ar)
 			{
-				AcierProtocol.EquipItemResponse response = ((IAsyncDataResult<AcierProtocol.EquipItemResponse>)ar).GetResult();
-				if (response.UpdatedAssassins == null)
-				{
-					_callback(ar);
-					return;
-				}
-
-				foreach (Assassin assassin in response.UpdatedAssassins)
-				{
-					m_profile.Assassins[assassin.Guid] = assassin;
-				}
-
 				_callback(ar);
 			}, _scheduler, ResponseHandler.HandleEquipItemResponse);
 		}
@@ -597,23 +509,13 @@ namespace Assets.Scripts.UI.State.ProfileManager
 		{
 			UnequipItemRequest message = new UnequipItemRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				ItemGuid = _itemId,
-				AssassinId = _assassinId
+				itemId = _itemId,
+				assassinId = _assassinId
 			};
 			DelegateAsyncResult<AcierProtocol.UnequipItemResponse> delegateAsyncResult =
 				() => DataProvider.Instance.RequestAcierService.UnequipItem(message);
 			GenericDataStoreCall(delegateAsyncResult, delegate (IAsyncResult ar)
 			{
-				AcierProtocol.UnequipItemResponse response = ((IAsyncDataResult<AcierProtocol.UnequipItemResponse>)ar).GetResult();
-				if (response.UpdatedAssassin == null)
-				{
-					_callback(ar);
-					return;
-				}
-
-				m_profile.Assassins[_assassinId] = response.UpdatedAssassin;
-
 				_callback(ar);
 			}, _scheduler, ResponseHandler.HandleUnequipItemResponse);
 		}
@@ -622,22 +524,12 @@ namespace Assets.Scripts.UI.State.ProfileManager
 		{
 			SellItemRequest message = new SellItemRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				ItemGuid = _itemId
+				itemId = _itemId
 			};
 			DelegateAsyncResult<AcierProtocol.SellItemResponse> delegateAsyncResult =
 				() => DataProvider.Instance.RequestAcierService.SellItem(message);
 			GenericDataStoreCall(delegateAsyncResult, delegate (IAsyncResult ar)
 			{
-				AcierProtocol.SellItemResponse response = ((IAsyncDataResult<AcierProtocol.SellItemResponse>)ar).GetResult();
-				if (response.SellPrice > 0)
-				{
-					foreach (var entry in response.SaleRewards)
-					{
-						m_profile.UserCounter.IncreaseCounter(entry.ResourceType, entry.Amount);
-					}
-				}
-
 				_callback(ar);
 			}, _scheduler, ResponseHandler.HandleSellItemResponse);
 		}
@@ -649,10 +541,9 @@ namespace Assets.Scripts.UI.State.ProfileManager
 		{
 			OpenMissionRequest message = new OpenMissionRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				AssassinGuid = _assassinId,
-				MissionGuid = _missionGuid,
-				HirelingGuid = _hirelingId
+				assassinId = _assassinId,
+				missionId = _missionGuid,
+				hirelingId = _hirelingId
 			};
 			DelegateAsyncResult<AcierProtocol.OpenMissionResponse> delegateAsyncResult =
 				() => DataProvider.Instance.RequestAcierService.OpenMission(message);
@@ -663,19 +554,16 @@ namespace Assets.Scripts.UI.State.ProfileManager
 		{
 			EndMissionRequest message = new EndMissionRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				Ticket = _ticket,
-				MissionResult = _missionResult,
-                ClientNanoTimestamp = DateTime.Now.ToNanoInt64(),
-                MissionStatsBySecond = InGameSimulationData.MissionStats.Statistics,
-                BackstabberWon = _won
+				missionToken = _ticket,
+				missionResult = _missionResult,
+                won = _won
 			};
             DelegateAsyncResult<AcierProtocol.EndMissionResponse> delegateAsyncResult =
                 () => DataProvider.Instance.RequestAcierService.EndMission(message);
 
             GenericDataStoreCall(delegateAsyncResult, delegate(IAsyncResult ar)
 				{                  
-                    AcierProtocol.EndMissionResponse response = ((IAsyncDataResult<AcierProtocol.EndMissionResponse>)ar).GetResult();
+                    AcierProtocol.EndMissionResponse response = ((IAsyncDataResult<AcierProtocol.EndMissionResponse>)ar).Result();
                     _callback(ar);
 					CRDebug.Assert(response != null, _assert_message: "EndMissionResponse cannot be null");
 				}, _scheduler, ResponseHandler.HandleEndMissionResponse);
@@ -685,21 +573,13 @@ namespace Assets.Scripts.UI.State.ProfileManager
 		{
 			RemoveHirelingAndMissionRequest message = new RemoveHirelingAndMissionRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				HirelingId = _hirelingId,
-				MissionId = _missionId
+				hirelingId = _hirelingId,
+				missionId = _missionId
 			};
 			DelegateAsyncResult<AcierProtocol.RemoveHirelingAndMissionResponse> delegateAsyncResult =
 				() => DataProvider.Instance.RequestAcierService.RemoveHirelingAndMission(message);
 			GenericDataStoreCall(delegateAsyncResult, delegate (IAsyncResult ar)
 				{
-					AcierProtocol.RemoveHirelingAndMissionResponse response = ((IAsyncDataResult<AcierProtocol.RemoveHirelingAndMissionResponse>)ar).GetResult();
-					// Make sure that the removal was a success on the server before removing it locally.
-					if (response.IsSuccess || response.OperationResult == AcierProtocol.RemoveHirelingAndMissionResponse.ResultType.WASNT_DEAD)
-					{
-						m_profile.Hirelings.Remove(_hirelingId);
-						m_profile.MissionsInProgress.Remove(_missionId);
-					}
 					_callback(ar);
 				}, _scheduler, ResponseHandler.HandleRemoveHirelingAndMissionResponse);
 		}
@@ -711,11 +591,10 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			// Create the request
 			CreateAssassinRequest message = new CreateAssassinRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				AvatarType = _avatarType,
-				HeadGuid = _headGuid,
-				FirstName = _firstName,
-				LastName = _lastName
+				classType = _avatarType,
+				headGuid = _headGuid,
+				firstName = _firstName,
+				lastName = _lastName
 			};
 			DelegateAsyncResult<AcierProtocol.CreateAssassinResponse> delegateAsyncResult =
 				() => DataProvider.Instance.RequestAcierService.CreateAssassin(message);
@@ -726,21 +605,14 @@ namespace Assets.Scripts.UI.State.ProfileManager
 		{
 			DeleteAssassinRequest message = new DeleteAssassinRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				AssassinId = _assassinId
+				assassinId = _assassinId
 			};
             DelegateAsyncResult<AcierProtocol.DeleteAssassinResponse> delegateAsyncResult =
                 () => DataProvider.Instance.RequestAcierService.DeleteAssassin(message);
             GenericDataStoreCall(delegateAsyncResult, delegate(IAsyncResult ar)
 				{
-					DeleteAssassinResponse response = ((IAsyncDataResult<DeleteAssassinResponse>)ar).GetResult();
-					if (response.IsSuccess)
-					{
-						m_profile.AssassinsToTrain.Remove(m_profile.Assassins[_assassinId]);
-						m_profile.ItemMap.RemoveAssassinsItems(_assassinId);
-						m_profile.Assassins.Remove(_assassinId);
-                        CurrentAssassinId = new UIAssasinId(0, 0);
-					}
+					CurrentAssassinId = new UIAssasinId(null);
+
 					_callback(ar);
 				}, _scheduler, ResponseHandler.HandleDeleteAssassinResponse);
 		}
@@ -750,23 +622,13 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			// Create the request
 			ResetSkillTreeRequest message = new ResetSkillTreeRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				AssassinId = _assassinId
+				assassinId = _assassinId
 			};
 
             DelegateAsyncResult<AcierProtocol.ResetSkillTreeResponse> delegateAsyncResult =
                 () => DataProvider.Instance.RequestAcierService.ResetSkillTree(message);
             GenericDataStoreCall(delegateAsyncResult, delegate(IAsyncResult ar)
 				{
-					ResetSkillTreeResponse response = ((IAsyncDataResult<ResetSkillTreeResponse>)ar).GetResult();
-					// Check if counter deductions changed on backend
-					if (response.IsSuccess && response.UpdatedAssassin != null
-						&& response.ResrouceReward != null)
-					{
-						m_profile.Assassins[_assassinId] = response.UpdatedAssassin;
-                        Resource bbmineralRefund = response.ResrouceReward;
-						m_profile.UserCounter.IncreaseCounter(bbmineralRefund.ResourceType, bbmineralRefund.Amount);
-					}
 					_callback(ar);
 				}, _scheduler, ResponseHandler.HandleResetSkillTreeResponse);
 		}
@@ -777,22 +639,16 @@ namespace Assets.Scripts.UI.State.ProfileManager
 		public void SetExtendedClass(string _assassinId, Assassin.EClassTypeId classType, AsyncCallback _callback = null, IAsyncCallbackScheduler _scheduler = null)
 		{
 			// Create the request
-			SetExtendedClassRequest req = new SetExtendedClassRequest
+			SetExtendedClassTypeRequest req = new SetExtendedClassTypeRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				AssassinId = _assassinId,
-				ExtendedClassType = classType
+				assassinId = _assassinId,
+				extendedClassType = classType
 			};
 
-			DelegateAsyncResult<AcierProtocol.SetExtendedClassResponse> delegateAsyncResult =
+			DelegateAsyncResult<AcierProtocol.SetExtendedClassTypeResponse> delegateAsyncResult =
 				() => DataProvider.Instance.RequestAcierService.SetExtendedClass(req);
 			GenericDataStoreCall(delegateAsyncResult, delegate(IAsyncResult ar)
 				{
-					AcierProtocol.SetExtendedClassResponse response = ((IAsyncDataResult<AcierProtocol.SetExtendedClassResponse>)ar).GetResult();
-					if (response.IsSuccess && response.UpdatedAssassin != null)
-					{
-						m_profile.Assassins[_assassinId] = response.UpdatedAssassin;
-					}
 					_callback(ar);
 				}, _scheduler, ResponseHandler.HandleSetExtendedClassResponse);
 		}
@@ -801,22 +657,14 @@ namespace Assets.Scripts.UI.State.ProfileManager
             // Create the request
             UpdateSkillWheelRequest message = new UpdateSkillWheelRequest
             {
-                UserIdHash = GlobalVars.UserIdHashkey,
-                AssassinId = _assassinId,
-                SkillWheel = skillWheel
+                assassinId = _assassinId,
+                skillWheel = skillWheel
             };
 
             DelegateAsyncResult<AcierProtocol.UpdateSkillWheelResponse> delegateAsyncResult =
                 () => DataProvider.Instance.RequestAcierService.UpdateSkillWheel(message);
             GenericDataStoreCall(delegateAsyncResult, delegate (IAsyncResult ar)
             {
-                AcierProtocol.UpdateSkillWheelResponse response = ((IAsyncDataResult<AcierProtocol.UpdateSkillWheelResponse>)ar).GetResult();
-                // Check if counter deductions changed on backend
-                if (response.IsSuccess && response.UpdatedAssassin != null)
-                {
-                    m_profile.Assassins[_assassinId] = response.UpdatedAssassin;
-                }
-
                 _callback(ar);
             }, _scheduler, ResponseHandler.HandleUpdateSkillWheelResponse);
         }
@@ -829,29 +677,15 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			// Create the request
 			IncrementCounterRequest req = new IncrementCounterRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				Type = _type,
-				NumIncrement = _num
+				type = _type,
+				num = _num
 			};
 
             DelegateAsyncResult<AcierProtocol.IncrementCounterResponse> delegateAsyncResult =
                 () => DataProvider.Instance.RequestAcierService.IncrementCounter(req);
             GenericDataStoreCall(delegateAsyncResult, _callback, _scheduler, delegate(IncrementCounterResponse response)
 	        {
-				switch (_type)
-	            {
-					case ECounterType.Credits:
-					case ECounterType.CreditsFromShop:
-						m_profile.UserCounter.IncreaseCounter(EResourceType.Credits, _num);
-		                break;
-		            case ECounterType.HardCurrency:
-                    case ECounterType.HardCurrencyFromShop:
-		                m_profile.UserCounter.IncreaseCounter(EResourceType.HardCurrency, _num);
-		                break;
-		            default:
-		                CRDebug.LogError("ProfileManager.IncCounter: invalid type");
-		                break;
-		        }
+				Merge(response.newCounterState);
 			});
 		}
 
@@ -859,8 +693,7 @@ namespace Assets.Scripts.UI.State.ProfileManager
 		{
 			// Create the request
 			DecryptItemRequest message = new DecryptItemRequest();
-            message.UserIdHash = GlobalVars.UserIdHashkey;
-            message.Resources = _resources;
+            message.investedResources = _resources;
 		    DelegateAsyncResult<AcierProtocol.DecryptItemResponse> delegateAsyncResult =
 				() => DataProvider.Instance.RequestAcierService.DecryptItem(message);
 		    GenericDataStoreCall(delegateAsyncResult, _callback, _scheduler, OnDecryptItemResponse);
@@ -870,16 +703,13 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			IAsyncCallbackScheduler _scheduler = null)
 		{
 			// Create the request
-			CheatRequest req = new CheatRequest(_cheatType);
-            req.UserIdHash = GlobalVars.UserIdHashkey;
-            req.AssassinId = _assassinId;
+			CheatRequest req = new CheatRequest { type = _cheatType };
+            req.assassinId = _assassinId;
 
-            bool fargeblibb = false;
             if (_params != null)
             {
-                fargeblibb = _params.Blub;
+                req.param1 = _params.Param1; req.param2 = _params.Param2; req.param3 = _params.Param3; req.param4 = _params.Param4; req.param5 = _params.Param5;
             }
-            req.Blub = fargeblibb;
 
             DelegateAsyncResult<AcierProtocol.CheatResponse> delegateAsyncResult =
                 () => DataProvider.Instance.RequestAcierService.UserCheat(req);
@@ -892,13 +722,9 @@ namespace Assets.Scripts.UI.State.ProfileManager
 
 		public void GetMissionByName(string _name, AsyncCallback _callback = null, IAsyncCallbackScheduler _scheduler = null)
 		{
-			var req = new GetMissionByNameRequest
-			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				Name = _name
-			};
+			var req = new CheatRequest { type = CheatRequest.CheatType.GET_MISSION, param3 = _name };
 
-			DelegateAsyncResult<AcierProtocol.GetMissionByNameResponse> delegateAsyncResult =
+			DelegateAsyncResult<AcierProtocol.CheatResponse> delegateAsyncResult =
 				() => DataProvider.Instance.RequestAcierService.GetMissionByName(req);
 
 			GenericDataStoreCall(delegateAsyncResult, _callback, _scheduler);
@@ -907,27 +733,16 @@ namespace Assets.Scripts.UI.State.ProfileManager
 		public void PurchaseInGameShopItem(string _shopItemId, AsyncCallback _callback = null, IAsyncCallbackScheduler _scheduler = null)
 		{
 			// create the request
-			PurchaseInGameShopItemRequest req = new PurchaseInGameShopItemRequest
+			PurchaseInGameItemRequest req = new PurchaseInGameItemRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				ShopItemId = _shopItemId
+				shopItemId = _shopItemId
 			};
 
 			// start the request
-			DelegateAsyncResult<AcierProtocol.PurchaseInGameShopItemResponse> delegateAsyncResult = () => DataProvider.Instance.RequestAcierService.PurchaseInGameShopItem(req);
+			DelegateAsyncResult<AcierProtocol.PurchaseInGameItemResponse> delegateAsyncResult = () => DataProvider.Instance.RequestAcierService.PurchaseInGameShopItem(req);
 			GenericDataStoreCall(delegateAsyncResult,
 				delegate (IAsyncResult ar)
 				{
-					AcierProtocol.PurchaseInGameShopItemResponse result = ((IAsyncDataResult<AcierProtocol.PurchaseInGameShopItemResponse>)ar).GetResult();
-					if (result.IsSuccess)
-					{
-						m_profile.UserCounter.DecreaseCounter(EResourceType.HardCurrency, result.SpentAmount);                  
-						
-						foreach (var resource in result.Rewards)
-						{                        
-							m_profile.UserCounter.IncreaseCounter(resource.ResourceType, resource.Amount);
-						}
-					}
 					_callback(ar);
 				}, _scheduler, ResponseHandler.HandlePurchaseInGameShopItemResponse);
 		}
@@ -938,9 +753,8 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			PurchaseAssassinSlotRequest req =
                 new PurchaseAssassinSlotRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				NumAlreadyPurchasedSlots = (uint)_numAlreadyPurchasedSlots,
-                PaymentResource = _paymentResource
+				numAlreadyPurchasedSlots = (uint)_numAlreadyPurchasedSlots,
+                paymentResource = _paymentResource
 			};
 
 			// start the request
@@ -948,7 +762,7 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			GenericDataStoreCall(delegateAsyncResult,
 				delegate (IAsyncResult ar)
 				{
-                    AcierProtocol.PurchaseAssassinSlotResponse response = ((IAsyncDataResult<AcierProtocol.PurchaseAssassinSlotResponse>)ar).GetResult();
+                    AcierProtocol.PurchaseAssassinSlotResponse response = ((IAsyncDataResult<AcierProtocol.PurchaseAssassinSlotResponse>)ar).Result();
                     this.HandlePurchaseSlotWithResourceResponse(ar, response, _paymentResource, _callback);
 			    }, _scheduler, ResponseHandler.HandlePurchaseAssassinSlotResponse);
 		}
@@ -958,9 +772,8 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			// create the request
 			PurchaseInventorySlotRequest req = new PurchaseInventorySlotRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				NumAlreadyPurchasedSlots = (uint)_numAlreadyPurchasedSlots,
-                PaymentResource = _paymentResource
+				numAlreadyPurchasedSlots = (uint)_numAlreadyPurchasedSlots,
+                paymentResource = _paymentResource
 			};
 
 			// start the request
@@ -970,23 +783,15 @@ namespace Assets.Scripts.UI.State.ProfileManager
                 delegateAsyncResult,
                 (ar) =>
                 {
-                    AcierProtocol.PurchaseInventorySlotResponse response = ((IAsyncDataResult<AcierProtocol.PurchaseInventorySlotResponse>)ar).GetResult();
+                    AcierProtocol.PurchaseInventorySlotResponse response = ((IAsyncDataResult<AcierProtocol.PurchaseInventorySlotResponse>)ar).Result();
                     this.HandlePurchaseSlotWithResourceResponse(ar, response, _paymentResource, _callback);
                 },
                 _scheduler,
                 ResponseHandler.HandlePurchaseInventorySlotResponse);
 		}
 
-	    private void HandlePurchaseSlotWithResourceResponse(IAsyncResult ar, BasePurchaseSlotWithResourceResponse response, EResourceType _paymentResource, AsyncCallback _callback)
+	    private void HandlePurchaseSlotWithResourceResponse(IAsyncResult ar, ProtoBuf.IExtensible response, EResourceType _paymentResource, AsyncCallback _callback)
 	    {
-            // report to BNA
-            BNP.TrackEconomyResourceSink(_paymentResource, response.Cost, "PurchaseInventorySlots", "InGameShop");
-
-            // adjust our local hard currency
-            if (response.NewResourceAmount > 0)
-            {
-                this.m_profile.UserCounter.SetResource(_paymentResource, response.NewResourceAmount);
-            }
 
             // callback with the response on the front end
             _callback(ar);
@@ -997,9 +802,8 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			// create request
 			GetMailHeadersRequest req = new GetMailHeadersRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				LastTimeStamp = _lastTimeStamp,
-				MaxHeaders = _maxHeaders
+				lastTimestamp = _lastTimeStamp,
+				maxHeaders = _maxHeaders
 			};
 
 			// start request
@@ -1014,8 +818,7 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			// create request
 			GetMailBodyRequest req = new GetMailBodyRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				MailHeaderId = _headerId
+				mailId = _headerId
 			};
 
 			// start request
@@ -1029,15 +832,14 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			IAsyncCallbackScheduler _scheduler = null)
 		{
 			// create request
-			ProcessMailFriendRequestRequest req = new ProcessMailFriendRequestRequest
+			ProcessMailFriendRequest req = new ProcessMailFriendRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-                MailHeaderId = _headerId,
-                Accept = _accept
+                mailHeaderId = _headerId,
+                accept = _accept
 			};
 
 			// start request
-			DelegateAsyncResult<ProcessMailFriendRequestResponse> delegateAsyncResult =
+			DelegateAsyncResult<ProcessMailFriendResponse> delegateAsyncResult =
 				() => DataProvider.Instance.RequestAcierService.ProcessMailFriendRequest(req);
 			GenericDataStoreCall(delegateAsyncResult, _callback, _scheduler,
 				ResponseHandler.HandleProcessMailFriendRequestResponse);
@@ -1049,9 +851,8 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			// create request
 			ProcessMailGiftRequest req = new ProcessMailGiftRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				MailHeaderId = _headerId,
-                Accept = _accept
+				mailHeaderId = _headerId,
+                accept = _accept
 			};
 
 			// start request
@@ -1066,10 +867,9 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			// create request
 			SendMailRequest req = new SendMailRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-                ToUserIdHash = _receiverId,
-				Subject = _subject,
-				Body = _body
+                receiverId = _receiverId,
+				subject = _subject,
+				body = _body
 			};
 
 			// start request
@@ -1082,8 +882,7 @@ namespace Assets.Scripts.UI.State.ProfileManager
         {
             // create request
             DeleteMailsRequest req = new DeleteMailsRequest();         
-            req.UserIdHash = GlobalVars.UserIdHashkey;
-            req.MailHeaderIdList = (from header in _headerIds select header).ToList();
+            req.mailIds.AddRange(from header in _headerIds select header);
             
 			// start request
 			DelegateAsyncResult<DeleteMailsResponse> delegateAsyncResult = () => DataProvider.Instance.RequestAcierService.DeleteMails(req);
@@ -1099,10 +898,9 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			IAsyncCallbackScheduler _scheduler = null)
 		{
 			// create request
-			SendFriendRequest req = new SendFriendRequest
+			SendFriendRequestRequest req = new SendFriendRequestRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-                FriendUserIdHash = _userIdHash
+                userIdHash = _userIdHash
 			};
 
 			// start request
@@ -1115,10 +913,7 @@ namespace Assets.Scripts.UI.State.ProfileManager
 		public void GetMyFriends(AsyncCallback _callback = null, IAsyncCallbackScheduler _scheduler = null)
 		{
 			// create request
-			GetMyFriendsRequest req = new GetMyFriendsRequest
-			{
-				UserIdHash = GlobalVars.UserIdHashkey
-			};
+			GetMyFriendsRequest req = new GetMyFriendsRequest();
 
 			// start request
 			DelegateAsyncResult<AcierProtocol.GetMyFriendsResponse> delegateAsyncResult =
@@ -1131,8 +926,7 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			// create request
 			AcierProtocol.RemoveFriendRequest req = new AcierProtocol.RemoveFriendRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-                FriendUserIdHash = _userId
+                userIdHash = _userId
 			};
 
 			// start request
@@ -1149,9 +943,8 @@ namespace Assets.Scripts.UI.State.ProfileManager
         {
             // create request
             ReadAchievementRequest req = new ReadAchievementRequest();
-            req.UserIdHash = GlobalVars.UserIdHashkey;
-            req.AchievementId = _achievmentId;
-            req.AchievementRankIndex = _rankIdx;
+            req.achievementId = _achievmentId;
+            req.rankIdx = _rankIdx;
 
             // start request
             DelegateAsyncResult<AcierProtocol.ReadAchievementResponse> delegateAsyncResult = () => DataProvider.Instance.RequestAcierService.ReadAchievement(req);
@@ -1163,9 +956,8 @@ namespace Assets.Scripts.UI.State.ProfileManager
         {
             // create request
             ClaimAchievementRequest req = new ClaimAchievementRequest();
-            req.UserIdHash = GlobalVars.UserIdHashkey;
-            req.AchievementId = _achievmentId;
-            req.AchievementRankIndex = _rankIdx;
+            req.achievementId = _achievmentId;
+            req.rankIdx = _rankIdx;
 
             // start request
             DelegateAsyncResult<AcierProtocol.ClaimAchievementResponse> delegateAsyncResult = ()=>DataProvider.Instance.RequestAcierService.ClaimAchievement(req);
@@ -1182,7 +974,7 @@ namespace Assets.Scripts.UI.State.ProfileManager
         {
             // create request
             GetTwitterTimelineRequest req = new GetTwitterTimelineRequest();
-			req.PrefferedLanguage = _language;
+			req.language = _language;
 
             // start request
             DelegateAsyncResult<AcierProtocol.GetTwitterTimelineResponse> delegateAsyncResult =
@@ -1195,7 +987,7 @@ namespace Assets.Scripts.UI.State.ProfileManager
 
         #region Static Methods
 
-        private void copyAsyncDataResultAndShedule<T>(IAsyncDataResult<T> _originResult, Exception _error, AsyncCallback _callback, IAsyncCallbackScheduler _scheduler) where T : ProtoBuf.IExtensible
+        private void copyAsyncDataResultAndShedule<T>(IAsyncDataResult<T> _originResult, Exception _error, AsyncCallback _callback, IAsyncCallbackScheduler _scheduler)
         {
             Assert.AssertNonNull(_callback);
 
@@ -1224,8 +1016,6 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			// create request
 			GetProductIdentifierRequest req = new GetProductIdentifierRequest
 			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				Platform = platform,
 			};
 
 			// start request
@@ -1238,14 +1028,10 @@ namespace Assets.Scripts.UI.State.ProfileManager
 		public void GetProductPricings(string[] _productIds, AsyncCallback _callback = null, IAsyncCallbackScheduler _scheduler = null, int _callDepth = 0)
 		{
 			// create request
-			GetProductPricingsRequest req = new GetProductPricingsRequest
-			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				ProductIds = _productIds
-			};
+			string[] req = _productIds;
 
 			// start request
-			DelegateAsyncResult<GetProductPricingsResponse> delegateAsyncResult =
+			DelegateAsyncResult<Assets.Scripts.Network.Shop.ProductPricings> delegateAsyncResult =
 				() => DataProvider.Instance.RequestAcierService.GetProductPricings(req);
 
 			GenericDataStoreCall(delegateAsyncResult, _callback, _scheduler, ResponseHandler.HandleGetProductPricingsResponse, _callDepth);
@@ -1254,14 +1040,10 @@ namespace Assets.Scripts.UI.State.ProfileManager
 		public void PurchaseProductFromShop(string _productId, AsyncCallback _callback = null, IAsyncCallbackScheduler _scheduler = null, int _callDepth = 0)
 		{
 			// create request
-			PurchaseProductFromShopRequest req = new PurchaseProductFromShopRequest
-			{
-				UserIdHash = GlobalVars.UserIdHashkey,
-				ProductId = _productId
-			};
+			string req = _productId;
 
 			// start request
-			DelegateAsyncResult<PurchaseProductFromShopResponse> delegateAsyncResult =
+			DelegateAsyncResult<VerifyReceiptResponse> delegateAsyncResult =
 				() => DataProvider.Instance.RequestAcierService.PurchaseProductFromShop(req);
 
 			// Do not log 'Error.DataStoreRetryResult.FATAL' to crittercism for this call, the handling is same as _PurchaseProductCallback
@@ -1290,12 +1072,12 @@ namespace Assets.Scripts.UI.State.ProfileManager
 
         private void SetUserProfile(AcierProtocol.UserProfile _usr)
         {
-            int num1 = (m_profile == null ? -1 : m_profile.UserCounter.UserCounterVersion);
-            int num2 = _usr.UserCounter.UserCounterVersion;
+            double num1 = (m_profile == null ? -1 : m_profile.version);
+            double num2 = _usr.version;
             if (num1 > num2)
             {
                 CRDebug.LogWarning("ProfileManager.SetUserProfile: Intercept setting new user profile due to counter version difference. (" +
-                    num2 + "<" + num1 + "<" + m_profile.UserCounter.UserCounterVersion + ")");
+                    num2 + "<" + num1 + "<" + m_profile.version + ")");
                 UpdateUserProfile();
                 return;
             }
@@ -1316,6 +1098,22 @@ namespace Assets.Scripts.UI.State.ProfileManager
 
         private static void OnGetStaticsResponse(GetStaticsResponse response)
         {
+            TemplateManager templates = GuiDatabaseManager.TemplateManager;
+            templates.AvatarDefinition = response.avatarClassDefinitions;
+            templates.XpPerLevelTable = response.xpPerLevelTable;
+            templates.ItemSellMapping = response.itemSellMapping;
+            templates.LocationUnlockMappings = response.locationUnlockMappings;
+            templates.ShopTable = response.shopTable;
+            templates.TimeTable = response.timeTable;
+            templates.TimeToHardCurrencyMapping = response.timeToHardCurrencyMapping;
+            templates.HCShopTable = response.hcShopTable;
+            templates.ItemDecryptionMapping = response.itemDecryptionMapping;
+            templates.ItemDecryptionRanges = response.itemDecryptionRanges;
+            templates.InventorySlotsCostsMapping = response.inventorySlotCostsMapping;
+            templates.Globals = response.globals;
+            templates.LevelSliceToRewardMapping = response.levelSliceToRewardMapping;
+            templates.LevelSliceWidth = response.levelSliceWidth;
+            templates.StoryMissionRewardMapping = response.storyMissionRewardMapping;
         }
 
         private static void OnOpenMissionResponse(OpenMissionResponse response)
@@ -1334,32 +1132,32 @@ namespace Assets.Scripts.UI.State.ProfileManager
 
         private void OnGetMyFriendsResponse(GetMyFriendsResponse response)
         {
-            if (response.Success)
+            if (response.friends != null)
             {
-                if (m_profile.Friends == null) //Create friends list if does not yet exist.
+                if (m_profile.friends == null) //Create friends list if does not yet exist.
                 {
-                    m_profile.Friends = new FriendProfiles();
+                    m_profile.friends = new FriendProfiles();
                 }
-                foreach (var friend in m_profile.Friends.Friends)
+                foreach (var friend in m_profile.friends.friendProfiles)
                 {
-                    if (!response.Friends.Friends.Contains(friend))
+                    if (!response.friends.friendProfiles.Contains(friend))
                     {
                         #if UNITY_EDITOR
                         CRDebug.LogError("ProfileManager.GetValidateResult: Sanity failed. User profile had friends that did not exist on response.");
                         #endif
                     }
                 }
-                Merge(response.Friends);
+                Merge(response.friends);
             }
         }
 
         private static void OnGetProductIdentifierResponse(GetProductIdentifierResponse response)
         {
-            if (response != null && response.ProductListing != null)
+            if (response != null && response.shopTable != null)
             {
-                foreach (var productId in response.ProductListing)
+                foreach (var productId in response.shopTable.bundles)
                 {
-                    FacebookAppEvents.FetchPurchaseRequestID(productId.ProductId);
+                    FacebookAppEvents.FetchPurchaseRequestID(productId.id);
                 }
             }
         }
