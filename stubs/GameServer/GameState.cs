@@ -659,7 +659,7 @@ namespace GameServer
                     break;
                 case CheatRequest.CheatType.GET_MISSION:
                     // The mission of that name is added to the profile's missions.
-                    Mission mission = new Mission { id = Guid.NewGuid().ToString("N"), baseName = _cheat.param3, type = ERuntimeMissionType.StoryMission };
+                    AcierProtocol.Mission mission = new AcierProtocol.Mission { id = Guid.NewGuid().ToString("N"), baseName = _cheat.param3, type = ERuntimeMissionType.StoryMission };
                     profile.missions.missions.Add(mission);
                     _response.cheatResponse.param1 = mission.id;
                     break;
