@@ -41,7 +41,7 @@ namespace Acier.Tests.AssetBundles
             {
                 dir = dir.Parent;
             }
-            m_missionXml = File.ReadAllText(Path.Combine(dir.FullName, "003_Gamelib", "src", "Missions", "santacroce_0001.xml"));
+            m_missionXml = File.ReadAllText(Path.Combine(dir.FullName, "004_Assets", "src", "Resources", "Missions", "santacroce_0001.xml"));
             // The mission's header names its bundles
             SerializedNode root;
             using (XmlReader reader = XmlReader.Create(new StringReader(m_missionXml), new XmlReaderSettings { IgnoreWhitespace = true, IgnoreComments = true }))

@@ -22,7 +22,7 @@ namespace Acier.Tests.MissionData
             {
                 dir = dir.Parent;
             }
-            return Path.Combine(dir.FullName, "003_Gamelib", "src", "Missions", "santacroce_0001.xml");
+            return Path.Combine(dir.FullName, "004_Assets", "src", "Resources", "Missions", "santacroce_0001.xml");
         }
 
         private static SerializedNode Read(TextReader _text)
