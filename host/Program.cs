@@ -28,6 +28,11 @@ internal static class Program
             Console.WriteLine("No component '" + componentName + "' in the game assembly.");
             return 1;
         }
+        if (Environment.GetEnvironmentVariable("ACIER_RESOURCES_DIR") == null)
+        {
+            // The game's Resources folder, as Unity packs it into the player.
+            Resources.RootPath = System.IO.Path.Combine(ProjectRoot(), "004_Assets", "src", "Resources");
+        }
         PlayerLoop.SceneNames.AddRange(new[] { "Startup", "UI" });
         PlayerLoop.SceneLoader = scene =>
         {
@@ -81,6 +86,16 @@ internal static class Program
         return 0;
     }
 
+    private static string ProjectRoot()
+    {
+        var dir = new System.IO.DirectoryInfo(AppContext.BaseDirectory);
+        while (dir.Parent != null && !System.IO.File.Exists(System.IO.Path.Combine(dir.FullName, "Acier.sln")))
+        {
+            dir = dir.Parent;
+        }
+        return dir.FullName;
+    }
+
     private static Type[] TypesOf(Assembly a)
     {
         try
@@ -110,6 +125,42 @@ internal static class Program
         return GameObject.Find(name) ?? Object.FindObjectsOfType<Transform>().Select(t => t.gameObject).FirstOrDefault(g => g.name == name);
     }
 
+    /// <summary>The values of the object's public properties: plain ones, and one level into the others.</summary>
+    private static string State(object target, bool nested)
+    {
+        var text = new System.Text.StringBuilder();
+        foreach (PropertyInfo p in target.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
+        {
+            object value;
+            try
+            {
+                value = p.CanRead && p.GetMethod.IsPublic && p.GetIndexParameters().Length == 0 ? p.GetValue(target) : null;
+            }
+            catch (TargetInvocationException)
+            {
+                continue;
+            }
+            if (value == null)
+            {
+                continue;
+            }
+            if (value is string || value is bool || value is Enum || value.GetType().IsPrimitive)
+            {
+                text.Append(" " + p.Name + "=" + value);
+            }
+            else if (value is System.Collections.ICollection collection)
+            {
+                text.Append(" " + p.Name + ".Count=" + collection.Count);
+            }
+            else if (nested)
+            {
+                string inner = State(value, false);
+                text.Append(inner.Length > 0 ? " " + p.Name + "{" + inner.Trim() + "}" : string.Empty);
+            }
+        }
+        return text.ToString();
+    }
+
     private static PropertyInfo Writable(object target, string name)
     {
         PropertyInfo p = target?.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.Public);
@@ -118,7 +169,12 @@ internal static class Program
 
     private static void Run(int frames)
     {
-        PlayerLoop.RunFrames(frames);
+        // Frames run at their own pace in real time, as on the device, so that answers from the network arrive.
+        for (int i = 0; i < frames; i++)
+        {
+            PlayerLoop.RunFrame();
+            System.Threading.Thread.Sleep(TimeSpan.FromSeconds(PlayerLoop.FrameStep));
+        }
         Console.WriteLine("--- frame " + Time.frameCount + ", scene " + Application.loadedLevelName);
         foreach (GameObject root in PlayerLoop.RootObjects)
         {
@@ -136,6 +192,10 @@ internal static class Program
         Component withText = t.GetComponents<Component>().FirstOrDefault(c => (label = Writable(c, "text")) != null);
         string text = withText != null ? label.GetValue(withText) as string : null;
         Console.WriteLine(new string(' ', depth * 2) + t.name + (string.IsNullOrEmpty(text) ? string.Empty : " \"" + text + "\""));
+        foreach (Component c in t.GetComponents<Component>().Where(c => c != null && c.GetType().Assembly != typeof(Component).Assembly && c != withText))
+        {
+            Console.WriteLine(new string(' ', depth * 2 + 2) + "[" + c.GetType().Name + "]" + State(c, true));
+        }
         foreach (Transform child in t)
         {
             Print(child, depth + 1);

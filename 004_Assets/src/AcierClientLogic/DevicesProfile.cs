@@ -1,15 +1,12 @@
 namespace AcierClientLogic
 {
     /// <summary>
-    /// The device profiles: which render profile (Unity quality level) each quality uses.
+    /// The device profiles: the render profile that each quality uses.
     /// </summary>
     public class DevicesProfile
     {
-        public enum RenderProfile
-        {
-            Low,
-            Mid,
-            High
-        }
+        private readonly RenderProfile m_renderProfile = new RenderProfile();
+
+        public RenderProfile RenderProfile { get { return m_renderProfile; } }
     }
 }

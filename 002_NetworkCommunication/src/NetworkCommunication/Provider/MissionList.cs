@@ -12,6 +12,14 @@ namespace FensaZa.Provider
 	{
 		public class MissionDescExt : MissionDesc
 		{
+			public MissionDescExt()
+			{
+			}
+
+			public MissionDescExt(MissionDesc _desc) : base(_desc)
+			{
+			}
+
 			public string FullMissionUrl { set; private get; }
 			public string ReferencedURL { set; private get; }
 			public BBHashSet<AssetBundleData.AssetBundleInfo> AssetBundles { set; private get; }
@@ -20,6 +28,11 @@ namespace FensaZa.Provider
 		BBHashSet<AssetBundleData.AssetBundleInfo> m_AssetBundleInfos;
 		public BBList<MissionDescExt> Entries { private set; get; }
 		public BBHashSet<AssetBundleData.AssetBundleInfo> KnownBundleInfos { set{m_AssetBundleInfos = value;} }
+
+		public MissionList()
+		{
+			Entries = new BBList<MissionDescExt>();
+		}
 
 		public void ResolveDependencies()
 		{

@@ -1,10 +1,11 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Xml;
 using FensaZa.Provider;
 
 using FensaZa.Communication;
-using SharedBaseLib.Conversion;
 using SharedBaseLib.Serialization;
-using SharedBaseLib.System.IO;
 using SharedBaseLib.Core;
 
 using AcierClientLogic;
@@ -15,6 +16,11 @@ using UnityEngine;
 using SharedBaseLib.System.Cache;
 using Database;
 using BB.Unity.SpriteTextRenderer;
+using Assets.Scripts.Network;
+using Assets.Scripts.UI.Localization;
+using Assets.Scripts.UI.Providers;
+using Assets.Scripts.UI.State.ProfileManager;
+using SharedDataLib.Mission.Serialization;
 
 public class Startup : MonoBehaviour
 {
@@ -106,14 +112,100 @@ public class Startup : MonoBehaviour
 
     
 
+    private NetworkDataStore m_dataStore;
+
+    private ProfileManager m_profileManager;
+
+    private volatile IAsyncResult m_openedSession;
+
+    /// <summary>
+    /// The player's profile, kept in sync with the game server once the session is open.
+    /// </summary>
+    public ProfileManager ProfileManager { get { return m_profileManager; } }
+
+    /// <summary>
+    /// The missions the game knows.
+    /// </summary>
+    public FensaZa.Provider.MissionList Missions { get { return m_missionList; } }
+
+    /// <summary>
+    /// Boots the game: quality and render settings, the game database, the translations and the mission list.
+    /// </summary>
+    private void Awake()
+    {
+        DontDestroyOnLoad(gameObject);
+        Quality = AssetBundleInfo.EQuality.High;
+        GameDB = new GameDB(Path.Combine(Resources.RootPath, "Database") + "/", Quality);
+        string device = new string(SystemInfo.deviceModel.TakeWhile(char.IsLetter).ToArray()).ToLowerInvariant();
+        QualityDefinition = (QualityDefinition)GameDB.GetEntry(new GameID("quality_" + device));
+        ApplyRenderQuality();
+        Translation = (TranslationsDef)GameDB.GetEntry(new GameID("translations"));
+        Debug.Log("Language: " + LocalizationManager.Instance.Language);
+        BuildMissionList();
+    }
+
+    /// <summary>
+    /// Opens the session with the game server; the profile follows once it is open.
+    /// </summary>
+    private void Start()
+    {
+        BaseURL = NetworkDataStore.ServerUrl;
+        m_dataStore = new NetworkDataStore();
+        m_dataStore.ShowConnectingNotification += _result => PotentialConnectionIssue = true;
+        m_dataStore.HideConnectingNotification += () => PotentialConnectionIssue = false;
+        DataProvider.Instance.SetDataStore(m_dataStore);
+        m_dataStore.OpenSession(_result => m_openedSession = _result);
+    }
+
+    private void Update()
+    {
+        IAsyncResult session = m_openedSession;
+        if (session != null)
+        {
+            m_openedSession = null;
+            OnSessionOpened(session);
+        }
+        if (m_profileManager != null)
+        {
+            m_profileManager.Update();
+        }
+    }
+
+    private void OnSessionOpened(IAsyncResult _result)
+    {
+        Exception error = ((AsyncErrorResult)_result).Exception;
+        if (error != null)
+        {
+            LastError = error.Message;
+            return;
+        }
+        m_profileManager = new ProfileManager();
+        m_profileManager.SetDataStore(m_dataStore);
+        m_profileManager.UpdateUserProfile(delegate(IAsyncResult _profile)
+        {
+            Exception profileError = ((IAsyncDataResult<AcierProtocol.GetUserProfileResponse>)_profile).EndGetResult();
+            LastError = profileError != null ? profileError.Message : null;
+        });
+    }
+
 #region STARTUP
     private void BuildMissionList()
     {
         m_missionList = new MissionList();
 
-        m_missionList.getGlobalData().setNumberOfPlayers(4000);
-
-        List<MissionList.MissionDesc> thelist = new List<MissionList.MissionDesc>();
+        List<MissionList.MissionDescExt> thelist = new List<MissionList.MissionDescExt>();
+        XmlReaderSettings settings = new XmlReaderSettings { IgnoreWhitespace = true, IgnoreComments = true };
+        foreach (TextAsset mission in Resources.LoadAll<TextAsset>("Missions"))
+        {
+            using (XmlReader reader = XmlReader.Create(new StringReader(mission.text), settings))
+            {
+                SerializedNode root = MissionSerializerReader.ReadGameObject(reader);
+                SharedDataLib.Mission.MissionRootData header = root.Components.Select(_c => _c.NodeData).OfType<SharedDataLib.Mission.MissionRootData>().First();
+                thelist.Add(new MissionList.MissionDescExt(header.MissionDesc));
+            }
+        }
+        m_missionList.Entries.AddRange(thelist);
+        AnimusDesc = thelist.FirstOrDefault(_m => _m.MissionType == AcierProtocol.EMissionType.Animus_EMissionType);
     }
 
     private void ApplyRenderQuality()
@@ -129,7 +221,7 @@ public class Startup : MonoBehaviour
 					QualitySettings.EnableQualityLevel((int)Globals.Instance.DevicesProfile.RenderProfile.Low);
 					QualitySettings.SetQualityLevel((int)Globals.Instance.DevicesProfile.RenderProfile.Low, true);
 					break;
-				case AssetBundleInfo.EQuality.Med:
+				case AssetBundleInfo.EQuality.Medium:
 					QualitySettings.DisableAllQualityLevels();
 					QualitySettings.EnableQualityLevel((int)Globals.Instance.DevicesProfile.RenderProfile.Mid);
 					QualitySettings.SetQualityLevel((int)Globals.Instance.DevicesProfile.RenderProfile.Mid, true);

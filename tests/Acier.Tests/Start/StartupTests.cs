@@ -1,0 +1,77 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using Acier.Tests.Web;
+using UnityEngine;
+using Xunit;
+
+namespace Acier.Tests.Start
+{
+    /// <summary>
+    /// The first scene's Startup component, run by the player loop as the host runs it.
+    /// </summary>
+    public sealed class StartupTests : IDisposable
+    {
+        private readonly string m_prefs = Path.Combine(Path.GetTempPath(), "acier-startup-" + Guid.NewGuid() + ".json");
+
+        public StartupTests()
+        {
+            PlayerLoop.Reset();
+            PlayerPrefs.FilePath = m_prefs;
+            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Acier.sln")))
+            {
+                dir = dir.Parent;
+            }
+            Resources.RootPath = Path.Combine(dir.FullName, "004_Assets", "src", "Resources");
+        }
+
+        public void Dispose()
+        {
+            PlayerLoop.Reset();
+            Environment.SetEnvironmentVariable("ACIER_SERVER_URL", null);
+            File.Delete(m_prefs);
+        }
+
+        private static Startup Boot(Func<Startup, bool> _until)
+        {
+            Startup startup = new GameObject("Startup").AddComponent<Startup>();
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!_until(startup) && watch.ElapsedMilliseconds < 20000)
+            {
+                PlayerLoop.RunFrame();
+                Thread.Sleep(5);
+            }
+            return startup;
+        }
+
+        [Fact]
+        public void BootsToALoggedInProfileWithTheMissionList()
+        {
+            using GameServer.GameServer server = new GameServer.GameServer(LoopbackHttpServer.FreePort());
+            Environment.SetEnvironmentVariable("ACIER_SERVER_URL", server.ApiUrl);
+
+            Startup startup = Boot(_s => _s.ProfileManager != null && _s.ProfileManager.Valid);
+
+            Assert.True(startup.ProfileManager.Valid);
+            Assert.Null(startup.LastError);
+            Assert.False(startup.PotentialConnectionIssue);
+            Assert.NotNull(startup.GameDB);
+            Assert.Equal(2, startup.Missions.Entries.Count);
+            Assert.Equal(AcierProtocol.EMissionType.Animus_EMissionType, startup.AnimusDesc.MissionType);
+        }
+
+        [Fact]
+        public void WithTheServerDownItReportsTheConnectionIssue()
+        {
+            Environment.SetEnvironmentVariable("ACIER_SERVER_URL", "http://127.0.0.1:" + LoopbackHttpServer.FreePort() + "/acier/v1/api");
+
+            Startup startup = Boot(_s => _s.LastError != null);
+
+            Assert.True(startup.PotentialConnectionIssue);
+            Assert.NotNull(startup.LastError);
+            Assert.Null(startup.ProfileManager);
+        }
+    }
+}
