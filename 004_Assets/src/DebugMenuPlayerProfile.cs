@@ -1,10 +1,7 @@
 using AcierProtocol;
 
-using AcierProtocolSerializer;
 
-using Assets.Scripts.Store;
 
-using Environment;
 
 using SolraDor.Common;
 using SolraDor.Debug.UI;

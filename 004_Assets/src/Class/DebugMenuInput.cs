@@ -1,4 +1,3 @@
-using Assets.Scripts.Mission.Configuration;
 using SolraDor.Debug.UI;
 using SolraDor.Messenger;
 

@@ -8,6 +8,7 @@ using Database;
 using SolraDor.Messenger;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
+using SolraDor.Utils;
 
 namespace Humanoids {
     public class HumanoidFactory : Singleton<HumanoidFactory> {

@@ -1,3 +1,4 @@
+using SolraDor.Messenger;
 namespace Assets.Scripts.Audio
 {
     using System;

@@ -1,3 +1,4 @@
+using Assets.Scripts.UI.Utils;
 namespace Assets.Scripts.Audio
 {
     using System;

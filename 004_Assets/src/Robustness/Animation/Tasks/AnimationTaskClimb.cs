@@ -10,6 +10,7 @@ using Assets.Scripts.Mission.Logic.Entities.Players;
 using Assets.Scripts.Mission.Logic.Entities;
 using MissionDebugLogManager;
 using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Animation;
 
 public class AnimationTaskClimb : AnimationTaskBase, IAnimation, IParcourAnimation, IAnimatorEventListener
 {

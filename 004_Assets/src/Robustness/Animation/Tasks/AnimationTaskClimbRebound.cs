@@ -6,6 +6,7 @@ using Assets.Scripts.Tools.Conversion;
 using ubiart.AnimationProperty;
 using SolraDor.Messenger;
 using UnityEngine;
+using Assets.Scripts.Animation;
 
 public class AnimationTaskClimbRebound : AnimationTaskBase, IAnimation, IParcourAnimation, IAnimatorEventListener
 {

@@ -2,6 +2,7 @@ using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
 using SharedBaseLib.Core;
 using UnityEngine;
+using Assets.Scripts.Mission;
 
 [RequireComponent(typeof (Animator))]
 [RequireComponent(typeof (AnimatorDataController))]

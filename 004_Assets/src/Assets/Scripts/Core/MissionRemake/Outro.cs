@@ -1,4 +1,5 @@
 using UnityEngine;
+using Assets.Scripts.Mission;
 
 public partial class Outro : MonoBehaviour
 {

@@ -7,7 +7,7 @@ using Assets.Scripts.Mission.Utilities;
 using SharedBaseLib.Core;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using PatrolState = Assets.Scripts.Mission.Logic.Entities.Patrol.PatrolState;
+using PatrolState = Assets.Scripts.Mission.Logic.Components.Patrol.PatrolState;
 
 namespace Assets.Scripts.Mission.Motion.WithoutAgent
 {

@@ -27,6 +27,7 @@ using AssetBundleData;
 using SharedBaseLib.Core;
 using SharedBaseLib.System.Cache;
 using AssetsUnityCache = SharedBaseLib.System.Cache.AssetsUnityCache;
+using Assets.Scripts.Audio;
 
 namespace Assets.Scripts.Mission.UI
 {

@@ -102,7 +102,7 @@ namespace Assets.Scripts.UI.EnvironmentBridge
             if (r)
                 r.enabled = false;
 
-            ScreenManager.ScreenManager.Instance.LoadScreen(ScreenManager.EScreenID.EraSelection);
+            ScreenManager.UIScreenManager.Instance.LoadScreen(ScreenManager.EScreenID.MissionEra);
         }
 
         void Update()

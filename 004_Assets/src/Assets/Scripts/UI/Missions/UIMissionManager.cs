@@ -1,14 +1,6 @@
 using UnityEngine;
-using Assets.Scripts.Utils.Timer;
-using Assets.Scripts.Utils.Maths;
-using Assets.Scripts.Manager;
-using Assets.Scripts.Extension;
-using Assets.Scripts.Menu2D.Mission;
-using TestingUI;
-using Assets.Scripts.Services.Social;
-using SharedDataLib.Character;
 using SharedBaseLib;
-using UniLinq;
+using SolraDor.Utils;
 
 namespace Assets.Scripts.UI.Missions
 {

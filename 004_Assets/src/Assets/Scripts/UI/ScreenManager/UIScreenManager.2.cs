@@ -1,7 +1,6 @@
 using UnityEngine;
-using Assets.Scripts.UI.Widgets;
 using Assets.Scripts.Audio;
-using Assets.Scripts.Utils.Timer;
+using SolraDor.Utils;
 
 namespace Assets.Scripts.UI.ScreenManager
 {

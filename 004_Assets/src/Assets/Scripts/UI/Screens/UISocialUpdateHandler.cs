@@ -1,7 +1,7 @@
 #region
 
 using System.Collections.Generic;
-using TorbevoProtocol;
+using AcierProtocol;
 using UnityEngine;
 
 #endregion

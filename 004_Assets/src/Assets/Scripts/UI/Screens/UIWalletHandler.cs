@@ -29,10 +29,10 @@ namespace Assets.Scripts.UI.Screens
 
     private void OnProfileUpdate()
     {
-      TorbevoProtocol.UserProfile profile = AppCache.Instance.UserHandler.Profile;
-      m_hardCurrencyLabel.Text = TorbevoProtocol.UserProfile.ECurrencyType.HardCurrency.ToFormattedString(profile.GetCurrency(TorbevoProtocol.UserProfile.ECurrencyType.HardCurrency));
-      m_softCurrencyLabel.Text = TorbevoProtocol.UserProfile.ECurrencyType.SoftCurrency.ToFormattedString(profile.GetCurrency(TorbevoProtocol.UserProfile.ECurrencyType.SoftCurrency));
-      m_socialCurrencyLabel.Text = TorbevoProtocol.UserProfile.ECurrencyType.SocialCurrency.ToFormattedString(profile.GetCurrency(TorbevoProtocol.UserProfile.ECurrencyType.SocialCurrency));
+      AcierProtocol.UserProfile profile = AppCache.Instance.UserHandler.Profile;
+      m_hardCurrencyLabel.Text = AcierProtocol.UserProfile.ECurrencyType.HardCurrency.ToFormattedString(profile.GetCurrency(AcierProtocol.UserProfile.ECurrencyType.HardCurrency));
+      m_softCurrencyLabel.Text = AcierProtocol.UserProfile.ECurrencyType.SoftCurrency.ToFormattedString(profile.GetCurrency(AcierProtocol.UserProfile.ECurrencyType.SoftCurrency));
+      m_socialCurrencyLabel.Text = AcierProtocol.UserProfile.ECurrencyType.SocialCurrency.ToFormattedString(profile.GetCurrency(AcierProtocol.UserProfile.ECurrencyType.SocialCurrency));
     }
 
     #endregion

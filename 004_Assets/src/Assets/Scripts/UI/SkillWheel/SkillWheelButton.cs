@@ -1,6 +1,6 @@
 #region
 
-using TorbevoProtocol;
+using AcierProtocol;
 using UnityEngine;
 
 #endregion

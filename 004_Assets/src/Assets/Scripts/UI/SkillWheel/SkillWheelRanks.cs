@@ -1,6 +1,6 @@
 #region
 
-using TorbevoProtocol.Assassin;
+using static AcierProtocol.Assassin;
 using Database;
 using UnityEngine;
 

@@ -7,8 +7,8 @@ using System.Net;
 using Assets.Scripts.UI.Interfaces;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.State.SkillWheel;
-using TorbevoProtocol;
-using TorbevoProtocol.Assassin;
+using AcierProtocol;
+using static AcierProtocol.Assassin;
 using FensaZa;
 using UnityEngine;
 
@@ -206,7 +206,7 @@ public class SkillWheelUI : MonoBehaviour
       return;
     }
 
-    TorbevoProtocol.SkillWheel currentSkillwheel = SkillWheelManager.Singleton.GetCurrentSkillWheel();
+    AcierProtocol.SkillWheel currentSkillwheel = SkillWheelManager.Singleton.GetCurrentSkillWheel();
 
     if (currentSkillwheel.Wheel[_skillWheelButton.Index/4].Entries[_skillWheelButton.Index%4].TierID ==
         _skillModel.TierID

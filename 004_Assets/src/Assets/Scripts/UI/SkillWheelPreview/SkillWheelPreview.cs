@@ -53,7 +53,7 @@ namespace Assets.Scripts.UI.SkillWheelImplementation
 
     private void UpdatePreview()
     {
-      TorbevoProtocol.SkillWheel currentSkillwheel = SkillWheelManager.Singleton.GetCurrentSkillWheel();
+      AcierProtocol.SkillWheel currentSkillwheel = SkillWheelManager.Singleton.GetCurrentSkillWheel();
 
       for (int i = 0; i < 12; i++)
       {

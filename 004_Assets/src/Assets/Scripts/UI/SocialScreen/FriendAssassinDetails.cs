@@ -1,10 +1,10 @@
 using AssassinTemplateDB;
 using Assets.Scripts.UI.Interfaces;
 using Cynotra.Protocol.Security.md5;
-using TorbevoProtocol;
+using AcierProtocol;
 using Assets.Scripts.UI.Screens;
 using UnityEngine;
-using TorbevoProtocol.Assassin;
+using static AcierProtocol.Assassin;
 
 namespace Assets.Scripts.UI.SocialScreen
 {

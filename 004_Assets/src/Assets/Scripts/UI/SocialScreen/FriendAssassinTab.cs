@@ -1,8 +1,6 @@
-using AssassinTemplateDB;
 using Database;
-using Cynotra.Protocol.Security.md5;
-using TorbevoProtocol;
-using TorbevoProtocol.Assassin;
+using AcierProtocol;
+using static AcierProtocol.Assassin;
 using Assets.Scripts.UI.Interfaces;
 using UnityEngine;
 

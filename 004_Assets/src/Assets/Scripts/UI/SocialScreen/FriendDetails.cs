@@ -1,5 +1,5 @@
 using Cynotra.Protocol.Security.md5;
-using TorbevoProtocol;
+using AcierProtocol;
 using Assets.Scripts.UI.Interfaces;
 using Assets.Scripts.UI.Network;
 using Assets.Scripts.UI.State.SkillWheel;

@@ -47,7 +47,7 @@ namespace Assets.Scripts.UI.SocialScreen
 
     #region Methods
 
-    public void Handle(TorbevoErrorException _error, UINetworkAdaptor.DataStoreRequest _request)
+    public void Handle(AcierErrorException _error, UINetworkAdaptor.DataStoreRequest _request)
     {
       switch ((ErrorCodeFriends)_error.m_code)
       {

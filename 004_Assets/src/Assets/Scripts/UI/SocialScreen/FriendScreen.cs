@@ -4,13 +4,13 @@ using Assets.Scripts.UI.Screens;
 using Assets.Scripts.Network;
 using AwesomeSocket;
 using TorbevoProtocol.Info.Friends;
-using TorbevoProtocol;
+using AcierProtocol;
 using System.Collections.Generic;
 using Assets.Scripts.Network.Error;
 using System.Linq;
 using Assets.Scripts.UI.Network;
 using TorbevoProtocol.Statistics;
-using TorbevoProtocol.Assassin;
+using static AcierProtocol.Assassin;
 using System;
 using FensaZa;
 using Assets.Scripts.UI.ScreenManager;
@@ -188,7 +188,7 @@ namespace Assets.Scripts.UI.SocialScreen
         delegate(IAsyncResult _response)
         {
           m_dataStore = new UINetworkAdaptor.DataStoreRequest(_response);
-          TorbevoErrorException error = TorbevoHTTPRequest.ResolveResponse<FriendListResponse>(_response, m_dataStore);
+          AcierErrorException error = TorbevoHTTPRequest.ResolveResponse<FriendListResponse>(_response, m_dataStore);
 
           if (error != null)
           {

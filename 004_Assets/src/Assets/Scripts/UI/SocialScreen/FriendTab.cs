@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using TorbevoProtocol;
+using AcierProtocol;
 using Assets.Scripts.UI.Interfaces;
 using Assets.Scripts.UI.Localization;
 

@@ -1,7 +1,7 @@
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.State.SkillWheel;
 using Cynotra.Protocol.Security.md5;
-using TorbevoProtocol;
+using AcierProtocol;
 using Assets.Scripts.UI.Interfaces;
 using Assets.Scripts.UI.Localization;
 using UnityEngine;
@@ -66,11 +66,11 @@ namespace Assets.Scripts.UI.SocialScreen
       return;
     }
 
-    public static void SetAssassinClassLabel(UIExtendedLabel _assassinClassLabel, global::TorbevoProtocol.Assassin.EClassTypeId _classType, TorbevoProtocol.Assassin.EClassTypeId _extendedClassType)
+    public static void SetAssassinClassLabel(UIExtendedLabel _assassinClassLabel, global::AcierProtocol.Assassin.EClassTypeId _classType, AcierProtocol.Assassin.EClassTypeId _extendedClassType)
     {
       _assassinClassLabel.Text = EClassNames.FromEnum((EClassNames.EClassNamesId)_classType).LocalizationID;
 
-      if (_extendedClassType != TorbevoProtocol.Assassin.EClassTypeId.None)
+      if (_extendedClassType != AcierProtocol.Assassin.EClassTypeId.None)
       {
         _assassinClassLabel.Text += EClassNames.FromEnum((EClassNames.EClassNamesId)_extendedClassType).LocalizationID;
       }

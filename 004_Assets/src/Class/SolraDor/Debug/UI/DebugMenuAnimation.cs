@@ -1,4 +1,3 @@
-using Assets.Scripts.Mission.Configuration;
 using UnityEngine;
 using Random = UnityEngine.Random;
 

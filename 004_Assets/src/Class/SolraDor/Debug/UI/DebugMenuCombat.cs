@@ -1,4 +1,3 @@
-using Assets.Scripts.Mission.Configuration;
 using Assets.Scripts.Mission.Logic.RuleSystem;
 
 namespace SolraDor.Debug.UI {

@@ -1,9 +1,7 @@
 using System;
 
-using Assets.Scripts.Mission.Configuration;
 using SharedBaseLib.Core;
 
-using Environment;
 
 using UnityEngine;
 using UnityEngine.SceneManagement;

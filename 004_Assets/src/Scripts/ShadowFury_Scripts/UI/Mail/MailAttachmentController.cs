@@ -1,9 +1,8 @@
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.NGUIExtensions.Tweens;
 
-using TorbevoProtocol;
+using AcierProtocol;
 using FensaZa;
-using TorbevoDebug;
 
 
 using SharedDataLib;
@@ -117,7 +116,7 @@ namespace Assets.Scripts.UI.Mail
         {
         }
 
-        private void HandleResourceGift(TorbevoProtocol.Resources _resources)
+        private void HandleResourceGift(AcierProtocol.Resources _resources)
         {
         }
 

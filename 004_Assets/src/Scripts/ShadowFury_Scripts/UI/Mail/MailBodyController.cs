@@ -1,14 +1,12 @@
 using FensaZa;
 
 using Assets.Scripts.UI.NGUIExtensions;
-using Assets.Scripts.UI.NGUIExtensions.Events;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.Screens.Popup;
 
-using TorbevoProtocol;
+using AcierProtocol;
 using Assets.Scripts.UI.NGUIExtensions.Tweens;
 
-using TorbevoDebug;
 
 using SharedBaseLib;
 

@@ -1,5 +1,5 @@
 using System.Runtime.CompilerServices;
-using TorbevoProtocol;
+using AcierProtocol;
 using Assets.Scripts.Database;
 using ProtoBuf;
 using SharedBaseLib.IO;
@@ -68,7 +68,7 @@ namespace Assets.Scripts.UI.Mail
         private static readonly string s_StoragePath = "RuntimeCache/Mails";
         private static readonly string s_HeaderPath = s_StoragePath + "/Headers.pb";
         private static readonly string s_BodyPath =   s_StoragePath + "/Bodies/";
-        private static readonly TorbevoProtocolSerializer s_serializer = new TorbevoProtocolSerializer();
+        private static readonly AcierProtocolSerializer s_serializer = new AcierProtocolSerializer();
 
         private static void LoadMail()
         {

@@ -2,11 +2,9 @@ using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.NGUIExtensions.Tweens;
 
 using FensaZa;
-using TorbevoProtocol;
+using AcierProtocol;
 
-using TorbevoDebug;
 
-using SharedBaseLib.Analytics;
 
 using Assets.Scripts.Database;
 
@@ -76,7 +74,7 @@ namespace Assets.Scripts.UI.Mail
         //Static header current tapped on
         private static MailHeaderController s_current;
 
-        private TorbevoProtocol.MailHeader m_mailHeader;
+        private AcierProtocol.MailHeader m_mailHeader;
 
         void Awake()
         {

@@ -2,13 +2,10 @@ using System.Collections.Generic;
 
 using Assets.Scripts.UI.Interfaces;
 using Assets.Scripts.UI.Localization;
-using TorbevoDebug;
 using FensaZa;
-using TorbevoProtocol;
+using AcierProtocol;
 
-using MobileBuddyLib;
 
-using SharedBaseLib.Data;
 
 using Assets.Scripts.Database;
 

@@ -2,12 +2,10 @@ using System.Collections.Generic;
 using Assets.Scripts.UI.Interfaces;
 
 using FensaZa;
-using TorbevoProtocol;
+using AcierProtocol;
 
-using SharedBaseLib.Data;
 
 using Assets.Scripts.UI.SocialScreen;
-using TorbevoDebug;
 using Assets.Scripts.Database;
 using Assets.Scripts.UI.Localization;
 

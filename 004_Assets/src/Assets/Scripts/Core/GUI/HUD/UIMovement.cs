@@ -4,6 +4,7 @@ using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.UI.Ingame;
 using Assets.Scripts.UI.Ingame.Behaviours;
 using BaseLib;
+using SolraDor.Messenger;
 
 namespace Assets.Scripts.Mission.HUD
 {

@@ -2,6 +2,7 @@ using System;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.UI.Ingame.Behaviours.Skills;
+using SolraDor.Messenger;
 
 namespace Assets.Scripts.Mission.HUD
 {

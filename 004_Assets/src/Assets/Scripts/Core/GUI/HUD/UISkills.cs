@@ -2,6 +2,7 @@ using Assets.Scripts.Mission.UI;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.UI.Ingame.Behaviours;
+using SolraDor.Messenger;
 
 namespace Assets.Scripts.Mission.HUD
 {

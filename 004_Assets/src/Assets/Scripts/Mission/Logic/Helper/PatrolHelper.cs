@@ -9,6 +9,7 @@ using SharedBaseLib;
 using SharedBaseLib.Core;
 using SharedBaseLib.World;
 using UnityEngine;
+using SolraDor;
 
 namespace Assets.Scripts.Mission.Logic
 {
@@ -40,7 +41,7 @@ namespace Assets.Scripts.Mission.Logic
         {
         }
 
-        public static void Patrol(AssassinCharacter _player, Entities.Patrol _patrol, NavMeshPath _path, TargetApproacher _targetApproacher, ref bool _idling)
+        public static void Patrol(AssassinCharacter _player, Components.Patrol _patrol, NavMeshPath _path, TargetApproacher _targetApproacher, ref bool _idling)
         {
         }
 

@@ -1,7 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using Assets.Scripts.Mission.Logic.Components;
 using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
-using Assets.Scripts.Mission.Logic.StateMachines.AssassinMain.ActiveStance;
 using Assets.Scripts.Mission.Utilities;
 using SharedBaseLib.Core;
 

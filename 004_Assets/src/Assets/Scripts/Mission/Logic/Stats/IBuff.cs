@@ -1,5 +1,4 @@
 using System;
-using Assets.Scripts.Main.UI.DataModelDescGen;
 using static Assets.Scripts.Mission.Definitions.BuffData;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.UI.LogicInterface;

@@ -12,6 +12,7 @@ using UnityEngine;
 using Logger = SolraDor.Utils.Logger;
 using Object = UnityEngine.Object;
 using Random = System.Random;
+using SolraDor;
 
 namespace Assets.Scripts.Mission.Motion.Hotspots
 {

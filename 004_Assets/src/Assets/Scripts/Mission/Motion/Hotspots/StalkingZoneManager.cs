@@ -1,6 +1,7 @@
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
 using UnityEngine;
+using Assets.Scripts.Mission.Logic.Components;
 
 namespace Assets.Scripts.Mission.Motion.Hotspots
 {

@@ -12,6 +12,7 @@ using Fabric;
 using SharedDataLib.LocaManagement;
 using System;
 using UnityEngine;
+using Assets.Scripts.UI.Localization;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours {
     [Serializable]

@@ -15,6 +15,7 @@ using Assets.Scripts.UI.Utils;
 using Assets.Scripts.Utils;
 using UnityEngine;
 using Enum = Assets.Scripts.Mission.Utilities.Enum;
+using Assets.Scripts.UI.Ingame.Behaviours.Skills;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours
 {

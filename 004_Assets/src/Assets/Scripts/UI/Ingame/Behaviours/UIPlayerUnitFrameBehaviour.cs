@@ -2,6 +2,7 @@ using UnityEngine;
 using AcierProtocol;
 using Assets.Scripts.UI.Ingame.Behaviours;
 using Assets.Scripts.Mission.UI.LogicInterface;
+using Assets.Scripts.Mission;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours
 {

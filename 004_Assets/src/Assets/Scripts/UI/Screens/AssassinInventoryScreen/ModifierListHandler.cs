@@ -1,6 +1,5 @@
 using AcierProtocol;
 using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
-using Assets.Scripts.Protocol;
 using Assets.Scripts.UI.Localization;
 using Database;
 using UnityEngine;

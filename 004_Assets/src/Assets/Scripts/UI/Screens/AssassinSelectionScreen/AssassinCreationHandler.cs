@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using AcierProtocol;
 using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
-using Assets.Scripts.Protocol;
 using Assets.Scripts.UI.Behaviours;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.Screens.AssassinInventoryScreen;

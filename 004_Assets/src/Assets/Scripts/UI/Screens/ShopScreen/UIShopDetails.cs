@@ -12,6 +12,7 @@ using Assets.Scripts.UI.Screens.ShopScreen;
 using SharedBaseLib;
 using SharedBaseLib.Core;
 using Assets.Scripts.Utils.BBMath;
+using Assets.Scripts.Network.Shop;
 
 namespace Assets.Scripts.UI.Screens.ShopScreen 
 {

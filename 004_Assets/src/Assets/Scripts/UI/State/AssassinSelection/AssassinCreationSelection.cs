@@ -1,4 +1,4 @@
-using TorbevoProtocol.Assassin;
+using static AcierProtocol.Assassin;
 
 namespace Assets.Scripts.UI.State.AssassinSelection
 {

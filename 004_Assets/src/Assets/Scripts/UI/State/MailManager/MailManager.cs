@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Network;
-using AwesomeSocket;
-using TorbevoProtocol;
+using AcierProtocol;
 
 namespace Assets.Scripts.UI.State.MailManager
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using TorbevoProtocol;
+using AcierProtocol;
 using Assets.Scripts.UI.Interfaces;
 
 namespace Assets.Scripts.UI.State.MissionSelection

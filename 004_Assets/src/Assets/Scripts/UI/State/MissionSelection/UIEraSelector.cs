@@ -1,4 +1,4 @@
-using TorbevoProtocol;
+using AcierProtocol;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.State.MissionSelection

@@ -1,11 +1,6 @@
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.Actors;
-using Assets.Scripts.Mission.Logic.Services.StateMachine.Player.MissionGame;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Service_PlayerStateMachine;
-using StateMachines.Player;
 using UnityEngine;
-using Utils;
 
 public static class CameraStateHelper
 {

@@ -10,6 +10,7 @@ using Assets.Scripts.UI.NGUIExtensions.Tweens;
 using Assets.Scripts.UI.Loading;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.UI.EnvironmentBridge;
+using AcierProtocol;
 
 namespace Assets.Scripts.UI.Behaviours {
 	public class UIAssassinSelectionHelper : MonoBehaviour {

@@ -1,5 +1,6 @@
 using Assets.Scripts.Engine;
 using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.Components;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
 {

@@ -10,6 +10,7 @@ using Assets.Scripts.UI.TweenHandling;
 using Challenge = SharedDataLib.Challenge.Challenge;
 using Object = System.Object;
 using SharedDataLib.Mission;
+using AcierProtocol;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing
 {

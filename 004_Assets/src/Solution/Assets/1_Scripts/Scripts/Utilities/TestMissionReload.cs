@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Utils;
 using UnityEngine;
+using Assets.Scripts.Mission;
 
 public class TestMissionReload : MonoBehaviour
 {

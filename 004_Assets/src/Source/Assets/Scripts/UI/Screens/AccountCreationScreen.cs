@@ -403,37 +403,37 @@ namespace Assets.Scripts.UI.Screens
 
         private void ShowLoadingInitOverlay()
         {
-            ScreenManager.Instance.GetUIUtilityScreen.ShowWait(_waitText: StringTableId.FacebookLoading,
+            UIScreenManager.Instance.GetUIUtilityScreen.ShowWait(_waitText: StringTableId.FacebookLoading,
                 _fnOnButtonPress: null);
         }
 
         private void ShowLoadingLogin()
         {
-            ScreenManager.Instance.GetUIUtilityScreen.ShowWait(_waitText: StringTableId.FacebookLogin,
+            UIScreenManager.Instance.GetUIUtilityScreen.ShowWait(_waitText: StringTableId.FacebookLogin,
                 _fnOnButtonPress: null);
         }
 
         private void ShowLoadingFetchingUser()
         {
-            ScreenManager.Instance.GetUIUtilityScreen.ShowWait(_waitText: StringTableId.FacebookFetchingUser,
+            UIScreenManager.Instance.GetUIUtilityScreen.ShowWait(_waitText: StringTableId.FacebookFetchingUser,
                 _fnOnButtonPress: null);
         }
 
         private void ShowLoadingFetchingFacebookName()
         {
-            ScreenManager.Instance.GetUIUtilityScreen.ShowWait(_waitText: StringTableId.FacebookFetchingName,
+            UIScreenManager.Instance.GetUIUtilityScreen.ShowWait(_waitText: StringTableId.FacebookFetchingName,
                 _fnOnButtonPress: null);
         }
 
         private void ShowLoadingUplayOverlay()
         {
-            ScreenManager.Instance.GetUIUtilityScreen.ShowWait(_waitText: StringTableId.UplayLoading,
+            UIScreenManager.Instance.GetUIUtilityScreen.ShowWait(_waitText: StringTableId.UplayLoading,
                 _fnOnButtonPress: null);
         }
 
         private void HideLoadingOverlay()
         {
-            ScreenManager.Instance.GetUIUtilityScreen.HideWait();
+            UIScreenManager.Instance.GetUIUtilityScreen.HideWait();
         }
 
         private void LoginWithFacebook()

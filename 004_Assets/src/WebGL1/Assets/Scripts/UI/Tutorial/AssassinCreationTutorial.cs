@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Assets.Scripts.UI.Interfaces;
 using Assets.Scripts.UI.Tutorial.Flow;
 using Assets.Scripts.UI.Utils;
+using AcierProtocol;
 
 namespace Assets.Scripts.UI.Tutorial
 {

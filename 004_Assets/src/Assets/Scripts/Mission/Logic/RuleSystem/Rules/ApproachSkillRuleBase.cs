@@ -3,6 +3,7 @@ using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.RuleSystem.Triggers;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using SharedBaseLib.Core;
+using Assets.Scripts.Mission.Logic.StateMachines;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
 {

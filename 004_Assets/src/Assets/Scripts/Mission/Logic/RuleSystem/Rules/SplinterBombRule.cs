@@ -2,6 +2,7 @@ using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.RuleSystem.Triggers;
 using SharedBaseLib.Core;
+using Assets.Scripts.Mission.Logic.Stats;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
 {

@@ -6,6 +6,7 @@ using static Assets.Scripts.Mission.AI.Actions.ReactOnTargetActions;
 using static Assets.Scripts.Mission.AI.Actions.SidetrackedActions;
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
 using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.AI.Actions;
 
 namespace Assets.Scripts.Mission.AI.NpcBehavior
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using AcierProtocolSerializer;
+using SolraDor.Messenger;
 
 namespace Assets.Scripts.Mission.Logic.StateMachines
 {

@@ -216,7 +216,7 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
         private void ClaimItem(AcierProtocol.Item _item)
         {
 
-            var assassin = ScreenManager.Instance.GetUIComponent<UIAssassinSelectionState>().CurrentAssassin;
+            var assassin = UIScreenManager.Instance.GetUIComponent<UIAssassinSelectionState>().CurrentAssassin;
 
             var slot = assassin.GetFreeItemSlot(_item.Category);
 
@@ -239,7 +239,7 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
         private void EquipItem(AcierProtocol.Item _item)
         {
 
-            var assassin = ScreenManager.Instance.GetUIComponent<UIAssassinSelectionState>().CurrentAssassin;
+            var assassin = UIScreenManager.Instance.GetUIComponent<UIAssassinSelectionState>().CurrentAssassin;
 
             var slot = assassin.GetFreeItemSlot(_item.Category);
 
@@ -269,7 +269,7 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
         private void UnEquipItem(AcierProtocol.Item _item)
         {
-            var assassin = ScreenManager.Instance.GetUIComponent<UIAssassinSelectionState>().CurrentAssassin;
+            var assassin = UIScreenManager.Instance.GetUIComponent<UIAssassinSelectionState>().CurrentAssassin;
 
 
             _item.UnequipRequest(delegate (IAsyncResult _ar)
@@ -300,7 +300,7 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
                         if (ar.Error == ErrorCode.NoError)
                         {
-                            ScreenManager.Instance.StartScreenCoroutine(DisableScreen());
+                            UIScreenManager.Instance.StartScreenCoroutine(DisableScreen());
                         }                    
                     }
                 });
@@ -313,7 +313,7 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
             if (EquipmentChanged != null)
                 EquipmentChanged(m_item, false);
 
-            var otherScreen = ScreenManager.Instance.GetUIComponent<UIAssassinInventoryState>().InventoryScreen;
+            var otherScreen = UIScreenManager.Instance.GetUIComponent<UIAssassinInventoryState>().InventoryScreen;
 
             if (otherScreen.InventoryListHandler.CompareItems != null)
             {
@@ -361,10 +361,10 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
                     switch (_asyncRequest.State)
                     {
                         case AsyncRequest.EState.Waiting:
-                            ScreenManager.Instance.GetUIUtilityScreen.ShowMaskedWait(_fnOnButtonPress: null, _autoReset: true);
+                            UIScreenManager.Instance.GetUIUtilityScreen.ShowMaskedWait(_fnOnButtonPress: null, _autoReset: true);
                             break;
                         case AsyncRequest.EState.Completed:
-                            ScreenManager.Instance.GetUIUtilityScreen.HideWait();
+                            UIScreenManager.Instance.GetUIUtilityScreen.HideWait();
                             switch (_asyncRequest.Error)
                             {
                                 case ErrorCode.NoError:
@@ -405,12 +405,12 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
                     switch (_asyncRequest.State)
                     {
                         case AsyncRequest.EState.Waiting:
-                            ScreenManager.Instance.GetUIUtilityScreen.ShowWait(_waitText: StringTableId.ConfirmWait, _fnOnButtonPress: null);
+                            UIScreenManager.Instance.GetUIUtilityScreen.ShowWait(_waitText: StringTableId.ConfirmWait, _fnOnButtonPress: null);
                             break;
                         case AsyncRequest.EState.Completed:
-                            ScreenManager.Instance.GetUIUtilityScreen.HideWait();
+                            UIScreenManager.Instance.GetUIUtilityScreen.HideWait();
 
-                                    var assassinId = ScreenManager.Instance.GetUIComponent<UIAssassinSelectionState>().CurrentAssassin.ID;
+                                    var assassinId = UIScreenManager.Instance.GetUIComponent<UIAssassinSelectionState>().CurrentAssassin.ID;
 
                                     var currentItem = Social.LocalUser.Assassins.CurrentAssassin.EquippableSlots.Where(_x => _x.CurrentEquippable != null).ToList().Find(_x => _x.CurrentEquippable.Payload == _parameter.Item);
 

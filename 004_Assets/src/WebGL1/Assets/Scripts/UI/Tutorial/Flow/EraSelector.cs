@@ -5,6 +5,7 @@ using Assets.Scripts.UI.Screens.Popup;
 using Assets.Scripts.UI.Types;
 using Assets.Scripts.UI.Utils;
 using UnityEngine;
+using Assets.Scripts.UI.Database;
 
 namespace Assets.Scripts.UI.Tutorial.Flow
 {

@@ -3,6 +3,7 @@ using Assets.Scripts.UI.Screens.DecryptionScreen;
 using Assets.Scripts.UI.Screens.Popup;
 using Assets.Scripts.UI.Utils;
 using UnityEngine;
+using Assets.Scripts.UI.Database;
 
 namespace Assets.Scripts.UI.Tutorial.Flow
 {

@@ -5,6 +5,7 @@ using Assets.Scripts.UI.Interfaces;
 using Assets.Scripts.UI.Screens.AssassinNamingScreen;
 using Assets.Scripts.UI.Utils;
 using UnityEngine;
+using Assets.Scripts.UI.Providers;
 
 namespace Assets.Scripts.UI.Tutorial.Flow
 {

@@ -2,9 +2,7 @@ namespace Assets.Scripts.UI.Missions.MissionSelection
 {
     using System;
     using Assets.Scripts.Database;
-    using Assets.Scripts.Model;
     using AcierProtocol;
-    using AcierProtocol.Element.Region;
     using static FensaZa.Provider.MissionList;
     using UI.NGUIExtensions.Tweens;
     using TweenHandling;

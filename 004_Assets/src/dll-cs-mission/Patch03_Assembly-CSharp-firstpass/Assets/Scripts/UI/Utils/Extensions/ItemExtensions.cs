@@ -1,5 +1,4 @@
 using AcierProtocol;
-using Assets.Scripts.Communication.Messages;
 using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
 using Assets.Scripts.UI.Localization;
 using System;

@@ -2,12 +2,11 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using Assets.Scripts.Mission.Cache;
 using Assets.Scripts.UI.Screens.SkillTreeScreen;
 using Assets.Scripts.UI.Types;
 using Assets.Scripts.UI.Utils.Extensions;
 
-using TorbevoProtocol;
+using AcierProtocol;
 using static Assets.Scripts.Mission.Definitions.SkillData;
 
 namespace Assets.Scripts.UI.Screens.SkillTreeScreen

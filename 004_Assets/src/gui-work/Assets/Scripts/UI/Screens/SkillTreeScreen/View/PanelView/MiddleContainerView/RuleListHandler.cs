@@ -2,13 +2,11 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using Assets.Scripts.Mission.Cache;
 using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.Types;
 
-using TorbevoProtocol.Assassin_extensions;
 
 namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 {

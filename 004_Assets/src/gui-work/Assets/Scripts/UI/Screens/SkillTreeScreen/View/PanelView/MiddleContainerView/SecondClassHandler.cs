@@ -2,13 +2,12 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using Assets.Scripts.Network.SaveDataSerializer.Json;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.Types;
 using Assets.Scripts.UI.Utils;
 
-using TorbevoProtocol;
+using AcierProtocol;
 
 namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 {

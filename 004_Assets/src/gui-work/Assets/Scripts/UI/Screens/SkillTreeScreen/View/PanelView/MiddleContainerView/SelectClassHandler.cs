@@ -1,14 +1,13 @@
 using System.Collections.Generic;
 
-using TorbevoProtocol;
-using TorbevoProtocol.Assassin_extensions;
+using AcierProtocol;
 using Assets.Scripts.UI.Localization;
 using UnityEngine;
 
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.Screens.SkillTreeScreen;
 
-using EClassTypeId = TorbevoProtocol.Assassin.EClassTypeId;
+using EClassTypeId = AcierProtocol.Assassin.EClassTypeId;
 
 namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 {

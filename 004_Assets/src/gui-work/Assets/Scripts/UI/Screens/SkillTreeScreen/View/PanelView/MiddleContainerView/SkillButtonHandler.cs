@@ -2,13 +2,12 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using TorbevoProtocol;
-using TorbevoProtocol.AssassinSkillInTraining;
+using AcierProtocol;
+using static AcierProtocol.AssassinSkillInTraining;
 
 using Assets.Scripts.UI.Screens.SkillTreeScreen;
 using Assets.Scripts.UI.Types;
 
-using TorbevoProtocol.Assassin_extensions;
 
 namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 {

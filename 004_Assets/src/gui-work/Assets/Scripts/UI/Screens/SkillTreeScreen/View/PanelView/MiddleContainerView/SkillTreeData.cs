@@ -2,13 +2,10 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using TorbevoProtocol;
-using TorbevoProtocol.Assassin_extensions;
+using AcierProtocol;
 
-using Assets.Scripts.Mission.Cache;
 using Assets.Scripts.UI.Screens.SkillTreeScreen;
 using Assets.Scripts.UI.Types;
-using Assets.Scripts.UI.Screens.Common;
 using Assets.Scripts.UI.Utils.Extensions;
 
 namespace Assets.Scripts.UI.Screens.SkillTreeScreen

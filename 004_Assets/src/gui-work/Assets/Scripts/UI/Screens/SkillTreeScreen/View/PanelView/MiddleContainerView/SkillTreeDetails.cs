@@ -1,24 +1,17 @@
 using System.Collections.Generic;
 
-using TorbevoProtocol;
-using TorbevoProtocol.Assassin_extensions;
-using TorbevoProtocol.AssassinSkillInTraining;
+using AcierProtocol;
+using static AcierProtocol.AssassinSkillInTraining;
 using ProtoBuf;
 
 using UnityEngine;
 
-using Assets.Scripts.Mission.Cache;
-using Assets.Scripts.Mission.Cache.Players;
 using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Network.Utils;
-using Assets.Scripts.Network.Utils.Extensions;
 using Assets.Scripts.UI.EnvironmentBridge;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.ScreenManager;
-using Assets.Scripts.UI.Screens.Common;
 using static Assets.Scripts.UI.Screens.Popup.PopUpConfiguration;
-using Assets.Scripts.UI.Screens.Reward;
 using Assets.Scripts.UI.Screens.SkillTreeScreen;
 using Assets.Scripts.UI.Types;
 using Assets.Scripts.UI.Utils;
@@ -191,12 +184,12 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
         }
 
-        private void UnlockTierAsync(UIAssasinId _assassin, int _tierId, TorbevoProtocol.AssassinSkillInTraining.SkillClass _class)
+        private void UnlockTierAsync(UIAssasinId _assassin, int _tierId, AcierProtocol.AssassinSkillInTraining.SkillClass _class)
         {
 
         }
         
-        private void UnlockSkillAsync(UIAssasinId _assassin, int _tierId, TorbevoProtocol.AssassinSkillInTraining.SkillClass _class)
+        private void UnlockSkillAsync(UIAssasinId _assassin, int _tierId, AcierProtocol.AssassinSkillInTraining.SkillClass _class)
 		{
 
 		}

@@ -2,9 +2,9 @@ using UnityEngine;
 
 using Assets.Scripts.UI.Screens.SkillTreeScreen;
 
-using TorbevoProtocol.AssassinSkillInTraining;
+using static AcierProtocol.AssassinSkillInTraining;
 
-using TorbevoProtocol;
+using AcierProtocol;
 
 namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 {

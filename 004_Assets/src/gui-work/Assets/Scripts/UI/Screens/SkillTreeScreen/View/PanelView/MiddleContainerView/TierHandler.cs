@@ -5,13 +5,11 @@ using UnityEngine;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.Utils.Extensions;
 
-using TorbevoProtocol;
-using Assets.Scripts.Mission.Cache;
+using AcierProtocol;
 using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.UI.Screens.SkillTreeScreen;
 using Assets.Scripts.UI.Types;
-using TorbevoProtocol.AssassinSkillInTraining;
-using TorbevoProtocol.Assassin_extensions;
+using static AcierProtocol.AssassinSkillInTraining;
 
 namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 {
