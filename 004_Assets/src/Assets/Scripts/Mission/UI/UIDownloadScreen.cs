@@ -248,7 +248,7 @@ namespace Assets.Scripts.Mission.UI
 
             if ( m_loadDownloadScreenOperation != null )
             {
-                Resources.UnloadUnusedAssets();
+                UnityEngine.Resources.UnloadUnusedAssets();
                 ResourceManager.Instance.Unload(m_loadDownloadScreenOperation, "UIDownloadScreen");
                 m_loadDownloadScreenOperation = null;
             }

@@ -61,7 +61,7 @@ namespace Assets.Scripts.Mission.UI
         public bool IsRunning { get; private set; }
         public EMissionType MissionType { get; private set; }
         public ILogicInterface LogicInterface { get; private set; }
-        public Camera UICamera { get; private set; }
+        public UnityEngine.Camera UICamera { get; private set; }
         public UIRoot UISharedRoot { get; private set; }
         public UILayoutManager LayoutManager { get; private set; }
 
@@ -424,7 +424,7 @@ namespace Assets.Scripts.Mission.UI
 
         private void SetupCamera()
         {
-            UICamera = GetComponentInChildren<Camera>();
+            UICamera = GetComponentInChildren<UnityEngine.Camera>();
 
             UICanvasResizer.Instance.UiCamera = UICamera;
             TutorialManager = new UITutorialManager(this);

@@ -12,7 +12,7 @@ namespace Assets.Scripts.UI {
 		[SerializeField]
 		private	UITexture			m_codexThumbnail = null;
 		[SerializeField]
-		private	Animation			m_animationClip = null;
+		private	UnityEngine.Animation			m_animationClip = null;
 
 		#endregion
 		

@@ -78,7 +78,7 @@ public class SkillButton : MonoBehaviour
 		{
 			if( m_textureUp && m_textureUp != value )
 			{
-				Resources.UnloadAsset( m_textureUp );
+				UnityEngine.Resources.UnloadAsset( m_textureUp );
 			}
 			
 			if( value != null )
@@ -99,7 +99,7 @@ public class SkillButton : MonoBehaviour
 		{
 			if( m_textureDown && m_textureDown != value )
 			{
-				Resources.UnloadAsset( m_textureDown );
+				UnityEngine.Resources.UnloadAsset( m_textureDown );
 			}
 			
 			if( value != null )
@@ -145,12 +145,12 @@ public class SkillButton : MonoBehaviour
 	{
 		if (SkillTextureUp)
 		{
-			Resources.UnloadAsset(SkillTextureUp);
+			UnityEngine.Resources.UnloadAsset(SkillTextureUp);
 		}
 
 		if (SkillTextureDown)
 		{
-			Resources.UnloadAsset(SkillTextureDown);
+			UnityEngine.Resources.UnloadAsset(SkillTextureDown);
 		}
 	}
 }

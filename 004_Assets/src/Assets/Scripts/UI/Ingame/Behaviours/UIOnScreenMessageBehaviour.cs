@@ -13,7 +13,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
         public delegate void OnReleaseHandler();
 
         [SerializeField]
-        private Animation m_animationClip;
+        private UnityEngine.Animation m_animationClip;
 
         public UILabel MessageLabel;
         public UITweenHelper TweenHelper;

@@ -10,7 +10,7 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
         public List<EventDelegate> onClick;
 
         [SerializeField]
-        private Animation anim;
+        private UnityEngine.Animation anim;
 
         [SerializeField]
         private UIButton m_button;

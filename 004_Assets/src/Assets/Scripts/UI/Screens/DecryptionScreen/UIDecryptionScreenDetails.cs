@@ -21,7 +21,7 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
         private UIDecryptButtonHandler m_buttonHandler;
 
         [SerializeField]
-        private Animation m_componentListAnimation;
+        private UnityEngine.Animation m_componentListAnimation;
 
         [SerializeField]
         private UIInfoBoxHandler m_infoBoxHandler;

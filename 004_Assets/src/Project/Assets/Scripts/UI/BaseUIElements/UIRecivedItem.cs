@@ -10,9 +10,9 @@ namespace Assets.Scripts.UI.Behaviours {
 		[SerializeField]
 		private UIPortraitTexture	m_itemTexture						= null;
 		[SerializeField]
-		private Animation	m_animationFollow					= null;
+		private UnityEngine.Animation	m_animationFollow					= null;
 		[SerializeField]
-		private Animation	m_animationArrived				= null;
+		private UnityEngine.Animation	m_animationArrived				= null;
 		[SerializeField]
 		private GameObject	m_itemFollow								= null;
 		[SerializeField]

@@ -17,7 +17,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing
     public class UIDebriefingRewardsBehaviour : MonoBehaviour
     {
         #region variables
-        public Animation            LvlUpAnimation;
+        public UnityEngine.Animation            LvlUpAnimation;
         public ParticleSystem       ProgressBarParticles;
         public UIProgressBar        BeforeExpProgressBar;
         public BBTweenProgressBar   AfterExpProgressBar;

@@ -47,8 +47,8 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
         public float SwitchingMissionDisplayTime;
         private const float m_transissionTime = 2.5f;
 
-        public Animation TrackerAnimation;
-        public Animation CheckBoxAnimation;
+        public UnityEngine.Animation TrackerAnimation;
+        public UnityEngine.Animation CheckBoxAnimation;
 
         public UISprite ObjectiveIcon;
         public UIToggle ObjectivStatusBox;

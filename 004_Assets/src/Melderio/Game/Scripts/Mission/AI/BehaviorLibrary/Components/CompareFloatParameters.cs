@@ -8,7 +8,7 @@ public class CompareFloatParameters : Assets.Scripts.Mission.AI.BehaviorLibrary.
     #region MEMBERS
 
     private const float DefaultValue = default(float);
-    private const EComparisonOperator DefaultOperator = EComparisonOperator.GreaterThanOrEqual;
+    private const EComparisonOperator DefaultOperator = EComparisonOperator.GreaterOrEqual;
 
     private float m_value;
     private EComparisonOperator m_operator;

@@ -8,7 +8,7 @@ public class CompareIntParameters : Assets.Scripts.Mission.AI.BehaviorLibrary.Co
     #region MEMBERS
 
     private const int DefaultValue = default(int);
-    private const EComparisonOperator DefaultOperator = EComparisonOperator.GreaterThanOrEqual;
+    private const EComparisonOperator DefaultOperator = EComparisonOperator.GreaterOrEqual;
 
     private int m_value;
     private EComparisonOperator m_operator;
