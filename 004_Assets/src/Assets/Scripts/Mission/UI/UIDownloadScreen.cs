@@ -27,6 +27,7 @@ using AssetBundleData;
 using SharedBaseLib.Core;
 using SharedBaseLib.System.Cache;
 using AssetsUnityCache = SharedBaseLib.System.Cache.AssetsUnityCache;
+using Assets.Scripts.Audio;
 
 namespace Assets.Scripts.Mission.UI
 {
@@ -247,7 +248,7 @@ namespace Assets.Scripts.Mission.UI
 
             if ( m_loadDownloadScreenOperation != null )
             {
-                Resources.UnloadUnusedAssets();
+                UnityEngine.Resources.UnloadUnusedAssets();
                 ResourceManager.Instance.Unload(m_loadDownloadScreenOperation, "UIDownloadScreen");
                 m_loadDownloadScreenOperation = null;
             }

@@ -10,13 +10,14 @@ using Assets.Scripts.UI.TweenHandling;
 using Challenge = SharedDataLib.Challenge.Challenge;
 using Object = System.Object;
 using SharedDataLib.Mission;
+using AcierProtocol;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing
 {
     public class UIDebriefingRewardsBehaviour : MonoBehaviour
     {
         #region variables
-        public Animation            LvlUpAnimation;
+        public UnityEngine.Animation            LvlUpAnimation;
         public ParticleSystem       ProgressBarParticles;
         public UIProgressBar        BeforeExpProgressBar;
         public BBTweenProgressBar   AfterExpProgressBar;
