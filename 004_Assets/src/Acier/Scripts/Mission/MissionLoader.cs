@@ -1,28 +1,15 @@
 using System;
-using FensaZa.Connection;
-using FensaZa.Security;
-using Assets.Scripts.Framework;
 using Assets.Scripts.Mission.Definitions;
 using LORNEREX.Mobile.Net;
 using LORNEREX.Mobile.Net.Http;
 using Database;
 using Mission;
-using Mission.Godslayer;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using PelteVan.Framework.Core;
 using SharedDataLib.Mission;
 using SharedDataLib.Mission.Serialization;
-using SharedEnvironmentLib.Mission.Serialization.Zone;
-using PelteVan.Framework.AssetManagement;
-using PelteVan.Framework.DataStructures;
 using Assets.Scripts.Mission.UI;
-using BB.AcierProtocol;
-using SharedDataLib.Mission.Serialization.Setup;
-using SharedDataLib.Npc;
 using SolraDor.Mission.Motion;
-using UnityEngine.AI;
-using Assets.Scripts.IFacebook;
 
 
 namespace Assets.Scripts.Mission

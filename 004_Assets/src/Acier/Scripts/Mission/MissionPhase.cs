@@ -5,7 +5,6 @@ using Assets.Scripts.Mission.Mission;
 
 using Assets.Scripts.Mission.UI;
 using Debug = UnityEngine.Debug;
-using PelteVan.Framework.Core;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission

@@ -1,6 +1,6 @@
 using System.Collections.ObjectModel;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.EntityTypes;
+using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
 using Assets.Scripts.Mission.Logic.Stats;
 using AssetBundleData;
 using Database;

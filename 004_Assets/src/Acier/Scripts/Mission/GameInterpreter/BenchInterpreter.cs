@@ -1,7 +1,5 @@
-using Assets.Scripts.Mission.Logic.Engine;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.UI;
-using Assets.Scripts.Mission.UI.Widgets;
 using SolraDor.Messenger;
 using UnityEngine;
 using SolraDor.Common;

@@ -11,7 +11,7 @@ using SolraDor.Utils;
 
 using Assets.Scripts.Mission.Logic.Stats;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.EntityTypes;
+using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.Mission.UI.LogicInterface;

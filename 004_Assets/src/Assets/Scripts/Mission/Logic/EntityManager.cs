@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.EntityTypes;
+using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
 using AcierProtocol;
 using SharedBaseLib.Core;
 using UnityEngine;

@@ -1,17 +1,17 @@
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.EntityTypes;
+using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
 using System.Collections.ObjectModel;
 
 namespace Assets.Scripts.Mission.Logic
 {
     public interface IEntity : IDefinitionCarrier, IEntityStatsCarrier
     {
-        event Entity.EntityRegistrationDelegate OnEntityRegistered;
+        event EntityManager.EntityRegistrationDelegate OnEntityRegistered;
 
-        event Entity.EntityRegistrationDelegate OnEntityInitialized;
+        event EntityManager.EntityRegistrationDelegate OnEntityInitialized;
 
-        event Entity.EntityRegistrationDelegate OnEntityUnregistered;
+        event EntityManager.EntityRegistrationDelegate OnEntityUnregistered;
 
         bool IsValid { get; }
 

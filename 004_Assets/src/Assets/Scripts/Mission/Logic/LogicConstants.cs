@@ -1,6 +1,5 @@
 using AcierProtocol;
 using SharedBaseLib.Core;
-using Assets.Scripts.Mission.MissionLibrary;
 
 namespace Assets.Scripts.Mission.Logic
 {

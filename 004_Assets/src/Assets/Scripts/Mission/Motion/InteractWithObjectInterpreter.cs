@@ -1,6 +1,4 @@
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Messaging;
-using FensaZa.Shared.MissionHolder;
 using UnityEngine;
 using Logger = SolraDor.Utils.Logger;
 

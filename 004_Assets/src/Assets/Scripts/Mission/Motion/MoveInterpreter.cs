@@ -1,8 +1,6 @@
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Messaging;
 using Assets.Scripts.Mission.Motion;
-using FensaZa.Shared.MissionHolder;
 using UnityEngine;
 using SolraDor.Messenger;
 using SolraDor.Utils;

@@ -1,16 +1,10 @@
 using System;
-using Assets.Scripts.Common.Behaviors;
-using Assets.Scripts.Common.Components;
-using Assets.Scripts.Common.Logic;
 using Assets.Scripts.Mission.Definitions;
-using Assets.Scripts.Mission.Definitions.Animations;
 using static Assets.Scripts.Mission.Definitions.NpcData;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.StatsEffects;
 using Assets.Scripts.Mission.Logic.Components;
 using UnityEngine;
 using SharedBaseLib;
-using SharedBaseLib.Utils;
 using SharedBaseLib.Core;
 using Random = UnityEngine.Random;
 using Utils = SharedBaseLib.Utils.Utils;

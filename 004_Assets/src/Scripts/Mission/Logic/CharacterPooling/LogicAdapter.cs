@@ -4,11 +4,8 @@ using System.Collections.Generic;
 using Assets.Scripts.Mission.Definitions;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Systems;
-using Assets.Scripts.Mission.Logic.World;
 using UnityEngine;
 using Random = UnityEngine.Random;
-using Assets.Scripts.Common.Components;
 using SharedBaseLib;
 using SharedBaseLib.Core;
 

@@ -1,5 +1,4 @@
 using System;
-using AcierProtocolSerializer;
 
 namespace Assets.Scripts.Mission.Logic.Stats
 {

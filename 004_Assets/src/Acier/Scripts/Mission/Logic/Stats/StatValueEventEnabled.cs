@@ -1,5 +1,4 @@
 using SolraDor;
-using AcierProtocolSerializer;
 
 namespace Assets.Scripts.Mission.Logic.Stats
 {

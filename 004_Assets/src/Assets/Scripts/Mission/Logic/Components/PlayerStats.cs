@@ -1,9 +1,7 @@
 using Assets.Scripts.Mission.Definitions.SkillData.Attributes.Stats;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.Stats.Helpers;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.Mission.Utilities;
-using Assets.Scripts.Mission.Logic.EntityFactory;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

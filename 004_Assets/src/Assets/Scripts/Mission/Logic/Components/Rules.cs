@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using static Assets.Scripts.Mission.Definitions.SkillData;
-using Assets.Scripts.Mission.Logic.EntityFactory;
 using Assets.Scripts.Mission.Logic.RuleSystem.Effects;
 using Assets.Scripts.Mission.Logic.RuleSystem;
 using Assets.Scripts.Mission.Logic.StateMachines;

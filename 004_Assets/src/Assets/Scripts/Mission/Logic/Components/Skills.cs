@@ -1,7 +1,3 @@
-using Assets.Scripts.Mission.ApproachProfiles.Actions;
-using Assets.Scripts.Mission.GameStates;
-using Assets.Scripts.Mission.Logic.EntityFactory;
-using Assets.Scripts.Mission.Logic.GameModes.Marketing;
 using Assets.Scripts.Mission.Logic.RuleSystem;
 using Assets.Scripts.Mission.Utilities;
 using SharedBaseLib;

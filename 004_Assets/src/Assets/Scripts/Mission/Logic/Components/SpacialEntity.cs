@@ -1,7 +1,6 @@
 using Assets.Scripts.Mission.Logic.Entities;
 using SharedBaseLib.Core;
 using UnityEngine;
-using SolraDor.Pools;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

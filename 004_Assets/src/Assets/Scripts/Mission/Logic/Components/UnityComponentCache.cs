@@ -1,7 +1,5 @@
 using UnityEngine;
 using SharedBaseLib;
-using Assets.Scripts.Mission.Logic.EntityFactory;
-using SolraDor.Pools;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -1,10 +1,7 @@
-using Assets.Scripts.Mission.ApproachProfiles.Actions;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Utilities.Tagging;
 using SharedBaseLib;
-using Assets.Scripts.Mission.Logic.Data;
 
 
 namespace Assets.Scripts.Mission.Logic.Entities

@@ -1,6 +1,5 @@
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Assets.Scripts.Mission.Utilities.Tagging;
 
 using System;
 

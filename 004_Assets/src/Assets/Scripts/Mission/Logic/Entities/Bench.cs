@@ -1,5 +1,3 @@
-using Assets.Scripts.Mission.ApproachProfiles.Actions;
-using Assets.Scripts.Mission.Logic.ApproachProfiles;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.Utilities;
@@ -7,7 +5,6 @@ using SharedBaseLib;
 using SharedBaseLib.Core;
 using UnityEngine;
 using static Assets.Scripts.Mission.Definitions.SkillData;
-using SolraDor.Pools;
 
 namespace Assets.Scripts.Mission.Logic.Entities
 {

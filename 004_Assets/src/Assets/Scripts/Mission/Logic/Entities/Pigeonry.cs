@@ -1,8 +1,6 @@
 using Assets.Scripts.Mission.Logic.Components;
-using Assets.Scripts.Mission.Logic.Teams;
 using SharedBaseLib.Core;
 using AcierProtocol;
-using FM.AttributeTools;
 
 namespace Assets.Scripts.Mission.Logic.Entities
 {

@@ -1,9 +1,6 @@
-using Acier.Core;
 using Assets.Scripts.Mission.Logic.Combat;
 using Assets.Scripts.Mission.Logic.Components;
-using Assets.Scripts.Mission.Logic.Instructions;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using FM.AttributeTools;
 using InitFieldAttribute = FM.AttributeTools.InitFieldAttribute;
 
 

@@ -1,7 +1,6 @@
 using Assets.Scripts.Mission.Logic.Components;
 using AcierProtocol;
 using SharedBaseLib.Core;
-using FM.AttributeTools;
 
 namespace Assets.Scripts.Mission.Logic.Entities
 {

@@ -1,5 +1,4 @@
 using Assets.Scripts.Mission.Logic.Components;
-using FM.AttributeTools;
 
 namespace Assets.Scripts.Mission.Logic.Entities
 {

@@ -1,7 +1,5 @@
 using Assets.Scripts.Mission.Logic.Components;
-using SharedDataLib.Prototypes;
 using UnityEngine;
-using FM.AttributeTools;
 
 namespace Assets.Scripts.Mission.Logic.Entities
 {

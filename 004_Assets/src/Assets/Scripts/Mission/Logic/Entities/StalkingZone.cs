@@ -1,6 +1,5 @@
 using Assets.Scripts.Mission.Logic.Components;
 using UnityEngine;
-using FM.AttributeTools;
 
 namespace Assets.Scripts.Mission.Logic.Entities
 {

@@ -6,8 +6,6 @@ using Assets.Scripts.Mission.Logic.StateMachines;
 using PlayerTransition = Assets.Scripts.Mission.Logic.Components.Transition;
 using UnityEngine;
 using AcierProtocol;
-using Assets.Scripts.Mission.Logic.StateMachines.PlayerProfile;
-using Assets.Scripts.Mission.Utilities.AssassinRendering;
 
 namespace Assets.Scripts.Mission.Logic
 {

@@ -1,5 +1,3 @@
-using Assets.Scripts.Mission.Logic.Base.ActionConditions;
-using Assets.Scripts.Mission.Logic.Base.ActionConditions.Concrete;
 using Assets.Scripts.Mission.Logic.Combat;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;

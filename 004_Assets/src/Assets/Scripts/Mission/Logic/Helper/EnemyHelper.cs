@@ -1,20 +1,11 @@
 using System;
-using C.Acier.Core;
 using SharedBaseLib.Core;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Assets.Scripts.Mission.Logic.StateMachines.CharacterAwareness;
-using Assets.Scripts.Mission.Logic.StateMachines.CharacterAwareness.AlarmedState;
-using Assets.Scripts.Mission.Logic.StateMachines.CharacterAwareness.SeachingState;
-using Flee.PublicTypes;
 using UnityEngine;
-using C.Acier.Core.Constants;
-using C.XML.Tables;
-using C.XML.Tables.Constants;
 using Target = Assets.Scripts.Mission.Logic.StateMachines.CharacterAwareness.Target;
 using Transition = Assets.Scripts.Mission.Logic.Components.Transition;
-using Assets.Scripts.Mission.Logic.StateMachines.CharacterVitality;
 
 namespace Assets.Scripts.Mission.Logic
 {

@@ -1,13 +1,9 @@
-using ConfigCarrier;
-using Assets.Scripts.Helper;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Assets.Scripts.Mission.Logic.StateMachines.PlayerFlee;
 using Assets.Scripts.Mission.Motion;
 using SharedBaseLib;
 using SharedBaseLib.Core;
-using SharedBaseLib.World;
 using UnityEngine;
 using SolraDor;
 

@@ -1,5 +1,4 @@
 using System;
-using Assets.Scripts.Main.UI.DataModelDescGen;
 using Assets.Scripts.Mission.Logic.Components;
 using SharedBaseLib.Serialization;
 

@@ -1,5 +1,3 @@
-using Assets.Scripts.Main.UI.DataModelDescGen;
-using Assets.Scripts.Mission.Definitions.StorageBase;
 using Assets.Scripts.Mission.Utilities;
 using SharedBaseLib.Serialization;
 

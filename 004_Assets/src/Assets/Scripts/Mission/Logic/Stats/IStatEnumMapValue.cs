@@ -1,5 +1,4 @@
 using System;
-using Assets.Scripts.Mission.Definitions.StorageBase;
 using Assets.Scripts.Mission.Utilities;
 using SharedBaseLib.Serialization;
 

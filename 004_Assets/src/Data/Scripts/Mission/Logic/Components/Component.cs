@@ -6,14 +6,25 @@ namespace Assets.Scripts.Mission.Logic.Components
 	{
 		readonly IEntity m_Entity = null;
 
-		public abstract int Priority
+		public virtual int Priority
 		{
-			get;
+			get { return 0; }
+		}
+
+		protected Component()
+		{
 		}
 
 		protected Component(IEntity _entity)
 		{
+			m_Entity = _entity;
 		}
+
+		public IEntity Entity { get { return m_Entity; } }
+
+		public IGameEntity GameEntity { get { return m_Entity as IGameEntity; } }
+
+		public GameObject GameObject { get { return GameEntity != null ? GameEntity.GameObject : null; } }
 
 		public virtual void Attach(EntityWrapperComponent _wrapperComponent)
 		{

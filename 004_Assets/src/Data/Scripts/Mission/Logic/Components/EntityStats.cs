@@ -1,12 +1,9 @@
-using Assets.Scripts.Manager.Utils;
 using static Assets.Scripts.Mission.Definitions.CharacterData;
 using AcierProtocol;
 using Assets.Scripts.Mission.Logic.Combat;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.RuleSystem;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.Updateable;
-using Assets.Scripts.Mission.Manager;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.Mission.Utilities;
 using UnityEngine;

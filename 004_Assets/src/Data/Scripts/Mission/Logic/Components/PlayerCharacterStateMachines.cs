@@ -1,5 +1,3 @@
-using Anim;
-using AudioHighlights;
 using UnityEngine;
 using Assets.Scripts.Mission.Logic.StateMachines;
 

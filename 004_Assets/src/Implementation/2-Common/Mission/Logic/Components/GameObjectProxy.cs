@@ -1,14 +1,8 @@
-using Ragdoll;
 using UnityEngine;
-using Assets.Scripts.Mission.Internal;
 using Assets.Scripts.Mission.Logic.Stats;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Data;
-using Core.Tracing;
 using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.Mission.Definitions;
-using Assets.Scripts.Mission.Space;
-using IFacebook.WildernessLab.FacebookGames.Game;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -1,10 +1,4 @@
-using Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.Definitions;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.Stats.Skills;
-using Assets.Scripts.Mission.Logic.System;
-using SharedBaseLib.RTMath;
-using SharedDataLib.Mission.Skills;
 
 using SolraDor.Messenger;
 
@@ -12,9 +6,7 @@ namespace Assets.Scripts.Mission.Logic.Components
 {
     using IStatValueCollection = Assets.Scripts.Mission.Logic.Stats.IStatValueCollection;
 
-    using Assets.Scripts.Contract.Tuning.Definition;
     using Assets.Scripts.Mission.Logic.Entities;
-    using Assets.Scripts.Mission.Logic.Parsing;
 
     public class InteractionCharacterStats : NpcStats, IInteractionStats
     {

@@ -1,17 +1,9 @@
 using Assets.Scripts.Mission.Logic.Entities;
 using UnityEngine;
 using Assets.Scripts.Mission.Definitions;
-using Assets.Scripts.Mission.Logic.Entities.Animator;
 using SharedDataLib.Mission;
-using Core.Tracing;
-using Assets.Scripts.Common.Utilities;
-using Assets.Scripts.Mission.AppplicationHelpers;
 using SharedBaseLib.Core;
-using SharedEnvironmentLib.Contract;
-using Assets.Scripts.Mission.Space;
 using System.Collections.ObjectModel;
-using Assets.Scripts.Mission.Logic.Components.Interfaces;
-using Assets.Scripts.Mission.UI.HUD.Map;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -1,20 +1,10 @@
 using AcierProtocol;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.Options;
 using Assets.Scripts.Mission.Motion;
-using Assets.Scripts.Mission.Space;
-using SharedBaseLib.RTMath;
-using Core.Tracing;
-using SharedEnvironmentLib.Geometry;
 using UnityEngine;
 using Matrix = SharedEnvironmentLib.Geometry.Matrix;
-using Assets.Scripts.Mission.Internal;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Assets.Scripts.Mission.Logic.StateMachines.PlayerMainStates;
-using Assets.Scripts.Mission.Logic.Entities.Animator;
 using SolraDor.Messenger;
-using SolraDor.Messenger.Driven;
-using Assets.Scripts.Mission.Data;
 using Assets.Scripts.Mission.Utilities;
 using SharedDataLib.Mission;
 

@@ -1,17 +1,9 @@
 using AcierProtocol;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.Options;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Assets.Scripts.Mission.Logic.StateMachines.PlayerMainStates;
 using Assets.Scripts.Mission.Motion;
-using Assets.Scripts.Mission.Space;
-using SharedBaseLib.RTMath;
-using Core.Tracing;
 using Matrix = SharedEnvironmentLib.Geometry.Matrix;
 using SolraDor.Messenger;
-using SolraDor.Messenger.Driven;
-using Assets.Scripts.Mission.Data;
-using Assets.Scripts.Mission.Internal;
 using SharedDataLib.Mission;
 
 namespace Assets.Scripts.Mission.Logic.Components

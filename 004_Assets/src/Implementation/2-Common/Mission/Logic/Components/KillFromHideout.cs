@@ -1,15 +1,8 @@
 using AcierProtocol;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Motion;
-using Assets.Scripts.Mission.Space;
-using SharedBaseLib.RTMath;
 using Matrix = SharedEnvironmentLib.Geometry.Matrix;
-using Assets.Scripts.Mission.Internal;
-using Core.Tracing;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Assets.Scripts.Mission.Logic.StateMachines.PlayerMainStates;
-using Assets.Scripts.Mission.Logic.Entities.Animator;
-using Assets.Scripts.Mission.Data;
 using Assets.Scripts.Mission.Utilities;
 
 namespace Assets.Scripts.Mission.Logic.Components

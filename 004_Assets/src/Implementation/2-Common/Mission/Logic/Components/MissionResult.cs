@@ -1,21 +1,10 @@
-using Assets.Scripts.Mission.Logic.Definitions;
 using SolraDor.Messenger;
-using Assets.Scripts.Mission.Logic.Definitions.Filters;
 using Assets.Scripts.Mission.Definitions;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Assets.Scripts.Mission.Logic.StateMachines.InteractionStates;
-using Assets.Scripts.Mission.Logic.StateMachines.PlayerAlertLevelStates;
-using Assets.Scripts.Mission.Logic.StateMachines.PlayerMainStates;
-using Assets.Scripts.Mission.Space;
-using Assets.Scripts.Mission.Definitions.MatchData;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.System;
 using SharedBaseLib.Core;
-using SharedDataLib.Mission.Skills;
 using Assets.Scripts.Mission.Logic.Combat;
 using AcierProtocol;
-using IFacebook.WildernessLab.FacebookGames.Game;
-using Assets.Scripts.Mission.Logic.StateMachines.PlayerAlertLevelStates.BodyGameStates;
 using static SharedDataLib.Mission.Globals;
 
 namespace Assets.Scripts.Mission.Logic.Components

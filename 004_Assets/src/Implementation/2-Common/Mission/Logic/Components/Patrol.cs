@@ -1,27 +1,15 @@
-using SharedDataLib.Resources;
 using SharedBaseLib.Core;
 using Assets.Scripts.Mission.Logic.Entities;
-using Core.Tracing;
 using Assets.Scripts.Mission.Logic.Stats;
 using AcierProtocol;
 using SharedDataLib.Mission;
-using Assets.Scripts.Mission.Internal;
-using Assets.Scripts.Mission.Logic.Systems.Data;
-using Assets.Scripts.Contract.Tuning.IngameOverwrite;
-using Assets.Scripts.Mission.Logic.Stats.Skills;
-using Assets.Scripts.Mission.Logic.Systems;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using SharedDataLib.Mission.Enums;
 using Assets.Scripts.Mission.Motion.WithoutAgent;
 using Assets.Scripts.Mission.Motion;
-using Assets.Scripts.Mission.Logic.Entities.Options;
 using UnityEngine;
 using Assets.Scripts.Mission.AI.Formations;
-using SharedEnvironmentLib.Utilities;
-using Assets.Scripts.Mission.Logic.Components.Interfaces;
 using Assets.Scripts.Mission.Utilities;
-using Assets.Scripts.Mission.Space;
-using Assets.Scripts.Mission.AI.Components.Policies;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -2,7 +2,7 @@ using Assets.Scripts.Mission.Definitions.WeaponDefinition;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.Entities.Disguises;
-using Assets.Scripts.Mission.Logic.Entities.EntityTypes;
+using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
 using Assets.Scripts.Mission.Logic.Items;
 using Assets.Scripts.Mission.Logic.States;
 using Assets.Scripts.Mission.Logic.Stats;

@@ -1,4 +1,3 @@
-using Assets.Scripts.Mission.Logic.Updateable;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -1,5 +1,3 @@
-using Assets.Scripts.Mission.Logic.Updateable;
-using Assets.Scripts.Mission.Manager;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -1,25 +1,13 @@
 using UnityEngine;
-using Assets.Scripts.Mission.Data;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Assets.Scripts.Mission.Logic.Systems.Helpers;
-using Core.Tracing;
 using Assets.Scripts.Mission.Utilities;
-using Assets.Scripts.Common.Utilities;
 using AcierProtocol;
-using Assets.Scripts.Mission.Options;
-using Assets.Scripts.Mission.Logic.Entities.Options;
 using Assets.Scripts.Mission.Camera;
-using Assets.Scripts.Mission.Logic.Entities.Animator;
-using Assets.Scripts.Mission.Native;
 using Assets.Scripts.Mission.UI;
 using SolraDor.Messenger;
-using Assets.Scripts.Mission.Logic.StateMachines.CharacterPartialStates;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Internal;
 using SharedBaseLib.Core;
-using SharedDataLib.EventManagement.Models.Scopes;
-using IFacebook.WildernessLab.FacebookGames.Game;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -5,7 +5,6 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 {
   using Assets.Scripts.Mission.Logic.Entities;
   using Utilities;
-  using Utilities.Array;
 
   public class PatrolSeduce : StateMachineBase<Patrol, PatrolSeduce>
   {

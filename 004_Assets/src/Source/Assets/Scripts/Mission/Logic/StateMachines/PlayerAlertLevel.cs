@@ -1,15 +1,11 @@
 using System.Linq;
-using Assets.Scripts.Mission.Logic.EntityComponents;
 using SolraDor;
 using SolraDor.Messenger;
 
 namespace Assets.Scripts.Mission.Logic.StateMachines
 {
   using SharedBaseLib.Core;
-  using SharedBaseLib.Core.DataStructures;
-  using Assets.Scripts.Core;
   using Entities;
-  using Shared;
   using Utilities;
   using UnityEngine;
 

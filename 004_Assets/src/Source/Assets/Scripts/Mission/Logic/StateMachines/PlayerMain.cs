@@ -1,18 +1,13 @@
 using System.Collections.Generic;
-using AcierProtocolSerializer;
 using SolraDor.Messenger;
 
 namespace Assets.Scripts.Mission.Logic.StateMachines
 {
   #region <Usings>
   using Entities;
-  using SharedBaseLib.Ai.Common;
   using SharedDataLib;
-  using SharedDataLib.EntityDefinitions.AiDefs;
   using System;
   using Utilities;
-  using Utilities.Array;
-  using Shared;
   using UnityEngine;
 
   #endregion // </Usings>

@@ -1,5 +1,4 @@
 using Assets.Scripts.Mission.Logic.Components;
-using AcierProtocolSerializer;
 
 namespace Assets.Scripts.Mission.Logic.Stats
 {
