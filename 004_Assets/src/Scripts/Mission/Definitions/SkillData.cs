@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.RuleSystem;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.Stats.StatModifiers;
 using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
 using Assets.Scripts.Mission.Motion;
 using Assets.Scripts.Mission.UI.LogicInterface;

@@ -7,12 +7,9 @@ using System.Collections.Generic;
 
 using UnityEngine;
 using SharedBaseLib.Core;
-using SharedBaseLib.Debugging;
 using SharedBaseLib.Serialization;
 using SolraDor.Utils;
-using SolraDor.ContentManager;
 using Database;
-using Database.EntryData;
 using AcierProtocol;
 using Assets.Scripts.Mission.Logic.Entities;
 using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
@@ -20,10 +17,7 @@ using Assets.Scripts.Mission.Logic.Stats;
 using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
 using Assets.Scripts.Mission.Logic.RuleSystem;
 using Assets.Scripts.Mission.UI.LogicInterface;
-using Assets.Scripts.Mission.Data;
 using Assets.Scripts.Mission.Logic;
-using Assets.Scripts.Mission.Logic.Items;
-using PlayerHubLib.Data;
 using Attachment = Assets.Scripts.Mission.Logic.Items.Attachment;
 
 namespace Assets.Scripts.Mission.Definitions

@@ -1,12 +1,10 @@
 using System;
 using SharedBaseLib.Serialization;
 using Database;
-using Database.EntryData;
 
 using Assets.Scripts.Mission.Logic.Stats;
 using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
 using Assets.Scripts.Mission.UI.LogicInterface;
-using Assets.Scripts.Mission.Data;
 
 namespace Assets.Scripts.Mission.Definitions
 {

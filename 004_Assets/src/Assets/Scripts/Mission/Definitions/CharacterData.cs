@@ -5,25 +5,19 @@ using System.Linq;
 
 using SharedBaseLib;
 using SharedBaseLib.Core;
-using SharedBaseLib.Debugging;
 using Database;
-using Database.EntryData;
 using AcierProtocol;
 using UnityEngine;
 using SharedBaseLib.Serialization;
 using SolraDor.Utils;
-using SolraDor.ContentManager;
 using Assets.Scripts.Animation;
-using Assets.Scripts.Mission.Data;
 using Assets.Scripts.Mission.Logic.Entities;
 using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
 using Assets.Scripts.Mission.Logic.RuleSystem;
 using Assets.Scripts.Mission.Logic.Stats;
 using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
-using Assets.Scripts.Mission.States;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.Mission.Utilities;
-using AcierProtocolSerializer;
 
 namespace Assets.Scripts.Mission.Definitions
 {

@@ -1,17 +1,10 @@
 using System;
 using AcierProtocol;
-using AcierProtocolSerializer;
-using AcierProtocolSerializer.Protobuf;
 using Assets.Scripts.Mission.Logic.RuleSystem;
 using AssetBundleData;
-using AssetId;
 using Database;
-using Database.EntryData;
 using SharedBaseLib.Core;
 using SharedBaseLib.Serialization;
-using SolraDor.ContentManager;
-using SolraDor.ContentManager.AssetAccess;
-using SolraDor.ContentManager.AssetDeliveryEnvironment;
 using SolraDor.Utils;
 using INamedDataObject = AcierProtocolSerializer.INamedDataObject;
 

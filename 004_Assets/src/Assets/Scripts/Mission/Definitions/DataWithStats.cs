@@ -9,10 +9,8 @@ using Assets.Scripts.Mission.Logic.Combat;
 using Assets.Scripts.Mission.Logic.RuleSystem;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.UI.LogicInterface;
-using Assets.Scripts.Mission.Data;
 
 using Database;
-using Database.EntryData;
 using UnityEngine;
 using Assets.Scripts.Mission.Utilities;
 

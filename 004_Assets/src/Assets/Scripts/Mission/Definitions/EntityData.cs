@@ -1,12 +1,9 @@
 using SharedBaseLib.Core;
-using SharedBaseLib.Debugging;
 using SharedBaseLib.Serialization;
 
 using Database;
-using Database.EntryData;
 
 using UnityEngine;
-using SolraDor.ContentManager;
 using SolraDor.Utils;
 
 using Assets.Scripts.Mission.Logic.Stats;
@@ -16,8 +13,6 @@ using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using AcierProtocol;
-using AcierProtocolSerializer;
-using Assets.Scripts.Mission.Data;
 using Assets.Scripts.Mission.Logic.RuleSystem;
 
 namespace Assets.Scripts.Mission.Definitions

@@ -1,6 +1,5 @@
 using SharedBaseLib.Serialization;
 using Database;
-using Database.EntryData;
 using Assets.Scripts.Mission.Logic.Stats;
 
 namespace Assets.Scripts.Mission.Definitions

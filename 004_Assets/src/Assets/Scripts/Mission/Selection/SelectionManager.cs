@@ -1,6 +1,5 @@
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Messaging;
 using SharedBaseLib;
 using UnityEngine;
 using SolraDor.Messenger;

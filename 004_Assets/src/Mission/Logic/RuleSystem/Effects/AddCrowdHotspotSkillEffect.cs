@@ -2,12 +2,9 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
 {
     using AcierProtocol;
     using Assets.Scripts.Animation;
-    using Assets.Scripts.Mission.Globals;
     using Assets.Scripts.Mission.Logic.Components;
     using Assets.Scripts.Mission.Logic.Stats;
-    using Assets.Scripts.Mission.ObjectTypes;
     using Assets.Scripts.Mission.Utilities;
-    using SharedBaseLib.GameplayConstants.Types;
 
     public class AddCrowdHotspotSkillEffect<T, TPayload> : SkillEffectBase<T, TPayload>
         where T : ISkillsCarrier

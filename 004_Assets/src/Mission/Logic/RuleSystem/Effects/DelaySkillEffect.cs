@@ -5,7 +5,6 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
     using AcierProtocol;
     using Assets.Scripts.Mission.Logic.Entities;
     using Assets.Scripts.Animation;
-    using Assets.Scripts.Utilities;
 
     public class DelaySkillEffect<T, TPayload> : SkillEffectBase<T, TPayload>
         where T : ISkillsCarrier, ISuperBuffsStatsCarrier

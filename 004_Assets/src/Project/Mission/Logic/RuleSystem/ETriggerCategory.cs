@@ -38,6 +38,8 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem
         NoBirth = 1 << (int)ETriggerCategory.NoBirth,
 
         Count = 1 << (int)ETriggerCategory.Count,
+        Skill = Count << 1,
+        Birth = Count << 2,
 
         PlayerMainStates = Roaming | InCombat | HidingInObject | HidingInPatrol | BeingChased | Parcour | Other,
         MainStates = PlayerMainStates | HidingInStalkingZone,

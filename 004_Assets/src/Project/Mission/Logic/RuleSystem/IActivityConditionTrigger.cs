@@ -2,6 +2,6 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem
 {
     public interface IActivityConditionTrigger : ITrigger
     {
-        bool ActivityCondition { get; }
+        bool ActivityCondition { get; set; }
     }
 }

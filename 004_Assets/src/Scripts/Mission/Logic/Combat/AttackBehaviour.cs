@@ -1,12 +1,7 @@
 using Assets.Scripts.Animation;
-using Assets.Scripts.Common.ObjectPool;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.States;
-using Assets.Scripts.Mission.Logic.World;
 using UnityEngine;
-using Assets.Scripts.Common.Debug;
-using Assets.Scripts.Common.Logic;
 
 namespace Assets.Scripts.Mission.Logic.Combat
 {

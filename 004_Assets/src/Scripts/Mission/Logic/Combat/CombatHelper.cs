@@ -1,9 +1,7 @@
 using System.Text;
 using Assets.Scripts.Animation;
-using Assets.Scripts.Common.Debug;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.States;
 using Utils = SharedBaseLib.Utils.Utils;
 
 namespace Assets.Scripts.Mission.Logic.Combat

@@ -7,5 +7,15 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem
         public RuleTypes()
         {
         }
+
+        public bool GetLookupName(string _name, int _try, ref string _result)
+        {
+            if (_try > 0)
+            {
+                return false;
+            }
+            _result = _name;
+            return true;
+        }
     }
 }

@@ -9,6 +9,7 @@ namespace Assets.Scripts.Mission.Logic.Components
     {
         public EntityIdSkillPayload(EntityId _id)
         {
+            Id = _id;
         }
 
         #region Properties

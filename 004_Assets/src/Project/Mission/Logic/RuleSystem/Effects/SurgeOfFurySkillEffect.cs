@@ -1,11 +1,10 @@
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
 {
-    using Assets.Scripts.Mission.Combat;
+    using Assets.Scripts.Mission.Logic.Components;
     using Assets.Scripts.Mission.Logic.Entities;
     using Assets.Scripts.Mission.Logic.Stats;
-    using SharedBaseLib.Math;
 
-    public class SurgeOfFurySkillEffect : SweepSkillEffectWrapperBase<PlayerCharacter, ISkillPayload, PlayerCharacter>
+    public partial class SurgeOfFurySkillEffect : SweepSkillEffectWrapperBase<PlayerCharacter, ISkillPayload, PlayerCharacter>
     {
         private const float StartAngle = 180.0f;
         private const float SweepAngle = 360f;

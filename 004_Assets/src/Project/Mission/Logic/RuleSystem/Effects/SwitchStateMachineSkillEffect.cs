@@ -1,6 +1,5 @@
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
 {
-    using Assets.Scripts.Mission.Entities;
     using Assets.Scripts.Mission.Logic.Components;
     using Assets.Scripts.Mission.Logic.Entities;
     using Assets.Scripts.Mission.Logic.Stats;

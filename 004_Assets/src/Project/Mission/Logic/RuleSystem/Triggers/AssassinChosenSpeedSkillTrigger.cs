@@ -3,7 +3,6 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
     using AcierProtocol;
     using Assets.Scripts.Mission.Logic.Components;
     using Assets.Scripts.Mission.Logic.Entities;
-    using Assets.Scripts.Mission.Logic.StateMachines.Payload.MovementStateMachine;
     using SharedBaseLib.Core;
 
     public class AssassinChosenSpeedSkillTrigger : CategorySkillTriggerBase<AssassinCharacter, ISkillPayload>

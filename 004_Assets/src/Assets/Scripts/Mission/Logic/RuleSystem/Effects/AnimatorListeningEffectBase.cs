@@ -1,4 +1,3 @@
-using Assets.Scripts.Mission.Logic.Animator;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Stats;
 

@@ -1,7 +1,5 @@
 using Assets.Scripts.Mission.Logic.Components;
-using Assets.Scripts.Mission.Logic.Entities.EntityStats;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.Stats.Buffs;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.Mission.Utilities;
 

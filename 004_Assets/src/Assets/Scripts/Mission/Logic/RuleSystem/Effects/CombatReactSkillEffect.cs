@@ -1,6 +1,5 @@
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Assets.Scripts.Mission.Logic.StateMachines.CharacterCondition;
 using Assets.Scripts.Mission.Logic.Entities;
 using UnityEngine;
 

@@ -17,6 +17,10 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
 
         bool m_IsAbortable;
 
+        protected EffectBase() : this(EEffectType.Invalid, null)
+        {
+        }
+
         protected EffectBase(EEffectType _type, IRule _owner)
         {
             m_Type = _type;
@@ -48,11 +52,13 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
 
         public Predicate<IEffect, IRulesCarrier> Predicate
         {
+            get { return m_Predicate; }
             set { m_Predicate = value; }
         }
 
         public ETriggerCategoryFlags Categories
         {
+            get { return m_Categories; }
             set { m_Categories = value; }
         }
 
@@ -61,6 +67,19 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
             set { m_IsAbortable = value; }
         }
 
-        protected abstract IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats);
+        public virtual bool GetIsCategoryMatching(IRulesCarrier _entity)
+        {
+            return true;
+        }
+
+        public IEffectInstance Apply(IRulesCarrier _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            return Apply((T)_entity, _stats);
+        }
+
+        protected virtual IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            return null;
+        }
     }
 }

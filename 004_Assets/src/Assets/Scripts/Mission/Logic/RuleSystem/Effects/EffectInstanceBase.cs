@@ -4,6 +4,10 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
     {
         IEffect m_effect;
 
+        protected EffectInstanceBase() : this(null)
+        {
+        }
+
         protected EffectInstanceBase(IEffect _effect)
         {
             m_effect = _effect;
@@ -14,7 +18,15 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
             get { return m_effect; }
             private set { m_effect = value; }
         }
-        public abstract bool Update();
+        public virtual bool DemandAbortAll
+        {
+            get { return false; }
+        }
+
+        public virtual bool Update()
+        {
+            return false;
+        }
 
         public abstract void Abort();
     }

@@ -1,7 +1,4 @@
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.Items;
-using Assets.Scripts.Mission.Logic.States;
-using Assets.Scripts.Mission.Logic.Stats.Buffs;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects

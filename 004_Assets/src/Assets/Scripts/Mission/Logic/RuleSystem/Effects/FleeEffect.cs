@@ -1,7 +1,6 @@
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.Stats.Buffs;
 using Assets.Scripts.Mission.Utilities;
 using SharedBaseLib.Core;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Assets.Scripts.Mission.Definitions.WeaponDefinition;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.Entities.Disguises;
@@ -6,8 +5,6 @@ using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
 using Assets.Scripts.Mission.Logic.Items;
 using Assets.Scripts.Mission.Logic.States;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.Stats.Buffs;
-using Assets.Scripts.Mission.MissionManagement;
 using SharedBaseLib.Core;
 using UnityEngine;
 

@@ -1,12 +1,10 @@
 using SharedBaseLib.Core;
-using Assets.Scripts.Mission.Definitions.WeaponDefinition;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
 using Assets.Scripts.Mission.Logic.Items;
 using Assets.Scripts.Mission.Logic.States;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.MissionManagement;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects

@@ -1,5 +1,4 @@
 using SharedBaseLib.Core;
-using SharedBaseLib.Networking;
 using Assets.Scripts.Mission.Logic.Components;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects

@@ -1,4 +1,3 @@
-using SharedBaseLib.Networking;
 using Assets.Scripts.Mission.Logic.Components;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects

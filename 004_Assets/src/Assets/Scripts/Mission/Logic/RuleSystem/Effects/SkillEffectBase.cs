@@ -1,4 +1,3 @@
-using SharedBaseLib.Networking;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Stats;
 
@@ -13,7 +12,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         public override void Reset()
         {
             m_payload = null;
-            TargetEntityId = EntityId.Invalid;
+            TargetEntityId = EntityId.InvalidId;
         }
 
         public override void ComputeTargetEntityId(IRulesCarrier _rulesCarrier)

@@ -1,9 +1,5 @@
 using Assets.Scripts.Mission.Logic.Components;
 using UnityEngine;
-using Assets.Scripts.Manager;
-using SkillSystem;
-using SharedDataLib.Mission.Effects;
-using UniLinq;
 using Assets.Scripts.UI;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects

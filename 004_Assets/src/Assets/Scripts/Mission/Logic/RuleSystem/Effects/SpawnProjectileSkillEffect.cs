@@ -1,11 +1,7 @@
-using Assets.Scripts.Mission.Definitions.PrefabData;
-using Assets.Scripts.Mission.Logic.Collider;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using static Assets.Scripts.Mission.Definitions.ProjectileData;
-using Assets.Scripts.Mission.Logic.Movement.MovementData;
 using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
-using Assets.Scripts.Mission.Utilities.Cooldown;
 using Assets.Scripts.Mission.Logic.Stats;
 using Assets.Scripts.Engine;
 

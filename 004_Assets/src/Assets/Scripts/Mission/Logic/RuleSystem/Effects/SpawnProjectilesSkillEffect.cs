@@ -5,9 +5,7 @@ using Assets.Scripts.Mission.Definitions;
 using static Assets.Scripts.Mission.Definitions.ProjectileData;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Weapons;
 using SharedBaseLib.Core;
-using SharedBaseLib.Logging;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
 {

@@ -1,4 +1,3 @@
-using Assets.Scripts.Mission.Logic.Collider;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using SharedBaseLib.Core;

@@ -1,7 +1,6 @@
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.UI.LogicInterface.LevelEditorItems.Animations;
 using SharedBaseLib.Core;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects

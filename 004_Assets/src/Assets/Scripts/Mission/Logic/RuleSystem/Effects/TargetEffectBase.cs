@@ -1,12 +1,19 @@
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
+using UnityEngine;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
 {
         public abstract class TargetEffectBase<T> : EffectBase<T>, ITargetCarrier, IEffect, ITargetEffect where T : IRulesCarrier
         {
+            public ETargetSource TargetSource
+            {
+                get { return this.m_targetSource; }
+            }
+
             public EntityId TargetEntityId
             {
+                get { return this.m_TargetEntityId; }
                 set
                 {
                     this.m_TargetEntityId = value;
@@ -17,12 +24,12 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
             {
                 switch (this.m_targetSource)
                 {
-                    case ETargetSource.Self:
+                    case ETargetSource.RuleOwner:
                         {
-                            this.TargetEntityId = new EntityId(EntityId.EEntityType.Character, (int)_rulesCarrier.Id);
+                            this.TargetEntityId = _rulesCarrier.Id;
                             break;
                         }
-                    case ETargetSource.Target:
+                    case ETargetSource.Payload:
                         {
                             if (_rulesCarrier is ITargetCarrier)
                             {
@@ -30,14 +37,14 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
                             }
                             else
                             {
-                                Clog.Fatal(Clog.Name(typeof(TargetEffectBase<T>).Name) + " needs a target carrier");
-                                this.m_TargetEntityId = EntityId.Null;
+                                Debug.LogError(typeof(TargetEffectBase<T>).Name + " needs a target carrier");
+                                this.m_TargetEntityId = EntityId.InvalidId;
                             }
                             break;
                         }
                     default:
-                        Clog.Fatal(Clog.Name(typeof(TargetEffectBase<T>).Name) + " no predefined m_targetSource specified: " + this.m_targetSource);
-                        this.m_TargetEntityId = EntityId.Null;
+                        Debug.LogError(typeof(TargetEffectBase<T>).Name + " no predefined m_targetSource specified: " + this.m_targetSource);
+                        this.m_TargetEntityId = EntityId.InvalidId;
                         break;
                 }
             }

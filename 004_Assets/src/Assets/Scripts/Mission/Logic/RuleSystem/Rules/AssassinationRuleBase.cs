@@ -1,13 +1,8 @@
-using Assets.Scripts.Mission.Definitions.GameObjectData;
-using Assets.Scripts.Mission.Logic.Archetypes.ArchetypeParameters;
 using Assets.Scripts.Mission.Logic.Components;
-using Assets.Scripts.Mission.Logic.Definitions.EffectData;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.Stats;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using static Assets.Scripts.Mission.Logic.StateMachines.PlayerMain.TargetState;
-using Assets.Scripts.Mission.Logic.World;
-using Assets.Scripts.Mission.UI.LogicInterface.LevelEditorItems.Animations;
 using Assets.Scripts.Mission.Utilities;
 using SharedBaseLib.Core;
 

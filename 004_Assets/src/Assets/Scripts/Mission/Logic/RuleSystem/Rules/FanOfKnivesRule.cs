@@ -1,5 +1,4 @@
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.World;
 using SharedBaseLib.Core;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules

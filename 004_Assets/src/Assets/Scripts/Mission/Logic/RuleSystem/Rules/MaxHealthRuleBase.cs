@@ -1,9 +1,7 @@
-using Assets.Scripts.Mission.Logic.Archetypes.ArchetypeParameters;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.RuleSystem.Effects;
 using Assets.Scripts.Mission.Logic.Stats;
 using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
-using Assets.Scripts.Mission.Logic.StateMachines.PlayerMain.Death;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
 {

@@ -4,11 +4,11 @@ using System.Collections.ObjectModel;
 using Assets.Scripts.Engine;
 using static Assets.Scripts.Mission.Definitions.RuleData;
 using Assets.Scripts.Mission.Logic.Components;
-using Assets.Scripts.Mission.Logic.Effects;
 using Assets.Scripts.Mission.Logic.RuleSystem.Effects;
 using Assets.Scripts.Mission.Logic.RuleSystem.Triggers;
 using Assets.Scripts.Mission.Logic.Stats;
 using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
+using Assets.Scripts.Mission.Utilities;
 using SharedBaseLib.Core;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
@@ -41,9 +41,81 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
 
             private IEnumerable<float> m_Parameters;
             
+            protected RuleBase() : this(null, null)
+            {
+            }
+
             protected RuleBase(IRuleDefinition _definition, IEnumerable<float> _parameters)
             {
+                this.m_Definition = _definition;
                 this.m_Parameters = _parameters;
+            }
+
+            public Enum<RuleTypes> Type
+            {
+                get { return this.m_Definition.Type; }
+            }
+
+            public IRuleDefinition Definition
+            {
+                get { return this.m_Definition; }
+            }
+
+            public BuffedReadonlyStatValueCollection StatValueCollection
+            {
+                get { return this.m_StatValueCollection; }
+            }
+
+            public ReadOnlyCollection<ITrigger> Triggers
+            {
+                get { return this.m_TriggersAccess; }
+            }
+
+            public ReadOnlyCollection<ITrigger> MandatoryTriggers
+            {
+                get { return this.m_MandatoryTriggersAccess; }
+            }
+
+            public ReadOnlyCollection<IEffect> Effects
+            {
+                get { return this.m_EffectsAccess; }
+            }
+
+            public bool GetAreCategoryFlagsMatching(IRulesCarrier _entity)
+            {
+                foreach (ITrigger trigger in this.m_MandatoryTriggersAccess)
+                {
+                    if (!trigger.GetIsCategoryMatching(_entity))
+                    {
+                        return false;
+                    }
+                }
+                return true;
+            }
+
+            public bool IsFulfilled(IRulesCarrier _entity, Predicate<ITrigger, IRulesCarrier> _triggerCondition)
+            {
+                foreach (ITrigger trigger in this.m_TriggersAccess)
+                {
+                    if (!_triggerCondition(trigger, _entity))
+                    {
+                        return false;
+                    }
+                }
+                return true;
+            }
+
+            public bool MeetsActivityConditions(IRulesCarrier _entity)
+            {
+                foreach (ITrigger trigger in this.m_TriggersAccess)
+                {
+                    IActivityConditionTrigger activityTrigger = trigger as IActivityConditionTrigger;
+                    if (activityTrigger != null && activityTrigger.ActivityCondition && !trigger.GetIsCategoryMatching(_entity))
+                    {
+                        return false;
+                    }
+                }
+                return true;
             }
             
             public IEnumerable<float> Parameters

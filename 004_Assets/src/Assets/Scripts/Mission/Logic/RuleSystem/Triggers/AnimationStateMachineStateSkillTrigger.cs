@@ -1,5 +1,4 @@
 using Assets.Scripts.Mission.Logic.Components;
-using Assets.Scripts.Mission.UI.LogicInterface.LevelEditorItems.Animations;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
 {

@@ -6,6 +6,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
     {
         public bool ActivityCondition
         {
+            get { return this.m_activityCondition; }
             set
             {
                 this.m_activityCondition = value;

@@ -1,4 +1,3 @@
-using Assets.Scripts.Main.UI.DataModelDescGen;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
@@ -6,8 +5,6 @@ using Assets.Scripts.Mission.Logic.Stats;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using SharedBaseLib.Core;
 using SharedBaseLib.Serialization;
-using SharedEnvironmentLib.Data;
-using SharedEnvironmentLib.Serialization;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
 {

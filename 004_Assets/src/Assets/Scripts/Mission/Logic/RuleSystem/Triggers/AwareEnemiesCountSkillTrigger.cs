@@ -1,10 +1,8 @@
 using System;
-using Assets.Scripts.Main.UI.DataModelDescGen;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.Stats.Computed;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using SharedBaseLib.Core;
 using SharedBaseLib.Serialization;

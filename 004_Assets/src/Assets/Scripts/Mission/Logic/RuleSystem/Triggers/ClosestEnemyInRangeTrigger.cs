@@ -1,6 +1,3 @@
-using Assets.Scripts.Main.Logic.RuleSystem;
-using Assets.Scripts.Main.UI.DataModelDescGen;
-using Assets.Scripts.Main.Utilities;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.Logic.Stats;

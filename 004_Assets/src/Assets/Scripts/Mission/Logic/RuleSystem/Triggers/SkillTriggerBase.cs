@@ -14,6 +14,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
 
             public ISkillPayload Payload
             {
+                get { return this.m_Payload; }
                 set
                 {
                     this.m_Payload = value;
@@ -22,6 +23,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
 
             public bool DelayedCheck
             {
+                get { return this.m_delayedCheck; }
                 set
                 {
                     this.m_delayedCheck = value;
@@ -30,6 +32,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
 
             public bool ActivityCondition
             {
+                get { return this.m_activityCondition; }
                 set
                 {
                     this.m_activityCondition = value;

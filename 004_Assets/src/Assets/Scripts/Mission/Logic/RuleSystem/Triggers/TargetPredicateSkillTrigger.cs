@@ -1,13 +1,9 @@
-using Assets.Scripts.Main.UI.DataModelDescGen;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.Stats.Computed;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using SharedBaseLib.Core;
 using SharedBaseLib.Serialization;
-using SharedEnvironmentLib.Data;
-using SharedEnvironmentLib.Serialization;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
 {

@@ -5,8 +5,14 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
 {
         public abstract class TargetTriggerBase<T> : TriggerBase<T>, ITargetCarrier, ITrigger, ITargetTrigger where T : IRulesCarrier
         {
+            public ETargetSource TargetSource
+            {
+                get { return this.m_targetSource; }
+            }
+
             public EntityId TargetEntityId
             {
+                get { return this.m_targetEntityId; }
                 set
                 {
                     this.m_targetEntityId = value;

@@ -1,18 +1,12 @@
 using Assets.Scripts.Animation;
 using Assets.Scripts.Audio;
-using Assets.Scripts.Audio.Helper;
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
 using Assets.Scripts.Mission.AI.Helper;
-using Assets.Scripts.Mission.Gameplay.Environment.Level.Room;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.RuleSystem.Effects;
-using Assets.Scripts.Mission.Options.Common.Types;
 using Assets.Scripts.Mission.Selection;
-using Assets.Scripts.Mission.StateMachine.InputStateMachine;
 using Assets.Scripts.Mission.UI.LogicInterface;
-using Assets.Scripts.Mission.Gameplay.Environment.Level.Breakables;
-using Assets.Scripts.Mission.Stealth;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission.Logic.Combat

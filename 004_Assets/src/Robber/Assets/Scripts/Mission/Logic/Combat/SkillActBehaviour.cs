@@ -5,7 +5,6 @@ using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.RuleSystem.Effects;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.Utilities;
-using Assets.Scripts.Mission.Vo;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission.Logic.Combat
