@@ -39,8 +39,29 @@ namespace Assets.Scripts.Mission.Definitions
 			#endregion Serialization
 
 			#region Properties
+			public override Type InstanceType
+			{
+				get { return m_ClassType; }
+			}
+
+			public Type ClassType
+			{
+				get { return m_ClassType; }
+			}
+
+			public Enum<RuleTypes> Type
+			{
+				get { return m_Type; }
+			}
+
+			public Enum<SkillTypes> SkillType
+			{
+				get { return m_SkillType; }
+			}
+
 			public GameID EffectPackageGameID
 			{
+				get { return m_EffectPackageGameID; }
 				set { m_EffectPackageGameID = value; }
 			}
 			#endregion Properties
@@ -80,6 +101,18 @@ namespace Assets.Scripts.Mission.Definitions
 
 		public RuleData()
 		{
+		}
+
+		public IRuleDefinition GetDefinition(Enum<RuleTypes> _type)
+		{
+			foreach (RuleDefinition definition in m_Definitions)
+			{
+				if (definition.Type.Equals(_type))
+				{
+					return definition;
+				}
+			}
+			return null;
 		}
 
 		private void AddDefinition(RuleDefinition _definition)

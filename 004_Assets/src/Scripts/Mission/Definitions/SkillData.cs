@@ -78,12 +78,13 @@ namespace Assets.Scripts.Mission.Definitions
 		public class SkillDefinition : Data.Definition, ISkillDefinition
 		{
 			#region Fields
-			private Enum<SkillTypes> m_Type = SkillTypes.Invalid;
+			private Enum<SkillTypes> m_Type = Enum<SkillTypes>.Invalid;
 			private int m_Rank;
 			private int m_MaxRank;
-			private Enum<SkillTypes> m_BaseSkillType = SkillTypes.Invalid;
-			private Enum<RuleTypes> m_RuleType = RuleTypes.Invalid;
+			private Enum<SkillTypes> m_BaseSkillType = Enum<SkillTypes>.Invalid;
+			private Enum<RuleTypes> m_RuleType = Enum<RuleTypes>.Invalid;
 			private ETriggerCategoryFlags m_Categories;
+			private ETriggerFrequency m_Frequency;
 			private ESkillActivationType m_ActivationType;
 			private int m_Priority;
 			private bool m_Blocking = true;
@@ -114,23 +115,97 @@ namespace Assets.Scripts.Mission.Definitions
 			#endregion Serialization
 
 			#region Properties
+			public override Type InstanceType
+			{
+				get { return typeof(SkillDefinition); }
+			}
+
+			public Enum<SkillTypes> Type
+			{
+				get { return m_Type; }
+			}
+
+			public int Rank
+			{
+				get { return m_Rank; }
+			}
+
+			public Enum<SkillTypes> BaseSkillType
+			{
+				get { return m_BaseSkillType; }
+			}
+
+			public int MaxRank
+			{
+				get { return m_MaxRank; }
+			}
+
+			public Enum<RuleTypes> RuleType
+			{
+				get { return m_RuleType; }
+			}
+
+			public ETriggerFrequency Frequency
+			{
+				get { return m_Frequency; }
+			}
+
+			public ETriggerCategoryFlags Categories
+			{
+				get { return m_Categories; }
+			}
+
+			public ESkillActivationType ActivationType
+			{
+				get { return m_ActivationType; }
+			}
+
+			public bool Blocking
+			{
+				get { return m_Blocking; }
+			}
+
+			public bool ForceSkillWheel
+			{
+				get { return m_ForceSkillWheel; }
+			}
+
+			public bool Abortable
+			{
+				get { return m_Abortable; }
+			}
+
+			public int Priority
+			{
+				get { return m_Priority; }
+			}
+
+			public RuleData.IRuleDefinition RuleDefinition
+			{
+				get { return RuleData.Instance.GetDefinition(m_RuleType); }
+			}
+
 			public LocaKey NameLocaKey
 			{
+				get { return m_NameLocaKey; }
 				set { m_NameLocaKey = value; }
 			}
 
 			public LocaKey DescriptionLocaKey
 			{
+				get { return m_DescriptionLocaKey; }
 				set { m_DescriptionLocaKey = value; }
 			}
 
 			public UnityResource IconUp
 			{
+				get { return m_IconUp; }
 				set { m_IconUp = value; }
 			}
 
 			public UnityResource IconDown
 			{
+				get { return m_IconDown; }
 				set { m_IconDown = value; }
 			}
 			#endregion Properties
@@ -151,6 +226,11 @@ namespace Assets.Scripts.Mission.Definitions
 			#region Fields
 			private EInteractionReason m_InteractionReason;
 			private IconMaterial m_IconMaterial;
+			private float m_MaxDistance;
+			private float m_MinDistance;
+			private float m_StartDistance;
+			private float m_MinHeight;
+			private float m_StartHeight;
 			private AcierProtocol.EMovementSpeed m_Speed;
 			private bool m_StopAfterApproaching;
 			private bool m_RetainPathAfterApproaching;
@@ -165,6 +245,63 @@ namespace Assets.Scripts.Mission.Definitions
 				m_DataSerializer.Serialize(_s, ref m_InteractionReason);
 			}
 			#endregion Serialization
+
+			#region Properties
+			public EInteractionReason InteractionReason
+			{
+				get { return m_InteractionReason; }
+			}
+
+			public IconMaterial IconMaterial
+			{
+				get { return m_IconMaterial; }
+			}
+
+			public float MaxDistance
+			{
+				get { return m_MaxDistance; }
+			}
+
+			public float MinDistance
+			{
+				get { return m_MinDistance; }
+			}
+
+			public float StartDistance
+			{
+				get { return m_StartDistance; }
+			}
+
+			public float MinHeight
+			{
+				get { return m_MinHeight; }
+			}
+
+			public float StartHeight
+			{
+				get { return m_StartHeight; }
+			}
+
+			public AcierProtocol.EMovementSpeed Speed
+			{
+				get { return m_Speed; }
+			}
+
+			public bool StopAfterApproaching
+			{
+				get { return m_StopAfterApproaching; }
+			}
+
+			public bool RetainPathAfterApproaching
+			{
+				get { return m_RetainPathAfterApproaching; }
+			}
+
+			public TargetApproacher.EModeFlags ApproachingModeFlags
+			{
+				get { return m_ApproachingModeFlags; }
+			}
+			#endregion Properties
 		}
 
 		public interface IApproachSkillDefinition : Data.IDefinition, ISkillDefinition

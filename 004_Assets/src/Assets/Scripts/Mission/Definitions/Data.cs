@@ -6,7 +6,6 @@ using Database;
 using SharedBaseLib.Core;
 using SharedBaseLib.Serialization;
 using SolraDor.Utils;
-using INamedDataObject = AcierProtocolSerializer.INamedDataObject;
 
 namespace Assets.Scripts.Mission.Definitions
 {
@@ -16,18 +15,29 @@ namespace Assets.Scripts.Mission.Definitions
 
         public abstract partial class Definition : DBEntry, IDefinition
         {
+            protected static readonly DefinitionSerializer m_DataSerializer = new DefinitionSerializer();
+
             private readonly int m_Id;
             public abstract Type InstanceType { get; }
 
-            protected Definition(AssetBundleInfo _assetBundleInfo) : base(_assetBundleInfo, true)
+            public int Id
+            {
+                get { return this.m_Id; }
+            }
+
+            protected Definition() : this(null)
             {
             }
 
-            protected Definition(AssetBundleInfo _assetBundleInfo, bool _addToDefinitionManager) : base(_assetBundleInfo, _addToDefinitionManager)
+            protected Definition(AssetBundleInfo _assetBundleInfo) : base(_assetBundleInfo)
             {
             }
 
-            protected Definition(AssetBundleInfo _assetBundleInfo, bool _addToDefinitionManager, Definition _definition) : base(_assetBundleInfo, _addToDefinitionManager)
+            protected Definition(AssetBundleInfo _assetBundleInfo, bool _addToDefinitionManager) : base(_assetBundleInfo)
+            {
+            }
+
+            protected Definition(AssetBundleInfo _assetBundleInfo, bool _addToDefinitionManager, Definition _definition) : base(_assetBundleInfo)
             {
                 this.m_Id = _definition.m_Id;
             }

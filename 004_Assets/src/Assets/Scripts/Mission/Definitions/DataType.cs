@@ -15,5 +15,20 @@ namespace Assets.Scripts.Mission.Definitions
         {
             this.m_gameID = new GameID(_gameID.Guid);
         }
+
+        public GameID GameID
+        {
+            get { return this.m_gameID; }
+        }
+
+        public bool IsValid
+        {
+            get { return this.DataManager.IsValid((TType)this); }
+        }
+
+        public int CompareTo(TType _other)
+        {
+            return this.m_gameID.Guid.CompareTo(_other.m_gameID.Guid);
+        }
     }
 }

@@ -63,6 +63,10 @@ namespace Database
 
 		public string Name
 		{
+			get
+			{
+				return m_Name;
+			}
 			set
 			{
 				m_Name = value;
