@@ -20,6 +20,11 @@ namespace Assets.Scripts.Mission.Definitions
 		private readonly BBDictionary<GameID, NpcDefinition> m_DefinitionsByGameID = new BBDictionary<GameID, NpcDefinition>();
 		private readonly BBDictionary<string, NpcDefinition> m_DefinitionsByName = new BBDictionary<string, NpcDefinition>();
 		private readonly BBList<NpcType> m_Types = new BBList<NpcType>();
+
+		public BBList<NpcType> Types
+		{
+			get { return m_Types; }
+		}
 		private readonly ReadOnlyCollection<NpcType> m_TypesAccess;
 
 		public static readonly IStatsHelper[] StatsHelpers = null;
@@ -93,81 +98,97 @@ namespace Assets.Scripts.Mission.Definitions
 			#region Properties
 			public AcierProtocol.ENpcCategory Category
 			{
+				get { return m_category; }
 				set { m_category = value; }
 			}
 
 			public int ThreatLevel
 			{
+				get { return m_threatLevel; }
 				set { m_threatLevel = value; }
 			}
 
 			public AcierProtocol.EEra Age
 			{
+				get { return m_age; }
 				set { m_age = value; }
 			}
 
 			public int MapWeight
 			{
+				get { return m_mapWeight; }
 				set { m_mapWeight = value; }
 			}
 
 			public int UnlockLevel
 			{
+				get { return m_unlockLevel; }
 				set { m_unlockLevel = value; }
 			}
 
 			public float CloseRangeFactorStrikingAssasination
 			{
+				get { return m_closeRangeFactorStrikingAssasination; }
 				set { m_closeRangeFactorStrikingAssasination = value; }
 			}
 
 			public float CloseRangeFactorStealthAssasination
 			{
+				get { return m_closeRangeFactorStealthAssasination; }
 				set { m_closeRangeFactorStealthAssasination = value; }
 			}
 
 			public float CloseRangeFactorCombat
 			{
+				get { return m_closeRangeFactorCombat; }
 				set { m_closeRangeFactorCombat = value; }
 			}
 
 			public float CloseRangeAngleOverwriteStalking
 			{
+				get { return m_closeRangeAngleOverwriteStalking; }
 				set { m_closeRangeAngleOverwriteStalking = value; }
 			}
 
 			public float StayAlarmedMinTime
 			{
+				get { return m_stayAlarmedMinTime; }
 				set { m_stayAlarmedMinTime = value; }
 			}
 
 			public float MomentOfChaosTime
 			{
+				get { return m_momentOfChaosTime; }
 				set { m_momentOfChaosTime = value; }
 			}
 
 			public GameID WeaponGameID
 			{
+				get { return m_weaponGameID; }
 				set { m_weaponGameID = value; }
 			}
 
 			public GameID RangedWeaponGameID
 			{
+				get { return m_rangedWeaponGameID; }
 				set { m_rangedWeaponGameID = value; }
 			}
 
 			public GameID HumanoidPrefabOverride
 			{
+				get { return m_humanoidPrefabOverride; }
 				set { m_humanoidPrefabOverride = value; }
 			}
 
 			public float HidingSpotInspectionDistance
 			{
+				get { return m_HidingSpotInspectionDistance; }
 				set { m_HidingSpotInspectionDistance = value; }
 			}
 
 			public EHidingSpotFlags HidingSpotInspectionMask
 			{
+				get { return m_HidingSpotInspectionMask; }
 				set { m_HidingSpotInspectionMask = value; }
 			}
 			#endregion Properties

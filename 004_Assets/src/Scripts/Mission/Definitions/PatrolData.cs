@@ -20,11 +20,41 @@ namespace Assets.Scripts.Mission.Definitions
 		public class PatrolDefinition : EntityData.EntityDefinition, IPatrolDefinition
 		{
 			private PatrolType m_type = PatrolType.Invalid;
+
+			public PatrolType Type
+			{
+				get { return m_type; }
+			}
 			private EFormationType m_formationType = EFormationType.Invalid;
+
+			public EFormationType FormationType
+			{
+				get { return m_formationType; }
+			}
 			private int m_maxCount;
+
+			public int MaxCount
+			{
+				get { return m_maxCount; }
+			}
 			private float m_maxExtend;
+
+			public float MaxExtend
+			{
+				get { return m_maxExtend; }
+			}
 			private float m_maxRandomDeviation;
+
+			public float MaxRandomDeviation
+			{
+				get { return m_maxRandomDeviation; }
+			}
 			private EInteractionReason m_interactionReason = EInteractionReason.Nothing;
+
+			public EInteractionReason InteractionReason
+			{
+				get { return m_interactionReason; }
+			}
 
 			#region Serialization
 			public override void Serialize(DataSerializerBase _s)

@@ -48,11 +48,13 @@ namespace Assets.Scripts.Mission.Definitions
 			#region Properties
 			public EProjectileType Type
 			{
+				get { return m_type; }
 				set { m_type = value; }
 			}
 
 			public GameID EffectGameID
 			{
+				get { return m_effectGameID; }
 				set { m_effectGameID = value; }
 			}
 			#endregion Properties

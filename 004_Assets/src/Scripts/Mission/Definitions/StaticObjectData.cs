@@ -17,6 +17,11 @@ namespace Assets.Scripts.Mission.Definitions
 		private readonly ReadOnlyCollection<ObjectType> m_TypesAccess;
 		private readonly BBList<ObjectType> m_Types = new BBList<ObjectType>();
 
+		public BBList<ObjectType> Types
+		{
+			get { return m_Types; }
+		}
+
 		#region Nested classes
 		[Database("StaticObjectDefinition")]
 		public class StaticObjectDefinition : EntityData.EntityDefinition, IStaticObjectDefinition
@@ -40,11 +45,13 @@ namespace Assets.Scripts.Mission.Definitions
 			#region Properties
 			public GameID StaticObjectGameID
 			{
+				get { return m_StaticObjectGameID; }
 				set { m_StaticObjectGameID = value; }
 			}
 
 			public ObjectType Type
 			{
+				get { return m_Type; }
 				set { m_Type = value; }
 			}
 			#endregion Properties

@@ -82,6 +82,11 @@ namespace Assets.Scripts.Mission.Definitions
 
         private readonly BBList<AvatarData.AvatarType> m_Types = new BBList<AvatarData.AvatarType>();
 
+public private readonly BBList<AvatarData.AvatarType> Types
+{
+    get { return m_Types; }
+}
+
         private readonly ReadOnlyCollection<AvatarData.AvatarType> m_TypesAccess;
         private readonly BBList<AvatarData.AvatarType> m_PlayerTypes = new BBList<AvatarData.AvatarType>();
 

@@ -41,8 +41,18 @@ namespace Assets.Scripts.Mission.Definitions
         public abstract partial class CharacterDefinition : EntityData.EntityDefinition, ICharacterDefinition, Data.IDefinition, DataWithStats.IDefinitionWithStats, EntityData.IEntityDefinition, IRulesCollectionCarrier, IReadonlyStatValueCollection
         {
             private readonly BBList<RulesCollection.RuleParamPair> m_ComplementedRuleDefinitions;
+
+            public BBList<RulesCollection.RuleParamPair> ComplementedRuleDefinitions
+            {
+                get { return m_ComplementedRuleDefinitions; }
+            }
             private readonly ReadOnlyCollection<RulesCollection.RuleParamPair> m_ComplementedRuleDefinitionsAccess;
             private readonly BBList<int> m_DisplayNameLocaKeys;
+
+            public BBList<int> DisplayNameLocaKeys
+            {
+                get { return m_DisplayNameLocaKeys; }
+            }
             private readonly ReadOnlyCollection<int> m_DisplayNameLocaKeysAccess;
             private GameID m_HumanoidGameID;
             private GameID m_ColorSet;

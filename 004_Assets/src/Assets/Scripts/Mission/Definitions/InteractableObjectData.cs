@@ -16,6 +16,11 @@ namespace Assets.Scripts.Mission.Definitions
 		private readonly BBDictionary<GameID, InteractableObjectDefinition> m_DefinitionsByGameID = new BBDictionary<GameID, InteractableObjectDefinition>();
 		private readonly BBDictionary<string, InteractableObjectDefinition> m_DefinitionsByName = new BBDictionary<string, InteractableObjectDefinition>();
 		private readonly BBList<ObjectType> m_Types = new BBList<ObjectType>();
+
+		public BBList<ObjectType> Types
+		{
+			get { return m_Types; }
+		}
 		private readonly ReadOnlyCollection<ObjectType> m_TypesAccess;
 
 		[Database("InteractableObjectDefinition")]
@@ -50,41 +55,49 @@ namespace Assets.Scripts.Mission.Definitions
 			#region Properties
 			public AcierProtocol.EEra Age
 			{
+				get { return m_Age; }
 				set { m_Age = value; }
 			}
 
 			public int MapWeight
 			{
+				get { return m_MapWeight; }
 				set { m_MapWeight = value; }
 			}
 
 			public int UnlockLevel
 			{
+				get { return m_UnlockLevel; }
 				set { m_UnlockLevel = value; }
 			}
 
 			public ObjectType Type
 			{
+				get { return m_Type; }
 				set { m_Type = value; }
 			}
 
 			public AcierProtocol.EObjectCategory Category
 			{
+				get { return m_Category; }
 				set { m_Category = value; }
 			}
 
 			public AcierProtocol.EObjectSubCategory SubCategory
 			{
+				get { return m_SubCategory; }
 				set { m_SubCategory = value; }
 			}
 
 			public GameID ResourceGameID
 			{
+				get { return m_ResourceGameID; }
 				set { m_ResourceGameID = value; }
 			}
 
 			public float InteractionDistance
 			{
+				get { return m_InteractionDistance; }
 				set { m_InteractionDistance = value; }
 			}
 			#endregion Properties

@@ -21,6 +21,7 @@ namespace Assets.Scripts.Mission.Selection
 
         public ISelectable Selection
         {
+            get { return m_selection; }
             set
             {
             }

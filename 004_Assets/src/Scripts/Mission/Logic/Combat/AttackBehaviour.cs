@@ -7,6 +7,11 @@ namespace Assets.Scripts.Mission.Logic.Combat
 {
     public class AttackBehaviour : CombatBehaviour
     {
+        public override ECombatBehaviourType BehaviourType
+        {
+            get { return ECombatBehaviourType.Attack; }
+        }
+
         private enum ETryAgain
         {
             Invalid, // default value

@@ -45,8 +45,13 @@ namespace Assets.Scripts.Mission.Logic.Combat
             set { m_agent = value; }
         }
 
+        protected CombatBehaviour() : this(null)
+        {
+        }
+
         protected CombatBehaviour(CombatParticipant participant)
         {
+            m_participant = participant;
         }
 
         public virtual void End()

@@ -8,6 +8,11 @@ namespace Assets.Scripts.Mission.Logic.Combat
 {
     public class DieBehaviour : CombatBehaviour
     {
+        public override ECombatBehaviourType BehaviourType
+        {
+            get { return ECombatBehaviourType.Die; }
+        }
+
         private bool m_playedAnimation;
         private IReactAnimation m_reactAnimation;
 

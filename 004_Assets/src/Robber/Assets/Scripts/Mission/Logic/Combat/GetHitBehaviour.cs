@@ -9,6 +9,11 @@ namespace Assets.Scripts.Mission.Logic.Combat
 {
     public class GetHitBehaviour : CombatBehaviour
     {
+        public override ECombatBehaviourType BehaviourType
+        {
+            get { return ECombatBehaviourType.GetHit; }
+        }
+
         private bool m_playedAnimation;
         private IReactAnimation m_reactAnimation;
 

@@ -7,6 +7,11 @@ namespace Assets.Scripts.Mission.Logic.Combat
 {
     public class IdleBehaviour : CombatBehaviour
     {
+        public override ECombatBehaviourType BehaviourType
+        {
+            get { return ECombatBehaviourType.Idle; }
+        }
+
         public override void Start(params object[] _params)
         {
         }

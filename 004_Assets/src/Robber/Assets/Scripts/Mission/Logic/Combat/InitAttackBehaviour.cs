@@ -9,6 +9,11 @@ namespace Assets.Scripts.Mission.Logic.Combat
 {
     public class InitAttackBehaviour : CombatBehaviour
     {
+        public override ECombatBehaviourType BehaviourType
+        {
+            get { return ECombatBehaviourType.InitAttack; }
+        }
+
         public override void Start(params object[] _params)
         {
         }

@@ -9,6 +9,11 @@ namespace Assets.Scripts.Mission.Logic.Combat
 {
     public class InitUnawareBehaviour : CombatBehaviour
     {
+        public override ECombatBehaviourType BehaviourType
+        {
+            get { return ECombatBehaviourType.InitUnaware; }
+        }
+
         public override void Start(params object[] _params)
         {
         }

@@ -9,6 +9,11 @@ namespace Assets.Scripts.Mission.Logic.Combat
 {
     public class InitWithSkillBehaviour : CombatBehaviour
     {
+        public override ECombatBehaviourType BehaviourType
+        {
+            get { return ECombatBehaviourType.InitWithSkill; }
+        }
+
         private int m_startTurn;
         private Enum<SkillTypes> m_queuedSkillType;
 

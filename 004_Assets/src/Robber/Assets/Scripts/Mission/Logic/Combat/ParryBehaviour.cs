@@ -10,6 +10,11 @@ namespace Assets.Scripts.Mission.Logic.Combat
 {
     internal class ParryBehaviour : CombatBehaviour
     {
+        public override ECombatBehaviourType BehaviourType
+        {
+            get { return ECombatBehaviourType.Parry; }
+        }
+
         private bool m_playedAnimation;
         private IReactAnimation m_reactAnimation;
 

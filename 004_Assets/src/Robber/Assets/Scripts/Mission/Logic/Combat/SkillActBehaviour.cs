@@ -11,6 +11,11 @@ namespace Assets.Scripts.Mission.Logic.Combat
 {
     public class SkillActBehaviour : CombatBehaviour
     {
+        public override ECombatBehaviourType BehaviourType
+        {
+            get { return ECombatBehaviourType.SkillAct; }
+        }
+
         public class Params : IParams
         {
             private IActAnimation m_actAnimation;

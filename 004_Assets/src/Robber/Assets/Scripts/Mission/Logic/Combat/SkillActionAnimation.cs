@@ -14,12 +14,14 @@ namespace Assets.Scripts.Mission.Logic.Combat
 
         public Assets.Scripts.Animation.AttackMeleeType AttackMelee
         {
-            set { }
+            get { return m_attackMelee; }
+            set { m_attackMelee = value; }
         }
 
         public Assets.Scripts.Animation.ActionTypeUpperBody ActionUpperBody
         {
-            set { }
+            get { return m_actionUpperBody; }
+            set { m_actionUpperBody = value; }
         }
 
         public global::AnimatorStateMachineStatic.StateMachineHashValue WaitForHash

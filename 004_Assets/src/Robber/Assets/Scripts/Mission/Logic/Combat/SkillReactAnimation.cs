@@ -19,32 +19,38 @@ namespace Assets.Scripts.Mission.Logic.Combat
 
         public Assets.Scripts.Animation.ReactionType Reaction
         {
-            set { }
+            get { return m_reaction; }
+            set { m_reaction = value; }
         }
 
         public Assets.Scripts.Animation.AttackMeleeType AttackMelee
         {
-            set { }
+            get { return m_attackMelee; }
+            set { m_attackMelee = value; }
         }
 
         public Assets.Scripts.Animation.ReactionType ReactionDie
         {
-            set { }
+            get { return m_reactionDie; }
+            set { m_reactionDie = value; }
         }
 
         public Assets.Scripts.Animation.AttackMeleeType AttackMeleeDie
         {
-            set { }
+            get { return m_attackMeleeDie; }
+            set { m_attackMeleeDie = value; }
         }
 
         public AnimatorEventType ReactionEvent
         {
-            set { }
+            get { return m_reactionEvent; }
+            set { m_reactionEvent = value; }
         }
 
         public Assets.Scripts.Animation.ActionTypeUpperBody ActionUpperBody
         {
-            set { }
+            get { return m_actionUpperBody; }
+            set { m_actionUpperBody = value; }
         }
 
         public global::AnimatorStateMachineStatic.StateMachineHashValue WaitForHash

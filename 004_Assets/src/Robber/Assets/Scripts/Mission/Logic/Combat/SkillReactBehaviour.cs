@@ -8,6 +8,11 @@ namespace Assets.Scripts.Mission.Logic.Combat
 {
     public class SkillReactBehaviour : CombatBehaviour
     {
+        public override ECombatBehaviourType BehaviourType
+        {
+            get { return ECombatBehaviourType.SkillReact; }
+        }
+
         public class Params : IParams
         {
             private CombatParticipant m_source;
