@@ -1,3 +1,4 @@
+using System;
 using Assets.Scripts.Mission.AI.Formations;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Stats;
@@ -8,6 +9,8 @@ using SharedBaseLib.Serialization;
 using SolraDor.Utils;
 
 using PatrolType = AcierProtocol.EPatrolType;
+using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
+using Assets.Scripts.Mission.Logic.Components;
 
 namespace Assets.Scripts.Mission.Definitions
 {
@@ -19,7 +22,17 @@ namespace Assets.Scripts.Mission.Definitions
 		[Database("PatrolDefinition")]
 		public class PatrolDefinition : EntityData.EntityDefinition, IPatrolDefinition
 		{
-			private PatrolType m_type = PatrolType.Invalid;
+			public override Type InstanceType
+			{
+				get { return typeof(Patrol); }
+			}
+
+			public override EType EntityType
+			{
+				get { return EType.None; }
+			}
+
+			private PatrolType m_type = (PatrolType)(-1);
 
 			public PatrolType Type
 			{
@@ -49,7 +62,7 @@ namespace Assets.Scripts.Mission.Definitions
 			{
 				get { return m_maxRandomDeviation; }
 			}
-			private EInteractionReason m_interactionReason = EInteractionReason.Nothing;
+			private EInteractionReason m_interactionReason = EInteractionReason.Invalid;
 
 			public EInteractionReason InteractionReason
 			{

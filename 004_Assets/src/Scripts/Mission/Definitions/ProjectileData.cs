@@ -1,9 +1,12 @@
+using System;
 using Assets.Scripts.Mission.Logic.Stats;
 using AssetBundleData;
 using Database;
 using SharedBaseLib.Core;
 using SharedBaseLib.Serialization;
 using SolraDor.Utils;
+using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
+using Assets.Scripts.Mission.Logic.Entities;
 
 namespace Assets.Scripts.Mission.Definitions
 {
@@ -30,6 +33,16 @@ namespace Assets.Scripts.Mission.Definitions
 		[Database("ProjectileDefinition")]
 		public class ProjectileDefinition : EntityData.EntityDefinition, IProjectileDefinition
 		{
+			public override Type InstanceType
+			{
+				get { return typeof(Projectile); }
+			}
+
+			public override EType EntityType
+			{
+				get { return EType.None; }
+			}
+
 			#region Fields
 			private EProjectileType m_type = EProjectileType.Invalid;
 			private GameID m_effectGameID;

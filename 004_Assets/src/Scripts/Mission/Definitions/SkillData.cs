@@ -373,6 +373,18 @@ namespace Assets.Scripts.Mission.Definitions
 		}
 		#endregion Construction
 
+		public ISkillDefinition GetDefinition(Enum<SkillTypes> _type)
+		{
+			foreach (SkillDefinition definition in m_Definitions)
+			{
+				if (definition.Type.Equals(_type))
+				{
+					return definition;
+				}
+			}
+			return null;
+		}
+
 		private void AddDefinition(SkillDefinition _definition)
 		{
 		}

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 using Assets.Scripts.Mission.Logic.Entities;
 using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
@@ -22,10 +23,54 @@ namespace Assets.Scripts.Mission.Definitions
 			get { return m_Types; }
 		}
 
+		public partial class ObjectType : DataType<ObjectType, IStaticObjectDefinition>
+		{
+			public ObjectType(GameID _gameID) : base(_gameID)
+			{
+			}
+
+			protected override IDataManager<ObjectType, IStaticObjectDefinition> DataManager
+			{
+				get { return StaticObjectData.Instance; }
+			}
+		}
+
+		ReadOnlyCollection<ObjectType> IDataManager<ObjectType, IStaticObjectDefinition>.Types
+		{
+			get { return m_TypesAccess; }
+		}
+
+		public IStaticObjectDefinition GetDefinition(ObjectType _type)
+		{
+			StaticObjectDefinition definition;
+			return m_DefinitionsByGameID.TryGetValue(_type.GameID, out definition) ? definition : null;
+		}
+
+		public IStaticObjectDefinition GetDefinitionByName(string _name)
+		{
+			StaticObjectDefinition definition;
+			return m_DefinitionsByName.TryGetValue(_name, out definition) ? definition : null;
+		}
+
+		public bool IsValid(ObjectType _type)
+		{
+			return _type != null && m_DefinitionsByGameID.ContainsKey(_type.GameID);
+		}
+
 		#region Nested classes
 		[Database("StaticObjectDefinition")]
 		public class StaticObjectDefinition : EntityData.EntityDefinition, IStaticObjectDefinition
 		{
+			public override Type InstanceType
+			{
+				get { return typeof(StaticObject); }
+			}
+
+			public override EType EntityType
+			{
+				get { return m_EntityType; }
+			}
+
 			protected EType m_EntityType = EType.NPC | EType.Humanoid | EType.CloseRange | EType.Immobile;
 			#region Fields
 			private GameID m_StaticObjectGameID;

@@ -20,9 +20,14 @@ namespace Assets.Scripts.Mission.Definitions
         {
         }
 
-        [Database.Database("BuffDefinition")]
+        [Database("BuffDefinition")]
         public partial class BuffDefinition : Data.Definition, BuffData.IBuffDefinition, Data.IDefinition
         {
+            public override Type InstanceType
+            {
+                get { return typeof(BuffDefinition); }
+            }
+
             private string[] m_StartEffectNames;
             private string[] m_EndEffectNames;
             private string[] m_StatusEffectNames;

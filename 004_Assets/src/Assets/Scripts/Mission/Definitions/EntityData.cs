@@ -23,6 +23,11 @@ namespace Assets.Scripts.Mission.Definitions
         {
             public abstract EType EntityType { get; }
 
+            public virtual bool SkipLogicUpdateAllowed
+            {
+                get { return false; }
+            }
+
             public override void Serialize(DataSerializerBase _s)
             {
                 base.Serialize(_s);

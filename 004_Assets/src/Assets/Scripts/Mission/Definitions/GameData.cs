@@ -1,6 +1,8 @@
+using System;
 using SharedBaseLib.Serialization;
 using Database;
 using Assets.Scripts.Mission.Logic.Stats;
+using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
 
 namespace Assets.Scripts.Mission.Definitions
 {
@@ -16,9 +18,19 @@ namespace Assets.Scripts.Mission.Definitions
         {
         }
 
-        [Database.Database("GameDefinition")]
+        [Database("GameDefinition")]
         public partial class GameDefinition : EntityData.EntityDefinition, Data.IDefinition, DataWithStats.IDefinitionWithStats, EntityData.IEntityDefinition, GameData.IGameDefinition, IReadonlyStatValueCollection
         {
+            public override Type InstanceType
+            {
+                get { return typeof(GameDefinition); }
+            }
+
+            public override EType EntityType
+            {
+                get { return EType.None; }
+            }
+
             private float[] m_NotoritiesContinuous;
             private float m_MaxWaitAfterStareDuration;
             private float m_MaxPushDelay;

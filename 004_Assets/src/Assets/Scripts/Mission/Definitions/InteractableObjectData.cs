@@ -23,6 +23,40 @@ namespace Assets.Scripts.Mission.Definitions
 		}
 		private readonly ReadOnlyCollection<ObjectType> m_TypesAccess;
 
+		public partial class ObjectType : DataType<ObjectType, IInteractableObjectDefinition>
+		{
+			public ObjectType(GameID _gameID) : base(_gameID)
+			{
+			}
+
+			protected override IDataManager<ObjectType, IInteractableObjectDefinition> DataManager
+			{
+				get { return InteractableObjectData.Instance; }
+			}
+		}
+
+		ReadOnlyCollection<ObjectType> IDataManager<ObjectType, IInteractableObjectDefinition>.Types
+		{
+			get { return m_TypesAccess; }
+		}
+
+		public IInteractableObjectDefinition GetDefinition(ObjectType _type)
+		{
+			InteractableObjectDefinition definition;
+			return m_DefinitionsByGameID.TryGetValue(_type.GameID, out definition) ? definition : null;
+		}
+
+		public IInteractableObjectDefinition GetDefinitionByName(string _name)
+		{
+			InteractableObjectDefinition definition;
+			return m_DefinitionsByName.TryGetValue(_name, out definition) ? definition : null;
+		}
+
+		public bool IsValid(ObjectType _type)
+		{
+			return _type != null && m_DefinitionsByGameID.ContainsKey(_type.GameID);
+		}
+
 		[Database("InteractableObjectDefinition")]
 		public class InteractableObjectDefinition : EntityData.EntityDefinition, IInteractableObjectDefinition, MapGeneratorData.IMapGeneratorEntityDefinitionAccess
 		{
@@ -35,6 +69,8 @@ namespace Assets.Scripts.Mission.Definitions
 			private AcierProtocol.EObjectSubCategory m_SubCategory = AcierProtocol.EObjectSubCategory.Invalid;
 			private GameID m_ResourceGameID;
 			private float m_InteractionDistance;
+			private bool m_InteractionCanBeAborted;
+			private bool m_InteractionIsSafe = true;
 
 			#region Serialization
 			public override void Serialize(DataSerializerBase _s)
@@ -100,6 +136,16 @@ namespace Assets.Scripts.Mission.Definitions
 				get { return m_InteractionDistance; }
 				set { m_InteractionDistance = value; }
 			}
+
+			public bool InteractionCanBeAborted
+			{
+				get { return m_InteractionCanBeAborted; }
+			}
+
+			public bool InteractionIsSafe
+			{
+				get { return m_InteractionIsSafe; }
+			}
 			#endregion Properties
 
 			protected void PostConstructor()
@@ -110,7 +156,7 @@ namespace Assets.Scripts.Mission.Definitions
 					m_InteractionIsSafe = false;
 				}
 
-				MapGeneratorData.FillFromStats(this, m_StatValues);
+				MapGeneratorData.FillFromStats(this, m_StatValueCollection);
 			}
 		}
 

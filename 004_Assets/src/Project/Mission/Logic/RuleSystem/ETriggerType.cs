@@ -42,6 +42,8 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem
         SweetMusic,
         AboveTarget,
         PlayerStalking,
+        DistanceToApproachTarget,
+        ApproachProfile,
 
         Count
     }

@@ -3,7 +3,6 @@ using Assets.Scripts.Mission.Utilities;
 using SharedBaseLib;
 using SharedBaseLib.Core;
 using System.Collections.ObjectModel;
-using Assets.Scripts.Mission.Definitions.SkillData.Attributes;
 using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.Mission.Logic.RuleSystem.Effects;
 using Assets.Scripts.Mission.UI.LogicInterface;
@@ -118,6 +117,18 @@ namespace Assets.Scripts.Mission.Logic.Components
         }
         #endregion
 
+        public ISkillPayload GetSkillPayload(Enum<SkillTypes> _type)
+        {
+            foreach (SkillInfo info in m_SkillInfos)
+            {
+                if (info.Type.Equals(_type))
+                {
+                    return info.Payload;
+                }
+            }
+            return null;
+        }
+
         internal void SetRuleApplied(Enum<SkillTypes> _type)
         {
         }
@@ -202,7 +213,8 @@ namespace Assets.Scripts.Mission.Logic.Components
 
             public ISkillPayload Payload
             {
-                set { }
+                get { return m_SkillPayload; }
+                set { m_SkillPayload = value; }
             }
             #endregion
 

@@ -8,6 +8,10 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem
 {
     public class EffectsWrapper : ICloneable
     {
+        protected EffectsWrapper() : this(null)
+        {
+        }
+
         public EffectsWrapper(BBList<IEffect> _effects)
             : this(_effects, null)
         {
@@ -25,6 +29,11 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem
             this.StatValueCollection = _statValueCollection;
             this.m_EffectsPredicate = _predicate;
             this.m_Effects = _effects;
+        }
+
+        public virtual object Clone()
+        {
+            return MemberwiseClone();
         }
 
         public void ApplyEffects(BBList<IEffectInstance> _effectInstances = null)

@@ -3,7 +3,7 @@ using Assets.Scripts.Mission.Logic.Stats;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
 {
-    public abstract class SkillEffectBase<T, TPayload> : TargetEffectBase<T>, ISkillPayloadCarrier
+    public abstract class SkillEffectBase<T, TPayload> : TargetEffectBase<T>, ISkillPayloadCarrier, ISkillEffect
         where T : ISkillsCarrier
         where TPayload : ISkillPayload
     {

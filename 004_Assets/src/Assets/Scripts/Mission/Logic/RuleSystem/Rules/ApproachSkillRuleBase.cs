@@ -4,11 +4,37 @@ using Assets.Scripts.Mission.Logic.RuleSystem.Triggers;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using SharedBaseLib.Core;
 using Assets.Scripts.Mission.Logic.StateMachines;
+using static Assets.Scripts.Mission.Definitions.SkillData;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
 {
         public abstract class ApproachSkillRuleBase : SkillRuleBase<AssassinCharacter>, IRule, ISkillRule, IApproachSkillRule
         {
+            public float ApproachMaxDistance
+            {
+                get { return this.ApproachDefinition.MaxDistance; }
+            }
+
+            public float ApproachMinDistance
+            {
+                get { return this.ApproachDefinition.MinDistance; }
+            }
+
+            public float ApproachMinHeight
+            {
+                get { return this.ApproachDefinition.MinHeight; }
+            }
+
+            public float ApproachStartDistance
+            {
+                get { return this.ApproachDefinition.StartDistance; }
+            }
+
+            private IApproachSkillDefinition ApproachDefinition
+            {
+                get { return (IApproachSkillDefinition)base.SkillDefinition; }
+            }
+
             protected override void ApplyInternal(AssassinCharacter _entity, BBList<IEffect> _cumulatedEffects)
             {
                 if (_entity.HasStateMachines && !_entity.StateMachinesHandle.NextStateComparer.HasNextState(EStateMachineType.MainStateMachine, EStateType.ChangeWeapon))

@@ -1,12 +1,41 @@
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.RuleSystem.Triggers;
+using Assets.Scripts.Mission.Definitions;
+using static Assets.Scripts.Mission.Definitions.SkillData;
+using Assets.Scripts.Mission.UI.LogicInterface;
+using Assets.Scripts.Mission.Utilities;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
 {
     public abstract class SkillRuleBase<T> : RuleBase<T>, IRule, ISkillRule where T : IRulesCarrier, ISkillsCarrier
     {
         private readonly MaximumTriggeredSkillsTrigger<T, ISkillPayload> m_MaximumTriggeredSkillsTrigger;
+
+        public Enum<SkillTypes> SkillType
+        {
+            get { return base.Definition.SkillType; }
+        }
+
+        public ISkillDefinition SkillDefinition
+        {
+            get { return SkillData.Instance.GetDefinition(this.SkillType); }
+        }
+
+        public ETriggerCategoryFlags SkillCategories
+        {
+            get { return this.SkillDefinition.Categories; }
+        }
+
+        public ETriggerFrequency SkillFrequency
+        {
+            get { return this.SkillDefinition.Frequency; }
+        }
+
+        public TPayload GetSkillPayload<TPayload>(ISkillsCarrier _entity) where TPayload : class, ISkillPayload
+        {
+            return _entity.Skills.GetSkillPayload(this.SkillType) as TPayload;
+        }
 
         public void ActivateCategoryCheckDuringActivity()
         {

@@ -55,7 +55,8 @@ namespace Assets.Scripts.Mission.Logic.Combat
 
         public global::AnimatorStateMachineStatic.StateMachineHashValue WaitForHash
         {
-            set { }
+            get { return m_waitForHash; }
+            set { m_waitForHash = value; }
         }
     }
 }

@@ -5,7 +5,7 @@ namespace Assets.Scripts.Mission.Logic.Combat.AI.Parameters
 {
     public class ActiveCombatBehaviorParameters : ParameterContainer
     {
-        public const ECombatBehaviourType DefaultBehaviorType = ECombatBehaviourType.Undefined;
+        public const ECombatBehaviourType DefaultBehaviorType = ECombatBehaviourType.Invalid;
         private ECombatBehaviourType _value;
 
         public ECombatBehaviourType Value

@@ -1,0 +1,17 @@
+namespace Assets.Scripts.Mission.Selection
+{
+    /// <summary>
+    /// An entity the player can select by touching it.
+    /// </summary>
+    public interface ISelectable
+    {
+        /// <summary>The selectable a touch on this one targets (itself unless it forwards the touch).</summary>
+        ISelectable ClickTarget { get; }
+
+        bool CanBeSelected { get; }
+
+        bool IsCharacterguard { get; }
+
+        bool IsInteractive { get; }
+    }
+}
