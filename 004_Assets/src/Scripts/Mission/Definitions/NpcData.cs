@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission.Logic;
@@ -26,6 +27,42 @@ namespace Assets.Scripts.Mission.Definitions
 			get { return m_Types; }
 		}
 		private readonly ReadOnlyCollection<NpcType> m_TypesAccess;
+
+		public partial class NpcType : DataType<NpcType, INpcDefinition>
+		{
+			public static readonly NpcType Invalid = new NpcType(GameID.Invalid);
+
+			public NpcType(GameID _gameID) : base(_gameID)
+			{
+			}
+
+			protected override IDataManager<NpcType, INpcDefinition> DataManager
+			{
+				get { return NpcData.Instance; }
+			}
+		}
+
+		ReadOnlyCollection<NpcType> IDataManager<NpcType, INpcDefinition>.Types
+		{
+			get { return m_TypesAccess; }
+		}
+
+		public INpcDefinition GetDefinition(NpcType _type)
+		{
+			NpcDefinition definition;
+			return m_DefinitionsByGameID.TryGetValue(_type.GameID, out definition) ? definition : null;
+		}
+
+		public INpcDefinition GetDefinitionByName(string _name)
+		{
+			NpcDefinition definition;
+			return m_DefinitionsByName.TryGetValue(_name, out definition) ? definition : null;
+		}
+
+		public bool IsValid(NpcType _type)
+		{
+			return _type != null && m_DefinitionsByGameID.ContainsKey(_type.GameID);
+		}
 
 		public static readonly IStatsHelper[] StatsHelpers = null;
 
@@ -96,6 +133,61 @@ namespace Assets.Scripts.Mission.Definitions
 			#endregion Serialization
 
 			#region Properties
+			public override Type InstanceType
+			{
+				get { return typeof(NpcCharacter); }
+			}
+
+			public override EType EntityType
+			{
+				get { return m_entityType; }
+			}
+
+			public float[] NotoritiesInteractions
+			{
+				get { return m_notoritiesInteractions; }
+			}
+
+			public float[] NotoritiesContinuous
+			{
+				get { return m_notoritiesContinuous; }
+			}
+
+			public float[] DetectionAngles
+			{
+				get { return m_detectionAngles; }
+			}
+
+			public float[] DetectionDistances
+			{
+				get { return m_detectionDistances; }
+			}
+
+			public IconMaterial InteractionIcon
+			{
+				get { return m_interactionIcon; }
+			}
+
+			public ENpcInteractionType InteractionType
+			{
+				get { return m_interactionType; }
+			}
+
+			public NpcType Type
+			{
+				get { return m_Type; }
+			}
+
+			public string CombatBehaviorTreePath
+			{
+				get { return m_combatBehaviorTreePath; }
+			}
+
+			public string BehaviorTreePath
+			{
+				get { return m_behaviorTreePath; }
+			}
+
 			public AcierProtocol.ENpcCategory Category
 			{
 				get { return m_category; }

@@ -2,8 +2,6 @@ using SharedBaseLib.Core;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
-using Assets.Scripts.Mission.Logic.Items;
-using Assets.Scripts.Mission.Logic.States;
 using Assets.Scripts.Mission.Logic.Stats;
 using UnityEngine;
 
@@ -39,16 +37,19 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
 
             public BBList<SkillAreaHelper.AffectedNpc> AffectedCharacters
             {
+                get { return m_affectedCharacters; }
                 set { m_affectedCharacters = value; }
             }
 
             public BBList<SkillAreaHelper.Zone> Zones
             {
+                get { return m_zones; }
                 set { m_zones = value; }
             }
 
             public bool[,] ZoneConnections
             {
+                get { return m_zoneConnections; }
                 set { m_zoneConnections = value; }
             }
 
