@@ -62,6 +62,16 @@ namespace Assets.Scripts.Mission.Logic.Combat
         {
         }
 
+        public Vector3 Position
+        {
+            get { return m_animator.transform.position; }
+        }
+
+        public Quaternion Rotation
+        {
+            get { return m_animator.transform.rotation; }
+        }
+
         public CombatParticipantProxy Proxy
         {
             set { }
