@@ -62,16 +62,6 @@ namespace Assets.Scripts.Mission.Logic.Combat
         {
         }
 
-        public Vector3 Position
-        {
-            get { return m_animator.transform.position; }
-        }
-
-        public Quaternion Rotation
-        {
-            get { return m_animator.transform.rotation; }
-        }
-
         public CombatParticipantProxy Proxy
         {
             set { }
@@ -429,11 +419,13 @@ namespace Assets.Scripts.Mission.Logic.Combat
 
         public Vector3 Position
         {
+            get { return m_animator.transform.position; }
             set { }
         }
 
         public Quaternion Rotation
         {
+            get { return m_animator.transform.rotation; }
             set { }
         }
 
