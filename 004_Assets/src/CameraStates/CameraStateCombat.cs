@@ -1,10 +1,8 @@
 using System;
 using Assets.Scripts.Mission.Camera;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.Components;
 using SolraDor;
 using UnityEngine;
-using Utils;
 
 [Serializable]
 public class CombatValues

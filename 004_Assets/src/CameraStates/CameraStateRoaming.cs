@@ -1,5 +1,4 @@
 using Assets.Scripts.Mission.Camera;
-using VallaraBI.Analytics.MetricsEntry.Events;
 using UnityEngine;
 
 public class RoamingValues : MonoBehaviour

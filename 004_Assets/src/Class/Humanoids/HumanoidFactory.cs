@@ -3,7 +3,6 @@ using Assets.Scripts.Database;
 using Assets.Scripts.Mission.Definitions;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.StateMachines.Factory;
 using Database;
 using SolraDor.Messenger;
 using UnityEngine;

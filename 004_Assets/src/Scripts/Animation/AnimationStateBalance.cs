@@ -5,7 +5,6 @@ using SolraDor.Messenger;
 
 using UnityEngine;
 
-using AnimatorStates_PlayerParkour;
 
 public class AnimationStateBalance : AnimationStateBase, IParcourAnimation, IAnimatorEventListener
 {

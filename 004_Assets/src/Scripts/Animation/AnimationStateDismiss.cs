@@ -1,6 +1,5 @@
 using Assets.Scripts.Animation.States;
 
-using SolraDor.CommonReflection;
 
 /// <summary>
 /// Stops the npc until the end of the next reaction loop.

@@ -1,7 +1,5 @@
-using Assets.Scripts.Mission.AcierNavigation;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Utilities.Interpolation;
 using UnityEngine;
 
 public abstract class AnimationStateHideoutEnterBase : AnimationStateBase

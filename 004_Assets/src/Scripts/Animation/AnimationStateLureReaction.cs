@@ -1,6 +1,5 @@
 using Assets.Scripts.Animation.States;
 
-using SolraDor.CommonReflection;
 
 internal class AnimationStateLureReaction : AnimationStatePlaySimple
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Audio;
-using Assets.Scripts.Common.Managers;
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
 using Assets.Scripts.Mission.AI.Helper;

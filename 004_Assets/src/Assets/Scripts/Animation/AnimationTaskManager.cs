@@ -3,9 +3,7 @@ using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using SharedBaseLib.Core;
 using Assets.Scripts.Animation.Tasks;
-using Assets.Scripts.Mission.Navigator;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.tmp.Assets.Scripts.Utils;
 
 public class AnimationTaskManager
 {

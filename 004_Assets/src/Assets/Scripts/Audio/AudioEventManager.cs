@@ -5,10 +5,7 @@ namespace Assets.Scripts.Audio
     using AcierProtocol;
     using Database;
     using Mission;
-    using Mission.Logic.Animus;
-    using Mission.Logic.StateMachines;
     using static Mission.SceneLoader;
-    using Mission.UI;
     using SharedBaseLib;
     using SharedBaseLib.Core;
     using SharedDataLib.Mission;

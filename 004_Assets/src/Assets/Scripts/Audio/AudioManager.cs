@@ -6,9 +6,7 @@ namespace Assets.Scripts.Audio
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using AcierProtocol;
-    using AcierProtocol.Audio;
     using Database;
-    using LUX;
     using Mission;
     using SharedBaseLib.Core;
     using SharedDataLib.Mission;

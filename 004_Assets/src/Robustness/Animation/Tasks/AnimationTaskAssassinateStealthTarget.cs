@@ -1,9 +1,5 @@
-using ubiart.AnimationProperty;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Animation.Players;
-using Assets.Scripts.Animation.Circuitry;
 using UnityEngine;
-using Assets.Scripts.Constants;
 
 public class AnimationTaskAssassinateStealthTarget : AnimationTaskBase, IAnimatorEventListener
 {
@@ -38,6 +34,7 @@ public class AnimationTaskAssassinateStealthTarget : AnimationTaskBase, IAnimato
     #endregion
 
     public const AnimationTaskType sTaskType = AnimationTaskType.AssassinateStealthTarget;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 
     public override void OnEnter()
     {

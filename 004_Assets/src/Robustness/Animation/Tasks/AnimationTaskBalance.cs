@@ -1,10 +1,5 @@
-using Assets.Scripts.Animation.Circuitry;
-using Assets.Scripts.Animation.Players;
-using ubiart.AnimationProperty;
 using UnityEngine;
-using Assets.Scripts.Constants;
 using Assets.Scripts.Mission.Logic.Components;
-using Assets.Scripts.Misc.Extension;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Utilities;
 
@@ -34,4 +29,5 @@ public class AnimationTaskBalance : AnimationTaskBase
     }
 
     public const AnimationTaskType sTaskType = AnimationTaskType.Balance;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 }

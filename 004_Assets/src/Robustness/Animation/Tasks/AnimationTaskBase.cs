@@ -1,20 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Assets.Scripts.Animation;
-using Assets.Scripts.Mission.Logic.Utilities;
-using Assets.Scripts.Misc.Extension;
 using Assets.Scripts.Mission;
 using IDataModel = Assets.Scripts.Mission.Data.Assets.IDataModel;
 using Assets.Scripts.Mission.Logic;
-using MissionHUD;
 using UnityEngine;
-using Assets.Scripts.Animation.Circuitry;
-using Assets.Scripts.Animation.Players;
-using Assets.Scripts.Mission.Logger;
-using MissionDebugLogManager;
-using UbiartDebugLogManager;
-using Mission.Logic.Entities.AI.Behaviours;
-using Mission.Logic.Entities.AI.Behaviours.NavigationBehaviours;
 using UnityEngine.Rendering;
 using Assets.Scripts.Mission.Utilities.AutoUpdating;
 

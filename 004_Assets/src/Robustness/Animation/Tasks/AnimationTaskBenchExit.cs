@@ -1,6 +1,4 @@
-using Assets.Scripts.Animation.Circuitry;
 using UnityEngine;
-using Assets.Scripts.Constants;
 
 public class AnimationTaskBenchExit : AnimationTaskBase
 {
@@ -23,6 +21,7 @@ public class AnimationTaskBenchExit : AnimationTaskBase
     #endregion
 
     public const AnimationTaskType sTaskType = AnimationTaskType.BenchExit;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 
     private bool m_startRunning;
     public bool StartRunning

@@ -1,7 +1,5 @@
 using Assets.Scripts.Mission.Logic.Entities;
-using UnityEngine.AI;
 using UnityEngine;
-using Assets.Scripts.Constants;
 
 public class AnimationTaskBenchIdle : AnimationTaskBase
 {
@@ -13,4 +11,5 @@ public class AnimationTaskBenchIdle : AnimationTaskBase
     #endregion
 
     public const AnimationTaskType sTaskType = AnimationTaskType.BenchIdle;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 }

@@ -1,9 +1,4 @@
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Constants;
-using TAnimationProperty;
-using Assets.Scripts.Misc.Extension;
-using Assets.Scripts.Animation.Circuitry;
-using Assets.Scripts.Animation.Players;
 using UnityEngine;
 using Assets.Scripts.Misc;
 
@@ -31,6 +26,7 @@ public class AnimationTaskBenchKillInstigator : AnimationTaskBase
     #endregion
 
     public const AnimationTaskType sTaskType = AnimationTaskType.BenchKillInstigator;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 
     private GameEntity m_targetEntity;
 

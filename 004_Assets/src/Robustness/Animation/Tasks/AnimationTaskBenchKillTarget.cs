@@ -1,8 +1,5 @@
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Animation.Players;
 using UnityEngine;
-using Assets.Scripts.Constants;
-using Assets.Scripts.Animation.Circuitry;
 
 public class AnimationTaskBenchKillTarget : AnimationTaskBase
 {
@@ -29,6 +26,7 @@ public class AnimationTaskBenchKillTarget : AnimationTaskBase
     #endregion
 
     public const AnimationTaskType sTaskType = AnimationTaskType.BenchKillTarget;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 
     private GameObject m_Instigator;
 

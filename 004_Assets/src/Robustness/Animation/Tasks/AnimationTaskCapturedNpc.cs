@@ -1,14 +1,11 @@
 using System;
-using Assets.Scripts.Animation.Players;
 using Assets.Scripts.Mission.Logic.Entities;
-using MissionHUD;
-using UbiartCinematic;
 using UnityEngine;
-using Assets.Scripts.Misc.Extension;
 
 public class AnimationTaskCapturedNpc : AnimationTaskBase
 {
     public const AnimationTaskType sTaskType = AnimationTaskType.CapturedNpc;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 
     public override void OnUpdate()
     {

@@ -1,14 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Assets.Scripts.Animation.Circuitry;
-using Assets.Scripts.Animation.Players;
-using Assets.Scripts.Misc.Extension;
 using UnityEngine;
-using ubiart.AnimationProperty;
-using Assets.Scripts.Constants;
-using Assets.Scripts.Mission.Logic.Entities.Players;
 using Assets.Scripts.Mission.Logic.Entities;
-using MissionDebugLogManager;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Animation;
 
@@ -42,6 +35,7 @@ public class AnimationTaskClimb : AnimationTaskBase, IAnimation, IParcourAnimati
     }
 
     public const AnimationTaskType sTaskType = AnimationTaskType.Climb;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 
     public static float ClimbingSpeed;                      /// Speed clamp for distance loop
     public static float ClimbArmWidth;                      /// Radius of arm/hand zone

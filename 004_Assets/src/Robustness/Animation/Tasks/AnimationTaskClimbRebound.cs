@@ -1,9 +1,4 @@
-using Assets.Scripts.Animation.Circuitry;
-using Assets.Scripts.Animation.Players;
-using Assets.Scripts.Misc.Extension;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Tools.Conversion;
-using ubiart.AnimationProperty;
 using SolraDor.Messenger;
 using UnityEngine;
 using Assets.Scripts.Animation;
@@ -28,6 +23,7 @@ public class AnimationTaskClimbRebound : AnimationTaskBase, IAnimation, IParcour
     #endregion
 
     public const AnimationTaskType sTaskType = AnimationTaskType.ClimbRebound;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
     public static float TargetDistanceToWall = 0f;
 
     public override void OnEnter()

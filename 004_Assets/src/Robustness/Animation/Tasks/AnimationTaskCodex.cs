@@ -1,4 +1,3 @@
-using Assets.Scripts.Animation.Circuitry;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
 using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
@@ -25,6 +24,7 @@ public class AnimationTaskCodex : AnimationTaskBase
     #endregion
 
     public const AnimationTaskType sTaskType = AnimationTaskType.Codex;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 
     public EntityId CodexId
     {

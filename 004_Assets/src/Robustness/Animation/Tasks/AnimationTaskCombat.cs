@@ -1,11 +1,5 @@
-using ubiart.AnimationProperty;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.Damages;
-using Assets.Scripts.Mission.Logic.Entities.Players;
 using UnityEngine;
-using Assets.Scripts.Misc.Extension;
-using Assets.Scripts.Animation.Circuitry;
-using Assets.Scripts.Animation.Players;
 using Assets.Scripts.Mission.Logic.Combat;
 
 public class AnimationTaskCombat : AnimationTaskBase, IAnimatorEventListener
@@ -28,6 +22,7 @@ public class AnimationTaskCombat : AnimationTaskBase, IAnimatorEventListener
     #endregion
 
     public const AnimationTaskType sTaskType = AnimationTaskType.Combat;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 
     private bool m_rootMotion;
 

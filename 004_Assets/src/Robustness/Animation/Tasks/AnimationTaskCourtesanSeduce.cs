@@ -1,6 +1,4 @@
 using System;
-using Assets.Scripts.Animation.Circuitry;
-using Assets.Scripts.Mission.Logic.Entities.AI.Behaviours.ReactionBehaviours;
 
 namespace Assets.Scripts.Animation.Tasks
 {
@@ -24,6 +22,7 @@ namespace Assets.Scripts.Animation.Tasks
         #endregion
         
         public const AnimationTaskType sTaskType = AnimationTaskType.CourtesanSeduce;
+        public override AnimationTaskType TaskType { get { return sTaskType; } }
         
         public override void OnEnter()
         {

@@ -1,13 +1,5 @@
-using ubiart.AnimationProperty;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.Players;
-using Assets.Scripts.Misc.Extension;
-using Assets.Scripts.Animation.Circuitry;
-using Assets.Scripts.Animation.Players;
 using Assets.Scripts.Mission.Logic;
-using Assets.Scripts.Mission.Logic.Utilities;
-using Mission.Logic.Entities.AI.Behaviours;
-using Mission.TrackedEvents.Events;
 
 public class AnimationTaskDead : AnimationTaskBase
 {
@@ -19,6 +11,7 @@ public class AnimationTaskDead : AnimationTaskBase
     #endregion
 
     public const AnimationTaskType sTaskType = AnimationTaskType.Dead;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 
     private bool m_rootMotion;
 

@@ -1,7 +1,3 @@
-using ubiart.AnimationProperty;
-using Assets.Scripts.Constants;
-using Assets.Scripts.Animation.Circuitry;
-using Assets.Scripts.Animation.Players;
 
 namespace Assets.Scripts.Animation.Tasks
 {
@@ -15,6 +11,7 @@ namespace Assets.Scripts.Animation.Tasks
         #endregion
 
         public const AnimationTaskType sTaskType = AnimationTaskType.DeployBomb;
+        public override AnimationTaskType TaskType { get { return sTaskType; } }
 
         public override void OnUpdate()
         {

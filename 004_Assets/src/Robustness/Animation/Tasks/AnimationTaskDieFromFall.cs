@@ -2,10 +2,6 @@ using System;
 
 namespace Assets.Scripts.Animation.Tasks
 {
-    using Assets.Scripts.Animation.Circuitry;
-    using Assets.Scripts.Animation.Players;
-    using Assets.Scripts.Mission.Logic.Entities.Players;
-    using ubiart.AnimationProperty;
 
     public class AnimationTaskDieFromFall : AnimationTaskBase
     {
@@ -19,6 +15,7 @@ namespace Assets.Scripts.Animation.Tasks
         private bool m_stateReached;
         
         public const AnimationTaskType sTaskType = AnimationTaskType.DieFromFall;
+        public override AnimationTaskType TaskType { get { return sTaskType; } }
 
         public override void OnEnter()
         {

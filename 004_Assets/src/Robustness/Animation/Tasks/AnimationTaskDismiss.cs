@@ -1,6 +1,3 @@
-using ubiart.AnimationProperty;
-using Assets.Scripts.Misc.Extension;
-using Assets.Scripts.Animation.Circuitry;
 
 public class AnimationTaskDismiss : AnimationTaskBase
 {
@@ -22,4 +19,5 @@ public class AnimationTaskDismiss : AnimationTaskBase
     #endregion
 
     public const AnimationTaskType sTaskType = AnimationTaskType.Dismiss;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 }

@@ -1,11 +1,5 @@
-using ubiart.AnimationProperty;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Misc.Extension;
-using Assets.Scripts.Animation.Circuitry;
-using Assets.Scripts.Animation.Circuitry.Dimensions;
 using Assets.Scripts.Mission.Logic;
-using Assets.Scripts.Mission.Logic.Logger;
-using Mission.Logic.Entities.AI.Behaviours;
 
 namespace Assets.Scripts.Animation.Tasks
 {
@@ -30,6 +24,7 @@ namespace Assets.Scripts.Animation.Tasks
         #endregion
 
         public const AnimationTaskType sTaskType = AnimationTaskType.Doctor;
+        public override AnimationTaskType TaskType { get { return sTaskType; } }
         public enum EType
         {
             Accept,

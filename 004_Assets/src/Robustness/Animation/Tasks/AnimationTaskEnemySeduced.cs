@@ -1,6 +1,4 @@
 using System;
-using Assets.Scripts.Animation.Circuitry;
-using Assets.Scripts.Mission.Logic.Entities.AI.Behaviours.ReactionBehaviours;
 
 namespace Assets.Scripts.Animation.Tasks
 {
@@ -26,6 +24,7 @@ namespace Assets.Scripts.Animation.Tasks
         private bool m_rootMotion;
 
         public const AnimationTaskType sTaskType = AnimationTaskType.EnemySeduced;
+        public override AnimationTaskType TaskType { get { return sTaskType; } }
 
         public override void OnEnter()
         {

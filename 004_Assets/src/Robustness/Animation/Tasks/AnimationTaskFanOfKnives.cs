@@ -1,9 +1,4 @@
-using ubiart.AnimationProperty;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.Players;
-using Assets.Scripts.Misc.Extension;
-using Assets.Scripts.Animation.Circuitry;
-using Assets.Scripts.Animation.Players;
 using Assets.Scripts.Mission.Logic;
 
 namespace Assets.Scripts.Animation.Tasks
@@ -28,6 +23,7 @@ namespace Assets.Scripts.Animation.Tasks
         #endregion
 
         public const AnimationTaskType sTaskType = AnimationTaskType.FanOfKnives;
+        public override AnimationTaskType TaskType { get { return sTaskType; } }
         
         public override void OnDispose()
         {

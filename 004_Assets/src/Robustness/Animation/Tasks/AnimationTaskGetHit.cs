@@ -1,10 +1,5 @@
 using System;
-using Assets.Scripts.Animation.Circuitry;
-using Assets.Scripts.Animation.Players;
-using Assets.Scripts.Mission.Logic.Entities.Players;
-using ubiart.AnimationProperty;
 using UnityEngine;
-using Assets.Scripts.Constants;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using DateTime = System.DateTime;
@@ -35,6 +30,7 @@ namespace Assets.Scripts.Animation.Tasks
         #endregion
 
         public const AnimationTaskType sTaskType = AnimationTaskType.GetHit;
+        public override AnimationTaskType TaskType { get { return sTaskType; } }
 
         private readonly IPositionProvider m_source;
         private readonly AttackMeleeType m_attackMeleeType;

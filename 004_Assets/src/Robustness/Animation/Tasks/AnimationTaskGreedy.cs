@@ -1,10 +1,5 @@
-using ubiart.AnimationProperty;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.Players;
-using Assets.Scripts.Mission.Logic.Entities.Immigrants;
-using Assets.Scripts.Misc.Extension;
 using Assets.Scripts.Mission.Logic.Combat;
-using Assets.Scripts.Animation.Circuitry;
 
 namespace Assets.Scripts.Animation.Tasks
 {
@@ -18,6 +13,7 @@ namespace Assets.Scripts.Animation.Tasks
         #endregion
 
         public const AnimationTaskType sTaskType = AnimationTaskType.Greedy;
+        public override AnimationTaskType TaskType { get { return sTaskType; } }
 
         public override void OnUpdate()
         {

@@ -1,8 +1,5 @@
 using Assets.Scripts.Mission.Logic.Entities;
-using ubiart.AnimationProperty;
-using Assets.Scripts.Animation.Circuitry;
 using UnityEngine;
-using Assets.Scripts.Constants;
 using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 
 

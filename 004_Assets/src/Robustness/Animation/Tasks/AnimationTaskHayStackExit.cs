@@ -1,9 +1,5 @@
 using Assets.Scripts.Mission.Logic.Entities;
-using ubiart.AnimationProperty;
-using Assets.Scripts.Animation.Circuitry;
-using UnityEngine.AI;
 using UnityEngine;
-using Assets.Scripts.Constants;
 
 
 public class AnimationTaskHayStackExit : AnimationTaskHideoutExitBase
@@ -17,6 +13,7 @@ public class AnimationTaskHayStackExit : AnimationTaskHideoutExitBase
     #endregion
 
     public const AnimationTaskType sTaskType = AnimationTaskType.HayStackExit;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 
     public override void OnEnter()
     {

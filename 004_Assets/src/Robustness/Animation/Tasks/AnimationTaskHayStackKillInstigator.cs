@@ -1,10 +1,5 @@
 using Assets.Scripts.Mission.Logic.Entities;
-using ubiart.AnimationProperty;
-using Assets.Scripts.Constants;
-using Assets.Scripts.Animation.Circuitry;
 using UnityEngine;
-using TAnimationProperty;
-using Assets.Scripts.Misc.Extension;
 using EntityDescription= Assets.Scripts.Mission.Logic.Entities.EntityDescription;
  
 

@@ -1,9 +1,5 @@
-using ubiart.AnimationProperty;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Misc.Extension;
 using Assets.Scripts.Mission.Logic;
-using Assets.Scripts.Animation.Circuitry;
-using Assets.Scripts.Mission.Logic.Logger;
 
 namespace Assets.Scripts.Animation.Tasks
 {
@@ -27,5 +23,6 @@ namespace Assets.Scripts.Animation.Tasks
         #endregion
         
         public const AnimationTaskType sTaskType = AnimationTaskType.HealAtDoctor;
+        public override AnimationTaskType TaskType { get { return sTaskType; } }
     }
 }

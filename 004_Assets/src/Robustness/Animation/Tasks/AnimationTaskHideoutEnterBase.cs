@@ -1,9 +1,6 @@
 using System;
 using Assets.Scripts.Mission.Logic.Entities;
-using ubiart.AnimationProperty;
-using Assets.Scripts.Animation.Circuitry;
 using UnityEngine;
-using Assets.Scripts.Constants;
 using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 
 public abstract class AnimationTaskHideoutEnterBase : AnimationTaskBase
@@ -22,6 +19,7 @@ public abstract class AnimationTaskHideoutEnterBase : AnimationTaskBase
     #endregion
 
     public readonly AnimationTaskType sTaskType;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 
     protected override void OnStateExited(AnimationStateBase _state, Boolean _canceled)
     {

@@ -1,13 +1,10 @@
-using AnimatorStates_PlayerParkour;
 
 namespace Assets.Scripts.Animation.States
 {
     using System;
 
-    using SolraDor.CommonReflection;
 
     using UnityEngine;
-    using UnityEngineInternal;
 
     public class AnimationStatePlayGeneric : AnimationStateBase
     {

@@ -3,9 +3,7 @@ using Assets.Scripts.Mission.Logic;
 
 using UnityEngine;
 
-using AnimatorStates_PlayerParkour;
 
-using SolraDor.CommonReflection;
 
 internal class AnimationStatePushInstigator : AnimationStatePlaySimple, IAnimatorEventListener
 {

@@ -4,9 +4,7 @@ using Assets.Scripts.Mission.Logic.Entities;
 
 using UnityEngine;
 
-using AnimatorStates_PlayerParkour;
 
-using SolraDor.CommonReflection;
 
 public class AnimationStatePushTarget : AnimationStateBase, IAnimatorEventListener
 {

@@ -1,17 +1,15 @@
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.Equipable.Weapons;
-using Assets.Scripts.Mission.Logic.Entities.MissionObjects;
 
 using UnityEngine;
 
-using MovementStates = AnimatorStates_PlayerParkour.MovementStates;
 
 namespace Assets.Scripts.Animation.Tasks
 {
     internal class AnimationTaskAimWithBow : AnimationTaskBase
     {
         public const AnimationTaskType sTaskType = AnimationTaskType.AimWithBow;
+        public override AnimationTaskType TaskType { get { return sTaskType; } }
 
         private const float TurningSpeed     = 2f;
         private const float LookAtThresholdY = 0.1f;

@@ -3,13 +3,13 @@ using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
 
 using SolraDor.Messenger;
-using SolraDor.Profiling;
 
 using UnityEngine;
 
 public class AnimationTaskAssassinateAirInstigator : AnimationTaskBase, IAnimatorEventListener
 {
     public const AnimationTaskType sTaskType = AnimationTaskType.AssassinateAirInstigator;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 
     private GameObject m_Target;
     private GameObject m_Instigator;

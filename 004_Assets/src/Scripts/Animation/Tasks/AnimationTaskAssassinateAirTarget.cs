@@ -7,6 +7,7 @@ using UnityEngine;
 public class AnimationTaskAssassinateAirTarget : AnimationTaskBase, IAnimatorEventListener
 {
     public const AnimationTaskType sTaskType = AnimationTaskType.AssassinateAirTarget;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 
     private float     m_SlerpDurationSec = 0.2f;
     private float     m_SlerpCurrent     = 0.0f;

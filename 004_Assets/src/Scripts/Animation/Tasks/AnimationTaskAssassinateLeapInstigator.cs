@@ -1,16 +1,14 @@
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Utils;
 using SolraDor.Messenger;
-using SolraDor.Profiling;
 using UnityEngine;
 using DebugExt=AcierDebug.DebugExt;
-using MovementStates = AnimatorStates_PlayerParkour.MovementStates;
 
 public class AnimationTaskAssassinateLeapInstigator : AnimationTaskBase, IAnimatorEventListener
 {
     public const AnimationTaskType sTaskType = AnimationTaskType.AssassinateLeapInstigator;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 
     private GameObject m_Target;
     private GameObject m_Instigator;

@@ -1,16 +1,13 @@
 using Assets.Scripts.Animation;
-using Assets.Scripts.Graphics;
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.Logic.Entities;
-using SolraDor.CommonReflection;
 using SolraDor.Messenger;
-using SolraDor.Profiling;
 using UnityEngine;
-using MovementStates = AnimatorStates_PlayerParkour.MovementStates;
 
 public class AnimationTaskAssassinateLeapTarget : AnimationTaskBase, IAnimatorEventListener
 {
     public const AnimationTaskType sTaskType = AnimationTaskType.AssassinateLeapTarget;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 
     private float     m_SlerpDurationSec = 0.2f;
     private float     m_SlerpCurrent     = 0.0f;

@@ -1,15 +1,12 @@
 using Assets.Scripts.Animation;
-using Assets.Scripts.Graphics;
-using Assets.Scripts.Mission.AcierNavigation;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
-using SolraDor.Profiling;
 using UnityEngine;
-using MovementStates = AnimatorStates_PlayerParkour.MovementStates;
 
 public class AnimationTaskAssassinateStealthInstigator : AnimationTaskBase, IAnimatorEventListener
 {
     public const AnimationTaskType sTaskType = AnimationTaskType.AssassinateStealthInstigator;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 
     private const float SlerpDurationSec = 0.2f;
 

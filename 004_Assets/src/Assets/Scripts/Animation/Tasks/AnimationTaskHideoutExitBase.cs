@@ -5,9 +5,6 @@ using Assets.Scripts.Mission.Logic.Entities;
 using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 using UnityEngine;
 using Assets.Scripts.Mission.Utilities.AutoUpdating;
-using Assets.Scripts.Localization;
-using Assets.Scripts.Mission.Logic.Navigation;
-using Assets.Scripts.Rendering;
 using FensaZa;
 
 public abstract class AnimationTaskHideoutExitBase : AnimationTaskBase

@@ -5,13 +5,12 @@ using Assets.Scripts.Mission.Logic.Entities;
 using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 using UnityEngine;
 using Assets.Scripts.Mission.Utilities.AutoUpdating;
-using Assets.Scripts.Localization;
-using Assets.Scripts.Rendering;
 using Assets.Scripts.Mission.Utilities;
 
 public class AnimationTaskHideoutKillInstigatorBase : AnimationTaskBase, IAnimatorEventListener
 {
 	public readonly AnimationTaskType sTaskType;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 	private static float[] DistanceInHaystackMin = null;
 	private static float[] DistanceInHaystackMax;	private float m_DistanceHayStackToTarget;
 	private AnimationController.Direction m_TargetDir;

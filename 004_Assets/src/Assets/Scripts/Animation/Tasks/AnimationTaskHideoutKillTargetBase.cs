@@ -1,23 +1,16 @@
 using AcierProtocol;
 using AcierProtocolSerializer;
-using Assets.Scripts.Animation.Controller;
-using Assets.Scripts.Audio.AudioSources;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.LogEvents;
-using Assets.Scripts.Mission.Logic.Navigation;
 using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.Mission.Utilities.AutoUpdating;
-using Assets.Scripts.Rendering;
 using UnityEngine;
-using Assets.Scripts.Mission.Logic.Typedef;
-using Assets.Scripts.Localization;
-using Assets.Scripts.Mission.Navigation;
 using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 
 public class AnimationTaskHideoutKillTargetBase : AnimationTaskBase, IAnimatorEventListener
 {
 	public readonly AnimationTaskType sTaskType;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 	private GameObject m_Instigator;
 	private GameObject m_Target;
 	private bool m_reactionStarted;

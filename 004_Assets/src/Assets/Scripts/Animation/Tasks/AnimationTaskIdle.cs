@@ -7,6 +7,7 @@ using UnityEngine;
 public class AnimationTaskIdle : AnimationTaskBase
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.ANIMATION_TASK_IDLE;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 	private const float ForceIdleInterval = 2f;
 	public float PushedVelocityThreshold = 0.3f;
 	private IdleType m_idleType;

@@ -1,22 +1,16 @@
 using AcierProtocol;
 using Assets.Scripts.Animation;
-using Assets.Scripts.Audio.AudioSources;
 using Assets.Scripts.Mission.Logic;
-using Assets.Scripts.Mission.Logic.AwarenessObjects;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.Doors;
-using Assets.Scripts.Mission.Logic.LogEvents;
-using Assets.Scripts.Mission.Logic.Typedef;
 using Assets.Scripts.Mission.Utilities.AutoUpdating;
-using Assets.Scripts.Rendering;
 using UnityEngine;
 using Assets.Scripts.Mission.Utilities;
-using Assets.Scripts.Mission.Logic.ComponentDescriptions;
 using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 
 public class AnimationTaskInteractWithObject : AnimationTaskBase, IAnimatorEventListener
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.ANIMATION_TASK_MISSION_CHEST;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 	private readonly EObjectCategory m_ObjectCategory;
 	private readonly EObjectSubCategory m_objectSubCategory;
 	public static readonly AnimationTaskProperties Properties = null;

@@ -5,6 +5,7 @@ using UnityEngine;
 public class AnimationTaskJumpDown : AnimationTaskBase, Assets.Scripts.Animation.IAnimation, Assets.Scripts.Animation.IParcourAnimation
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.ANIMATION_TASK_JUMP_DOWN;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 	public static float LandOffset = 0;
 	public static readonly AnimationTaskProperties Properties;
 

@@ -1,14 +1,11 @@
-using Assets.Scripts.Mission.Logic.Navigation;
 using Assets.Scripts.Mission.Utilities;
 using Messenger = SolraDor.Messenger;
 using UnityEngine;
-using Assets.Scripts.Mission.Logic.Component.Parkour;
-using Assets.Scripts.Mission.Logic.Parkour;
-using Assets.Scripts.Mission.Logic.Utils;
 
 public class AnimationTaskJumpDownAnywhere : AnimationTaskBase, Assets.Scripts.Animation.IAnimation, Assets.Scripts.Animation.IParcourAnimation
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.ANIMATION_TASK_JUMP_DOWN_ANYWHERE;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 	public static readonly AnimationTaskProperties Properties = null;
 	private Messenger.JumpAnywhereEvent m_event;
 

@@ -1,18 +1,15 @@
 using AcierProtocol;
 using Assets.Scripts.Animation;
-using Assets.Scripts.Audio.AudioSources;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Navigation;
 using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.Mission.Utilities.AutoUpdating;
-using Assets.Scripts.Rendering;
 using UnityEngine;
-using Assets.Scripts.Mission.Logic.Typedef;
 
 public class AnimationTaskKnockdowned : AnimationTaskBase
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.ANIMATION_TASK_KNOCKED_DOWNED;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 	private static readonly AnimatorStateMachineStatic.StateHashValue StateFallStraightFront;
 	private static readonly AnimatorStateMachineStatic.StateHashValue StateFallStraightBack;
 	private static readonly AnimatorStateMachineStatic.StateHashValue StateKnockedDownLoopBack;

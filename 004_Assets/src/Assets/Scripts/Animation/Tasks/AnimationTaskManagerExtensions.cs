@@ -1,22 +1,12 @@
 using AcierProtocol;
 using AcierProtocolSerializer;
 using Assets.Scripts.Animation;
-using Assets.Scripts.Animation.LookAt;
-using Assets.Scripts.Animation.Sequences.SplinterBomb;
 using Assets.Scripts.Mission.Logic;
-using Assets.Scripts.Mission.Logic.AwarenessObjects;
-using Assets.Scripts.Mission.Logic.BeatScore;
 using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.Vehicles;
-using Assets.Scripts.Mission.Logic.LogEvents;
-using Assets.Scripts.Mission.Logic.Navigation;
-using Assets.Scripts.Mission.Logic.Navigation.ShadowArea;
-using LogEvents;
 using Messenger = SolraDor.Messenger;
 using Mathf = UnityEngine.Mathf;
 using Random = UnityEngine.Random;
-using SidePlayerControllerStoredInformations;
 using UnityEngine;
 
 namespace Assets.Scripts.Animation.Tasks

@@ -1,15 +1,8 @@
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.Vehicles;
-using Assets.Scripts.Mission.Logic.Typedef;
-using Assets.Scripts.Mission.Navigator;
 using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.Mission.Utilities.AutoUpdating;
-using Assets.Scripts.Mission.Logic.LogEvents;
-using Assets.Scripts.Rendering;
 using Assets.Scripts.Mission.Logic;
-using Assets.Scripts.Mission.Logic.BeatScore;
-using Assets.Scripts.Mission.Logic.Components.Projectiles;
 using UnityEngine;
 
 namespace Assets.Scripts.Animation.Tasks
@@ -17,6 +10,7 @@ namespace Assets.Scripts.Animation.Tasks
 	internal class AnimationTaskMeleeHit : AnimationTaskBase
 	{
 		public const AnimationTaskType sTaskType = AnimationTaskType.ANIMATION_TASK_MELEE_HIT;
+		public override AnimationTaskType TaskType { get { return sTaskType; } }
 		public static readonly AnimationTaskProperties Properties = null;
 
 		public override void OnEnter()

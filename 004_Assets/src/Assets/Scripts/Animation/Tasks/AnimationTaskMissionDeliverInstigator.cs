@@ -1,5 +1,3 @@
-using Assets.Scripts.Mission.Logic.Entities.PositionProviders;
-using Assets.Scripts.Mission.Logic.Typedef;
 using Mathf = UnityEngine.Mathf;
 using Vector3 = UnityEngine.Vector3;
 using Assets.Scripts.Mission.Utilities.AutoUpdating;
@@ -9,6 +7,7 @@ namespace Assets.Scripts.Animation.Tasks
 	public class AnimationTaskMissionDeliverInstigator : AnimationTaskBase
 	{
 		public const AnimationTaskType sTaskType = AnimationTaskType.ANIMATION_TASK_MISSION_DELIVERY_INSTIGATOR;
+		public override AnimationTaskType TaskType { get { return sTaskType; } }
 		private AutoScalarInterpolation m_positioningScalar;
 		public static readonly AnimationTaskProperties Properties = null;
 

@@ -1,8 +1,6 @@
 using System;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Messaging;
-using FensaZa.Shared.MissionHolder;
 using SolraDor.Acier;
 using UnityEngine;
 using Logger = SolraDor.Utils.Logger;

@@ -1,7 +1,6 @@
 using System.Linq;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Components;
-using Assets.Scripts.Mission.Logic.Components.PatrolComponents;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Utilities;
 using SharedBaseLib.Core;

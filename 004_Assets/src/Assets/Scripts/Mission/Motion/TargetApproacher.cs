@@ -7,7 +7,6 @@ using Assets.Scripts.Mission.Motion.Hotspots;
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.Mission.Utilities;
 using AcierProtocol;
-using FensaZa.Shared.MissionHolder;
 using SharedBaseLib.Core;
 using UnityEngine;
 using Logger = SolraDor.Utils.Logger;

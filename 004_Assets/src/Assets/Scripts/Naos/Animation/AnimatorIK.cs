@@ -1,8 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.Mission.Data;
-using Assets.Scripts.Mission.Model;
-using Assets.Scripts.Mission.Model.CharacterModel.Mover;
-using Assets.Scripts.Mission.Model.Interfaces;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using static Assets.Scripts.Mission.Logic.StateMachines.PlayerMain;
-using SolraDor.CommonReferentials;
 using UnityEngine;
 
 namespace Assets.Scripts.Audio 

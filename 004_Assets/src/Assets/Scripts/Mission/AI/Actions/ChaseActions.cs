@@ -1,10 +1,8 @@
 using System;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission.AI.NpcBehavior;
-using Assets.Scripts.Mission.Interfaces.Delegates;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Events;
 using SharedBaseLib.Core;
 using Assets.Scripts.Mission.Logic.Components;
 using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;

@@ -5,7 +5,6 @@ using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Utilities;
-using FensaZa.Shared.MissionHolder;
 using SharedBaseLib.Core;
 using SolraDor.Utils;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
-using FensaZa.Shared.MissionHolder;
 using UnityEngine;
 using SolraDor.Messenger;
 

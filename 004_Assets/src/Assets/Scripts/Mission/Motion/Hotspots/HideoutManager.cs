@@ -1,12 +1,9 @@
-using Assets.Scripts.Mission.Ai.Strategic;
 using static Assets.Scripts.Mission.Definitions.NpcData;
-using Assets.Scripts.Mission.DialogueSystem;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Components;
 using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.UI;
-using Assets.Scripts.Mission.UI.Tutorials;
 using SolraDor.Utils;
 
 namespace Assets.Scripts.Mission.Motion.Hotspots

@@ -3,7 +3,6 @@ using Assets.Scripts.Mission.Definitions;
 using Assets.Scripts.Mission.Logic.Components;
 using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 using Assets.Scripts.Mission.Logic.Entities;
-using FensaZa.Shared.MissionHolder;
 using SharedBaseLib.Core;
 using UnityEngine;
 using SolraDor.Utils;

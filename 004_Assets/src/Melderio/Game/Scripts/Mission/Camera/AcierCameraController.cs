@@ -5,7 +5,6 @@ using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using SharedBaseLib.Core;
-using SolraDor.CameraController;
 using UnityEngine;
 using Object = UnityEngine.Object;
 using Rect = SolraDor.CameraController.Rect;

@@ -1,4 +1,5 @@
 public abstract class AnimationTaskHideoutIdleBase : AnimationTaskBase
 {
     public readonly AnimationTaskType sTaskType;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 }

@@ -1,12 +1,10 @@
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Events.Movement;
-using Assets.Scripts.Mission.Logic.Model;
-using Assets.Scripts.Mission.Logic.MovementTasks;
 
 public class AnimationTaskMoveTo : AnimationTaskBase
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.MOVE_TO;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 	private bool m_resetAgentOnCancel;
 

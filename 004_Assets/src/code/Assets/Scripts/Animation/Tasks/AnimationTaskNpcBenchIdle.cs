@@ -3,6 +3,7 @@ using static Assets.Scripts.Mission.Logic.Entities.Bench;
 public class AnimationTaskNpcBenchIdle : AnimationTaskBase
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.NpcBenchIdle;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 	private Seat m_seat;
 

@@ -1,11 +1,11 @@
 using UnityEngine;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Notifications;
 using Assets.Scripts.Animation;
 
 public class AnimationTaskNpcTurning : AnimationTaskBase, IAnimatorEventListener
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.NpcTurning;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 	public static readonly float[] MaxFacingAngle;
 

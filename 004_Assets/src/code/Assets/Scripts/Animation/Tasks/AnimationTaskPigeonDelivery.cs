@@ -1,13 +1,13 @@
 using UnityEngine;
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Entities.Player;
 
 namespace Assets.Scripts.Animation.Tasks
 {
 	public class AnimationTaskPigeonDelivery : AnimationTaskBase, IAnimatorEventListener
 	{
 		public const AnimationTaskType sTaskType = AnimationTaskType.PigeonDelivery;
+		public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 		private GameObject m_Pigeon;
 

@@ -3,6 +3,7 @@ using UnityEngine;
 public class AnimationTaskPlayerMoveTo : AnimationTaskBase
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.PLAYER_MOVE_TO;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 	private bool m_ResetAgentOnCancel;
 

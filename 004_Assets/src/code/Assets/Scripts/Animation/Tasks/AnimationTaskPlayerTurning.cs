@@ -5,6 +5,7 @@ using Assets.Scripts.Animation;
 public class AnimationTaskPlayerTurning : AnimationTaskBase
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.PlayerTurning;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 	private readonly IPositionProvider m_targetDirection;
 

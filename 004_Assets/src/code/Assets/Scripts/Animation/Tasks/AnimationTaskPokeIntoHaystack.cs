@@ -1,12 +1,11 @@
 using Assets.Scripts.Mission;
-using Assets.Scripts.Mission.Logic.Entities.Player;
-using Assets.Scripts.Mission.Notifications;
 
 namespace Assets.Scripts.Animation.Tasks
 {
 	public class AnimationTaskPokeIntoHaystack : AnimationTaskBase
 	{
 		public const AnimationTaskType sTaskType = AnimationTaskType.PokeIntoHaystack;
+		public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 		public static readonly AnimationTaskProperties Properties;
 

@@ -4,6 +4,7 @@ using Assets.Scripts.Mission.Logic.Entities;
 public class AnimationTaskPushInstigator : AnimationTaskBase
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.PushInstigator;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 	public static readonly AnimationTaskProperties Properties;
 

@@ -3,6 +3,7 @@ using Assets.Scripts.Mission.Logic;
 public class AnimationTaskPushTarget : AnimationTaskBase
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.PushTarget;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 	public static readonly AnimationTaskProperties Properties;
 

@@ -1,10 +1,10 @@
 using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Model;
 
 public class AnimationTaskRooftopGardenExit : AnimationTaskHideoutExitBase
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.RooftopGardenExit;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 	private RooftopGarden m_rooftopGarden;
 

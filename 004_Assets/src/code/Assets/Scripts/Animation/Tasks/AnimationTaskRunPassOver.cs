@@ -4,6 +4,7 @@ using Assets.Scripts.Mission.Logic.Entities;
 public class AnimationTaskRunPassOver : AnimationTaskBase, IAnimatorEventListener
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.RUN_PASS_OVER;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 	public static readonly AnimationTaskProperties Properties;
 

@@ -4,6 +4,7 @@ using Assets.Scripts.Mission.Logic.Entities;
 public class AnimationTaskRunPassOverDown : AnimationTaskBase, IAnimatorEventListener
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.RUN_PASS_OVER_DOWN;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 	public static readonly AnimationTaskProperties Properties;
 

@@ -1,12 +1,11 @@
 using UnityEngine;
-using Assets.Scripts.Mission.Logic.Entities.Bow;
-using Assets.Scripts.Mission.Logic.Events.Bow;
 
 namespace Assets.Scripts.Animation.Tasks
 {
 	internal class AnimationTaskSheathBow : AnimationTaskBase
 	{
 		public const AnimationTaskType sTaskType = AnimationTaskType.SheathBow;
+		public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 		private Animator m_bowAnimator;
 

@@ -5,6 +5,7 @@ namespace Assets.Scripts.Animation.Tasks
 	public class AnimationTaskSilentDagger : AnimationTaskBase
 	{
 		public const AnimationTaskType sTaskType = AnimationTaskType.SilentDagger;
+		public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 		public static readonly AnimationTaskProperties Properties;
 

@@ -1,9 +1,8 @@
-using Assets.Scripts.Mission.Logic.Entities.Player;
-using Assets.Scripts.Mission.Notifications;
 
 public class AnimationTaskSmokeBombReaction : AnimationTaskBase
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.SmokeBombReaction;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 	private bool m_rootMotion;
 

@@ -1,10 +1,10 @@
-using Assets.Scripts.Mission.Logic.Entities.Player;
 
 namespace Assets.Scripts.Animation.Tasks
 {
 	public class AnimationTaskStickyBombPanic : AnimationTaskBase
 	{
 		public const AnimationTaskType sTaskType = AnimationTaskType.StickyBombPanic;
+		public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 		public static readonly AnimationTaskProperties Properties;
 

@@ -3,6 +3,7 @@ using Assets.Scripts.Mission.Logic.Entities;
 public class AnimationTaskStunned : AnimationTaskBase
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.Stunned;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 	private static readonly AnimatorStateMachineStatic.StateHashValue StateStunnedFootr;
 

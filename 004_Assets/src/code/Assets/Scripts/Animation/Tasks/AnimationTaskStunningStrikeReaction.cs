@@ -3,6 +3,7 @@ using Assets.Scripts.Mission.Logic.Entities;
 public class AnimationTaskStunningStrikeReaction : AnimationTaskBase
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.StunningStrikeReaction;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 	private readonly Character m_target;
 

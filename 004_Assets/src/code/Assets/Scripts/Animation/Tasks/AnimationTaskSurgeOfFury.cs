@@ -1,11 +1,11 @@
 using Assets.Scripts.Mission.Logic;
-using Assets.Scripts.Mission.Logic.Entities.Player;
 
 namespace Assets.Scripts.Animation.Tasks
 {
 	public class AnimationTaskSurgeOfFury : AnimationTaskBase
 	{
 		public const AnimationTaskType sTaskType = AnimationTaskType.SurgeOfFury;
+		public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 		public static readonly AnimationTaskProperties Properties;
 

@@ -1,13 +1,11 @@
 using UnityEngine;
-using Assets.Scripts.Mission.Logic.Events;
-using Assets.Scripts.Mission.Logic.Events.Threat;
-using Assets.Scripts.Mission.Logic.Model.Avatar;
 
 namespace Assets.Scripts.Animation.Tasks
 {
 	internal class AnimationTaskThreat : AnimationTaskBase
 	{
 		public const AnimationTaskType sTaskType = AnimationTaskType.Threat;
+		public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 		public const int MinAnimatorNpcId = 1;
 

@@ -1,10 +1,9 @@
 using UnityEngine;
-using Assets.Scripts.Mission.Logic.Entities.Bow;
-using Assets.Scripts.Mission.Logic.Events.Bow;
 
 internal class AnimationTaskUnsheathBow : AnimationTaskBase
 {
 	public const AnimationTaskType sTaskType = AnimationTaskType.UnsheathBow;
+	public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 	private Animator m_bowAnimator;
 

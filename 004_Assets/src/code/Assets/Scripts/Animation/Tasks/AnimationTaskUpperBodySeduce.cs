@@ -1,10 +1,10 @@
-using Assets.Scripts.Mission.Logic.Entities.Npcs.Movement.Brains.Interactions.Seduce;
 
 namespace Assets.Scripts.Animation.Tasks
 {
 	public class AnimationTaskUpperBodySeduce : AnimationTaskBase
 	{
 		public const AnimationTaskType sTaskType = AnimationTaskType.UpperBodySeduce;
+		public override AnimationTaskType TaskType { get { return sTaskType; } }
 
 		private const float RemainingDistanceThreshold = 1f;
 

@@ -42,6 +42,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
 
 		public EBehaviorType BehaviorType
 		{
+			get { return m_behaviorType; }
 			protected set
 			{
 			}

@@ -51,6 +51,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
 
 		public IDelegateHolder DelegateHolder
 		{
+			get { return m_delegateHolder; }
 			private set
 			{
 			}
@@ -65,6 +66,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
 
 		internal int PreStartActionIndex
 		{
+			get { return m_preStartActionIndex; }
 			private set
 			{
 			}

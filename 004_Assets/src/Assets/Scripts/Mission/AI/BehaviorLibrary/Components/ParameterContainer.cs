@@ -14,6 +14,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
 
 		public PropertyInfo[] ParameterDefinitions
 		{
+			get { return m_parameterDefinitions; }
 			protected set
 			{
 			}
@@ -21,6 +22,11 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
 
 		public void Read(XmlReader _children)
 		{
+		}
+
+		public object Clone()
+		{
+			return MemberwiseClone();
 		}
 	}
 }

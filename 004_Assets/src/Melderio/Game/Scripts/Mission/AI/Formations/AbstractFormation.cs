@@ -1,7 +1,6 @@
 using Assets.Scripts.Mission.AI.System;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Motion;
-using Core.Mission.AI.Common;
 using SharedBaseLib.Core;
 using UnityEngine;
 using ArithmeticOperator = Assets.Scripts.Mission.AI.Helper.ArithmeticOperator;
@@ -33,6 +32,7 @@ namespace Assets.Scripts.Mission.AI.Formations
 
         public int MaxCount
         {
+            get { return m_maxCount; }
             set { m_maxCount = value; }
         }
 

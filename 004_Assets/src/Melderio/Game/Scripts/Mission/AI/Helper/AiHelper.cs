@@ -1,10 +1,5 @@
-using Assets.Scripts.Mission.AI.NpcBehavior.Helper;
-using Assets.Scripts.Mission.DebugTools;
-using Assets.Scripts.Mission.Effects;
-using Assets.Scripts.Mission.Factions;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Motion;
-using SolraDor.VisualDebugging;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission.AI.Helper

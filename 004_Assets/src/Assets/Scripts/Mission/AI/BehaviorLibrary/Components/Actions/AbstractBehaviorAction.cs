@@ -16,6 +16,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions
 
 		public virtual int DelegateEnumIndex
 		{
+			get { return m_delegateEnumIndex; }
 			set
 			{
 			}

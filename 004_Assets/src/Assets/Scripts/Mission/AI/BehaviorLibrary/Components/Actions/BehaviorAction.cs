@@ -7,6 +7,8 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions
 	{
 		private int m_delegateEnumIndex;
 
+		private string m_delegateEnumEntry;
+
 		private BehaviorAction.DelegateType m_delegate;
 
 		private BehaviorAction.CancelDelegateType m_cancelDelegate;
@@ -19,6 +21,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions
 
 		public override string DelegateEnumEntry
 		{
+			get { return m_delegateEnumEntry; }
 			protected set
 			{
 			}
@@ -33,6 +36,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions
 
 		public BehaviorAction.DelegateType Delegate
 		{
+			get { return m_delegate; }
 			private set
 			{
 			}
@@ -40,6 +44,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions
 
 		public BehaviorAction.CancelDelegateType CancelDelegate
 		{
+			get { return m_cancelDelegate; }
 			protected set
 			{
 			}
@@ -47,6 +52,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions
 
 		public BehaviorAction.AttachDelegateType AttachDelegate
 		{
+			get { return m_attachDelegate; }
 			protected set
 			{
 			}

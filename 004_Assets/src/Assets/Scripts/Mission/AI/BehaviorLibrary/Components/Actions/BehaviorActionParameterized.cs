@@ -8,6 +8,8 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions
 	{
 		private int m_delegateEnumIndex;
 
+		private string m_delegateEnumEntry;
+
 		private IParameterContainer m_container;
 
 		private BehaviorActionParameterized.DelegateType m_delegate;
@@ -22,6 +24,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions
 
 		public IParameterContainer ParameterContainer
 		{
+			get { return m_container; }
 			set
 			{
 			}
@@ -29,6 +32,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions
 
 		public BehaviorActionParameterized.DelegateType Delegate
 		{
+			get { return m_delegate; }
 			private set
 			{
 			}
@@ -36,6 +40,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions
 
 		public BehaviorActionParameterized.CancelDelegateType CancelDelegate
 		{
+			get { return m_cancelDelegate; }
 			protected set
 			{
 			}
@@ -43,6 +48,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions
 
 		public BehaviorActionParameterized.AttachDelegateType AttachDelegate
 		{
+			get { return m_attachDelegate; }
 			protected set
 			{
 			}
@@ -50,6 +56,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions
 
 		public override string DelegateEnumEntry
 		{
+			get { return m_delegateEnumEntry; }
 			protected set
 			{
 			}

@@ -11,6 +11,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.BehaviorRuntimeDa
 
 		public BehaviorReturnCode ReturnCode
 		{
+			get { return m_returnCode; }
 			set
 			{
 			}

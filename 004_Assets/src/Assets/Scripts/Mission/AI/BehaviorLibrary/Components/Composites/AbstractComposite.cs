@@ -17,6 +17,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites
 
 		public int MaxChildCount
 		{
+			get { return m_maxChildCount; }
 			protected set
 			{
 			}

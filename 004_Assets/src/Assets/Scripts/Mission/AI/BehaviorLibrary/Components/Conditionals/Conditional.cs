@@ -8,6 +8,8 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Conditionals
 	{
 		private int m_delegateEnumIndex;
 
+		private string m_delegateEnumEntry;
+
 		private Conditional.DelegateType m_delegate;
 
 		public Conditional()
@@ -16,6 +18,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Conditionals
 
 		public string DelegateEnumEntry
 		{
+			get { return m_delegateEnumEntry; }
 			private set
 			{
 			}
@@ -23,6 +26,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Conditionals
 
 		public int DelegateEnumIndex
 		{
+			get { return m_delegateEnumIndex; }
 			set
 			{
 			}
@@ -30,6 +34,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Conditionals
 
 		public Conditional.DelegateType Delegate
 		{
+			get { return m_delegate; }
 			private set
 			{
 			}

@@ -8,6 +8,8 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Conditionals
 	{
 		private int m_delegateEnumIndex;
 
+		private string m_delegateEnumEntry;
+
 		private IParameterContainer m_container;
 
 		private ConditionalParameterized.DelegateType m_delegate;
@@ -18,6 +20,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Conditionals
 
 		public string DelegateEnumEntry
 		{
+			get { return m_delegateEnumEntry; }
 			private set
 			{
 			}
@@ -25,6 +28,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Conditionals
 
 		public int DelegateEnumIndex
 		{
+			get { return m_delegateEnumIndex; }
 			set
 			{
 			}
@@ -32,6 +36,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Conditionals
 
 		public IParameterContainer ParameterContainer
 		{
+			get { return m_container; }
 			set
 			{
 			}
@@ -39,6 +44,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Conditionals
 
 		public ConditionalParameterized.DelegateType Delegate
 		{
+			get { return m_delegate; }
 			private set
 			{
 			}

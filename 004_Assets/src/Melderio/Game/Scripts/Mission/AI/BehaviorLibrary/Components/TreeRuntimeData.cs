@@ -23,6 +23,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
         /// </summary>
         public BBList<BehaviorComponent> LastTicked
         {
+            get { return m_lastTicked; }
             set
             {
                 m_lastTicked = value;
@@ -81,6 +82,19 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
         public virtual void Dispose()
         {
 
+        }
+
+        /// <summary>
+        /// the runtime data associated with the given behavior, null if it has none
+        /// </summary>
+        public IBehaviorRuntimeData RequestBehaviorRuntimeData(BehaviorComponent _component)
+        {
+            IBehaviorRuntimeData runtimeData = null;
+            if (m_behaviorRuntimeData != null)
+            {
+                m_behaviorRuntimeData.TryGetValue(_component, out runtimeData);
+            }
+            return runtimeData;
         }
 
         #endregion // PUBLIC
