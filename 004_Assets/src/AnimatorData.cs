@@ -24,6 +24,12 @@ public class AnimatorData : ScriptableObject
 		public Event(float _time, AnimatorEventType _type, int _blendID, UnityEngine.Object _payload)
 		{
 		}
+
+		/// <summary> Events are ordered by their time in the motion. </summary>
+		public int CompareTo(Event _other)
+		{
+			return m_time.CompareTo(_other.m_time);
+		}
 	}
 
 	[Serializable]

@@ -81,6 +81,12 @@ public class AnimatorDataController : MonoBehaviour
 		public BlendedEvent(BlendedEvent _e)
 		{
 		}
+
+		/// <summary> Events are ordered by their time in the motion. </summary>
+		public int CompareTo(BlendedEvent _other)
+		{
+			return m_time.CompareTo(_other.m_time);
+		}
 	}
 
 	[SerializeField]
@@ -118,6 +124,14 @@ public class AnimatorDataController : MonoBehaviour
 
 	public void RegisterEventListener(IAnimatorEventListener _listener)
 	{
+	}
+
+	public void RemoveAnimatorEventListener(IAnimatorEventListener _listener)
+	{
+		if (m_eventListeners != null)
+		{
+			m_eventListeners.Remove(_listener);
+		}
 	}
 
 	public void Attach()

@@ -6,6 +6,11 @@ using SolraDor.Messenger;
 using Random = UnityEngine.Random;
 
 public class AnimationStateJumpDown : AnimationStateBase, IAnimation, IParcourAnimation, IAnimatorEventListener {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
 
     static AnimationStateJumpDown() {
         _DefaultData = new PredictivePath(

@@ -4,6 +4,11 @@ using SolraDor.Acier;
 using Random = UnityEngine.Random;
 
 public class AnimationStateJumpHorizontal : AnimationStateBase, IAnimation, IParcourAnimation, IAnimatorEventListener {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
 
     static AnimationStateJumpHorizontal() {
         _DefaultData = new PredictivePath(0.1f, 0.2f, 0.5f, 0.1f);

@@ -208,6 +208,17 @@ public class AnimationPlotStateWaitForAllEntries : AnimationPlotStateBase
 
 public class AnimationPlotStateWaitForAnimationEvent : AnimationPlotStateBase, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        if ( _event.Type != m_eventType )
+        {
+            return false;
+        }
+        Finished = true;
+        Owner.OnStateFinished( this );
+        return true;
+    }
+
     private AnimatorEventType      m_eventType;
 
     private AnimationPlotEntryBase m_trigger;

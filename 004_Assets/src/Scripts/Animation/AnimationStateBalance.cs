@@ -8,6 +8,11 @@ using UnityEngine;
 
 public class AnimationStateBalance : AnimationStateBase, IParcourAnimation, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     public static float BalanceFadeLength = .0f;
 
     public static int  BezierSegmentCount = 10;

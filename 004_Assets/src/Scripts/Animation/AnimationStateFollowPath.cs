@@ -4,6 +4,11 @@ using UnityEngine;
 
 public class AnimationStateFollowPath : AnimationStateBase, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     public const float FacingDamping              = .2f;
     public const float MaxFacingAngle             = 5f;
     public const float WalkStoppingDistance       = 0.25f; // m

@@ -6,6 +6,11 @@ using UnityEngine;
 
 public class AnimationStateLootChest : AnimationStateBase, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     private readonly AcierProtocol.EObjectCategory m_TargetMissionCategory;
     private AcierProtocol.EObjectSubCategory m_targetMissionSubCategory;
 

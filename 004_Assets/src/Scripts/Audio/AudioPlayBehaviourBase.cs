@@ -29,6 +29,30 @@ namespace Assets.Scripts.Audio
 
         public SRawSoundLoadDef Current { get; protected set; }
 
+        /// <summary> The next sound to play, chosen ahead of time. </summary>
+        public IConstFuture Future
+        {
+            get
+            {
+                if (m_futures.Count == 0)
+                {
+                    m_futures.Add(PushFuture());
+                }
+                return m_futures[0];
+            }
+        }
+
+        /// <summary> Takes the next sound to play. </summary>
+        public IConstFuture Take
+        {
+            get
+            {
+                IConstFuture future = Future;
+                m_futures.RemoveAt(0);
+                return future;
+            }
+        }
+
         public IConstFuture GiveBack
         {
             set

@@ -27,6 +27,11 @@ namespace Assets.Scripts.Audio
 
         private class IsReadyToPlayCallbackData : CallbackData
         {
+            public IsReadyToPlayCallbackData(LoadStrategyNext _strategy, SRawSoundLoadDef _loadDef)
+                : base(_strategy, _loadDef)
+            {
+            }
+
             public override void DisconnectEvent()
             {
             }
@@ -38,6 +43,11 @@ namespace Assets.Scripts.Audio
 
         private class LoadDoneCallbackData : CallbackData
         {
+            public LoadDoneCallbackData(LoadStrategyNext _strategy, SRawSoundLoadDef _loadDef)
+                : base(_strategy, _loadDef)
+            {
+            }
+
             public override void DisconnectEvent()
             {
             }
@@ -48,6 +58,16 @@ namespace Assets.Scripts.Audio
         }
 
         private readonly IAudioPlayBehaviourFuture m_audioPlayBehaviourFuture;
+
+        public LoadStrategyNext(List<SRawSoundLoadDef> _list, IAudioPlayBehaviourFuture _audioPlayBehaviourFuture)
+            : base(_list)
+        {
+            m_audioPlayBehaviourFuture = _audioPlayBehaviourFuture;
+        }
+
+        public override int LoadedSoundsCount { get { return m_loadedSounds.Count; } }
+
+        public override ELoadStrategy ELoadStrategy { get { return ELoadStrategy.LoadNext; } }
         private readonly List<CallbackData> m_readyToPlayQueue;
         private readonly List<CallbackData> m_loadedQueue;
 

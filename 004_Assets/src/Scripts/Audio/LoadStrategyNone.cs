@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Database;
 using UnityEngine;
 
@@ -5,6 +6,15 @@ namespace Assets.Scripts.Audio
 {
     public class LoadStrategyNone : LoadStrategyBase
     {
+        public LoadStrategyNone(List<SRawSoundLoadDef> _list)
+            : base(_list)
+        {
+        }
+
+        public override int LoadedSoundsCount { get { return m_loadedSounds.Count; } }
+
+        public override ELoadStrategy ELoadStrategy { get { return ELoadStrategy.LoadNone; } }
+
         public override void Load()
         {
         }

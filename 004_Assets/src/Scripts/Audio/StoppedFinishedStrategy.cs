@@ -12,6 +12,8 @@ namespace Assets.Scripts.Audio
 
     public class StoppedFinishedStrategyAll : StoppedFinishedStrategyBase
     {
+        public override EStoppedFinishedStrategy EStoppedFinishedStrategy { get { return EStoppedFinishedStrategy.UnloadAll; } }
+
         private readonly ILoadStrategyUnloadAll m_loadStrategy;
 
         public StoppedFinishedStrategyAll(ILoadStrategyUnloadAll _loadStrategy)
@@ -25,6 +27,8 @@ namespace Assets.Scripts.Audio
 
     public class StoppedFinishedStrategyCurrent : StoppedFinishedStrategyBase
     {
+        public override EStoppedFinishedStrategy EStoppedFinishedStrategy { get { return EStoppedFinishedStrategy.UnloadCurrent; } }
+
         private readonly ILoadStrategy m_loadStrategy;
 
         public StoppedFinishedStrategyCurrent(ILoadStrategy _loadStrategy)
@@ -38,6 +42,8 @@ namespace Assets.Scripts.Audio
 
     public class StoppedFinishedStrategyNone : StoppedFinishedStrategyBase
     {
+        public override EStoppedFinishedStrategy EStoppedFinishedStrategy { get { return EStoppedFinishedStrategy.UnloadNone; } }
+
         public StoppedFinishedStrategyNone()
         {
         }

@@ -3,7 +3,7 @@ namespace Assets.Scripts.Audio
 {
     using System;
     using AcierProtocol;
-    using Database;
+    using global::Database;
     using Mission;
     using static Mission.SceneLoader;
     using SharedBaseLib;

@@ -6,7 +6,7 @@ namespace Assets.Scripts.Audio
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using AcierProtocol;
-    using Database;
+    using global::Database;
     using Mission;
     using SharedBaseLib.Core;
     using SharedDataLib.Mission;

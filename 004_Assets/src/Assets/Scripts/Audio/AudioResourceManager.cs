@@ -1,7 +1,7 @@
 namespace Assets.Scripts.Audio
 {
     using System.Collections.Generic;
-    using Database;
+    using global::Database;
     using SharedBaseLib.Core;
     using UnityEngine;
 
@@ -9,7 +9,7 @@ namespace Assets.Scripts.Audio
     {
         public static readonly SRawSoundLoadDef Invalid = new SRawSoundLoadDef(new GameID(GameDB.InvalidID));
 
-        private readonly GameID m_id;
+        internal readonly GameID m_id;
 
         public SRawSoundLoadDef(GameID _id)
         {
@@ -32,6 +32,27 @@ namespace Assets.Scripts.Audio
         public SimpleDelegate OnLoadError;
 
         private AudioResourceManager()
+        {
+        }
+
+        public static bool Initialized
+        {
+            get { return m_instance != null; }
+        }
+
+        public static void Init()
+        {
+            m_instance = new AudioResourceManager();
+            m_instance.m_loadedInfos = new BBDictionary<GameID, LoadedInfo>();
+            m_instance.m_scheduledRawSoundsToUnload = new List<SRawSoundLoadDef>();
+        }
+
+        public static AudioResourceManager Instance()
+        {
+            return m_instance;
+        }
+
+        public void Load(SRawSoundLoadDef _soundLoadDef, SimpleDelegate.Callback _onIsReadyToPlay, SimpleDelegate.Callback _onLoaded)
         {
         }
 

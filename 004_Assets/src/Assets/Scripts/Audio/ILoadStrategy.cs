@@ -2,7 +2,7 @@ namespace Assets.Scripts.Audio
 {
     using System;
     using System.Collections.Generic;
-    using Database;
+    using global::Database;
     using SharedBaseLib.Core;
     using UnityEngine;
 

@@ -11,6 +11,15 @@ namespace Assets.Scripts.Audio
 
         private int m_loadedCallbackCount;
 
+        public LoadStrategyAll(List<SRawSoundLoadDef> _list)
+            : base(_list)
+        {
+        }
+
+        public override int LoadedSoundsCount { get { return m_loadedSounds.Count; } }
+
+        public override ELoadStrategy ELoadStrategy { get { return ELoadStrategy.LoadAll; } }
+
         protected override void OnIsReadyToPlayCallback(params object[] _objects)
         {
             int soundsCount = m_sounds.Count;

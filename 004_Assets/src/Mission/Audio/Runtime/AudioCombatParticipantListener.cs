@@ -7,6 +7,11 @@ namespace Assets.Scripts.Audio
 {
     public class AudioCombatParticipantListener : IAnimatorEventListener
     {
+        public bool OnAnimatorEvent(AnimatorEvent _event)
+        {
+            return false;
+        }
+
         private static Dictionary<EAudioWeaponType, GameID> m_weaponSwooshTable;
 
         private readonly CombatParticipant m_participant;

@@ -3,6 +3,11 @@ using UnityEngine;
 
 public class AnimationTaskAssassinateStealthTarget : AnimationTaskBase, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     #region params
     public new class Parameters : AnimationTaskParameters
     {

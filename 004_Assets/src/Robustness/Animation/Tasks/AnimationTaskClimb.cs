@@ -7,6 +7,11 @@ using Assets.Scripts.Animation;
 
 public class AnimationTaskClimb : AnimationTaskBase, IAnimation, IParcourAnimation, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     #region params
     public new class Parameters : AnimationTaskParameters
     {

@@ -5,6 +5,11 @@ using Assets.Scripts.Animation;
 
 public class AnimationTaskClimbRebound : AnimationTaskBase, IAnimation, IParcourAnimation, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     #region params
     public new class Parameters : AnimationTaskParameters
     {

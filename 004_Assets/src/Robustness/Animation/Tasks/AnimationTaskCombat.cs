@@ -4,6 +4,11 @@ using Assets.Scripts.Mission.Logic.Combat;
 
 public class AnimationTaskCombat : AnimationTaskBase, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     #region params
     public new class Parameters : AnimationTaskParameters
     {

@@ -7,6 +7,11 @@ using UnityEngine;
 
 internal class AnimationStatePushInstigator : AnimationStatePlaySimple, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     private const string StateName = "Push";
 
     private EntityId  m_target;

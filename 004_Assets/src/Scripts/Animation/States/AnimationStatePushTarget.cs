@@ -8,6 +8,11 @@ using UnityEngine;
 
 public class AnimationStatePushTarget : AnimationStateBase, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     private readonly EntityId m_instigator;
     private AnimationController.Direction m_targetDir;
 

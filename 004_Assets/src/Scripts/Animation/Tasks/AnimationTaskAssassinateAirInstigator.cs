@@ -8,6 +8,11 @@ using UnityEngine;
 
 public class AnimationTaskAssassinateAirInstigator : AnimationTaskBase, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     public const AnimationTaskType sTaskType = AnimationTaskType.AssassinateAirInstigator;
     public override AnimationTaskType TaskType { get { return sTaskType; } }
 

@@ -6,6 +6,11 @@ using UnityEngine;
 
 public class AnimationTaskAssassinateAirTarget : AnimationTaskBase, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     public const AnimationTaskType sTaskType = AnimationTaskType.AssassinateAirTarget;
     public override AnimationTaskType TaskType { get { return sTaskType; } }
 

@@ -7,6 +7,11 @@ using DebugExt=AcierDebug.DebugExt;
 
 public class AnimationTaskAssassinateLeapInstigator : AnimationTaskBase, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     public const AnimationTaskType sTaskType = AnimationTaskType.AssassinateLeapInstigator;
     public override AnimationTaskType TaskType { get { return sTaskType; } }
 

@@ -6,6 +6,11 @@ using UnityEngine;
 
 public class AnimationTaskAssassinateLeapTarget : AnimationTaskBase, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     public const AnimationTaskType sTaskType = AnimationTaskType.AssassinateLeapTarget;
     public override AnimationTaskType TaskType { get { return sTaskType; } }
 

@@ -5,6 +5,11 @@ using UnityEngine;
 
 public class AnimationTaskAssassinateStealthInstigator : AnimationTaskBase, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     public const AnimationTaskType sTaskType = AnimationTaskType.AssassinateStealthInstigator;
     public override AnimationTaskType TaskType { get { return sTaskType; } }
 

@@ -9,6 +9,11 @@ using Assets.Scripts.Mission.Utilities;
 
 public class AnimationTaskHideoutKillInstigatorBase : AnimationTaskBase, IAnimatorEventListener
 {
+	public bool OnAnimatorEvent(AnimatorEvent _event)
+	{
+		return false;
+	}
+
 	public readonly AnimationTaskType sTaskType;
 	public override AnimationTaskType TaskType { get { return sTaskType; } }
 	private static float[] DistanceInHaystackMin = null;

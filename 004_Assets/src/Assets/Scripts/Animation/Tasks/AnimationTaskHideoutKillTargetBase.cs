@@ -9,6 +9,11 @@ using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 
 public class AnimationTaskHideoutKillTargetBase : AnimationTaskBase, IAnimatorEventListener
 {
+	public bool OnAnimatorEvent(AnimatorEvent _event)
+	{
+		return false;
+	}
+
 	public readonly AnimationTaskType sTaskType;
 	public override AnimationTaskType TaskType { get { return sTaskType; } }
 	private GameObject m_Instigator;

@@ -9,6 +9,11 @@ using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 
 public class AnimationTaskInteractWithObject : AnimationTaskBase, IAnimatorEventListener
 {
+	public bool OnAnimatorEvent(AnimatorEvent _event)
+	{
+		return false;
+	}
+
 	public const AnimationTaskType sTaskType = AnimationTaskType.ANIMATION_TASK_MISSION_CHEST;
 	public override AnimationTaskType TaskType { get { return sTaskType; } }
 	private readonly EObjectCategory m_ObjectCategory;

@@ -4,6 +4,11 @@ using UnityEngine;
 [RequireComponent(typeof(AnimatorDataController))]
 public class AnimatorSoundStart : MonoBehaviour, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     private AnimatorDataController m_animatorDataController;
 
     void Awake()
@@ -14,7 +19,7 @@ public class AnimatorSoundStart : MonoBehaviour, IAnimatorEventListener
     public void Attach()
     {
         if (null != m_animatorDataController)
-            m_animatorDataController.AddAnimatorEventListener(this);
+            m_animatorDataController.RegisterEventListener(this);
     }
 
     public void Detach()

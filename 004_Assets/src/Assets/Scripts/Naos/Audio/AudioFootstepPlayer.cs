@@ -6,6 +6,11 @@ namespace Assets.Scripts.Audio
 {
     public class AudioFootstepPlayer : MonoBehaviour, IAnimatorEventListener
     {
+        public bool OnAnimatorEvent(AnimatorEvent _event)
+        {
+            return false;
+        }
+
         public enum EFootstepType
         {
             Crouch,

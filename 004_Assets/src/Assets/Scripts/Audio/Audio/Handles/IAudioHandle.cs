@@ -1,4 +1,5 @@
 using Assets.Scripts.Audio;
+using Database;
 using SharedBaseLib.Core;
 using UnityEngine;
 
@@ -7,5 +8,7 @@ namespace Assets.Scripts.Audio
     public interface IAudioHandle : IAudioLoadHandle, IAudioPlayHandle
     {
         void ChangeStoppedFinishedStrategy(EStoppedFinishedStrategy _eStrategy);
+
+        GameID GetControllerGameID();
     }
 }

@@ -4,6 +4,11 @@ using Assets.Scripts.Animation;
 
 public class AnimationTaskNpcTurning : AnimationTaskBase, IAnimatorEventListener
 {
+	public bool OnAnimatorEvent(AnimatorEvent _event)
+	{
+		return false;
+	}
+
 	public const AnimationTaskType sTaskType = AnimationTaskType.NpcTurning;
 	public override AnimationTaskType TaskType { get { return sTaskType; } }
 

@@ -6,6 +6,11 @@ namespace Assets.Scripts.Animation.Tasks
 {
 	public class AnimationTaskPigeonDelivery : AnimationTaskBase, IAnimatorEventListener
 	{
+		public bool OnAnimatorEvent(AnimatorEvent _event)
+		{
+			return false;
+		}
+
 		public const AnimationTaskType sTaskType = AnimationTaskType.PigeonDelivery;
 		public override AnimationTaskType TaskType { get { return sTaskType; } }
 

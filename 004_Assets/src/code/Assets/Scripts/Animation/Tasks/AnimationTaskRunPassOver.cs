@@ -3,6 +3,11 @@ using Assets.Scripts.Mission.Logic.Entities;
 
 public class AnimationTaskRunPassOver : AnimationTaskBase, IAnimatorEventListener
 {
+	public bool OnAnimatorEvent(AnimatorEvent _event)
+	{
+		return false;
+	}
+
 	public const AnimationTaskType sTaskType = AnimationTaskType.RUN_PASS_OVER;
 	public override AnimationTaskType TaskType { get { return sTaskType; } }
 
