@@ -1,7 +1,6 @@
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Utilities.AutoUpdating;
 using UnityEngine;
-using AutoUpdate = Assets.Scripts.Mission.Utilities.AutoUpdating.AutoUpdate;
 
 namespace Assets.Scripts.Animation
 {

@@ -18,6 +18,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 {
 	public class ChaseActions : NpcBehaviorComponent
 	{
+		public ChaseActions(NpcTreeHolder _npcTreeHolder)
+			: base(_npcTreeHolder)
+		{
+		}
+
 		private const float DetachedTurnSpeed = 1f;
 
 		private const float InspectionPokingReduceDistFactor = 0.24f;
@@ -67,6 +72,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 
 		public class RuntimeData : NpcBehaviorComponent.BaseRuntimeData
 		{
+			public RuntimeData(NpcRuntimeData _npcRuntimeData)
+				: base(_npcRuntimeData)
+			{
+			}
+
 			public readonly BBList<GameEntity> m_hidingSpotsInRange;
 
 			public readonly SimpleGameTimer m_inspectionSearchTimer;

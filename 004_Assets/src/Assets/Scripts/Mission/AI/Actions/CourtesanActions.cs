@@ -13,6 +13,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 {
 	public class CourtesanActions : NpcBehaviorComponent
 	{
+		public CourtesanActions(NpcTreeHolder _npcTreeHolder)
+			: base(_npcTreeHolder)
+		{
+		}
+
 		public void CancelSeduceWalk()
 		{
 		}

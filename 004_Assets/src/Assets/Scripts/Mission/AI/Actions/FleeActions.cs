@@ -20,6 +20,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 {
 	public class FleeActions : NpcBehaviorComponent
 	{
+		public FleeActions(NpcTreeHolder _npcTreeHolder)
+			: base(_npcTreeHolder)
+		{
+		}
+
 		private const float CrowdFleeApproachDistance = 2f;
 
 		private const float FleeApproachDistanceSqr = 4f;
@@ -52,6 +57,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 
 		public class RuntimeData : NpcBehaviorComponent.BaseRuntimeData
 		{
+			public RuntimeData(NpcRuntimeData _npcRuntimeData)
+				: base(_npcRuntimeData)
+			{
+			}
+
 			public readonly SimpleGameTimer FleeTimer;
 		}
 	}

@@ -14,6 +14,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 {
 	public class MiscActions : NpcBehaviorComponent
 	{
+		public MiscActions(NpcTreeHolder _npcTreeHolder)
+			: base(_npcTreeHolder)
+		{
+		}
+
 		private readonly AnimationTaskType[] TurnTaskTypes;
 
 		public void AttachIdle(IParameterContainer _idleParameters)

@@ -14,6 +14,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 {
 	public class MissionActions : NpcBehaviorComponent
 	{
+		public MissionActions(NpcTreeHolder _npcTreeHolder)
+			: base(_npcTreeHolder)
+		{
+		}
+
 		public void AttachApproachMissionAlertedTarget()
 		{
 		}

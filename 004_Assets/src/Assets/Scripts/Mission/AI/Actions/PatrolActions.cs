@@ -15,6 +15,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 {
 	public class PatrolActions : NpcBehaviorComponent
 	{
+		public PatrolActions(NpcTreeHolder _npcTreeHolder)
+			: base(_npcTreeHolder)
+		{
+		}
+
 		private const float CloseToPatrolThreshold = 4f;
 
 		private const float CloseToPatrolThresholdSqr = 16f;
@@ -37,6 +42,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 
 		public class RuntimeData : NpcBehaviorComponent.BaseRuntimeData
 		{
+			public RuntimeData(NpcRuntimeData _npcRuntimeData)
+				: base(_npcRuntimeData)
+			{
+			}
+
 			private bool m_demandAttached;
 
 			public void DemandAttached(bool _demand)

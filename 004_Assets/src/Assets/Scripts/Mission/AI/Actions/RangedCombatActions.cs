@@ -11,6 +11,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 {
 	public class RangedCombatActions : NpcBehaviorComponent
 	{
+		public RangedCombatActions(NpcTreeHolder _npcTreeHolder)
+			: base(_npcTreeHolder)
+		{
+		}
+
 		public void CancelDrawBow()
 		{
 		}
@@ -37,6 +42,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 
 		public class RuntimeData : NpcBehaviorComponent.BaseRuntimeData
 		{
+			public RuntimeData(NpcRuntimeData _npcRuntimeData)
+				: base(_npcRuntimeData)
+			{
+			}
+
 			public readonly SimpleGameTimer m_bowChargingTimer;
 
 			public readonly SimpleGameTimer m_bowKeepChargingTimer;

@@ -11,6 +11,11 @@ namespace Assets.Scripts.Mission.AI.Actions
     /// </summary>
     public class ReactOnTargetActions : NpcBehaviorComponent
     {
+        public ReactOnTargetActions(NpcTreeHolder _npcTreeHolder)
+            : base(_npcTreeHolder)
+        {
+        }
+
         private const float ApproachMinTime = 1f;
         private const float DelayToApproachFactor = 0.5f;
         private const float DismissCooldown = 40f;
@@ -18,6 +23,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 
         public class RuntimeData : BaseRuntimeData
         {
+            public RuntimeData(NpcRuntimeData _npcRuntimeData)
+                : base(_npcRuntimeData)
+            {
+            }
+
             public readonly SimpleGameTimer m_pushDelayTimer;
 
             public readonly SimpleGameTimer m_pushApproachTimer;

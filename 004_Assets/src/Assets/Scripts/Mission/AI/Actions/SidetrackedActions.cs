@@ -15,6 +15,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 {
 	public class SidetrackedActions : NpcBehaviorComponent
 	{
+		public SidetrackedActions(NpcTreeHolder _npcTreeHolder)
+			: base(_npcTreeHolder)
+		{
+		}
+
 		private const float MinThreatCooldown = 4f;
 
 		private const float MaxThreatCooldown = 6.5f;
@@ -69,6 +74,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 
 		public class RuntimeData : NpcBehaviorComponent.BaseRuntimeData
 		{
+			public RuntimeData(NpcRuntimeData _npcRuntimeData)
+				: base(_npcRuntimeData)
+			{
+			}
+
 			public readonly SimpleGameTimer m_threatCooldown;
 		}
 	}

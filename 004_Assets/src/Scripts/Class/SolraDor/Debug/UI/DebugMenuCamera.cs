@@ -8,6 +8,7 @@ public class DebugMenuCamera : DebugMenuItem {
     void OnMenuEditController() { }
 
     void Slider(string _title, float _in, out float _out, float _min, float _max) {
+        _out = _in;
     }
 
     void OnMenuDataFilter() { }

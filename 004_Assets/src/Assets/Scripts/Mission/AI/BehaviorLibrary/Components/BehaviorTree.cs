@@ -91,6 +91,15 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
 		{
 		}
 
+		public void UpdateTurn(ITreeRuntimeData _runtimeData, bool _firstTurn)
+		{
+			if (_firstTurn)
+			{
+				OnAttachedAndInitialized(_runtimeData);
+			}
+			Behave(_runtimeData);
+		}
+
 		public void CancelRunning(ITreeRuntimeData _runtimeData)
 		{
 		}
