@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission;
-using Constants;
 using Database;
 using SharedBaseLib.Core;
 using SharedDataLib;

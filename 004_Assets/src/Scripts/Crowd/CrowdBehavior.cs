@@ -4,7 +4,6 @@ using Assets.Scripts.Audio;
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
 using Assets.Scripts.Mission.AI.Helper;
-using Constants;
 using Database;
 using SharedBaseLib.Core;
 using SharedBaseLib.Serialization;
