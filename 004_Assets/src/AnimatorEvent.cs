@@ -35,6 +35,7 @@ public class AnimatorEvent
 
 	public AnimatorEventType Type
 	{
+		get { return m_type; }
 		set
 		{
 		}

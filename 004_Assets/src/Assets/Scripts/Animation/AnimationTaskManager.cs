@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using SharedBaseLib.Core;
+using Assets.Scripts.Animation;
 using Assets.Scripts.Animation.Tasks;
 using Assets.Scripts.Mission.Logic.Entities;
 
@@ -171,7 +172,11 @@ public class AnimationTaskManager
 	public enum ELayer
 	{
 		Base,
-		UpperBody
+		UpperBody,
+		Default,
+		Idle,
+		CapsuleOverride,
+		Immediate
 	}
 
 	public interface IAnimationStateEventListener : IDisposable

@@ -22,6 +22,11 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
     //to determine source
     private static int s_idCounter = 0;
 
+    protected AnimationTaskBase()
+    {
+        m_ID = s_idCounter++;
+    }
+
     protected AnimationTaskBase(AnimationTaskParameters _parameters)
         : base()
     {
