@@ -8,7 +8,7 @@ namespace Assets.Scripts.Audio
         [SerializeField]
         private string m_guidString;
         
-        private GameID m_gameId = GameID.kEmptyGameID;
+        private GameID m_gameId = GameID.Invalid;
 
     }
 }
