@@ -1,12 +1,16 @@
 using System.Collections.Generic;
 using static Assets.Scripts.Mission.Logic.StateMachines.PlayerMain;
-using SolraDor.CommonReferentials;
 using UnityEngine;
 
 namespace Assets.Scripts.Audio 
 {
     public class AudioFootstepPlayer : MonoBehaviour, IAnimatorEventListener
     {
+        public bool OnAnimatorEvent(AnimatorEvent _event)
+        {
+            return false;
+        }
+
         public enum EFootstepType
         {
             Crouch,
