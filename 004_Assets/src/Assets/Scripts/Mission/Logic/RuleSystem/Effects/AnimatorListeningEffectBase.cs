@@ -45,6 +45,21 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
 
             protected abstract void Triggered(AnimatorEvent _event);
 
+            public bool OnAnimatorEvent(AnimatorEvent _event)
+            {
+                if (!IsActive)
+                {
+                    return false;
+                }
+                Triggered(_event);
+                return true;
+            }
+
+            public bool Detach()
+            {
+                return !IsActive;
+            }
+
             #region event registration
 
             private void StateMachineOnStateExited(object sender, AnimatorStateMachine.StateEventArgs stateEventArgs)

@@ -9,6 +9,11 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
     {
         readonly EffectsWrapper m_Wrapper;
 
+        protected override EventTypeListener CreateListener(T _entity, IBuffedStatsCollectionHandle _stats, IGameEntity _targetEntity)
+        {
+            return new WrapperEventTypeListener(_targetEntity, m_EventType, m_Layer, m_AnimHash, m_Wrapper);
+        }
+
         protected class WrapperEffectInstance : Assets.Scripts.Mission.Logic.RuleSystem.WrapperEffectInstance
         {
             readonly EventTypeListener m_Listener;
@@ -24,6 +29,12 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
             readonly EffectsWrapper m_Wrapper;
             readonly WrapperEffectInstance m_EffectInstance;
             static readonly BBList<IEffectInstance> s_WrappedEffectInstances = new BBList<IEffectInstance>();
+
+            public WrapperEventTypeListener(IGameEntity _targetEntity, AnimatorEventType _eventType, AnimationTaskManager.ELayer _layer, AnimatorStateMachineStatic.HashValue _animHash, EffectsWrapper _wrapper)
+                : base(_targetEntity, _eventType, _layer, _animHash)
+            {
+                m_Wrapper = _wrapper;
+            }
 
             protected override void Triggered(AnimatorEvent _event)
             {

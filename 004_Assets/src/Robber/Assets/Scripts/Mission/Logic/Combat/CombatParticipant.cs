@@ -413,6 +413,11 @@ namespace Assets.Scripts.Mission.Logic.Combat
         {
         }
 
+        public bool OnAnimatorEvent(AnimatorEvent _event)
+        {
+            return false;
+        }
+
         public void LookAtPosition(Vector3 _lookAtPosition)
         {
         }
