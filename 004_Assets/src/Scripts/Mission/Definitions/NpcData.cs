@@ -90,9 +90,9 @@ namespace Assets.Scripts.Mission.Definitions
 			protected float[] m_notoritiesContinuous;
 			protected float[] m_notoritiesInteractions;
 
-			private AcierProtocol.ENpcCategory m_category = AcierProtocol.ENpcCategory.Invalid;
+			private AcierProtocol.ENpcCategory m_category = (AcierProtocol.ENpcCategory)(-1);
 			private int m_threatLevel;
-			private AcierProtocol.EEra m_age = AcierProtocol.EEra.Invalid;
+			private AcierProtocol.EEra m_age = (AcierProtocol.EEra)(-1);
 			private int m_mapWeight;
 			private int m_unlockLevel;
 			private float m_closeRangeFactorStrikingAssasination;

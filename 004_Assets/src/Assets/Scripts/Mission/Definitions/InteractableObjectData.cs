@@ -61,12 +61,12 @@ namespace Assets.Scripts.Mission.Definitions
 		public class InteractableObjectDefinition : EntityData.EntityDefinition, IInteractableObjectDefinition, MapGeneratorData.IMapGeneratorEntityDefinitionAccess
 		{
 			protected EType m_EntityType = EType.NPC | EType.Humanoid | EType.CloseRange | EType.Immobile;
-			private AcierProtocol.EEra m_Age = AcierProtocol.EEra.Invalid;
+			private AcierProtocol.EEra m_Age = (AcierProtocol.EEra)(-1);
 			private int m_MapWeight;
 			private int m_UnlockLevel;
 			private ObjectType m_Type;
-			private AcierProtocol.EObjectCategory m_Category = AcierProtocol.EObjectCategory.Invalid;
-			private AcierProtocol.EObjectSubCategory m_SubCategory = AcierProtocol.EObjectSubCategory.Invalid;
+			private AcierProtocol.EObjectCategory m_Category = (AcierProtocol.EObjectCategory)(-1);
+			private AcierProtocol.EObjectSubCategory m_SubCategory = (AcierProtocol.EObjectSubCategory)(-1);
 			private GameID m_ResourceGameID;
 			private float m_InteractionDistance;
 			private bool m_InteractionCanBeAborted;

@@ -20,6 +20,14 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
 
             private static readonly BBList<IEffectInstance> s_effectInstances = new BBList<IEffectInstance>();
 
+            protected SweepEffectInstanceBase(IEffect _effect, TTargetType _entity, SkillEffectsWrapper _wrapper) : base(_effect)
+            {
+                m_entity = _entity;
+                m_wrapper = _wrapper;
+                m_targetList = new BBList<EntityId>();
+                m_excludeList = new BBList<EntityId>();
+            }
+
             protected abstract void OnSweepUpdate();
           
             protected abstract void OnSweepHitPostEffect(EntityId _targetId);
