@@ -11,5 +11,7 @@ namespace Assets.Scripts.Mission.Logic.Combat
         AttackMeleeType AttackMeleeDie { get; }
 
         AnimatorEventType ReactionEvent { get; }
+
+        void Abort();
     }
 }

@@ -58,5 +58,9 @@ namespace Assets.Scripts.Mission.Logic.Combat
             get { return m_waitForHash; }
             set { m_waitForHash = value; }
         }
+
+        public void Abort()
+        {
+        }
     }
 }
