@@ -49,6 +49,12 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
             {
                 this.m_Definition = _definition;
                 this.m_Parameters = _parameters;
+                this.m_Triggers = new BBList<ITrigger>();
+                this.m_MandatoryTriggers = new BBList<ITrigger>();
+                this.m_Effects = new BBList<IEffect>();
+                this.m_TriggersAccess = new ReadOnlyCollection<ITrigger>(this.m_Triggers);
+                this.m_MandatoryTriggersAccess = new ReadOnlyCollection<ITrigger>(this.m_MandatoryTriggers);
+                this.m_EffectsAccess = new ReadOnlyCollection<IEffect>(this.m_Effects);
             }
 
             public Enum<RuleTypes> Type
