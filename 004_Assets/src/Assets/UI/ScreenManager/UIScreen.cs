@@ -32,6 +32,9 @@ namespace Assets.Scripts.UI.ScreenManager
 
         public EScreenID m_previousScreen;
 
+        /// <summary>The dialog background the screen shows behind itself.</summary>
+        protected UIScreenDataManager.EDialog m_dialog;
+
         public List<EventDelegate> onInit, onEnter, onExit, onActivate, onDeActivate, onGainFocus, onLooseFocus, onScreenDeActivated;
 
         public CameraMenuManager.EType CameraPosition

@@ -23,6 +23,14 @@ public abstract class UISubSystem : UISubSystemLayout, IUISubSystemLayout, IUiSu
         }
     }
 
+    public virtual bool InitiallyVisible
+    {
+        get
+        {
+            return true;
+        }
+    }
+
     public abstract void UpdateFrame(float _deltaTime);
 
     public void AddSprite(ISpriteControlDefinition _val)

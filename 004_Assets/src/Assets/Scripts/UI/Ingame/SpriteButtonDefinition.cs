@@ -4,6 +4,10 @@ namespace Assets.Scripts.UI.Ingame
     {
         public ISpriteButtonBehaviour ButtonSprite
         {
+            get
+            {
+                return SpriteBehaviour as ISpriteButtonBehaviour;
+            }
             set
             {
                 SpriteBehaviour = value;

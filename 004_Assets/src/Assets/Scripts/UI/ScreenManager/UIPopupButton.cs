@@ -17,6 +17,9 @@ namespace Assets.Scripts.UI.ScreenManager
 
         public GameID AudioControllerId;
 
+        public IAudioHandle AudiofeedbackEvent;
+        public bool CloseOnPress = true;
+
         public delegate void ButtonPressHandler(object _userData);
 
         public enum EButtonType

@@ -20,6 +20,8 @@ namespace Assets.Scripts.UI.Tutorial
 
         public bool IsActive { get; protected set; }
 
+        public string Name { get { return name; } }
+
         protected virtual void Awake()
         {
         }

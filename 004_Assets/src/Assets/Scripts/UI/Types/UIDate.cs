@@ -31,8 +31,23 @@ namespace Assets.Scripts.UI.Types
         private readonly EDisplayType m_displayType;
         private readonly ETimeFormat m_timeFormat;
 
+        private readonly DateTime m_time;
+
         public UIDate(DateTime _time, EDisplayType _displayType, ETimeFormat _format = ETimeFormat.Normal)
         {     
+            m_time = _time;
+            m_displayType = _displayType;
+            m_timeFormat = _format;
+        }
+
+        /// <summary>
+        /// The date as "yyyy-MM-dd", the time as "HH:mm" (or "h:mm" with am/pm), or both.
+        /// </summary>
+        public string ToString(string _format, IFormatProvider _provider)
+        {
+            string time = m_timeFormat == ETimeFormat.AmPm ? m_time.ToString("h:mm", _provider) + " " + (m_time.Hour < 12 ? s_am : s_pm).GetLocalizedString() : m_time.ToString("HH:mm", _provider);
+            string date = m_time.ToString("yyyy-MM-dd", _provider);
+            return m_displayType == EDisplayType.Date ? date : m_displayType == EDisplayType.Time ? time : date + " " + time;
         }
     }
 }

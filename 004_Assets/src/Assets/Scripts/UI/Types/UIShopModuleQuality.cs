@@ -10,6 +10,12 @@ namespace Assets.Scripts.UI.Types
 
         public UIShopModuleQuality(ShopModule.QualitySetting _quality)
         {         
+            m_quality = _quality;
+        }
+
+        public string ToString(string _format, IFormatProvider _provider)
+        {
+            return m_quality.quality.ToString();
         }
     }
 }

@@ -7,5 +7,10 @@ namespace Assets.Scripts.UI.Localization
         public NGUIBoldText()
         {
         }
+
+        public string Format(string _text)
+        {
+            return "[b]" + _text + "[/b]";
+        }
     }
 }

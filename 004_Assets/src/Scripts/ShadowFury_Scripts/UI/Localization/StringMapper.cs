@@ -28,6 +28,11 @@ namespace Assets.Scripts.UI.Localization
         {
         }
 
+        public IEnumerator GetEnumerator()
+        {
+            return m_dict.GetEnumerator();
+        }
+
         public object this[string key]
         {
             set { }

@@ -25,7 +25,7 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
 
         private const int MAX_LEVEL_OFFSET = 2;
 
-        public const AcierProtocol.Item.EItemQuality MAX_QUALITY = AcierProtocol.Item.EItemQuality.E;
+        public const AcierProtocol.Item.EItemQuality MAX_QUALITY = AcierProtocol.Item.EItemQuality.Perfect;
 
         private Dictionary<EResourceType, int> m_resources;
 

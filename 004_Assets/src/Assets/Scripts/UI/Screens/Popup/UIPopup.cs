@@ -59,6 +59,7 @@ namespace Assets.Scripts.UI.Screens.Popup
         }
 
         private const int CONTENT_HEAD_OFFSET = 20;
+        private const float AUTO_CONFIGURE_TIME = 0.5f;
         [HideInInspector]
         [SerializeField]
         private List<PrefabHandle> m_prefabs;
@@ -117,7 +118,7 @@ namespace Assets.Scripts.UI.Screens.Popup
             {
                 var handle = m_prefabs.Find(_h => _h.Type == _type);
 
-                m_content = ContentLoader.Current.InstantiateChild<PopUpContentView>(m_contentParent, Resources.Load<GameObject>(handle.PrefabPath));
+                m_content = NGUITools.AddChild(m_contentParent, Resources.Load<GameObject>(handle.PrefabPath)).GetComponent<PopUpContentView>();
 
                 NGUITools.SetActive(m_content.gameObject, false);//delay active until real content is set
             }
@@ -135,7 +136,7 @@ namespace Assets.Scripts.UI.Screens.Popup
 
             if (m_popupTween.IsActive)
             {
-                Log.Warning("UIPopup is already changing its configuration. Waiting until m_popupTween has finished and customer is back to landing screen. New configuraion will be set immediately.");
+                Debug.LogWarning("UIPopup is already changing its configuration. Waiting until m_popupTween has finished and customer is back to landing screen. New configuraion will be set immediately.");
                 StartCoroutine(ChangingConfigOnTweenFinished(_conf));
 
                 return;
@@ -164,7 +165,7 @@ namespace Assets.Scripts.UI.Screens.Popup
                 {
                     if (m_contentBox.IsDirty)
                     {
-                        Log.Debug("Popup Contentbox Array Dirty => try repositioning");
+                        Debug.Log("Popup Contentbox Array Dirty => try repositioning");
                         m_contentBox.FocusChildTheInnerWay(m_content.transform);
                     }
                 });
@@ -218,12 +219,12 @@ namespace Assets.Scripts.UI.Screens.Popup
                 button.GetComponent<UIButton>().onClick.Add(
                     new EventDelegate(() =>
                     {
-                        Log.Debug(LogHelpers.CreateMethodCallString(this, ""));
+                        Debug.Log(GetType().Name + ".ConfigButtons: " + conf.Label);
 						if (conf.AudiofeedbackEvent != null)
 							conf.AudiofeedbackEvent.Play();
 						
-                        if (conf.OnPress != null)
-                            conf.OnPress();
+                        if (conf.OnButtonPressed != null)
+                            conf.OnButtonPressed(conf.Data);
 
                         if (conf.CloseOnPress)
                             Exit();
@@ -231,7 +232,7 @@ namespace Assets.Scripts.UI.Screens.Popup
                     )
                     );
 
-                button.GetComponentInChildren<UIExtendedLabel>().SetStaticText(conf.Text);
+                button.GetComponentInChildren<UIExtendedLabel>().SetStaticText(conf.Label);
             }
         }
 
@@ -259,10 +260,10 @@ namespace Assets.Scripts.UI.Screens.Popup
         {
             NGUITools.SetActive(m_content.gameObject, true);//activate content first to allow init routines in awake
 
-            m_content.DataUpdated(_data);
+            m_content.SetData(_data);
 
-            m_content.OnContentLayoutFinished -= OnContentLayoutFinished;
-            m_content.OnContentLayoutFinished += OnContentLayoutFinished;
+            EventDelegate.Remove(m_content.onLayoutFinished, OnContentLayoutFinished);
+            EventDelegate.Add(m_content.onLayoutFinished, OnContentLayoutFinished);
         }
 
         private void ConfigureCloseButton(bool _show, GameID _audioControllerId)
@@ -288,8 +289,7 @@ namespace Assets.Scripts.UI.Screens.Popup
 
             m_closeHandler = null;
 
-            if(UIStateManager.Instance.UIScreenBaseState.IsBaseState)
-                Exit();
+            Exit();
         }
 
         private void OnChangingConfigOnTweenFinished()

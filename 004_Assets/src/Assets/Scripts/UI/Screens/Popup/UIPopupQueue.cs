@@ -25,7 +25,7 @@ namespace Assets.Scripts.UI.Screens.Popup
             if (m_queue.IsEmpty()) return;
             var current = m_queue[0];
             m_queue.Remove(current);
-            current.Proceed();
+            current();
         }
 	}
 }

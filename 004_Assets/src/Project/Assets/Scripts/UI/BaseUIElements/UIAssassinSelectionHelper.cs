@@ -5,7 +5,6 @@ using Assets.Scripts.UI.ScreenManager.SceenPlaceholder;
 using Assets.Scripts.UI.Screens.AssassinInventoryScreen;
 using global::Database;
 using UnityEngine;
-using AcierEnvironment;
 using Assets.Scripts.UI.NGUIExtensions.Tweens;
 using Assets.Scripts.UI.Loading;
 using Assets.Scripts.Mission.UI.LogicInterface;

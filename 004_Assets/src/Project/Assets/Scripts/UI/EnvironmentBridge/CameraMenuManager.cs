@@ -1,5 +1,4 @@
 using Assets.Scripts.UI.Utils;
-using AcierEnvironment;
 using UnityEngine;
 using System.Collections.Generic;
 

@@ -26,6 +26,21 @@ namespace Assets.Scripts.UI.NGUIExtensions
 
         public bool RepositionNow { set { m_reposition = true; } }
 
+        public bool IsDirty { get { return m_reposition; } }
+
+        /// <summary>Adds an instance of the prefab as a child of the box; the box repositions its children.</summary>
+        public GameObject CreateChild(GameObject _prefab)
+        {
+            m_reposition = true;
+            return NGUITools.AddChild(gameObject, _prefab);
+        }
+
+        /// <summary>Brings the children back in line around the given child.</summary>
+        public void FocusChildTheInnerWay(Transform _child)
+        {
+            Reposition();
+        }
+
         [ContextMenu("Execute")]
         public void Reposition()
         {

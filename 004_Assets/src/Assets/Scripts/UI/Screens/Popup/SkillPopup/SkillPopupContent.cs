@@ -11,6 +11,7 @@ namespace Assets.Scripts.UI.Screens.Popup.SkillPopup
     {
         public class SkillPopupData : PopUpContentData
         {
+            public override UIPopup.EContentType Type { get { return UIPopup.EContentType.Skills; } }
             public List<Resource> ResourcesCost;
             public UIDuration Duration;
             public string ResourceOptionSymbol;

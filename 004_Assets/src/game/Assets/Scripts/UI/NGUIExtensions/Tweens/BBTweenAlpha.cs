@@ -18,6 +18,10 @@ namespace Assets.Scripts.UI.NGUIExtensions.Tweens
 
 
 
+        public bool IsActive { get { return enabled; } }
+
+        public bool ComesFromStart { set { if (value) tweenFactor = 0f; } }
+
         public float value
         {
             set

@@ -7,6 +7,15 @@ namespace Assets.Scripts.Mission.UI.LogicInterface
         public const string BaseSkillSuffix = "_01";
         public const string ParameterSeparator = "::";
 
+        /// <summary>A skill is looked up by its name, then by the name of its base skill.</summary>
+        public bool GetLookupName(string _name, int _try, ref string _result)
+        {
+            if (_try > 1)
+                return false;
+            _result = _try == 0 ? _name : _name + BaseSkillSuffix;
+            return true;
+        }
+
         //Gadget constants
 
         public const string Eagle_Vision = "Eagle_Vision";

@@ -6,6 +6,7 @@ namespace Assets.Scripts.UI.Screens.Popup.ErrorPopup
     {
         public partial class ErrorData : PopUpContentData
         {
+            public override UIPopup.EContentType Type { get { return UIPopup.EContentType.ErrorMessage; } }
             public string Description;
         }
         

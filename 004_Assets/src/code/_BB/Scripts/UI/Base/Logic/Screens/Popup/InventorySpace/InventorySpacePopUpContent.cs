@@ -11,6 +11,7 @@ namespace Assets.Scripts.UI.Screens.Popup.InventorySpace
     {
         public partial class InventoryPopUpData : PopUpContentData
         {
+            public override UIPopup.EContentType Type { get { return UIPopup.EContentType.InventorySpace; } }
             public List<Resource> ResourcesCost;
             public string Description;
             public int Increase;

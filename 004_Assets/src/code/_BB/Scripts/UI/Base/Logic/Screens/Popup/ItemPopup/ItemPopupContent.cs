@@ -13,6 +13,7 @@ namespace Assets.Scripts.UI.Screens.Popup.ItemPopup
     {
         public partial class ItemPopupData : PopUpContentData
         {
+            public override UIPopup.EContentType Type { get { return UIPopup.EContentType.Item; } }
             public PopupItemConfiguration[] Items;
             
             public List<Resource> ResourcesCost;

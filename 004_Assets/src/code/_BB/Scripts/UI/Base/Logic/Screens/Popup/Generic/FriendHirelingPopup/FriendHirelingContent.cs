@@ -8,6 +8,7 @@ namespace Assets.Scripts.UI.Screens.Popup.FriendHirelingPopup
     {
         public partial class FriendHirelingData : PopUpContentData
         {
+            public override UIPopup.EContentType Type { get { return UIPopup.EContentType.FriendHireling; } }
             private HirelingAssassin m_Hireling;
             
             public HirelingAssassin Hireling

@@ -1,0 +1,9 @@
+namespace Assets.Scripts.UI.EnvironmentBridge
+{
+    /// <summary>
+    /// Carries the camera menu's camera position between locations.
+    /// </summary>
+    public class PositionTransitioner
+    {
+    }
+}
