@@ -22,8 +22,20 @@ namespace Assets.Scripts.Mission.UI
             }
         }
 
+        public EUISubSystem SubSystem
+        {
+            get
+            {
+                return m_subSystem;
+            }
+        }
+
         public ScreenAnchor ScreenAnchor
         {
+            get
+            {
+                return m_screenAnchor;
+            }
             set
             {
                 m_screenAnchor = value;

@@ -28,6 +28,12 @@ public class UIExtendedLabel : UILabel {
 		}
 	}
 
+	/// <summary>Shows the text as it is, not looked up in the localisation.</summary>
+	public void SetStaticText(string _text) {
+		m_useLocalizedText = false;
+		text = _text;
+	}
+
 	public void SetLocalizationKey(int _key, Assets.Scripts.UI.Localization.StringMapper _variables = null) {
 	}
 

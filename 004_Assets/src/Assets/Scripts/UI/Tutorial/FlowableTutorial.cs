@@ -33,12 +33,19 @@ namespace Assets.Scripts.UI.Tutorial
         {
             this.m_id = (long)_id;
         }
+
+        public long Id { get { return m_id; } }
     }
 
     public partial class TutorialFlowManager
     {
         public partial class LessComparer : IComparer<ITutorialFlowable>
         {
+            /// <summary>Tutorials run in the order of their ids.</summary>
+            public int Compare(ITutorialFlowable _a, ITutorialFlowable _b)
+            {
+                return _a.Index.Id.CompareTo(_b.Index.Id);
+            }
         }
 
         public enum EFlowId
@@ -52,7 +59,8 @@ namespace Assets.Scripts.UI.Tutorial
 
         public void Add(ITutorialFlowable _tutorial)
         {
-            m_tutorials.Add(_tutorial,m_comparer);
+            m_tutorials.Add(_tutorial);
+            m_tutorials.Sort(m_comparer);
             m_tutorials.DebugPrintToConsole();
         }
         public void Remove(ITutorialFlowable _tutorial)
@@ -85,6 +93,13 @@ namespace Assets.Scripts.UI.Tutorial
             }
         }
 
+        /// <summary>The id of the first tutorial (in order) that may show now, or Invalid.</summary>
+        private STutorialFlowId GetCurrent()
+        {
+            ITutorialFlowable first = m_tutorials.Find(_t => _t.ConditionAllowShow());
+            return first == null ? STutorialFlowId.Invalid : first.Index;
+        }
+
         private void Deactivate(BBList<ITutorialFlowable> _tutorials)
         {
             var enumerator = _tutorials.GetEnumerator();
@@ -103,7 +118,7 @@ namespace Assets.Scripts.UI.Tutorial
     {
         public static string kDefaultRegionGameId = null;
 
-        public static EEra kDefaultEra = EEra.Modern;
+        public static EEra kDefaultEra = EEra.Abstergo;
         public static string kDefaultMissionName = "The Strongest of our Kind";
         public static string kDefaultButtonHighlightPrefab = "CampaignUI/Prefabs/Tutorial_Highlight";
         public static float kDefaultPopupFadeInDelay = 0.63f;

@@ -38,7 +38,7 @@ namespace Assets.Scripts.UI.State.AssassinSelection
 
     public void Clear()
     {
-      m_id = EmptyID.Empty;
+      m_id = string.Empty;
     }
 
     #endregion

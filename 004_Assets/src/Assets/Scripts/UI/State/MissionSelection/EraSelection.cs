@@ -8,7 +8,9 @@ namespace Assets.Scripts.UI.State.MissionSelection
   {
     #region Fields
 
-    private EEra m_era = EEra.EEBad;
+    private const EEra NO_ERA = (EEra)(-1);
+
+    private EEra m_era = NO_ERA;
 
     public List<EventDelegate> onEraChanged = new List<EventDelegate>();
 
@@ -35,6 +37,8 @@ namespace Assets.Scripts.UI.State.MissionSelection
 
     public LocationSelection LocationSelection { private set; get; }
 
+    public bool Valid { get { return m_era != NO_ERA; } }
+
     #endregion
 
     #endregion
@@ -43,7 +47,7 @@ namespace Assets.Scripts.UI.State.MissionSelection
 
     public void Clear()
     {
-      m_era = EEra.EEBad;
+      m_era = NO_ERA;
 
       LocationSelection.Clear();
     }

@@ -34,6 +34,8 @@ namespace Assets.Scripts.UI.State.MissionSelection
 
     public MissionSelection MissionSelection { private set; get; }
 
+    public bool Valid { get { return m_region != global::Database.GameID.Invalid; } }
+
     #endregion
 
     #endregion
@@ -42,7 +44,7 @@ namespace Assets.Scripts.UI.State.MissionSelection
 
     public void Clear()
     {
-      m_region = global::Database.GameID.BadId;
+      m_region = global::Database.GameID.Invalid;
 
       MissionSelection.Clear();
     }

@@ -26,6 +26,8 @@ namespace Assets.Scripts.UI.State.MissionSelection
       }
     }
 
+    public bool Valid { get { return null != m_missionId && m_missionId.Valid; } }
+
     #endregion
 
     #endregion

@@ -9,7 +9,7 @@ namespace Assets.Scripts.UI.State.MissionSelection
     #region Fields
 
     [SerializeField]
-    private EEra m_era = EEra.ENone;
+    private EEra m_era = (EEra)(-1);
 
     #endregion
 

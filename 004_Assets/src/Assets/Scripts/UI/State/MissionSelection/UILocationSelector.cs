@@ -8,7 +8,7 @@ namespace Assets.Scripts.UI.State.MissionSelection
     #region Fields
 
     private global::Database.GameID m_region
-      = global::Database.GameID.BadId;
+      = global::Database.GameID.Invalid;
 
     #endregion
 

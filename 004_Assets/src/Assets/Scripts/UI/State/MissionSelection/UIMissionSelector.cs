@@ -9,7 +9,7 @@ namespace Assets.Scripts.UI.State.MissionSelection
   {
     #region Fields
 
-    private String m_missionID = EmptyID.Empty;
+    private String m_missionID = string.Empty;
 
     #endregion
 

@@ -13,6 +13,8 @@ namespace Assets.Scripts.UI.EnvironmentBridge
 
 		}
 
+		public bool IsDone { get; private set; }
+
 		public void UpdateTransition(SmoothPositionTransition _transition)
 		{
 

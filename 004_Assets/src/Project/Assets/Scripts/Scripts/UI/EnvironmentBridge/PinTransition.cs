@@ -16,6 +16,8 @@ namespace Assets.Scripts.UI.EnvironmentBridge
 
 		}
 
+		public bool IsDone { get; private set; }
+
 		public void UpdateTransition(SmoothPositionTransition _transition)
 		{
 

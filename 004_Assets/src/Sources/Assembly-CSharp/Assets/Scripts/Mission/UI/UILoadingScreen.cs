@@ -25,6 +25,10 @@ namespace Assets.Scripts.Mission.UI
 
         public  float           Progress    { set {} }
 
+        public override UIScreenWidgetManager.EUiScreenWidget ScreenWidgetType { get { return UIScreenWidgetManager.EUiScreenWidget.LoadingScreen; } }
+
+        public override Assets.Scripts.UI.Ingame.Behaviours.UIBaseBehaviour Details { get { return m_screenDetails; } }
+
         public override void UpdateFrame(float _deltaTime)
         {
         }
