@@ -403,6 +403,18 @@ namespace AcierProtocol
       get { return _achievements; }
       set { _achievements = value; }
     }
+    /// <summary>Achievement ranks that are unlocked but whose reward is not claimed yet.</summary>
+    public int UnclaimedAchievementCount
+    {
+      get
+      {
+        int count = 0;
+        if (_achievements != null)
+          foreach (Achievement achievement in _achievements.entries)
+            count += achievement.ranks.FindAll(_r => _r.unlockDate > 0 && !_r.claimed).Count;
+        return count;
+      }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -12,6 +12,8 @@ namespace Assets.Scripts.UI.ScreenManager
 
         public event ChangedDelegate OnLooseFocus;
 
+        public event System.Action OnActivate, OnScreenInit, OnScreenActivate, OnScreenDeActivate;
+
         [SerializeField]
         private UITweener m_in;
 

@@ -34,6 +34,13 @@ public class UIExtendedLabel : UILabel {
 		text = _text;
 	}
 
+	/// <summary>Shows the text with each "{key}" replaced by its value.</summary>
+	public void loc(string _text, params System.Collections.Generic.KeyValuePair<string, string>[] _parameters) {
+		foreach (var parameter in _parameters)
+			_text = _text.Replace("{" + parameter.Key + "}", parameter.Value);
+		SetStaticText(_text);
+	}
+
 	public void SetLocalizationKey(int _key, Assets.Scripts.UI.Localization.StringMapper _variables = null) {
 	}
 

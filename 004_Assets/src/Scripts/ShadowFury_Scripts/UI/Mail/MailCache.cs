@@ -1,6 +1,7 @@
 using System.Runtime.CompilerServices;
 using AcierProtocol;
 using Assets.Scripts.Database;
+using Assets.Scripts.Network;
 using ProtoBuf;
 using SharedBaseLib.IO;
 using System.Collections.Generic;
@@ -24,6 +25,12 @@ namespace Assets.Scripts.UI.Mail
         public static event HandleCacheUpdate OnBodyAdded;
 
         public static event HandleMailRead OnMailRead;
+
+        /// <summary>The number of cached mails not read yet.</summary>
+        public static int UnreadCount
+        {
+            get { return m_headersList == null ? 0 : m_headersList.FindAll(_h => !_h.isRead).Count; }
+        }
 
         public static void Save()
         {
@@ -91,6 +98,17 @@ namespace Assets.Scripts.UI.Mail
         {
             public CompareHeaders()
             {
+            }
+
+            /// <summary>Two headers are the same mail when their ids are.</summary>
+            public bool Equals(MailHeader _a, MailHeader _b)
+            {
+                return ReferenceEquals(_a, _b) || (_a != null && _b != null && _a.headerId == _b.headerId);
+            }
+
+            public int GetHashCode(MailHeader _header)
+            {
+                return _header.headerId == null ? 0 : _header.headerId.GetHashCode();
             }
         }
         #endregion

@@ -4,7 +4,6 @@ using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Stats;
 using Assets.Scripts.Mission.Utilities;
 using AcierProtocol;
-using AcierProtocolSerializer;
 using Database;
 using SolraDor.Messenger;
 

@@ -31,6 +31,11 @@ namespace Assets.Scripts.UI.State.MailManager
      
     }
 
+    public int GetUnreadCount()
+    {
+      return Mail.MailCache.UnreadCount;
+    }
+
     public void GetMailHeaders(AsyncHeadersCallback _callback)
     {
      

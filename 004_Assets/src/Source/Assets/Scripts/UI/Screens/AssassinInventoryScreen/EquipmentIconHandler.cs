@@ -82,7 +82,7 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
             UpdateState(_item != null ? EState.Active  : EState.Empty );
             if (_item != null)
                 m_activeHandler.Init(_item);
-            m_emptyHandler.Init(_item != null ? _item.Category : m_category);
+            m_emptyHandler.Init(_item != null ? _item.category : m_category);
         }
 
         void Awake()

@@ -92,11 +92,17 @@ namespace Assets.Scripts.UI.State.ProfileManager
 			get { return m_profile != null; }
 		}
 
+		/// <summary>The last profile created by the game's start (the one the screens show).</summary>
+		public static ProfileManager Instance { get; private set; }
+
+		public AcierProtocol.UserProfile UserProfile { get { return m_profile; } }
+
 		#endregion Members
 
 		public ProfileManager()
 		{
 			ForceErrorCount = -1;
+			Instance = this;
 			m_timer = new UnityTimer(s_UpdateTimer, HandleTimerEvent);
 		}
 

@@ -31,5 +31,33 @@ namespace Assets.Scripts.UI.Screens.NewsFeedScreen.Data
             m_newsFeeds = new List<NewsFeedBase>();
             m_sortedNewsFeedEntries = new List<NewsFeedDataBase>();
         }
+
+        /// <summary>
+        /// Asks every feed for its news; once all have answered, the entries are sorted newest first and OnFeedUpdated is called.
+        /// </summary>
+        public void FetchNewDataFromServer()
+        {
+            m_sortedNewsFeedEntries.Clear();
+            m_waitCounterForFeedUpdate = m_newsFeeds.Count;
+            foreach (NewsFeedBase feed in m_newsFeeds)
+            {
+                feed.OnUpdateFinished -= OnNewsFeedUpdated;
+                feed.OnUpdateFinished += OnNewsFeedUpdated;
+                feed.FetchNewDataFromServer();
+            }
+        }
+
+        private void OnNewsFeedUpdated(List<NewsFeedDataBase> _entries)
+        {
+            if (_entries != null)
+                m_sortedNewsFeedEntries.AddRange(_entries);
+
+            if (--m_waitCounterForFeedUpdate > 0)
+                return;
+
+            m_sortedNewsFeedEntries.Sort((_a, _b) => _b.CreatedAt.CompareTo(_a.CreatedAt));
+            if (OnFeedUpdated != null)
+                OnFeedUpdated();
+        }
     }
 }

@@ -1,0 +1,32 @@
+using Assets.Scripts.UI.State.MailManager;
+
+/// <summary>
+/// The client's cache of the signed-in user's data that the screens read: the profile (through the user handler) and the mails.
+/// </summary>
+public class AppCache
+{
+    private static AppCache s_instance;
+
+    private AppCache()
+    {
+        UserHandler = new UserHandler();
+        MailManager = new MailManager();
+    }
+
+    public static AppCache Instance
+    {
+        get { return s_instance ?? (s_instance = new AppCache()); }
+    }
+
+    /// <summary>
+    /// Whether the user's profile has arrived.
+    /// </summary>
+    public static bool Loaded
+    {
+        get { return Instance.UserHandler.Profile != null; }
+    }
+
+    public UserHandler UserHandler { get; private set; }
+
+    public MailManager MailManager { get; private set; }
+}
