@@ -1,16 +1,13 @@
 using System;
 using System.Collections.Generic;
 
-using Assets.Scripts.UI.Managers;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.UI.Types;
-using Assets.Scripts.Utils;
 using UnityEngine;
 
 using AcierProtocol;
-using Assets.Scripts.Mission.Generics;
 
 namespace Assets.Scripts.UI.Ingame.MiniMap
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using Assets.Scripts.UI.Managers;
 
-using Assets.Scripts.Utils;
 
 using Mission;
 using UnityEngine;

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using Assets.Scripts.UI.Managers;
-using Assets.Scripts.Mission.Logic.Areas;
 using Assets.Scripts.Mission.UI;
-using Assets.Scripts.Utils;
 using UnityEngine;
 
 using AcierProtocol;

@@ -1,9 +1,5 @@
-using Assets.Scripts.CharacterCreation;
-using Assets.Scripts.Main;
-using Assets.Scripts.Network.Demand.HandlerExtensions;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.ScreenManager;
-using ScreenIdentifier = Assets.Scripts.UI.ScreenManager.ScreenIdentifier;
 using Assets.Scripts.UI.State;
 namespace Assets.Scripts.UI.Network {
     /// <summary>

@@ -1,11 +1,6 @@
-using Assets.Scripts.Common.Database;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.ScreenManager;
-using DataLib;
 using Database;
-using GameLib;
-using I2.Loc;
-using ShopHandlers;
 using UnityEngine;
 using Common = SolraDor.Common;
 
@@ -29,6 +24,11 @@ public partial class PlayerIdCard : MonoBehaviour
     private bool m_forwardTween;
 
     public event UIEventListener.VoidDelegate OnClickEvent;
+
+    /// <summary>The player's data that the card shows.</summary>
+    public struct SData
+    {
+    }
 
     void OnEnable()
     {

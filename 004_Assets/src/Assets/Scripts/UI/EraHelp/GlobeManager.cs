@@ -1,11 +1,8 @@
-using ScreenIdentifier = Assets.Scripts.UI.ScreenManager.ScreenIdentifier;
 
 using System.Collections.Generic;
 using UnityEngine;
-using Assets.Scripts.Main;
 using Assets.Scripts.UI.EnvironmentBridge;
 using Assets.Scripts.UI;
-using Assets.Scripts.UI.State.EventHandlers;
 
 namespace Assets.Scripts.UI {
     #region Legacy

@@ -1,17 +1,11 @@
 using UnityEngine;
 using Assets.Scripts;
 using AcierProtocol;
-using ScreenIdentifier = Assets.Scripts.UI.ScreenManager.ScreenIdentifier;
 
-using Assets.Scripts.Main;
 using Assets.Scripts.UI.Localization;
-using Assets.Scripts.UI.Modals;
 using Assets.Scripts.UI.ScreenManager;
-using Assets.Scripts.UI.SpecialOffers.Page;
 using Assets.Scripts.UI.State;
 using Assets.Scripts.UI.State.MissionSelection;
-using DataStore;
-using DataStore.Structs.Combat.Missions;
 
 namespace Assets.Scripts.UI {
 	public class EraTab : MonoBehaviour {

@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Assets.Scripts.UI.DataManagement;
 using AcierProtocol;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using PlayerHirelingsController = Assets.Scripts.UI.DataManagement.PlayerHirelingsController;
 using Assets.Scripts.UI.ScreenManager;
-using Assets.Scripts.UI.ScreenManager.Screens.Hireling;
-using Assets.Scripts.UI.ScreenManager.Screens.Loadout;
 
 namespace Assets.Scripts.UI.HirelingScreen
 {

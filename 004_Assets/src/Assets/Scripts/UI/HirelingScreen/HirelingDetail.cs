@@ -1,10 +1,5 @@
 using static Assets.Scripts.Mission.Definitions.SkillData;
-using Assets.Scripts.Mission.LogicModules.AbilitiesModule;
-using Assets.Scripts.Mission.LogicModules.DynamicModule;
-using Assets.Scripts.Mission.LogicModules.FightingModule;
-using Assets.Scripts.Mission.LogicModules.Lifesteal;
 using Assets.Scripts.Misc;
-using Assets.Scripts.UI.DataManagement;
 using Assets.Scripts.UI.ScreenManager;
 using UnityEngine;
 

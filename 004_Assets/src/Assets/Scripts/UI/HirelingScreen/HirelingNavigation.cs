@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Assets.Scripts.Misc;
 using static Assets.Scripts.Mission.Definitions.SkillData;
-using Assets.Scripts.UI.DataManagement;
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.ScreenManager.Screens.Missions;
 using Assets.Scripts.UI.Utils;

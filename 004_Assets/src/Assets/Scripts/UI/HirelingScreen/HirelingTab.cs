@@ -1,9 +1,7 @@
 using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.Misc;
-using Assets.Scripts.UI.DataManagement;
 using AcierProtocol;
 using UnityEngine;
-using Assets.Scripts.Mission.Network.Controller;
 
 namespace Assets.Scripts.UI.HirelingScreen
 {

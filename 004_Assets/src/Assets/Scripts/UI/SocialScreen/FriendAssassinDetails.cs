@@ -1,6 +1,4 @@
-using AssassinTemplateDB;
 using Assets.Scripts.UI.Interfaces;
-using Cynotra.Protocol.Security.md5;
 using AcierProtocol;
 using Assets.Scripts.UI.Screens;
 using UnityEngine;

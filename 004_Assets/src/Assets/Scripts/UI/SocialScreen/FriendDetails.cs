@@ -1,4 +1,3 @@
-using Cynotra.Protocol.Security.md5;
 using AcierProtocol;
 using Assets.Scripts.UI.Interfaces;
 using Assets.Scripts.UI.Network;

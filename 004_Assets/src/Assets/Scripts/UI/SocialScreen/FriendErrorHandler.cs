@@ -1,4 +1,3 @@
-using TorbevoProtocol.Info.Friends;
 using Assets.Scripts.Network.Error;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.Network;

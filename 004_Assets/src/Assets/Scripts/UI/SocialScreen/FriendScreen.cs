@@ -2,20 +2,16 @@ using UnityEngine;
 using Assets.Scripts.UI.State.SkillWheel;
 using Assets.Scripts.UI.Screens;
 using Assets.Scripts.Network;
-using AwesomeSocket;
-using TorbevoProtocol.Info.Friends;
 using AcierProtocol;
 using System.Collections.Generic;
 using Assets.Scripts.Network.Error;
 using System.Linq;
 using Assets.Scripts.UI.Network;
-using TorbevoProtocol.Statistics;
 using static AcierProtocol.Assassin;
 using System;
 using FensaZa;
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.Localization;
-using Cynotra.Protocol.Security.md5;
 
 namespace Assets.Scripts.UI.SocialScreen
 {

@@ -1,6 +1,5 @@
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.State.SkillWheel;
-using Cynotra.Protocol.Security.md5;
 using AcierProtocol;
 using Assets.Scripts.UI.Interfaces;
 using Assets.Scripts.UI.Localization;

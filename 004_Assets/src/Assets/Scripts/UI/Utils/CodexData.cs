@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using AcierProtocol;
 using Assets.Scripts.Database;
-using Assets.Scripts.Protocol;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.Screens.CharacterInfo;

@@ -1,12 +1,8 @@
 using UnityEngine;
-using Mobile.Provider;
-using FensaZa.Lobby;
 using AcierProtocol;
 using Assets.Scripts.UI.Screens;
 using static Assets.Scripts.Mission.Definitions.SkillData;
-using AcierProtocol.TableSkill;
 using Assets.Scripts.UI.Types;
-using AcierProtocol.TableManager;
 using Assets.Scripts.Mission.Logic;
 
 

@@ -4,8 +4,6 @@ using AcierProtocol;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.UI.Ingame.Behaviours;
-using BaseLib;
-using DataLib;
 using SharedDataLib.Mission.Reward;
 using SpawnPoint = AcierProtocol.SpawnPoint;
 

@@ -1,13 +1,9 @@
 using System;
-using AcierProtocol.UserConnected.Sync;
 using Assets.Scripts.Mission.Environment;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.UI;
-using Assets.Scripts.Mission.View;
 using Assets.Scripts.Quest.Debug;
 using Assets.Scripts.UI.Ingame.Behaviours;
-using BaseLib;
-using SolraDor.Quest;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission.HUD

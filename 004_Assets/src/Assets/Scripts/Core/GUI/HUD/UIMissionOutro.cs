@@ -1,7 +1,6 @@
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.UI.Ingame;
 using Assets.Scripts.UI.Ingame.Behaviours;
-using BaseLib;
 
 namespace Assets.Scripts.Mission.HUD
 {

@@ -3,7 +3,6 @@ using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.UI.Ingame;
 using Assets.Scripts.UI.Ingame.Behaviours;
-using BaseLib;
 using SolraDor.Messenger;
 
 namespace Assets.Scripts.Mission.HUD

@@ -1,15 +1,9 @@
-using Acier.Core.Utils;
-using Acier.Core.Utils.Extensions;
 using Assets.Scripts.Audio;
-using Assets.Scripts.Definitions;
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.TweenHandling;
 using Assets.Scripts.UI.Utils;
-using Assets.Scripts.Utils;
-using Fabric;
-using SharedDataLib.LocaManagement;
 using System;
 using UnityEngine;
 using Assets.Scripts.UI.Localization;

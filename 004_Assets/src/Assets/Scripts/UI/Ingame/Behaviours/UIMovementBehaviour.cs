@@ -1,10 +1,5 @@
-using Acier.Core.Utils;
-using Acier.Core.Utils.Extensions;
-using Acier.InputManagement;
 using Assets.Scripts.Audio;
-using Assets.Scripts.Definitions;
 using static Assets.Scripts.Mission.Definitions.SkillData;
-using Assets.Scripts.Mission.Logic.Character;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.Mission.Utilities;
@@ -12,7 +7,6 @@ using Assets.Scripts.UI.Ingame.Implementation;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.TweenHandling;
 using Assets.Scripts.UI.Utils;
-using Assets.Scripts.Utils;
 using UnityEngine;
 using Enum = Assets.Scripts.Mission.Utilities.Enum;
 using Assets.Scripts.UI.Ingame.Behaviours.Skills;

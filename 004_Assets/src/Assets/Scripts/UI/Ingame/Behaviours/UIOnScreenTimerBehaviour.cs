@@ -1,4 +1,3 @@
-using Acier.Core.Utils.Extensions;
 using Assets.Scripts.Audio;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.NGUIExtensions.Tweens;

@@ -1,13 +1,10 @@
-using Acier.Core.Utils;
 using Assets.Scripts.Audio;
-using Assets.Scripts.Definitions;
 using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.Mission.Logic.Component.Skills;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.UI.Ingame.Behaviours.Skills;
-using Assets.Scripts.Utils;
 using UnityEngine;
 using Enum = Assets.Scripts.Mission.Utilities.Enum;
 

@@ -1,8 +1,5 @@
-using Acier.Core.Utils;
-using Assets.Scripts.Definitions;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.UI.Utils;
-using Assets.Scripts.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
 using AcierProtocol;
-using Assets.Scripts.Logging;
 using UnityEngine;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.NGUIExtensions.Tweens;
 using Assets.Scripts.UI.ScreenManager;
-using Assets.Scripts.UI.ScreenManager.ContentHandling;
-using Assets.Scripts.UI.Screens.HUD;
 using Assets.Scripts.UI.Screens.ShopScreen;
 using SharedBaseLib;
 using SharedBaseLib.Core;
-using Assets.Scripts.Utils.BBMath;
 using Assets.Scripts.Network.Shop;
 
 namespace Assets.Scripts.UI.Screens.ShopScreen 

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
-using AcierProtocol.Syndicate;
 using Assets.Scripts.Misc;
 using Assets.Scripts.UI.Ingame.Behaviours.Misc;
 using Assets.Scripts.UI.TweenHandling;
 using UnityEngine;
-using Assets.Scripts.UI.DataManagement;
 using Challenge = SharedDataLib.Challenge.Challenge;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing

@@ -1,10 +1,7 @@
 using System;
 using Assets.Scripts.Misc;
-using Assets.Scripts.Mission.ExtensionMethods;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.NGUIExtensions.Tweens;
-using AcierProtocol.Syndicate;
-using SharedDataLib.Challenge;
 using UnityEngine;
 using Assets.Scripts.UI.TweenHandling;
 using Challenge = SharedDataLib.Challenge.Challenge;

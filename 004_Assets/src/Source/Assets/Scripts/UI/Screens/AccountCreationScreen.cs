@@ -2,26 +2,13 @@
 
 using System;
 using System.Text.RegularExpressions;
-using Acier.Environment;
-using Acier.Protocol;
 using AcierProtocol;
-using Assets.Scripts.Acier.Utils;
-using Assets.Scripts.BI;
-using Assets.Scripts.CameraSystem;
-using Assets.Scripts.CastUtil;
-using Assets.Scripts.Core.Packets;
-using Assets.Scripts.InputManager;
-using Assets.Scripts.UI.Extensions;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.ScreenManager;
-using Assets.Scripts.UI.Screens.Analytics;
 using Assets.Scripts.UI.Screens.Popup;
-using Assets.Scripts.UI.Screens.Types;
 using Assets.Scripts.UI.Types;
 using Assets.Scripts.UI.Utils;
-using Assets.Scripts.UI.Widgets;
-using Assets.Scripts.Utils;
 using SharedBaseLib;
 using UnityEngine;
 

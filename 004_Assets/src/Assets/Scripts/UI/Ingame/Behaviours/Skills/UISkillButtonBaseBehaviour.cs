@@ -1,11 +1,8 @@
 using Assets.Scripts.Misc;
 using Assets.Scripts.Mission;
 using static Assets.Scripts.Mission.Definitions.SkillData;
-using Assets.Scripts.Mission.LogicModules.EntityModule;
-using Assets.Scripts.Mission.Libraries.SkillSystem;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.Mission.Utilities;
-using Assets.Scripts.UI.ScreenManager.Screens.Logic;
 using Assets.Scripts.UI.ScreenManager.Screens.Missions;
 using Assets.Scripts.UI.Utils;
 using UnityEngine;

@@ -1,13 +1,7 @@
 using Assets.Scripts.Misc;
 using static Assets.Scripts.Mission.Definitions.SkillData;
-using Assets.Scripts.Mission.Factory;
-using Assets.Scripts.Mission.LogicModules.EntityModule;
-using Assets.Scripts.Mission.LogicModules.FightingModule;
-using Assets.Scripts.Mission.Libraries.SkillSystem;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.Mission.Utilities;
-using Assets.Scripts.Mission.Utilities.Pattern;
-using Assets.Scripts.UI.ScreenManager.Screens.Logic;
 using Assets.Scripts.UI.ScreenManager.Screens.Missions;
 using UnityEngine;
 

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Acier.Protocol;
-using Assets.Scripts.Core.Packets;
 using Assets.Scripts.UI.Behaviours;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.ScreenManager;

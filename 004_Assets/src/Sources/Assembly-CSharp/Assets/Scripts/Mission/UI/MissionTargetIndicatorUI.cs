@@ -1,10 +1,8 @@
 using SharedBaseLib.Core;
 using Mission;
 using Assets.Scripts.Mission.HUD;
-using Assets.Scripts.Mission.HUD.MiniMap;
 using SolraDor.Messenger;
 using Assets.Scripts.Mission.UI.LogicInterface;
-using Assets.Scripts.Mission.Voxels;
 using UnityEngine;
 
 using TargetType = Assets.Scripts.Mission.HUD.MiniMap.MiniMapMissionPlayerController.FocusElementType;

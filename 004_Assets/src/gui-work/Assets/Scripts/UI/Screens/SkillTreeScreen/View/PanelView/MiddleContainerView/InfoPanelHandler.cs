@@ -1,14 +1,11 @@
 using UnityEngine;
 
-using TorbevoProtocol.Assassin_extensions;
 
 using Assets.Scripts.Mission.Cache;
 using static Assets.Scripts.Mission.Definitions.SkillData;
 using Assets.Scripts.Mission.Definitions.SkillData.Passive;
 using Assets.Scripts.Mission.Logic.Stats;
 using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
-using Assets.Scripts.Mission.Utils.Passives;
-using Assets.Scripts.UI.Events;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.Types;
