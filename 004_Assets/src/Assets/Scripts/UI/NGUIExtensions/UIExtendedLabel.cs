@@ -28,6 +28,12 @@ public class UIExtendedLabel : UILabel {
 		}
 	}
 
+	/// <summary>The text shown, set as it is (not looked up in the localisation).</summary>
+	public string Text {
+		get { return text; }
+		set { SetStaticText(value); }
+	}
+
 	/// <summary>Shows the text as it is, not looked up in the localisation.</summary>
 	public void SetStaticText(string _text) {
 		m_useLocalizedText = false;

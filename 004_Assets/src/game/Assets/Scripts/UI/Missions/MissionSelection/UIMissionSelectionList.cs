@@ -21,7 +21,7 @@ namespace Assets.Scripts.UI.Missions.MissionSelection
         private UIMissionRegionData                                     m_storyMissionRegionData;
         private int                                                     m_storyMissionCount;
         private int                                                     m_generatedMissionCount;
-        private Database.RegionDefinition                               m_regionDefinition;
+        private global::Assets.Scripts.Database.RegionDefinition                            m_regionDefinition;
         private OnMissionListInitializedDelegate                        _OnMissionListInitialized;
         private bool _Initialized;
 

@@ -41,7 +41,7 @@ public class TrackingManager : Singleton<TrackingManager>
 	public class CShopCategoryVisit
 	{
 		public bool isCategoryOpened  = false;
-		public AcierProtocol.EShopCategory categoryType = AcierProtocol.EShopCategory.EShopCategory_None;
+		public AcierProtocol.EShopCategory categoryType = (AcierProtocol.EShopCategory)0;
 	}
 
 	public class CFactionHired
@@ -56,7 +56,7 @@ public class TrackingManager : Singleton<TrackingManager>
 
 	public class CHidingSpotUsed
 	{
-		public EHidingSpotFlags hidingSpotFlag = EHidingSpotFlags.EHidingSpotFlags_InHay;
+		public EHidingSpotFlags hidingSpotFlag = EHidingSpotFlags.Haystack;
 	}
 
 	public class CKill
@@ -80,7 +80,7 @@ public class TrackingManager : Singleton<TrackingManager>
 	private long m_startTimeInMs = 0;
 	private bool m_isAnimusOpen = false;
 	private bool m_isShopCategoryOpen = false;
-	private AcierProtocol.EShopCategory m_currentShopCategoryOpened = AcierProtocol.EShopCategory.EShopCategory_None;
+	private AcierProtocol.EShopCategory m_currentShopCategoryOpened = (AcierProtocol.EShopCategory)0;
 
     #endregion
 
