@@ -71,13 +71,19 @@ public abstract class UIControlBehaviour : MonoBehaviour,
 
     public Vector2 MeshSize { get; private set; }
 
-    public float ScreenWidth { set; private get; }
+    public float ScreenWidth { set; get; }
 
-    public virtual bool IsVisible { set; protected get; }
+    public virtual bool IsVisible { set; get; }
 
-    public virtual bool IsRendered { set; protected get; }
+    public virtual bool IsRendered { set; get; }
 
-    public Boolean IsEnabled { set; protected get; }
+    public Boolean IsEnabled { set; get; }
+
+    /// <summary>Width over height of the control's mesh.</summary>
+    public float Aspect
+    {
+        get { return MeshSize.y == 0f ? 1f : MeshSize.x / MeshSize.y; }
+    }
 
     #endregion
 }
