@@ -24,12 +24,12 @@ namespace Assets.Scripts.UI.Tutorial
         public void AddNonBlocked(List<UIWidget> _widgets)
         {
             foreach (var widget in _widgets)
-                widget.depth = SMath.Max(GetComponent<UIWidget>().depth + 1, widget.depth);
+                widget.depth = Mathf.Max(GetComponent<UIWidget>().depth + 1, widget.depth);
         }
 
         public void IncrementDepth()
         {
-            GetComponent<UIWidget>().depth = SMath.Max(UI.Utils.Extensions.TransformExtensions.GetMaxWidgetDepth(transform.parent) + 1, GetComponent<UIWidget>().depth);
+            GetComponent<UIWidget>().depth = Mathf.Max(UI.Utils.Extensions.TransformExtensions.GetMaxWidgetDepth(transform.parent) + 1, GetComponent<UIWidget>().depth);
         }
 
         public void DecrementDepth()
