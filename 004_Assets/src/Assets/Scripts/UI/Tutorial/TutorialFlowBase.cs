@@ -42,6 +42,17 @@ namespace Assets.Scripts.UI.Tutorial
         {
         }
 
+        /// <summary>Whether the profile's first-contact tutorial counter stands at the step.</summary>
+        protected static bool IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep _step)
+        {
+            AcierProtocol.UserProfile profile = AppCache.Instance.UserHandler.Profile;
+            if (profile == null || profile.counters == null)
+                return false;
+
+            AcierProtocol.Counter counter = profile.counters.counters.Find(_c => _c.type == AcierProtocol.ECounterType.TutorialFirstContactStep);
+            return (counter == null ? 0L : counter.num) == (long)_step;
+        }
+
         protected void ActivateBackButton(bool _activate)
         {
         }

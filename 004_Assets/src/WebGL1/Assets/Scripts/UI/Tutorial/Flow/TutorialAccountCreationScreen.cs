@@ -5,6 +5,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 {
     public class TutorialAccountCreationScreen : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcProfileCreation); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcProfileCreation);
+        }
+
         public override void Activate()
         {
         }
