@@ -34,6 +34,12 @@ public class UIExtendedLabel : UILabel {
 		set { SetStaticText(value); }
 	}
 
+	/// <summary>Shows the text of the localisation key in the current language.</summary>
+	public void SetToDefaultText(string _key) {
+		m_useLocalizedText = true;
+		text = new StringId(_key).GetLocalizedString();
+	}
+
 	/// <summary>Shows the text as it is, not looked up in the localisation.</summary>
 	public void SetStaticText(string _text) {
 		m_useLocalizedText = false;
