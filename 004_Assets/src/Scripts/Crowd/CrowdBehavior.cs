@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Audio;
-using Assets.Scripts.Common.Managers;
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
 using Assets.Scripts.Mission.AI.Helper;
-using Constants;
 using Database;
 using SharedBaseLib.Core;
 using SharedBaseLib.Serialization;

@@ -1,15 +1,15 @@
-using Assets.Scripts.Animation.Circuitry;
-using Assets.Scripts.Animation.Players;
-using Assets.Scripts.Misc.Extension;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Tools.Conversion;
-using ubiart.AnimationProperty;
 using SolraDor.Messenger;
 using UnityEngine;
 using Assets.Scripts.Animation;
 
 public class AnimationTaskClimbRebound : AnimationTaskBase, IAnimation, IParcourAnimation, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     #region params
     public new class Parameters : AnimationTaskParameters
     {
@@ -28,6 +28,7 @@ public class AnimationTaskClimbRebound : AnimationTaskBase, IAnimation, IParcour
     #endregion
 
     public const AnimationTaskType sTaskType = AnimationTaskType.ClimbRebound;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
     public static float TargetDistanceToWall = 0f;
 
     public override void OnEnter()

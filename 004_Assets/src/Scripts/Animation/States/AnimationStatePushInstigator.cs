@@ -3,12 +3,15 @@ using Assets.Scripts.Mission.Logic;
 
 using UnityEngine;
 
-using AnimatorStates_PlayerParkour;
 
-using SolraDor.CommonReflection;
 
 internal class AnimationStatePushInstigator : AnimationStatePlaySimple, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     private const string StateName = "Push";
 
     private EntityId  m_target;

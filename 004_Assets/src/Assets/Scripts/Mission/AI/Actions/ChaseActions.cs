@@ -1,10 +1,8 @@
 using System;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission.AI.NpcBehavior;
-using Assets.Scripts.Mission.Interfaces.Delegates;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Events;
 using SharedBaseLib.Core;
 using Assets.Scripts.Mission.Logic.Components;
 using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
@@ -20,6 +18,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 {
 	public class ChaseActions : NpcBehaviorComponent
 	{
+		public ChaseActions(NpcTreeHolder _npcTreeHolder)
+			: base(_npcTreeHolder)
+		{
+		}
+
 		private const float DetachedTurnSpeed = 1f;
 
 		private const float InspectionPokingReduceDistFactor = 0.24f;
@@ -69,6 +72,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 
 		public class RuntimeData : NpcBehaviorComponent.BaseRuntimeData
 		{
+			public RuntimeData(NpcRuntimeData _npcRuntimeData)
+				: base(_npcRuntimeData)
+			{
+			}
+
 			public readonly BBList<GameEntity> m_hidingSpotsInRange;
 
 			public readonly SimpleGameTimer m_inspectionSearchTimer;

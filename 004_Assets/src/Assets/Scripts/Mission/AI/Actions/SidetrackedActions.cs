@@ -1,32 +1,13 @@
-using Assets.Scripts.Constants;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Audio;
 using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
-using Assets.Scripts.Mission.AI.Interfaces;
 using Assets.Scripts.Mission.AI.NpcBehavior;
-using Assets.Scripts.Mission.Cutscene;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Components;
-using Assets.Scripts.Mission.Logic.Components.Criminals;
-using Assets.Scripts.Mission.Logic.Components.Environment;
-using Assets.Scripts.Mission.Logic.Components.Grid;
-using Assets.Scripts.Mission.Logic.Components.Npc;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.Events;
-using Assets.Scripts.Mission.Logic.Factions;
-using Assets.Scripts.Mission.Logic.Grid;
-using Assets.Scripts.Mission.Logic.HeroStateActions.Items;
-using Assets.Scripts.Mission.Logic.HeroStateActions.Items.ActiveInventoryItems;
-using Assets.Scripts.Mission.Logic.HeroStateActions.Items.Actives.StickyBomb;
-using Assets.Scripts.Mission.Logic.Items;
-using Assets.Scripts.Mission.Logic.Movement.Params;
-using Assets.Scripts.Mission.Logic.Movement.Services;
-using Assets.Scripts.Mission.Logic.Movement.Steerings;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Assets.Scripts.Mission.Restrictions;
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.Mission.Utilities;
-using Assets.Scripts.Mission.Utilities.AI.Blackboard;
 using SharedBaseLib.Core;
 using UnityEngine;
 
@@ -34,6 +15,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 {
 	public class SidetrackedActions : NpcBehaviorComponent
 	{
+		public SidetrackedActions(NpcTreeHolder _npcTreeHolder)
+			: base(_npcTreeHolder)
+		{
+		}
+
 		private const float MinThreatCooldown = 4f;
 
 		private const float MaxThreatCooldown = 6.5f;
@@ -88,6 +74,11 @@ namespace Assets.Scripts.Mission.AI.Actions
 
 		public class RuntimeData : NpcBehaviorComponent.BaseRuntimeData
 		{
+			public RuntimeData(NpcRuntimeData _npcRuntimeData)
+				: base(_npcRuntimeData)
+			{
+			}
+
 			public readonly SimpleGameTimer m_threatCooldown;
 		}
 	}

@@ -51,6 +51,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
 
 		public IDelegateHolder DelegateHolder
 		{
+			get { return m_delegateHolder; }
 			private set
 			{
 			}
@@ -65,6 +66,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
 
 		internal int PreStartActionIndex
 		{
+			get { return m_preStartActionIndex; }
 			private set
 			{
 			}
@@ -87,6 +89,15 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
 
 		public void Behave(ITreeRuntimeData _runtimeData, BehaviorComponent _behaviorComponent = null)
 		{
+		}
+
+		public void UpdateTurn(ITreeRuntimeData _runtimeData, bool _firstTurn)
+		{
+			if (_firstTurn)
+			{
+				OnAttachedAndInitialized(_runtimeData);
+			}
+			Behave(_runtimeData);
 		}
 
 		public void CancelRunning(ITreeRuntimeData _runtimeData)
