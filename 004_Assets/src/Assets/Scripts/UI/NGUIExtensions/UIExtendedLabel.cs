@@ -28,6 +28,31 @@ public class UIExtendedLabel : UILabel {
 		}
 	}
 
+	/// <summary>The text shown, set as it is (not looked up in the localisation).</summary>
+	public string Text {
+		get { return text; }
+		set { SetStaticText(value); }
+	}
+
+	/// <summary>Shows the text of the localisation key in the current language.</summary>
+	public void SetToDefaultText(string _key) {
+		m_useLocalizedText = true;
+		text = new StringId(_key).GetLocalizedString();
+	}
+
+	/// <summary>Shows the text as it is, not looked up in the localisation.</summary>
+	public void SetStaticText(string _text) {
+		m_useLocalizedText = false;
+		text = _text;
+	}
+
+	/// <summary>Shows the text with each "{key}" replaced by its value.</summary>
+	public void loc(string _text, params System.Collections.Generic.KeyValuePair<string, string>[] _parameters) {
+		foreach (var parameter in _parameters)
+			_text = _text.Replace("{" + parameter.Key + "}", parameter.Value);
+		SetStaticText(_text);
+	}
+
 	public void SetLocalizationKey(int _key, Assets.Scripts.UI.Localization.StringMapper _variables = null) {
 	}
 

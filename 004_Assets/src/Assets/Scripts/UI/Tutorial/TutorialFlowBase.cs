@@ -20,6 +20,8 @@ namespace Assets.Scripts.UI.Tutorial
 
         public bool IsActive { get; protected set; }
 
+        public string Name { get { return name; } }
+
         protected virtual void Awake()
         {
         }
@@ -38,6 +40,17 @@ namespace Assets.Scripts.UI.Tutorial
 
         public virtual void Deactivate()
         {
+        }
+
+        /// <summary>Whether the profile's first-contact tutorial counter stands at the step.</summary>
+        protected static bool IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep _step)
+        {
+            AcierProtocol.UserProfile profile = AppCache.Instance.UserHandler.Profile;
+            if (profile == null || profile.counters == null)
+                return false;
+
+            AcierProtocol.Counter counter = profile.counters.counters.Find(_c => _c.type == AcierProtocol.ECounterType.TutorialFirstContactStep);
+            return (counter == null ? 0L : counter.num) == (long)_step;
         }
 
         protected void ActivateBackButton(bool _activate)
