@@ -1,0 +1,9 @@
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    /// <summary>
+    /// The state machines every character carries
+    /// </summary>
+    public abstract class CharacterStateMachines : StateMachines
+    {
+    }
+}

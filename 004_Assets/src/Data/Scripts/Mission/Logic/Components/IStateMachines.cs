@@ -1,0 +1,6 @@
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public interface IStateMachines : IUpdateable, ITurnUpdateable, IComponent, IUpdateableComponent, ITurnUpdateableComponent
+    {
+    }
+}

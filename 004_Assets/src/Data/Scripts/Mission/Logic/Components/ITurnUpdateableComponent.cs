@@ -1,0 +1,6 @@
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    public interface ITurnUpdateableComponent : IUpdateable, ITurnUpdateable, IComponent, IUpdateableComponent
+    {
+    }
+}
