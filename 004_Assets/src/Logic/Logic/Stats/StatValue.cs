@@ -6,8 +6,16 @@ namespace Assets.Scripts.Mission.Logic.Stats
 {
 	public class StatValue<T> : StatValueBase<T>, IStatValue<T>, IReadonlyStatValue<T>, IReadonlyStatValueBase, IStatValueBase, IManagedStatValueBase, IDataSerializable, IAcierDataSerializable, IAcierDataTemplateSerializable, IAcierDataDeSerializable where T : struct
 	{
+		public StatValue(StatTypes.EStatType _statType, StatValueCollection _statValueCollection) : base(_statType, _statValueCollection)
+		{
+		}
+
 		public T Value
 		{
+			get
+			{
+				return this.m_value;
+			}
 			set
 			{
 				this.m_value = value;
@@ -18,8 +26,34 @@ namespace Assets.Scripts.Mission.Logic.Stats
 		{
 		}
 
+		public override bool HasDefaultValue
+		{
+			get
+			{
+				return this.m_value.Equals(StatValue<T>.s_DefaultValue);
+			}
+		}
+
+		public override bool HasEqualValue(IReadonlyStatValueBase _other)
+		{
+			IReadonlyStatValue<T> other = _other as IReadonlyStatValue<T>;
+			return other != null && this.m_value.Equals(other.Value);
+		}
+
+		public override IReadonlyStatValueBase Clone(StatValueCollection _newStatValueCollection)
+		{
+			return new StatValue<T>(this.StatType, _newStatValueCollection)
+			{
+				m_value = this.m_value
+			};
+		}
+
 		public override object ValueObject
 		{
+			get
+			{
+				return this.m_value;
+			}
 			set
 			{
 				if (!(value is T))

@@ -74,7 +74,7 @@ namespace Assets.Scripts.Mission.Logic.Stats
 			for (int i = (int)range.Start; i < (int)range.End; i++)
 			{
 				StatTypes.EStatType dst = (StatTypes.EStatType)i;
-				IStatValueBase _statValue = _template.GetValue(dst);
+				IStatValueBase _statValue = _template.GetReadonlyStatValueBase(dst) as IStatValueBase;
 				if (_statValue != null && !_statValue.IsReserved)
 				{
 					this.SetIfNotEqual(_statValue, dst);
@@ -140,7 +140,7 @@ namespace Assets.Scripts.Mission.Logic.Stats
 		public void Set<T>(StatTypes.EStatType _dst, T _value) where T : struct
 		{
 			int dstIndex = (int)(_dst - this.Range.Start);
-			this.GetStatValue(dstIndex, _dst).Value = _value;
+			this.GetStatValue(dstIndex, _dst).ValueObject = _value;
 		}
 
 		public void Set_float(StatTypes.EStatType _dst, float _value)
@@ -228,7 +228,7 @@ namespace Assets.Scripts.Mission.Logic.Stats
 				IStatValueBase statValueBase = this.m_StatValues[i];
 				if (statValueBase != null)
 				{
-					IStatValueBase statValueBase2 = _source.GetValue((StatTypes.EStatType)(i + (int)this.Range.Start));
+					IStatValueBase statValueBase2 = _source.GetReadonlyStatValueBase((StatTypes.EStatType)(i + (int)this.Range.Start)) as IStatValueBase;
 					if (statValueBase2 != null)
 					{
 						statValueBase.ValueObject = statValueBase2.ValueObject;
@@ -268,7 +268,7 @@ namespace Assets.Scripts.Mission.Logic.Stats
 				{
 					serializer2.SerializeClassList<IReadonlyStatValueCollection, IStatValueBase>("Values", null, _template, array, num2, (DataSerializerBase _s2, IStatValueBase _a, IReadonlyStatValueCollection _t, int _i) => _s2.SerializeObject<IStatValueBase, IReadonlyStatValueCollection>("Values", null, _a, _t, new OfferDataSerializationContext
 					{
-						ClassTemplate = ((_t == null) ? null : _t.GetValue((StatTypes.EStatType)_i)),
+						ClassTemplate = ((_t == null) ? null : _t.GetReadonlyStatValueBase((StatTypes.EStatType)_i)),
 						ClassName = ((_t == null) ? "ClassTemplate" : "AssetGuid")
 					}), false);
 				}, SerializationExtensionMethods.DoNothingList<AchievementAsset>(), this.LogId, TemplateSerializationContext.Overrides);
@@ -339,6 +339,400 @@ namespace Assets.Scripts.Mission.Logic.Stats
 			});
 		}
 
+		public StatTypes.StatsRange Range
+		{
+			get
+			{
+				if (this.m_Range == null)
+				{
+					int start = int.MaxValue;
+					int end = 0;
+					IStatsHelper[] helpers = this.m_StatsHelpers ?? new IStatsHelper[0];
+					for (int i = 0; i < helpers.Length; i++)
+					{
+						StatTypes.StatsRange[] ranges = new StatTypes.StatsRange[] { helpers[i].ImmutableRange, helpers[i].MutableRange, helpers[i].ComputedRange };
+						for (int j = 0; j < ranges.Length; j++)
+						{
+							start = Mathf.Min(start, (int)ranges[j].Start);
+							end = Mathf.Max(end, (int)ranges[j].End);
+						}
+					}
+					this.m_Range = new StatTypes.StatsRange((StatTypes.EStatType)Mathf.Min(start, end), (StatTypes.EStatType)end);
+				}
+				return this.m_Range;
+			}
+		}
+
+		public string LogId
+		{
+			get
+			{
+				return "StatValueCollection(" + this.m_Type + ")";
+			}
+		}
+
+		public T Get<T>(StatTypes.EStatType _src) where T : struct
+		{
+			return ((IReadonlyStatValue<T>)this.GetValue(_src)).Value;
+		}
+
+		public IStatValueBase GetValue(StatTypes.EStatType _statType)
+		{
+			StatTypes.StatsRange range = this.Range;
+			if (_statType < range.Start || _statType >= range.End || !Array.Exists(this.m_StatsHelpers, (IStatsHelper _h) => _h.Contains(_statType)))
+			{
+				return null;
+			}
+			return this.GetStatValue(_statType);
+		}
+
+		private IManagedStatValueBase GetStatValue(StatTypes.EStatType _statType)
+		{
+			return this.GetStatValue((int)(_statType - this.Range.Start), _statType);
+		}
+
+		private IManagedStatValueBase GetStatValue(int _index, StatTypes.EStatType _statType)
+		{
+			if (this.m_StatValues[_index] == null)
+			{
+				this.m_StatValues[_index] = (IManagedStatValueBase)StatTypes.StatValueTemplates[(int)_statType].Clone(this);
+			}
+			return this.m_StatValues[_index];
+		}
+
+		public void SetIfNotEqual(IReadonlyStatValueBase _statValue, StatTypes.EStatType _dst)
+		{
+			IManagedStatValueBase statValue = this.GetStatValue(_dst);
+			if (!statValue.HasEqualValue(_statValue))
+			{
+				statValue.ValueObject = _statValue.ValueObject;
+			}
+		}
+
+		public bool IsWritingAllowed(StatTypes.EStatType _type)
+		{
+			if (this.m_Type == StatValueCollection.EType.Definition || this.m_AccessMode == StatValueCollection.EAccessMode.Initialization)
+			{
+				return true;
+			}
+			StatTypes.EStatCategory category = _type.GetCategory();
+			return (this.m_AccessMode == StatValueCollection.EAccessMode.WriteMutable) ? (category == StatTypes.EStatCategory.Mutable) : (category == StatTypes.EStatCategory.Computed);
+		}
+
+		public bool HasStat(StatTypes.EStatType _type)
+		{
+			return this.GetValue(_type) != null;
+		}
+
+		public IReadonlyStatValueBase GetReadonlyStatValueBase(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType);
+		}
+
+		public IStatValueBase GetStatValueBase(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType);
+		}
+
+		public IReadonlyStatCollectionValueBase GetReadonlyStatCollectionValueBase(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatCollectionValueBase;
+		}
+
+		public IStatCollectionValueBase GetStatCollectionValueBase(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatCollectionValueBase;
+		}
+
+		public IReadonlyStatValue<float> GetReadonlyStatValue_float(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatValue<float>;
+		}
+
+		public IReadonlyStatCollectionValue<float> GetReadonlyStatCollectionValue_float(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatCollectionValue<float>;
+		}
+
+		public IStatValue<float> GetStatValue_float(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatValue<float>;
+		}
+
+		public IStatCollectionValue<float> GetStatCollectionValue_float(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatCollectionValue<float>;
+		}
+
+		public float Get_float(StatTypes.EStatType _src)
+		{
+			return this.Get<float>(_src);
+		}
+
+		public IReadonlyStatValue<int> GetReadonlyStatValue_int(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatValue<int>;
+		}
+
+		public IReadonlyStatCollectionValue<int> GetReadonlyStatCollectionValue_int(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatCollectionValue<int>;
+		}
+
+		public IStatValue<int> GetStatValue_int(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatValue<int>;
+		}
+
+		public IStatCollectionValue<int> GetStatCollectionValue_int(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatCollectionValue<int>;
+		}
+
+		public int Get_int(StatTypes.EStatType _src)
+		{
+			return this.Get<int>(_src);
+		}
+
+		public IReadonlyStatValue<EntityId> GetReadonlyStatValue_EntityId(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatValue<EntityId>;
+		}
+
+		public IReadonlyStatCollectionValue<EntityId> GetReadonlyStatCollectionValue_EntityId(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatCollectionValue<EntityId>;
+		}
+
+		public IStatValue<EntityId> GetStatValue_EntityId(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatValue<EntityId>;
+		}
+
+		public IStatCollectionValue<EntityId> GetStatCollectionValue_EntityId(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatCollectionValue<EntityId>;
+		}
+
+		public EntityId Get_EntityId(StatTypes.EStatType _src)
+		{
+			return this.Get<EntityId>(_src);
+		}
+
+		public IReadonlyStatValue<bool> GetReadonlyStatValue_bool(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatValue<bool>;
+		}
+
+		public IReadonlyStatCollectionValue<bool> GetReadonlyStatCollectionValue_bool(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatCollectionValue<bool>;
+		}
+
+		public IStatValue<bool> GetStatValue_bool(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatValue<bool>;
+		}
+
+		public IStatCollectionValue<bool> GetStatCollectionValue_bool(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatCollectionValue<bool>;
+		}
+
+		public bool Get_bool(StatTypes.EStatType _src)
+		{
+			return this.Get<bool>(_src);
+		}
+
+		public IReadonlyStatValue<Enum<SkillTypes>> GetReadonlyStatValue_ESkillType(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatValue<Enum<SkillTypes>>;
+		}
+
+		public IReadonlyStatCollectionValue<Enum<SkillTypes>> GetReadonlyStatCollectionValue_ESkillType(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatCollectionValue<Enum<SkillTypes>>;
+		}
+
+		public IStatValue<Enum<SkillTypes>> GetStatValue_ESkillType(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatValue<Enum<SkillTypes>>;
+		}
+
+		public IStatCollectionValue<Enum<SkillTypes>> GetStatCollectionValue_ESkillType(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatCollectionValue<Enum<SkillTypes>>;
+		}
+
+		public Enum<SkillTypes> Get_ESkillType(StatTypes.EStatType _src)
+		{
+			return this.Get<Enum<SkillTypes>>(_src);
+		}
+
+		public IReadonlyStatValue<EApplyDamageFlags> GetReadonlyStatValue_EApplyDamageFlags(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatValue<EApplyDamageFlags>;
+		}
+
+		public IReadonlyStatCollectionValue<EApplyDamageFlags> GetReadonlyStatCollectionValue_EApplyDamageFlags(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatCollectionValue<EApplyDamageFlags>;
+		}
+
+		public IStatValue<EApplyDamageFlags> GetStatValue_EApplyDamageFlags(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatValue<EApplyDamageFlags>;
+		}
+
+		public EApplyDamageFlags Get_EApplyDamageFlags(StatTypes.EStatType _src)
+		{
+			return this.Get<EApplyDamageFlags>(_src);
+		}
+
+		public IReadonlyStatValue<ETriggerCategoryFlags> GetReadonlyStatValue_ETriggerCategoryFlags(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatValue<ETriggerCategoryFlags>;
+		}
+
+		public IReadonlyStatCollectionValue<ETriggerCategoryFlags> GetReadonlyStatCollectionValue_ETriggerCategoryFlags(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatCollectionValue<ETriggerCategoryFlags>;
+		}
+
+		public IStatValue<ETriggerCategoryFlags> GetStatValue_ETriggerCategoryFlags(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatValue<ETriggerCategoryFlags>;
+		}
+
+		public IStatCollectionValue<ETriggerCategoryFlags> GetStatCollectionValue_ETriggerCategoryFlags(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatCollectionValue<ETriggerCategoryFlags>;
+		}
+
+		public ETriggerCategoryFlags Get_ETriggerCategoryFlags(StatTypes.EStatType _src)
+		{
+			return this.Get<ETriggerCategoryFlags>(_src);
+		}
+
+		public IReadonlyStatValue<EHidingSpotFlags> GetReadonlyStatValue_EHidingSpotFlags(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatValue<EHidingSpotFlags>;
+		}
+
+		public IReadonlyStatCollectionValue<EHidingSpotFlags> GetReadonlyStatCollectionValue_EHidingSpotFlags(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatCollectionValue<EHidingSpotFlags>;
+		}
+
+		public IStatValue<EHidingSpotFlags> GetStatValue_EHidingSpotFlags(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatValue<EHidingSpotFlags>;
+		}
+
+		public IStatCollectionValue<EHidingSpotFlags> GetStatCollectionValue_EHidingSpotFlags(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatCollectionValue<EHidingSpotFlags>;
+		}
+
+		public EHidingSpotFlags Get_EHidingSpotFlags(StatTypes.EStatType _src)
+		{
+			return this.Get<EHidingSpotFlags>(_src);
+		}
+
+		public IReadonlyStatValue<EDetectionRange> GetReadonlyStatValue_EDetectionRange(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatValue<EDetectionRange>;
+		}
+
+		public IReadonlyStatCollectionValue<EDetectionRange> GetReadonlyStatCollectionValue_EDetectionRange(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatCollectionValue<EDetectionRange>;
+		}
+
+		public IStatValue<EDetectionRange> GetStatValue_EDetectionRange(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatValue<EDetectionRange>;
+		}
+
+		public IStatCollectionValue<EDetectionRange> GetStatCollectionValue_EDetectionRange(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatCollectionValue<EDetectionRange>;
+		}
+
+		public EDetectionRange Get_EDetectionRange(StatTypes.EStatType _src)
+		{
+			return this.Get<EDetectionRange>(_src);
+		}
+
+		public IReadonlyStatValue<EMapIconType> GetReadonlyStatValue_EMapIconType(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatValue<EMapIconType>;
+		}
+
+		public IReadonlyStatCollectionValue<EMapIconType> GetReadonlyStatCollectionValue_EMapIconType(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatCollectionValue<EMapIconType>;
+		}
+
+		public IStatValue<EMapIconType> GetStatValue_EMapIconType(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatValue<EMapIconType>;
+		}
+
+		public IStatCollectionValue<EMapIconType> GetStatCollectionValue_EMapIconType(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IStatCollectionValue<EMapIconType>;
+		}
+
+		public EMapIconType Get_EMapIconType(StatTypes.EStatType _src)
+		{
+			return this.Get<EMapIconType>(_src);
+		}
+
+		public IReadonlyStatValue<StringCapsule> GetReadonlyStatValue_String(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatValue<StringCapsule>;
+		}
+
+		public IReadonlyStatCollectionValue<StringCapsule> GetReadonlyStatCollectionValue_String(StatTypes.EStatType _statType)
+		{
+			return this.GetValue(_statType) as IReadonlyStatCollectionValue<StringCapsule>;
+		}
+
+		public string Get_String(StatTypes.EStatType _src)
+		{
+			return this.Get<StringCapsule>(_src).ToString();
+		}
+
+		public void Set_string(StatTypes.EStatType _dst, string _string)
+		{
+			this.Set<StringCapsule>(_dst, new StringCapsule(_string));
+		}
+
+		public float AddFloat(StatTypes.EStatType _dst, StatTypes.EStatType _src)
+		{
+			return this.AddFloat(_dst, this.Get<float>(_src));
+		}
+
+		public float AddFloat(StatTypes.EStatType _dst, float _value)
+		{
+			float value = this.Get<float>(_dst) + _value;
+			this.Set<float>(_dst, value);
+			return value;
+		}
+
+		public int AddInt(StatTypes.EStatType _dst, StatTypes.EStatType _src)
+		{
+			return this.AddInt(_dst, this.Get<int>(_src));
+		}
+
+		public int AddInt(StatTypes.EStatType _dst, int _value)
+		{
+			int value = this.Get<int>(_dst) + _value;
+			this.Set<int>(_dst, value);
+			return value;
+		}
+
 		static StatValueCollection()
 		{
 		}
@@ -376,6 +770,8 @@ namespace Assets.Scripts.Mission.Logic.Stats
 		};
 
 		private StatValueCollection.StatValueChangedEventHandler m_statValueChangedHandler;
+
+		private StatTypes.StatsRange m_Range;
 
 		public enum EAccessMode
 		{

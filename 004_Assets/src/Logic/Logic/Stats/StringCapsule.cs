@@ -7,6 +7,11 @@ namespace Assets.Scripts.Mission.Logic.Stats
 			this.m_string = _string;
 		}
 
+		public override string ToString()
+		{
+			return this.m_string;
+		}
+
 		private readonly string m_string;
 	}
 }

@@ -58,6 +58,16 @@ namespace Assets.Scripts.Mission.Logic.Stats
 			StatTypes.s_statTypeProperties[(int)_value.StatType].Unit = _unit;
 		}
 
+		public static StatTypes.EStatCategory GetCategory(this StatTypes.EStatType _statType)
+		{
+			return StatTypes.s_statTypeProperties[(int)_statType].Category;
+		}
+
+		public static StatTypes.EStatUnit GetUnit(this StatTypes.EStatType _statType)
+		{
+			return StatTypes.s_statTypeProperties[(int)_statType].Unit;
+		}
+
 		private static readonly BBList<StatTypes.EStatType> s_statTypeValues;
 
 		private static readonly StatTypes.StaticStatProperties[] s_statTypeProperties;

@@ -8,6 +8,8 @@ namespace Assets.Scripts.Mission.Logic.Stats
 
 		bool IsWritingAllowed { get; }
 
+		bool IsReserved { get; }
+
 		void ApplyBuff(IBuff _buff, IEntity _entity);
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Assets.Scripts.Mission.Utilities;
 using SharedBaseLib;
 using SharedBaseLib.Core;
@@ -9,6 +10,126 @@ namespace Assets.Scripts.Mission.Logic.Stats
     {
         protected BBList<T> m_Collection;
 
+        public StatCollectionValue(StatTypes.EStatType _statType, StatValueCollection _statValueCollection) : base(_statType, _statValueCollection)
+        {
+            this.m_Collection = new BBList<T>();
+        }
+
+        public int Count
+        {
+            get
+            {
+                return this.m_Collection.Count;
+            }
+        }
+
+        public override bool HasDefaultValue
+        {
+            get
+            {
+                return this.m_Collection.Count == 0;
+            }
+        }
+
+        public override bool HasEqualValue(IReadonlyStatValueBase _other)
+        {
+            StatCollectionValue<T> other = _other as StatCollectionValue<T>;
+            if (other == null || other.Count != this.Count)
+            {
+                return false;
+            }
+            for (int i = 0; i < this.Count; i++)
+            {
+                if (!this.m_Collection[i].Equals(other.m_Collection[i]))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        public override IReadonlyStatValueBase Clone(StatValueCollection _newStatValueCollection)
+        {
+            StatCollectionValue<T> clone = new StatCollectionValue<T>(this.StatType, _newStatValueCollection);
+            clone.m_Collection.AddRange(this.m_Collection);
+            return clone;
+        }
+
+        public bool Contains(T _value)
+        {
+            return this.m_Collection.Contains(_value);
+        }
+
+        public bool ContainsObject(object _value)
+        {
+            return _value is T && this.Contains((T)_value);
+        }
+
+        public T GetValue(int _idx)
+        {
+            return this.m_Collection[_idx];
+        }
+
+        public object GetValueObject(int _idx)
+        {
+            return this.GetValue(_idx);
+        }
+
+        public T[] GetValuesCopy()
+        {
+            return this.m_Collection.ToArray();
+        }
+
+        public IStatCollectionValue<T> Clear()
+        {
+            this.m_Collection.Clear();
+            return this;
+        }
+
+        public IStatCollectionValue<T> Add(T _value)
+        {
+            this.m_Collection.Add(_value);
+            return this;
+        }
+
+        public IStatCollectionValue<T> Add(IList<T> _values)
+        {
+            this.m_Collection.AddRange(_values);
+            return this;
+        }
+
+        public IStatCollectionValue<T> Remove(T _value)
+        {
+            this.m_Collection.Remove(_value);
+            return this;
+        }
+
+        public IStatCollectionValue<T> SetValue(T _value, int _idx)
+        {
+            this.m_Collection[_idx] = _value;
+            return this;
+        }
+
+        public IStatCollectionValueBase ClearObject()
+        {
+            return this.Clear();
+        }
+
+        public IStatCollectionValueBase AddObject(object _value)
+        {
+            return this.Add((T)_value);
+        }
+
+        public IStatCollectionValueBase RemoveObject(object _value)
+        {
+            return this.Remove((T)_value);
+        }
+
+        public IStatCollectionValueBase SetValueObject(object _value, int _idx)
+        {
+            return this.SetValue((T)_value, _idx);
+        }
+
         public override void ApplyBuff(IBuff _buff, IEntity _entity)
         {
         }
@@ -19,6 +140,10 @@ namespace Assets.Scripts.Mission.Logic.Stats
 
         public override object ValueObject
         {
+            get
+            {
+                return this.GetValuesCopy();
+            }
             set
             {
             }

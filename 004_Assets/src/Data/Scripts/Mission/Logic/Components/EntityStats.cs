@@ -134,6 +134,311 @@ namespace Assets.Scripts.Mission.Logic.Components
 		{
 		}
 
+		public IReadonlyStatValueBase GetReadonlyStatValueBase(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatValueBase(_statType);
+		}
+
+		public IReadonlyStatValue<float> GetReadonlyStatValue_float(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatValue_float(_statType);
+		}
+
+		public IReadonlyStatValue<int> GetReadonlyStatValue_int(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatValue_int(_statType);
+		}
+
+		public IReadonlyStatValue<EntityId> GetReadonlyStatValue_EntityId(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatValue_EntityId(_statType);
+		}
+
+		public IReadonlyStatValue<bool> GetReadonlyStatValue_bool(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatValue_bool(_statType);
+		}
+
+		public IReadonlyStatValue<Enum<SkillTypes>> GetReadonlyStatValue_ESkillType(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatValue_ESkillType(_statType);
+		}
+
+		public IReadonlyStatValue<EApplyDamageFlags> GetReadonlyStatValue_EApplyDamageFlags(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatValue_EApplyDamageFlags(_statType);
+		}
+
+		public IReadonlyStatValue<ETriggerCategoryFlags> GetReadonlyStatValue_ETriggerCategoryFlags(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatValue_ETriggerCategoryFlags(_statType);
+		}
+
+		public IReadonlyStatValue<EHidingSpotFlags> GetReadonlyStatValue_EHidingSpotFlags(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatValue_EHidingSpotFlags(_statType);
+		}
+
+		public IReadonlyStatValue<EDetectionRange> GetReadonlyStatValue_EDetectionRange(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatValue_EDetectionRange(_statType);
+		}
+
+		public IReadonlyStatValue<AcierProtocol.EMapIconType> GetReadonlyStatValue_EMapIconType(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatValue_EMapIconType(_statType);
+		}
+
+		public IReadonlyStatValue<StringCapsule> GetReadonlyStatValue_String(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatValue_String(_statType);
+		}
+
+		public IReadonlyStatCollectionValueBase GetReadonlyStatCollectionValueBase(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatCollectionValueBase(_statType);
+		}
+
+		public IReadonlyStatCollectionValue<float> GetReadonlyStatCollectionValue_float(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatCollectionValue_float(_statType);
+		}
+
+		public IReadonlyStatCollectionValue<int> GetReadonlyStatCollectionValue_int(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatCollectionValue_int(_statType);
+		}
+
+		public IReadonlyStatCollectionValue<EntityId> GetReadonlyStatCollectionValue_EntityId(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatCollectionValue_EntityId(_statType);
+		}
+
+		public IReadonlyStatCollectionValue<bool> GetReadonlyStatCollectionValue_bool(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatCollectionValue_bool(_statType);
+		}
+
+		public IReadonlyStatCollectionValue<Enum<SkillTypes>> GetReadonlyStatCollectionValue_ESkillType(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatCollectionValue_ESkillType(_statType);
+		}
+
+		public IReadonlyStatCollectionValue<ETriggerCategoryFlags> GetReadonlyStatCollectionValue_ETriggerCategoryFlags(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatCollectionValue_ETriggerCategoryFlags(_statType);
+		}
+
+		public IReadonlyStatCollectionValue<EHidingSpotFlags> GetReadonlyStatCollectionValue_EHidingSpotFlags(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatCollectionValue_EHidingSpotFlags(_statType);
+		}
+
+		public IReadonlyStatCollectionValue<EDetectionRange> GetReadonlyStatCollectionValue_EDetectionRange(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatCollectionValue_EDetectionRange(_statType);
+		}
+
+		public IReadonlyStatCollectionValue<AcierProtocol.EMapIconType> GetReadonlyStatCollectionValue_EMapIconType(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatCollectionValue_EMapIconType(_statType);
+		}
+
+		public IReadonlyStatCollectionValue<StringCapsule> GetReadonlyStatCollectionValue_String(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetReadonlyStatCollectionValue_String(_statType);
+		}
+
+		public float Get_float(StatTypes.EStatType _src)
+		{
+			return this.m_StatValueCollection.Get_float(_src);
+		}
+
+		public int Get_int(StatTypes.EStatType _src)
+		{
+			return this.m_StatValueCollection.Get_int(_src);
+		}
+
+		public EntityId Get_EntityId(StatTypes.EStatType _src)
+		{
+			return this.m_StatValueCollection.Get_EntityId(_src);
+		}
+
+		public bool Get_bool(StatTypes.EStatType _src)
+		{
+			return this.m_StatValueCollection.Get_bool(_src);
+		}
+
+		public Enum<SkillTypes> Get_ESkillType(StatTypes.EStatType _src)
+		{
+			return this.m_StatValueCollection.Get_ESkillType(_src);
+		}
+
+		public EApplyDamageFlags Get_EApplyDamageFlags(StatTypes.EStatType _src)
+		{
+			return this.m_StatValueCollection.Get_EApplyDamageFlags(_src);
+		}
+
+		public ETriggerCategoryFlags Get_ETriggerCategoryFlags(StatTypes.EStatType _src)
+		{
+			return this.m_StatValueCollection.Get_ETriggerCategoryFlags(_src);
+		}
+
+		public EHidingSpotFlags Get_EHidingSpotFlags(StatTypes.EStatType _src)
+		{
+			return this.m_StatValueCollection.Get_EHidingSpotFlags(_src);
+		}
+
+		public EDetectionRange Get_EDetectionRange(StatTypes.EStatType _src)
+		{
+			return this.m_StatValueCollection.Get_EDetectionRange(_src);
+		}
+
+		public AcierProtocol.EMapIconType Get_EMapIconType(StatTypes.EStatType _src)
+		{
+			return this.m_StatValueCollection.Get_EMapIconType(_src);
+		}
+
+		public string Get_String(StatTypes.EStatType _src)
+		{
+			return this.m_StatValueCollection.Get_String(_src);
+		}
+
+		public bool HasStat(StatTypes.EStatType _type)
+		{
+			return this.m_StatValueCollection.HasStat(_type);
+		}
+
+		public IStatValueBase GetStatValueBase(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatValueBase(_statType);
+		}
+
+		public IStatValue<float> GetStatValue_float(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatValue_float(_statType);
+		}
+
+		public IStatValue<int> GetStatValue_int(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatValue_int(_statType);
+		}
+
+		public IStatValue<EntityId> GetStatValue_EntityId(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatValue_EntityId(_statType);
+		}
+
+		public IStatValue<bool> GetStatValue_bool(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatValue_bool(_statType);
+		}
+
+		public IStatValue<Enum<SkillTypes>> GetStatValue_ESkillType(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatValue_ESkillType(_statType);
+		}
+
+		public IStatValue<EApplyDamageFlags> GetStatValue_EApplyDamageFlags(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatValue_EApplyDamageFlags(_statType);
+		}
+
+		public IStatValue<ETriggerCategoryFlags> GetStatValue_ETriggerCategoryFlags(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatValue_ETriggerCategoryFlags(_statType);
+		}
+
+		public IStatValue<EHidingSpotFlags> GetStatValue_EHidingSpotFlags(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatValue_EHidingSpotFlags(_statType);
+		}
+
+		public IStatValue<EDetectionRange> GetStatValue_EDetectionRange(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatValue_EDetectionRange(_statType);
+		}
+
+		public IStatValue<AcierProtocol.EMapIconType> GetStatValue_EMapIconType(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatValue_EMapIconType(_statType);
+		}
+
+		public IStatCollectionValueBase GetStatCollectionValueBase(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatCollectionValueBase(_statType);
+		}
+
+		public IStatCollectionValue<float> GetStatCollectionValue_float(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatCollectionValue_float(_statType);
+		}
+
+		public IStatCollectionValue<int> GetStatCollectionValue_int(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatCollectionValue_int(_statType);
+		}
+
+		public IStatCollectionValue<EntityId> GetStatCollectionValue_EntityId(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatCollectionValue_EntityId(_statType);
+		}
+
+		public IStatCollectionValue<bool> GetStatCollectionValue_bool(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatCollectionValue_bool(_statType);
+		}
+
+		public IStatCollectionValue<Enum<SkillTypes>> GetStatCollectionValue_ESkillType(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatCollectionValue_ESkillType(_statType);
+		}
+
+		public IStatCollectionValue<ETriggerCategoryFlags> GetStatCollectionValue_ETriggerCategoryFlags(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatCollectionValue_ETriggerCategoryFlags(_statType);
+		}
+
+		public IStatCollectionValue<EHidingSpotFlags> GetStatCollectionValue_EHidingSpotFlags(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatCollectionValue_EHidingSpotFlags(_statType);
+		}
+
+		public IStatCollectionValue<EDetectionRange> GetStatCollectionValue_EDetectionRange(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatCollectionValue_EDetectionRange(_statType);
+		}
+
+		public IStatCollectionValue<AcierProtocol.EMapIconType> GetStatCollectionValue_EMapIconType(StatTypes.EStatType _statType)
+		{
+			return this.m_StatValueCollection.GetStatCollectionValue_EMapIconType(_statType);
+		}
+
+		public float AddFloat(StatTypes.EStatType _dst, StatTypes.EStatType _src)
+		{
+			return this.m_StatValueCollection.AddFloat(_dst, _src);
+		}
+
+		public float AddFloat(StatTypes.EStatType _dst, float _value)
+		{
+			return this.m_StatValueCollection.AddFloat(_dst, _value);
+		}
+
+		public int AddInt(StatTypes.EStatType _dst, StatTypes.EStatType _src)
+		{
+			return this.m_StatValueCollection.AddInt(_dst, _src);
+		}
+
+		public int AddInt(StatTypes.EStatType _dst, int _value)
+		{
+			return this.m_StatValueCollection.AddInt(_dst, _value);
+		}
+
+		public bool IsWritingAllowed(StatTypes.EStatType _type)
+		{
+			return this.m_StatValueCollection.IsWritingAllowed(_type);
+		}
+
 		public void ScheduleExplicitStatsUpdate()
 		{
 		}
@@ -161,7 +466,7 @@ namespace Assets.Scripts.Mission.Logic.Components
 		public void UpdateComputedStatsExplicit()
 		{
 
-			ApplyBuffs(StatTypes.EStatUpdateType.UpdateOnExplicit);
+			ApplyBuffs(StatTypes.EStatUpdateType.Explicit);
 
 			if (m_ExplicitStatsAreDirty == true)
 			{
