@@ -5,10 +5,14 @@ using SolraDor.Messenger;
 
 using UnityEngine;
 
-using AnimatorStates_PlayerParkour;
 
 public class AnimationStateBalance : AnimationStateBase, IParcourAnimation, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     public static float BalanceFadeLength = .0f;
 
     public static int  BezierSegmentCount = 10;

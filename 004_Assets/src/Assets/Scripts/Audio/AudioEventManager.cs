@@ -3,12 +3,9 @@ namespace Assets.Scripts.Audio
 {
     using System;
     using AcierProtocol;
-    using Database;
+    using global::Database;
     using Mission;
-    using Mission.Logic.Animus;
-    using Mission.Logic.StateMachines;
     using static Mission.SceneLoader;
-    using Mission.UI;
     using SharedBaseLib;
     using SharedBaseLib.Core;
     using SharedDataLib.Mission;

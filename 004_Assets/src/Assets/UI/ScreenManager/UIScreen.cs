@@ -12,6 +12,8 @@ namespace Assets.Scripts.UI.ScreenManager
 
         public event ChangedDelegate OnLooseFocus;
 
+        public event System.Action OnActivate, OnScreenInit, OnScreenActivate, OnScreenDeActivate;
+
         [SerializeField]
         private UITweener m_in;
 
@@ -31,6 +33,9 @@ namespace Assets.Scripts.UI.ScreenManager
         private EScreenID m_id;
 
         public EScreenID m_previousScreen;
+
+        /// <summary>The dialog background the screen shows behind itself.</summary>
+        protected UIScreenDataManager.EDialog m_dialog;
 
         public List<EventDelegate> onInit, onEnter, onExit, onActivate, onDeActivate, onGainFocus, onLooseFocus, onScreenDeActivated;
 

@@ -4,12 +4,15 @@ using Assets.Scripts.Mission.Logic.Entities;
 
 using UnityEngine;
 
-using AnimatorStates_PlayerParkour;
 
-using SolraDor.CommonReflection;
 
 public class AnimationStatePushTarget : AnimationStateBase, IAnimatorEventListener
 {
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        return false;
+    }
+
     private readonly EntityId m_instigator;
     private AnimationController.Direction m_targetDir;
 
