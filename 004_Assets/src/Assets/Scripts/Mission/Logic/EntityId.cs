@@ -17,5 +17,10 @@ namespace Assets.Scripts.Mission.Logic
         public EntityId(uint _slot, byte _usageCounter) : this()
         {
         }
+
+        public int CompareTo(EntityId _other)
+        {
+            return m_id.CompareTo(_other.m_id);
+        }
     }
 }

@@ -27,9 +27,29 @@ namespace Assets.Scripts.Mission.Utilities
             
         }
 
+        public IEnumInfos Type { get { return Capsule.EnumInfos; } }
+
+        public IEnum Make(int _index)
+        {
+            return new Enum<T>(_index);
+        }
+
+        public IEnum Make(string _name)
+        {
+            return new Enum<T>(_name);
+        }
+
         private partial class EnumInfos : IEnumInfos
         {
-            
+            public ReadOnlyCollection<string> Values { get { return Capsule.Names; } }
+
+            public int Count { get { return Capsule.m_Names.Count; } }
+
+            public int Index(string _name)
+            {
+                int index;
+                return Capsule.m_Indices.TryGetValue(_name, out index) ? index : Invalid.m_Index;
+            }
         }
 
         private static class Capsule

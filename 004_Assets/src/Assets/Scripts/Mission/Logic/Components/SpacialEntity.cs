@@ -54,8 +54,11 @@ namespace Assets.Scripts.Mission.Logic.Components
         /// </summary>
         public Vector3 Center { private set; get; }
 
+        public float Radius { get { return m_radius; } }
+
         public OctreeDynamic CurrentCell
         {
+            get { return m_CurrentCell; }
             set
             {
             }

@@ -8,6 +8,11 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         public int LastTurnUpdateTurn { private set; get; }
         public int NextTurnUpdateTurn { private set; get; }
+        public virtual int BucketTurnUpdateIntervalTurns { get { return TurnUpdateIntervalTurns; } }
+        public virtual int TurnUpdateIntervalTurns { get { return 1; } }
+        public virtual int TurnUpdateOffsetTurns { get { return 0; } }
+        public int TurnsSinceTurnUpdate { get { return NextTurnUpdateTurn - LastTurnUpdateTurn; } }
+        public float TimeSinceTurnUpdate { get { return TurnsSinceTurnUpdate * 0.1f; } } // LogicMain.TurnDuration
 
 		public virtual void DoTurnUpdate(int _deltaTurns)
 		{

@@ -7,6 +7,7 @@ namespace Assets.Scripts.Mission.Logic.Components
 
 		public virtual bool IsActive
 		{
+			get { return m_IsActive; }
 			set
 			{
 			}
