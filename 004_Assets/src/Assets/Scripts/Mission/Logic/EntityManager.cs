@@ -112,7 +112,7 @@ namespace Assets.Scripts.Mission.Logic
             public FilterInfo(IEntityFilter _filter)
             {
                 Filter = _filter;
-                Bucket = new BBList<IEntity>(10);
+                Bucket = new BBList<IEntity>(new IdComparer(), 10, (uint)MaximumSize);
             }
 
             public IEntityFilter Filter { private set; get; }
