@@ -77,9 +77,6 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
             return Apply((T)_entity, _stats);
         }
 
-        protected virtual IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
-        {
-            return null;
-        }
+        protected abstract IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats);
     }
 }

@@ -23,10 +23,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
             get { return false; }
         }
 
-        public virtual bool Update()
-        {
-            return false;
-        }
+        public abstract bool Update();
 
         public abstract void Abort();
     }
