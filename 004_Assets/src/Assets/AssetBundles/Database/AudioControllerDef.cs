@@ -31,6 +31,7 @@ namespace Database
 		
 		public int Priority
 		{
+			get { return m_priority; }
 			set
 			{
 				m_priority = value;
@@ -39,6 +40,7 @@ namespace Database
 
 		public bool IgnoreSlowMotion
 		{
+			get { return m_ignoreSlowMotion; }
 			set
 			{
 				m_ignoreSlowMotion = value;
@@ -47,6 +49,7 @@ namespace Database
 
 		public ELayer Channel
 		{
+			get { return m_channel; }
 			set
 			{
 				m_channel = value;
@@ -63,6 +66,7 @@ namespace Database
 
 		public GameID MixingGroupGameId
 		{
+			get { return m_mixingGroupGameId; }
 			set
 			{
 				m_mixingGroupGameId = value;
@@ -77,9 +81,10 @@ namespace Database
 			}
 		}
 
-		private List<SoundProperty> SoundProperties
+		public List<SoundProperty> SoundProperties
 		{
-			set
+			get { return m_soundProperties; }
+			private set
 			{
 				m_soundProperties = value;
 			}
@@ -174,6 +179,7 @@ namespace Database
 
 			public float Volume
 			{
+			    get { return m_volume; }
 			    set
 				{
 				    m_volume = value;
@@ -182,6 +188,7 @@ namespace Database
 
 			public bool UseRandomVolume
 			{
+			    get { return m_useRandomVolume; }
 			    set
 				{
 				    m_useRandomVolume = value;
@@ -190,6 +197,7 @@ namespace Database
 
 			public float RandomVolumeMin
 			{
+			    get { return m_randomVolumeMin; }
 			    set
 				{
 				    m_randomVolumeMin = value;
@@ -198,6 +206,7 @@ namespace Database
 
 			public float RandomVolumeMax
 			{
+			    get { return m_randomVolumeMax; }
 			    set
 				{
 				    m_randomVolumeMax = value;
@@ -206,6 +215,7 @@ namespace Database
 
 			public float Pitch
 			{
+			    get { return m_pitch; }
 			    set
 				{
 				    m_pitch = value;
@@ -214,6 +224,7 @@ namespace Database
 
 			public bool UseRandomPitch
 			{
+			    get { return m_useRandomPitch; }
 			    set
 				{
 				    m_useRandomPitch = value;
@@ -222,6 +233,7 @@ namespace Database
 
 			public float RandomPitchMin
 			{
+			    get { return m_randomPitchMin; }
 			    set
 				{
 				    m_randomPitchMin = value;
@@ -230,6 +242,7 @@ namespace Database
 
 			public float RandomPitchMax
 			{
+			    get { return m_randomPitchMax; }
 			    set
 				{
 				    m_randomPitchMax = value;

@@ -80,6 +80,29 @@ namespace Assets.Scripts.Audio
             OnChannelVolumeChanged = new SimpleDelegate(OnChannelVolumeChangedDelegate);
         }
 
+        /// <summary> The audio manager, made on first use. </summary>
+        public static AudioManager Instance()
+        {
+            if (m_instance == null)
+            {
+                Init();
+            }
+            return m_instance;
+        }
+
+        /// <summary> The global ids of the audio controllers. </summary>
+        public static AudioControllerConfigManager AudioControllerConfigManager
+        {
+            get { return AudioControllerConfigManager.Instance; }
+        }
+
+        /// <summary> A new controller for the definition of this id in the loaded database, or null. </summary>
+        private AudioController GetController(GameID _id)
+        {
+            AudioControllerDef def = m_gameDb.GetEntry(_id) as AudioControllerDef;
+            return def == null ? null : new AudioController(def);
+        }
+
         public static void Init()
         {
             if (m_instance != null)
@@ -92,18 +115,14 @@ namespace Assets.Scripts.Audio
                 m_instance = new AudioManager();
             }
 
+            InitGameDb();
             m_instance.PrivateInit();
         }
 
         private static void InitGameDb()
         {
-            m_gameDb = new GameDB(2010);
-            m_audioControllerSubDb = m_gameDb.AllocateSubDB(23);
-            m_audioControllerSubDb.AddEntry(new GameID(1013)); // awarenesscalm
-            m_audioControllerSubDb.AddEntry(new GameID(1014)); // awarenessalert
-            m_audioControllerSubDb.AddEntry(new GameID(1019)); // generic loop part1 end
-            m_audioControllerSubDb.AddEntry(new GameID(1108)); // sfxmusicpause
-            m_audioControllerSubDb.AddEntry(new GameID(1245)); // firstpersonslowmotioneffect
+            m_gameDb = UnityEngine.Object.FindObjectOfType<Startup>().GameDB; // note: the loaded database holds every audio controller
+            m_audioControllerSubDb = m_gameDb.GetSubDB(typeof(AudioControllerDef));
         }
 
         public bool Disabled
@@ -149,7 +168,7 @@ namespace Assets.Scripts.Audio
 
         public void Unload(GameID _eController)
         {
-            AudioController audioController = m_audioControllerSubDb.Get(_eController) as AudioController;
+            AudioController audioController = GetController(_eController);
             ShelveableSound shelveableSound = audioController as ShelveableSound;
             if (shelveableSound != null)
             {
@@ -182,7 +201,7 @@ namespace Assets.Scripts.Audio
             }
 
             // note: start a new
-            AudioController newAudioController = m_audioControllerSubDb.Get(_eController) as AudioController;
+            AudioController newAudioController = GetController(_eController);
             if (newAudioController != null)
             {
                 newAudioController.Play();
@@ -359,7 +378,7 @@ namespace Assets.Scripts.Audio
             }
 
             // note: setup state manager
-            GameDB.SubDB mixingGroupDb = new GameDB(46).AllocateSubDB(5, mixingGroupIds);
+            GameDB.SubDB mixingGroupDb = m_gameDb.GetSubDB(typeof(AudioMixingGroupDef));
 
             ReadOnlyCollection<PlayingInfo> playing = new ReadOnlyCollection<PlayingInfo>(m_playing);
             m_mixStateManager = new MixGroupDuckingManager(ref m_mixingGroupVolumes, mixingGroupDb);

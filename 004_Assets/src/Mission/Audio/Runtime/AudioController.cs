@@ -23,7 +23,7 @@ namespace Assets.Scripts.Audio
 
         public bool IgnoreSlowMotion { private set; get; }
 
-        private IAudioPlayBehaviour m_audioPlayBehaviour = new RandomPlayBehaviour();
+        private IAudioPlayBehaviour m_audioPlayBehaviour;
         public IAudioPlayBehaviour AudioPlayBehaviour
         {
             set { m_audioPlayBehaviour = value; }
@@ -31,14 +31,14 @@ namespace Assets.Scripts.Audio
 
         public AudioController(AudioControllerDef _def)
         {
-            Id = _def.Id;
+            Id = _def.GameID;
             RawSounds = null;
-            m_volume = _def.VolumeGain;
-            Layer = _def.Layer;
-            MixingGroups = _def.MixingGroups;
+            m_volume = 1f; // note: the definition keeps the volume per sound property
+            Layer = _def.Channel;
+            MixingGroups = _def.MixingGroupGameId;
             Priority = _def.Priority;
             IgnoreSlowMotion = _def.IgnoreSlowMotion;
-            AudioPlayBehaviour = new RandomPlayBehaviour();
+            AudioPlayBehaviour = new AudioPlayBehaviourRandom(_def.SoundProperties);
         }
     }
 }

@@ -19,18 +19,18 @@ namespace Assets.Scripts.Audio
 
         public RawSoundProperty(AudioControllerDef.SoundProperty _config)
         {
-            SoundLoadDef = new SRawSoundLoadDef(_config.Sound.RawSoundVariations[Random.Range(0, _config.Sound.RawSoundVariations.Count)]);
+            SoundLoadDef = new SRawSoundLoadDef(_config.GameID);
             m_volume = _config.Volume;
             m_pitch = _config.Pitch;
-            if (_config.RandomVolume.Active) {
+            if (_config.UseRandomVolume) {
                 UseRandomVolume = true;
-                m_randomVolumeMin = _config.RandomVolume.Min;
-                m_randomVolumeMax = _config.RandomVolume.Max;
+                m_randomVolumeMin = _config.RandomVolumeMin;
+                m_randomVolumeMax = _config.RandomVolumeMax;
             }
-            if (_config.RandomPitch.Active) {
+            if (_config.UseRandomPitch) {
                 UseRandomPitch = true;
-                m_randomPitchMin = _config.RandomPitch.Min;
-                m_randomPitchMax = _config.RandomPitch.Max;
+                m_randomPitchMin = _config.RandomPitchMin;
+                m_randomPitchMax = _config.RandomPitchMax;
             }
         }
     }
