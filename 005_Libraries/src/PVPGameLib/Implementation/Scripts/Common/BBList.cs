@@ -21,6 +21,18 @@ namespace SharedBaseLib.Core
         }
 
         /// <summary>
+        /// A list kept in the comparer's order that holds at most <paramref name="_maximumSize"/> items.
+        /// </summary>
+        public BBList(IComparer<T> _comparer, int _capacity, uint _maximumSize) : base(_capacity)
+        {
+            m_Comparer = _comparer;
+            m_MaximumSize = _maximumSize;
+        }
+
+        private readonly IComparer<T> m_Comparer;
+        private readonly uint m_MaximumSize = uint.MaxValue;
+
+        /// <summary>
         /// The items as a plain list; setting it replaces them.
         /// </summary>
         public List<T> Content

@@ -1,4 +1,3 @@
-using static Assets.Scripts.Mission.Definitions.CharacterData;
 using AcierProtocol;
 using Assets.Scripts.Mission.Logic.Combat;
 using Assets.Scripts.Mission.Logic.Entities;
