@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using SharedBaseLib;
@@ -239,7 +240,8 @@ namespace Assets.Scripts.Mission.Logic.Stats
 
 		public void Serialize(DataSerializerBase _s, StatValueCollection _template)
 		{
-			int num = Mathf.Max((int)this.Range.End, (int)_template.Range.End) - Mathf.Min((int)this.Range.Start, (int)_template.Range.Start);
+			StatTypes.StatsRange templateRange = (_template == null) ? this.Range : _template.Range;
+			int num = Mathf.Max((int)this.Range.End, (int)templateRange.End) - Mathf.Min((int)this.Range.Start, (int)templateRange.Start);
 			int[] array = new int[num];
 			StatTypes.StatsRange range = this.Range;
 			int i = (int)range.Start;
@@ -250,10 +252,10 @@ namespace Assets.Scripts.Mission.Logic.Stats
 				if (value != null)
 				{
 					StatTypes.EStatCategory category = StatTypes.StatTypeValues[(int)value.StatType].GetCategory();
-					bool flag = value.HasDefaultValue;
+					bool flag = value.HasDefaultValue && !_s.IsReader;
 					if (category != StatTypes.EStatCategory.Immutable && !flag && category != StatTypes.EStatCategory.Computed)
 					{
-						IStatValueBase value2 = _template.GetValue((StatTypes.EStatType)i);
+						IStatValueBase value2 = (_template == null) ? null : _template.GetValue((StatTypes.EStatType)i);
 						if (value2 == null || !value2.HasEqualValue(value))
 						{
 							array[num2++] = i;
@@ -262,27 +264,15 @@ namespace Assets.Scripts.Mission.Logic.Stats
 				}
 				i++;
 			}
-			_s.SerializeClassTemplateIf("ValueDictionary", this.LogId, _template, TemplateSerializationContext.Overrides, delegate(DataSerializerBase serializer)
+			if (!_s.SerializeEnter("ValueDictionary"))
 			{
-				serializer.SerializeClassTemplateIfNamed("Default", delegate(DataSerializerBase serializer2)
+				for (int j = 0; j < num2; j++)
 				{
-					serializer2.SerializeClassList<IReadonlyStatValueCollection, IStatValueBase>("Values", null, _template, array, num2, (DataSerializerBase _s2, IStatValueBase _a, IReadonlyStatValueCollection _t, int _i) => _s2.SerializeObject<IStatValueBase, IReadonlyStatValueCollection>("Values", null, _a, _t, new OfferDataSerializationContext
-					{
-						ClassTemplate = ((_t == null) ? null : _t.GetReadonlyStatValueBase((StatTypes.EStatType)_i)),
-						ClassName = ((_t == null) ? "ClassTemplate" : "AssetGuid")
-					}), false);
-				}, SerializationExtensionMethods.DoNothingList<AchievementAsset>(), this.LogId, TemplateSerializationContext.Overrides);
-				serializer.SerializeClassTemplateIfNamed("Entity", delegate(DataSerializerBase serializer2)
-				{
-					serializer2.SerializeClassList<IReadonlyStatValueCollection, IStatValueBase>("Values", null, _template, array, num2, (DataSerializerBase _s2, IStatValueBase _a, IReadonlyStatValueCollection _t, int _i) => _s2.SerializeObject<IStatValueBase, IReadonlyStatValueCollection>("Values", null, _a, _t, null), false);
-				}, SerializationExtensionMethods.DoNothingList<AchievementAsset>(), this.LogId, TemplateSerializationContext.Overrides);
-				serializer.SerializeClassTemplateIfNamed("Instance", delegate(DataSerializerBase serializer2)
-				{
-				}, SerializationExtensionMethods.DoNothingList<AchievementAsset>(), this.LogId, TemplateSerializationContext.Overrides);
-				serializer.SerializeClassTemplateIfNamed("NetworkInstance", delegate(DataSerializerBase serializer2)
-				{
-				}, SerializationExtensionMethods.DoNothingList<AchievementAsset>(), this.LogId, TemplateSerializationContext.Overrides);
-			}, SerializationExtensionMethods.DoNothingList<AchievementAsset>());
+					StatTypes.EStatType statType = (StatTypes.EStatType)array[j];
+					this.GetStatValue(statType).Serialize(statType.ToString(), _s, (_template == null) ? null : _template.GetReadonlyStatValueBase(statType));
+				}
+			}
+			_s.SerializeExit("ValueDictionary");
 		}
 
 		public void OnValueChanged<T>(IReadonlyStatValueBase _statValue, T _previousValue)
@@ -327,16 +317,17 @@ namespace Assets.Scripts.Mission.Logic.Stats
 
 		private void Read(IDataReader _node)
 		{
-			IDataReader node = _node.GetNode("ValueDictionary");
-			node.ForEachAs<IDataReader, StatTypes.EStatType>(delegate(IDataReader _v)
+			IDataReader node = _node["ValueDictionary"];
+			foreach (IDataReader _v in (IEnumerable)node ?? new IDataReader[0])
 			{
-				if (this.GetValue(_v.GetDictionaryKeyAs<StatTypes.EStatType>()) == null)
+				StatTypes.EStatType statType = (StatTypes.EStatType)Enum.Parse(typeof(StatTypes.EStatType), _v.Name.ToString());
+				if (this.GetValue(statType) == null)
 				{
-					XDebug.Singleton.AlwaysAssert(false, "Trying to read stat '" + _v.GetDictionaryKeyAs<StatTypes.EStatType>().ToStr() + "' from '" + _v.LogId + "', but it doesn't exist in this value dictionary");
+					Debug.LogError("Trying to read stat '" + statType + "' from '" + this.LogId + "', but it doesn't exist in this value dictionary");
 				}
-				IManagedStatValueBase statValue = this.GetStatValue(_v.GetDictionaryKeyAs<StatTypes.EStatType>());
+				IManagedStatValueBase statValue = this.GetStatValue(statType);
 				statValue.Read(_v);
-			});
+			}
 		}
 
 		public StatTypes.StatsRange Range

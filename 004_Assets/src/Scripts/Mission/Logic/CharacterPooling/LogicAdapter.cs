@@ -28,6 +28,13 @@ namespace Assets.Scripts.Mission.Logic.CharacterPooling
 
         public partial class OrderByPriorityComparator : IComparer<EntityData>
         {
+            /// <summary>
+            /// Orders the entities by descending priority: the most important ones come first.
+            /// </summary>
+            public int Compare(EntityData _a, EntityData _b)
+            {
+                return _b.Priority.CompareTo(_a.Priority);
+            }
         }
 
         public static readonly LogicAdapter.CharacterCollection Characters = new CharacterCollection();

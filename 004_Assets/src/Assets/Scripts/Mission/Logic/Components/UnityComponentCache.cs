@@ -1,5 +1,6 @@
 using UnityEngine;
 using SharedBaseLib;
+using Assets.Scripts.Animation;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -3,7 +3,6 @@ using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.Utilities;
 using AcierProtocol;
-using Assets.Scripts.Mission.Camera;
 using Assets.Scripts.Mission.UI;
 using SolraDor.Messenger;
 using Assets.Scripts.Mission.Logic.Stats;
