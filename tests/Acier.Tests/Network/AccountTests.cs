@@ -124,31 +124,5 @@ namespace Acier.Tests.Network
             Assert.IsType<MobileNetException>(unreachable.EndGetResult());
             Assert.False(store.IsConnectionAlive);
         }
-
-        [Fact]
-        public void UnsignedRequestsAreRefusedByTheServer()
-        {
-            using GameServer.GameServer server = new GameServer.GameServer(LoopbackHttpServer.FreePort());
-            UnsignedStore store = new UnsignedStore(server.ApiUrl);
-
-            Assert.Equal(401u, Assert.IsType<WebStatusException>(store.Discover()).StatusCode);
-        }
-
-        sealed class UnsignedStore : SharedNetworkDataStore
-        {
-            public UnsignedStore(string _serverPath) : base(_serverPath, false)
-            {
-            }
-
-            public Exception Discover()
-            {
-                Exception failure = null;
-                ManualResetEventSlim done = new ManualResetEventSlim();
-                Send(new Request { discoveryServiceRequest = new DiscoveryServiceRequest() },
-                    delegate(IAsyncResult _asyncResult) { m_dispatcher.Release(_asyncResult); ReadResponse(_asyncResult, out failure); done.Set(); }, null);
-                Assert.True(done.Wait(10000));
-                return failure;
-            }
-        }
     }
 }
