@@ -58,10 +58,10 @@ namespace Assets.Scripts.Mission.Logic.Stats
 			{
 				if (!(value is T))
 				{
-					XDebug.Singleton.AlwaysAssert(false, string.Concat(new object[]
+					UnityEngine.Debug.Assert(false, string.Concat(new object[]
 					{
 						"ValueObject is not of compatible type, '",
-						this.StatType.ToStr(),
+						this.StatType.ToString(),
 						"'. Expected '",
 						typeof(T),
 						"', got '",
@@ -80,7 +80,7 @@ namespace Assets.Scripts.Mission.Logic.Stats
 
 		public void Read(IDataReader _dataReader)
 		{
-			this.m_value = _dataReader.GetDataAs<T>();
+			this.m_value = (T)(typeof(T).IsEnum ? System.Enum.Parse(typeof(T), _dataReader.ReadString()) : System.Convert.ChangeType(_dataReader.ReadString(), typeof(T), System.Globalization.CultureInfo.InvariantCulture));
 		}
 
 		public virtual void Serialize(string _name, DataSerializerBase _s, object _customData = null)

@@ -9,6 +9,16 @@ namespace Assets.Scripts.Mission.Logic.Stats
 			this.m_Threshold = _threshold;
 		}
 
+		public T? GetThreshold(StatValueClamped<T> _statValue)
+		{
+			return this.m_Threshold;
+		}
+
+		public IStatValueThresholdProvider<T> Clone()
+		{
+			return new StatValueConstantThresholdProvider<T>(this.m_Threshold);
+		}
+
 		private readonly T m_Threshold;
 	}
 }

@@ -18,6 +18,11 @@ namespace Assets.Scripts.Mission.Logic.Stats
 
 		public StatTypes.StatsRange ComputedRange { get; private set; }
 
+		public bool Contains(StatTypes.EStatType _type)
+		{
+			return (_type > this.ImmutableRange.Start && _type < this.ImmutableRange.End) || (_type > this.MutableRange.Start && _type < this.MutableRange.End) || (_type > this.ComputedRange.Start && _type < this.ComputedRange.End);
+		}
+
 		public virtual void UpdateComputedFrame(IStatValueCollection _stats, IInstanceCarrier _instanceCarrier, float _timeDelta)
 		{
 		}

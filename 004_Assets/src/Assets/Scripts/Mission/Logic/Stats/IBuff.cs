@@ -31,5 +31,7 @@ namespace Assets.Scripts.Mission.Logic.Stats
 		int Priority { get; }
 
 		void Abort();
+
+		void RunModifier<T>(IEntity _entity, StatTypes.EStatType _statType, ref T _value) where T : struct;
 	}
 }
