@@ -16,6 +16,11 @@ namespace Assets.Scripts.Mission.Logic.Components
 
 		new public static readonly IStatsHelper[] StatsHelpers = null;
 
+		/// <summary>The stats helper that estimates an entity's turn speed: it names no range of its own.</summary>
+		public class EstimatedTurnSpeedHelper : StatsHelper<EstimatedTurnSpeedHelper>
+		{
+		}
+
 		public override void OnRegistered()
 		{
 
