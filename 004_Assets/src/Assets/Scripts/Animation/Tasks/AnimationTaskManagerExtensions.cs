@@ -1,5 +1,4 @@
 using AcierProtocol;
-using AcierProtocolSerializer;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission.Logic;
 using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;

@@ -6,7 +6,6 @@ using Assets.Scripts.Mission.Utilities;
 using SharedBaseLib.Core;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using PatrolState = Assets.Scripts.Mission.Logic.Components.Patrol.PatrolState;
 
 namespace Assets.Scripts.Mission.Motion.WithoutAgent
 {
@@ -81,6 +80,8 @@ namespace Assets.Scripts.Mission.Motion.WithoutAgent
 
         public void DoTurnUpdate(bool _speedBasedOnDistanceToWaypoint, out bool _closeToTarget, out bool _hasAttachedMembers, ref float _deltaTime)
         {
+            _closeToTarget = false;
+            _hasAttachedMembers = false;
         }
 
         private void UpdateFrameTarget(EntityId _entityId)
