@@ -42,6 +42,16 @@ public class CameraEvents : MonoBehaviour, IInterpreter
     {
     }
 
+    public bool OnTwist(TwistEvent _event)
+    {
+        return false;
+    }
+
+    public bool OnPinch(PinchEvent _event)
+    {
+        return false;
+    }
+
     public void OnUpdate()
     {
     }
