@@ -35,6 +35,11 @@ namespace Assets.Scripts.Mission.Motion
             MinHeight = 2
         }
 
+        /// <summary>
+        /// The approach mode that depends on nothing: in distance.
+        /// </summary>
+        public const EModeFlags k_DefaultModeIndep = EModeFlags.InDistance;
+
         private EntityId m_sourceEntityId;
 
         private EntityId m_targetEntityId;
