@@ -12,17 +12,14 @@ namespace Acier.Tests.AssetBundles
     /// </summary>
     sealed class BundleServer : IDisposable
     {
-        readonly HttpListener m_listener = new HttpListener();
+        readonly LoopbackHttpServer m_server;
 
         public BundleServer()
         {
-            Url = "http://127.0.0.1:" + LoopbackHttpServer.FreePort() + "/bundles/";
-            m_listener.Prefixes.Add(Url);
-            m_listener.Start();
-            Task.Run(Serve);
+            m_server = new LoopbackHttpServer("/bundles/", Answer);
         }
 
-        public string Url { get; }
+        public string Url => m_server.Url;
         public ConcurrentDictionary<string, byte[]> Files { get; } = new ConcurrentDictionary<string, byte[]>();
         public ConcurrentDictionary<string, int> Delays { get; } = new ConcurrentDictionary<string, int>();
         public ConcurrentDictionary<string, int> Hits { get; } = new ConcurrentDictionary<string, int>();
@@ -32,46 +29,25 @@ namespace Acier.Tests.AssetBundles
             return Hits.TryGetValue(_file, out int hits) ? hits : 0;
         }
 
-        async Task Serve()
+        async Task Answer(HttpListenerContext context)
         {
-            while (m_listener.IsListening)
+            string file = context.Request.Url.AbsolutePath.Substring("/bundles/".Length);
+            Hits.AddOrUpdate(file, 1, (_, n) => n + 1);
+            await Task.Delay(Delays.TryGetValue(file, out int delay) ? delay : 0);
+            if (Files.TryGetValue(file, out byte[] data))
             {
-                HttpListenerContext context;
-                try
-                {
-                    context = await m_listener.GetContextAsync();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                _ = Task.Run(async () =>
-                {
-                    string file = context.Request.Url.AbsolutePath.Substring("/bundles/".Length);
-                    Hits.AddOrUpdate(file, 1, (_, n) => n + 1);
-                    await Task.Delay(Delays.TryGetValue(file, out int delay) ? delay : 0);
-                    try
-                    {
-                        if (Files.TryGetValue(file, out byte[] data))
-                        {
-                            context.Response.OutputStream.Write(data, 0, data.Length);
-                        }
-                        else
-                        {
-                            context.Response.StatusCode = 404;
-                        }
-                        context.Response.Close();
-                    }
-                    catch (Exception)
-                    {
-                    }
-                });
+                context.Response.OutputStream.Write(data, 0, data.Length);
             }
+            else
+            {
+                context.Response.StatusCode = 404;
+            }
+            context.Response.Close();
         }
 
         public void Dispose()
         {
-            m_listener.Close();
+            m_server.Dispose();
         }
     }
 }

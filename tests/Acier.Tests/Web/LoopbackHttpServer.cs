@@ -17,9 +17,17 @@ namespace Acier.Tests.Web
         readonly HttpListener m_listener = new HttpListener();
         int m_requests;
 
-        public LoopbackHttpServer()
+        readonly Func<HttpListenerContext, Task> m_answer;
+
+        public LoopbackHttpServer() : this("/", null)
         {
-            Url = "http://127.0.0.1:" + FreePort() + "/";
+        }
+
+        /// <summary>A listener under the path whose requests the given function answers (each on its own task).</summary>
+        public LoopbackHttpServer(string _path, Func<HttpListenerContext, Task> _answer)
+        {
+            m_answer = _answer ?? Answer;
+            Url = "http://127.0.0.1:" + FreePort() + _path;
             m_listener.Prefixes.Add(Url);
             m_listener.Start();
             Task.Run(Serve);
@@ -53,25 +61,30 @@ namespace Acier.Tests.Web
                 }
                 _ = Task.Run(async () =>
                 {
-                    Interlocked.Increment(ref m_requests);
-                    string body = new StreamReader(context.Request.InputStream).ReadToEnd();
-                    string path = context.Request.Url.AbsolutePath;
-                    if (path == "/slow")
-                    {
-                        await Task.Delay(2000);
-                    }
-                    context.Response.StatusCode = path == "/missing" ? 404 : 200;
-                    byte[] answer = Encoding.UTF8.GetBytes(context.Request.HttpMethod + " " + path + " " + body + " " + m_requests);
                     try
                     {
-                        context.Response.OutputStream.Write(answer, 0, answer.Length);
-                        context.Response.Close();
+                        await m_answer(context);
                     }
                     catch (Exception)
                     {
                     }
                 });
             }
+        }
+
+        async Task Answer(HttpListenerContext context)
+        {
+            Interlocked.Increment(ref m_requests);
+            string body = new StreamReader(context.Request.InputStream).ReadToEnd();
+            string path = context.Request.Url.AbsolutePath;
+            if (path == "/slow")
+            {
+                await Task.Delay(2000);
+            }
+            context.Response.StatusCode = path == "/missing" ? 404 : 200;
+            byte[] answer = Encoding.UTF8.GetBytes(context.Request.HttpMethod + " " + path + " " + body + " " + m_requests);
+            context.Response.OutputStream.Write(answer, 0, answer.Length);
+            context.Response.Close();
         }
 
         public void Dispose()
