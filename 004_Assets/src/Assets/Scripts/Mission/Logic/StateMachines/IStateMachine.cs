@@ -33,6 +33,8 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
 		bool ChangeStateForced(EStateType _stateType);
 
+		bool ChangeState(IState _state, object _payload = null);
+
 		TPayload GetPayload<TPayload>(EStateType _type) where TPayload : class, IPayload;
 
 		TPayload TryGetPayload<TPayload>(EStateType _type) where TPayload : class, IPayload;

@@ -6,5 +6,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 	public interface IStateMachine<out TEntity> : IUpdateable, ITurnUpdateable, IStateMachine where TEntity : IEntity
 	{
 		TEntity Entity { get; }
+
+		TEntity Owner { get; }
 	}
 }
