@@ -1,3 +1,4 @@
+using Assets.Scripts.Mission.Logic.StateMachines;
 using SolraDor.Messenger;
 namespace Assets.Scripts.Audio
 {

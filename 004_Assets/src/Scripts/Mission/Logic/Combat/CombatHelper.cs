@@ -1,3 +1,4 @@
+using Assets.Scripts.Mission.Logic.StateMachines;
 using System.Text;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission.Logic.Components;

@@ -33,7 +33,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         protected StateMachineBase()
         {
             EStateMachineType type;
-            Type = Enum.TryParse(typeof(TStateMachine).Name, out type) ? type : EStateMachineType.Invalid;
+            Type = Enum.TryParse(GetType().Name, out type) ? type : EStateMachineType.Invalid;
             InitialState = EStateType.Invalid;
         }
 

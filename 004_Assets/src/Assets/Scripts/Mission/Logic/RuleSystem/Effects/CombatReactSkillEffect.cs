@@ -1,5 +1,6 @@
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.StateMachines;
+using static Assets.Scripts.Mission.Logic.StateMachines.CharacterCondition;
 using Assets.Scripts.Mission.Logic.Entities;
 using UnityEngine;
 
