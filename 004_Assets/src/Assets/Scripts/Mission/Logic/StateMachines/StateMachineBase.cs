@@ -58,6 +58,11 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
         public EStateType InitialState { get; protected set; }
 
+        /// <summary>
+        /// Run on each turn update, whatever the current state, before the state's own update.
+        /// </summary>
+        protected State<TEntity>.UpdateCallback GeneralUpdate { get; set; }
+
         public TEntity Entity { get; private set; }
 
         public TEntity Owner
@@ -115,6 +120,30 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         protected State<TEntity> AddState(EStateType _type, State<TEntity>.EnterCallback _onEnter = null, State<TEntity>.ExitCallback _onExit = null, State<TEntity>.UpdateCallback _onUpdate = null)
         {
             return AddState(new State<TEntity> { StateType = _type }, _onEnter, _onExit, _onUpdate);
+        }
+
+        /// <summary>
+        /// Adds a state of the given type with the given payload.
+        /// </summary>
+        protected State<TEntity> AddState(EStateType _type, IPayload _payload, State<TEntity>.EnterCallback _onEnter = null, State<TEntity>.ExitCallback _onExit = null, State<TEntity>.UpdateCallback _onUpdate = null)
+        {
+            var state = AddState(_type, _onEnter, _onExit, _onUpdate);
+            state.Payload = _payload;
+            return state;
+        }
+
+        /// <summary>
+        /// Sets the callbacks of a state the machine already has.
+        /// </summary>
+        protected void SetCallbacks(EStateType _type, State<TEntity>.EnterCallback _onEnter, State<TEntity>.ExitCallback _onExit = null, State<TEntity>.UpdateCallback _onUpdate = null)
+        {
+            var state = GetState(_type);
+            if (state != null)
+            {
+                state.OnEnter = _onEnter;
+                state.OnExit = _onExit;
+                state.OnUpdate = _onUpdate;
+            }
         }
 
         protected void AddTransition(EStateType _from, EStateType _to)
@@ -378,6 +407,10 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
             }
             if (m_CurrentState != null)
             {
+                if (GeneralUpdate != null)
+                {
+                    GeneralUpdate(this, m_CurrentState.Payload, m_CurrentState);
+                }
                 m_CurrentState.Update(this, _deltaTurns);
             }
         }

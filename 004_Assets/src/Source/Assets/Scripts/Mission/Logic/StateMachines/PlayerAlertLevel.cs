@@ -22,6 +22,21 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
   {
     static PlayerAlertLevel() { }
 
+    private EntityStatusCache m_entityStatusCache;
+
+    /// <summary>
+    /// The notoriety each continuous game situation (combat, a body in sight...) keeps up.
+    /// </summary>
+    private readonly System.Collections.Generic.Dictionary<ENotorietyGameContinuous, float> m_gameContinuousNotoriety = new System.Collections.Generic.Dictionary<ENotorietyGameContinuous, float>();
+
+    partial void InitializeStates()
+    {
+      SetCallbacks(EStateType.CharacterAlertLevel_Anonymous, OnEnterAnonymous);
+      SetCallbacks(EStateType.CharacterAlertLevel_Alerted, OnEnterAlerted);
+      SetCallbacks(EStateType.CharacterAlertLevel_Exposed, OnEnterExposed, OnExitExposed);
+      GeneralUpdate = OnUpdateGeneric;
+    }
+
     public EInteractionReason RegisteredInteraction { private set; get; }
 
     static private void OnUpdateGeneric(IStateMachine<PlayerCharacter> _statemachine, IPayload _payload, IState<PlayerCharacter> _currentstate)

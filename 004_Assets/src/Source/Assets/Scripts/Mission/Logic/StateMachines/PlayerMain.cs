@@ -16,6 +16,24 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
   {
     static PlayerMain() { }
 
+    partial void InitializeStates()
+    {
+      AddState(CombatState.s_cState, OnEnterCombat, OnExitCombat, OnUpdateCombat);
+      AddState(ParcourState.s_cState, OnEnterParcour);
+      AddState(InteractingWithEntityState.s_cState, OnEnterInteractWithObject, OnExitInteractWithObject, OnUpdateInteractWithObject);
+      AddState(HidingInObjectState.s_cState, OnEnterHidingInObject, OnExitHidingInObject, OnUpdateHidingInObject);
+      AddState(HidingInPatrolState.s_cState, OnEnterHidingInPatrol, OnExitHidingInPatrol, OnUpdateHidingInPatrol);
+      SetCallbacks(Roaming.s_cState.StateType, OnEnterRoaming, OnExitRoaming, OnUpdateRoaming);
+      SetCallbacks(EStateType.Generic_WaitingForAnim, OnEnterWaitingForAnim);
+      SetCallbacks(EStateType.PlayerMain_HidingInObjectExitAndMoveTo, OnEnterHidingInObjectExitAndMoveTo);
+      SetCallbacks(EStateType.PlayerMain_NpcInteraction, OnEnterNpcInteraction, OnExitNpcInteraction);
+      SetCallbacks(EStateType.PlayerMain_BeingChased, OnEnterBeingChased, OnExitBeingChased, OnUpdateBeingChased);
+      SetCallbacks(EStateType.PlayerMain_AssassinationStealth, OnEnterAssassinationStealth, OnExitAssassinationStealth);
+      SetCallbacks(EStateType.PlayerMain_AssassinationLeap, OnEnterAssassinationLeap, OnExitAssassinationLeap);
+      SetCallbacks(EStateType.PlayerMain_AssassinationAir, OnEnterAssassinationAir, OnExitAssassinationAir);
+      GeneralUpdate = OnUpdateGeneral;
+    }
+
     public override void OnRegistered()
     {
       base.OnRegistered();
@@ -596,6 +614,13 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
     public class InteractingWithEntityState : PredicateCallbackDelayState<AssassinCharacter>
     {
+      public static readonly InteractingWithEntityState s_cState = new InteractingWithEntityState { StateType = EStateType.PlayerMain_ObjectInteraction };
+
+      public new InteractingWithEntityPayload PayloadSelf
+      {
+        get { return Payload as InteractingWithEntityPayload; }
+      }
+
       #region <CallbackDelayStatePayload>
       public class InteractingWithEntityPayload : PredicateCallbackPayload
       {
@@ -624,11 +649,33 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
     public class HidingInObjectState : InteractingWithEntityState
     {
+      public static readonly new HidingInObjectState s_cState = new HidingInObjectState { StateType = EStateType.PlayerMain_HidingInObject };
+
+      public new HidingInObjectPayload PayloadSelf
+      {
+        get { return Payload as HidingInObjectPayload; }
+      }
+
 
 
       #region <CallbackDelayStatePayload>
       public class HidingInObjectPayload : InteractingWithEntityPayload
       {
+        /// <summary>
+        /// How long the player may stay hidden.
+        /// </summary>
+        public SimpleGameTimer HideTimer { get; } = new SimpleGameTimer();
+
+        /// <summary>
+        /// Whether the player is inside the trigger of the hiding place.
+        /// </summary>
+        public bool IsInsideTrigger { get; set; }
+
+        private bool OnlyWhenTriggerIn()
+        {
+          return IsInsideTrigger;
+        }
+
         #region <Interface> API
         public override void Reset()
         {
@@ -649,6 +696,13 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
     public class ParcourState : CallbackDelayState<AssassinCharacter>
     {
+      public static readonly ParcourState s_cState = new ParcourState { StateType = EStateType.CombatCharacterMain_Parcour };
+
+      public new ParcourPayload PayloadSelf
+      {
+        get { return Payload as ParcourPayload; }
+      }
+
       #region <CallbackDelayStatePayload>
       public class ParcourPayload : CallbackPayload
       {
@@ -669,6 +723,13 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
     public class HidingInPatrolState : CallbackDelayState<AssassinCharacter>
     {
+      public static readonly HidingInPatrolState s_cState = new HidingInPatrolState { StateType = EStateType.PlayerMain_HidingInPatrol };
+
+      public new HidingInPatrolPayload PayloadSelf
+      {
+        get { return Payload as HidingInPatrolPayload; }
+      }
+
       #region <CallbackDelayStatePayload>
       public class HidingInPatrolPayload : CallbackPayload
       {
@@ -697,6 +758,8 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
     public class CombatState : CallbackDelayState<AssassinCharacter>
     {
+      public static readonly CombatState s_cState = new CombatState { StateType = EStateType.CombatCharacterMain_Combat };
+
       #region <CallbackDelayStatePayload>
       public class Payload : CallbackPayload
       {

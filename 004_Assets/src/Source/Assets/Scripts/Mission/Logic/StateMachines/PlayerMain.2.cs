@@ -1,0 +1,153 @@
+using SolraDor.Messenger;
+
+namespace Assets.Scripts.Mission.Logic.StateMachines
+{
+    using Entities;
+
+    /// <summary>
+    /// The player's main state machine: roaming, combat, parcour, hiding, interacting, being chased,
+    /// assassinating, dead. The states whose classes PlayerMain.cs declares are added, with its
+    /// callbacks, by <see cref="InitializeStates"/>.
+    /// </summary>
+    public partial class PlayerMain : StateMachineAnimListeningBase<AssassinCharacter, PlayerMain>
+    {
+        /// <summary>
+        /// The state of a dead player.
+        /// </summary>
+        public const EStateType Dead = EStateType.Character_Dead;
+
+        /// <summary>
+        /// Whether the hidden blades retract when an assassination's gamepad button is released.
+        /// </summary>
+        public static bool RetractHiddenBladeOnRelease = true;
+
+        /// <summary>
+        /// The animations still to play before combat may go on; each entry into combat adds this many.
+        /// </summary>
+        private int m_AnimsToConsume;
+
+        private int m_nextOnEnterCombatIncrement = 1;
+
+        /// <summary>
+        /// The locomotion state (its uid) that was current when the chase began, restored when it ends.
+        /// </summary>
+        private int? m_stateMachSaved;
+
+        private bool m_isInsideChasedTimer;
+
+        /// <summary>
+        /// Whether the overridden interaction labels stay until they are restored, rather than for one frame.
+        /// </summary>
+        public bool OverridingInteractionPersisitent { get; set; }
+
+        public PlayerMain()
+        {
+            AddState(Roaming.s_cState);
+            AddState(CombatAttempt.s_cState);
+            AddState(EStateType.Generic_WaitingForAnim);
+            AddState(EStateType.PlayerMain_HidingInObjectExitAndMoveTo);
+            AddState(EStateType.PlayerMain_NpcInteraction, new WaitingOnCheckerPayload());
+            AddState(EStateType.PlayerMain_BeingChased);
+            AddState(EStateType.PlayerMain_AssassinationStealth, new AssassinationStealthPayload());
+            AddState(EStateType.PlayerMain_AssassinationLeap, new AssassinationLeapPayload());
+            AddState(EStateType.PlayerMain_AssassinationAir, new AssassinationAirPayload());
+            AddState(Dead);
+            InitializeStates();
+            InitialState = Roaming.s_cState.StateType;
+        }
+
+        /// <summary>
+        /// Adds the states that PlayerMain.cs declares and sets the callbacks of all states.
+        /// </summary>
+        partial void InitializeStates();
+
+        /// <summary>
+        /// A skill used by the player while hidden brings the player out of hiding.
+        /// </summary>
+        private void EventHandler(SkillEvent _event)
+        {
+            if (Owner == null || _event.EntityId.CompareTo(Owner.Id) != 0)
+            {
+                return;
+            }
+            if (CurrentStateType == EStateType.PlayerMain_HidingInObject || CurrentStateType == EStateType.PlayerMain_HidingInPatrol)
+            {
+                ScheduleStateChange(Roaming.s_cState.StateType);
+            }
+        }
+
+        public override void OnUnregistered()
+        {
+            base.OnUnregistered();
+        }
+
+        #region states
+
+        /// <summary>
+        /// The player moves freely.
+        /// </summary>
+        public class Roaming : State<AssassinCharacter>
+        {
+            public static readonly Roaming s_cState = new Roaming { StateType = EStateType.CombatCharacterMain_Roaming };
+
+            protected override IPayload CreatePayload()
+            {
+                return new GeneralPayload();
+            }
+        }
+
+        /// <summary>
+        /// The player leaves combat: waits for the animation of the attempt to end.
+        /// </summary>
+        public class CombatAttempt : CallbackDelayState<AssassinCharacter>
+        {
+            public static readonly CombatAttempt s_cState = new CombatAttempt { StateType = EStateType.Generic_WaitingForAnimCancelable };
+        }
+
+        /// <summary>
+        /// The climbing of a rooftop garden, a sequence of states of its own.
+        /// </summary>
+        public static class ClimbingRooftopStateMachine
+        {
+        }
+
+        #endregion
+
+        #region payloads
+
+        /// <summary>
+        /// The payload of a state that waits for a checker (an interaction with an object or an NPC) to finish.
+        /// </summary>
+        public class WaitingOnCheckerPayload : PredicateCallbackPayload
+        {
+        }
+
+        /// <summary>
+        /// The payload of an assassination: its target.
+        /// </summary>
+        public class AssassinationPayload : GeneralPayload
+        {
+            public Character Target { get; set; }
+
+            public override void Reset()
+            {
+                base.Reset();
+                Target = null;
+            }
+        }
+
+        public class AssassinationStealthPayload : AssassinationPayload
+        {
+        }
+
+        public class AssassinationLeapPayload : AssassinationPayload
+        {
+        }
+
+        public class AssassinationAirPayload : AssassinationPayload
+        {
+        }
+
+        #endregion
+    }
+}
