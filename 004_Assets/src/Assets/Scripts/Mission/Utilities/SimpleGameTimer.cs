@@ -15,5 +15,89 @@ namespace Assets.Scripts.Mission.Utilities
         {
            
         }
+
+        private float m_Duration;
+        private bool m_AutomaticStart;
+        private TimerMode m_Mode;
+        private string m_Name;
+
+        /// <summary>
+        /// Whether the timer counts its duration up or down.
+        /// </summary>
+        public enum TimerMode
+        {
+            INCREASE,
+            DECREASE
+        }
+
+        public SimpleGameTimer()
+        {
+        }
+
+        public SimpleGameTimer(float _duration)
+        {
+            m_Duration = _duration;
+        }
+
+        public SimpleGameTimer SetName(string _name)
+        {
+            m_Name = _name;
+            return this;
+        }
+
+        public SimpleGameTimer SetMode(TimerMode _mode)
+        {
+            m_Mode = _mode;
+            return this;
+        }
+
+        /// <summary>
+        /// Whether <see cref="ResetValues"/> starts the timer again.
+        /// </summary>
+        public SimpleGameTimer ConfigureAutomaticStart(bool _automaticStart)
+        {
+            m_AutomaticStart = _automaticStart;
+            return this;
+        }
+
+        /// <summary>
+        /// Stops the timer, and starts it again if it starts automatically.
+        /// </summary>
+        public SimpleGameTimer ResetValues()
+        {
+            m_IsStarted = false;
+            if (m_AutomaticStart)
+            {
+                Start();
+            }
+            return this;
+        }
+
+        /// <summary>
+        /// Starts the timer for its duration.
+        /// </summary>
+        public void Start()
+        {
+            m_EndTime = UnityEngine.Time.time + m_Duration;
+            m_IsStarted = true;
+        }
+
+        public void Stop()
+        {
+            m_IsStarted = false;
+        }
+
+        /// <summary>
+        /// True once when the started timer has run out (the timer stops then).
+        /// </summary>
+        public bool PollExpiration()
+        {
+            if (!m_IsStarted || UnityEngine.Time.time < m_EndTime)
+            {
+                return false;
+            }
+            m_IsStarted = false;
+            return true;
+        }
     }
 }

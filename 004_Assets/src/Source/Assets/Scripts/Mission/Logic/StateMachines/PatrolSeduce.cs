@@ -3,6 +3,7 @@ using SharedBaseLib.Core;
 
 namespace Assets.Scripts.Mission.Logic.StateMachines
 {
+  using Assets.Scripts.Mission.Logic.Components;
   using Assets.Scripts.Mission.Logic.Entities;
   using Utilities;
 
@@ -113,8 +114,18 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
     static PatrolSeduce() { }
 
+    public PatrolSeduce()
+    {
+      AddState(EStateType.PatrolSeduce_Undefined);
+      AddState(ApproachingState.s_cState, OnEnterApproaching, OnExitApproaching, OnUpdateApproaching);
+      AddState(DancingState.s_cState, OnEnterDancing, OnExitDancing, OnUpdateDancing);
+      InitialState = EStateType.PatrolSeduce_Undefined;
+    }
+
     public class ApproachingState : State<Patrol>
     {
+      public static readonly ApproachingState s_cState = new ApproachingState { StateType = EStateType.PatrolSeduce_Approaching };
+
       public class Payload : IPayload
       {
         public Payload()
@@ -140,6 +151,8 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
     public class DancingState : State<Patrol>
     {
+      public static readonly DancingState s_cState = new DancingState { StateType = EStateType.PatrolSeduce_Dancing };
+
       public class Payload : IPayload
       {
         private int m_currentCourtesanIndex;

@@ -63,7 +63,10 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         /// </summary>
         private bool m_bInteractionTimerActive;
 
-        private readonly SimpleGameTimer m_timer = new SimpleGameTimer();
+        /// <summary>
+        /// How long a registered interaction may go on before it raises the notoriety by itself.
+        /// </summary>
+        private readonly SimpleGameTimer m_timer = new SimpleGameTimer(3f).SetName("InteractionTimer");
 
         /// <summary>
         /// The interactions that raise no notoriety when an NPC witnesses them, with how often each was muted.

@@ -6,6 +6,18 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
   {
     static PlayerDisguise() { }
 
+    /// <summary>
+    /// The state of a disguised player.
+    /// </summary>
+    public const EStateType Disguised = EStateType.PlayerDisguise_Disguised;
+
+    public PlayerDisguise()
+    {
+      AddState(EStateType.PlayerDisguise_Undisguised);
+      AddState(Disguised, OnEnterDisguised, OnExitDisguised, OnUpdate);
+      InitialState = EStateType.PlayerDisguise_Undisguised;
+    }
+
     #region StateMachine Callback
     #region <Disguised>
 

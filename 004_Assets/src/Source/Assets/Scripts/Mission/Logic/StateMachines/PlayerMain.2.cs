@@ -1,4 +1,5 @@
 using SolraDor.Messenger;
+using Assets.Scripts.Mission.Utilities;
 
 namespace Assets.Scripts.Mission.Logic.StateMachines
 {
@@ -34,6 +35,11 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         private int? m_stateMachSaved;
 
         private bool m_isInsideChasedTimer;
+
+        /// <summary>
+        /// How long the chased indicator shows once the player is pursued.
+        /// </summary>
+        private readonly SimpleGameTimer m_chasedIndicatorTimer = new SimpleGameTimer(5f).SetName("ChasedIndicatorTimer");
 
         /// <summary>
         /// Whether the overridden interaction labels stay until they are restored, rather than for one frame.
