@@ -2,20 +2,13 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 {
   using Entities;
 
-  public class PlayerDisguise : StateMachineBase<AssassinCharacter, PlayerDisguise>
+  public partial class PlayerDisguise : StateMachineBase<AssassinCharacter, PlayerDisguise>
   {
     static PlayerDisguise() { }
 
-    /// <summary>
-    /// The state of a disguised player.
-    /// </summary>
-    public const EStateType Disguised = EStateType.PlayerDisguise_Disguised;
-
-    public PlayerDisguise()
+    partial void InitializeStates()
     {
-      AddState(EStateType.PlayerDisguise_Undisguised);
-      AddState(Disguised, OnEnterDisguised, OnExitDisguised, OnUpdate);
-      InitialState = EStateType.PlayerDisguise_Undisguised;
+      SetCallbacks(Disguised, OnEnterDisguised, OnExitDisguised, OnUpdate);
     }
 
     #region StateMachine Callback
