@@ -7,7 +7,9 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         public static void EnterCallbackDelayState<TEntity>(this IStateMachine<TEntity> _stateMachine, EStateType _type, EStateType _nextStateType, EStateType _cancelationStateType, AnimationTaskType _taskType = AnimationTaskType.Unknown, AnimationTaskManager.ELayer _layer = AnimationTaskManager.ELayer.Base, bool _immediateStateChange = false)
             where TEntity : IGameEntity
         {
-            var payload = EnterDelay(_stateMachine, _stateMachine.GetPayload<CallbackPayload>(_type), _type, _nextStateType, _cancelationStateType, _immediateStateChange);
+            var payload = _stateMachine.GetPayload<CallbackPayload>(_type);
+            ClearTriggers<TEntity>(payload);
+            EnterDelay(_stateMachine, payload, _type, _nextStateType, _cancelationStateType, _immediateStateChange);
             var listening = _stateMachine as IStateMachineAnimListening<TEntity>;
             if (listening != null && _taskType != AnimationTaskType.Unknown && payload.IsActive)
             {
@@ -18,7 +20,9 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         public static void EnterCallbackDelayState<TEntity>(this IStateMachine<TEntity> _stateMachine, EStateType _type, EStateType _nextStateType, EStateType _cancelationStateType, AnimationPlotSequence _sequence, bool _immediateStateChange = false)
             where TEntity : IGameEntity
         {
-            var payload = EnterDelay(_stateMachine, _stateMachine.GetPayload<CallbackPayload>(_type), _type, _nextStateType, _cancelationStateType, _immediateStateChange);
+            var payload = _stateMachine.GetPayload<CallbackPayload>(_type);
+            ClearTriggers<TEntity>(payload);
+            EnterDelay(_stateMachine, payload, _type, _nextStateType, _cancelationStateType, _immediateStateChange);
             if (_sequence != null && payload.IsActive)
             {
                 _sequence.Start(payload.Callback);
@@ -29,6 +33,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
             where TEntity : IEntity
         {
             var payload = _stateMachine.GetPayload<PredicateCallbackPayload>(_type);
+            ClearTriggers<TEntity>(payload);
             payload.Predicate = _predicate;
             EnterDelay(_stateMachine, payload, _type, _nextStateType, _cancelationStateType, _immediateStateChange);
         }
@@ -37,6 +42,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
             where TEntity : IEntity
         {
             var payload = _stateMachine.GetPayload<DelayState<TEntity>.DelayPayload>(_type);
+            ClearTriggers<TEntity>(payload);
             payload.CountdownTurns = _countdownTurns;
             EnterDelay(_stateMachine, payload, _type, _nextStateType, _cancelationStateType, _immediateStateChange);
         }
@@ -120,6 +126,24 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
                 return;
             }
             _stateMachine.ChangeState(_intendedType);
+        }
+
+        /// <summary>
+        /// Clears the predicate and the countdown a previous use of the delay state left.
+        /// </summary>
+        private static void ClearTriggers<TEntity>(IDelayPayload _payload)
+            where TEntity : IEntity
+        {
+            var predicatePayload = _payload as IPredicatePayload;
+            if (predicatePayload != null)
+            {
+                predicatePayload.Predicate = null;
+            }
+            var delayPayload = _payload as DelayState<TEntity>.DelayPayload;
+            if (delayPayload != null)
+            {
+                delayPayload.CountdownTurns = 0;
+            }
         }
 
         /// <summary>
