@@ -13,15 +13,9 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         {
             public CharacterAwareness.Target Target { get; set; }
 
-            /// <summary>
-            /// How long (in seconds) the NPC stays confused before acting.
-            /// </summary>
-            public float ConfusedDuration { get; set; }
-
             public void Reset()
             {
                 Target = null;
-                ConfusedDuration = 0f;
             }
         }
     }

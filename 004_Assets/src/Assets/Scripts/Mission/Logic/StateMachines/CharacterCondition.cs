@@ -38,10 +38,5 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
             AddState(EStateType.CharacterCondition_Captured);
             InitialState = EStateType.CharacterCondition_Normal;
         }
-
-        public bool IsNormal
-        {
-            get { return CurrentStateType == EStateType.CharacterCondition_Normal; }
-        }
     }
 }

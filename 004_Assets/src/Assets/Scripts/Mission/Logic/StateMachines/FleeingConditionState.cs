@@ -26,15 +26,9 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         {
             public Reason FleeingReason { get; set; }
 
-            /// <summary>
-            /// What the character flees from.
-            /// </summary>
-            public EntityId Threat { get; set; }
-
             public void Reset()
             {
                 FleeingReason = Reason.Default;
-                Threat = EntityId.InvalidId;
             }
         }
     }

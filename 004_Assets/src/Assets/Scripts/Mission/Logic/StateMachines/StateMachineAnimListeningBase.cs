@@ -16,11 +16,6 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
         private Action<bool> m_DelayStateAction;
 
-        public bool IsAnimationListening
-        {
-            get { return m_DelayStateAction != null; }
-        }
-
         /// <summary>
         /// Waits for the animator event <paramref name="_animatorEventType"/> of the animation task;
         /// returns the action that stops waiting.

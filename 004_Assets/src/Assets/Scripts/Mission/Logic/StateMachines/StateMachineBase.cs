@@ -46,11 +46,6 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
             get { return m_CurrentState != null ? m_CurrentState.StateType : EStateType.Invalid; }
         }
 
-        public IState<TEntity> CurrentState
-        {
-            get { return m_CurrentState; }
-        }
-
         public EStateType ScheduledStateType
         {
             get { return m_ScheduledStateType; }

@@ -82,11 +82,6 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
             }
         }
 
-        public override void OnUnregistered()
-        {
-            base.OnUnregistered();
-        }
-
         #region states
 
         /// <summary>
