@@ -10,5 +10,15 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
     {
         private readonly IBuffGenerator m_BuffGenerator;
         private readonly Predicate<IBuffsCarrier> m_ActivityPredicate;
+
+        private static readonly SharedBaseLib.Core.BBList<IBuff> s_BuffList = new SharedBaseLib.Core.BBList<IBuff>();
+
+        /// <summary>
+        /// Puts the generator's buffs on the skill's target.
+        /// </summary>
+        protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            return BuffEffectHelper.ApplyBuffs(this, m_BuffGenerator, m_ActivityPredicate, _entity, TargetEntityId, s_BuffList);
+        }
     }
 }

@@ -11,5 +11,15 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         where TPayload : ISkillPayload
     {
         private readonly Enum<SkillTypes> m_SkillType;
+
+        /// <summary>
+        /// Removes the skill of the effect's type from the target.
+        /// </summary>
+        protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            ISkillsCarrier target = EffectsHelper.GetTargetEntity<ISkillsCarrier>(_entity, TargetEntityId) ?? _entity;
+            target.Skills.RemoveSkill(m_SkillType);
+            return null;
+        }
     }
 }

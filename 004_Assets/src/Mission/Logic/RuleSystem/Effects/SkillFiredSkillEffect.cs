@@ -10,5 +10,14 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
     public class SkillFiredSkillEffect : SkillEffectBase<AssassinCharacter, ISkillPayload>
     {
         private readonly Enum<SkillTypes> m_SkillType;
+
+        /// <summary>
+        /// Tells the assassin's skills that the skill of the effect's type has fired.
+        /// </summary>
+        protected override IEffectInstance Apply(AssassinCharacter _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            _entity.Skills.SetRuleApplied(m_SkillType);
+            return null;
+        }
     }
 }

@@ -215,6 +215,7 @@ public class CombatController : MonoBehaviour, IEntityRemovedFromListHandler
 
     public CombatParticipant PlayerParticipant
     {
+        get { return m_PlayerParticipant; }
         set { m_PlayerParticipant = value; }
     }
 
@@ -230,6 +231,7 @@ public class CombatController : MonoBehaviour, IEntityRemovedFromListHandler
 
     public ExitCombatMode PlayerExitCombatMode
     {
+        get { return _PlayerExitCombatMode; }
         set { _PlayerExitCombatMode = value; }
     }
 
@@ -255,6 +257,7 @@ public class CombatController : MonoBehaviour, IEntityRemovedFromListHandler
 
     public bool IsFleeingAllowed
     {
+        get { return m_isFleeingAllowed != 0; }
         set { m_isFleeingAllowed = value ? 1 : 0; }
     }
 
@@ -275,6 +278,7 @@ public class CombatController : MonoBehaviour, IEntityRemovedFromListHandler
 
     public static CombatController Instance
     {
+        get { return CombatController.m_Instance; }
         set { CombatController.m_Instance = value; }
     }
 

@@ -129,6 +129,34 @@ namespace Assets.Scripts.Mission.Logic.Components
             return null;
         }
 
+        /// <summary>
+        /// Aborts the running skill of the given type.
+        /// </summary>
+        public void AbortSkill(Enum<SkillTypes> _type)
+        {
+            foreach (SkillInfo info in m_SkillInfos)
+            {
+                if (info.Type.Equals(_type))
+                {
+                    info.Abort();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Removes the skill of the given type from the character.
+        /// </summary>
+        public void RemoveSkill(Enum<SkillTypes> _type)
+        {
+            foreach (SkillInfo info in m_SkillInfos)
+            {
+                if (info.Type.Equals(_type))
+                {
+                    info.Remove();
+                }
+            }
+        }
+
         internal void SetRuleApplied(Enum<SkillTypes> _type)
         {
         }

@@ -26,6 +26,22 @@ namespace Assets.Scripts.Mission.Logic.Stats
         {
         }
 
+        public void AddBuff(IBuff _buff)
+        {
+            AddBuffInternal(_buff);
+        }
+
+        public bool RemoveBuff(IBuff _buff)
+        {
+            int idx = m_Buffs.IndexOf(_buff);
+            if (idx < 0)
+            {
+                return false;
+            }
+            RemoveBuffAtInternal(idx);
+            return true;
+        }
+
         public virtual void Clear()
         {
         }

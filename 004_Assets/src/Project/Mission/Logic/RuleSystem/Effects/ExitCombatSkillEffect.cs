@@ -12,5 +12,20 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         where T : AssassinCharacter
     {
         private readonly ExitCombatMode m_exitCombatMode;
+
+        /// <summary>
+        /// Takes the player out of combat with the effect's exit mode.
+        /// </summary>
+        protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            CombatController combat = CombatController.Instance;
+            if (combat == null || combat.PlayerParticipant == null || !combat.PlayerParticipant.IsInCombat)
+            {
+                return null;
+            }
+            combat.PlayerExitCombatMode = m_exitCombatMode;
+            combat.PlayerParticipant.ExitCombat();
+            return null;
+        }
     }
 }

@@ -9,5 +9,19 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         where TPayload : ISkillPayload
     {
         private readonly EApplyDamageFlags m_flags;
+
+        /// <summary>
+        /// Deals the source's weapon damage to the target.
+        /// </summary>
+        protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            Entities.Character source = GetSourceCharacter(_entity);
+            Entities.Character target = EffectsHelper.GetTargetEntity<Entities.Character>(_entity, TargetEntityId);
+            if (source != null && target != null)
+            {
+                CombatHelper.ApplyWeaponDamage(source, target, m_flags);
+            }
+            return null;
+        }
     }
 }

@@ -13,5 +13,14 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
             get { return m_SkillType; }
             private set { m_SkillType = value; }
         }
+
+        /// <summary>
+        /// Aborts the skill of the effect's type on the carrier; nothing keeps running.
+        /// </summary>
+        protected override IEffectInstance Apply(ISkillsCarrier _entity, Assets.Scripts.Mission.Logic.Stats.IBuffedStatsCollectionHandle _stats)
+        {
+            _entity.Skills.AbortSkill(m_SkillType);
+            return null;
+        }
     }
 }

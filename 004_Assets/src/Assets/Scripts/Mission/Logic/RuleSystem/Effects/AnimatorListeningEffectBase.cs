@@ -14,6 +14,20 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         {
             readonly EventTypeListener m_Listener;
 
+            public EffectInstance(IEffect _effect, EventTypeListener _listener)
+                : base(_effect)
+            {
+                m_Listener = _listener;
+            }
+
+            /// <summary>
+            /// Runs as long as the listener listens (until its animation state is left or it is aborted).
+            /// </summary>
+            public override bool Update()
+            {
+                return m_Listener.IsActive;
+            }
+
             public override void Abort()
             {
                 m_Listener.Abort();
@@ -21,6 +35,19 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         }
 
         protected abstract EventTypeListener CreateListener(T _entity, IBuffedStatsCollectionHandle _stats, IGameEntity _targetEntity);
+
+        /// <summary>
+        /// Starts listening to the animator event on the target's animation layer.
+        /// </summary>
+        protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            IGameEntity targetEntity = EffectsHelper.GetTargetEntity<IGameEntity>(_entity, TargetEntityId);
+            if (targetEntity == null)
+            {
+                return null;
+            }
+            return new EffectInstance(this, CreateListener(_entity, _stats, targetEntity));
+        }
 
         protected abstract class EventTypeListener : IAnimatorEventListener, IDetachableAnimatorEventListener
         {

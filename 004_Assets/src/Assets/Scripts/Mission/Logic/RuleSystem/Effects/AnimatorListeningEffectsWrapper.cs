@@ -18,6 +18,21 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         {
             readonly EventTypeListener m_Listener;
 
+            public WrapperEffectInstance(IEffect _effect, EventTypeListener _listener)
+                : base(_effect, null)
+            {
+                m_Listener = _listener;
+            }
+
+            /// <summary>
+            /// Runs while the listener listens or effects it applied still run.
+            /// </summary>
+            public override bool Update()
+            {
+                bool wrappedRunning = base.Update();
+                return m_Listener.IsActive || wrappedRunning;
+            }
+
             public override void Abort()
             {
                 m_Listener.Abort();

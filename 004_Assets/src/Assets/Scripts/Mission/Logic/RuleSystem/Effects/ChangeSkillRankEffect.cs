@@ -23,6 +23,23 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
             private readonly int m_Value;
             private readonly int m_EndTurn;
 
+            public EffectInstance(IEffect _effect, ISkillsCarrier _entity, Enum<SkillTypes> _skillType, int _value, int _endTurn)
+                : base(_effect)
+            {
+                m_Entity = _entity;
+                m_SkillType = _skillType;
+                m_Value = _value;
+                m_EndTurn = _endTurn;
+            }
+
+            /// <summary>
+            /// The rank change lasts until its end turn.
+            /// </summary>
+            public override bool Update()
+            {
+                return LogicMain.CurrentTurn < m_EndTurn;
+            }
+
             public override void Abort()
             {
                 uint skillRank = (uint) m_Entity.GetSkillRank(m_SkillType);
@@ -41,6 +58,17 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
 
                 m_Entity.SetSkillRank(m_SkillType, newSkillRank);
             }
+        }
+
+        /// <summary>
+        /// Changes the target's rank of the skill by the value for the turn duration.
+        /// </summary>
+        protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            ISkillsCarrier target = EffectsHelper.GetTargetEntity<ISkillsCarrier>(_entity, TargetEntityId) ?? _entity;
+            int skillRank = (int) target.GetSkillRank(m_SkillType);
+            target.SetSkillRank(m_SkillType, (uint) System.Math.Max(skillRank + m_Value, 0));
+            return new EffectInstance(this, target, m_SkillType, m_Value, LogicMain.CurrentTurn + m_TurnDuration);
         }
     }
 }

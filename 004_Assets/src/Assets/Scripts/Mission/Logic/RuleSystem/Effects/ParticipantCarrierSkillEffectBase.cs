@@ -2,6 +2,9 @@ using Assets.Scripts.Mission.Logic.Components;
 
 namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
 {
+    /// <summary>
+    /// A skill effect between two combat participants: the source (the rule carrier unless set) and the skill's target.
+    /// </summary>
     public abstract class ParticipantCarrierSkillEffectBase<T, TPayload> : SkillEffectBase<T, TPayload>
         where T : ISkillsCarrier
         where TPayload : ISkillPayload
@@ -10,7 +13,20 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
 
         public EntityId SourceEntityId
         {
+            get { return m_sourceEntityId; }
             set { m_sourceEntityId = value; }
+        }
+
+        /// <summary>
+        /// The character the effect comes from: the set source, else the rule carrier.
+        /// </summary>
+        protected Entities.Character GetSourceCharacter(T _entity)
+        {
+            if (m_sourceEntityId.CompareTo(EntityId.InvalidId) == 0)
+            {
+                return _entity as Entities.Character;
+            }
+            return EffectsHelper.GetTargetEntity<Entities.Character>(_entity, m_sourceEntityId);
         }
     }
 }

@@ -10,5 +10,21 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
     {
         private readonly System.Action<ISkillsCarrier, BBList<Utilities.Enum<UI.LogicInterface.SkillTypes>>> m_SkillsGetter;
         private static readonly BBList<Utilities.Enum<UI.LogicInterface.SkillTypes>> s_SkillTypeList = new BBList<Utilities.Enum<UI.LogicInterface.SkillTypes>>();
+
+        /// <summary>
+        /// Removes from the target every skill the getter lists.
+        /// </summary>
+        protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            ISkillsCarrier target = EffectsHelper.GetTargetEntity<ISkillsCarrier>(_entity, TargetEntityId) ?? _entity;
+            s_SkillTypeList.Clear();
+            m_SkillsGetter(target, s_SkillTypeList);
+            foreach (Utilities.Enum<UI.LogicInterface.SkillTypes> skillType in s_SkillTypeList)
+            {
+                target.Skills.RemoveSkill(skillType);
+            }
+            s_SkillTypeList.Clear();
+            return null;
+        }
     }
 }

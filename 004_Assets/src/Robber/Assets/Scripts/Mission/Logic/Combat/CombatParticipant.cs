@@ -141,6 +141,7 @@ namespace Assets.Scripts.Mission.Logic.Combat
 
         public bool IsInCombat
         {
+            get { return m_isInCombat; }
             set { }
         }
 
@@ -191,6 +192,7 @@ namespace Assets.Scripts.Mission.Logic.Combat
 
         public CombatBehaviour ActiveBehaviour
         {
+            get { return m_activeBehaviour; }
             set { }
         }
 

@@ -30,6 +30,16 @@ namespace Assets.Scripts.Mission.Logic.Components
         {
         }
 
+        public void AddBuff(IBuff _buff)
+        {
+            m_Buffs.AddBuff(_buff);
+        }
+
+        public bool RemoveBuff(IBuff _buff)
+        {
+            return m_Buffs.RemoveBuff(_buff);
+        }
+
         public void RemoveBuffsOnEnterCombat()
         {
         }

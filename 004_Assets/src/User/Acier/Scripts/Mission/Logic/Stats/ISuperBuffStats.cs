@@ -15,5 +15,10 @@ namespace Assets.Scripts.Mission.Logic.Stats
         void AddSuperBuff(IBuff _buff, int _definitionId = -1);
 
         bool RemoveSuperBuff(IBuff _buff, int _definitionId = -1);
+
+        /// <summary>
+        /// Removes the super buff of the given type that the rule definition added.
+        /// </summary>
+        void DeactivateBuff(int _definitionId, Assets.Scripts.Mission.UI.LogicInterface.EBuffType _buffType);
     }
 }

@@ -5,5 +5,10 @@ namespace Assets.Scripts.Mission.Logic.Stats
     public interface ISuperBuffsStatsCarrier : IDefinitionCarrier, IEntityStatsCarrier, IEntity
     {
         new ISuperBuffStats SuperBuffStats { get; }
+
+        /// <summary>
+        /// The super buff stats, as the effects that activate and deactivate super buffs name them.
+        /// </summary>
+        ISuperBuffStats SuperBuffsStatsHandle { get { return SuperBuffStats; } }
     }
 }
