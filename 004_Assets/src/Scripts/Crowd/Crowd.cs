@@ -193,6 +193,11 @@ namespace Assets.Scripts.Crowd
             }
         }
 
+        public static Crowd Instance
+        {
+            get { return m_instance; }
+        }
+
         public void SetQuality(float crowdQuality)
         {
         }

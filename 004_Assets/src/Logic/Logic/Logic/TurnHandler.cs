@@ -28,6 +28,14 @@ namespace Assets.Scripts.Mission.Logic
 			}
 		}
 
+		public int CurrentTurn
+		{
+			get
+			{
+				return this.m_currentTurn;
+			}
+		}
+
 		public bool IsInUpdate
 		{
 			get

@@ -10,5 +10,25 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         where T : ISkillsCarrier
     {
         private readonly float m_NotorietyMax;
+
+        /// <summary>
+        /// Brings the notoriety of the payload's character down to the effect's maximum.
+        /// </summary>
+        protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            EntityIdSkillPayload payload = Payload as EntityIdSkillPayload;
+            EntityId targetId = payload != null ? payload.Id : TargetEntityId;
+            IEntityStatsCarrier target = EffectsHelper.GetTargetEntity<IEntityStatsCarrier>(_entity, targetId);
+            if (target == null)
+            {
+                return null;
+            }
+            float notoriety = target.EntityStats.Get_float(StatTypes.EStatType.MissionCharacter_CurrentNotoriety);
+            if (notoriety > m_NotorietyMax)
+            {
+                target.EntityStats.Set_float(StatTypes.EStatType.MissionCharacter_CurrentNotoriety, m_NotorietyMax);
+            }
+            return null;
+        }
     }
 }

@@ -2,6 +2,7 @@ using System.Text;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.StateMachines;
 using Utils = SharedBaseLib.Utils.Utils;
 
 namespace Assets.Scripts.Mission.Logic.Combat

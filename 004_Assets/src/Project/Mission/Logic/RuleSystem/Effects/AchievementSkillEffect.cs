@@ -11,5 +11,13 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
     {
         private readonly GameCenterManager.AchievementsList m_achievement;
         private readonly int m_increment;
+
+        /// <summary>
+        /// Achievements are reported by the game center stand-in, which this build does not have: nothing keeps running.
+        /// </summary>
+        protected override IEffectInstance Apply(AssassinCharacter _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            return null;
+        }
     }
 }

@@ -15,5 +15,13 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         private readonly EStateType m_StateType;
         private readonly bool m_Forced;
         private readonly Action<TStatePayload, TPayload> m_PayloadAction;
+
+        /// <summary>
+        /// Switching a state machine by its type has no entry point in this build's state machines: nothing is switched and nothing keeps running.
+        /// </summary>
+        protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            return null;
+        }
     }
 }

@@ -29,6 +29,23 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
             private readonly Func<TValueType, TValueType> m_ValueAbortModifier;
             private readonly Predicate<IEntity> m_activityPredicate = null;
 
+            public EffectInstance(IEffect _effect, EntityId _targetId, EStatType _statType, Func<TValueType, TValueType> _valueAbortModifier, Predicate<IEntity> _activityPredicate)
+                : base(_effect)
+            {
+                m_TargetId = _targetId;
+                m_StatType = _statType;
+                m_ValueAbortModifier = _valueAbortModifier;
+                m_activityPredicate = _activityPredicate;
+            }
+
+            /// <summary>
+            /// The changed stat stays changed until the effect is aborted.
+            /// </summary>
+            public override bool Update()
+            {
+                return !m_Aborted;
+            }
+
             public override void Abort()
             {
                 m_Aborted = true;
@@ -55,6 +72,24 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
                 }
             }
 
+        }
+
+        /// <summary>
+        /// Changes the target's stat with the value modifier; the instance changes it back with the abort modifier.
+        /// </summary>
+        protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            IBuffable buffCarrier = Singletons.Get<IEntityManager>().TryGetEntity<IBuffable>(TargetEntityId);
+            if (buffCarrier == null || (m_activityPredicate != null && m_activityPredicate(buffCarrier) == false))
+                return null;
+
+            IStatsContainer stats;
+            if (!BuffsHelper.TryGetStats(buffCarrier.Buffs, TargetEntityId, m_StatType, out stats))
+                return null;
+
+            BuffableValue<TValueType> buffed = stats.GetValue<TValueType>(m_StatType);
+            buffed.SetValue(m_ValueModifier(buffed.GetBuffedValue()));
+            return new EffectInstance(this, TargetEntityId, m_StatType, m_ValueAbortModifier, m_activityPredicate);
         }
     }
 }

@@ -16,6 +16,15 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
     {
         readonly EStatType m_durationStat;
 
+        /// <summary>
+        /// Starts the countdown of the duration stat on the skill's target.
+        /// </summary>
+        protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            int durationTurns = (int)(_stats.Get_float(m_durationStat) * LogicMain.TurnsPerSecond);
+            return new EffectInstance(this, TargetEntityId, LogicMain.CurrentTurn + durationTurns);
+        }
+
         protected class EffectInstance : EffectInstanceBase
         {
             const int TurnsPerSecond = 10;
@@ -23,6 +32,28 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
             readonly int m_endTurn;
             EntityId m_targetId;
             readonly BBList<ICombatAnnotation> m_activeAnnotations = new BBList<ICombatAnnotation>();
+
+            public EffectInstance(IEffect _effect, EntityId _targetId, int _endTurn)
+                : base(_effect)
+            {
+                m_targetId = _targetId;
+                m_lastTurnUpdate = LogicMain.CurrentTurn;
+                m_endTurn = _endTurn;
+            }
+
+            /// <summary>
+            /// Counts down to the end turn, then releases the annotations.
+            /// </summary>
+            public override bool Update()
+            {
+                m_lastTurnUpdate = LogicMain.CurrentTurn;
+                if (m_lastTurnUpdate >= m_endTurn)
+                {
+                    Abort();
+                    return false;
+                }
+                return true;
+            }
 
             public override void Abort()
             {

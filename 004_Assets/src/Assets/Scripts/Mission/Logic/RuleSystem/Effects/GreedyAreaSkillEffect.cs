@@ -1,5 +1,6 @@
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.StateMachines;
 using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
 using Assets.Scripts.Mission.Logic.Stats;
 using SharedBaseLib.Core;
@@ -32,6 +33,31 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
 
             BBList<SkillAreaHelper.Zone> m_zones;
             bool[,] m_zoneConnections;
+
+            public EffectInstance(IEffect _effect, int _endTurn, float _attractRadius, int _maxGreedyCount)
+                : base(_effect)
+            {
+                m_lastTurnUpdate = LogicMain.CurrentTurn;
+                m_endTurn = _endTurn;
+                m_attractRadiusSqr = _attractRadius * _attractRadius;
+                m_maxGreedyCount = _maxGreedyCount;
+                m_affectedCharacters = new BBList<SkillAreaHelper.AffectedNpc>();
+                m_zones = new BBList<SkillAreaHelper.Zone>();
+            }
+
+            /// <summary>
+            /// The area attracts until its end turn.
+            /// </summary>
+            public override bool Update()
+            {
+                m_lastTurnUpdate = LogicMain.CurrentTurn;
+                if (m_lastTurnUpdate >= m_endTurn)
+                {
+                    Abort();
+                    return false;
+                }
+                return true;
+            }
 
             public override void Abort()
             {
@@ -80,5 +106,16 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         }
 
         #endregion
+
+        /// <summary>
+        /// Opens the greedy area for the skill's duration, with its attraction radius and the number of npcs it may attract.
+        /// </summary>
+        protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            int durationTurns = (int)(_stats.Get_float(StatTypes.EStatType.Rule_GreedyDuration) * LogicMain.TurnsPerSecond);
+            float attractRadius = _stats.Get_float(StatTypes.EStatType.Rule_GreedyAttractionRadius);
+            int maxGreedyCount = _stats.Get_int(StatTypes.EStatType.Rule_ThrowTargets);
+            return new EffectInstance(this, LogicMain.CurrentTurn + durationTurns, attractRadius, maxGreedyCount);
+        }
     }
 }

@@ -31,6 +31,32 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
             BBList<SkillAreaHelper.Zone> m_zones;
             bool[,] m_zoneConnections;
 
+            public EffectInstance(IEffect _effect, int _startTurn, int _endTurn, float _attractRadius, int _maxAffectedCount)
+                : base(_effect)
+            {
+                m_lastTurnUpdate = LogicMain.CurrentTurn;
+                m_startTurn = _startTurn;
+                m_endTurn = _endTurn;
+                m_attractRadiusSqr = _attractRadius * _attractRadius;
+                m_maxAffectedCount = _maxAffectedCount;
+                m_affectedCharacters = new BBList<SkillAreaHelper.AffectedNpc>();
+                m_zones = new BBList<SkillAreaHelper.Zone>();
+            }
+
+            /// <summary>
+            /// The jack box waits for its start turn and attracts until its end turn.
+            /// </summary>
+            public override bool Update()
+            {
+                m_lastTurnUpdate = LogicMain.CurrentTurn;
+                if (m_lastTurnUpdate >= m_endTurn)
+                {
+                    Abort();
+                    return false;
+                }
+                return true;
+            }
+
             public override void Abort()
             {
             }
@@ -59,5 +85,16 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
             }
         }
 
+        /// <summary>
+        /// Sets the jack box off after its start delay, for the skill's duration, with its attraction range and target count.
+        /// </summary>
+        protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            int startTurn = LogicMain.CurrentTurn + (int)(_stats.Get_float(StatTypes.EStatType.Rule_JackBoxStartDelay) * LogicMain.TurnsPerSecond);
+            int endTurn = startTurn + (int)(_stats.Get_float(StatTypes.EStatType.Rule_SkillDuration) * LogicMain.TurnsPerSecond);
+            float attractRadius = _stats.Get_float(StatTypes.EStatType.Rule_AttractionRange);
+            int maxAffectedCount = _stats.Get_int(StatTypes.EStatType.Rule_ThrowTargets);
+            return new EffectInstance(this, startTurn, endTurn, attractRadius, maxAffectedCount);
+        }
     }
 }

@@ -12,5 +12,13 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
             {
             }
         }
+
+        /// <summary>
+        /// Effects (fx) are not spawned in this build: nothing keeps running.
+        /// </summary>
+        protected override IEffectInstance Apply(TEntity _entity, Assets.Scripts.Mission.Logic.Stats.IBuffedStatsCollectionHandle _stats)
+        {
+            return null;
+        }
     }
 }

@@ -16,6 +16,21 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         {
             private bool m_waiting;
 
+            public EffectInstance(IEffect _effect)
+                : base(_effect, null)
+            {
+                m_waiting = true;
+            }
+
+            /// <summary>
+            /// Runs while the projectile flies and while the effects of its hit run.
+            /// </summary>
+            public override bool Update()
+            {
+                bool wrappedRunning = base.Update();
+                return m_waiting || wrappedRunning;
+            }
+
             public void Done()
             {
                 if (m_waiting)
@@ -31,5 +46,13 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         private readonly SkillEffectsWrapper m_hitEffectsWrapper;
 
         private readonly SkillEffectsWrapper m_explodeEffectsWrapper;
+
+        /// <summary>
+        /// Projectiles are not spawned in this build (no projectile spawner): nothing flies and nothing keeps running.
+        /// </summary>
+        protected override IEffectInstance Apply(TEntity _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            return null;
+        }
     }
 }

@@ -16,5 +16,13 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         private readonly EProjectileType m_ProjectileType;
         private readonly SkillEffectsWrapper m_HitEffectsWrapper;
         private readonly Func<TEntity, EntityId, BBList<EnemyCharacter>> m_TargetsSelector;
+
+        /// <summary>
+        /// Projectiles are not spawned in this build (no projectile spawner): nothing flies and nothing keeps running.
+        /// </summary>
+        protected override IEffectInstance Apply(TEntity _entity, Assets.Scripts.Mission.Logic.Stats.IBuffedStatsCollectionHandle _stats)
+        {
+            return null;
+        }
     }
 }

@@ -32,6 +32,30 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
           
             protected abstract void OnSweepHitPostEffect(EntityId _targetId);
 
+            /// <summary>
+            /// Moves the sweep on over its duration; each newly swept target gets the wrapped effects once.
+            /// </summary>
+            public override bool Update()
+            {
+                SweepSkillEffectWrapperBase<T, TPayload, TTargetType> effect = (SweepSkillEffectWrapperBase<T, TPayload, TTargetType>)Effect;
+                m_progress = effect.m_duration > 0f ? System.Math.Min(1f, m_progress + UnityEngine.Time.deltaTime / effect.m_duration) : 1f;
+                OnSweepUpdate();
+                foreach (EntityId targetId in m_targetList)
+                {
+                    if (m_excludeList.Contains(targetId))
+                    {
+                        continue;
+                    }
+                    m_excludeList.Add(targetId);
+                    m_wrapper.Payload = new EntityIdSkillPayload(targetId);
+                    s_effectInstances.Clear();
+                    m_wrapper.ApplyEffects(s_effectInstances);
+                    OnSweepHitPostEffect(targetId);
+                }
+                m_targetList.Clear();
+                return m_progress < 1f;
+            }
+
             public override void Abort()
             {
             }
@@ -44,5 +68,22 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         private readonly SkillEffectsWrapper m_wrapperPrototype;
 
         private readonly float m_duration;
+
+        /// <summary>
+        /// Starts the sweep of the carrier with a copy of the wrapped effects bound to it.
+        /// </summary>
+        protected override IEffectInstance Apply(T _entity, Stats.IBuffedStatsCollectionHandle _stats)
+        {
+            TTargetType entity = _entity as TTargetType;
+            if (entity == null || m_wrapperPrototype == null)
+            {
+                return null;
+            }
+            SkillEffectsWrapper wrapper = (SkillEffectsWrapper)m_wrapperPrototype.Clone();
+            wrapper.Entity = _entity;
+            wrapper.StatValueCollection = _stats.StatValueCollection;
+            wrapper.Payload = Payload;
+            return CreateEffectInstance(entity, wrapper);
+        }
     }
 }

@@ -24,5 +24,16 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         private readonly TargetCollectorSkillEffectBase<T, TPayload>.TargetCollector m_TargetCollector;
 
         private BBList<EntityId> m_TargetEntityIds;
+
+        /// <summary>
+        /// Collects the targets of the skill into <see cref="TargetEntityIds"/> for the effects that act on several targets.
+        /// </summary>
+        protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
+        {
+            m_TargetEntityIds = new BBList<EntityId>();
+            TPayload payload = Payload is TPayload ? (TPayload)Payload : default(TPayload);
+            m_TargetCollector(_entity, _stats, TargetEntityId, payload, m_TargetEntityIds);
+            return null;
+        }
     }
 }

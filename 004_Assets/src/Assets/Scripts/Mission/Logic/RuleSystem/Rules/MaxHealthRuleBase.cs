@@ -14,6 +14,14 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
         {
             private PlayerCharacter m_Entity;
 
+            /// <summary>
+            /// The passive max health change lasts until the rule aborts it.
+            /// </summary>
+            public override bool Update()
+            {
+                return true;
+            }
+
             public override void Abort()
             {
                 this.m_Entity.ActiveMaxHealth = this.m_Entity.BuffedStatsHandle.MainStatsCollection.MaxHealth.Value - Ddl.Configured.Warrior.Barbarian.HealthPenalty;
