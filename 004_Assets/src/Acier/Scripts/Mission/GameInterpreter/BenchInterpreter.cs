@@ -12,5 +12,14 @@ namespace SolraDor.Acier
         protected override void OnSetSelectedEnemy( EnemyCharacter _enemy )
         {
         }
+
+        /// <summary>
+        /// A kill the player chose from the bench: the player's bench kill executes it.
+        /// </summary>
+        protected override bool OnKillFromHotspot(Assets.Scripts.Mission.Logic.EntityId _id)
+        {
+            PlayerCharacter player = LogicMain.PlayerEntity;
+            return player != null && player.KillFromBench != null && player.KillFromBench.Kill(_id);
+        }
     }
 }

@@ -1,25 +1,13 @@
 using System.Collections;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Audio;
-using Assets.Scripts.Common.Behaviors;
-using Assets.Scripts.Common.Components;
-using Assets.Scripts.Common.Debug;
-using Assets.Scripts.Common.Logic;
-using Assets.Scripts.Common.Profiling;
-using Assets.Scripts.Mission.Definitions.AnimatorProperties;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Combat;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.StatsEffects;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.World.Composite;
-using Assets.Scripts.Mission.Logic.World.Helper;
 using UnityEngine;
-using SharedBaseLib.Collections;
 using SharedBaseLib.Core;
-using SharedBaseLib.Utils;
-using Comparer = SharedBaseLib.Collections.Comparer;
 
 public class CombatController : MonoBehaviour, IEntityRemovedFromListHandler
 {

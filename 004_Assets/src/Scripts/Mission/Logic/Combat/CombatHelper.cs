@@ -3,7 +3,6 @@ using Assets.Scripts.Animation;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Utils = SharedBaseLib.Utils.Utils;
 
 namespace Assets.Scripts.Mission.Logic.Combat
 {

@@ -74,6 +74,14 @@ namespace Assets.Scripts.Mission.Logic.Components
         }
 
         protected abstract bool OnKillInternal(EntityId _targetId);
+
+        /// <summary>
+        /// Kills the target from the hideout; false when the kill cannot be executed.
+        /// </summary>
+        public bool Kill(EntityId _targetId)
+        {
+            return OnKillInternal(_targetId);
+        }
         #endregion
     }
 }
