@@ -36,6 +36,15 @@ namespace UnityEngine
         public static void LogException(Exception exception) { Write(LogType.Exception, exception, null); }
         public static void LogException(Exception exception, Object context) { Write(LogType.Exception, exception, context); }
 
+        /// <summary>A channelled debug message (as the game's character definitions log): written as a log unless the filter rejects it.</summary>
+        public static void DebugMsg(uint channel, object message, Predicate<Type> filter)
+        {
+            if (filter == null || filter(typeof(Debug)))
+            {
+                Write(LogType.Log, message, null);
+            }
+        }
+
         public static void Assert(bool condition)
         {
             if (!condition)

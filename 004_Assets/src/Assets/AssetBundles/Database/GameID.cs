@@ -8,6 +8,9 @@ namespace Database
 	{
 		public static readonly GameID Invalid = default(GameID);
 
+		/// <summary> The id of nothing, as <see cref="Invalid"/> </summary>
+		public static readonly GameID Null = default(GameID);
+
 		private static string s_emptyGuid = string.Empty;
 
 		private int m_Guid;
@@ -75,6 +78,21 @@ namespace Database
 			: this()
 		{
 			Guid = _guidHash;
+		}
+
+		/// <summary> True for the id of nothing </summary>
+		public bool IsNull
+		{
+			get
+			{
+				return Guid == 0;
+			}
+		}
+
+		/// <summary> The type of the database entry the id belongs to (null when it has none) </summary>
+		public static Type GetType(GameID _id)
+		{
+			return _id.ParentDBEntry != null ? _id.ParentDBEntry.GetType() : null;
 		}
 
 		public static bool operator ==(GameID _a, GameID _b)

@@ -84,7 +84,7 @@ namespace Assets.Scripts.Mission.Definitions
 			protected EType m_entityType = EType.NPC | EType.Humanoid;
 			protected IdleType[] m_idleTypes = null;
 			protected ENpcInteractionType m_interactionType = ENpcInteractionType.Invalid;
-			protected IconMaterial m_interactionIcon = null;
+			protected IconMaterial m_interactionIcon = IconMaterial.Invalid;
 			protected float[] m_detectionDistances = null;
 			protected float[] m_detectionAngles = null;
 			protected float[] m_notoritiesContinuous;
@@ -107,6 +107,37 @@ namespace Assets.Scripts.Mission.Definitions
 			private float m_HidingSpotInspectionDistance = 4.0f;
 			private EHidingSpotFlags m_HidingSpotInspectionMask = EHidingSpotFlags.Undercover;
 			#endregion Fields
+
+			#region Idles
+			/// <summary>
+			/// The idle the npc stands in by default: the one of its type's default category.
+			/// </summary>
+			public override IdleType DefaultIdleType
+			{
+				get { return GetIdleType(AcierProtocol.ENpcIdleCategory.NpcTypeDefault); }
+			}
+
+			/// <summary>
+			/// The idle the npc passes through between idles: its neutral one.
+			/// </summary>
+			public override IdleType TransitionIdleType
+			{
+				get { return GetIdleType(AcierProtocol.ENpcIdleCategory.Neutral); }
+			}
+
+			/// <summary>
+			/// The npc's idle of the category; Invalid when its data gives none.
+			/// </summary>
+			public override IdleType GetIdleType(AcierProtocol.ENpcIdleCategory _category)
+			{
+				int index = (int)_category;
+				if (m_idleTypes == null || index < 0 || index >= m_idleTypes.Length)
+				{
+					return IdleType.Invalid;
+				}
+				return m_idleTypes[index];
+			}
+			#endregion Idles
 
 			#region Serialization
 			public override void Serialize(DataSerializerBase _s)
@@ -300,7 +331,7 @@ namespace Assets.Scripts.Mission.Definitions
 					m_entityType |= EType.LongRange;
 				}
 
-				MapGeneratorData.FillFromStats(this, m_StatValues);
+				MapGeneratorData.FillFromStats(this, m_StatValueCollection);
 			}
 			#endregion Methods
 		}

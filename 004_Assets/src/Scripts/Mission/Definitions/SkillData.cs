@@ -140,6 +140,14 @@ namespace Assets.Scripts.Mission.Definitions
 				get { return m_MaxRank; }
 			}
 
+			/// <summary>
+			/// A skill is enabled when it has a rule to apply.
+			/// </summary>
+			public bool Enabled
+			{
+				get { return !m_RuleType.Equals(Enum<RuleTypes>.Invalid); }
+			}
+
 			public Enum<RuleTypes> RuleType
 			{
 				get { return m_RuleType; }
@@ -340,6 +348,8 @@ namespace Assets.Scripts.Mission.Definitions
 			int MaxRank { get; }
 
 			Enum<RuleTypes> RuleType { get; }
+
+			bool Enabled { get; }
 
 			RuleData.IRuleDefinition RuleDefinition { get; }
 

@@ -58,6 +58,69 @@ namespace Assets.Scripts.Mission.Definitions
             private GameID m_ColorSet;
             private string m_DisplayNameFallback;
             private RulesCollection m_RulesCollection;
+            private readonly BBDictionary<string, StatCollectionValue<float>> m_ConstantBonuses;
+
+            protected CharacterDefinition()
+            {
+                m_ComplementedRuleDefinitions = new BBList<RulesCollection.RuleParamPair>();
+                m_ComplementedRuleDefinitionsAccess = new ReadOnlyCollection<RulesCollection.RuleParamPair>(m_ComplementedRuleDefinitions);
+                m_DisplayNameLocaKeys = new BBList<int>();
+                m_DisplayNameLocaKeysAccess = new ReadOnlyCollection<int>(m_DisplayNameLocaKeys);
+                m_ConstantBonuses = new BBDictionary<string, StatCollectionValue<float>>();
+            }
+
+            ReadOnlyCollection<int> ICharacterDefinition.DisplayNameLocaKeys
+            {
+                get { return m_DisplayNameLocaKeysAccess; }
+            }
+
+            ReadOnlyCollection<RulesCollection.RuleParamPair> ICharacterDefinition.ComplementedRuleDefinitions
+            {
+                get { return m_ComplementedRuleDefinitionsAccess; }
+            }
+
+            /// <summary>
+            /// The animator state of an idle; the invalid idle and idles without a state of their own get the empty state.
+            /// </summary>
+            public AnimatorStateMachineStatic.StateHashValue GetStateHash(IdleType _idleType)
+            {
+                int index = (int)_idleType + 1;
+                if (index < 0 || index >= m_idleStateHashes.Length)
+                {
+                    return m_idleStateHashes[0];
+                }
+                return m_idleStateHashes[index];
+            }
+
+            /// <summary>
+            /// How far the detection ranges are offset from the entity's position; none unless a character says otherwise.
+            /// </summary>
+            protected virtual Vector3 DetectionRangesOffset
+            {
+                get { return Vector3.zero; }
+            }
+
+            /// <summary>
+            /// Sets the stat to the default when the definition's data does not give it.
+            /// </summary>
+            protected void SetDefaultStatValueIfNotPresent<TValue, TStatType>(TStatType _statType, TValue _default)
+                where TValue : struct
+                where TStatType : struct, Enum
+            {
+                TValue value;
+                if (!this.StatValueCollection.TryGetRead<TValue, TStatType>(_statType, out value))
+                {
+                    this.StatValueCollection.Modify<TValue, TStatType>(_statType, _default, (DataWithStats.DefinitionWithStats)this);
+                }
+            }
+
+            /// <summary>
+            /// Adds a constant stat bonus under the key (the state and the modifiers it applies to); a later bonus of the same key replaces it.
+            /// </summary>
+            protected void AddConstantBonus(string _key, StatCollectionValue<float> _bonus)
+            {
+                m_ConstantBonuses[_key] = _bonus;
+            }
 
             public abstract IdleType DefaultIdleType { get; }
 
@@ -239,7 +302,7 @@ namespace Assets.Scripts.Mission.Definitions
                         flag = true;
                     }
                     RulesCollection.RuleParamPair ruleType1 = this.m_ComplementedRuleDefinitions[RuleEngine.GetGuardTypeId(guardType)];
-                    Debug.DebugMsg((uint)4096, (object)" " + ruleType1.IsNull, (Predicate<Type>)null);
+                    Debug.DebugMsg((uint)4096, (object)(" " + ruleType1.IsNull), (Predicate<Type>)null);
                     if (flag)
                     {
                         this.m_ComplementedRuleDefinitions.RemoveAt(RuleEngine.GetGuardTypeId(guardType));

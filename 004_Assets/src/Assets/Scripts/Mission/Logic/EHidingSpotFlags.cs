@@ -10,6 +10,7 @@ namespace Assets.Scripts.Mission.Logic
         Bench               = 2,
         RooftopGarden       = 4,
         Crowd               = 8,
-        StalkingZone        = 16
+        StalkingZone        = 16,
+        Undercover          = 32
     }
 }

@@ -15,6 +15,20 @@ namespace Assets.Scripts.Mission.Logic.Stats
             this.m_Collection = new BBList<T>();
         }
 
+        /// <summary>
+        /// A collection value of the stat named <paramref name="_statName"/> (Invalid when no stat has that name) holding the one value given.
+        /// </summary>
+        public StatCollectionValue(string _statName, double _value) : this(StatCollectionValue<T>.ParseStatType(_statName), null)
+        {
+            this.m_Collection.Add((T)System.Convert.ChangeType(_value, typeof(T)));
+        }
+
+        private static StatTypes.EStatType ParseStatType(string _statName)
+        {
+            StatTypes.EStatType statType;
+            return System.Enum.TryParse<StatTypes.EStatType>(_statName, out statType) ? statType : StatTypes.EStatType.Invalid;
+        }
+
         public int Count
         {
             get
