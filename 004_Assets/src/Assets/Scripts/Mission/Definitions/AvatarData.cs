@@ -82,10 +82,10 @@ namespace Assets.Scripts.Mission.Definitions
 
         private readonly BBList<AvatarData.AvatarType> m_Types = new BBList<AvatarData.AvatarType>();
 
-public private readonly BBList<AvatarData.AvatarType> Types
-{
-    get { return m_Types; }
-}
+        public BBList<AvatarData.AvatarType> Types
+        {
+            get { return m_Types; }
+        }
 
         private readonly ReadOnlyCollection<AvatarData.AvatarType> m_TypesAccess;
         private readonly BBList<AvatarData.AvatarType> m_PlayerTypes = new BBList<AvatarData.AvatarType>();
@@ -257,7 +257,7 @@ public private readonly BBList<AvatarData.AvatarType> Types
             this.m_DefinitionsByGameID.ThreadSafeClear();
         }
 
-        [Database.Database("AvatarDefinition")]
+        [global::Database.Database("AvatarDefinition")]
         public partial class AvatarDefinition : CharacterData.CharacterDefinition, AvatarData.IAvatarDefinition, CharacterData.ICharacterDefinition, Data.IDefinition, DataWithStats.IDefinitionWithStats, EntityData.IEntityDefinition, IRulesCollectionCarrier, IReadonlyStatValueCollection
         {
             private EType m_EntityType;

@@ -404,6 +404,8 @@ namespace Assets.Scripts.Mission.Logic.Stats
 			__End_Computed_Player,
 			__Start_Computed_Game = 321,
 			__End_Computed_Game,
+			Attachment_ItemGameID,
+			Visibility,
 			Count
 		}
 
