@@ -12,6 +12,9 @@ namespace AcierProtocol
         [ProtoEnum(Name = "PigeonCoup", Value = 2)]
         PigeonCoup = 2,
 
+        [ProtoEnum(Name = "LooseTreasure", Value = 3)]
+        LooseTreasure = 3,
+
         [ProtoEnum(Name = "Elevated", Value = 4)]
         Elevated = 4,
     }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 using Assets.Scripts.Mission.Logic.Entities;
 using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
@@ -89,6 +90,16 @@ namespace Assets.Scripts.Mission.Definitions
 			#endregion Serialization
 
 			#region Properties
+			public override Type InstanceType
+			{
+				get { return typeof(InteractableMissionObject); }
+			}
+
+			public override EType EntityType
+			{
+				get { return m_EntityType; }
+			}
+
 			public AcierProtocol.EEra Age
 			{
 				get { return m_Age; }

@@ -67,6 +67,12 @@ namespace SharedBaseLib.Serialization
             Serialize(ref _value, _name);
         }
 
+        /// <summary>Serializes a reference to another entry; the value stays as it is when the data does not give it.</summary>
+        public void SerializeDefSafe<T>(ref T _value, string _name)
+        {
+            Serialize(ref _value, _name);
+        }
+
         /// <summary>Serializes a reference to another entry (its id); null when the value is missing.</summary>
         public void SerializeDef<T>(ref T? _value, string _name) where T : struct
         {
