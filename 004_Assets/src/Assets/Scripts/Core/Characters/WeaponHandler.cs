@@ -108,6 +108,19 @@ public class WeaponHandler : MonoBehaviour, IAnimatorEventListener
         m_drawBone = Skeleton.GetChildGameObjectOrNull(gameObject, m_weaponDesc.DrawBone);
     }
 
+    /// <summary>
+    /// The weapon events of the animations move the weapon to the bone of the animator's sheath state.
+    /// </summary>
+    public bool OnAnimatorEvent(AnimatorEvent _event)
+    {
+        if (Animator == null || m_weaponDesc == null)
+        {
+            return false;
+        }
+        WeaponDraw(Animator.GetInteger("iSheath") != 1);
+        return true;
+    }
+
     public void StartListenForAnimatorEvents()
     {
 

@@ -4,6 +4,10 @@ namespace Assets.Scripts.Mission.Logic
     {
         Melee,
         Ranged,
+        Unarmed,
+        Swords,
+        Electrics,
+        Canes,
         Count
     }
 }

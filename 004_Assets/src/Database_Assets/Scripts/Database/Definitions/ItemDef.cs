@@ -41,7 +41,12 @@ namespace Database {
             Arrow = 64,
             Bolt = 128,
             Polearm = 256,
-            NoWeapon = 512
+            NoWeapon = 512,
+            OneHandedSword = 1024,
+            TwoHandedSword = 2048,
+            LongSword = 4096,
+            Electric = 8192,
+            Cane = 16384
         }
 
         EEra m_era = EEra.Common;
@@ -61,6 +66,8 @@ namespace Database {
         public EItemType ItemType {set {m_itemType = value;}}
         public UnityResource ItemPrefab {set {m_itemPrefab = value; }}
         public EWeaponTypes WeaponType {set { m_weaponType = value; }}
+        /// <summary> The weapon type of the item, as the weapon handler reads it </summary>
+        public EWeaponTypes Type_WeaponType { get { return m_weaponType; } }
         public UnityResource ItemImage {set {m_itemImage = value;}}
         public UnityResource ItemImageMask {set {m_itemImageMask = value;}}
         public override void Serialize(DataSerializerBase _s) {
