@@ -22,6 +22,9 @@ namespace Database
 
 			public UnityResource Portrait = new UnityResource();
 
+			/// <summary> The head these materials belong to (set when the head is read) </summary>
+			public HeadDef LinkedHead;
+
 			protected override void SerializeInternal(DataSerializerBase _s, object _customData = null)
 			{
 				_s.Serialize(ref Material);
@@ -51,6 +54,10 @@ namespace Database
 			_s.Serialize(ref BaseMaterial);
 			_s.Serialize32(ref BodyTypes);
 			_s.SerializeList(ref MaterialVariations);
+			foreach (HeadMaterials materials in MaterialVariations)
+			{
+				materials.LinkedHead = this;
+			}
 		}
 
 		public override void ClearCache()

@@ -144,6 +144,20 @@ namespace Assets.Scripts.Mission.Definitions
             }
 
             /// <summary>
+            /// The materials of the avatar's head: its base material, else its first; null without a head in the game database.
+            /// </summary>
+            public HeadDef.HeadMaterials GetHeadMaterials()
+            {
+                HeadDef head = GameDB.Instance != null ? GameDB.Instance.GetEntry(m_HeadGameID) as HeadDef : null;
+                if (head == null || head.MaterialVariations.Count == 0)
+                {
+                    return null;
+                }
+                int index = head.BaseMaterial >= 0 && head.BaseMaterial < head.MaterialVariations.Count ? head.BaseMaterial : 0;
+                return head.MaterialVariations[index];
+            }
+
+            /// <summary>
             /// The names of the skills the avatar's rules come from.
             /// </summary>
             public BBList<string> GetSkillNames()

@@ -77,6 +77,10 @@ namespace Assets.Scripts.Database
 
 		public HeadDef HeadDefinition
 		{
+			get
+			{
+				return m_HeadDef;
+			}
 			set
 			{
 				m_HeadDef = value;
@@ -85,6 +89,10 @@ namespace Assets.Scripts.Database
 
 		public HeadDef.HeadMaterials HeadMaterials
 		{
+			get
+			{
+				return m_HeadMaterials;
+			}
 			set
 			{
 				m_HeadMaterials = value;
@@ -93,6 +101,10 @@ namespace Assets.Scripts.Database
 
 		public GameObject HeadAccessoire
 		{
+			get
+			{
+				return m_HeadAccessoire;
+			}
 			set
 			{
 				m_HeadAccessoire = value;

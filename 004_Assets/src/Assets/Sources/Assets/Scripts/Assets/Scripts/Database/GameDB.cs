@@ -107,8 +107,17 @@ namespace Database
 			typeof(DownloadScreenDef)
 		};
 
+		private static GameDB s_Instance;
+
+		/// <summary> The database opened last (the game's database) </summary>
+		public static GameDB Instance
+		{
+			get { return s_Instance; }
+		}
+
 		public GameDB(string _filename, AssetBundleData.AssetBundleInfo.EQuality _quality)
 		{
+			s_Instance = this;
 			if (_quality == AssetBundleData.AssetBundleInfo.EQuality.High)
 			{
 				m_subDBs = new BBDictionary<Type, SubDB>();
