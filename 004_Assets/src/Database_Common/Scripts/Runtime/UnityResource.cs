@@ -58,6 +58,27 @@ namespace Database {
             }
         }
 
+        /// <summary>True once the object of the resource is loaded.</summary>
+        public bool IsLoaded() {
+            return m_object != null;
+        }
+
+        /// <summary>The object of the resource, loaded on first use (from Resources when internal, else from its asset bundle); null when it cannot be loaded.</summary>
+        public T GetObject<T>() where T : UObject {
+            if (m_object == null) {
+                if (m_internalResource) {
+                    m_object = Resources.Load(m_resourcePath);
+                }
+                else {
+                    AsyncLoadResult<UObject> asyncLoadResult = AssetBundlesMgr.PreloadAssetBundleLocal<UObject>(m_assetGuid, m_bundleInfo);
+                    if (!asyncLoadResult.Failed) {
+                        m_object = asyncLoadResult.uObject;
+                    }
+                }
+            }
+            return m_object as T;
+        }
+
         /// <summary>The bounds of the loaded texture (its size in pixels); empty while none is loaded.</summary>
         public Bounds GetBounds() {
             Texture texture = m_object as Texture;

@@ -26,7 +26,7 @@ namespace Database {
         }
 
         public void PreloadPrefab() {
-            IReadonlyHumanoidDef humanoidDef = GameDatabase.Instance.GetDef<IReadonlyHumanoidDef>(GamePrefabGameID);
+            IReadonlyHumanoidDef humanoidDef = GameDB.Instance.GetDef<IReadonlyHumanoidDef>(GamePrefabGameID);
 
             UnityResource chachedPrefab = humanoidDef != null ?
                 humanoidDef.Body : null;

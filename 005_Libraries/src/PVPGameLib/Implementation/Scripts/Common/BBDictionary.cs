@@ -21,6 +21,10 @@ namespace SharedBaseLib.Core
         {
         }
 
+        public BBDictionary(IEqualityComparer<TKey> _comparer) : base(_comparer)
+        {
+        }
+
         /// <summary>
         /// The value stored under the key, or _default when there is none.
         /// </summary>

@@ -215,6 +215,12 @@ namespace Database
 		}
 
 		/// <summary> The database of the entries of this type, or null when it isn't loaded </summary>
+		/// <summary> The entry of the id as a <typeparamref name="T"/>; null when there is none or it is another kind </summary>
+		public T GetDef<T>(GameID _id) where T : class
+		{
+			return GetEntry(_id) as T;
+		}
+
 		public SubDB GetSubDB(Type _type)
 		{
 			return m_subDBs.GetDefault(_type);
