@@ -1,25 +1,13 @@
 using System.Collections;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Audio;
-using Assets.Scripts.Common.Behaviors;
-using Assets.Scripts.Common.Components;
-using Assets.Scripts.Common.Debug;
-using Assets.Scripts.Common.Logic;
-using Assets.Scripts.Common.Profiling;
-using Assets.Scripts.Mission.Definitions.AnimatorProperties;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Combat;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
-using Assets.Scripts.Mission.Logic.StatsEffects;
 using Assets.Scripts.Mission.Logic.Stats;
-using Assets.Scripts.Mission.Logic.World.Composite;
-using Assets.Scripts.Mission.Logic.World.Helper;
 using UnityEngine;
-using SharedBaseLib.Collections;
 using SharedBaseLib.Core;
-using SharedBaseLib.Utils;
-using Comparer = SharedBaseLib.Collections.Comparer;
 
 public class CombatController : MonoBehaviour, IEntityRemovedFromListHandler
 {
@@ -215,6 +203,7 @@ public class CombatController : MonoBehaviour, IEntityRemovedFromListHandler
 
     public CombatParticipant PlayerParticipant
     {
+        get { return m_PlayerParticipant; }
         set { m_PlayerParticipant = value; }
     }
 
@@ -230,6 +219,7 @@ public class CombatController : MonoBehaviour, IEntityRemovedFromListHandler
 
     public ExitCombatMode PlayerExitCombatMode
     {
+        get { return _PlayerExitCombatMode; }
         set { _PlayerExitCombatMode = value; }
     }
 
@@ -255,6 +245,7 @@ public class CombatController : MonoBehaviour, IEntityRemovedFromListHandler
 
     public bool IsFleeingAllowed
     {
+        get { return m_isFleeingAllowed != 0; }
         set { m_isFleeingAllowed = value ? 1 : 0; }
     }
 
@@ -275,6 +266,7 @@ public class CombatController : MonoBehaviour, IEntityRemovedFromListHandler
 
     public static CombatController Instance
     {
+        get { return CombatController.m_Instance; }
         set { CombatController.m_Instance = value; }
     }
 
