@@ -5,7 +5,7 @@ namespace Assets.Scripts.Animation
     /// <summary>
     /// Drives a character's Animator; the animation tasks and states run through it.
     /// </summary>
-    public class AnimationController : MonoBehaviour
+    public partial class AnimationController : MonoBehaviour
     {
         /// <summary>
         /// A direction relative to the character's facing: front, back, left, right and the diagonals.

@@ -28,6 +28,13 @@ public partial class AnimatorStateMachineStatic
 
     public AnimatorStateMachineStatic(string _name)
     {
+        this.ControllerName = _name;
+        this.m_Layer = new BBList<AnimatorStateMachineStatic.Layer>();
+        this.m_StateMachines = new BBDictionary<int, AnimatorStateMachineStatic.StateMachine>();
+        this.m_States = new BBDictionary<int, AnimatorStateMachineStatic.State>();
+        this.m_Transitions = new BBDictionary<int, AnimatorStateMachineStatic.Transition>();
+        this.m_StateMachineRoutes = new BBDictionary<AnimatorStateMachineStatic.StateMachineRoute, BBList<AnimatorStateMachineStatic.StateMachine>>();
+        this.m_DefaultParameters = new BBDictionary<int, AnimatorStateMachineStatic.Parameter>();
     }
 
     public void Serialize(DataSerializerBase _s, bool _includeName)
@@ -222,6 +229,8 @@ public partial class AnimatorStateMachineStatic
 
         public HashValue(string _name)
         {
+            this.Name = _name;
+            this.NameHash = Animator.StringToHash(_name);
         }
 
         public string Name
@@ -566,6 +575,8 @@ public partial class AnimatorStateMachineStatic
 
         public StateMachineRoute(AnimatorStateMachineStatic.State _start, AnimatorStateMachineStatic.State _end)
         {
+            this.Start = _start;
+            this.End = _end;
         }
 
         public AnimatorStateMachineStatic.State Start { get; set; }

@@ -112,6 +112,13 @@ namespace SharedBaseLib.Serialization
             return attribute == null ? _default : (T)Convert.ChangeType(attribute.Value, typeof(T), CultureInfo.InvariantCulture);
         }
 
+        protected override string NextSectionName()
+        {
+            Section section = m_sections.Peek();
+            XElement next = section.Element == null ? null : section.Element.Elements().ElementAtOrDefault(section.Cursor);
+            return next == null ? null : next.Name.LocalName;
+        }
+
         /// <summary>The named child of the current section, or the next one in order when no name is given.</summary>
         private XElement Find(string _name)
         {

@@ -126,6 +126,126 @@ namespace SharedBaseLib.Serialization
             SerializeExit(_name);
         }
 
+        /// <summary>
+        /// A named section of the serializer: <see cref="SaveIndent"/> enters the section last asked for with
+        /// <see cref="GetData"/>, <see cref="DownIndent"/> leaves it.
+        /// </summary>
+        public class DataSerializationDescriptor
+        {
+            private readonly DataSerializerBase m_serializer;
+            private readonly string m_name;
+
+            internal DataSerializationDescriptor(DataSerializerBase _serializer, string _name)
+            {
+                m_serializer = _serializer;
+                m_name = _name;
+            }
+
+            public DataSerializerBase Serializer
+            {
+                get { return m_serializer; }
+            }
+
+            public string Name
+            {
+                get { return m_name; }
+            }
+
+            /// <summary>The section read as a number.</summary>
+            public DataSerializationDescriptor Float64
+            {
+                get { return this; }
+            }
+
+            /// <summary>The value of the section as a 32-bit integer; 0 when it is missing.</summary>
+            public int S32
+            {
+                get
+                {
+                    string text = m_serializer.ReadText(m_name);
+                    return text == null ? 0 : (int)Convert.ToDouble(text, CultureInfo.InvariantCulture);
+                }
+            }
+
+            /// <summary>Leaves the section entered by the last <see cref="SaveIndent"/>.</summary>
+            public void DownIndent()
+            {
+                m_serializer.RestoreIndent();
+            }
+        }
+
+        private readonly Stack<string> m_indents = new Stack<string>();
+        private string m_pendingSection;
+
+        /// <summary>The name of the next section of the current section, null when there is none.</summary>
+        protected virtual string NextSectionName()
+        {
+            return null;
+        }
+
+        public string GetName()
+        {
+            return NextSectionName();
+        }
+
+        public DataSerializationDescriptor GetData(string _name)
+        {
+            m_pendingSection = _name;
+            return new DataSerializationDescriptor(this, _name);
+        }
+
+        /// <summary>Enters the section last asked for with <see cref="GetData"/>.</summary>
+        public void SaveIndent()
+        {
+            string name = m_pendingSection;
+            m_pendingSection = null;
+            SerializeEnter(name);
+            m_indents.Push(name);
+        }
+
+        private void RestoreIndent()
+        {
+            if (m_indents.Count > 0)
+            {
+                SerializeExit(m_indents.Pop());
+            }
+        }
+
+        /// <summary>The number of sections in the named section of the current one, or in the current one when it has no such section.</summary>
+        public int GetCount(string _name)
+        {
+            bool missing = SerializeEnter(_name);
+            int count = missing ? 0 : CountSections();
+            SerializeExit(_name);
+            return missing ? CountSections() : count;
+        }
+
+        public bool ContainsData(string _name)
+        {
+            bool missing = SerializeEnter(_name);
+            SerializeExit(_name);
+            return !missing || ReadText(_name) != null;
+        }
+
+        /// <summary>True when the next section is the named one.</summary>
+        public bool SerializeCheckSM(string _name)
+        {
+            return NextSectionName() == _name;
+        }
+
+        public DataSerializerBase GetDescriptor(string _name)
+        {
+            return this;
+        }
+
+        /// <summary>Reads the named value; the value given is kept when it is missing.</summary>
+        public T Serialize<T>(string _name, T _value)
+        {
+            T value = _value;
+            Serialize(ref value, _name);
+            return value;
+        }
+
         protected static object FromText(Type _type, string _text)
         {
             if (_type.IsEnum)

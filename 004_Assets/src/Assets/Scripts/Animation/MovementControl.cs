@@ -1,0 +1,72 @@
+using Assets.Scripts.Mission.Logic.Entities;
+
+namespace Assets.Scripts.Animation
+{
+    /// <summary>
+    /// How the character moves while an animation state runs: its speeds, whether the navigation still turns
+    /// and moves it, and what it moves to.
+    /// </summary>
+    public class MovementControl
+    {
+        private float m_speed;
+        private float m_angularSpeed;
+        private bool m_updateRotation = true;
+        private bool m_updateTranslation = true;
+        private Entity m_targetObject;
+        private OffMeshLinkEntity m_offMeshLink;
+
+        /// <summary>
+        /// Speed in m/s.
+        /// </summary>
+        public float Speed
+        {
+            get { return m_speed; }
+            set { m_speed = value; }
+        }
+
+        /// <summary>
+        /// Turning speed in degrees/s.
+        /// </summary>
+        public float AngularSpeed
+        {
+            get { return m_angularSpeed; }
+            set { m_angularSpeed = value; }
+        }
+
+        /// <summary>
+        /// True when the navigation turns the character.
+        /// </summary>
+        public bool UpdateRotation
+        {
+            get { return m_updateRotation; }
+            set { m_updateRotation = value; }
+        }
+
+        /// <summary>
+        /// True when the navigation moves the character.
+        /// </summary>
+        public bool UpdateTranslation
+        {
+            get { return m_updateTranslation; }
+            set { m_updateTranslation = value; }
+        }
+
+        /// <summary>
+        /// The object the character moves to and interacts with (a bench, a chest...).
+        /// </summary>
+        public Entity TargetObject
+        {
+            get { return m_targetObject; }
+            set { m_targetObject = value; }
+        }
+
+        /// <summary>
+        /// The off-mesh link the character is on.
+        /// </summary>
+        public OffMeshLinkEntity OffMeshLink
+        {
+            get { return m_offMeshLink; }
+            set { m_offMeshLink = value; }
+        }
+    }
+}
