@@ -72,5 +72,8 @@ public enum AnimationTaskType
     ThrowSmokeBomb,
     UnsheathBow,
     UnsheathWeapon,
-    UpperBodySeduce
+    UpperBodySeduce,
+    HayStackIdle,
+    HayStackKillInstigator,
+    HayStackKillTarget
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission;
-using IDataModel = Assets.Scripts.Mission.Data.Assets.IDataModel;
 using Assets.Scripts.Mission.Logic;
 using UnityEngine;
 using UnityEngine.Rendering;
@@ -17,6 +16,7 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
     private bool m_TaskStarted;
     private bool m_IsFinished;
     private string m_ProfilerTag;
+    private readonly List<IAnimatorEventListener> m_Listeners = new List<IAnimatorEventListener>();
     public abstract AnimationTaskType TaskType { get; }
 
     //to determine source
@@ -258,5 +258,29 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
     
     public virtual void OnDispose()
     {
+    }
+
+    /// <summary>
+    /// Adds a listener of the animator events of this task.
+    /// </summary>
+    public void AddListener(IAnimatorEventListener _listener)
+    {
+        if (!m_Listeners.Contains(_listener))
+        {
+            m_Listeners.Add(_listener);
+        }
+    }
+
+    /// <summary>
+    /// Removes a listener; a detachable one is detached when asked.
+    /// </summary>
+    public void RemoveListener(IAnimatorEventListener _listener, bool _detach)
+    {
+        m_Listeners.Remove(_listener);
+        IDetachableAnimatorEventListener detachable = _listener as IDetachableAnimatorEventListener;
+        if (_detach && detachable != null)
+        {
+            detachable.Detach();
+        }
     }
 }

@@ -1,3 +1,4 @@
+using Assets.Scripts.Animation;
 using Assets.Scripts.Mission.Logic.Entities;
 using UnityEngine;
 using Assets.Scripts.Misc;

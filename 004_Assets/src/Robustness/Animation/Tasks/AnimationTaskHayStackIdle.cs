@@ -9,4 +9,7 @@ public class AnimationTaskHayStackIdle : AnimationTaskHideoutIdleBase
         ParametersTemplate = new Parameters { AnimationTaskType = sTaskType }
     };
     #endregion
+
+    public new const AnimationTaskType sTaskType = AnimationTaskType.HayStackIdle;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 }

@@ -12,4 +12,7 @@ public class AnimationTaskHayStackKillInstigator : AnimationTaskHideoutKillInsti
         ParametersTemplate = new Parameters {AnimationTaskType = sTaskType}
     };
     #endregion
+
+    public new const AnimationTaskType sTaskType = AnimationTaskType.HayStackKillInstigator;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 }

@@ -11,4 +11,7 @@ public class AnimationTaskHayStackKillTarget : AnimationTaskHideoutKillTargetBas
         ParametersTemplate = new Parameters {AnimationTaskType = sTaskType}
     };
     #endregion
+
+    public new const AnimationTaskType sTaskType = AnimationTaskType.HayStackKillTarget;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 }

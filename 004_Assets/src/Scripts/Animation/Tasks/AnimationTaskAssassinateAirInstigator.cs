@@ -1,3 +1,4 @@
+using Assets.Scripts.Animation;
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;

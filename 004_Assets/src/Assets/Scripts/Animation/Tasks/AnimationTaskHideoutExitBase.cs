@@ -1,5 +1,4 @@
 using AcierProtocol;
-using AcierProtocolSerializer;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
 using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;

@@ -1,5 +1,5 @@
+using Assets.Scripts.Animation;
 using AcierProtocol;
-using AcierProtocolSerializer;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
 using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;

@@ -1,5 +1,4 @@
 using AcierProtocol;
-using AcierProtocolSerializer;
 using Assets.Scripts.Mission.Logic.Entities;
 using UnityEngine;
 

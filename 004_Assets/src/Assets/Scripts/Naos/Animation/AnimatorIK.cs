@@ -1,3 +1,4 @@
+using Assets.Scripts.Animation;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -1,0 +1,48 @@
+namespace Assets.Scripts.Animation.States
+{
+    using UnityEngine;
+
+    /// <summary>
+    /// Plays one animation (the state's AnimName) and is finished when it has played once.
+    /// </summary>
+    public class AnimationStatePlaySimple : AnimationStateBase
+    {
+        private const float FadeDuration = 0.1f;
+
+        private int m_StateHash;
+        private bool m_Started;
+
+        public override void OnEnter()
+        {
+            m_Started = false;
+            IsFinished = false;
+            Animator animator = AnimationController != null ? AnimationController.Animator : null;
+            if (animator == null || string.IsNullOrEmpty(AnimName))
+            {
+                IsFinished = true;
+                return;
+            }
+            m_StateHash = Animator.StringToHash(AnimName);
+            animator.CrossFade(m_StateHash, FadeDuration, 0);
+            m_Started = true;
+        }
+
+        public override void OnUpdate()
+        {
+            if (!m_Started || IsFinished)
+            {
+                return;
+            }
+            AnimatorStateInfo stateInfo = AnimationController.Animator.GetCurrentAnimatorStateInfo(0);
+            if (stateInfo.fullPathHash != m_StateHash || stateInfo.normalizedTime >= 1f)
+            {
+                IsFinished = true;
+            }
+        }
+
+        public override void OnExit(bool _isCanceled)
+        {
+            m_Started = false;
+        }
+    }
+}
