@@ -12,6 +12,11 @@ public class AnimationStateJumpDown : AnimationStateBase, IAnimation, IParcourAn
     }
 
 
+    /// <summary>
+    /// The path the jump predicts when nothing else is given.
+    /// </summary>
+    private static PredictivePath _DefaultData;
+
     static AnimationStateJumpDown() {
         _DefaultData = new PredictivePath(
             _safetyMargin: 0.2f,

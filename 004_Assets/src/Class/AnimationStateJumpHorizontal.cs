@@ -10,6 +10,11 @@ public class AnimationStateJumpHorizontal : AnimationStateBase, IAnimation, IPar
     }
 
 
+    /// <summary>
+    /// The path the jump predicts when nothing else is given.
+    /// </summary>
+    private static PredictivePath _DefaultData;
+
     static AnimationStateJumpHorizontal() {
         _DefaultData = new PredictivePath(0.1f, 0.2f, 0.5f, 0.1f);
     }

@@ -18,6 +18,11 @@ public class AnimationStateAccelerate : AnimationStateBase
     /// </summary>
     private float m_StartTimeSec;
 
+    /// <summary>
+    /// From Animation State Machine: the time in seconds the run to the checkpoint takes.
+    /// </summary>
+    public float RunTimeoutSec { get; set; }
+
 
 	public override void OnEnter()
 	{

@@ -27,7 +27,7 @@ public class AnimationStateBalance : AnimationStateBase, IParcourAnimation, IAni
 
     private float             m_speedFactor             = 0.0f;
 
-    private MovementState     m_nextMovementState;
+    private MovementState?    m_nextMovementState;
 
     private float[]           m_lengthSum;
 

@@ -214,6 +214,14 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
     {
     }
 
+    /// <summary>
+    /// Ends the task: it is finished, and its manager leaves it.
+    /// </summary>
+    protected void Exit()
+    {
+        IsFinished = true;
+    }
+
     public void Restart()
     {
         m_CurrentStateIndex = 0;
@@ -249,7 +257,7 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
             _animationState.OnExit(this, _canceled);
             if (_animationState.HandleStateExit)
             {
-                TTools.SetString(m_AnimationController.Owner.SeeGameEntity().EntityId().ToString());
+                TTools.SetString(m_AnimationController.Owner.SeeGameEntity().Id.ToString());
                 TTools.SetString(_animationState.AnimName ?? "NULL Animation!!!");
                 _animationState.OnExit(m_AnimationController, _canceled);
             }

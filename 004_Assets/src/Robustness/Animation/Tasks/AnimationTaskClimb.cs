@@ -64,7 +64,7 @@ public class AnimationTaskClimb : AnimationTaskBase, IAnimation, IParcourAnimati
     private ClimbRouteEntry m_targetEntry;                  /// Target entry to be used for matching
     private Boolean m_correctLandFacing = false;            /// Correct land alignment will be handled by climb task if true
                                                             /// Indicate direction of movement along route
-    private eDirection m_climbDirection = eDirection.None;
+    private eDirection m_climbDirection = eDirection.Invalid;
     #endregion Global data
 
     #region Matching status data

@@ -3,7 +3,7 @@ using UnityEngine;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using DateTime = System.DateTime;
-using MovingObject = Assets.Scripts.Mission.Logic.Entities.Players.MovingObject;
+using Assets.Scripts.Mission.Logic;
 
 namespace Assets.Scripts.Animation.Tasks
 {

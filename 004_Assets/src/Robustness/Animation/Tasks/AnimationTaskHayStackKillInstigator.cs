@@ -1,6 +1,5 @@
 using Assets.Scripts.Mission.Logic.Entities;
 using UnityEngine;
-using EntityDescription= Assets.Scripts.Mission.Logic.Entities.EntityDescription;
  
 
 public class AnimationTaskHayStackKillInstigator : AnimationTaskHideoutKillInstigatorBase

@@ -95,6 +95,25 @@ public class AnimatorIK : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// Releases the pinned feet and stops the IK.
+    /// </summary>
+    public void OnDispose()
+    {
+        if (PinDataList != null)
+        {
+            PinDataList.Clear();
+        }
+        if (m_animator != null)
+        {
+            m_animator.SetIKPositionWeight(AvatarIKGoal.LeftFoot, 0f);
+            m_animator.SetIKPositionWeight(AvatarIKGoal.RightFoot, 0f);
+            m_animator.SetIKRotationWeight(AvatarIKGoal.LeftFoot, 0f);
+            m_animator.SetIKRotationWeight(AvatarIKGoal.RightFoot, 0f);
+        }
+        enabled = false;
+    }
+
     public void PinFoot(float _baseWeight, AvatarIKGoal _ikgoal, Vector3 _bonePosition, Vector3 _groundPosition, Vector3 _groundNormal)
     {
         float ikPositionValue = m_animator.GetFloat(_ikgoal == AvatarIKGoal.RightFoot ? AnimatorParameters.IKFootR : AnimatorParameters.IKFootL);

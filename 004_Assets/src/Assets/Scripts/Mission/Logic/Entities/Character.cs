@@ -14,5 +14,18 @@ namespace Assets.Scripts.Mission.Logic.Entities
         public CharacterStateMachines CharacterStateMachines { get; protected set; }
 
         public Components.StateMachines StateMachines { get { return CharacterStateMachines; } }
+
+        /// <summary>
+        /// The transform of the character's GameObject; null while none is attached.
+        /// </summary>
+        public UnityEngine.Transform Transform { get { return GameObject != null ? GameObject.transform : null; } }
+
+        /// <summary>
+        /// The character as the game entity it is.
+        /// </summary>
+        public GameEntity SeeGameEntity()
+        {
+            return this;
+        }
     }
 }
