@@ -80,7 +80,7 @@ public class AnimationStateLootChest : AnimationStateBase, IAnimatorEventListene
         m_targetMissionSubCategory = chest.ObjectSubCategory;
         if ( magnitude < (chest.Position.x - chest.DestinationContactPoint.x) )
         {
-            m_targetMissionSubCategory = AcierProtocol.EObjectSubCategory.CHEST_WOOD_1;
+            m_targetMissionSubCategory = AcierProtocol.EObjectSubCategory.Chest;
         }
 
         AnimationController.StateMachine.GotoFreeState( HashList.MainStateMachine.PlayerLootChest.Enter, true );

@@ -3,7 +3,6 @@ using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.Logic.Entities;
 using SolraDor.Messenger;
 using UnityEngine;
-using DebugExt=AcierDebug.DebugExt;
 
 public class AnimationTaskAssassinateLeapInstigator : AnimationTaskBase, IAnimatorEventListener
 {
