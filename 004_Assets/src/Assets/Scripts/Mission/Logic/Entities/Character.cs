@@ -7,14 +7,6 @@ namespace Assets.Scripts.Mission.Logic.Entities
     /// </summary>
     public abstract class Character : GameEntity, ICharacterDefinitionCarrier, ICharacterStatsCarrier, ICharacterStateMachinesCarrier, IStateMachinesCarrier
     {
-        public CharacterDefinition CharacterDefinition { get; protected set; }
-
-        public CharacterStats CharacterStats { get; protected set; }
-
-        public CharacterStateMachines CharacterStateMachines { get; protected set; }
-
-        public Components.StateMachines StateMachines { get { return CharacterStateMachines; } }
-
         /// <summary>
         /// The transform of the character's GameObject; null while none is attached.
         /// </summary>
@@ -27,5 +19,13 @@ namespace Assets.Scripts.Mission.Logic.Entities
         {
             return this;
         }
+
+        public CharacterDefinition CharacterDefinition { get; protected set; }
+
+        public CharacterStats CharacterStats { get; protected set; }
+
+        public CharacterStateMachines CharacterStateMachines { get; protected set; }
+
+        public Components.StateMachines StateMachines { get { return CharacterStateMachines; } }
     }
 }

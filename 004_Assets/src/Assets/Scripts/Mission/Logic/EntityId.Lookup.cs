@@ -1,0 +1,21 @@
+namespace Assets.Scripts.Mission.Logic
+{
+    public partial struct EntityId
+    {
+        /// <summary>
+        /// The registered entity with this id, or null.
+        /// </summary>
+        public IEntity GetEntity()
+        {
+            return LogicMain.GetEntity(this);
+        }
+
+        /// <summary>
+        /// The registered entity with this id when it is a T, or null.
+        /// </summary>
+        public T GetEntity<T>() where T : class
+        {
+            return LogicMain.GetEntity(this) as T;
+        }
+    }
+}
