@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using AcierProtocol;
 using Assets.Scripts.Mission.Logic.Entities;
 using UnityEngine;
 
@@ -13,8 +15,12 @@ namespace Assets.Scripts.Animation
         private readonly MovementControlDefaults m_movementControlDefaults = new MovementControlDefaults();
         private RootMotionRequest m_rootMotionRequest;
         private RunControl m_runControl;
+        private CharacterMovement m_movement;
+        private CharacterMotor m_motor;
+        private readonly AnimatedCharacter m_character = new AnimatedCharacter();
         private bool m_isParcourActive;
         private bool m_isParcourIntroStarted;
+        private readonly Dictionary<EMovementSpeed, float> m_defaultMovementSpeeds = new Dictionary<EMovementSpeed, float>();
 
         /// <summary>
         /// Raised when a parkour animation starts with its intro.
@@ -110,6 +116,44 @@ namespace Assets.Scripts.Animation
             }
         }
 
+        /// <summary>
+        /// The movement frame of the character: position, up direction and orientation.
+        /// </summary>
+        public CharacterMovement Movement
+        {
+            get
+            {
+                if (m_movement == null)
+                {
+                    m_movement = new CharacterMovement(transform);
+                }
+                return m_movement;
+            }
+        }
+
+        /// <summary>
+        /// Sets the IK goals of the character's limbs.
+        /// </summary>
+        public CharacterMotor Motor
+        {
+            get
+            {
+                if (m_motor == null)
+                {
+                    m_motor = new CharacterMotor(Animator);
+                }
+                return m_motor;
+            }
+        }
+
+        /// <summary>
+        /// The body of the character as the animation sees it.
+        /// </summary>
+        public AnimatedCharacter character
+        {
+            get { return m_character; }
+        }
+
         public bool IsParcourActive
         {
             get { return m_isParcourActive; }
@@ -150,6 +194,44 @@ namespace Assets.Scripts.Animation
             {
                 ParcourIsActive(this);
             }
+        }
+
+        /// <summary>
+        /// The length, in seconds, of the animation clip named after the id in the Animator's controller; 0 when it
+        /// has none.
+        /// </summary>
+        public float GetAnimationLength(EAnimationID _animationId)
+        {
+            if (Animator == null || Animator.runtimeAnimatorController == null)
+            {
+                return 0f;
+            }
+            string name = _animationId.ToString();
+            foreach (AnimationClip clip in Animator.runtimeAnimatorController.animationClips)
+            {
+                if (clip != null && clip.name == name)
+                {
+                    return clip.length;
+                }
+            }
+            return 0f;
+        }
+
+        /// <summary>
+        /// Sets the distance per second the character covers at the given movement speed.
+        /// </summary>
+        public void SetDefaultMovementSpeed(EMovementSpeed _movementSpeed, float _distancePerSecond)
+        {
+            m_defaultMovementSpeeds[_movementSpeed] = _distancePerSecond;
+        }
+
+        /// <summary>
+        /// The distance per second the character covers at the given movement speed; 0 when none was set.
+        /// </summary>
+        public float GetDefaultMovementSpeed(EMovementSpeed _movementSpeed)
+        {
+            float distancePerSecond;
+            return m_defaultMovementSpeeds.TryGetValue(_movementSpeed, out distancePerSecond) ? distancePerSecond : 0f;
         }
 
         private void Update()

@@ -14,6 +14,7 @@ namespace Assets.Scripts.Animation
         private bool m_updateTranslation = true;
         private Entity m_targetObject;
         private OffMeshLinkEntity m_offMeshLink;
+        private AnimationRequest m_animationRequest;
 
         /// <summary>
         /// Speed in m/s.
@@ -67,6 +68,15 @@ namespace Assets.Scripts.Animation
         {
             get { return m_offMeshLink; }
             set { m_offMeshLink = value; }
+        }
+
+        /// <summary>
+        /// The animation requested at the target object, null when none is.
+        /// </summary>
+        public AnimationRequest AnimationRequest
+        {
+            get { return m_animationRequest; }
+            set { m_animationRequest = value; }
         }
     }
 }
