@@ -13,6 +13,18 @@ namespace Assets.Scripts.Mission.Logic.Entities
         public UnityEngine.Transform Transform { get { return GameObject != null ? GameObject.transform : null; } }
 
         /// <summary>
+        /// Where a first-person view of the character would be: its head bone when its Animator has one, else its transform.
+        /// </summary>
+        public UnityEngine.Transform SimulatedFirstPersonTransform
+        {
+            get
+            {
+                UnityEngine.Animator animator = GameObject != null ? GameObject.GetComponent<UnityEngine.Animator>() : null;
+                return animator != null ? animator.GetBoneTransform(UnityEngine.HumanBodyBones.Head) : Transform;
+            }
+        }
+
+        /// <summary>
         /// The character as the game entity it is.
         /// </summary>
         public GameEntity SeeGameEntity()
