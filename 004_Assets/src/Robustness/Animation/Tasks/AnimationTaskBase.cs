@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission;
-using IDataModel = Assets.Scripts.Mission.Data.Assets.IDataModel;
 using Assets.Scripts.Mission.Logic;
 using UnityEngine;
 using UnityEngine.Rendering;
@@ -17,6 +16,7 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
     private bool m_TaskStarted;
     private bool m_IsFinished;
     private string m_ProfilerTag;
+    private readonly List<IAnimatorEventListener> m_Listeners = new List<IAnimatorEventListener>();
     public abstract AnimationTaskType TaskType { get; }
 
     //to determine source
@@ -214,6 +214,14 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
     {
     }
 
+    /// <summary>
+    /// Ends the task: it is finished, and its manager leaves it.
+    /// </summary>
+    protected void Exit()
+    {
+        IsFinished = true;
+    }
+
     public void Restart()
     {
         m_CurrentStateIndex = 0;
@@ -249,7 +257,7 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
             _animationState.OnExit(this, _canceled);
             if (_animationState.HandleStateExit)
             {
-                TTools.SetString(m_AnimationController.Owner.SeeGameEntity().EntityId().ToString());
+                TTools.SetString(m_AnimationController.Owner.SeeGameEntity().Id.ToString());
                 TTools.SetString(_animationState.AnimName ?? "NULL Animation!!!");
                 _animationState.OnExit(m_AnimationController, _canceled);
             }
@@ -258,5 +266,29 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
     
     public virtual void OnDispose()
     {
+    }
+
+    /// <summary>
+    /// Adds a listener of the animator events of this task.
+    /// </summary>
+    public void AddListener(IAnimatorEventListener _listener)
+    {
+        if (!m_Listeners.Contains(_listener))
+        {
+            m_Listeners.Add(_listener);
+        }
+    }
+
+    /// <summary>
+    /// Removes a listener; a detachable one is detached when asked.
+    /// </summary>
+    public void RemoveListener(IAnimatorEventListener _listener, bool _detach)
+    {
+        m_Listeners.Remove(_listener);
+        IDetachableAnimatorEventListener detachable = _listener as IDetachableAnimatorEventListener;
+        if (_detach && detachable != null)
+        {
+            detachable.Detach();
+        }
     }
 }
