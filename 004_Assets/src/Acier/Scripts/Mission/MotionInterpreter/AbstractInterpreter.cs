@@ -20,8 +20,11 @@ namespace SolraDor.Mission.Motion
 
         float m_inputPriority = 0;
 
-        public virtual bool InputEnabled { set {} }
-        public virtual float InputPriority { set {} }
+        public virtual bool InputEnabled { get { return m_inputEnabled; } set { m_inputEnabled = value; } }
+        public virtual float InputPriority { get { return m_inputPriority; } set { m_inputPriority = value; } }
+
+        public virtual bool OnTwist(TwistEvent _event) { return false; }
+        public virtual bool OnPinch(PinchEvent _event) { return false; }
 
         public virtual void OnUpdate() {}
     }

@@ -22,5 +22,33 @@ namespace Assets.Scripts.Mission.Logic
         {
             return m_id.CompareTo(_other.m_id);
         }
+
+        /// <summary>
+        /// True when this id names an entity, i.e. it is not the invalid id.
+        /// </summary>
+        public bool IsValid()
+        {
+            return this != InvalidId;
+        }
+
+        public static bool operator ==(EntityId _left, EntityId _right)
+        {
+            return _left.m_id == _right.m_id && _left.Slot == _right.Slot && _left.UsageCounter == _right.UsageCounter;
+        }
+
+        public static bool operator !=(EntityId _left, EntityId _right)
+        {
+            return !(_left == _right);
+        }
+
+        public override bool Equals(object _other)
+        {
+            return _other is EntityId && this == (EntityId)_other;
+        }
+
+        public override int GetHashCode()
+        {
+            return (int)(m_id ^ (Slot << 8) ^ UsageCounter);
+        }
     }
 }

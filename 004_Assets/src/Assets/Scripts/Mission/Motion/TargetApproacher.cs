@@ -132,7 +132,7 @@ namespace Assets.Scripts.Mission.Motion
         public void SetData(EntityId _source, Vector3 _target, EMovementSpeed _speed, float _distanceSqr)
         {
             m_sourceEntityId = _source;
-            m_targetEntityId = EntityId.Invalid;
+            m_targetEntityId = EntityId.InvalidId;
             m_targetLocator = new StaticTargetLocator { Position = _target, StopOrientFacingDirection = false };
             m_speedType = _speed;
             m_approachDistanceSqr = _distanceSqr;
@@ -141,7 +141,7 @@ namespace Assets.Scripts.Mission.Motion
         public void SetData(EntityId _source, Locator _target, EMovementSpeed _speed, float _distanceSqr)
         {
             m_sourceEntityId = _source;
-            m_targetEntityId = EntityId.Invalid;
+            m_targetEntityId = EntityId.InvalidId;
             m_targetLocator = _target;
             m_speedType = _speed;
             m_approachDistanceSqr = _distanceSqr;
@@ -150,7 +150,7 @@ namespace Assets.Scripts.Mission.Motion
         public void SetData(EntityId _source, Vector3 _target, float _speedValue, float _distanceSqr)
         {
             m_sourceEntityId = _source;
-            m_targetEntityId = EntityId.Invalid;
+            m_targetEntityId = EntityId.InvalidId;
             m_targetLocator = new StaticTargetLocator { Position = _target, StopOrientFacingDirection = false };
             m_speedType = EMovementSpeed.Left;
             m_speedValue = _speedValue;
@@ -168,13 +168,13 @@ namespace Assets.Scripts.Mission.Motion
 
         public void SetTarget(Vector3 _target)
         {
-            m_targetEntityId = EntityId.Invalid;
+            m_targetEntityId = EntityId.InvalidId;
             m_targetLocator = new StaticTargetLocator { Position = _target, StopOrientFacingDirection = false };
         }
 
         public void SetTarget(Locator _target)
         {
-            m_targetEntityId = EntityId.Invalid;
+            m_targetEntityId = EntityId.InvalidId;
             m_targetLocator = _target;
         }
 
@@ -188,8 +188,8 @@ namespace Assets.Scripts.Mission.Motion
 
         public void Reset()
         {
-            m_sourceEntityId = EntityId.Invalid;
-            m_targetEntityId = EntityId.Invalid;
+            m_sourceEntityId = EntityId.InvalidId;
+            m_targetEntityId = EntityId.InvalidId;
             m_path.ClearCorners();
         }
 

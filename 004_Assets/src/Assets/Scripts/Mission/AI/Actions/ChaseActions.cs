@@ -10,7 +10,7 @@ using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.Utilities;
 using SharedBaseLib;
 using UnityEngine;
-using Constants = Assets.Scripts.Mission.Utilities.Constants;
+using Constants = Assets.Scripts.Mission.Constants;
 using Debug = UnityEngine.Debug;
 using Random = UnityEngine.Random;
 

@@ -57,14 +57,14 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
 
             Log.Assert(_seat != null, "Seat in Bench is null");
 
-            if (_seat.SpotEntity == EntityId.Invalid && _seat.OccupiedBy != EntityId.Invalid)
+            if (_seat.SpotEntity == EntityId.InvalidId && _seat.OccupiedBy != EntityId.InvalidId)
             {
                 // Entity left Bench
                 m_EntitiesOnBenches.Remove(_seat.OccupiedBy);
                 return;
             }
 
-            if (_seat.OccupiedBy != EntityId.Invalid || _seat.SpotEntity == EntityId.Invalid || LevelDesignEntities.Players.Count < 2)
+            if (_seat.OccupiedBy != EntityId.InvalidId || _seat.SpotEntity == EntityId.InvalidId || LevelDesignEntities.Players.Count < 2)
                 // Add in 2Player-Coop
                 return;
 

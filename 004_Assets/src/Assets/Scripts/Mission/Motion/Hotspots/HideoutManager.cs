@@ -33,7 +33,7 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
         {
             set
             {
-                m_currentHideout = value != null ? value.Id : EntityId.Invalid;
+                m_currentHideout = value != null ? value.Id : EntityId.InvalidId;
             }
         }
 
@@ -41,7 +41,7 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
         {
             set
             {
-                m_currentHideout = value ? m_currentHideout : EntityId.Invalid;
+                m_currentHideout = value ? m_currentHideout : EntityId.InvalidId;
             }
         }
 

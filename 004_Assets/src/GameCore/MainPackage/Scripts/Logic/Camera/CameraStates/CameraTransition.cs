@@ -12,5 +12,8 @@ public class CameraTransition
 
     public CameraTransition(EType _type, Interpolate.EaseType _easeType, float _easeDuration)
     {
+        m_type = _type;
+        m_easeType = _easeType;
+        m_easeDuration = _easeDuration;
     }
 }

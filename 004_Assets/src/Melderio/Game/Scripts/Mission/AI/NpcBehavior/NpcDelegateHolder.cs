@@ -1,3 +1,8 @@
+using System;
+using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
+using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions;
+using Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Conditionals;
+using Assets.Scripts.Mission.Logic.Entities;
 using SharedBaseLib.Core;
 
 namespace Assets.Scripts.Mission.AI.NpcBehavior
@@ -35,7 +40,37 @@ namespace Assets.Scripts.Mission.AI.NpcBehavior
 
         private Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Conditionals.ConditionalParameterized.DelegateType[] m_conditionalParameterizedDelegates;
 
+        private NpcCharacter m_npcCharacter;
+
         #endregion // MEMBERS
+
+        #region PROPERTIES
+
+        /// <summary>
+        /// The action and condition components the delegates call into.
+        /// </summary>
+        public Actions.ActionsContainer ActionsConditions
+        {
+            get { return m_actionsConditions; }
+        }
+
+        /// <summary>
+        /// What the NPC knows.
+        /// </summary>
+        Knowledge.CharacterKnowledgeContainer INpcDelegateHolder.Knowledge
+        {
+            get { return m_knowledge; }
+        }
+
+        /// <summary>
+        /// The NPC this delegate holder currently works for.
+        /// </summary>
+        public NpcCharacter NpcCharacter
+        {
+            get { return m_npcCharacter; }
+        }
+
+        #endregion // PROPERTIES
 
         #region CONSTRUCTION
 
@@ -44,6 +79,17 @@ namespace Assets.Scripts.Mission.AI.NpcBehavior
         /// </summary>
         public NpcDelegateHolder(NpcTreeHolder _npcTreeHolder)
         {
+            m_actionsConditions = new Actions.ActionsContainer(_npcTreeHolder);
+
+            m_knowledge = new Knowledge.CharacterKnowledgeContainer();
+            m_knowledge.CreateCommonKnowledge(_npcTreeHolder);
+            m_knowledge.CreateCombatKnowledge(_npcTreeHolder);
+            m_knowledge.CreateTargetKnowledge(_npcTreeHolder);
+
+            CreateActionDelegates();
+            CreateActionParameterizedDelegates();
+            CreateConditionalDelegates();
+            CreateConditionalParameterizedDelegates();
         }
 
         #endregion // CONSTRUCTION
@@ -67,6 +113,178 @@ namespace Assets.Scripts.Mission.AI.NpcBehavior
         }
 
         #endregion // PRIVATE
+
+        #region FRIENDS
+
+        /// <summary>
+        /// Binds the delegate holder to the NPC whose tree was attached.
+        /// </summary>
+        public void AssociateNpcCharacter(NpcCharacter _npcCharacter)
+        {
+            m_npcCharacter = _npcCharacter;
+        }
+
+        /// <summary>
+        /// Hands the runtime data of the NPC about to be updated to the actions and the knowledge.
+        /// </summary>
+        public void Prepare(NpcRuntimeData _runtimeData)
+        {
+            m_npcCharacter = _runtimeData.NpcCharacter;
+
+            if (m_actionsConditions != null)
+            {
+                m_actionsConditions.Prepare(_runtimeData);
+            }
+
+            if (m_knowledge != null)
+            {
+                m_knowledge.Prepare(_runtimeData);
+            }
+        }
+
+        /// <summary>
+        /// Called before each turn of the tree, once the components are prepared; the components keep no state
+        /// across turns besides their runtime data.
+        /// </summary>
+        public void ResetBehaviorComponents()
+        {
+        }
+
+        #endregion // FRIENDS
+
+        #region IDelegateHolder
+
+        public BehaviorAction.DelegateType GetActionDelegate(string _name)
+        {
+            return At(m_actionDelegates, ConvertActionStringToIndex(_name));
+        }
+
+        public BehaviorAction.CancelDelegateType GetActionCancelDelegate(string _name)
+        {
+            return At(m_actionCancelDelegates, ConvertActionStringToIndex(_name));
+        }
+
+        public BehaviorAction.AttachDelegateType GetActionAttachDelegate(string _name)
+        {
+            return At(m_actionAttachDelegates, ConvertActionStringToIndex(_name));
+        }
+
+        public BehaviorActionParameterized.DelegateType GetActionParameterizedDelegate(string _name)
+        {
+            return At(m_actionParameterizedDelegates, ConvertActionParameterizedStringToIndex(_name));
+        }
+
+        public BehaviorActionParameterized.CancelDelegateType GetActionParameterizedCancelDelegate(string _name)
+        {
+            return At(m_actionParameterizedCancelDelegates, ConvertActionParameterizedStringToIndex(_name));
+        }
+
+        public BehaviorActionParameterized.AttachDelegateType GetActionParameterizedAttachDelegate(string _name)
+        {
+            return At(m_actionParameterizedAttachDelegates, ConvertActionParameterizedStringToIndex(_name));
+        }
+
+        public Conditional.DelegateType GetConditionalDelegate(string _name)
+        {
+            return At(m_conditionalDelegates, ConvertConditionalStringToIndex(_name));
+        }
+
+        public ConditionalParameterized.DelegateType GetConditionalParameterizedDelegate(string _name)
+        {
+            return At(m_conditionalParameterizedDelegates, ConvertConditionalParameterizedStringToIndex(_name));
+        }
+
+        public IParameterContainer CreateActionParameterContainer(int _index)
+        {
+            string[] names = GetParameterNames(EBehaviorType.BehaviorActionParameterized);
+            return names != null && _index >= 0 && _index < names.Length ? CreateParameterContainer(names[_index]) : null;
+        }
+
+        public IParameterContainer CreateConditionalParameterContainer(int _index)
+        {
+            string[] names = GetParameterNames(EBehaviorType.ConditionalParameterized);
+            return names != null && _index >= 0 && _index < names.Length ? CreateParameterContainer(names[_index]) : null;
+        }
+
+        public IParameterContainer CreateParameterContainer(string _name)
+        {
+            Type type = _name != null ? Type.GetType(_name) : null;
+            return type != null ? (IParameterContainer)Activator.CreateInstance(type) : null;
+        }
+
+        public string ConvertActionIndexToString(int _index)
+        {
+            return Enum.IsDefined(typeof(EActionType), _index) ? ((EActionType)_index).ToString() : null;
+        }
+
+        public string ConvertActionParameterizedIndexToString(int _index)
+        {
+            return Enum.IsDefined(typeof(EActionParameterizedType), _index) ? ((EActionParameterizedType)_index).ToString() : null;
+        }
+
+        public string ConvertConditionalIndexToString(int _index)
+        {
+            return Enum.IsDefined(typeof(EConditionalType), _index) ? ((EConditionalType)_index).ToString() : null;
+        }
+
+        public string ConvertConditionalParameterizedIndexToString(int _index)
+        {
+            return Enum.IsDefined(typeof(EConditionalParameterizedType), _index) ? ((EConditionalParameterizedType)_index).ToString() : null;
+        }
+
+        public int ConvertActionStringToIndex(string _name)
+        {
+            return IndexOf(typeof(EActionType), _name);
+        }
+
+        public int ConvertActionParameterizedStringToIndex(string _name)
+        {
+            return IndexOf(typeof(EActionParameterizedType), _name);
+        }
+
+        public int ConvertConditionalStringToIndex(string _name)
+        {
+            return IndexOf(typeof(EConditionalType), _name);
+        }
+
+        public int ConvertConditionalParameterizedStringToIndex(string _name)
+        {
+            return IndexOf(typeof(EConditionalParameterizedType), _name);
+        }
+
+        public string[] GetParameterTypeNames()
+        {
+            return ParameterHelper.ParameterTypeNames;
+        }
+
+        public string[] GetDelegateNames(EBehaviorType _behaviorType)
+        {
+            string[] names;
+            return ParameterHelper.DelegateMap != null && ParameterHelper.DelegateMap.TryGetValue(_behaviorType, out names) ? names : null;
+        }
+
+        public string[] GetParameterNames(EBehaviorType _behaviorType)
+        {
+            string[] names;
+            return ParameterHelper.ParameterMap != null && ParameterHelper.ParameterMap.TryGetValue(_behaviorType, out names) ? names : null;
+        }
+
+        public BehaviorAction.AttachDelegateType GetDefaultAttachDelegate()
+        {
+            return delegate { };
+        }
+
+        private static T At<T>(T[] _delegates, int _index) where T : class
+        {
+            return _delegates != null && _index >= 0 && _index < _delegates.Length ? _delegates[_index] : null;
+        }
+
+        private static int IndexOf(Type _enumType, string _name)
+        {
+            return _name != null && Enum.IsDefined(_enumType, _name) ? (int)Enum.Parse(_enumType, _name) : -1;
+        }
+
+        #endregion // IDelegateHolder
 
         #region PARAMETERHELPER
 

@@ -105,6 +105,17 @@ namespace Assets.Scripts.Mission.AI.NpcBehavior
                 = new FleeActions.RuntimeData(this);
         }
 
+        /// <summary>
+        /// Binds the runtime data to the NPC about to be updated, creating it anew for another NPC.
+        /// </summary>
+        public void Prepare(NpcCharacter _npcCharacter)
+        {
+            if (NpcCharacter != _npcCharacter)
+            {
+                Init(_npcCharacter);
+            }
+        }
+
         #endregion // INITIALIZATION
 
         #endregion // PUBLIC

@@ -9,6 +9,41 @@ public abstract class CameraStateBase : MonoBehaviour, ICameraState
 
     protected float m_outputFieldOfView;
 
+    [SerializeField] protected AcierCameraController.ECameraState m_stateType;
+    [SerializeField] protected bool m_outlines;
+    [SerializeField] protected bool m_drawAvatar = true;
+    [SerializeField] protected bool m_spherecastAvoidance = true;
+
+    /// <summary> The field of view this state last computed. </summary>
+    public float CurrentFieldOfView
+    {
+        get { return m_outputFieldOfView; }
+    }
+
+    /// <summary> Whether objects get outlined while this state is active. </summary>
+    public bool Outlines
+    {
+        get { return m_outlines; }
+    }
+
+    /// <summary> Whether the player's avatar is drawn while this state is active. </summary>
+    public bool DrawAvatar
+    {
+        get { return m_drawAvatar; }
+    }
+
+    /// <summary> Whether the camera avoids obstacles with a sphere cast in this state. </summary>
+    public bool SpherecastAvoidance
+    {
+        get { return m_spherecastAvoidance; }
+    }
+
+    /// <summary> The controller state this camera state stands for. </summary>
+    public AcierCameraController.ECameraState StateType
+    {
+        get { return m_stateType; }
+    }
+
     public virtual void CopyFrom(ICameraState _src)
     {
     }

@@ -1,6 +1,7 @@
 using Assets.Scripts.Mission.Camera;
 using SolraDor;
 using SolraDor.Common;
+using SolraDor.Messenger;
 using UnityEngine;
 
 public class CameraStateBase_Solnotor : CameraStateBase, IInterpreter
@@ -101,5 +102,34 @@ public class CameraStateBase_Solnotor : CameraStateBase, IInterpreter
 
     public void OnUpdate()
     {
+    }
+
+    /// <summary>
+    /// A twist rotates the camera around the character.
+    /// </summary>
+    public bool OnTwist(TwistEvent _event)
+    {
+        if (!InputEnabled)
+        {
+            return false;
+        }
+
+        Rotate(new Vector2(_event.DeltaRotation / RotateDragDistance, 0.0f));
+        return true;
+    }
+
+    /// <summary>
+    /// A pinch zooms the camera in or out.
+    /// </summary>
+    public bool OnPinch(PinchEvent _event)
+    {
+        if (!InputEnabled)
+        {
+            return false;
+        }
+
+        float zoom = _event.Delta / ZoomDragDistance;
+        m_zoomAmount += FlipZoomDirection ? -zoom : zoom;
+        return true;
     }
 }

@@ -3,4 +3,11 @@ using UnityEngine;
 
 public class CameraStateScriptedBenchAssassination : CameraStateScripted
 {    
+    /// <summary>
+    /// The camera frames the assassination target, which CameraStateHelper tracks.
+    /// </summary>
+    protected override GameObject FindTarget()
+    {
+        return CameraStateHelper.AssassinationTarget;
+    }
 }

@@ -4,4 +4,11 @@ using UnityEngine;
 
 public class CameraStateScriptedRooftopGardenAssassination : CameraStateScripted
 {    
+    /// <summary>
+    /// The camera frames the assassination target, which CameraStateHelper tracks.
+    /// </summary>
+    protected override GameObject FindTarget()
+    {
+        return CameraStateHelper.AssassinationTarget;
+    }
 }

@@ -1,0 +1,7 @@
+/// <summary>
+/// The kind of parkour link (off-mesh link) a character crosses; the animator is told which one it plays.
+/// </summary>
+public enum eLinkType
+{
+    None
+}

@@ -1,0 +1,22 @@
+using Assets.Scripts.Mission.AI.NpcBehavior;
+
+namespace Assets.Scripts.Mission.AI.Knowledge
+{
+    /// <summary>
+    /// Knowledge component: what every NPC knows about its surroundings.
+    /// </summary>
+    public class CommonKnowledge : NpcBehaviorComponent
+    {
+        #region CONSTRUCTION
+
+        /// <summary>
+        /// Constructor.
+        /// </summary>
+        public CommonKnowledge(NpcTreeHolder _npcTreeHolder)
+            : base(_npcTreeHolder)
+        {
+        }
+
+        #endregion // CONSTRUCTION
+    }
+}
