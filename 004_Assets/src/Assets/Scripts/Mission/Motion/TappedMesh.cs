@@ -39,6 +39,7 @@ public partial class TappedMesh : MonoBehaviour
     public TriggerData Data
     {
         set { m_Data = value; }
+        get { return m_Data; }
     }
 
     void Start()

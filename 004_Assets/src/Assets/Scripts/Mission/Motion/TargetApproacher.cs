@@ -152,7 +152,7 @@ namespace Assets.Scripts.Mission.Motion
             m_sourceEntityId = _source;
             m_targetEntityId = EntityId.InvalidId;
             m_targetLocator = new StaticTargetLocator { Position = _target, StopOrientFacingDirection = false };
-            m_speedType = EMovementSpeed.Left;
+            m_speedType = EMovementSpeed.Invalid_EMovementSpeed;
             m_speedValue = _speedValue;
             m_approachDistanceSqr = _distanceSqr;
         }
@@ -184,6 +184,47 @@ namespace Assets.Scripts.Mission.Motion
         /// </summary>
         public void Approach()
         {
+        }
+
+        /// <summary>
+        /// Whether the target the approacher walks to is highlighted (formation debugging).
+        /// </summary>
+        public bool IsTargetHighlighted { private set; get; }
+
+        /// <summary>
+        /// The world position the approacher walks to: its locator's position, or the end of its current path;
+        /// when sampling, the nearest point on the nav mesh.
+        /// </summary>
+        public void GetTargetWorldPosition(out Vector3 _position, bool _sample)
+        {
+            StaticTargetLocator staticLocator = m_targetLocator as StaticTargetLocator;
+            if (staticLocator != null)
+            {
+                _position = staticLocator.Position;
+            }
+            else if (m_targetLocator != null && m_targetLocator.Position != null)
+            {
+                _position = m_targetLocator.Position.transform.position;
+            }
+            else
+            {
+                Vector3[] corners = m_path.corners;
+                _position = corners.Length > 0 ? corners[corners.Length - 1] : Vector3.zero;
+            }
+
+            NavMeshHit hit;
+            if (_sample && NavMesh.SamplePosition(_position, out hit, ApproachLinkDistance, NavMesh.AllAreas))
+            {
+                _position = hit.position;
+            }
+        }
+
+        /// <summary>
+        /// Turns the highlight of the approached target on or off.
+        /// </summary>
+        public void HighlightTargetTransform(bool _on)
+        {
+            IsTargetHighlighted = _on;
         }
 
         public void Reset()

@@ -6,6 +6,19 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
 {
     public class CodexManager : HotspotManager<Codex>
     {
+        public CodexManager()
+            : base("Codices")
+        {
+        }
+
+        /// <summary>
+        /// Walks the player to the hotspot.
+        /// </summary>
+        protected override bool Interact(AssassinCharacter _assassin, Codex _entity, NavMeshAgent _agent)
+        {
+            return MoveTo(_entity, _agent);
+        }
+
         protected override void CreateObject(GameObject _go)
         {
             var cComponents = _go.GetComponentsInChildren<CodexComponent>();

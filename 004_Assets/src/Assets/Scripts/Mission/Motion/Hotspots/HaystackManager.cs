@@ -7,6 +7,38 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
 {
     public class HaystackManager : HideoutManager<Haystack>
     {
+        public HaystackManager()
+            : base("Haystacks")
+        {
+        }
+
+        /// <summary>
+        /// Walks the player to the hideout and makes it the current one.
+        /// </summary>
+        protected override bool Interact(AssassinCharacter _assassin, Haystack _entity, NavMeshAgent _agent)
+        {
+            bool moving = MoveTo(_entity, _agent);
+            if (moving)
+            {
+                Current = _entity;
+            }
+            return moving;
+        }
+
+        /// <summary>
+        /// A kill from the hideout: the player stays in the haystack afterwards.
+        /// </summary>
+        protected override bool OnKill(EntityId _id)
+        {
+            LeaveHideoutAfterKill = false;
+            return HasCurrentHideout && _id.IsValid();
+        }
+
+        protected override bool IsIdlingInHideout()
+        {
+            return HasCurrentHideout;
+        }
+
         protected override void CreateObject(GameObject _go)
         {
             var hsComponents = _go.GetComponentsInChildren<HaystackComponent>();

@@ -8,11 +8,16 @@ using SolraDor.Utils;
 
 namespace Assets.Scripts.Mission.Motion.Hotspots
 {
-    public abstract class HideoutManager<T> : HotspotManager<T> where T : InteractableObject
+    public abstract class HideoutManager<T> : HotspotManager<T> where T : InteractableMissionObject
     {
         private EntityId m_currentHideout;
         private bool m_leaveHideoutAfterKill;
         private bool m_isHideoutActive;
+
+        protected HideoutManager(string _rootNodeName)
+            : base(_rootNodeName)
+        {
+        }
 
         protected abstract bool OnKill(EntityId _id);
 
@@ -28,6 +33,12 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
         }
 
         protected abstract bool IsIdlingInHideout();
+
+        /// <summary> Whether the player is in one of this manager's hideouts. </summary>
+        protected bool HasCurrentHideout
+        {
+            get { return m_currentHideout.IsValid(); }
+        }
 
         public T Current
         {

@@ -52,6 +52,19 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
 
     public class InteractableMissionObjectManager : HotspotManager<InteractableMissionObject>
     {
+        public InteractableMissionObjectManager()
+            : base("InteractableObjects")
+        {
+        }
+
+        /// <summary>
+        /// Walks the player to the object.
+        /// </summary>
+        protected override bool Interact(AssassinCharacter _assassin, InteractableMissionObject _entity, NavMeshAgent _agent)
+        {
+            return MoveTo(_entity, _agent);
+        }
+
         protected override void CreateObject(GameObject _go)
         {
             var htmList = _go.GetComponentsInChildren<TappedMesh>();

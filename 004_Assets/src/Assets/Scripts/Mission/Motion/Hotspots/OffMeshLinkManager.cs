@@ -7,6 +7,19 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
 {
     public class OffMeshLinkManager : HotspotManager<OffMeshLinkEntity>
     {
+        public OffMeshLinkManager()
+            : base("OffMeshLinks")
+        {
+        }
+
+        /// <summary>
+        /// Walks the player to the hotspot.
+        /// </summary>
+        protected override bool Interact(AssassinCharacter _assassin, OffMeshLinkEntity _entity, NavMeshAgent _agent)
+        {
+            return MoveTo(_entity, _agent);
+        }
+
         private readonly BBDictionary<GameObject, OffMeshLinkEntity> m_EntityCache = new BBDictionary<GameObject, OffMeshLinkEntity>();
         private OctreeDynamic m_OffMeshLinkIndex;
         private readonly System.Collections.Generic.HashSet<OffMeshLink> m_blockedOffMeshLinks = new System.Collections.Generic.HashSet<OffMeshLink>(); 

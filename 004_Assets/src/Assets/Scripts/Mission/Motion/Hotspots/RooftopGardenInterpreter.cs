@@ -14,5 +14,13 @@ namespace SolraDor.Acier
         protected override void OnSetSelectedEnemy(EnemyCharacter _enemy)
         {
         }
+
+        /// <summary>
+        /// A kill from the rooftop garden needs an enemy to kill.
+        /// </summary>
+        protected override bool OnKillFromHotspot(EntityId _id)
+        {
+            return _id.IsValid();
+        }
     }
 }

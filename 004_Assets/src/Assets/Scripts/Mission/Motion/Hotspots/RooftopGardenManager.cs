@@ -6,6 +6,38 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
 {
     public class RooftopGardenManager : HideoutManager<RooftopGarden>
     {
+        public RooftopGardenManager()
+            : base("RooftopGardens")
+        {
+        }
+
+        /// <summary>
+        /// Walks the player to the hideout and makes it the current one.
+        /// </summary>
+        protected override bool Interact(AssassinCharacter _assassin, RooftopGarden _entity, NavMeshAgent _agent)
+        {
+            bool moving = MoveTo(_entity, _agent);
+            if (moving)
+            {
+                Current = _entity;
+            }
+            return moving;
+        }
+
+        /// <summary>
+        /// A kill from the hideout: the player stays in the garden afterwards.
+        /// </summary>
+        protected override bool OnKill(EntityId _id)
+        {
+            LeaveHideoutAfterKill = false;
+            return HasCurrentHideout && _id.IsValid();
+        }
+
+        protected override bool IsIdlingInHideout()
+        {
+            return HasCurrentHideout;
+        }
+
         protected override void CreateObject(GameObject _go)
         {
             var rgComponents = _go.GetComponentsInChildren<RooftopHideComponent>();

@@ -7,6 +7,19 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
 {
     public class StalkingZoneManager : HotspotManager<StalkingZone>
     {
+        public StalkingZoneManager()
+            : base("StalkingZones")
+        {
+        }
+
+        /// <summary>
+        /// Walks the player to the hotspot.
+        /// </summary>
+        protected override bool Interact(AssassinCharacter _assassin, StalkingZone _entity, NavMeshAgent _agent)
+        {
+            return MoveTo(_entity, _agent);
+        }
+
         protected override void CreateObject(GameObject _go)
         {
             var htmList = _go.GetComponentsInChildren<TappedMesh>();

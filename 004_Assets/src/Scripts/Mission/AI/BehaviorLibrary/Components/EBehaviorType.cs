@@ -17,6 +17,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
         Inverter,
         Timer,
         Enforcer,
-        Wait
+        Wait,
+        Start
     }
 }

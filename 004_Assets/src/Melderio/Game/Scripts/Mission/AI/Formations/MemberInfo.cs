@@ -11,6 +11,8 @@ namespace Assets.Scripts.Mission.AI.Formations
 
         public void Init(EntityId _id)
         {
+            m_id = _id;
+            m_idling = false;
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Assets.Scripts.Mission.AI.Helper
             _character.AiTreeHolder.TargetApproacher.AttachApproachTarget(_path, _speed, true);
 
             // only play when pursue behavior was started
-            if (_speed == AcierProtocol.EMovementSpeed.MS_Sprint)
+            if (_speed == AcierProtocol.EMovementSpeed.Sprint)
             {
                 _character.SoundController.PlayPursue();
             }

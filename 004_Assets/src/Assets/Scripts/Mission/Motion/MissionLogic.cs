@@ -1,0 +1,141 @@
+using System.Collections.Generic;
+using Assets.Scripts.Mission.Logic;
+using SolraDor.Utils;
+using UnityEngine;
+
+/// <summary>
+/// The mission's logic root as the hotspot managers and interpreters see it: the level's scene root, the
+/// entities created from the level's objects and the mission's random numbers.
+/// </summary>
+public class MissionLogic : Singleton<MissionLogic>
+{
+    #region TYPES
+
+    /// <summary>
+    /// The root object of the loaded level.
+    /// </summary>
+    public class LevelNode
+    {
+        public GameObject Root { set; get; }
+
+        /// <summary>
+        /// The first object under the level root (at any depth) with the given name, or null.
+        /// </summary>
+        public GameObject FindNode(string _name)
+        {
+            if (Root == null)
+            {
+                return null;
+            }
+
+            Transform node = Find(Root.transform, _name);
+            return node != null ? node.gameObject : null;
+        }
+
+        private static Transform Find(Transform _parent, string _name)
+        {
+            if (_parent.name == _name)
+            {
+                return _parent;
+            }
+
+            for (int i = 0; i < _parent.childCount; ++i)
+            {
+                Transform found = Find(_parent.GetChild(i), _name);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+
+            return null;
+        }
+    }
+
+    /// <summary>
+    /// The entities created from the level's objects, by id.
+    /// </summary>
+    public class EntityContainer
+    {
+        private readonly Dictionary<EntityId, IEntity> m_entities = new Dictionary<EntityId, IEntity>();
+
+        /// <summary> The ids of the entities. </summary>
+        public IEnumerable<EntityId> Entities
+        {
+            get { return m_entities.Keys; }
+        }
+
+        /// <summary>
+        /// Creates the entity of a level object from its component (a Unity component on the object, or a logic
+        /// component) and registers it; false when the object carries no entity.
+        /// </summary>
+        public bool CreateGameObject(object _component, out IEntity _entity, bool _activate)
+        {
+            _entity = null;
+
+            IComponent logicComponent = _component as IComponent;
+            UnityEngine.Component unityComponent = _component as UnityEngine.Component;
+            if (logicComponent != null)
+            {
+                _entity = logicComponent.Entity;
+            }
+            else if (unityComponent != null)
+            {
+                _entity = unityComponent.GetComponent(typeof(IEntity)) as IEntity;
+            }
+
+            if (_entity == null)
+            {
+                return false;
+            }
+
+            m_entities[_entity.Id] = _entity;
+            if (_activate)
+            {
+                _entity.IsActive = true;
+            }
+
+            return true;
+        }
+
+        public bool FindEntity(EntityId _id, out IEntity _entity)
+        {
+            return m_entities.TryGetValue(_id, out _entity);
+        }
+
+        public IEntity GetEntity(EntityId _id)
+        {
+            IEntity entity;
+            return m_entities.TryGetValue(_id, out entity) ? entity : null;
+        }
+
+        public void Clear()
+        {
+            m_entities.Clear();
+        }
+    }
+
+    #endregion // TYPES
+
+    #region PROPERTIES
+
+    public LevelNode LevelRoot { private set; get; }
+
+    public EntityContainer EntityRoot { private set; get; }
+
+    /// <summary> The mission's random numbers. </summary>
+    public System.Random Random { private set; get; }
+
+    #endregion // PROPERTIES
+
+    #region CONSTRUCTION
+
+    public MissionLogic()
+    {
+        LevelRoot = new LevelNode();
+        EntityRoot = new EntityContainer();
+        Random = new System.Random();
+    }
+
+    #endregion // CONSTRUCTION
+}
