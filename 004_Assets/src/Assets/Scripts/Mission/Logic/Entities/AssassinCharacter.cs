@@ -18,6 +18,25 @@ namespace Assets.Scripts.Mission.Logic.Entities
             , IPlayerProfileCarrierEntity
             , ISuperBuffsStatsCarrier
     {
+        /// <summary>
+        /// What the assassin is doing, as the parcour and the UI see it.
+        /// </summary>
+        public enum AssassinState
+        {
+            Undefined,
+            Roaming,
+            Combat,
+            HidingInHaystack,
+            HidingOnBench,
+            HidingInPatrol,
+            NpcInteraction,
+            ObjectInteraction,
+            BeingChased,
+            Assassination,
+            Parcour,
+            HidingInRooftopGarden
+        }
+
         private readonly AvatarDefinition m_avatarDefinition;
         private readonly PlayerStats m_playerStats;
 
