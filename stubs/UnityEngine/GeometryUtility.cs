@@ -34,5 +34,20 @@ namespace UnityEngine
             }
             return true;
         }
+
+        /// <summary>
+        /// Whether a sphere (grown by a margin) comes within the given squared distance of an axis-aligned cube
+        /// (center and half size).
+        /// </summary>
+        public static bool SphereBoxOverlap(Vector3 sphereCenter, float sphereRadius, float sphereMargin,
+                                            Vector3 boxCenter, float boxHalfSize, float maxDistanceSqr)
+        {
+            var closest = new Vector3(
+                Mathf.Clamp(sphereCenter.x, boxCenter.x - boxHalfSize, boxCenter.x + boxHalfSize),
+                Mathf.Clamp(sphereCenter.y, boxCenter.y - boxHalfSize, boxCenter.y + boxHalfSize),
+                Mathf.Clamp(sphereCenter.z, boxCenter.z - boxHalfSize, boxCenter.z + boxHalfSize));
+            float distance = (sphereCenter - closest).magnitude - (sphereRadius + sphereMargin);
+            return distance <= 0f || distance * distance <= maxDistanceSqr;
+        }
     }
 }

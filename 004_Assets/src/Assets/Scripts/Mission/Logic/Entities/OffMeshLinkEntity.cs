@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Motion.Hotspots;
 using UnityEngine;
 using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
 
@@ -59,6 +60,19 @@ namespace Assets.Scripts.Mission.Logic.Entities
         {
             m_components.Sort((_a, _b) => _a.Priority.CompareTo(_b.Priority));
             m_updateableComponents.Sort((_a, _b) => _a.Priority.CompareTo(_b.Priority));
+        }
+
+        /// <summary>
+        /// The level data of the link: which kind of parcour link it is.
+        /// </summary>
+        public OffMeshLinkComponent LinkComponent { get; private set; }
+
+        /// <summary>
+        /// Hands the entity the level data of its link.
+        /// </summary>
+        public void Initialize(OffMeshLinkComponent _linkComponent)
+        {
+            LinkComponent = _linkComponent;
         }
 
         public void OnRegistered()

@@ -66,6 +66,7 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
             public OctreeDynamic CurrentCell
             {
                 set { m_currentCell = value; }
+                get { return m_currentCell; }
             }
         }
 
