@@ -7,7 +7,6 @@ using Assets.Scripts.Mission.UI.LogicInterface;
 using SharedBaseLib.Core;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using Rect = SolraDor.CameraController.Rect;
 
 /// <summary>
 /// default camera controller
@@ -124,19 +123,19 @@ public class AcierCameraController : CameraController
     private void OnPlayerStateChange(PlayerStateChangeEvent _event)
     {
         // Update player state
-        this.CurrentPlayerState = _event.NewState;
+        this.CurrentPlayerState = _event.PlayerState;
 
         // Change camera state corresponding to new player state
-        if (this.CurrentPlayerState == EPlayerState.BEHIND_COVER)
+        if (this.CurrentPlayerState == EPlayerState.HidingInPatrol)
         {
-            if (this.GetComponent<UmbraCameraState>() != null)
+            if (this.GetComponent<CameraStateRoaming>() != null)
             {
                 this.StartState(ECameraState.Roaming);
             }
         }
-        else if (this.CurrentPlayerState == EPlayerState.OZONE)
+        else if (this.CurrentPlayerState == EPlayerState.Undefined)
         {
-            if (this.GetComponent<CairoCameraState>() != null)
+            if (this.GetComponent<AnyCameraState>() != null)
             {
                 this.StartState(ECameraState.Any);
             }
@@ -179,7 +178,7 @@ public class AcierCameraController : CameraController
             this.m_prototypeTemplates[(ECameraState)i] = prototypeTarget;
 
             // remove it from this controller
-            Object.DestroyImmediate(prototypeTarget);
+            Object.DestroyImmediate((Object)prototypeTarget);
 
             // initialize it with its template
             prototype.Initialize(template.gameObject);
@@ -193,27 +192,27 @@ public class AcierCameraController : CameraController
             // Order corresponds to that of the ECameraState enum
             typeof(NoneCameraState),
             typeof(AnyCameraState),
-            typeof(UmbraCameraState),
-            typeof(CombatCameraState),
-            typeof(KillCameraState),
-            typeof(HaystackCameraState),
-            typeof(RooftopGardenCameraState),
-            typeof(BenchCameraState),
-            typeof(ClimbCameraState),
-            typeof(JumpDownCameraState),
-            typeof(RoofCameraState),
-            typeof(CodexCameraState),
-            typeof(ChestCameraState),
+            typeof(CameraStateRoaming),
+            typeof(CameraStateCombat),
+            typeof(CameraStateKill),
+            typeof(CameraStateHaystack),
+            typeof(CameraStateRooftopGarden),
+            typeof(CameraStateBench),
+            typeof(CameraStateClimb),
+            typeof(CameraStateJumpDown),
+            typeof(CameraStateRoof),
+            typeof(CameraStateCodex),
+            typeof(CameraStateScriptedChest),
             typeof(CinematicAssassinationCameraState),
-            typeof(StealthAssassinationCameraState),
-            typeof(BenchAssassinationCameraState),
-            typeof(HaystackAssassinationCameraState),
-            typeof(RooftopGardenAssassinationCameraState),
-            typeof(AirAssassinationCameraState),
-            typeof(LeapAssassinationCameraState),
-            typeof(NPCCameraState),
-            typeof(IntroductionState),
-            typeof(OutroState)
+            typeof(CameraStateScriptedStealthAssassination),
+            typeof(CameraStateScriptedBenchAssassination),
+            typeof(CameraStateScriptedHaystackAssassination),
+            typeof(CameraStateScriptedRooftopGardenAssassination),
+            typeof(CameraStateScriptedAirAssassination),
+            typeof(CameraStateScriptedLeapAssassination),
+            typeof(CameraStateNPC),
+            typeof(CameraStateIntroduction),
+            typeof(CameraStateOutro)
         };
 
         this.m_layerMask
@@ -262,7 +261,7 @@ public class AcierCameraController : CameraController
         // remove prototypes from camera controller
         foreach (KeyValuePair<ECameraState, ICameraState> pair in this.m_templates)
         {
-            Object.Destroy(pair.Value);
+            Object.Destroy((Object)pair.Value);
         }
 
         // delete the templates
@@ -386,7 +385,7 @@ public class AcierCameraController : CameraController
                 = this.m_hitInfo.transform != null ? this.m_hitInfo.transform.gameObject : null;
 
             foreach (KeyValuePair<PhysicsLayer, List<Assets.Scripts.Mission.Logic.Entities.EntityBase>> layer
-                     in Assets.Scripts.Mission.Logic.Managers.EntityManager.Instance.EntitiesPerPhysicsLayer)
+                     in Assets.Scripts.Mission.Logic.EntityManager.Instance.EntitiesPerPhysicsLayer)
             {
                 foreach (Assets.Scripts.Mission.Logic.Entities.EntityBase entity in layer.Value)
                 {

@@ -11,4 +11,10 @@ public class RaycastValues : MonoBehaviour
     [SerializeField] public float raycastStartDamping = 0;
     [SerializeField] public float helperRadius = 0;
     [SerializeField] public float helperMoveForward = 0;
+
+    /// <summary> The point the camera's ray starts from (the framed character). </summary>
+    public Vector3 target;
+
+    /// <summary> The point the camera's ray is aimed from (the camera's reference). </summary>
+    public Vector3 reference;
 }

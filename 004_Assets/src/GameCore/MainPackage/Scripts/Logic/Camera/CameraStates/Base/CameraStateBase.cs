@@ -54,6 +54,32 @@ public abstract class CameraStateBase : MonoBehaviour, ICameraState
 
     public abstract void EndState();
 
+    /// <summary>
+    /// Takes the values of the state of the same type on the given template object.
+    /// </summary>
+    public void Initialize(GameObject _template)
+    {
+        if (_template == null)
+        {
+            return;
+        }
+
+        ICameraState template = _template.GetComponent(GetType()) as ICameraState;
+        if (template != null && !ReferenceEquals(template, this))
+        {
+            CopyFrom(template);
+        }
+    }
+
+    /// <summary>
+    /// Ends the state and takes it off its object.
+    /// </summary>
+    public void RemoveState()
+    {
+        EndState();
+        Destroy(this);
+    }
+
     public virtual void UpdateState()
     {
     }

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+namespace Assets.Scripts.Mission.Camera
+{
+    /// <summary>
+    /// Base of the mission's camera controllers: the Unity camera it drives and what it last framed.
+    /// </summary>
+    public abstract class CameraController : MonoBehaviour
+    {
+        /// <summary> The Unity camera on the controller's object. </summary>
+        protected UnityEngine.Camera m_camera;
+
+        /// <summary> The segment from the camera to its target when the frustum was last computed. </summary>
+        protected Vector3 m_lastFrustumSegment;
+
+        /// <summary> The depth of the deepest frustum computed so far. </summary>
+        protected float m_largestFrustumDepth;
+
+        /// <summary> The point the camera last looked at. </summary>
+        protected Vector3 m_lastTarget;
+
+        protected virtual void Awake()
+        {
+            m_camera = GetComponent<UnityEngine.Camera>();
+        }
+    }
+}
