@@ -1,14 +1,9 @@
 using System.Collections.Generic;
-using Assets.Scripts.Mission.Logic.Engine;
 using Assets.Scripts.Mission.UI;
-using Assets.Scripts.Mission.UI.Widgets;
-using PelteVan.Framework.Graphics.Mesh;
-using PelteVan.Framework.UI;
 using SolraDor.Messenger;
 using UnityEngine;
 using SolraDor.Acier;
 using SolraDor.Common;
-using Exploration.Nude;
 using Debug = UnityEngine.Debug;
 
 public class AcierInputHandler : InputHandler
