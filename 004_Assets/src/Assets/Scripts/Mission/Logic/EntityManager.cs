@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Assets.Scripts.Mission.Logic.Entities;
 using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
@@ -48,6 +49,16 @@ namespace Assets.Scripts.Mission.Logic
 
         public event EntityRegistrationDelegate OnEntityUnregistered;
 
+        /// <summary>
+        /// The entity manager of the loaded mission.
+        /// </summary>
+        public static EntityManager Instance { get; private set; }
+
+        /// <summary>
+        /// The level's camera-relevant objects (walls...), by the physics layer of their game object.
+        /// </summary>
+        public Dictionary<PhysicsLayer, List<EntityBase>> EntitiesPerPhysicsLayer { get; } = new Dictionary<PhysicsLayer, List<EntityBase>>();
+
         private void InvokeOnEntityRegistered(IEntity entity)
         {
         }
@@ -86,6 +97,7 @@ namespace Assets.Scripts.Mission.Logic
 
         public void OnMissionLoaded()
         {
+            Instance = this;
         }
 
         private void OnEntityRemovedFromList(IEntity _entity, int _idx)

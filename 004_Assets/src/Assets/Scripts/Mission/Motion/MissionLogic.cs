@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Mission.Logic;
+using SolraDor.Messenger;
 using SolraDor.Utils;
 using UnityEngine;
 
@@ -115,6 +116,44 @@ public class MissionLogic : Singleton<MissionLogic>
         }
     }
 
+    /// <summary>
+    /// Hands the player's input on to the mission: intents for the player's character, events for whoever
+    /// listens, through the messenger.
+    /// </summary>
+    public class InputDispatcher
+    {
+        /// <summary> The layers of the characters a touch may select. </summary>
+        public int CharacterLayerMask
+        {
+            get { return LayerConfig.CreateLayerMask(PhysicsLayer.ENTITY, PhysicsLayer.NPC_VIRTUEL); }
+        }
+
+        /// <summary> The layers a touch goes through without interacting. </summary>
+        public int NonInteractibleLayerMask
+        {
+            get { return LayerConfig.CreateLayerMask(PhysicsLayer.TERRAIN, PhysicsLayer.WALL); }
+        }
+
+        /// <summary> Sends an intent to the player's character. </summary>
+        public void DispatchIntent(Intent _intent)
+        {
+            Messenger.Instance.Broadcast(_intent);
+        }
+
+        /// <summary> Sends an event raised by the given input dispatcher. </summary>
+        public void BroadcastEvent(EventType _event, DispatcherType _dispatcher)
+        {
+            _event.Dispatcher = _dispatcher;
+            Messenger.Instance.Broadcast(_event);
+        }
+
+        /// <summary> Sends an event raised by the local input. </summary>
+        public void BroadcastLocalEvent(EventType _event)
+        {
+            BroadcastEvent(_event, DispatcherType.Unknown);
+        }
+    }
+
     #endregion // TYPES
 
     #region PROPERTIES
@@ -126,6 +165,18 @@ public class MissionLogic : Singleton<MissionLogic>
     /// <summary> The mission's random numbers. </summary>
     public System.Random Random { private set; get; }
 
+    /// <summary> Where the player's input goes. </summary>
+    public InputDispatcher Input { private set; get; }
+
+    /// <summary> The camera the mission is seen through (the main camera unless one is set). </summary>
+    public UnityEngine.Camera CurrentCamera
+    {
+        set { m_currentCamera = value; }
+        get { return m_currentCamera != null ? m_currentCamera : UnityEngine.Camera.main; }
+    }
+
+    private UnityEngine.Camera m_currentCamera;
+
     #endregion // PROPERTIES
 
     #region CONSTRUCTION
@@ -135,6 +186,7 @@ public class MissionLogic : Singleton<MissionLogic>
         LevelRoot = new LevelNode();
         EntityRoot = new EntityContainer();
         Random = new System.Random();
+        Input = new InputDispatcher();
     }
 
     #endregion // CONSTRUCTION

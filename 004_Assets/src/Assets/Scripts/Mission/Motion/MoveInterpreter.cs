@@ -52,6 +52,18 @@ namespace SolraDor.Acier
             get { return m_padInterpreter; }
         }
 
+        /// <summary> Whether the player may move their character. </summary>
+        public bool Enabled
+        {
+            get { return m_enabled; }
+        }
+
+        /// <summary> Where the interpreter sends the player's intents. </summary>
+        public MissionLogic.InputDispatcher Input
+        {
+            get { return MissionLogic.Instance.Input; }
+        }
+
         public MoveInterpreterTouch TouchInterpreter
         {
             private set { m_touchInterpreter = value; }

@@ -66,5 +66,30 @@ namespace Assets.Scripts.Mission.Motion
                                                           | 1 << LayerMask.NameToLayer("KnightsEdge");
 
         public static readonly int s_physicalLayerMask = 1 << LayerMask.NameToLayer("Physical");
+
+        /// <summary>
+        /// Whether a ledge the actor can jump up to stands right in front of it: an obstacle at the height of its
+        /// model, none above the obstacle height.
+        /// </summary>
+        public static bool CheckForHighJump(LevelDesignActor _actor)
+        {
+            Vector3 forward = _actor.transform.forward;
+            Vector3 center = _actor.GetModelCenter();
+            return Physics.Raycast(center, forward, Acrobatics.MinClearDistance, s_physicalLayerMask)
+                && !Physics.Raycast(_actor.Position + Vector3.up * Acrobatics.ObstacleHeight, forward,
+                                    Acrobatics.MinClearDistance, s_physicalLayerMask);
+        }
+
+        /// <summary>
+        /// Whether a low obstacle the actor can step over stands right in front of it: an obstacle at wall
+        /// height, none at the height of its model.
+        /// </summary>
+        public static bool CheckForStepOver(LevelDesignActor _actor)
+        {
+            Vector3 forward = _actor.transform.forward;
+            return Physics.Raycast(_actor.Position + Vector3.up * Acrobatics.WallHeight, forward,
+                                   Acrobatics.MinClearDistance, s_physicalLayerMask)
+                && !Physics.Raycast(_actor.GetModelCenter(), forward, Acrobatics.MinClearDistance, s_physicalLayerMask);
+        }
     }
 }

@@ -13,5 +13,8 @@ namespace Assets.Scripts.Mission.Selection
         bool IsCharacterguard { get; }
 
         bool IsInteractive { get; }
+
+        /// <summary>The controller of the actor the selectable belongs to.</summary>
+        ActorController ActorController { get; }
     }
 }

@@ -26,6 +26,10 @@ namespace SolraDor.Acier {
         /// <summary>
         /// User can only tap an InteractableEntity.
         /// </summary>
-        InteractableEntity
+        InteractableEntity,
+        /// <summary>
+        /// User double-tapped.
+        /// </summary>
+        DoubleClick
     }
 }

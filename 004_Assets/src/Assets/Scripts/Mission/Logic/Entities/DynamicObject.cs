@@ -120,13 +120,15 @@ namespace Assets.Scripts.Mission.Logic.Entities
             }
         }
 
-        protected virtual void OnEnable()
+        protected override void OnEnable()
         {
+            base.OnEnable();
             Aggregator.Add(this);
         }
 
-        protected virtual void OnDisable()
+        protected override void OnDisable()
         {
+            base.OnDisable();
             Aggregator.Remove(this);
         }
     }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission.Logic.Entities
@@ -11,6 +12,37 @@ namespace Assets.Scripts.Mission.Logic.Entities
         public GameObject GameObject
         {
             get { return gameObject; }
+        }
+
+        /// <summary> The physics layer of the entity's game object. </summary>
+        public PhysicsLayer PhysicsLayer
+        {
+            get { return (PhysicsLayer)gameObject.layer; }
+        }
+
+        protected virtual void OnEnable()
+        {
+            EntityManager manager = EntityManager.Instance;
+            if (manager != null)
+            {
+                List<EntityBase> entities;
+                if (!manager.EntitiesPerPhysicsLayer.TryGetValue(PhysicsLayer, out entities))
+                {
+                    entities = new List<EntityBase>();
+                    manager.EntitiesPerPhysicsLayer[PhysicsLayer] = entities;
+                }
+                entities.Add(this);
+            }
+        }
+
+        protected virtual void OnDisable()
+        {
+            EntityManager manager = EntityManager.Instance;
+            List<EntityBase> entities;
+            if (manager != null && manager.EntitiesPerPhysicsLayer.TryGetValue(PhysicsLayer, out entities))
+            {
+                entities.Remove(this);
+            }
         }
     }
 }

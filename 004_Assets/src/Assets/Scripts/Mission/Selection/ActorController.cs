@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Controls an actor of the mission: the game object it moves.
+/// </summary>
+public class ActorController
+{
+    /// <summary> The actor's game object. </summary>
+    public GameObject go;
+}
