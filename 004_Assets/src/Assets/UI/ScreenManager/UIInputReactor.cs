@@ -17,16 +17,26 @@ namespace Assets.Scripts.UI.ScreenManager
 
         void OnClick()
         {
+            if (m_trigger == ETrigger.StandardClick)
+            {
+                DoClick();
+            }
         }
 
         public void OnDelegateClick()
         {
+            if (m_trigger == ETrigger.DelegateClick)
+            {
+                DoClick();
+            }
         }
 
         protected abstract void DoReactOnClick();
 
         protected void DoClick()
         {
+            DoReactOnClick();
+            EventDelegate.Execute(onTrigger);
         }
     }
 }

@@ -21,10 +21,23 @@ namespace Assets.Scripts.UI.ScreenManager
 
         protected override void Awake()
         {
+            base.Awake();
         }
 
         public void Configure(LoadingOverlayConfiguration _config)
         {
+            if (_config == null)
+            {
+                return;
+            }
+            if (m_heading != null)
+            {
+                m_heading.text = _config.Heading ?? string.Empty;
+            }
+            if (m_subHeading != null)
+            {
+                m_subHeading.text = _config.SubHeading ?? string.Empty;
+            }
         }
     }
 }

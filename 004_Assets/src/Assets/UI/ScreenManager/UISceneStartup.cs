@@ -10,18 +10,27 @@ namespace Assets.Scripts.UI.ScreenManager
 
         void Awake()
         {
+            if (m_sceneData == null)
+            {
+                m_sceneData = GetComponent<UISceneData>();
+            }
+            UIScreenManager.Instance.SceneData = m_sceneData;
         }
 
         void Start()
         {
+            UIScreenManager.Instance.Initialize();
+            OnScreenManagerInitialized();
         }
 
         void OnScreenManagerInitialized()
         {
+            UIScreenManager.Instance.ActivateStartupScreen();
         }
 
         void OnDestroy()
         {
+            UIScreenManager.Instance.PurgeManager();
         }
     }
 }

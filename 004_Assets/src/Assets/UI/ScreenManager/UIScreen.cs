@@ -41,18 +41,33 @@ namespace Assets.Scripts.UI.ScreenManager
 
         public CameraMenuManager.EType CameraPosition
         {
-            set{}
+            set { m_cameraPosition = value; }
         }
 
         public bool Modal { get; protected set; }
 
+        /// <summary>The id the screen manager knows the screen by.</summary>
+        public EScreenID ID
+        {
+            get { return m_id; }
+        }
+
         public bool Active
         {
-            set{}
+            set { gameObject.SetActive(value); }
         }
 
         protected virtual void Awake()
         {
+            Modal = m_modal;
+            onInit = onInit ?? new List<EventDelegate>();
+            onEnter = onEnter ?? new List<EventDelegate>();
+            onExit = onExit ?? new List<EventDelegate>();
+            onActivate = onActivate ?? new List<EventDelegate>();
+            onDeActivate = onDeActivate ?? new List<EventDelegate>();
+            onGainFocus = onGainFocus ?? new List<EventDelegate>();
+            onLooseFocus = onLooseFocus ?? new List<EventDelegate>();
+            onScreenDeActivated = onScreenDeActivated ?? new List<EventDelegate>();
         }
 
         protected virtual void Start()
@@ -65,38 +80,107 @@ namespace Assets.Scripts.UI.ScreenManager
 
         public virtual void Init()
         {
+            EventDelegate.Execute(onInit);
+            if (OnScreenInit != null)
+            {
+                OnScreenInit();
+            }
         }
 
+        /// <summary>Shows the screen: activates it, plays its in tween and gives it the focus.</summary>
         public void Enter()
         {
+            Activate();
+            DoEnter();
+            EventDelegate.Execute(onEnter);
+            if (m_in != null)
+            {
+                m_in.ResetToBeginning();
+                m_in.PlayForward();
+            }
+            GainFocus();
         }
 
+        /// <summary>Leaves the screen: plays its out tween, then deactivates it.</summary>
         public void Exit()
         {
+            DoExit();
+            EventDelegate.Execute(onExit);
+            if (m_out != null && m_out.gameObject.activeInHierarchy)
+            {
+                EventDelegate.Add(m_out.onFinished, DeActivate, true);
+                m_out.ResetToBeginning();
+                m_out.PlayForward();
+            }
+            else
+            {
+                DeActivate();
+            }
         }
 
         public void Activate()
         {
+            Active = true;
+            DoActivate();
+            EventDelegate.Execute(onActivate);
+            if (OnActivate != null)
+            {
+                OnActivate();
+            }
+            if (OnScreenActivate != null)
+            {
+                OnScreenActivate();
+            }
         }
 
         public void DeActivate()
         {
+            DoDeActivate();
+            EventDelegate.Execute(onDeActivate);
+            if (OnScreenDeActivate != null)
+            {
+                OnScreenDeActivate();
+            }
+            Active = false;
+            EventDelegate.Execute(onScreenDeActivated);
         }
 
         public void GainFocus()
         {
+            DoGainFocus();
+            EventDelegate.Execute(onGainFocus);
         }
 
         public void LooseFocus(UIScreen _old, UIScreen _new)
         {
+            DoLooseFocus();
+            EventDelegate.Execute(onLooseFocus);
+            if (OnLooseFocus != null)
+            {
+                OnLooseFocus(_old, _new);
+            }
         }
 
         void OnDestroy()
         {
+            OnDestroyScreen();
+            ClearListeners();
         }
 
         private void ClearListeners()
         {
+            OnLooseFocus = null;
+            OnActivate = null;
+            OnScreenInit = null;
+            OnScreenActivate = null;
+            OnScreenDeActivate = null;
+            foreach (List<EventDelegate> listeners in new[] { onInit, onEnter, onExit, onActivate, onDeActivate, onGainFocus, onLooseFocus, onScreenDeActivated })
+            {
+                if (listeners != null)
+                {
+                    listeners.Clear();
+                }
+            }
         }
 
         [System.Diagnostics.Conditional("UNITY_EDITOR")]

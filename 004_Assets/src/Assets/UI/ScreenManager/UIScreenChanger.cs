@@ -22,22 +22,22 @@ namespace Assets.Scripts.UI.ScreenManager
 
         public EScreenID ScreenID
         {
-            set{}
+            set { m_screenID = value; }
         }
 
         public UIScreen Screen
         {
-            set{}
+            set { m_screen = value; }
         }
 
         public UITweener InTween
         {
-            set{}
+            set { m_in = value; }
         }
 
         public UITweener OutTween
         {
-            set{}
+            set { m_out = value; }
         }
 
         void Awake()

@@ -10,6 +10,8 @@ namespace Assets.Scripts.UI.ScreenManager
 
         public UITweenHandle(UITweener _inTweener, UITweener _outTweener)
         {
+            InTween = _inTweener;
+            OutTween = _outTweener;
         }
 
         public UITweener InTween { get; private set; }

@@ -77,10 +77,26 @@ namespace Assets.Scripts.UI.ScreenManager
     {
         public static void ShowPopUpScreen(this UIScreenManager _manager, PopUpConfiguration _config)
         {
+            UIPopup popup = _manager.GetScreen(EScreenID.UIPopUp) as UIPopup ?? _manager.GetUIComponent<UIPopup>();
+            if (popup == null)
+            {
+                Debug.LogError("ShowPopUpScreen: no popup screen registered");
+                return;
+            }
+            popup.Configure(_config);
+            _manager.ShowPopup(popup, null);
         }
 
         public static void ShowLoadingOverlay(this UIScreenManager _manager, LoadingOverlayConfiguration _config)
         {
+            UILoadingOverlay overlay = _manager.GetScreen(EScreenID.LoadingOverlay) as UILoadingOverlay ?? _manager.GetUIComponent<UILoadingOverlay>();
+            if (overlay == null)
+            {
+                Debug.LogError("ShowLoadingOverlay: no loading overlay registered");
+                return;
+            }
+            overlay.Configure(_config);
+            _manager.ShowPopup(overlay, null);
         }
     }
 }
