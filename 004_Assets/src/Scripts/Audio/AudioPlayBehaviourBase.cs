@@ -21,6 +21,9 @@ namespace Assets.Scripts.Audio
 
         public AudioPlayBehaviourBase(List<AudioControllerDef.SoundProperty> _list)
         {
+            m_rawSoundPropertiesConfig = _list ?? new List<AudioControllerDef.SoundProperty>();
+            m_futures = new List<Future>();
+            m_unloadables = new List<Future>();
         }
 
         protected void AddUnloadable(Future _future)

@@ -4,7 +4,7 @@ using SharedBaseLib.BBSerialization;
 namespace Database
 {
 	/// <summary> A cache free game id that is valid across sessions and is as cheap as an integer pointer  </summary>
-	public struct GameID
+	public partial struct GameID
 	{
 		public static readonly GameID Invalid = default(GameID);
 

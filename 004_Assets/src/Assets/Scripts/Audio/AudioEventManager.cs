@@ -66,7 +66,7 @@ namespace Assets.Scripts.Audio
         {
             if (m_isInCombat == false)
             {
-                AudioManager.Instance().Play(m_regionIntroductionMusic[m_currentRegion]);
+                AudioManager.Instance.Play(m_regionIntroductionMusic[m_currentRegion]);
             }
         }
 
@@ -82,12 +82,12 @@ namespace Assets.Scripts.Audio
         public void OnRegionOutroEnded()
         {
             m_isInCombat = false;
-            AudioManager.Instance().Play(GameID.SpecialDataAnimusOutroMusicFadeOut);
+            AudioManager.Instance.Play(GameID.SpecialDataAnimusOutroMusicFadeOut);
         }
 
         public void OnIntroMissionCathedralClimbAutomation()
         {
-            AudioManager.Instance().Play(GameID.NpMusicIntroMissionWind);
+            AudioManager.Instance.Play(GameID.NpMusicIntroMissionWind);
         }
 
         public void OnIntroMissionReachCathedralTop()
@@ -96,17 +96,17 @@ namespace Assets.Scripts.Audio
             {
                 m_introMissionWind.Stop();
             }
-            AudioManager.Instance().Play(GameID.SpecialDataAnimusIntroMusic);
+            AudioManager.Instance.Play(GameID.SpecialDataAnimusIntroMusic);
         }
 
         public void OnIntroMissionCathedralClimbWindStart()
         {
-            AudioManager.Instance().Play(GameID.NpMusicIntroMissionWind);
+            AudioManager.Instance.Play(GameID.NpMusicIntroMissionWind);
         }
 
         private void StartTitleThemeForEndOfIntroMission()
         {
-            AudioManager.Instance().Play(GameID.SpecialDataAnimusIntroMusic); // note: should prolly replace with another track
+            AudioManager.Instance.Play(GameID.SpecialDataAnimusIntroMusic); // note: should prolly replace with another track
         }
 
         public void OnMissionLoadedUiMapData(UIMapData _mapData)
@@ -127,12 +127,12 @@ namespace Assets.Scripts.Audio
 
         public void OnSlowMotionEnter()
         {
-            AudioManager.Instance().Play(GameID.NpMusicSlowmoStart);
+            AudioManager.Instance.Play(GameID.NpMusicSlowmoStart);
         }
 
         public void OnSlowMotionExit()
         {
-            AudioManager.Instance().Play(GameID.NpMusicSlowmoStop);
+            AudioManager.Instance.Play(GameID.NpMusicSlowmoStop);
         }
 
         public void OnPause(bool _isPaused)
@@ -153,7 +153,7 @@ namespace Assets.Scripts.Audio
         {
             if (m_inAnimus)
             {
-                AudioManager.Instance().Play(GameID.NpMusicAnimusDrone);
+                AudioManager.Instance.Play(GameID.NpMusicAnimusDrone);
             }
         }
 
@@ -162,14 +162,14 @@ namespace Assets.Scripts.Audio
             m_isFirstStart = false;
 
             CoroutineHelper.CreateAndStart(GetSlowlyFadeOutThenStartRoamingLoopState());
-            AudioManager.Instance().Play(GameID.NpMusicCountdownFx);
+            AudioManager.Instance.Play(GameID.NpMusicCountdownFx);
         }
 
         private void OnEnterAnimus()
         {
             m_inAnimus = true;
-            AudioManager.Instance().Play(GameID.NpMusicAnimusAmbient);
-            m_hEnvironmentMood = AudioManager.Instance().Play(GameID.NpMusicMoodFx, GameID.NpMusicMoodSession, AnimusThemeStarted, false, 1);
+            AudioManager.Instance.Play(GameID.NpMusicAnimusAmbient);
+            m_hEnvironmentMood = AudioManager.Instance.Play(GameID.NpMusicMoodFx, GameID.NpMusicMoodSession, AnimusThemeStarted, false, 1);
         }
 
         private void OnExitAnimus()
@@ -179,24 +179,24 @@ namespace Assets.Scripts.Audio
 
         private void AnimusThemeStarted(params object[] _objects)
         {
-            AudioManager.Instance().Play(GameID.NpMusicAnimusDrone);
+            AudioManager.Instance.Play(GameID.NpMusicAnimusDrone);
         }
 
         private void OnStartRoaming()
         {
-            AudioManager.Instance().Play(GameID.NpMusicRoamingTransition); // animus till roaming
+            AudioManager.Instance.Play(GameID.NpMusicRoamingTransition); // animus till roaming
         }
 
         private void LoadSlowmoACs()
         {
-            AudioManager.Instance().Load(GameID.NpMusicSlowmoStart);
-            AudioManager.Instance().Load(GameID.NpMusicSlowmoStop);
+            AudioManager.Instance.Load(GameID.NpMusicSlowmoStart);
+            AudioManager.Instance.Load(GameID.NpMusicSlowmoStop);
         }
 
         private void UnloadSlowmoACs()
         {
-            AudioManager.Instance().Unload(GameID.NpMusicSlowmoStart);
-            AudioManager.Instance().Unload(GameID.NpMusicSlowmoStop);
+            AudioManager.Instance.Unload(GameID.NpMusicSlowmoStart);
+            AudioManager.Instance.Unload(GameID.NpMusicSlowmoStop);
         }
 
         private void OnEnterIngame()
@@ -204,10 +204,10 @@ namespace Assets.Scripts.Audio
             m_isInGame = true;
             if (!m_isFirstStart)
             {
-                AudioManager.Instance().Play(GameID.NpMusicRoamingLoop);
+                AudioManager.Instance.Play(GameID.NpMusicRoamingLoop);
             }
-            AudioManager.Instance().Load(GameID.sfxRollingLoop);
-            AudioManager.Instance().Play(GameID.sfxCountdownFx);
+            AudioManager.Instance.Load(GameID.sfxRollingLoop);
+            AudioManager.Instance.Play(GameID.sfxCountdownFx);
         }
 
         private void OnExitIngame()
@@ -272,7 +272,7 @@ namespace Assets.Scripts.Audio
             {
                 return;
             }
-            AudioManager.Instance().Play(GameID.NpMusicChasedLoop);
+            AudioManager.Instance.Play(GameID.NpMusicChasedLoop);
         }
 
         private void OnExitChase()
@@ -302,7 +302,7 @@ namespace Assets.Scripts.Audio
                             switch (skillEvent.ESkillCommand)
                             {
                                 case ESkillCommand.Used:
-                                    AudioManager.Instance().Play(GameID.NpMusicHitAndRun);
+                                    AudioManager.Instance.Play(GameID.NpMusicHitAndRun);
                                     break;
                             }
                             break;
@@ -313,15 +313,15 @@ namespace Assets.Scripts.Audio
                     switch (skillEvent.ESkillCommand)
                     {
                         case ESkillCommand.Perform:
-                            AudioManager.Instance().Play(GameID.NpMusicSnapEvade);
+                            AudioManager.Instance.Play(GameID.NpMusicSnapEvade);
                             break;
 
                         case ESkillCommand.Used:
-                            AudioManager.Instance().Play(GameID.NpMusicBefriendFail);
+                            AudioManager.Instance.Play(GameID.NpMusicBefriendFail);
                             break;
 
                         case ESkillCommand.Damaged:
-                            AudioManager.Instance().Play(GameID.NpMusicBefriendSuccess);
+                            AudioManager.Instance.Play(GameID.NpMusicBefriendSuccess);
                             break;
                     }
                     break;
@@ -331,11 +331,11 @@ namespace Assets.Scripts.Audio
                     {
                         case ESkillCommand.Blocked:
                         case ESkillCommand.NoTarget:
-                            AudioManager.Instance().Play(GameID.NpMusicBefriendFail);
+                            AudioManager.Instance.Play(GameID.NpMusicBefriendFail);
                             break;
 
                         case ESkillCommand.Used:
-                            AudioManager.Instance().Play(GameID.NpMusicBefriendSuccess);
+                            AudioManager.Instance.Play(GameID.NpMusicBefriendSuccess);
                             break;
                     }
                     break;
@@ -345,7 +345,7 @@ namespace Assets.Scripts.Audio
                     {
                         case ESkillCommand.Blocked:
                         case ESkillCommand.NoTarget:
-                            AudioManager.Instance().Play(GameID.NpMusicBefriendFail);
+                            AudioManager.Instance.Play(GameID.NpMusicBefriendFail);
                             break;
 
                         case ESkillCommand.Used:
@@ -361,7 +361,7 @@ namespace Assets.Scripts.Audio
             if (playerStateChangeEvent.ESkillCommand.Equals(ESkillCommand.Used)
                 && playerStateChangeEvent.AbilityType.Equals(AbilityType.SneakAttack))
             {
-                AudioManager.Instance().Play(GameID.NpMusicHiddenExecution);
+                AudioManager.Instance.Play(GameID.NpMusicHiddenExecution);
             }
         }
 
@@ -375,7 +375,7 @@ namespace Assets.Scripts.Audio
             }
             else
             {
-                AudioManager.Instance().Play(GameID.NpMusicCombatLoopEnd);
+                AudioManager.Instance.Play(GameID.NpMusicCombatLoopEnd);
             }
             m_isInCombat = true;
         }
@@ -401,7 +401,7 @@ namespace Assets.Scripts.Audio
             }
             else
             {
-                AudioManager.Instance().Play(GameID.NpMusicCombatEnd);
+                AudioManager.Instance.Play(GameID.NpMusicCombatEnd);
             }
             m_isInCombat = false;
         }
@@ -410,7 +410,7 @@ namespace Assets.Scripts.Audio
         {
             if (_step == ELoadingStep.AnimusFullyLoaded)
             {
-                AudioManager.Instance().Play(GameID.NpMusicAnimusIntroFx);
+                AudioManager.Instance.Play(GameID.NpMusicAnimusIntroFx);
                 CoroutineHelper.CreateAndStart(GetDelayedStartAnimusAtmosphereState(1.2f));
             }
         }
@@ -429,7 +429,7 @@ namespace Assets.Scripts.Audio
             }
             else
             {
-                AudioManager.Instance().Play(GameID.NpMusicCountdownFx);
+                AudioManager.Instance.Play(GameID.NpMusicCountdownFx);
                 OnEnterIngame();
             }
         }

@@ -7,6 +7,7 @@ namespace Assets.Scripts.Audio
     using System.Collections.ObjectModel;
     using AcierProtocol;
     using global::Database;
+    using LUX;
     using Mission;
     using SharedBaseLib.Core;
     using SharedDataLib.Mission;
@@ -81,13 +82,16 @@ namespace Assets.Scripts.Audio
         }
 
         /// <summary> The audio manager, made on first use. </summary>
-        public static AudioManager Instance()
+        public static AudioManager Instance
         {
-            if (m_instance == null)
+            get
             {
-                Init();
+                if (m_instance == null)
+                {
+                    Init();
+                }
+                return m_instance;
             }
-            return m_instance;
         }
 
         /// <summary> The global ids of the audio controllers. </summary>
@@ -294,22 +298,22 @@ namespace Assets.Scripts.Audio
 
             /* start EFFECT_CHANNELS iterator */
             {
-                m_effectChannels = new PoolEnumeratorConstruct<AudioSource>(AudioConfig.ChannelCounts[(int)ELayer.Sfx]);
+                m_effectChannels = new PoolEnumeratorConstruct<AudioSource>((int)AudioConfig.ChannelCounts[(int)ELayer.Effect]);
                 shuffleIterator = m_effectChannels.ShuffleChannels();
                 while (shuffleIterator.MoveNext())
                 {
-                    AudioSourceFactory.CopyFromTemplate(AudioConfig.AudioSources[(int)ELayer.Sfx], shuffleIterator.Current);
+                    AudioSourceFactory.CopyFromTemplate(AudioConfig.AudioSources[(int)ELayer.Effect], shuffleIterator.Current);
                     SetDefaultChannelSettings(shuffleIterator.Current);
                 }
 
-                m_swapCondition = channels =>
+                m_swapCondition = new PoolEnumeratorConstruct<AudioSource>.SwapCondition(channels =>
                 {
                     if (channels.Length > 0)
                     {
                         return channels[0].clip == null || channels[0].Equals(null) || !channels[0].isPlaying;
                     }
                     return true;
-                };
+                });
             }
             /* end EFFECT_CHANNELS iterator */
 
@@ -333,11 +337,11 @@ namespace Assets.Scripts.Audio
 
             /* start UI_CHANNELS iterator */
             {
-                m_uiChannels = new PoolEnumeratorConstruct<AudioSource>(AudioConfig.ChannelCounts[(int)ELayer.Ui]);
+                m_uiChannels = new PoolEnumeratorConstruct<AudioSource>((int)AudioConfig.ChannelCounts[(int)ELayer.UI]);
                 shuffleIterator = m_uiChannels.ShuffleChannels();
                 while (shuffleIterator.MoveNext())
                 {
-                    AudioSourceFactory.CopyFromTemplate(AudioConfig.AudioSources[(int)ELayer.Ui], shuffleIterator.Current);
+                    AudioSourceFactory.CopyFromTemplate(AudioConfig.AudioSources[(int)ELayer.UI], shuffleIterator.Current);
                     SetDefaultChannelSettings(shuffleIterator.Current);
                 }
             }
@@ -346,7 +350,7 @@ namespace Assets.Scripts.Audio
             AudioConfig.AudioSources = null; // note: do the job
 
             // note: channel volumes locals
-            m_channelVolumes.AddRange(new[] { AudioConfig.ChannelCounts[(int)ELayer.Master], AudioConfig.ChannelCounts[(int)ELayer.Music], AudioConfig.ChannelCounts[(int)ELayer.Sfx], AudioConfig.ChannelCounts[(int)ELayer.Ui] });
+            m_channelVolumes.AddRange(new[] { AudioConfig.ChannelCounts[(int)ELayer.Master], AudioConfig.ChannelCounts[(int)ELayer.Music], AudioConfig.ChannelCounts[(int)ELayer.Effect], AudioConfig.ChannelCounts[(int)ELayer.UI] });
 
             // note: default channel configurations
             GameID[] mixingGroupIds = new[] { GameID.SfxMusicPause, GameID.SfxMusicSpecialAbility, GameID.SfxMusic, GameID.SfxEffect, GameID.SfxUi };
@@ -616,7 +620,7 @@ namespace Assets.Scripts.Audio
         {
             if (_handle.StoppedFinishedStrategy.AppliesToUiChannels())
             {
-                _handle.Volume = m_volume * m_channelVolumes[(int)ELayer.Ui];
+                _handle.Volume = m_volume * m_channelVolumes[(int)ELayer.UI];
             }
             else
             {
@@ -634,6 +638,10 @@ namespace Assets.Scripts.Audio
         private void SetDefaultChannelSettings(AudioSource _channel)
         {
             _channel.rolloffMode = AudioRolloffMode.Logarithmic;
+            if (_channel.GetComponent<PingPongBackClip>() == null)
+            {
+                _channel.gameObject.AddComponent<PingPongBackClip>(); // note: tracks what plays on the channel
+            }
         }
 
         private void StopAudioHandleOnChannel(AudioSource _audioSource)
@@ -663,7 +671,7 @@ namespace Assets.Scripts.Audio
             m_playing.Remove(_playing);
         }
 
-        private class AudioHandle : IAudioLoadHandle, IAudioPlayHandle, IAudioHandle
+        private partial class AudioHandle : IAudioLoadHandle, IAudioPlayHandle, IAudioHandle
         {
             private static readonly Type[] OnFinishedPlayingTypes = { typeof(SRawSoundLoadDef) };
             private static readonly Type[] OnSheduledPlayTypes = { typeof(SRawSoundLoadDef) };
@@ -685,17 +693,17 @@ namespace Assets.Scripts.Audio
 
             public IStoppedFinishedStrategy StoppedFinishedStrategy { get; private set; }
 
-            public bool ShouldPlayOnLoadReady { private get; set; }
+            public bool ShouldPlayOnLoadReady { get; set; }
 
-            public bool UnloadOnPlayFailed { private get; set; } // #conditionalplayback#
+            public bool UnloadOnPlayFailed { get; set; } // #conditionalplayback#
 
             public bool Loop { get; private set; }
 
             public PlayResult LastPlayResult { get; private set; }
 
-            public SimpleDelegate OnFinishedEvent { set { StoppedFinishedStrategy.OnFinished = value; } }
+            public SimpleDelegate OnFinishedEvent { get { return StoppedFinishedStrategy.OnFinished; } set { StoppedFinishedStrategy.OnFinished = value; } }
 
-            public SimpleDelegate OnScheduledPlay { private get; set; }
+            public SimpleDelegate OnScheduledPlay { get; set; }
 
             public void ChangeStoppedFinishedStrategy(EStoppedFinishedStrategy _eStrategy)
             {
@@ -748,7 +756,7 @@ namespace Assets.Scripts.Audio
                 m_volumeFader.Stop();
             }
 
-            public float Volume { private get; set; }
+            public float Volume { get; set; }
 
             public float Pitch { private get; set; }
 
@@ -792,6 +800,12 @@ namespace Assets.Scripts.Audio
             private PlayResult(EPlayResult _ePlayResult)
             {
                 m_ePlayResult = _ePlayResult;
+            }
+
+            /// <summary> True when the sound plays, or will once loaded or after its delay. </summary>
+            public bool IsSuccess()
+            {
+                return m_ePlayResult < EPlayResult.Failed;
             }
         }
 
@@ -1076,6 +1090,345 @@ namespace Assets.Scripts.Audio
             public void Stop()
             {
                 m_shouldStop = true;
+            }
+        }
+
+        /// <summary> A handle on the controller of this id, to load and play it. </summary>
+        public IAudioHandle CreateHandle(GameID _controllerId)
+        {
+            return CreateHandle(GetController(_controllerId), _controllerId);
+        }
+
+        /// <summary> Plays the controller of this id, ducking the mixing groups of the mix state; _onStarted is called when it starts. </summary>
+        public IAudioHandle Play(GameID _controllerId, GameID _mixState, SimpleDelegate.Callback _onStarted, bool _loop, float _delay)
+        {
+            AudioHandle handle = CreateHandle(GetController(_controllerId), _controllerId);
+            if (_onStarted != null)
+            {
+                handle.OnScheduledPlay = new SimpleDelegate(typeof(SRawSoundLoadDef));
+                handle.OnScheduledPlay.Add(_onStarted);
+            }
+            handle.Play(_loop, null, _delay);
+            if (handle.IsPlaying)
+            {
+                m_mixStateManager.Start(new MixGroupCarrier(_mixState));
+                if (handle.OnScheduledPlay != null)
+                {
+                    handle.OnScheduledPlay.Invoke(handle.CurrentSound);
+                }
+            }
+            return handle;
+        }
+
+        /// <summary> Plays a controller once on a channel of its layer. </summary>
+        internal void PlayController(AudioController _controller)
+        {
+            CreateHandle(_controller, _controller.Id).Play();
+        }
+
+        internal PlayResult PlayLooped(IStoppedFinishedStrategy _strategy, bool _loop)
+        {
+            AudioHandle handle = _strategy.Handle as AudioHandle;
+            return handle == null ? PlayResult.Failed : PlayOnChannel(handle, _loop, null, 0.0f);
+        }
+
+        /// <summary> Stops what the strategy's handle plays, unless the strategy lets it play to its end. </summary>
+        internal void StopPlayback(IStoppedFinishedStrategy _strategy)
+        {
+            StoppedFinishedStrategyBase strategy = _strategy as StoppedFinishedStrategyBase;
+            if (strategy != null && !strategy.StopsPlayback)
+            {
+                return;
+            }
+            PlayingInfo playing = m_playing.Find(_p => _p.AudioHandle != null && _p.AudioHandle == _strategy.Handle);
+            if (playing == null)
+            {
+                return;
+            }
+            AudioHandle handle = playing.AudioHandle;
+            SRawSoundLoadDef sound = playing.RawSoundLoadDef;
+            EndPlaying(playing);
+            handle.OnStopped(sound);
+            _strategy.OnStoppedFinished(sound);
+        }
+
+        private AudioHandle CreateHandle(AudioController _controller, GameID _controllerId)
+        {
+            if (!AudioResourceManager.Initialized)
+            {
+                AudioResourceManager.Init();
+            }
+            List<SRawSoundLoadDef> sounds = new List<SRawSoundLoadDef>();
+            if (_controller != null && _controller.RawSounds != null)
+            {
+                sounds.AddRange(_controller.RawSounds);
+            }
+            LoadStrategyAll loadStrategy = new LoadStrategyAll(sounds);
+            StoppedFinishedStrategyAll strategy = new StoppedFinishedStrategyAll(loadStrategy);
+            AudioHandle handle = new AudioHandle(_controller, loadStrategy, strategy);
+            strategy.Handle = handle;
+            handle.ControllerId = _controllerId;
+            handle.Volume = 1.0f;
+            return handle;
+        }
+
+        private PlayResult PlayOnChannel(AudioHandle _handle, bool _loop, AudioSource _audioSource, float _delay)
+        {
+            if (m_isDisabled || _handle.AudioController == null)
+            {
+                return PlayResult.Failed;
+            }
+            AudioSource channel = _audioSource ?? FindFreeChannel(_handle.AudioController.Layer);
+            if (channel == null)
+            {
+                return PlayResult.FailedNoAvailableChannels;
+            }
+            PingPongBackClip clip = channel.GetComponent<PingPongBackClip>() ?? channel.gameObject.AddComponent<PingPongBackClip>();
+            if (clip.Playing != null)
+            {
+                RemovePlaying(clip.Playing);
+            }
+
+            PlayingInfo playing = new PlayingInfo
+            {
+                AudioHandle = _handle,
+                AudioSource = channel,
+                RawSoundLoadDef = _handle.AudioController.NextSound()
+            };
+            m_playing.Add(playing);
+            clip.Playing = playing;
+
+            channel.loop = _loop;
+            channel.pitch = 1.0f;
+            if (_delay > 0.0f)
+            {
+                channel.PlayDelayed(_delay);
+            }
+            else
+            {
+                channel.Play();
+            }
+            _handle.OnStarted(channel, playing.RawSoundLoadDef, _loop);
+            return _delay > 0.0f ? PlayResult.SuccessPlayDelayed : PlayResult.Success;
+        }
+
+        // note: a channel of the layer that plays nothing, else the first channel that plays no loop
+        private AudioSource FindFreeChannel(ELayer _layer)
+        {
+            PoolEnumeratorConstruct<AudioSource> channels = _layer == ELayer.Music ? m_musicChannels : _layer == ELayer.UI ? m_uiChannels : m_effectChannels;
+            AudioSource fallback = null;
+            using (SwitchChannelsToEnumerator switchCtx = channels.SwitchChannelsTo(m_swapCondition))
+            {
+                while (switchCtx.MoveNext())
+                {
+                    PingPongBackClip clip = switchCtx.Current.GetComponent<PingPongBackClip>();
+                    if (clip == null || clip.Playing == null)
+                    {
+                        return switchCtx.Current;
+                    }
+                    if (fallback == null && !clip.Playing.AudioSource.loop)
+                    {
+                        fallback = switchCtx.Current;
+                    }
+                }
+            }
+            return fallback;
+        }
+
+        // note: frees the channel of what it plays
+        private void EndPlaying(PlayingInfo _playing)
+        {
+            if (_playing.AudioSource != null)
+            {
+                _playing.AudioSource.Stop();
+                PingPongBackClip clip = _playing.AudioSource.GetComponent<PingPongBackClip>();
+                if (clip != null && clip.Playing == _playing)
+                {
+                    clip.Playing = null;
+                }
+            }
+            m_playing.Remove(_playing);
+        }
+
+        // note: the sound of a channel played to its end
+        private void OnChannelFinished(PlayingInfo _playing)
+        {
+            AudioHandle handle = _playing.AudioHandle;
+            SRawSoundLoadDef sound = _playing.RawSoundLoadDef;
+            EndPlaying(_playing);
+            if (handle == null)
+            {
+                return;
+            }
+            handle.OnFinished(sound);
+            if (handle.StoppedFinishedStrategy.OnFinished != null)
+            {
+                handle.StoppedFinishedStrategy.OnFinished.Invoke(sound);
+            }
+            handle.StoppedFinishedStrategy.OnStoppedFinished(sound);
+        }
+
+        /// <summary> Keeps what plays on its channel, and reports the end of a sound that does not loop. </summary>
+        private class PingPongBackClip : MonoBehaviour
+        {
+            public PlayingInfo Playing { get; set; }
+
+            private void Update()
+            {
+                PlayingInfo playing = Playing;
+                if (playing == null || playing.AudioSource == null || playing.AudioHandle == null)
+                {
+                    return;
+                }
+                playing.AudioSource.volume = playing.AudioHandle.Volume * (playing.AudioHandle.AudioController != null ? playing.AudioHandle.AudioController.Volume : 1.0f);
+                if (!playing.AudioSource.loop && !playing.AudioSource.isPlaying && m_instance != null)
+                {
+                    m_instance.OnChannelFinished(playing);
+                }
+            }
+        }
+
+        private partial class AudioHandle
+        {
+            private GameID m_controllerId;
+
+            public GameID ControllerId
+            {
+                set { m_controllerId = value; }
+            }
+
+            public GameID AudioControllerId
+            {
+                get { return AudioController != null ? AudioController.Id : m_controllerId; }
+            }
+
+            public SRawSoundLoadDef CurrentSound { get; private set; }
+
+            public IVolumeFader VolumeFader
+            {
+                get { return m_volumeFader; }
+            }
+
+            public float PlaybackTime
+            {
+                get { return m_audioSource != null ? m_audioSource.time : 0.0f; }
+            }
+
+            public float PlaybackLength
+            {
+                get { return m_audioSource != null && m_audioSource.clip != null ? m_audioSource.clip.length : 0.0f; }
+            }
+
+            public ILoadStrategyEvent LoadStrategyEvent
+            {
+                get { return LoadStrategy; }
+            }
+
+            public GameID GetControllerGameID()
+            {
+                return AudioControllerId;
+            }
+
+            public PlayResult Play(bool _loop = false, AudioSource _audioSource = null, float _delay = 0)
+            {
+                Loop = _loop;
+                LastPlayResult = AudioManager.Instance.PlayOnChannel(this, _loop, _audioSource, _delay);
+                return LastPlayResult;
+            }
+
+            /// <summary> Lets the channel stay where it is when its parent goes (e.g. a sound of a character that dies). </summary>
+            public bool DetachChannelFromParent()
+            {
+                if (m_audioSource == null)
+                {
+                    return false;
+                }
+                m_audioSource.transform.parent = null;
+                return true;
+            }
+
+            public void OnStarted(AudioSource _audioSource, SRawSoundLoadDef _sound, bool _loop)
+            {
+                m_audioSource = _audioSource;
+                CurrentSound = _sound;
+                Loop = _loop;
+                IsPlaying = true;
+                _audioSource.volume = Volume * (AudioController != null ? AudioController.Volume : 1.0f);
+            }
+        }
+
+        public partial class DuckingSystemManager
+        {
+            public DuckingSystemManager(ref BBDictionary<GameID, float> _volumes, GameDB.SubDB _subDb, IEnumerable<IPlayingInfo> _playing)
+                : base(ref _volumes, _subDb)
+            {
+                m_floats = new float[QSamples];
+                m_playing = _playing as ReadOnlyCollection<PlayingInfo>;
+            }
+        }
+
+        private partial class PlayingInfo
+        {
+            public GameID MixGroup
+            {
+                get { return AudioHandle != null && AudioHandle.AudioController != null ? AudioHandle.AudioController.MixingGroups : GameID.Invalid; }
+            }
+
+            public IAudioHandle IAudioHandle
+            {
+                get { return AudioHandle; }
+            }
+        }
+
+        private partial class VolumeFader
+        {
+            // note: moves the handle's volume to _volumeTo in _time seconds of real time
+            private IEnumerator FadeVolume(float _volumeTo, float _time)
+            {
+                IsRunning = true;
+                m_shouldStop = false;
+                float volumeFrom = m_handle.Volume;
+                float elapsed = 0.0f;
+                while (elapsed < _time && !m_shouldStop)
+                {
+                    elapsed += Time.unscaledDeltaTime;
+                    m_handle.Volume = Mathf.Lerp(volumeFrom, _volumeTo, _time > 0.0f ? elapsed / _time : 1.0f);
+                    yield return null;
+                }
+                if (!m_shouldStop)
+                {
+                    m_handle.Volume = _volumeTo;
+                }
+                IsRunning = false;
+            }
+        }
+
+        /// <summary>
+        /// Makes the stopped/finished strategy of a handle from its kind.
+        /// </summary>
+        private static class FactoryStoppedFinishedStrategy
+        {
+            public static IStoppedFinishedStrategy CreateStrategyByEnum(EStoppedFinishedStrategy _eStrategy, IAudioHandle _handle)
+            {
+                StoppedFinishedStrategyBase strategy;
+                switch (_eStrategy)
+                {
+                    case EStoppedFinishedStrategy.UnloadAll:
+                        strategy = new StoppedFinishedStrategyAll(_handle.LoadStrategyEvent as ILoadStrategyUnloadAll);
+                        break;
+                    case EStoppedFinishedStrategy.UnloadCurrent:
+                        strategy = new StoppedFinishedStrategyCurrent(_handle.LoadStrategyEvent as ILoadStrategy);
+                        break;
+                    case EStoppedFinishedStrategy.NoStopPlayAndReportFinished:
+                        strategy = new StoppedFinishedStrategyNoStop();
+                        break;
+                    default:
+                        strategy = new StoppedFinishedStrategyNone();
+                        break;
+                }
+                strategy.Handle = _handle;
+                strategy.OnFinished = _handle.OnFinishedEvent;
+                return strategy;
             }
         }
     }

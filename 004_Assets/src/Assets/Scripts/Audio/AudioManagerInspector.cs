@@ -27,5 +27,10 @@ namespace Assets.Scripts.Audio
         [SerializeField]
         [Range(0.0f, 1.0f)]
         private float m_slowMotionTimeScaleMin;
+
+        public AudioListener AudioListener
+        {
+            get { return m_audioListener; }
+        }
     }
 }

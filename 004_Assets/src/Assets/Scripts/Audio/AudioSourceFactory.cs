@@ -33,6 +33,15 @@ namespace Assets.Scripts.Audio
         private readonly List<Item> m_items;
         private readonly Transform m_unusedAudioSourcesParent;
 
+        /// <summary> The audio sources the factory holds. </summary>
+        public IEnumerable<AudioSource> GetAction()
+        {
+            foreach (Item item in m_items)
+            {
+                yield return item.Channel;
+            }
+        }
+
         public void GiveBack(AudioSource _audioSource)
         {
             for (int i = 0; i < m_items.Count; ++i)

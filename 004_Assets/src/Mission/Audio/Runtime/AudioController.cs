@@ -13,7 +13,7 @@ namespace Assets.Scripts.Audio
         private List<RawSoundProperty> m_rawSoundProperties = new List<RawSoundProperty>();
 
         private float m_volume;
-        public float Volume { set { m_volume = value; } }
+        public float Volume { get { return m_volume; } set { m_volume = value; } }
 
         public ELayer Layer { private set; get; }
 
@@ -39,6 +39,43 @@ namespace Assets.Scripts.Audio
             Priority = _def.Priority;
             IgnoreSlowMotion = _def.IgnoreSlowMotion;
             AudioPlayBehaviour = new AudioPlayBehaviourRandom(_def.SoundProperties);
+            if (_def.SoundProperties != null)
+            {
+                foreach (AudioControllerDef.SoundProperty property in _def.SoundProperties)
+                {
+                    m_rawSoundProperties.Add(new RawSoundProperty(property));
+                }
+            }
+        }
+
+        /// <summary> True when the controller plays in this mixing group. </summary>
+        public bool BelongsToGroup(GameID _mixingGroup)
+        {
+            return MixingGroups == _mixingGroup;
+        }
+
+        /// <summary> The next sound to play, as the play behaviour picks it; invalid when the controller has none. </summary>
+        public SRawSoundLoadDef NextSound()
+        {
+            if (m_audioPlayBehaviour == null || m_rawSoundProperties.Count == 0)
+            {
+                return SRawSoundLoadDef.Invalid;
+            }
+            int index = m_audioPlayBehaviour.Take.Index;
+            return m_rawSoundProperties[Mathf.Clamp(index, 0, m_rawSoundProperties.Count - 1)].SoundLoadDef;
+        }
+
+        /// <summary> Unloads the controller's sounds. </summary>
+        public void Unload()
+        {
+            if (m_audioPlayBehaviour == null)
+            {
+                return;
+            }
+            foreach (RawSoundProperty property in m_rawSoundProperties)
+            {
+                m_audioPlayBehaviour.Unload(property.SoundLoadDef);
+            }
         }
     }
 }

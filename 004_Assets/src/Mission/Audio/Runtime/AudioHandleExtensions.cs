@@ -6,5 +6,30 @@ namespace Assets.Scripts.Audio
         {
             UnityEngine.Debug.Log("[Audio] " + _this.GetControllerGameID() + " is Unloaded.");
         }
+
+        /// <summary> Plays the strategy's handle on a channel of its layer. </summary>
+        public static AudioManager.PlayResult PlayLooped(this IStoppedFinishedStrategy _strategy, bool _loop)
+        {
+            return AudioManager.Instance.PlayLooped(_strategy, _loop);
+        }
+
+        /// <summary> Stops what the strategy's handle plays (a no-stop strategy lets it play to its end). </summary>
+        public static void Stop(this IStoppedFinishedStrategy _strategy)
+        {
+            AudioManager.Instance.StopPlayback(_strategy);
+        }
+
+        /// <summary> True when the strategy's handle plays on the ui channels. </summary>
+        public static bool AppliesToUiChannels(this IStoppedFinishedStrategy _strategy)
+        {
+            IAudioHandle handle = _strategy.Handle as IAudioHandle;
+            return handle != null && handle.AudioController != null && handle.AudioController.Layer == ELayer.UI;
+        }
+
+        /// <summary> Plays the controller once. </summary>
+        public static void Play(this AudioController _controller)
+        {
+            AudioManager.Instance.PlayController(_controller);
+        }
     }
 }

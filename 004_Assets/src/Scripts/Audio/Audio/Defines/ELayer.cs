@@ -6,6 +6,17 @@ namespace Assets.Scripts.Audio
 
         Effect,
         Music,
-        UI
+        UI,
+
+        // note: the master volume is the first of the channel volumes
+        Master = Invalid,
+
+        // note: the audio settings past the layers (AudioConfig.ChannelCounts)
+        SlowMotion = UI + 1,
+        SlowMotionExit,
+        PauseDucking,
+        SpecialAbilityDucking,
+        PauseEffect,
+        PauseFadeStayTime
     }
 }

@@ -4,6 +4,7 @@ namespace Assets.Scripts.Audio
     {
         UnloadAll = 0,
         UnloadCurrent,
-        UnloadNone
+        UnloadNone,
+        NoStopPlayAndReportFinished
     }
 }

@@ -52,6 +52,12 @@ namespace Database
 			{
 				return m_data.GetDefault(_id);
 			}
+
+			/// <summary> True when the entry is the group itself and this database holds it </summary>
+			public bool IsEntryOf(GameID _group, GameID _entry)
+			{
+				return _entry == _group && m_data.ContainsKey(_entry);
+			}
 		}
 
 		/// <summary> The id of no entry (the id of <see cref="GameID.Invalid"/>) </summary>
