@@ -10,6 +10,9 @@ namespace Assets.Scripts.Audio
     using SharedBaseLib.Core;
     using SharedDataLib.Mission;
     using UnityEngine;
+    using Assets.Scripts.Mission.Logic.StateMachines;
+    using Assets.Scripts.Mission.UI;
+    using Location = SolraDor.Messenger.ESkillLocation;
 
     /** @since 2014-04-30
     *  responsible for
@@ -459,6 +462,54 @@ namespace Assets.Scripts.Audio
             OnExitIngame();
             OnExitAnimus();
             UnloadSlowmoACs();
+        }
+
+        // note: the animus level is loaded: its intro, its atmosphere, the slow motion sounds
+        private void LoadAnimusEntry()
+        {
+            OnSceneLoaderStep(ELoadingStep.AnimusFullyLoaded);
+            OnAnimusFullyLoadedAndInitialized();
+        }
+
+        // note: the game time stays held for _seconds of real time, then runs again
+        private System.Collections.IEnumerator GetWaitForRealTimeContinueGameState(float _seconds)
+        {
+            float end = Time.realtimeSinceStartup + _seconds;
+            while (Time.realtimeSinceStartup < end)
+            {
+                yield return null;
+            }
+            FixedTimestep.IsActive = true;
+        }
+
+        // note: the animus sounds fade out, then the roaming music starts
+        private System.Collections.IEnumerator GetSlowlyFadeOutThenStartRoamingLoopState()
+        {
+            const float fadeTime = 2.0f;
+            foreach (IAudioHandle handle in new[] { m_hAnimus, m_hAnimusDrone, m_hEnvironmentMood })
+            {
+                if (handle != null)
+                {
+                    handle.VolumeFader.Start(0.0f, fadeTime);
+                }
+            }
+            float end = Time.realtimeSinceStartup + fadeTime;
+            while (Time.realtimeSinceStartup < end)
+            {
+                yield return null;
+            }
+            OnStartRoaming();
+        }
+
+        // note: the animus atmosphere starts after its intro
+        private System.Collections.IEnumerator GetDelayedStartAnimusAtmosphereState(float _delay)
+        {
+            float end = Time.realtimeSinceStartup + _delay;
+            while (Time.realtimeSinceStartup < end)
+            {
+                yield return null;
+            }
+            OnEnterAnimus();
         }
     }
 }

@@ -16,7 +16,8 @@ namespace Assets.Scripts.Mission
             CameraCreated,
             Unload,
             Unloaded,
-            AllDone
+            AllDone,
+            AnimusFullyLoaded
         }
 
         private enum EMissionLoadSteps

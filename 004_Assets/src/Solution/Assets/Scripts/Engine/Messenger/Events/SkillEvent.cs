@@ -31,6 +31,15 @@ namespace SolraDor.Messenger
             private set { m_skillType = value; }
         }
 
+        /// <summary> Who controls the character that used the skill. </summary>
+        public Staff.ControlType StaffType { get; private set; }
+
+        public ESkillAssassinTechnique AssassinTechnique { get; private set; }
+
+        public ESkillLocation Location { get; private set; }
+
+        public ESkillCommand ESkillCommand { get; private set; }
+
         public SkillEvent(EntityId _entityId, ESkillEventType _subType, Enum<SkillTypes> _skillType)
         {
             EntityId = _entityId;

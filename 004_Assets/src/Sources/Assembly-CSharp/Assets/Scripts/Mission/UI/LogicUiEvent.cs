@@ -172,6 +172,10 @@ namespace Assets.Scripts.Mission.UI
                 m_playerState = value;
             }
         }
+
+        public ESkillCommand ESkillCommand { get; private set; }
+
+        public AbilityType AbilityType { get; private set; }
     }
 
     public class InfoEvent : LogicUiEvent
