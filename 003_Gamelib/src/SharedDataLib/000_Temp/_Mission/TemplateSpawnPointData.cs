@@ -66,6 +66,11 @@ namespace SharedDataLib.Mission
 
         public int MaxEntityCount;
 
+        /// <summary>
+        /// The radius drawn around the spawn point in editor mode.
+        /// </summary>
+        public float EditorModeSpawnRadius;
+
         private static MissionDataSerializer.SerializeHandler serializeHandler;
 
         private static void WriteData(MissionDataSerializer serializer, XmlWriter writer)

@@ -2,9 +2,6 @@ using Mission;
 using SharedDataLib;
 using SharedDataLib.Mission;
 using UnityEngine;
-using Assets.Scripts.EventManager;
-using Assets.Scripts.Mission.Logic.Entities.Objectives;
-using Assets.Scripts.Mission.Logic.Rules;
 
 public abstract class ObjectiveTarget<TData> : ObjectiveBase<TData> , IObjectiveTarget where TData : ObjectiveTargetData, new()
 {	

@@ -1,0 +1,55 @@
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.Entities;
+using Mission;
+using SharedDataLib.Mission;
+using UnityEngine;
+
+/// <summary>
+/// A mission node that spawns a game entity (player, NPC, object) at its place.
+/// </summary>
+public abstract class MissionSpawnEntity<TData> : MissionBase<TData>, IMissionEntity where TData : MissionSpawnEntityData
+{
+    protected MissionSpawnEntity()
+    {
+    }
+
+    public EntityId EntityID { get; private set; }
+
+    public GameEntity GameEntity { get; private set; }
+
+    public float ReleaseTime { get; private set; }
+
+    /// <summary>
+    /// Where the entity was last seen, kept when it is released.
+    /// </summary>
+    public Vector3 LastKnownPosition { get; private set; }
+
+    /// <summary>
+    /// Binds the spawned entity to this node.
+    /// </summary>
+    public void SetupEntity(GameEntity _entity)
+    {
+        GameEntity = _entity;
+        if (_entity != null)
+        {
+            EntityID = _entity.Id;
+        }
+        PostSetupEntity(_entity);
+    }
+
+    protected virtual void PostSetupEntity(GameEntity _entity)
+    {
+    }
+
+    public override void OnDeactivate()
+    {
+        base.OnDeactivate();
+        SetLastKnownPosition();
+        ReleaseTime = Time.time;
+    }
+
+    public void SetLastKnownPosition()
+    {
+        LastKnownPosition = transform.position;
+    }
+}
