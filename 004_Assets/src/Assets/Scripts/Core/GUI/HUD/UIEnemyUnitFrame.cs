@@ -1,5 +1,6 @@
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.UI;
+using Assets.Scripts.UI;
 using Assets.Scripts.UI.Ingame.Behaviours;
 
 namespace Assets.Scripts.Mission.HUD
@@ -11,6 +12,8 @@ namespace Assets.Scripts.Mission.HUD
 
 		#region Public Functions
         public UIEnemyUnitFrame() { }
+
+        public override UIScreenWidgetManager.EUiScreenWidget ScreenWidgetType { get { return UIScreenWidgetManager.EUiScreenWidget.EnemyUnitFrame; } }
         
         /// <summary>
         /// On affiche le frame en fonction d'un EntityId

@@ -1,6 +1,7 @@
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.UI;
+using Assets.Scripts.UI;
 using Assets.Scripts.UI.Ingame.Behaviours;
 
 namespace Assets.Scripts.Mission.HUD
@@ -13,6 +14,10 @@ namespace Assets.Scripts.Mission.HUD
 	    {
             
 	    }
+
+	    public override UIScreenWidgetManager.EUiScreenWidget ScreenWidgetType { get { return UIScreenWidgetManager.EUiScreenWidget.MiniMap; } }
+
+	    public override UIBaseBehaviour Details { get { return m_uiMiniMapBehaviour; } }
 
 	    public override void UpdateFrame(float _deltaTime)
 	    {

@@ -1,4 +1,5 @@
 using Assets.Scripts.Mission.UI;
+using Assets.Scripts.UI;
 using Assets.Scripts.UI.Ingame;
 using Assets.Scripts.UI.Ingame.Behaviours;
 
@@ -8,6 +9,10 @@ namespace Assets.Scripts.Mission.HUD
     {
         #region Fields
         private UIMissionOutroBehaviour m_missionOutroBehaviour;
+
+        public override UIScreenWidgetManager.EUiScreenWidget ScreenWidgetType { get { return UIScreenWidgetManager.EUiScreenWidget.MissionOutro; } }
+
+        public override UIBaseBehaviour Details { get { return m_missionOutroBehaviour; } }
         private AnimationEventListener m_listener;
         #endregion Fields
 

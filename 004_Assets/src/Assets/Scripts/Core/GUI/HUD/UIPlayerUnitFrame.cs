@@ -1,11 +1,14 @@
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.UI;
+using Assets.Scripts.UI;
 using Assets.Scripts.UI.Ingame.Behaviours;
 
 namespace Assets.Scripts.Mission.HUD
 {
     public class UIPlayerUnitFrame : UIUnitFrame<UIPlayerUnitFrameBehaviour>
     {
+        public override UIScreenWidgetManager.EUiScreenWidget ScreenWidgetType { get { return UIScreenWidgetManager.EUiScreenWidget.PlayerUnitFrame; } }
+
 		#region Public Functions
         public UIPlayerUnitFrame() { }
 

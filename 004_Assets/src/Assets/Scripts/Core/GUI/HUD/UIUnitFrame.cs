@@ -15,6 +15,8 @@ namespace Assets.Scripts.Mission.HUD
 
         protected UIUnitFrame() { }
 
+        public override UIBaseBehaviour Details { get { return UnitFrameBehaviour; } }
+
         protected EntityId CurrentTargetId
         {
             set

@@ -13,6 +13,14 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
         public virtual void OnUIAlignmentChanged(bool _isRightHanded) { }
         public virtual void SetVisibility(bool _visible) { }
 
+        /// <summary>
+        /// Destroys the behaviour's widget tree.
+        /// </summary>
+        public void Destroy()
+        {
+            Object.Destroy(gameObject);
+        }
+
         void OnDestroy()
         {
 

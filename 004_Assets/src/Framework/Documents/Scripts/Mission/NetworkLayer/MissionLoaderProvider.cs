@@ -5,8 +5,12 @@ using LORNEREX.Mobile.Net.Http;
 using Database;
 using FensaZa.Communication;
 using SharedDataLib.Mission.Serialization;
+using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
+using System.Xml;
 using System.Xml.Serialization;
 using Debug = UnityEngine.Debug;
 
@@ -32,6 +36,70 @@ public class MissionLoaderProvider : FensaZa.Communication.IProvider
     // =======================================================================
     {
     }
+
+    private readonly Queue<FensaZa.Communication.Query<ResultData>> m_queuedRequests = new Queue<FensaZa.Communication.Query<ResultData>>();
+
+    public override bool Accepts(Type _type)
+    {
+        return _type == typeof(ResultData);
+    }
+
+    public override bool BeginRead<T>(FensaZa.Communication.Request _request)
+    {
+        FensaZa.Communication.Query<ResultData> query = _request as FensaZa.Communication.Query<ResultData> ?? new FensaZa.Communication.Query<ResultData>(_request.Param);
+        m_queuedRequests.Enqueue(query);
+        return false;
+    }
+
+    protected override IEnumerator UpdateAsync()
+    {
+        while (Running)
+        {
+            while (m_queuedRequests.Count == 0)
+            {
+                yield return null;
+            }
+            m_currentRequest = m_queuedRequests.Dequeue();
+            ReadMission(m_currentRequest);
+            m_currentRequest = null;
+        }
+    }
+
+    /// <summary>
+    /// Reads the mission XML of the request (given as text, or as a Resources path or a file path) into its tree.
+    /// </summary>
+    private void ReadMission(FensaZa.Communication.Query<ResultData> _query)
+    {
+        Input input = _query.Param as Input;
+        string xml = input != null ? input.FullMissionData : null;
+        if (string.IsNullOrEmpty(xml) && input != null && !string.IsNullOrEmpty(input.FullMissionUrl))
+        {
+            UnityEngine.TextAsset asset = UnityEngine.Resources.Load<UnityEngine.TextAsset>(input.FullMissionUrl);
+            if (asset != null)
+            {
+                xml = asset.text;
+            }
+            else if (File.Exists(input.FullMissionUrl))
+            {
+                xml = File.ReadAllText(input.FullMissionUrl);
+            }
+        }
+        if (string.IsNullOrEmpty(xml))
+        {
+            PotentialConnectionIssue = true;
+            _query.EndRead(new FensaZa.Communication.RequestResult(FensaZa.Communication.RequestResult.Status.Failed), null);
+            return;
+        }
+        ResultData result = new ResultData();
+        result.RuntimeAssetBundles = new HashSet<GameID>();
+        using (XmlReader reader = XmlReader.Create(new StringReader(xml)))
+        {
+            result.MissionTree = MissionSerializerReader.ReadGameObject(reader);
+        }
+        Data = result;
+        PotentialConnectionIssue = false;
+        _query.EndRead(new FensaZa.Communication.RequestResult(FensaZa.Communication.RequestResult.Status.Suceeded), result);
+    }
     // ---------------------------------------------------------------
     // Parameters
     // ---------------------------------------------------------------
@@ -42,8 +110,8 @@ public class MissionLoaderProvider : FensaZa.Communication.IProvider
 
 
       
-        public string FullMissionUrl { set { m_FullMissionUrl = value; } }
-        public string FullMissionData { set { m_FullMissionData = value; } }
+        public string FullMissionUrl { set { m_FullMissionUrl = value; } get { return m_FullMissionUrl; } }
+        public string FullMissionData { set { m_FullMissionData = value; } get { return m_FullMissionData; } }
     };
 
     // ---------------------------------------------------------------
@@ -54,6 +122,11 @@ public class MissionLoaderProvider : FensaZa.Communication.IProvider
         #region Data synchronized
         public HashSet<GameID> RuntimeAssetBundles;
         #endregion Data synchronized
+
+        /// <summary>
+        /// The mission tree read from the mission XML.
+        /// </summary>
+        public SerializedNode MissionTree;
     };
     bool isQuickRestart;
     ResultData m_lastData = null;

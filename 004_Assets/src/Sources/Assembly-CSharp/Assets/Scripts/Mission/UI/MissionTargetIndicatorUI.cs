@@ -5,13 +5,10 @@ using SolraDor.Messenger;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using UnityEngine;
 
-using TargetType = Assets.Scripts.Mission.HUD.MiniMap.MiniMapMissionPlayerController.FocusElementType;
-using IndicatorType = Assets.Scripts.Mission.HUD.MiniMap.MiniMapMissionPlayerController.FocusElement;
-using Assets.Scripts.Mission.Logic.Missions;
 
 namespace Assets.Scripts.Mission.UI
 {
-    public class MissionTargetIndicatorUI : IUISubSystemLayout
+    public class MissionTargetIndicatorUI : MonoBehaviour, IUISubSystemLayout
     {
         internal class MiniMapMissionNode
         {
@@ -53,7 +50,13 @@ namespace Assets.Scripts.Mission.UI
             {
                 m_greenMissionScreenAnchor = value;
             }
+            get
+            {
+                return m_greenMissionScreenAnchor;
+            }
         }  
+
+        public EUISubSystem SubSystem { get { return EUISubSystem.MissionTargetIndicator; } }
 
         private void UpdateMissionNodes()
         {

@@ -7,7 +7,7 @@ using UnityEngine;
 
 namespace Assets.Scripts.Mission.UI
 {
-    public class NpcInteractionUi : IUISubSystemLayout
+    public class NpcInteractionUi : MonoBehaviour, IUISubSystemLayout
     {
         private IEntityIcon m_AcceptIcon;
        
@@ -22,6 +22,8 @@ namespace Assets.Scripts.Mission.UI
         }
 
         public ScreenAnchor ScreenAnchor { get; set; }
+
+        public EUISubSystem SubSystem { get { return EUISubSystem.NpcInteraction; } }
 
         public void UpdateFrame(float _deltaTime)
         {

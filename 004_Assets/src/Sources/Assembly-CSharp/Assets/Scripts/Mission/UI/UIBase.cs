@@ -41,7 +41,17 @@ namespace Assets.Scripts.Mission.UI
         {
         }
 
-        public abstract void SetVisible(bool _value);
+        /// <summary>
+        /// Shows or hides the subsystem's widgets.
+        /// </summary>
+        public virtual void SetVisible(bool _value)
+        {
+            UIBaseBehaviour details = Details;
+            if (details != null)
+            {
+                details.SetVisibility(_value);
+            }
+        }
         
         public virtual void OnUIAlignmentChanged(bool _isRightHanded)
         {

@@ -5,6 +5,8 @@ using System;
 using SolraDor;
 using UnityEngine;
 
+using Assets.Scripts.UI;
+
 namespace Assets.Scripts.Mission.UI
 {
     public class UILoadingScreen : UIBase

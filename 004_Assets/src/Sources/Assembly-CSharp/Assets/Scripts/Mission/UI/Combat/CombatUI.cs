@@ -9,7 +9,7 @@ using SharedBaseLib.Core;
 
 namespace Assets.Scripts.Mission.UI.Combat
 {
-    public class CombatUI : IUISubSystemLayout
+    public class CombatUI : MonoBehaviour, IUISubSystemLayout
     {
         private readonly BBList<ICombatAnnotation> m_ActiveAnnotations;
         private readonly BBList<ParticipantHandler> m_ParticipantHandlers;
@@ -40,6 +40,8 @@ namespace Assets.Scripts.Mission.UI.Combat
             }
         }
         public ScreenAnchor ScreenAnchor { get; set; }
+
+        public EUISubSystem SubSystem { get { return EUISubSystem.Combat; } }
 
         public void UpdateFrame(float _deltaTime)
         {
