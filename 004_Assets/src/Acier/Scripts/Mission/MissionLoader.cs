@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using Assets.Scripts.Mission.Definitions;
 using LORNEREX.Mobile.Net;
 using LORNEREX.Mobile.Net.Http;
@@ -38,14 +40,30 @@ namespace Assets.Scripts.Mission
 
         public GameObject Root { get; private set; }
 
+        /// <summary>
+        /// The component type of each kind of mission data node (the MissionBase&lt;TData&gt; that reads it).
+        /// </summary>
+        private static Dictionary<Type, Type> s_componentTypes;
+
         public MissionLoader()
         {
-
+            if (SceneLoader.Instance != null)
+            {
+                SceneLoader.Instance.OnStep += OnSceneLoaderStep;
+            }
         }
 
         public void  OnSceneLoaderStep(SceneLoader.ELoadingStep _step)
         {
-
+            switch (_step)
+            {
+                case SceneLoader.ELoadingStep.LoadingSceneDone:
+                    InitializeMission();
+                    break;
+                case SceneLoader.ELoadingStep.Unload:
+                    Destroy();
+                    break;
+            }
         }
 
         public void AddTappedMesh( GameObject _root, GameObject _start, GameObject _end )
@@ -55,21 +73,95 @@ namespace Assets.Scripts.Mission
 
         #region BuildTree
 
+        /// <summary>
+        /// Builds the mission tree under _root: a GameObject per node, placed as the node says, carrying the
+        /// mission component that reads each of its data nodes.
+        /// </summary>
         public static void BuildTree( SerializedNode _serializedNode, GameObject _root )
         {
+            _root.name = _serializedNode.name;
+            _root.transform.localPosition = new Vector3(_serializedNode.positionx, _serializedNode.positiony, _serializedNode.positionz);
+            _root.transform.localEulerAngles = new Vector3(_serializedNode.eulerAnglesx, _serializedNode.eulerAnglesy, _serializedNode.eulerAnglesz);
 
+            foreach (SerializedNodeComponent component in _serializedNode.Components)
+            {
+                Type componentType = FindComponentType(component.DataType);
+                if (componentType == null)
+                {
+                    continue;
+                }
+                Component missionComponent = _root.AddComponent(componentType);
+                componentType.GetMethod("OnPostRead").Invoke(missionComponent, new object[] { component.NodeData });
+            }
+
+            foreach (SerializedNode child in _serializedNode.Children)
+            {
+                GameObject childObject = new GameObject(child.name);
+                childObject.transform.SetParent(_root.transform, false);
+                BuildTree(child, childObject);
+            }
         }
 
         private static void BuildTreeReadCompleted( GameObject result )
         {
+            IMissionBase[] entries = result.GetComponentsInChildren<IMissionBase>(true);
+            foreach (IMissionBase entry in entries)
+            {
+                entry.OnDeserialized();
+            }
+            foreach (IMissionBase entry in entries)
+            {
+                entry.OnReadCompleted();
+            }
+        }
 
+        private static Type FindComponentType( Type _dataType )
+        {
+            if (s_componentTypes == null)
+            {
+                s_componentTypes = new Dictionary<Type, Type>();
+                foreach (Type type in typeof(MissionLoader).Assembly.GetTypes())
+                {
+                    if (type.IsAbstract || type.IsGenericTypeDefinition)
+                    {
+                        continue;
+                    }
+                    for (Type baseType = type.BaseType; baseType != null; baseType = baseType.BaseType)
+                    {
+                        if (baseType.IsGenericType && baseType.GetGenericTypeDefinition() == typeof(MissionBase<>))
+                        {
+                            s_componentTypes[baseType.GetGenericArguments()[0]] = type;
+                            break;
+                        }
+                    }
+                }
+            }
+            Type componentType;
+            s_componentTypes.TryGetValue(_dataType, out componentType);
+            return componentType;
         }
 
         #endregion
 
         void InitializeMission()
         {
+            SceneLoader sceneLoader = SceneLoader.Instance;
+            if (sceneLoader == null || sceneLoader.LoadedMissionData == null || sceneLoader.LoadedMissionData.MissionTree == null)
+            {
+                return;
+            }
+            SerializedNode tree = sceneLoader.LoadedMissionData.MissionTree;
+            Root = new GameObject(tree.name);
+            sceneLoader.Root = Root;
+            BuildTree(tree, Root);
+            BuildTreeReadCompleted(Root);
+            MissionMain = Root.GetComponent<MissionRoot>();
 
+            SetupEnvironment();
+            SetupInteractors();
+
+            State = new MissionPhase(MissionMain);
+            InvokeOnMissionLoaded();
         }
 
         void InvokeOnMissionLoaded()
@@ -97,6 +189,21 @@ namespace Assets.Scripts.Mission
         #endregion
         public void Destroy()
         {
+            if (SceneLoader.Instance != null)
+            {
+                SceneLoader.Instance.OnStep -= OnSceneLoaderStep;
+            }
+            if (State != null)
+            {
+                State.Destroy();
+                State = null;
+            }
+            if (Root != null)
+            {
+                Object.Destroy(Root);
+                Root = null;
+            }
+            MissionMain = null;
         }
     }
 }

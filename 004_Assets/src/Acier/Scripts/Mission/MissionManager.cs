@@ -67,8 +67,13 @@ namespace Assets.Scripts.Mission
 
         public MissionManager()
         {
-
+            m_objectives = new SharedBaseLib.Core.BBList<global::Mission.IObjectiveBase>();
         }
+
+        /// <summary>
+        /// The root object of the loaded mission tree.
+        /// </summary>
+        public GameObject Root { get { return m_missionLoader != null ? m_missionLoader.Root : null; } }
 
 
         
@@ -81,66 +86,184 @@ namespace Assets.Scripts.Mission
 
 
 
+        /// <summary>
+        /// Starts the loaded mission.
+        /// </summary>
         public void Go( )
         {
+            if (!m_isMissionLoaded || m_missionState != EMissionState.WaitingForGo)
+            {
+                return;
+            }
+            HandleMissionStateChanged(EMissionState.InProgress);
         }
 
+        /// <summary>
+        /// Gets ready for the mission the scene loader loads next.
+        /// </summary>
         public void PrepareMissionLoad( bool _isQuickRestart )
         {
-            
+            DeInitMissionSystem();
+            PreInitMissionSystem();
+            DoIntroduction = !_isQuickRestart;
+            m_missionLoader = new MissionLoader();
+            m_missionLoader.OnMissionLoaded += OnMissionLoaded;
+            m_nextJob = EMissionJob.JobInitMission;
+            HandleMissionStateChanged(_isQuickRestart ? EMissionState.Reloading : EMissionState.Loading);
         }
 
         private void HandleMissionStateChanged( EMissionState state )
         {
+            if (m_missionState == state)
+            {
+                return;
+            }
+            m_missionState = state;
+            if (_onMissionStateChanged != null)
+            {
+                _onMissionStateChanged(state);
+            }
         }
 
         private void ConnectObjectives()
         {
+            foreach (IObjectiveBase objective in m_objectives)
+            {
+                objective.OnStateChanged += OnStateChanged;
+            }
         }
 
         void DeInitMissionSystem()
         {
+            DisconnectObjectives();
+            m_objectives.Clear();
+            if (m_missionLoader != null)
+            {
+                m_missionLoader.OnMissionLoaded -= OnMissionLoaded;
+                m_missionLoader.Destroy();
+                m_missionLoader = null;
+            }
+            Phase = null;
+            m_isMissionLoaded = false;
         }
 
         void DisconnectObjectives()
         {
+            foreach (IObjectiveBase objective in m_objectives)
+            {
+                objective.OnStateChanged -= OnStateChanged;
+            }
         }
 
         void EndMission()
         {
+            m_isMissionEnded = true;
+            DisconnectObjectives();
+            HandleMissionStateChanged(m_isMissionCompleted ? EMissionState.Success : EMissionState.Failed);
         }
 
+        /// <summary>
+        /// Runs the mission's jobs and, while it is in progress, its objectives; ends it once decided.
+        /// </summary>
         public void Update()
         {
+            switch (m_nextJob)
+            {
+                case EMissionJob.JobInitMission:
+                    if (m_isMissionLoaded)
+                    {
+                        InitMissionSystem();
+                        m_nextJob = EMissionJob.JobInitMissionPhase2;
+                    }
+                    return;
+                case EMissionJob.JobInitMissionPhase2:
+                    MissionLoadProgress = c_MissionPhase2Progress;
+                    m_nextJob = EMissionJob.JobEmpty;
+                    HandleMissionStateChanged(EMissionState.WaitingForGo);
+                    return;
+            }
 
+            if (m_missionState == EMissionState.InProgress && Phase != null)
+            {
+                Phase.Update();
+            }
+
+            if (m_missionEndTime > 0.0f && !m_isMissionEnded && !WaitForRevive && Time.time >= m_missionEndTime)
+            {
+                if (m_isMissionCompleted && DoOutro)
+                {
+                    StartOutro();
+                }
+                else
+                {
+                    EndMission();
+                }
+            }
         }
 
         void InitMissionSystem()
         {
-
+            Phase = m_missionLoader.State;
+            m_objectives.Clear();
+            if (Phase != null)
+            {
+                m_objectives.AddRange(Phase.Objectives);
+            }
+            m_missionType = m_missionLoader.MissionMain != null ? m_missionLoader.MissionMain.GetData().MissionDesc.MissionType : EMissionType.Mission_EMissionType;
+            DoOutro = m_missionType != EMissionType.Animus_EMissionType;
+            ConnectObjectives();
         }
 
         void OnMissionLoaded( MissionLoader _sender )
         {
             Debug.Log("Mission loaded");
+            m_isMissionLoaded = true;
+            MissionLoadProgress = 0.5f;
         }
 
+        /// <summary>
+        /// An objective is decided: a failed primary objective fails the mission, all fulfilled complete it.
+        /// </summary>
         private void OnStateChanged( IObjectiveBase _objective )
         {
-
+            if (m_ignoreObjectiveStateChange || m_missionEndTime > 0.0f)
+            {
+                return;
+            }
+            if (_objective.Result == EObjectiveResult.Failed)
+            {
+                m_isMissionCompleted = false;
+                m_missionEndTime = Time.time + c_MissionEndDuration;
+            }
+            else if (Phase != null && Phase.AreObjectivesFullfilled)
+            {
+                m_isMissionCompleted = true;
+                m_missionEndTime = Time.time + c_MissionEndDuration;
+            }
         }
 
         void StartOutro()
         {
-
+            m_ignoreObjectiveStateChange = true;
+            HandleMissionStateChanged(EMissionState.ShowOutro);
+            EndOutro();
         }
 
         void EndOutro()
         {
+            m_ignoreObjectiveStateChange = false;
+            EndMission();
         }
 
         void PreInitMissionSystem()
         {
+            m_isMissionCompleted = false;
+            m_isMissionEnded = false;
+            m_isMissionLoaded = false;
+            m_ignoreObjectiveStateChange = false;
+            m_missionEndTime = 0.0f;
+            MissionLoadProgress = 0.0f;
+            WaitForRevive = false;
         }
 
 

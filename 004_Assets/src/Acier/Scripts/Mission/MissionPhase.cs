@@ -36,23 +36,115 @@ namespace Assets.Scripts.Mission
 
         public MissionPhase(MissionRoot _root)
         {
+            Root = _root;
+            MissionEntries = new SharedBaseLib.Core.BBList<IMissionBase>();
+            m_objectives = new SharedBaseLib.Core.BBList<global::Mission.IObjectiveBase>();
+            m_updateObjectives = new SharedBaseLib.Core.BBList<global::Mission.IObjectiveBase>();
+            m_newEntries = new SharedBaseLib.Core.BBList<IMissionBase>();
+            m_EntriestoUnregister = new SharedBaseLib.Core.BBList<IMissionBase>();
+            if (_root == null)
+            {
+                return;
+            }
 
+            MissionPlayerSpawn = _root.GetComponentInChildren<MissionPlayerSpawn>(true);
+            foreach (IMissionBase entry in _root.GetComponentsInChildren<IMissionBase>(true))
+            {
+                MissionEntries.Add(entry);
+                IObjectiveBase objective = entry as IObjectiveBase;
+                if (objective != null)
+                {
+                    m_objectives.Add(objective);
+                    m_updateObjectives.Add(objective);
+                }
+            }
+            foreach (IMissionBase entry in MissionEntries)
+            {
+                entry.OnPreActivate();
+            }
+            foreach (IMissionBase entry in MissionEntries)
+            {
+                entry.OnActivate();
+            }
         }
+
+        /// <summary>
+        /// The objectives of the mission.
+        /// </summary>
+        public SharedBaseLib.Core.BBList<IObjectiveBase> Objectives { get { return m_objectives; } }
+
+        /// <summary>
+        /// Whether every objective of the mission is fulfilled.
+        /// </summary>
+        public bool AreObjectivesFullfilled { get { return m_objectives.Count > 0 && m_objectives.TrueForAll(s_isObjectiveFullfilled); } }
 
         public void Destroy()
         {
+            foreach (IMissionBase entry in MissionEntries)
+            {
+                if (entry.IsActive)
+                {
+                    entry.OnDeactivate();
+                }
+            }
+            MissionEntries.Clear();
+            m_objectives.Clear();
+            m_updateObjectives.Clear();
+            m_newEntries.Clear();
         }
 
+        /// <summary>
+        /// Gives the failed objectives another try.
+        /// </summary>
         public void Revive()
         {
+            foreach (IObjectiveBase objective in m_objectives)
+            {
+                objective.PrepareRevive();
+            }
         }
 
         public void RemoveMissionEntry(IMissionBase _entry)
         {
+            m_EntriestoUnregister.Add(_entry);
         }
 
+        /// <summary>
+        /// Updates the objectives each frame, each turn once, then takes out the entries removed meanwhile.
+        /// </summary>
         public void Update()
         {
+            int turn = UnityEngine.Time.frameCount;
+            bool newTurn = turn != m_lastUpdateTurn;
+            m_lastUpdateTurn = turn;
+
+            foreach (IObjectiveBase objective in m_updateObjectives.ToArray())
+            {
+                objective.UpdateFrame();
+                if (newTurn)
+                {
+                    objective.UpdateTurn();
+                }
+            }
+
+            if (m_EntriestoUnregister.Count > 0)
+            {
+                foreach (IMissionBase entry in m_EntriestoUnregister)
+                {
+                    if (entry.IsActive)
+                    {
+                        entry.OnDeactivate();
+                    }
+                    MissionEntries.Remove(entry);
+                    IObjectiveBase objective = entry as IObjectiveBase;
+                    if (objective != null)
+                    {
+                        m_objectives.Remove(objective);
+                        m_updateObjectives.Remove(objective);
+                    }
+                }
+                m_EntriestoUnregister.Clear();
+            }
         }
 
         SharedBaseLib.Core.BBList<IMissionBase> m_EntriestoUnregister = null;
@@ -60,10 +152,22 @@ namespace Assets.Scripts.Mission
         
         public void OnWidgetPress(string _path)
         {
+            foreach (IObjectiveBase objective in m_objectives)
+            {
+                ObjectiveUi objectiveUi = objective as ObjectiveUi;
+                if (objectiveUi != null && objectiveUi.IsActive)
+                {
+                    objectiveUi.OnWidgetPress(_path);
+                }
+            }
         }
 
         public void FinalizeProgress()
         {
+            if (_onProgress != null)
+            {
+                _onProgress();
+            }
         }
     }
 

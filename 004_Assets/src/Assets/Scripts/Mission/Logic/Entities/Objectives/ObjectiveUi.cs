@@ -27,5 +27,9 @@ public class ObjectiveUi : ObjectiveBase<ObjectiveUiData>
 
 	public void OnWidgetPress( string _path )
 	{
+		if (GetData() != null && GetData().TargetPath == _path)
+		{
+			Complete();
+		}
 	}
 }
