@@ -1,4 +1,3 @@
-using Assets.Scripts.Mission.Configuration;
 using UnityEngine;
 
 using Debug = UnityEngine.Debug;
@@ -8,9 +7,11 @@ namespace SolraDor.Debug.UI {
         public override void OnMenu() { }
 
         void Slider(string _title, float _in, out float _out, float _min, float _max) {
+            _out = Mathf.Clamp(_in, _min, _max);
         }
 
         void Slider(string _title, int _in, out int _out, int _min, int _max) {
+            _out = Mathf.Clamp(_in, _min, _max);
         }
 
         void Field(string _title, int _value) {
