@@ -17,6 +17,17 @@ namespace Assets.Scripts.UI.Ingame.MiniMap
         {
         }
 
+        /// <summary>
+        /// The entities of the map under _parent; those clipped at the map's border under _clippedParent.
+        /// </summary>
+        public UIMiniMapEntities(GameObject _parent, GameObject _clippedParent)
+            : this(_parent, null, 0.0f)
+        {
+            m_goClippedRoot = _clippedParent;
+        }
+
+        private GameObject m_goClippedRoot;
+
         private readonly List<MiniMapEntity> m_entities;
         private readonly float m_visibleSize;
         private GameObject m_goRoot;

@@ -14,6 +14,22 @@ namespace Assets.Scripts.UI.Ingame.MiniMap
         {
         }
 
+        /// <summary>
+        /// The mission nodes shown on the behaviour's map.
+        /// </summary>
+        public UIMiniMapMissionNodes(Assets.Scripts.UI.Ingame.Behaviours.UIMiniMapBehaviour _behaviour)
+            : this(_behaviour.EntityContainer, null, _behaviour.m_visibleSize)
+        {
+        }
+
+        /// <summary>
+        /// Takes the mission nodes off the map.
+        /// </summary>
+        public void Clear()
+        {
+            OnMissionUnload();
+        }
+
         private readonly List<MiniMapMissionNode> m_missionNodes;
         private readonly float m_visibleSize;
         private GameObject m_goRoot;

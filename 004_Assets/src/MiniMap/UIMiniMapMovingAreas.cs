@@ -15,6 +15,31 @@ namespace Assets.Scripts.UI.Ingame.MiniMap
         {
         }
 
+        /// <summary>
+        /// The moving areas shown on the behaviour's map.
+        /// </summary>
+        public UIMiniMapMovingAreas(Assets.Scripts.UI.Ingame.Behaviours.UIMiniMapBehaviour _behaviour)
+            : this(_behaviour.EntityContainer, null, _behaviour.m_visibleSize)
+        {
+        }
+
+        /// <summary>
+        /// The mission's areas moved or changed: they are drawn again.
+        /// </summary>
+        public void OnAreasUpdated()
+        {
+            ClearAreas();
+            CreateAreasInternal();
+        }
+
+        /// <summary>
+        /// Takes the areas off the map.
+        /// </summary>
+        public void Clear()
+        {
+            OnMissionUnload();
+        }
+
         private readonly List<MovingArea> m_movingAreas;
         private readonly float m_visibleSize;
         private GameObject m_goRoot;

@@ -10,5 +10,9 @@ namespace Mission {
         Success,
         Reloading,
         Unloading,
+        Initialized,
+        RequestingPause,
+        Paused,
+        Running = InProgress,
     }
 }

@@ -2,6 +2,9 @@ using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.UI;
 using Assets.Scripts.UI.Ingame.Behaviours;
 using SharedBaseLib;
+using System;
+using Assets.Scripts.Mission.HUD;
+using UnityEngine;
 
 namespace Assets.Scripts.Mission.UI
 {
@@ -79,6 +82,38 @@ namespace Assets.Scripts.Mission.UI
 
         public virtual void OnMissionUnloaded()
         {
+        }
+
+        /// <summary>
+        /// Keeps the subsystem's widgets at the side or corner of the screen its ScreenAnchor names.
+        /// </summary>
+        protected void UpdateTransformations()
+        {
+            UIBaseBehaviour details = Details;
+            if (details == null || !Enum.IsDefined(typeof(ScreenAnchor), ScreenAnchor))
+            {
+                return;
+            }
+            Direction anchor = (Direction)ScreenAnchor;
+            float x = (anchor & Direction.Left) != 0 ? -Screen.width * 0.5f : (anchor & Direction.Right) != 0 ? Screen.width * 0.5f : 0.0f;
+            float y = (anchor & Direction.Top) != 0 ? Screen.height * 0.5f : (anchor & Direction.Bottom) != 0 ? -Screen.height * 0.5f : 0.0f;
+            details.transform.localPosition = new Vector3(x, y, details.transform.localPosition.z);
+        }
+
+        /// <summary>
+        /// Stops drawing the subsystem's sprites (at the end of the mission).
+        /// </summary>
+        protected void TearDownSprites()
+        {
+            UIBaseBehaviour details = Details;
+            if (details == null)
+            {
+                return;
+            }
+            foreach (UISprite sprite in details.GetComponentsInChildren<UISprite>(true))
+            {
+                sprite.enabled = false;
+            }
         }
     }
 }
