@@ -1,22 +1,23 @@
-using Mission;
 using SharedDataLib.Mission;
-using UnityEngine;
 
 /// <summary>
 /// A node of the mission tree: the component that a mission data node (a MissionBaseData read from the
 /// mission XML) becomes on its GameObject.
 /// </summary>
-public abstract class MissionBase<TData> : MonoBehaviour, IMissionBase where TData : MissionBaseData
+public abstract class MissionBase<TData> : MissionMonoBehaviour where TData : MissionBaseData
 {
     private TData m_data;
+    private bool m_isActive;
 
     protected MissionBase()
     {
     }
 
-    public bool IsActive { get; private set; }
-
-    public bool IsDynamic { get; set; }
+    public override bool IsActive
+    {
+        get { return m_isActive; }
+        protected set { m_isActive = value; }
+    }
 
     /// <summary>
     /// The mission data node this component was read from.
@@ -29,29 +30,25 @@ public abstract class MissionBase<TData> : MonoBehaviour, IMissionBase where TDa
     /// <summary>
     /// Called by the loader with the data node read for this component.
     /// </summary>
-    public virtual void OnPostRead(MissionBaseData _nodeData)
+    public override void OnPostRead(MissionBaseData _nodeData)
     {
         m_data = _nodeData as TData;
     }
 
-    public virtual void OnDeserialized()
+    public override void OnDeserialized()
     {
     }
 
-    public virtual void OnReadCompleted()
+    public override void OnPreActivate()
     {
     }
 
-    public virtual void OnPreActivate()
-    {
-    }
-
-    public virtual void OnActivate()
+    public override void OnActivate()
     {
         IsActive = true;
     }
 
-    public virtual void OnDeactivate()
+    public override void OnDeactivate()
     {
         IsActive = false;
     }

@@ -41,7 +41,7 @@ namespace Assets.Scripts.Mission
         public GameObject Root { get; private set; }
 
         /// <summary>
-        /// The component type of each kind of mission data node (the MissionBase&lt;TData&gt; that reads it).
+        /// The component type of each kind of mission data node (the mission behaviour that reads it).
         /// </summary>
         private static Dictionary<Type, Type> s_componentTypes;
 
@@ -90,8 +90,8 @@ namespace Assets.Scripts.Mission
                 {
                     continue;
                 }
-                Component missionComponent = _root.AddComponent(componentType);
-                componentType.GetMethod("OnPostRead").Invoke(missionComponent, new object[] { component.NodeData });
+                MissionMonoBehaviour missionComponent = (MissionMonoBehaviour)_root.AddComponent(componentType);
+                missionComponent.OnPostRead(component.NodeData);
             }
 
             foreach (SerializedNode child in _serializedNode.Children)
@@ -122,17 +122,30 @@ namespace Assets.Scripts.Mission
                 s_componentTypes = new Dictionary<Type, Type>();
                 foreach (Type type in typeof(MissionLoader).Assembly.GetTypes())
                 {
-                    if (type.IsAbstract || type.IsGenericTypeDefinition)
+                    if (type.IsAbstract || type.IsGenericTypeDefinition || !typeof(MissionMonoBehaviour).IsAssignableFrom(type))
                     {
                         continue;
                     }
-                    for (Type baseType = type.BaseType; baseType != null; baseType = baseType.BaseType)
+                    Type dataType = null;
+                    for (Type baseType = type.BaseType; baseType != null && dataType == null; baseType = baseType.BaseType)
                     {
                         if (baseType.IsGenericType && baseType.GetGenericTypeDefinition() == typeof(MissionBase<>))
                         {
-                            s_componentTypes[baseType.GetGenericArguments()[0]] = type;
-                            break;
+                            dataType = baseType.GetGenericArguments()[0];
                         }
+                    }
+                    if (dataType == null)
+                    {
+                        // A mission behaviour that keeps its data node in a Data property
+                        PropertyInfo data = type.GetProperty("Data", BindingFlags.Public | BindingFlags.Instance);
+                        if (data != null && typeof(MissionBaseData).IsAssignableFrom(data.PropertyType))
+                        {
+                            dataType = data.PropertyType;
+                        }
+                    }
+                    if (dataType != null)
+                    {
+                        s_componentTypes[dataType] = type;
                     }
                 }
             }

@@ -1,8 +1,0 @@
-using SharedDataLib.Mission;
-
-/// <summary>
-/// A formation of NPCs in the mission tree, which a patrol follows.
-/// </summary>
-public class MissionNpcFormation : MissionBase<MissionNpcFormationData>
-{
-}
