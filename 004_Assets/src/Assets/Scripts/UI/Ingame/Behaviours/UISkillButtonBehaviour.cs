@@ -22,6 +22,11 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
             TopRight,
         }
         public EDirection Direction = EDirection.TopMiddle;
+
+        /// <summary>
+        /// The depth of the wheel's widgets in front of its centre.
+        /// </summary>
+        public const float c_zDistanceFromCenter = 0.0f;
         public override Enum<SkillTypes> SkillType { protected set; get; }
 
         [SerializeField]
@@ -42,6 +47,14 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
         Texture2D m_skillPressed;
         Texture2D m_skillReleased;
         ISkillDefinition m_skillDescription;
+
+        /// <summary>
+        /// Places the button on the wheel at its direction.
+        /// </summary>
+        public void Init()
+        {
+            UpdateSkillLayout();
+        }
 
         public override void OnPressed()
         { 

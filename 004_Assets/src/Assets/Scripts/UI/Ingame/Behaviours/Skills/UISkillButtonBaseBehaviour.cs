@@ -41,6 +41,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Skills
         public virtual Enum<SkillTypes>     SkillType
         {
             protected set { m_skillType = value; m_currentSkillStatus = ESkillStatus.None; }
+            get { return m_skillType; }
         }
 
         public bool                 IsSelected

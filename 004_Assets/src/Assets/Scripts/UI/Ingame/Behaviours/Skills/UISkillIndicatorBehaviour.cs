@@ -29,6 +29,23 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Skills
             }
         }
 
+        /// <summary>
+        /// Starts the indicator with no skill behind it.
+        /// </summary>
+        public void Init()
+        {
+            m_status = EStatus.Invalid;
+            IndicatorStatus = EStatus.NoSkill;
+        }
+
+        /// <summary>
+        /// Shows the indicator's current status again.
+        /// </summary>
+        public void UpdateState()
+        {
+            UpdateIndicator();
+        }
+
         private void UpdateIndicator()
         {
             switch (m_status)

@@ -11,6 +11,14 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Skills
 
         private UISkillButtonBehaviour m_currentSelected;
 
+        /// <summary>
+        /// The skill buttons of the wheel.
+        /// </summary>
+        public List<UISkillButtonBehaviour> SkillButtonBehaviours
+        {
+            get { return m_children; }
+        }
+
         public UISkillButtonBehaviour CurrentSelected
         {
             set
