@@ -20,6 +20,11 @@ public abstract class UIRect : MonoBehaviour
             this.relative = relative;
         }
 
+        public void Set(float relative)
+        {
+            this.relative = relative;
+        }
+
         public void Set(float relative, float absolute)
         {
             this.relative = relative;

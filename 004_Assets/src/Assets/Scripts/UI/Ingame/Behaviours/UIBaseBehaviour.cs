@@ -10,6 +10,11 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
 
         protected bool m_visible = false;
 
+        /// <summary>
+        /// Whether the widget is laid out for the right hand.
+        /// </summary>
+        public bool IsRightHanded { get { return m_rightHandedAlignment; } }
+
         public virtual void OnUIAlignmentChanged(bool _isRightHanded) { }
         public virtual void SetVisibility(bool _visible) { }
 

@@ -1,4 +1,8 @@
+using Assets.Scripts.Mission.UI.LogicInterface;
+using Assets.Scripts.Mission.Utilities;
+using Assets.Scripts.UI.Utils;
 using UnityEngine;
+using static Assets.Scripts.Mission.Definitions.SkillData;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours.Skills
 {
@@ -13,6 +17,26 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Skills
             foreach (UIWidget widget in GetComponentsInChildren<UIWidget>(true))
             {
                 widget.color = tint;
+            }
+        }
+
+        /// <summary>
+        /// Sets the button up for the skill, enabled.
+        /// </summary>
+        public void Init(Enum<SkillTypes> _skillType)
+        {
+            Init(_skillType, true);
+        }
+
+        /// <summary>
+        /// Plays the button's show tween.
+        /// </summary>
+        public void StartFwTween()
+        {
+            UITweenHelper tweenHelper = GetComponent<UITweenHelper>();
+            if (tweenHelper != null)
+            {
+                tweenHelper.StartFwTween();
             }
         }
 
