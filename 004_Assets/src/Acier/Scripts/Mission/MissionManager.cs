@@ -222,7 +222,7 @@ namespace Assets.Scripts.Mission
         }
 
         /// <summary>
-        /// An objective is decided: a failed primary objective fails the mission, all fulfilled complete it.
+        /// An objective is decided: a failed primary objective fails the mission, all primary ones fulfilled complete it.
         /// </summary>
         private void OnStateChanged( IObjectiveBase _objective )
         {
@@ -230,7 +230,7 @@ namespace Assets.Scripts.Mission
             {
                 return;
             }
-            if (_objective.Result == EObjectiveResult.Failed)
+            if (_objective.Result == EObjectiveResult.Failed && Phase != null && Phase.IsPrimary(_objective))
             {
                 m_isMissionCompleted = false;
                 m_missionEndTime = Time.time + c_MissionEndDuration;

@@ -51,20 +51,28 @@ namespace Assets.Scripts.Mission
             foreach (IMissionBase entry in _root.GetComponentsInChildren<IMissionBase>(true))
             {
                 MissionEntries.Add(entry);
+                m_entryData[entry] = ReadNodeData(entry);
                 IObjectiveBase objective = entry as IObjectiveBase;
                 if (objective != null)
                 {
                     m_objectives.Add(objective);
                     m_updateObjectives.Add(objective);
+                    objective.OnStateChanged += OnObjectiveStateChanged;
                 }
             }
             foreach (IMissionBase entry in MissionEntries)
             {
-                entry.OnPreActivate();
+                if (IsInitiallyActive(entry))
+                {
+                    entry.OnPreActivate();
+                }
             }
             foreach (IMissionBase entry in MissionEntries)
             {
-                entry.OnActivate();
+                if (IsInitiallyActive(entry))
+                {
+                    entry.OnActivate();
+                }
             }
         }
 
@@ -74,12 +82,23 @@ namespace Assets.Scripts.Mission
         public SharedBaseLib.Core.BBList<IObjectiveBase> Objectives { get { return m_objectives; } }
 
         /// <summary>
-        /// Whether every objective of the mission is fulfilled.
+        /// Whether every primary objective of the mission is fulfilled.
         /// </summary>
-        public bool AreObjectivesFullfilled { get { return m_objectives.Count > 0 && m_objectives.TrueForAll(s_isObjectiveFullfilled); } }
+        public bool AreObjectivesFullfilled
+        {
+            get
+            {
+                System.Collections.Generic.List<IObjectiveBase> primaries = m_objectives.FindAll(IsPrimary);
+                return primaries.Count > 0 && primaries.TrueForAll(s_isObjectiveFullfilled);
+            }
+        }
 
         public void Destroy()
         {
+            foreach (IObjectiveBase objective in m_objectives)
+            {
+                objective.OnStateChanged -= OnObjectiveStateChanged;
+            }
             foreach (IMissionBase entry in MissionEntries)
             {
                 if (entry.IsActive)
@@ -91,6 +110,7 @@ namespace Assets.Scripts.Mission
             m_objectives.Clear();
             m_updateObjectives.Clear();
             m_newEntries.Clear();
+            m_entryData.Clear();
         }
 
         /// <summary>
@@ -117,6 +137,15 @@ namespace Assets.Scripts.Mission
             int turn = UnityEngine.Time.frameCount;
             bool newTurn = turn != m_lastUpdateTurn;
             m_lastUpdateTurn = turn;
+
+            if (m_newEntries.Count > 0)
+            {
+                foreach (IMissionBase entry in m_newEntries.ToArray())
+                {
+                    Activate(entry);
+                }
+                m_newEntries.Clear();
+            }
 
             foreach (IObjectiveBase objective in m_updateObjectives.ToArray())
             {
