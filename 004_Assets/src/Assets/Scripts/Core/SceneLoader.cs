@@ -12,6 +12,11 @@ namespace Assets.Scripts.Mission
         public enum ELoadingStep
         {
             LoadingStart,
+            WaitingAnimus,
+            LoadingMission,
+            AssetBundle,
+            LoadingSpawn,
+            Components,
             LoadingFailed,
             LoadingSucceeded,
             LoadingMissionDone,
@@ -21,11 +26,6 @@ namespace Assets.Scripts.Mission
             Unload,
             Unloaded,
             AllDone,
-            WaitingAnimus,
-            LoadingMission,
-            AssetBundle,
-            LoadingSpawn,
-            Components,
             AnimusFullyLoaded
         }
 
