@@ -131,5 +131,12 @@ namespace Assets.Scripts.UI.ScreenManager
         protected virtual void OnDestroyScreen()
         {
         }
+
+        /// <summary>The screen ids under the names the tutorial flows use, joined to <see cref="EScreenID"/>.</summary>
+        public static class EUIScreenId
+        {
+            public const EScreenID DecryptionScreen = EScreenID.UIDecrytionScreen;
+            public const EScreenID AssassinInventoryScreen = EScreenID.AssassinInventory;
+        }
     }
 }

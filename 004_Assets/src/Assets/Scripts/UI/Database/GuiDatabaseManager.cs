@@ -16,5 +16,13 @@ namespace Assets.Scripts.UI.Database
         {
             get { return s_templateManager; }
         }
+
+        /// <summary>
+        /// The text of a key of a localisation table in the current language (the key's id is the name "table.key").
+        /// </summary>
+        public static string GetLocalization(string _table, string _key)
+        {
+            return new Localization.StringId(_table + "." + _key).GetLocalizedString();
+        }
     }
 }

@@ -14,6 +14,21 @@ namespace Assets.Scripts.UI.Tutorial
 
         private bool m_depthIncremented;
 
+        /// <summary>Called when the player taps the blocker.</summary>
+        public List<EventDelegate> m_onFullscreenButtonPressed = new List<EventDelegate>();
+
+        public void SetActive(bool _active)
+        {
+            gameObject.SetActive(_active);
+            if (!_active)
+                m_onFullscreenButtonPressed.Clear();
+        }
+
+        private void OnClick()
+        {
+            EventDelegate.Execute(m_onFullscreenButtonPressed);
+        }
+
         public void SetNonBlocked(List<UIWidget> _widgets)
         {
             GetComponent<UIWidget>().depth = UI.Utils.Extensions.TransformExtensions.GetMaxWidgetDepth(transform.parent) + 1;

@@ -1,3 +1,5 @@
+using System;
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -13,6 +15,10 @@ namespace Assets.Scripts.UI.Tutorial
         private List<EffectEntry> m_effects;
 
         private bool m_showEffects;
+
+        private readonly List<TutorialFlowBase> m_childFlows = new List<TutorialFlowBase>();
+
+        private readonly List<EventDelegate> m_onFlowEvent = new List<EventDelegate>();
 
         public abstract bool ConditionAllowShow();
 
@@ -51,6 +57,55 @@ namespace Assets.Scripts.UI.Tutorial
 
             AcierProtocol.Counter counter = profile.counters.counters.Find(_c => _c.type == AcierProtocol.ECounterType.TutorialFirstContactStep);
             return (counter == null ? 0L : counter.num) == (long)_step;
+        }
+
+        /// <summary>Adds a flow that runs under this one; it is deactivated with it.</summary>
+        public void AddChildFlow(TutorialFlowBase _flow)
+        {
+            if (_flow != null && !m_childFlows.Contains(_flow))
+                m_childFlows.Add(_flow);
+        }
+
+        /// <summary>Adds a callback that is called when this flow completes.</summary>
+        public void AddEventDelegate(EventDelegate.Callback _callback)
+        {
+            EventDelegate.Add(m_onFlowEvent, _callback);
+        }
+
+        /// <summary>Ends the flow: its children and itself are deactivated, then the callbacks are called.</summary>
+        protected void CompleteFlow()
+        {
+            foreach (TutorialFlowBase child in m_childFlows)
+            {
+                if (child != null && child.IsActive)
+                    child.Deactivate();
+            }
+
+            if (IsActive)
+            {
+                Deactivate();
+                IsActive = false;
+            }
+
+            EventDelegate.Execute(m_onFlowEvent);
+        }
+
+        /// <summary>Ends the flow once the delay has passed.</summary>
+        protected void CompleteFlow(TimeSpan _delay)
+        {
+            StartCoroutine(CompleteFlowAfter(_delay));
+        }
+
+        /// <summary>The control object of the given type in the scene (a screen's data or page), or null.</summary>
+        protected T GetControlObject<T>() where T : Component
+        {
+            return FindObjectOfType<T>();
+        }
+
+        private IEnumerator CompleteFlowAfter(TimeSpan _delay)
+        {
+            yield return new WaitForSeconds((float)_delay.TotalSeconds);
+            CompleteFlow();
         }
 
         protected void ActivateBackButton(bool _activate)

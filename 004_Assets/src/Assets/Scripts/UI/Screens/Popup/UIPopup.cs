@@ -49,6 +49,29 @@ namespace Assets.Scripts.UI.Screens.Popup
             Top,
         }
 
+        /// <summary>What the tutorial flows ask of a popup over the event board.</summary>
+        public enum EEvent
+        {
+            AddDepthIncrement,
+            Push,
+            Next,
+            Remove,
+        }
+
+        /// <summary>An event of the board about a static popup.</summary>
+        public class PopupEvent : Assets.Scripts.UI.Tutorial.Event
+        {
+            public PopupEvent(UIStaticPopup _popup, EEvent _event)
+                : base(_event, _popup)
+            {
+            }
+
+            public UIStaticPopup Popup
+            {
+                get { return (UIStaticPopup)Data; }
+            }
+        }
+
         [Serializable]
         private sealed class PrefabHandle
         {

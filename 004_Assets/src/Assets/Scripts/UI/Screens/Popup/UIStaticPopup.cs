@@ -13,6 +13,58 @@ namespace Assets.Scripts.UI.Screens.Popup
         [SerializeField]
         private UIExtendedLabel m_Text;
 
+        private string m_screenPosition;
+        private string m_arrowPosition;
+        private object m_information;
+
+        /// <summary>Where on the screen the popup stands (a position name such as "PositionCenter").</summary>
+        public string ScreenPosition
+        {
+            get { return m_screenPosition; }
+        }
+
+        /// <summary>Where the popup's arrow points (a position name such as "PositionNone").</summary>
+        public string ArrowPosition
+        {
+            get { return m_arrowPosition; }
+        }
+
+        /// <summary>What the popup is about (the screen event it explains).</summary>
+        public object Information
+        {
+            get { return m_information; }
+        }
+
+        public void SetActive(bool _active)
+        {
+            gameObject.SetActive(_active);
+        }
+
+        public void SetBody(string _text)
+        {
+            SetDescriptionText(_text);
+        }
+
+        public void SetScreenName(string _text)
+        {
+            SetHeaderText(_text);
+        }
+
+        public void SetScreenPosition(string _position)
+        {
+            m_screenPosition = _position;
+        }
+
+        public void SetArrowPosition(string _position)
+        {
+            m_arrowPosition = _position;
+        }
+
+        public void SetInformation(object _information)
+        {
+            m_information = _information;
+        }
+
         public void SetHeaderTextLocalized(StringId _locaId)
         {
             m_Header.SetText(_locaId);

@@ -8,6 +8,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 {
     public partial class TutorialClaimDecryptedItem : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcGuideClaimDecryptedItem); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcGuideClaimDecryptedItem);
+        }
+
         [SerializeField]
         private FullscreenBlocker m_blocker;
 

@@ -6,6 +6,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 {
     public partial class TutorialDecrypt : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcGuideDecrypt); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcGuideDecrypt);
+        }
+
         [SerializeField]
         private FullscreenBlocker m_blocker;
 

@@ -8,6 +8,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 {
     public partial class TutorialDecryptGoBack : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcGuideDecryptBackToAssassinTab); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcGuideDecryptBackToAssassinTab);
+        }
+
         [SerializeField]
         private FullscreenBlocker m_blocker;
 

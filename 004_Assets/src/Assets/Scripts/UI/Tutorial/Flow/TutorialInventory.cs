@@ -6,6 +6,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 {
     public partial class TutorialInventory : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcGuideInventory); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcGuideInventory);
+        }
+
         [SerializeField]
         private FullscreenBlocker m_blocker;
 

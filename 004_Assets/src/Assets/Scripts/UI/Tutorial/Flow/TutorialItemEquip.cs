@@ -9,6 +9,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
     //9. Click on the equipped item from the list
     public partial class TutorialItemEquip : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcGuideItemEquip); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcGuideItemEquip);
+        }
+
         [SerializeField]
         private FullscreenBlocker m_blocker;
 

@@ -9,6 +9,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
     //8. Tap on one of the items to select it
     public partial class TutorialItemSelect : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcGuideItemSelect); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcGuideItemSelect);
+        }
+
         [SerializeField]
         private FullscreenBlocker m_blocker;
 

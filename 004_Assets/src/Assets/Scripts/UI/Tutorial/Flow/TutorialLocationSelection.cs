@@ -10,6 +10,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 {
     public partial class TutorialLocationSelection : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcGuideLocationSelect); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcGuideLocationSelect);
+        }
+
         [SerializeField]
         private LocationSelectionData m_locationSelectionData;
 

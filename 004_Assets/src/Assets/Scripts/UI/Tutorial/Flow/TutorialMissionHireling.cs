@@ -9,6 +9,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
     //5. Choose Hireling
     public partial class TutorialMissionHireling : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcGuideHirelingSelect); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcGuideHirelingSelect);
+        }
+
         [SerializeField]
         private FullscreenBlocker m_blocker;
 

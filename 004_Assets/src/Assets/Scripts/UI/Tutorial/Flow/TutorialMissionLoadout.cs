@@ -11,6 +11,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
     //6. Choose Loadout
     public partial class TutorialMissionLoadout : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcGuideLoadout); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcGuideLoadout);
+        }
+
         [SerializeField] 
         private FullscreenBlocker m_blocker;
 

@@ -8,6 +8,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 {
     public partial class TutorialMissionSelection : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcGuideMissionSelect); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcGuideMissionSelect);
+        }
+
         [SerializeField]
         private UIMissionSelectionList m_missionSelectionData;
 

@@ -8,6 +8,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 {
     public partial class TutorialPressDecryptButton : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcGuidePressDecryptButton); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcGuidePressDecryptButton);
+        }
+
         [SerializeField]
         private FullscreenBlocker m_blocker;
 

@@ -9,6 +9,16 @@ namespace Assets.Scripts.UI.Tutorial
 {
     public class AssassinCreationTutorial : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcAssassinCreation); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcAssassinCreation);
+        }
+
         public override void Activate()
         {
             TutorialFlowBase flow = TutorialManager.Instance.CreateTutorialFlow<TutorialAssassinTab>(transform);

@@ -11,6 +11,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 {
     public class EraSelector : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcGuideEraSelect); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcGuideEraSelect);
+        }
+
         #region Serialized Data
 
         [SerializeField]

@@ -9,6 +9,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 {
     public class TutorialAddDecryptionAlgorithm : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcGuideAddDecryptAlgorithm); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcGuideAddDecryptAlgorithm);
+        }
+
         #region Serialized Data
 
         [SerializeField]

@@ -9,6 +9,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 {
     public class TutorialAddEncryptedItems : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcGuideAddEncryptedItems); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcGuideAddEncryptedItems);
+        }
+
         #region Serialized Data
 
         [SerializeField]

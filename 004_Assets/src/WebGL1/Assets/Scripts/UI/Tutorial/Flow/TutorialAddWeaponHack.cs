@@ -9,6 +9,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 {
     public class TutorialAddWeaponHack : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcGuideAddWeaponHack); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcGuideAddWeaponHack);
+        }
+
         #region Serialized Data
 
         [SerializeField]

@@ -11,6 +11,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 {
     public class TutorialAssassinCreateButtonFunctionality : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcAssassinCreation); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcAssassinCreation);
+        }
+
         #region Serialized Data
 
         [SerializeField]

@@ -9,6 +9,16 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 {
     public class TutorialAssassinTab : TutorialFlowBase
     {
+        public override STutorialFlowId Index
+        {
+            get { return new STutorialFlowId(AcierProtocol.ETutorialFirstContactStep.TutFcGuideAssassinsTab); }
+        }
+
+        public override bool ConditionAllowShow()
+        {
+            return IsFirstContactStep(AcierProtocol.ETutorialFirstContactStep.TutFcGuideAssassinsTab);
+        }
+
         #region Serialized Data
 
         [SerializeField]

@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Assets.Scripts.UI.Tutorial
+{
+    /// <summary>
+    /// Creates and destroys the tutorial flows that a tutorial runs under itself, one of each type at a time.
+    /// </summary>
+    public class TutorialManager : MonoBehaviour
+    {
+        private static TutorialManager s_instance;
+
+        private readonly Dictionary<Type, TutorialFlowBase> m_flows = new Dictionary<Type, TutorialFlowBase>();
+
+        public static TutorialManager Instance
+        {
+            get
+            {
+                if (s_instance == null)
+                {
+                    GameObject host = new GameObject("TutorialManager");
+                    DontDestroyOnLoad(host);
+                    s_instance = host.AddComponent<TutorialManager>();
+                }
+                return s_instance;
+            }
+        }
+
+        /// <summary>The flow of the type under the parent, created and activated the first time.</summary>
+        public T CreateTutorialFlow<T>(Transform _parent) where T : TutorialFlowBase
+        {
+            TutorialFlowBase flow;
+            if (m_flows.TryGetValue(typeof(T), out flow) && flow != null)
+                return (T)flow;
+
+            GameObject host = new GameObject(typeof(T).Name);
+            host.transform.parent = _parent;
+            T created = host.AddComponent<T>();
+            m_flows[typeof(T)] = created;
+            created.Activate();
+            return created;
+        }
+
+        /// <summary>Deactivates and destroys the flow of the type, if there is one.</summary>
+        public void DestroyTutorialFlow<T>() where T : TutorialFlowBase
+        {
+            TutorialFlowBase flow;
+            if (!m_flows.TryGetValue(typeof(T), out flow))
+                return;
+
+            m_flows.Remove(typeof(T));
+            if (flow == null)
+                return;
+
+            if (flow.IsActive)
+                flow.Deactivate();
+            Destroy(flow.gameObject);
+        }
+
+        private void OnDestroy()
+        {
+            if (s_instance == this)
+                s_instance = null;
+        }
+    }
+}
