@@ -27,6 +27,14 @@ namespace Assets.Scripts.UI {
 		#endregion
 		
 		#region Tab de/activation control
+		public void Activate() {
+			GetActivated();
+		}
+
+		public void Deactivate() {
+			GetDeActivated();
+		}
+
 		public void GetActivated() {
 		}
 

@@ -29,6 +29,22 @@ public class EraSelectionData : MonoBehaviour {
     #endregion
 
     public event EraTabsCreatedDelegate OnEraTabsCreated;
+
+    /// <summary>Raised with the era tabs once they are created, before they show.</summary>
+    public event EraTabsCreatedDelegate OnPrepareEraTabs;
+
+    /// <summary>Raised when the player taps the button of an era tab.</summary>
+    public event System.Action OnEraTabButtonClicked;
+
+    /// <summary>The button of the era tab that is active now.</summary>
+    public UIButton ActiveButton { get; private set; }
+
+    /// <summary>The era data of the screen under the given object (its own, or a new one on it).</summary>
+    public EraSelectionData(GameObject _host)
+    {
+        if (_host != null)
+            m_tabContainer = _host.GetComponentInChildren<UIGrid>();
+    }
 	#region Awake
 
 	void Awake () {

@@ -17,6 +17,9 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
 
         public event OnItemDecryptedHandler OnItemDecrypted;
 
+        /// <summary>The handler the tutorial registers (through the event provider) for a decrypted item shown in the details.</summary>
+        public delegate void UIDetailsDisplayItemDecryptedHandler(Item _item);
+
         [SerializeField]
         private UIDecryptButtonHandler m_buttonHandler;
 
@@ -53,6 +56,21 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
         private UIScreen m_screen;
 
         private UIDecryptionData m_data;
+
+        [SerializeField]
+        private UIWidget m_claimButton;
+
+        /// <summary>The decryption data of the screen, whose current resource the player chooses.</summary>
+        public UIDecryptionData CurrentResource
+        {
+            get { return m_data; }
+        }
+
+        /// <summary>The button that claims the decrypted item.</summary>
+        public UIWidget ClaimButton
+        {
+            get { return m_claimButton; }
+        }
 
         private void Awake()
         { }

@@ -27,6 +27,9 @@ namespace Assets.Scripts.UI.Missions.MissionSelection
 
         public delegate void OnMissionListInitializedDelegate(List<Transform> _missionWidgets);
 
+        /// <summary>The handler the tutorial registers (through the event provider) for the mission widgets once the list is prepared.</summary>
+        public delegate void PrepareListHandler(List<Transform> _missionWidgets);
+
         public event OnMissionListInitializedDelegate OnMissionListInitialized
         {
             add { _OnMissionListInitialized += value; }
