@@ -1,3 +1,4 @@
+using Assets.Scripts.UI.State.SkillWheel;
 using UnityEngine;
 
 public class ActivateSkillWheel : MonoBehaviour

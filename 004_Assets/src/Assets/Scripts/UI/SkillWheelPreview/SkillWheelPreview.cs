@@ -2,6 +2,7 @@
 
 using System.Collections.Generic;
 using Assets.Scripts.UI.ScreenManager;
+using Assets.Scripts.UI.State.SkillWheel;
 using UnityEngine;
 
 #endregion

@@ -11,6 +11,25 @@ public class UserHandler
         get { return Manager == null ? null : Manager.UserProfile; }
     }
 
+    private string m_activeAssassinId;
+
+    /// <summary>
+    /// The assassin the hub screens show: the one chosen last, else the profile's first.
+    /// </summary>
+    public AcierProtocol.Assassin ActiveAssassin
+    {
+        get
+        {
+            AcierProtocol.UserProfile profile = Profile;
+            if (profile == null || profile.assassins == null || profile.assassins.assassins.Count == 0)
+                return null;
+
+            AcierProtocol.Assassin assassin = profile.assassins.assassins.Find(_a => _a.id == m_activeAssassinId);
+            return assassin ?? profile.assassins.assassins[0];
+        }
+        set { m_activeAssassinId = value == null ? null : value.id; }
+    }
+
     private static ProfileManager Manager
     {
         get { return ProfileManager.Instance; }

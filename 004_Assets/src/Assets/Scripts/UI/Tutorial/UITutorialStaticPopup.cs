@@ -32,6 +32,7 @@ namespace Assets.Scripts.UI.Tutorial
             board.Instance.AddListener(UIPopup.EEvent.Push, OnPush);
             board.Instance.AddListener(UIPopup.EEvent.Next, OnRemove);
             board.Instance.AddListener(UIPopup.EEvent.Remove, OnRemove);
+            board.Instance.AddListener(UIScreenController.EScreenManagerEvent.Remove, OnRemove);
         }
 
         private void OnDisable()
@@ -39,6 +40,7 @@ namespace Assets.Scripts.UI.Tutorial
             board.Instance.RemoveListener(UIPopup.EEvent.Push, OnPush);
             board.Instance.RemoveListener(UIPopup.EEvent.Next, OnRemove);
             board.Instance.RemoveListener(UIPopup.EEvent.Remove, OnRemove);
+            board.Instance.RemoveListener(UIScreenController.EScreenManagerEvent.Remove, OnRemove);
         }
 
         private void OnDestroy()

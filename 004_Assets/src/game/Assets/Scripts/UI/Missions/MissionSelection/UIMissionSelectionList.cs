@@ -48,7 +48,7 @@ namespace Assets.Scripts.UI.Missions.MissionSelection
 
         private void Awake()
         {
-
+            Tutorial.UIUpdateManager.Instance.Data.CampaignMainList = this;
         }
 
         private void OnDestroy()
@@ -74,6 +74,12 @@ namespace Assets.Scripts.UI.Missions.MissionSelection
         private void FillTweenHandler()
         {
 
+        }
+
+        /// <summary>The mission widgets of the list.</summary>
+        public List<UIMissionSelectionListChild> Children
+        {
+            get { return new List<UIMissionSelectionListChild>(GetComponentsInChildren<UIMissionSelectionListChild>()); }
         }
 
         public bool Initialized { get { return _Initialized; } private set { _Initialized = value; } }
