@@ -39,6 +39,9 @@ namespace Assets.Scripts.UI.EnvironmentBridge
 			AccountCreationConfirm				= 19,
 			Friends								= 20,
 			NewsFeed							= 21,
+
+			/// <summary>The hub's main view: the globe of the missions.</summary>
+			MainMenu							= Missions,
 		}
 
 		#region class private member variables
@@ -69,6 +72,11 @@ namespace Assets.Scripts.UI.EnvironmentBridge
 		public event ChangeStartedDelegate OnChangeStarted;
 		public event CameraTweeningDelegate OnCameraTweenUpdate;
 		public event ChangeEndedDelegate OnChangeEnded;
+
+		/// <summary>Raised when the camera of any manager starts, tweens and ends a change of location.</summary>
+		public static event ChangeStartedDelegate OnTypeChangingStart;
+		public static event CameraTweeningDelegate OnTypeChanging;
+		public static event ChangeEndedDelegate OnTypeChangingEnd;
 		#endregion
 
 		#region private types
@@ -111,8 +119,26 @@ namespace Assets.Scripts.UI.EnvironmentBridge
 
 		#endregion
 
+		private static CameraMenuManager s_instance;
+
 		public CameraMenuManager(Camera _camera, GameObject _lensFlare, GameObject _earthParent, GameObject _atmosRing, GameObject _light)
 		{
+			s_instance = this;
+		}
+
+		/// <summary>
+		/// Moves the hub camera of the last manager made to the location of the type: at once when the time is zero,
+		/// else by its transition.
+		/// </summary>
+		public static void PlayTween(EType _type, float _time, float _delay, bool _reverse = false, iTween.EaseType _easeType = iTween.EaseType.easeInOutQuad)
+		{
+			if (s_instance == null)
+				return;
+
+			if (_time <= 0f)
+				s_instance.SetCurrentInstant(_type);
+			else
+				s_instance.Current = _type;
 		}
 		
 		private void AddCameraLocations()
@@ -151,10 +177,26 @@ namespace Assets.Scripts.UI.EnvironmentBridge
 
 		#region callbacks
 		private void OnChangeStartedCallback(EType _eCurrent, EType _eOld) {
+			if (OnChangeStarted != null)
+				OnChangeStarted(_eCurrent, _eOld);
+			if (OnTypeChangingStart != null)
+				OnTypeChangingStart(_eCurrent, _eOld);
 		}
 
 		private void OnChangeEndedCallback(EType _eCurrent, EType _eOld)
 		{
+			if (OnChangeEnded != null)
+				OnChangeEnded(_eCurrent, _eOld);
+			if (OnTypeChangingEnd != null)
+				OnTypeChangingEnd(_eCurrent, _eOld);
+		}
+
+		private void OnCameraTweenUpdateCallback(EType _eCurrent, EType _eOld, float _progress)
+		{
+			if (OnCameraTweenUpdate != null)
+				OnCameraTweenUpdate(_eCurrent, _eOld, _progress);
+			if (OnTypeChanging != null)
+				OnTypeChanging(_eCurrent, _eOld, _progress);
 		}
 		#endregion
 

@@ -19,6 +19,30 @@ namespace Assets.Scripts.UI.Screens
 
         }
 
+        /// <summary>How the hub camera moves when the sub screen shows.</summary>
+        [System.Serializable]
+        public class CameraAnimationData
+        {
+            public CameraMenuManager.EType Type;
+            public float Time;
+            public float Delay;
+            public bool Reverse;
+            public iTween.EaseType EaseType = iTween.EaseType.easeInOutQuad;
+        }
+
+        [SerializeField]
+        private CameraAnimationData m_cameraAnimation = new CameraAnimationData();
+
+        /// <summary>The camera move of the sub screen, to the location of its camera type.</summary>
+        public CameraAnimationData CameraAnimation
+        {
+            get
+            {
+                m_cameraAnimation.Type = m_cameraType;
+                return m_cameraAnimation;
+            }
+        }
+
         [SerializeField]
         private UIWidget m_content;
 

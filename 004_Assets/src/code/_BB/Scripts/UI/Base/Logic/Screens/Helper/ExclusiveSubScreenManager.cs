@@ -55,6 +55,20 @@ namespace Assets.Scripts.UI.Screens
             m_currentIndex = _index;
         }
         
+        /// <summary>Shows the sub screen of the name and moves the camera to it, by a tween or at once.</summary>
+        public void TransitionToSubScreen(string _name, bool _tween)
+        {
+            var index = m_subScreens.FindIndex(_s => _s.name == _name);
+            if (index < 0)
+                return;
+
+            Show(index);
+            if (_tween)
+                TweenCamera(index);
+            else
+                InstantCamera(index);
+        }
+
         public void TweenCamera(int _index)
         {
             var count = m_subScreens.Count;
