@@ -658,7 +658,7 @@ namespace Assets.Scripts.UI.State.ProfileManager
 					_callback(ar);
 				}, _scheduler, ResponseHandler.HandleSetExtendedClassResponse);
 		}
-        public void UpdateSkillWheel(string _assassinId, SkillWheel skillWheel, AsyncCallback _callback = null, IAsyncCallbackScheduler _scheduler = null)
+        public void UpdateSkillWheel(string _assassinId, AcierProtocol.SkillWheel skillWheel, AsyncCallback _callback = null, IAsyncCallbackScheduler _scheduler = null)
         {
             // Create the request
             UpdateSkillWheelRequest message = new UpdateSkillWheelRequest
