@@ -17,6 +17,17 @@ public class UIPortraitTexture : UIWidget
 	[System.NonSerialized]
 	Rect	m_rect = new Rect();
 
+	/// <summary>The id of the base asset the portrait shows.</summary>
+	public BaseAssetID AssetId {
+		get;
+		set;
+	}
+
+	/// <summary>Shows the texture of the given name (a resource).</summary>
+	public void UpdateData(string _textureName) {
+		m_texture = Resources.Load<Texture>(_textureName);
+	}
+
 	public Vector2 OrgSize {
 		get;
 		private set;

@@ -21,6 +21,47 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
 
         public event UIDecryptionData.OnDataChangeHandler OnCurrentResourceChange;
 
+        /// <summary>Raised when the section (the type of resource shown) changes.</summary>
+        public event UIDecryptionData.OnDataChangeHandler OnCurrentTypeChanged;
+
+        private readonly EventAggregator m_eventAggregator = new EventAggregator();
+
+        /// <summary>The events the screen's parts publish to each other (sounds...).</summary>
+        public EventAggregator eventAggregator
+        {
+            get { return m_eventAggregator; }
+        }
+
+        /// <summary>The section shown now.</summary>
+        public EDecryptionScreenType CurrentType
+        {
+            get { return m_currentType; }
+            set
+            {
+                if (m_currentType == value)
+                    return;
+
+                m_currentType = value;
+                if (OnCurrentTypeChanged != null)
+                    OnCurrentTypeChanged();
+            }
+        }
+
+        /// <summary>The resource chosen in the section's list.</summary>
+        public EResourceType Category
+        {
+            get { return m_resourceType; }
+            set
+            {
+                if (m_resourceType == value)
+                    return;
+
+                m_resourceType = value;
+                if (OnCurrentResourceChange != null)
+                    OnCurrentResourceChange();
+            }
+        }
+
         private const float MAX_LEVEL_FACTOR = 0.4f;
 
         private const int MAX_LEVEL_OFFSET = 2;

@@ -333,5 +333,23 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
         {
             return m_list.Count;
         }
+
+        /// <summary>Shows the list around the chosen entry again.</summary>
+        private void OnDataUpdated()
+        {
+            if (m_list == null || m_list.Count == 0)
+                return;
+
+            m_head = Mathf.Clamp(m_head, 0, m_list.Count - 1);
+            m_next = (m_head + 1) % m_list.Count;
+            m_prev = (m_head - 1 + m_list.Count) % m_list.Count;
+            UpdateList();
+        }
+
+        /// <summary>The buttons may be pressed again once the screen's sound has finished.</summary>
+        private void OnAudioEvent(AudioEvent _event)
+        {
+            canPress = _event.Finished;
+        }
     }
 }

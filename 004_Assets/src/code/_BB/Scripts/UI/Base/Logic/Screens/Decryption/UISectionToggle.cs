@@ -63,6 +63,13 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
             m_data = null;
         }
 
+        /// <summary>The toggle shows whether its section is the current one.</summary>
+        private void SectionChanged()
+        {
+            if (m_data != null)
+                Selected = m_data.CurrentType == m_type;
+        }
+
         private void OnToggle()
         {
             if (UIToggle.current.value == true)
