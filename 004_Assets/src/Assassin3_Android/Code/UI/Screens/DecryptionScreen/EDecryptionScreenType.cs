@@ -3,6 +3,10 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen {
         Invalid = 0,
         EncryptedItems,
         Hacks,
-        Algorithms
+        Algorithms,
+        Weapons,
+        Guns,
+        Equipment,
+        Vehicle
     }
 }
