@@ -51,6 +51,19 @@ namespace Assets.Scripts.UI.HirelingScreen
 
         HirelingAssassin m_hirelingAssassinData;
 
+		/// <summary>Plays the tab's scale tween (the tab is picked).</summary>
+		public void PlayScale()
+		{
+			Scale.enabled = true;
+			Scale.PlayForward();
+		}
+
+		/// <summary>Stops the tab's scale tween where it stands.</summary>
+		public void StopScale()
+		{
+			Scale.enabled = false;
+		}
+
 		#region Update
 
 		public void UpdateData(HirelingAssassin _hirelingAssassinData)

@@ -29,6 +29,12 @@ namespace Assets.Scripts.UI.NGUIExtensions
 		/// </summary>
 		public List<EventDelegate> OnResized;
 
+		/// <summary>
+		/// The rects the box's left and right sides are anchored to (none: the box keeps its own).
+		/// </summary>
+		public UIRect m_leftSide;
+		public UIRect m_rightSide;
+
 
 		private bool m_resize = false;
 

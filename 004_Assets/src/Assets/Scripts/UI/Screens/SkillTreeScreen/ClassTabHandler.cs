@@ -81,15 +81,15 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
         private void UpdateSecondaryClass()
         {
-            if (m_data.Secondarylass == null)
+            if (m_data.SecondaryClass == null)
             {
                 m_image.spriteName = s_SiloutteSprite;
                 m_classNameLabel.alpha = 0;
                 m_pointsLabel.alpha = 0;
 
                 m_unlockLabel.gameObject.SetActive(true);
-                m_subHeader.text = s_DefaultHeader.GetText();
-                m_unlockLabel.text = s_UnlockString.GetText();
+                m_subHeader.text = s_DefaultHeader.GetLocalizedString();
+                m_unlockLabel.text = s_UnlockString.GetLocalizedString();
 
                 return;
             }
@@ -99,7 +99,7 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
            
 
-            UpdateWithClass(m_data.Secondarylass.TypeId);
+            UpdateWithClass(m_data.SecondaryClass.TypeId);
         }
 
         private void UpdateWithClass(Assassin.EClassTypeId _type)

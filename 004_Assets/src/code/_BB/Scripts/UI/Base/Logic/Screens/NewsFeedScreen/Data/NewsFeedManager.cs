@@ -30,6 +30,13 @@ namespace Assets.Scripts.UI.Screens.NewsFeedScreen.Data
         {
             m_newsFeeds = new List<NewsFeedBase>();
             m_sortedNewsFeedEntries = new List<NewsFeedDataBase>();
+            m_newsFeeds.Add(new NewsFeedTwitter());
+        }
+
+        /// <summary>The entries of every feed, newest first, as last fetched.</summary>
+        public List<NewsFeedDataBase> Entries
+        {
+            get { return m_sortedNewsFeedEntries; }
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ namespace Assets.Scripts.UI.Screens.NewsFeedScreen.Data
 {
     using System;
     using System.Collections.Generic;
+    using System.Net;
     using System.Text.RegularExpressions;
     using AcierProtocol;
     using Assets.Scripts.UI.Network;
@@ -20,13 +21,58 @@ namespace Assets.Scripts.UI.Screens.NewsFeedScreen.Data
         {
         }
 
+        /// <summary>Asks the game server for the twitter timeline in the player's language.</summary>
+        public override void FetchNewDataFromServer()
+        {
+            State.ProfileManager.ProfileManager.Instance.GetTwitterTimeline(Localization.LocalizationManager.Instance.Language, OnTwitterTimelineResponse);
+        }
+
+        /// <summary>Makes a news entry of each status of the timeline and hands them to the manager.</summary>
+        private void OnTwitterTimelineResponse(IAsyncResult _asyncResult)
+        {
+            var entries = new List<NewsFeedDataBase>();
+            var result = _asyncResult as Assets.Scripts.Network.IAsyncDataResult<GetTwitterTimelineResponse>;
+            var response = result != null && result.EndGetResult() == null ? result.Result() : null;
+
+            if (response != null && response.twitterFeed != null)
+            {
+                foreach (TwitterStatus status in response.twitterFeed.statusMessages)
+                {
+                    entries.Add(new NewsFeedDataTwitter
+                    {
+                        Status = status,
+                        CreatedAt = status.createdAt,
+                        Message = status.text,
+                        IconType = GetIconType(status.text)
+                    });
+                }
+            }
+
+            CallUpdateFinished(entries);
+        }
+
+        /// <summary>The icon of the first hash tag of the text that names one, else the general icon.</summary>
+        private NewsFeedDataBase.EFeedIconType GetIconType(string _text)
+        {
+            if (m_newsFeedHashTagToType != null && _text != null)
+            {
+                foreach (Match match in m_regHashTag.Matches(_text))
+                {
+                    NewsFeedDataBase.EFeedIconType type;
+                    if (m_newsFeedHashTagToType.TryGetValue(match.Value, out type))
+                        return type;
+                }
+            }
+            return NewsFeedDataBase.EFeedIconType.General;
+        }
+
         private void OnGetTwitterTimeline(IAsyncResult _asyncResult)
         {
             m_httpClient.SetTimeout(0);
 
             var response = m_httpClient.EndSend(_asyncResult);
 
-            if (response.StatusCode() == HttpStatusCode.OK)
+            if (response.StatusCode == HttpStatusCode.OK)
             {
                 var data = response.DataAsString();
 
@@ -44,7 +90,7 @@ namespace Assets.Scripts.UI.Screens.NewsFeedScreen.Data
             }
             else
             {
-                var s = "Invalid response. code " + response.StatusCode();
+                var s = "Invalid response. code " + response.StatusCode;
                 Debug.Log(s);
             }
         }

@@ -59,6 +59,39 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
             }
         }
+        /// <summary>A class of the assassin whose skill tree shows.</summary>
+        public class ClassData
+        {
+            public ClassData(Assassin.EClassTypeId _typeId)
+            {
+                TypeId = _typeId;
+            }
+
+            public Assassin.EClassTypeId TypeId { get; private set; }
+        }
+
+        /// <summary>The base class of the active assassin.</summary>
+        public Assassin.EClassTypeId PrimaryClass
+        {
+            get
+            {
+                Assassin assassin = AppCache.Instance.UserHandler.ActiveAssassin;
+                return assassin == null ? Assassin.EClassTypeId.None : assassin.classTypeId;
+            }
+        }
+
+        /// <summary>The second (extended) class of the active assassin; null while it has none.</summary>
+        public ClassData SecondaryClass
+        {
+            get
+            {
+                Assassin assassin = AppCache.Instance.UserHandler.ActiveAssassin;
+                if (assassin == null || assassin.extendedClassTypeId == Assassin.EClassTypeId.None)
+                    return null;
+                return new ClassData(assassin.extendedClassTypeId);
+            }
+        }
+
         public void Clear()
 		{
 
