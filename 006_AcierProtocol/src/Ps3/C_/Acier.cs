@@ -415,6 +415,26 @@ namespace AcierProtocol
         return count;
       }
     }
+    /// <summary>The currencies of the profile's wallet.</summary>
+    public enum ECurrencyType
+    {
+      HardCurrency,
+      SoftCurrency,
+      SocialCurrency
+    }
+    /// <summary>The amount of the currency in the profile's wallet.</summary>
+    public int GetCurrency(ECurrencyType _type)
+    {
+      switch (_type)
+      {
+        case ECurrencyType.HardCurrency:
+          return hardCurrency;
+        case ECurrencyType.SoftCurrency:
+          return softCurrency;
+        default:
+          return socialCurrency;
+      }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

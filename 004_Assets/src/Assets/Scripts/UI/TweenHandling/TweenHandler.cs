@@ -45,9 +45,6 @@ namespace Assets.Scripts.UI.TweenHandling
         private List<EventDelegate>              m_onTweeningFinished              = null;
         private bool                             m_isStartingTweenGroup            = true;
 
-        /// <summary>Further tweens of the target that are played forward with the handler's.</summary>
-        public List<UITweener> TweensToPlay = new List<UITweener>();
-
         public float StartTimeDelay { set { m_startTimeDelay = value; } }
         public bool IsTweeningPaused { set { m_tweeningPausedAtGroupFinished = value; } }
         private bool IsStarting { set { m_isStartingTweenGroup  = value; } }
@@ -71,9 +68,6 @@ namespace Assets.Scripts.UI.TweenHandling
                 m_currentTweenGroupIndex = 0;
                 m_playingDirection  = EPlayDirection.Forward;
                 TryStartNextTweenGroup();
-                foreach (var tween in TweensToPlay)
-                    if (tween != null)
-                        tween.PlayForward();
             }
         }
 
