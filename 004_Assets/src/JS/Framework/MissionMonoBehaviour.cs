@@ -9,8 +9,15 @@ public abstract class MissionMonoBehaviour : MonoBehaviour, IMissionBase
 {
     private static MissionIDMapper s_missionIdMapper = null;
 
+    private bool m_isDynamic;
+
     public bool IsDynamic { set
                             {
+                                m_isDynamic = value;
+                            }
+                            get
+                            {
+                                return m_isDynamic;
                             }
                           }
 

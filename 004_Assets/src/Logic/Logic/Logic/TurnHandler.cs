@@ -28,6 +28,41 @@ namespace Assets.Scripts.Mission.Logic
 			}
 		}
 
+		/// <summary>
+		/// The game time of the current frame
+		/// </summary>
+		public float GameTime
+		{
+			get
+			{
+				return this.m_frameTime;
+			}
+		}
+
+		public int CurrentTurn
+		{
+			get
+			{
+				return this.m_currentTurn;
+			}
+		}
+
+		public float LastTurnTime
+		{
+			get
+			{
+				return this.m_lastTurnTime;
+			}
+		}
+
+		public float TurnDuration
+		{
+			get
+			{
+				return this.m_deltaTurns;
+			}
+		}
+
 		public bool IsInUpdate
 		{
 			get

@@ -1,5 +1,4 @@
 using UnityEngine;
-using SchemaTags = Tags;
 
 namespace Assets.Scripts.Mission.Mission
 {

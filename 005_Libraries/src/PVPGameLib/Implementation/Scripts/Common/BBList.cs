@@ -29,8 +29,25 @@ namespace SharedBaseLib.Core
             m_MaximumSize = _maximumSize;
         }
 
+        /// <summary>
+        /// A list whose owner keeps each item in it at most once (<see cref="IsUnique"/>).
+        /// </summary>
+        public BBList(bool _unique)
+        {
+            m_Unique = _unique;
+        }
+
         private readonly IComparer<T> m_Comparer;
         private readonly uint m_MaximumSize = uint.MaxValue;
+        private readonly bool m_Unique;
+
+        /// <summary>
+        /// Whether the list holds each item at most once.
+        /// </summary>
+        public bool IsUnique
+        {
+            get { return m_Unique; }
+        }
 
         /// <summary>
         /// The items as a plain list; setting it replaces them.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using SharedBaseLib.Core;
 
-using Assets.Scripts.Mission.Definitions.SkillData.Attributes;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {

@@ -1,4 +1,3 @@
-using Assets.Scripts.Mission.Definitions.SkillData.Attributes.Stats;
 using Assets.Scripts.Mission.Logic.Stats;
 using Assets.Scripts.Mission.Utilities;
 using SolraDor.Messenger;

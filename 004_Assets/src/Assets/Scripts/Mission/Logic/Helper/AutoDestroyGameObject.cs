@@ -9,7 +9,25 @@ namespace Assets.Scripts.Mission.Logic
     {
         public override void Start()
         {
+            StartTurn = LogicMain.CurrentTurn;
             base.Start();
+        }
+
+        /// <summary>
+        /// Destroys the game object once TurnDuration turns have passed since the start.
+        /// </summary>
+        protected override bool UpdateFrameInternal(float _gameTimeDelta)
+        {
+            if (LogicMain.CurrentTurn - StartTurn < TurnDuration)
+            {
+                return true;
+            }
+            if (GameObject != null)
+            {
+                UnityEngine.Object.Destroy(GameObject);
+                GameObject = null;
+            }
+            return false;
         }
 
         public GameObject GameObject { set; get; }

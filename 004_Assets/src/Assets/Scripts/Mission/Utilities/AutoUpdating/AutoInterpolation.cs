@@ -16,12 +16,15 @@ namespace Assets.Scripts.Mission.Utilities.AutoUpdating
 
         public override void Start()
         {
-            
+            Reset();
+            base.Start();
         }
 
         protected void Reset()
         {
-
+            m_Parameter = 0f;
+            m_Timer = 0f;
+            Value = 0f;
         }
         
         public EType Type { set; private get; }
@@ -33,7 +36,19 @@ namespace Assets.Scripts.Mission.Utilities.AutoUpdating
         
         private void UpdateValue()
         {
-            
+            switch (Type)
+            {
+                case EType.Sinusoidal:
+                    Value = 0.5f - 0.5f * Mathf.Cos(m_Parameter * Mathf.PI);
+                    break;
+                default:
+                    Value = m_Parameter;
+                    break;
+            }
+            if (Worker != null)
+            {
+                Worker(Value);
+            }
         }
     }
 }

@@ -2,7 +2,6 @@ using AcierProtocol;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Motion;
 using UnityEngine;
-using Matrix = SharedEnvironmentLib.Geometry.Matrix;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using SolraDor.Messenger;
 using Assets.Scripts.Mission.Utilities;

@@ -2,7 +2,6 @@ using AcierProtocol;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.Motion;
-using Matrix = SharedEnvironmentLib.Geometry.Matrix;
 using SolraDor.Messenger;
 using SharedDataLib.Mission;
 

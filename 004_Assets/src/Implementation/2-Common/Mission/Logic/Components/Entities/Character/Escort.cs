@@ -8,7 +8,6 @@ using Assets.Scripts.Mission.UI;
 using Assets.Scripts.Mission.Utilities;
 using UnityEngine;
 using SolraDor.Messenger;
-using Matrix = SharedEnvironmentLib.Geometry.Matrix;
 using SharedDataLib.Mission;
 using System.Timers;
 using SharedDataLib.Mission.Enums;
