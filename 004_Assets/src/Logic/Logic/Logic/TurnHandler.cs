@@ -87,6 +87,15 @@ namespace Assets.Scripts.Mission.Logic
 			}
 		}
 
+		/// <summary>
+		/// Counts the turns from this game time on
+		/// </summary>
+		public void StartAt(float _time)
+		{
+			this.m_lastTurnTime = _time;
+			this.FrameTime = _time;
+		}
+
 		public void Execute()
 		{
 			this.IsInUpdate = true;

@@ -48,60 +48,329 @@ namespace Assets.Scripts.Mission.Logic
 
         public event EntityRegistrationDelegate OnEntityUnregistered;
 
+        private bool m_isInitialized;
+        private int m_currentTurn;
+
+        public EntityManager()
+        {
+            m_entityBucket = new BBList<IEntity>(new IdComparer(), 64, MaximumSize);
+            m_updateableEntityBucket = new BBList<IEntity>(new IdComparer(), 64, MaximumSize);
+            m_gameEntityBucket = new BBList<IEntity>(new IdComparer(), 64, MaximumSize);
+            m_enemyCharacterBucket = new BBList<IEntity>(new IdComparer(), 16, MaximumSize);
+            m_npcCharacterBucket = new BBList<IEntity>(new IdComparer(), 32, MaximumSize);
+            m_awareInteractionCharacterBucket = new BBList<IEntity>(new IdComparer(), 16, MaximumSize);
+            m_buckets = new[] { m_entityBucket, m_updateableEntityBucket, m_gameEntityBucket, m_enemyCharacterBucket, m_npcCharacterBucket, m_awareInteractionCharacterBucket };
+            m_FilterInfos = new FilterInfo[0];
+            m_addList = new BBList<EntityId>();
+            m_removeList = new BBList<EntityId>();
+            m_removeSet = new BBHashSet<EntityId>();
+            m_entityAccess = new IEntity[MaximumSize];
+            m_idUsage = new byte[MaximumSize];
+            m_freeIds = new BBList<uint>();
+            m_EntityRemovedFromListHandlers = new BBList<IEntityRemovedFromListHandler>();
+        }
+
+        /// <summary>
+        /// The turns the manager has run since the mission started
+        /// </summary>
+        public int CurrentTurn
+        {
+            get { return m_currentTurn; }
+        }
+
+        /// <summary>
+        /// The registered entities, in id order
+        /// </summary>
+        public BBList<IEntity> Entities
+        {
+            get { return m_entityBucket; }
+        }
+
+        /// <summary>
+        /// Prepares the manager for a mission; entities already added stay
+        /// </summary>
+        public void Initialize()
+        {
+            if (m_isInitialized)
+            {
+                return;
+            }
+            m_isInitialized = true;
+            m_currentTurn = 0;
+        }
+
+        /// <summary>
+        /// Gives the entity an id and queues it for registration (see <see cref="FinalizeEntities"/>)
+        /// </summary>
+        public void AddEntity(Entity _entity)
+        {
+            if (_entity == null || _entity.IsValid && m_entityAccess[_entity.Id.Slot] == _entity)
+            {
+                return;
+            }
+            uint slot;
+            if (m_freeIds.Count > 0)
+            {
+                slot = m_freeIds[m_freeIds.Count - 1];
+                m_freeIds.RemoveAt(m_freeIds.Count - 1);
+            }
+            else
+            {
+                // slot 0 stays free: it is the invalid id's
+                slot = ++m_maximumId;
+            }
+            m_idUsage[slot]++;
+            _entity.Id = new EntityId(slot, m_idUsage[slot]);
+            m_entityAccess[slot] = _entity;
+            m_addList.Add(_entity.Id);
+        }
+
+        /// <summary>
+        /// Registers the entities added since the last call: buckets, components sorted and activated, events
+        /// </summary>
+        public void FinalizeEntities()
+        {
+            while (m_addList.Count > 0)
+            {
+                EntityId[] added = m_addList.ToArray();
+                m_addList.Clear();
+                foreach (EntityId id in added)
+                {
+                    IEntity entity = GetEntity(id);
+                    if (entity == null)
+                    {
+                        continue;
+                    }
+                    AddToBuckets(entity);
+                    entity.SortComponents();
+                    entity.OnRegistered();
+                    foreach (IComponent component in entity.LogicComponents)
+                    {
+                        component.OnActivate();
+                        IUpdateableComponent updateable = component as IUpdateableComponent;
+                        if (updateable != null)
+                        {
+                            updateable.IsActive = true;
+                        }
+                    }
+                    InvokeOnEntityRegistered(entity);
+                    InvokeOnEntityInitialized(entity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The registered entity with this id, or null
+        /// </summary>
+        public IEntity GetEntity(EntityId _id)
+        {
+            if (_id.Slot == 0 || _id.Slot >= MaximumSize)
+            {
+                return null;
+            }
+            IEntity entity = m_entityAccess[_id.Slot];
+            return entity != null && entity.Id.Equals(_id) ? entity : null;
+        }
+
+        /// <summary>
+        /// Registers what was added, frame-updates the active frame-updateable components, then drops what was unregistered
+        /// </summary>
+        public void UpdateFrame()
+        {
+            FinalizeEntities();
+            float deltaTime = Time.deltaTime;
+            foreach (IEntity entity in m_updateableEntityBucket.ToArray())
+            {
+                if (!entity.IsActive || !entity.IsReadyForUpdate || m_removeSet.Contains(entity.Id))
+                {
+                    continue;
+                }
+                foreach (IUpdateableComponent component in entity.UpdateableLogicComponents)
+                {
+                    IFrameUpdateable frameUpdateable = component as IFrameUpdateable;
+                    if (frameUpdateable != null && component.IsActive)
+                    {
+                        frameUpdateable.DoFrameUpdate(deltaTime);
+                    }
+                }
+            }
+            DoHouseKeeping();
+        }
+
         private void InvokeOnEntityRegistered(IEntity entity)
         {
+            if (OnEntityRegistered != null)
+            {
+                OnEntityRegistered(entity);
+            }
         }
 
         internal void InvokeOnEntityInitialized(IEntity entity)
         {
+            if (OnEntityInitialized != null)
+            {
+                OnEntityInitialized(entity);
+            }
         }
 
         private void InvokeOnEntityUnregistered(IEntity entity)
         {
+            if (OnEntityUnregistered != null)
+            {
+                OnEntityUnregistered(entity);
+            }
         }
 
         public void RegisterHandler(IEntityRemovedFromListHandler _handler)
         {
+            if (!m_EntityRemovedFromListHandlers.Contains(_handler))
+            {
+                m_EntityRemovedFromListHandlers.Add(_handler);
+            }
         }
 
         public void RegisterEntity(Entity _entity)
         {
+            AddEntity(_entity);
+            FinalizeEntities();
         }
 
         public void UnregisterEntity(Entity _entity)
         {
+            if (_entity != null && GetEntity(_entity.Id) == _entity && m_removeSet.Add(_entity.Id))
+            {
+                m_removeList.Add(_entity.Id);
+            }
         }
 
         public void UnregisterEntities()
         {
+            foreach (IEntity entity in m_entityBucket)
+            {
+                if (m_removeSet.Add(entity.Id))
+                {
+                    m_removeList.Add(entity.Id);
+                }
+            }
+            DoHouseKeeping();
+            m_isInitialized = false;
         }
 
+        /// <summary>
+        /// Drops the entities unregistered since the last call and frees their ids
+        /// </summary>
         public void DoHouseKeeping()
         {
+            while (m_removeList.Count > 0)
+            {
+                EntityId[] removed = m_removeList.ToArray();
+                m_removeList.Clear();
+                foreach (EntityId id in removed)
+                {
+                    IEntity entity = GetEntity(id);
+                    m_removeSet.Remove(id);
+                    if (entity == null)
+                    {
+                        continue;
+                    }
+                    RemoveFromBuckets(entity);
+                    entity.OnUnregistered();
+                    m_entityAccess[id.Slot] = null;
+                    m_freeIds.Add(id.Slot);
+                    InvokeOnEntityUnregistered(entity);
+                }
+            }
         }
 
+        /// <summary>
+        /// Runs one logic turn: the active turn-updateable components whose interval (and offset) falls on this turn
+        /// </summary>
         public void UpdateTurn()
         {
+            m_currentTurn++;
+            foreach (IEntity entity in m_updateableEntityBucket.ToArray())
+            {
+                if (!entity.IsActive || !entity.IsReadyForUpdate || m_removeSet.Contains(entity.Id))
+                {
+                    continue;
+                }
+                foreach (IUpdateableComponent component in entity.UpdateableLogicComponents)
+                {
+                    ITurnUpdateable turnUpdateable = component as ITurnUpdateable;
+                    if (turnUpdateable == null || !component.IsActive)
+                    {
+                        continue;
+                    }
+                    int interval = Math.Max(1, turnUpdateable.TurnUpdateIntervalTurns);
+                    if ((m_currentTurn + turnUpdateable.TurnUpdateOffsetTurns) % interval == 0)
+                    {
+                        turnUpdateable.DoTurnUpdate(interval);
+                    }
+                }
+            }
         }
 
         public void OnMissionLoaded()
         {
+            FinalizeEntities();
         }
 
         private void OnEntityRemovedFromList(IEntity _entity, int _idx)
         {
+            foreach (IEntityRemovedFromListHandler handler in m_EntityRemovedFromListHandlers)
+            {
+                handler.OnEntityRemovedFromList(_entity, _idx);
+            }
         }
 
         private void DoOnBuckets(IEntity _entity, Action<BBList<IEntity>> _action)
         {
+            _action(m_entityBucket);
+            if (_entity.UpdateableLogicComponents.Count > 0)
+            {
+                _action(m_updateableEntityBucket);
+            }
+            if (_entity is IGameEntity)
+            {
+                _action(m_gameEntityBucket);
+            }
+            if ((_entity.Type & EType.EnemyCharacter) == EType.EnemyCharacter)
+            {
+                _action(m_enemyCharacterBucket);
+            }
+            if ((_entity.Type & EType.NpcCharacter) == EType.NpcCharacter)
+            {
+                _action(m_npcCharacterBucket);
+            }
+            if (_entity.EntityStats is Components.ICharacterDetectionStats)
+            {
+                _action(m_awareInteractionCharacterBucket);
+            }
         }
 
         private void RemoveFromBuckets(IEntity _entity)
         {
+            DoOnBuckets(_entity, _bucket =>
+            {
+                int index = _bucket.IndexOf(_entity);
+                if (index >= 0)
+                {
+                    _bucket.RemoveAt(index);
+                    OnEntityRemovedFromList(_entity, index);
+                }
+            });
         }
 
         private void AddToBuckets(IEntity _entity)
         {
+            DoOnBuckets(_entity, _bucket =>
+            {
+                if (!_bucket.Contains(_entity))
+                {
+                    int index = _bucket.BinarySearch(_entity, new IdComparer());
+                    _bucket.Insert(index < 0 ? ~index : index, _entity);
+                }
+            });
         }
 
         /////////////

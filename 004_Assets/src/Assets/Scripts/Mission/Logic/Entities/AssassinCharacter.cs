@@ -44,10 +44,41 @@ namespace Assets.Scripts.Mission.Logic.Entities
 
         public override bool CanBePooled { set {} }
 
+        public PlayerStats PlayerStats
+        {
+            get { return m_playerStats; }
+        }
+
+        public ISuperBuffStats SuperBuffStats
+        {
+            get { return m_playerStats; }
+        }
+
+        public HeadIcon HeadIcon { protected set; get; }
+
+        public ICharacterVitalityCarrier CharacterVitalityCarrier
+        {
+            get { return AssassinCharacterStateMachines; }
+        }
+
+        public IPlayerMainCarrier PlayerMainCarrier
+        {
+            get { return AssassinCharacterStateMachines; }
+        }
+
+        public IPlayerProfileCarrier PlayerProfileCarrier
+        {
+            get { return AssassinCharacterStateMachines; }
+        }
+
         #endregion
 
         public void InvokeCharacterDied()
         {
+            if (CharacterDied != null)
+            {
+                CharacterDied(this);
+            }
         }
     }
 }

@@ -25,8 +25,29 @@ namespace Assets.Scripts.Mission.Logic.Entities
 
         public event CharacterDiedEventHandler CharacterDied;
 
+        public AwareInteractionCharacterStats AwareInteractionCharacterStats
+        {
+            get { return InteractionCharacterStats as AwareInteractionCharacterStats; }
+        }
+
+        public AwareInteractionCharacterStateMachines AwareInteractionCharacterStateMachines
+        {
+            get { return InteractionCharacterStateMachines as AwareInteractionCharacterStateMachines; }
+        }
+
+        public ICharacterVitalityCarrier CharacterVitalityCarrier
+        {
+            get { return StateMachines as ICharacterVitalityCarrier; }
+        }
+
+        public HeadIcon HeadIcon { protected set; get; }
+
         public void InvokeCharacterDied()
         {
+            if (CharacterDied != null)
+            {
+                CharacterDied(this);
+            }
         }
     }
 }

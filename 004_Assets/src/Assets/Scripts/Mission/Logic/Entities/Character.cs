@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.States;
 
 namespace Assets.Scripts.Mission.Logic.Entities
 {
@@ -14,5 +16,48 @@ namespace Assets.Scripts.Mission.Logic.Entities
         public CharacterStateMachines CharacterStateMachines { get; protected set; }
 
         public Components.StateMachines StateMachines { get { return CharacterStateMachines; } }
+
+        private readonly List<CharacterState> m_States = new List<CharacterState>();
+
+        /// <summary>
+        /// How the character takes part in the mission
+        /// </summary>
+        public class CharacterParams
+        {
+            public bool IsSelectable = true;
+        }
+
+        public CharacterParams Params { get; } = new CharacterParams();
+
+        public SelectionIcon SelectionIcon { get; protected set; }
+
+        /// <summary>
+        /// Takes the selection icon off the character
+        /// </summary>
+        public void DetachSelectionIcon()
+        {
+            if (SelectionIcon != null)
+            {
+                SelectionIcon.Detach();
+                SelectionIcon = null;
+            }
+        }
+
+        public void AddState(CharacterState _state)
+        {
+            _state.Owner = this;
+            m_States.Add(_state);
+        }
+
+        /// <summary>
+        /// Finishes the frame's update of the states added to the character
+        /// </summary>
+        public void FinalizeStatesUpdate()
+        {
+            foreach (CharacterState state in m_States)
+            {
+                state.FinalizeUpdate();
+            }
+        }
     }
 }

@@ -1,7 +1,6 @@
 using Assets.Scripts.Mission.Logic.Combat;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using InitFieldAttribute = FM.AttributeTools.InitFieldAttribute;
 
 
 

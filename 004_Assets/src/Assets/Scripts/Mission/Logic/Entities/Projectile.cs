@@ -13,5 +13,10 @@ namespace Assets.Scripts.Mission.Logic.Entities
         public ProjectileStateMachines ProjectileStateMachines { private set; get; }
 
         public ProjectileFlight ProjectileFlight { private set; get; }
+
+        public Components.StateMachines StateMachines
+        {
+            get { return ProjectileStateMachines; }
+        }
     }
 }

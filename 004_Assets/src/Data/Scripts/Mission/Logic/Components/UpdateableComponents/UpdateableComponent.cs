@@ -10,6 +10,7 @@ namespace Assets.Scripts.Mission.Logic.Components
 			get { return m_IsActive; }
 			set
 			{
+				m_IsActive = value;
 			}
 		}
 	}
