@@ -18,6 +18,14 @@ namespace SharedDataLib.Mission
 		public EFormationIterationType ActivationIterationType;
 		public ERouteIterationStart ActivationIterationStartType;
 
+		/// <summary>
+		/// Where the waypoint stands and its rotation around the vertical axis, in degrees: from the game object that carries it
+		/// </summary>
+		public float X;
+		public float Y;
+		public float Z;
+		public float Rotation;
+
 		const EMovementSpeed MinSpeedDefault = EMovementSpeed.Walk;
 		const EMovementSpeed MaxSpeedDefault = EMovementSpeed.Sprint;
 		const EFormationIterationType ActivationIterationTypeDefault = EFormationIterationType.RouteIteration;

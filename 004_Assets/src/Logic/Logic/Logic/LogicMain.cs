@@ -43,6 +43,14 @@ public static partial class LogicMain
     }
 
     /// <summary>
+    /// The registered entities, in id order
+    /// </summary>
+    public static IEnumerable<IEntity> Entities
+    {
+        get { return m_entityManager.Entities.ToArray(); }
+    }
+
+    /// <summary>
     /// The registered entity with this id, or null
     /// </summary>
     public static IEntity GetEntity(EntityId _id)

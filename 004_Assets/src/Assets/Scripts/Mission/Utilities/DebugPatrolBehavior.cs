@@ -1,3 +1,4 @@
+using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using UnityEngine;
 

@@ -6,6 +6,7 @@ using SharedBaseLib;
 using SharedBaseLib.Core;
 using UnityEngine;
 using SolraDor;
+using static Assets.Scripts.Mission.Logic.Components.Patrol;
 
 namespace Assets.Scripts.Mission.Logic
 {

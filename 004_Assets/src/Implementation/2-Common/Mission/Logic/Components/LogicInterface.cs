@@ -17,6 +17,15 @@ namespace Assets.Scripts.Mission.Logic.Components
         private readonly BBList<ILogicUiEvent> m_EventQueue;
         private PlayerCharacter m_PlayerCharacter;
         private bool m_firstTurn;
+        private EMovementSpeed m_PlayerChosenSpeed = EMovementSpeed.Walk;
+        private EntityId m_CurrentInteractionObject = EntityId.InvalidId;
+        private EntityId m_CurrentInteractionNpc = EntityId.InvalidId;
+        private EntityId m_SelectedEntityId = EntityId.InvalidId;
+        private Enum<SkillTypes> m_SelectedSkill;
+        private readonly System.Collections.Generic.List<Enum<SkillTypes>> m_SkillWheel = new System.Collections.Generic.List<Enum<SkillTypes>>();
+        private readonly System.Collections.Generic.Dictionary<EntityId, System.Collections.Generic.List<UI.LogicInterface.IEntityIcon>> m_EntityIcons = new System.Collections.Generic.Dictionary<EntityId, System.Collections.Generic.List<UI.LogicInterface.IEntityIcon>>();
+        private readonly System.Collections.Generic.Dictionary<EntityId, bool> m_DefaultEntityIconVisibility = new System.Collections.Generic.Dictionary<EntityId, bool>();
+        private readonly System.Collections.Generic.Stack<UI.LogicInterface.IEntityIcon> m_ReleasedEntityIcons = new System.Collections.Generic.Stack<UI.LogicInterface.IEntityIcon>();
 
         #region interface
 
@@ -32,17 +41,414 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         public void SetPlayerSpeed(EMovementSpeed _speed)
         {
-
+            if (IsPlayerSpeedAllowed(_speed))
+            {
+                m_PlayerChosenSpeed = _speed;
+            }
         }
+
+        #region Game state
+
+        public bool IsRunning
+        {
+            get { return LogicMain.IsRunning; }
+        }
+
+        public float GameTime
+        {
+            get { return LogicMain.GameTime; }
+        }
+
+        public int GameTurn
+        {
+            get { return LogicMain.CurrentTurn; }
+        }
+
+        /// <summary>
+        /// How far the game time is into the current turn, from 0 to 1
+        /// </summary>
+        public float GameTurnProgress
+        {
+            get { return UnityEngine.Mathf.Clamp01((GameTime - LastGameTurnTime) / TurnDuration); }
+        }
+
+        public float LastGameTurnTime
+        {
+            get { return LogicMain.LastTurnTime; }
+        }
+
+        public float TurnDuration
+        {
+            get { return LogicMain.TurnDuration; }
+        }
+
+        public EMissionType MissionType
+        {
+            get { return LogicMain.MissionType; }
+        }
+        #endregion
+
+        #region Player
+
+        public EntityId PlayerId
+        {
+            get { return m_PlayerCharacter != null ? m_PlayerCharacter.Id : EntityId.InvalidId; }
+        }
+
+        public string PlayerName
+        {
+            get { return m_PlayerCharacter != null ? m_PlayerCharacter.Name : string.Empty; }
+        }
+
+        /// <summary>
+        /// Whether an enemy has the player as its target
+        /// </summary>
+        public bool IsPlayerBeingChased
+        {
+            get
+            {
+                if (m_PlayerCharacter == null)
+                {
+                    return false;
+                }
+                foreach (IEntity entity in LogicMain.Entities)
+                {
+                    if (entity is EnemyCharacter && entity.EntityStats != null && entity.EntityStats.HasStat(StatTypes.EStatType.Character_Conflict_CurrentTargetCharacter)
+                        && entity.EntityStats.GetReadonlyStatValue_EntityId(StatTypes.EStatType.Character_Conflict_CurrentTargetCharacter).Value.Equals(m_PlayerCharacter.Id))
+                    {
+                        return true;
+                    }
+                }
+                return false;
+            }
+        }
+
+        public EMovementSpeed PlayerSpeed
+        {
+            get { return m_PlayerChosenSpeed; }
+        }
+
+        public EMovementSpeed PlayerChosenSpeed
+        {
+            get { return m_PlayerChosenSpeed; }
+        }
+
+        public bool IsPlayerSpeedAllowed(EMovementSpeed _speed)
+        {
+            return m_PlayerCharacter != null && System.Enum.IsDefined(typeof(EMovementSpeed), _speed);
+        }
+
+        public EAlertLevel PlayerAlertLevel
+        {
+            get { return RoundNotoriety(PlayerNotorietyValue) > 0 ? EAlertLevel.Alerted : EAlertLevel.Anonymous; }
+        }
+
+        public int PlayerNotoriety
+        {
+            get { return RoundNotoriety(PlayerNotorietyValue); }
+        }
+
+        private float PlayerNotorietyValue
+        {
+            get { return GetStatValue_float(PlayerId, StatTypes.EStatType.MissionCharacter_CurrentNotoriety); }
+        }
+
+        public int RoundNotoriety(float _notoriety)
+        {
+            return (int)Math.Ceiling(_notoriety - 0.001f);
+        }
+
+        public EntityId CurrentInteractionObject
+        {
+            get { return m_CurrentInteractionObject; }
+        }
+
+        public EntityId CurrentInteractionNpc
+        {
+            get { return m_CurrentInteractionNpc; }
+        }
+
+        /// <summary>
+        /// Whether the dead player may come back to life
+        /// </summary>
+        public bool CanRevice
+        {
+            get { return m_PlayerCharacter != null && GetNormalizedHealth(PlayerId) <= 0f; }
+        }
+
+        public bool Revive()
+        {
+            if (!CanRevice)
+            {
+                return false;
+            }
+            m_PlayerCharacter.EntityStats.Set_float(StatTypes.EStatType.Character_Conflict_Health, GetStatValue_float(PlayerId, StatTypes.EStatType.Character_Conflict_ActualMaxHealth));
+            return true;
+        }
+
+        public EntityId SelectedEntityId
+        {
+            get { return m_SelectedEntityId; }
+        }
+        #endregion
+
+        #region Entities
+
+        private static EntityStats GetEntityStats(EntityId _entityId)
+        {
+            IEntity entity = LogicMain.GetEntity(_entityId);
+            return entity != null ? entity.EntityStats : null;
+        }
+
+        public EMapIconType GetMapIconType(EntityId _entityId)
+        {
+            EntityStats stats = GetEntityStats(_entityId);
+            return stats != null && stats.HasStat(StatTypes.EStatType.Entity_MapIconType) ? stats.GetReadonlyStatValue_EMapIconType(StatTypes.EStatType.Entity_MapIconType).Value : default(EMapIconType);
+        }
+
+        public global::Database.IReadonlyHumanoidDef GetHumanoidDef(EntityId _entityId)
+        {
+            IEntity entity = LogicMain.GetEntity(_entityId);
+            return entity != null ? entity.Definition as global::Database.IReadonlyHumanoidDef : null;
+        }
+
+        public global::Assets.Scripts.Database.IReadonlyCharacterAppearance GetCharacterAppearance(EntityId _entityId)
+        {
+            ICharacterAppearanceCarrier carrier = LogicMain.GetEntity(_entityId) as ICharacterAppearanceCarrier;
+            return carrier != null ? carrier.CharacterAppearance : null;
+        }
+
+        public int GetThreatLevel(EntityId _entityId)
+        {
+            return GetStatValue_int(_entityId, StatTypes.EStatType.Enemy_ThreatLevel);
+        }
+
+        public string GetUnitName(EntityId _entityId)
+        {
+            IGameEntity entity = LogicMain.GetEntity(_entityId) as IGameEntity;
+            return entity != null ? entity.Name : string.Empty;
+        }
+
+        public bool HasStatValue(EntityId _entityId, StatTypes.EStatType _statType)
+        {
+            EntityStats stats = GetEntityStats(_entityId);
+            return stats != null && stats.HasStat(_statType);
+        }
+
+        public string GetStatValue_string(EntityId _entityId, StatTypes.EStatType _statType)
+        {
+            if (!HasStatValue(_entityId, _statType))
+            {
+                return string.Empty;
+            }
+            object value = GetEntityStats(_entityId).GetReadonlyStatValueBase(_statType).ValueObject;
+            return value != null ? value.ToString() : string.Empty;
+        }
+
+        public int GetStatValue_int(EntityId _entityId, StatTypes.EStatType _statType)
+        {
+            return HasStatValue(_entityId, _statType) ? GetEntityStats(_entityId).GetReadonlyStatValue_int(_statType).Value : 0;
+        }
+
+        public float GetStatValue_float(EntityId _entityId, StatTypes.EStatType _statType)
+        {
+            return HasStatValue(_entityId, _statType) ? GetEntityStats(_entityId).GetReadonlyStatValue_float(_statType).Value : 0f;
+        }
+
+        public bool GetStatValue_bool(EntityId _entityId, StatTypes.EStatType _statType)
+        {
+            return HasStatValue(_entityId, _statType) && GetEntityStats(_entityId).GetReadonlyStatValue_bool(_statType).Value;
+        }
+
+        private EntityId GetStatValue_EntityId(EntityId _entityId, StatTypes.EStatType _statType)
+        {
+            return HasStatValue(_entityId, _statType) ? GetEntityStats(_entityId).GetReadonlyStatValue_EntityId(_statType).Value : EntityId.InvalidId;
+        }
+
+        /// <summary>
+        /// The entity's health over its maximum health, from 0 to 1
+        /// </summary>
+        public float GetNormalizedHealth(EntityId _entityId)
+        {
+            float maxHealth = GetStatValue_float(_entityId, StatTypes.EStatType.Character_Conflict_ActualMaxHealth);
+            return maxHealth > 0f ? UnityEngine.Mathf.Clamp01(GetStatValue_float(_entityId, StatTypes.EStatType.Character_Conflict_Health) / maxHealth) : 0f;
+        }
+
+        public EBuffType[] GetBuffs(EntityId _entity)
+        {
+            return new EBuffType[0];
+        }
+        #endregion
+
+        #region Skills
+
+        public System.Collections.ObjectModel.ReadOnlyCollection<Enum<SkillTypes>> SkillWheel
+        {
+            get { return m_SkillWheel.AsReadOnly(); }
+        }
+
+        private Skills PlayerSkills
+        {
+            get { return m_PlayerCharacter != null ? m_PlayerCharacter.Skills : null; }
+        }
+
+        public bool Has(Enum<SkillTypes> _type)
+        {
+            return m_SkillWheel.Contains(_type);
+        }
+
+        public bool CanBeSelected(Enum<SkillTypes> _type)
+        {
+            return Has(_type) && !GetIsCoolingDown(_type);
+        }
+
+        public bool Select(Enum<SkillTypes> _type)
+        {
+            if (!CanBeSelected(_type))
+            {
+                return false;
+            }
+            m_SelectedSkill = _type;
+            return true;
+        }
+
+        public Enum<SkillTypes> SelectedSkill
+        {
+            get { return m_SelectedSkill; }
+        }
+
+        public bool CanBeTriggered(Enum<SkillTypes> _type)
+        {
+            return CanBeSelected(_type) && PlayerSkills != null;
+        }
+
+        public bool CanBeTriggered(Enum<SkillTypes> _type, EntityId _entityId)
+        {
+            return CanBeTriggered(_type) && LogicMain.GetEntity(_entityId) != null;
+        }
+
+        public bool CanBeTriggeredOnSelectedEntity(Enum<SkillTypes> _type)
+        {
+            return CanBeTriggered(_type, m_SelectedEntityId);
+        }
+
+        public bool Trigger(Enum<SkillTypes> _type)
+        {
+            return Select(_type) && CanBeTriggered(_type);
+        }
+
+        public bool Trigger(Enum<SkillTypes> _type, EntityId _entityId)
+        {
+            if (!CanBeTriggered(_type, _entityId))
+            {
+                return false;
+            }
+            m_SelectedEntityId = _entityId;
+            return Trigger(_type);
+        }
+
+        public bool TriggerOnSelectedEntity(Enum<SkillTypes> _skillType)
+        {
+            return Trigger(_skillType, m_SelectedEntityId);
+        }
+
+        public bool CanBeAborted(Enum<SkillTypes> _skillType)
+        {
+            return GetIsActive(_skillType);
+        }
+
+        public bool Abort(Enum<SkillTypes> _skillType)
+        {
+            if (!CanBeAborted(_skillType))
+            {
+                return false;
+            }
+            if (_skillType.Equals(m_SelectedSkill))
+            {
+                m_SelectedSkill = default(Enum<SkillTypes>);
+            }
+            return true;
+        }
+
+        public ESkillState GetState(Enum<SkillTypes> _type)
+        {
+            return _type.Equals(m_SelectedSkill) && Has(_type) ? ESkillState.Selected : ESkillState.Idle;
+        }
+
+        public bool GetIsActive(Enum<SkillTypes> _type)
+        {
+            return GameTurn >= GetActivityStart(_type) && GameTurn < GetActivityEnd(_type);
+        }
+
+        public int GetActivityStart(Enum<SkillTypes> _type)
+        {
+            return 0;
+        }
+
+        public int GetActivityEnd(Enum<SkillTypes> _type)
+        {
+            return 0;
+        }
+
+        public int GetActivityDuration(Enum<SkillTypes> _type)
+        {
+            return GetActivityEnd(_type) - GetActivityStart(_type);
+        }
+
+        public bool GetIsCoolingDown(Enum<SkillTypes> _type)
+        {
+            return GameTurn >= GetCoolDownStart(_type) && GameTurn < GetCoolDownEnd(_type);
+        }
+
+        public int GetCoolDownStart(Enum<SkillTypes> _type)
+        {
+            return GetActivityEnd(_type);
+        }
+
+        public int GetCoolDownEnd(Enum<SkillTypes> _type)
+        {
+            return GetActivityEnd(_type);
+        }
+
+        public int GetCoolDownDuration(Enum<SkillTypes> _type)
+        {
+            return GetCoolDownEnd(_type) - GetCoolDownStart(_type);
+        }
+
+        public global::Database.GameID GetGameID(Enum<SkillTypes> _type)
+        {
+            return default(global::Database.GameID);
+        }
+        #endregion
+
+        #region Entity icons
+
+        /// <summary>
+        /// Takes back an icon the UI released, else none: the UI makes its own icons
+        /// </summary>
+        public UI.LogicInterface.IEntityIcon CreateEntityIcon()
+        {
+            return m_ReleasedEntityIcons.Count > 0 ? m_ReleasedEntityIcons.Pop() : null;
+        }
+
+        public bool GetDefaultEntityIconVisibility(EntityId _entityId)
+        {
+            bool visibility;
+            return !m_DefaultEntityIconVisibility.TryGetValue(_entityId, out visibility) || visibility;
+        }
+        #endregion
 
         public void CharacterInteraction_AcceptOffer(EntityId _npcId)
         {
-
+            m_CurrentInteractionNpc = _npcId;
         }
 
         public void CharacterInteraction_RejectOffer(EntityId _npcId)
         {
-
+            if (m_CurrentInteractionNpc.Equals(_npcId))
+            {
+                m_CurrentInteractionNpc = EntityId.InvalidId;
+            }
         }
         #endregion
 
@@ -85,22 +491,48 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         public void ReleaseEntityIcon(UI.LogicInterface.IEntityIcon _icon)
         {
-
+            if (_icon != null)
+            {
+                _icon.Visible = false;
+                m_ReleasedEntityIcons.Push(_icon);
+            }
         }
 
         public void AddEntityIcon(EntityId _entityId, UI.LogicInterface.IEntityIcon _icon)
         {
-
+            System.Collections.Generic.List<UI.LogicInterface.IEntityIcon> icons;
+            if (!m_EntityIcons.TryGetValue(_entityId, out icons))
+            {
+                icons = new System.Collections.Generic.List<UI.LogicInterface.IEntityIcon>();
+                m_EntityIcons.Add(_entityId, icons);
+            }
+            if (!icons.Contains(_icon))
+            {
+                icons.Add(_icon);
+                _icon.Visible = GetDefaultEntityIconVisibility(_entityId);
+            }
         }
 
         public void RemoveEntityIcon(EntityId _entityId, UI.LogicInterface.IEntityIcon _icon)
         {
-
+            System.Collections.Generic.List<UI.LogicInterface.IEntityIcon> icons;
+            if (m_EntityIcons.TryGetValue(_entityId, out icons) && icons.Remove(_icon) && icons.Count == 0)
+            {
+                m_EntityIcons.Remove(_entityId);
+            }
         }
 
         public void SetDefaultEntityIconVisibility(EntityId _entityId, bool _visibility)
         {
-
+            m_DefaultEntityIconVisibility[_entityId] = _visibility;
+            System.Collections.Generic.List<UI.LogicInterface.IEntityIcon> icons;
+            if (m_EntityIcons.TryGetValue(_entityId, out icons))
+            {
+                foreach (UI.LogicInterface.IEntityIcon icon in icons)
+                {
+                    icon.Visible = _visibility;
+                }
+            }
         }
 
         public void WidgetGotPressed(string _path)

@@ -25,6 +25,7 @@ namespace Assets.Scripts.Mission.Logic.Components
 
             public Waypoint(MissionWaypoint _waypoint)
             {
+                Data = _waypoint.Data;
             }
 
             public Waypoint(Vector3 _position, Quaternion _rotation)
@@ -33,14 +34,23 @@ namespace Assets.Scripts.Mission.Logic.Components
                 Rotation = _rotation;
             }
 
-            public Vector3 Position { set {  } }
+            private Vector3 m_position;
+            private Quaternion m_rotation = Quaternion.identity;
+            private MissionWaypointData m_data;
 
-            public Quaternion Rotation { set {  } }
+            public Vector3 Position { set { m_position = value; } get { return m_position; } }
+
+            public Quaternion Rotation { set { m_rotation = value; } get { return m_rotation; } }
 
             public MissionWaypointData Data
             {
+                get
+                {
+                    return m_data;
+                }
                 private set
                 {
+                    m_data = value;
                     if (value != null)
                     {
                         Position = new Vector3(value.X, value.Y, value.Z);
@@ -50,6 +60,17 @@ namespace Assets.Scripts.Mission.Logic.Components
             }
         }
         #endregion
+
+        /// <summary>
+        /// What the patrol does in the current frame
+        /// </summary>
+        public enum State
+        {
+            Walking,
+            Standing,
+            Encircling,
+            BeingEncircled
+        }
 
         private const int FollowAttachedIntervalTurns = 1;
         private const int FollowNotAttachedIntervalTurns = 9;
@@ -111,9 +132,11 @@ namespace Assets.Scripts.Mission.Logic.Components
             }
         }
 
-        public MissionNpcFormation MissionData { private set {  }
+        private MissionNpcFormation m_missionData;
+
+        public MissionNpcFormation MissionData { private set { m_missionData = value; }
             get {
-                return null;
+                return m_missionData;
             }
         }
 
@@ -129,11 +152,52 @@ namespace Assets.Scripts.Mission.Logic.Components
             }
         }
 
-        private int CurrentWaypointIndex { set {  } }
+        private int CurrentWaypointIndex { set { m_currentWaypointIndex = value; } get { return m_currentWaypointIndex; } }
 
-        public Vector3 Position { private set {  } }
+        private Vector3 m_position;
+        private Quaternion m_rotation = Quaternion.identity;
 
-        public Quaternion Rotation { private set {  } }
+        public Vector3 Position { private set { m_position = value; } get { return m_position; } }
+
+        public Quaternion Rotation { private set { m_rotation = value; } get { return m_rotation; } }
+
+        /// <summary>
+        /// The position of the waypoint the patrol is at or heads to
+        /// </summary>
+        public Vector3 CurrentWaypoint
+        {
+            get { return GetWaypointPosition(m_currentWaypointIndex); }
+        }
+
+        /// <summary>
+        /// The position of the waypoint after the current one, in the route's current direction
+        /// </summary>
+        public Vector3 NextWaypoint
+        {
+            get { return GetWaypointPosition(m_currentWaypointIndex + (m_currentDirection < 0 ? -1 : 1)); }
+        }
+
+        /// <summary>
+        /// Whether the patrol walks its route down (from the last waypoint to the first)
+        /// </summary>
+        public bool LeftToRight
+        {
+            get { return m_currentDirection < 0; }
+        }
+
+        public State CurrentFrameState { get; set; }
+
+        public State NextState { get; set; }
+
+        private Vector3 GetWaypointPosition(int _index)
+        {
+            if (m_currentRoute == null || m_currentRoute.Count == 0)
+            {
+                return Vector3.zero;
+            }
+            int count = m_currentRoute.Count;
+            return m_currentRoute[((_index % count) + count) % count].Position;
+        }
 
         public BBList<Waypoint> CurrentRoute { private set {  }
             get {
