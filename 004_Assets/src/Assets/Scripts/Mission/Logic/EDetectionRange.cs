@@ -5,6 +5,12 @@ namespace Assets.Scripts.Mission.Logic
         Close,
         Normal,
         Extended,
-        FarAway
+        FarAway,
+        // the finer ranges the logic constants list, from the character itself outwards
+        Self,
+        VeryClose,
+        Near,
+        Medium,
+        Far
 	}
 }

@@ -22,6 +22,30 @@ namespace Assets.Scripts.Mission.Logic.Components
     /// </summary>
     public class KillFromRooftopGarden : KillFromHideout
     {
+        /// <summary>
+        /// No kill under way
+        /// </summary>
+        public override bool IsIdling
+        {
+            get { return !IsExecuting; }
+        }
+
+        /// <summary>
+        /// A kill target is set: the kill is under way
+        /// </summary>
+        public override bool IsExecuting
+        {
+            get { return !KillTarget.Equals(EntityId.InvalidId); }
+        }
+
+        /// <summary>
+        /// The kill can run when the hideout allows it and the target is an entity
+        /// </summary>
+        protected override bool OnKillInternal(EntityId _targetId)
+        {
+            return m_isExecutable && !_targetId.Equals(EntityId.InvalidId);
+        }
+
         #region External calls
         public override void Update()
         {

@@ -99,6 +99,24 @@ namespace Assets.Scripts.Mission.Logic.Components
         }
         #endregion
 
+        public int GetNotoriety(EAlertLevel _level)
+        {
+            int count;
+            return m_notorietyCounter != null && m_notorietyCounter.TryGetValue(_level, out count) ? count : 0;
+        }
+
+        public int GetSkillUsageCount(string _skillName)
+        {
+            int count;
+            return m_skillUsage != null && _skillName != null && m_skillUsage.TryGetValue(_skillName, out count) ? count : 0;
+        }
+
+        public int GetUsedHotspotCount(EHotspot _hotspot)
+        {
+            int count;
+            return m_hotspotCounter != null && m_hotspotCounter.TryGetValue(_hotspot, out count) ? count : 0;
+        }
+
         public void IncreaseCombatCounter()
         {
         }
