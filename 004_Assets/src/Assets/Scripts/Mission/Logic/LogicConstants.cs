@@ -1,5 +1,6 @@
 using AcierProtocol;
 using SharedBaseLib.Core;
+using Assets.Scripts.Animation;
 
 namespace Assets.Scripts.Mission.Logic
 {

@@ -14,6 +14,8 @@ namespace Assets.Scripts.Mission.Logic
         {
             public AffectedNpc(NpcCharacter _npc, float _distance)
             {
+                Npc = _npc;
+                Distance = _distance;
             }
 
             public NpcCharacter Npc { private set; get; }

@@ -20,6 +20,10 @@ namespace Assets.Scripts.Mission.Logic.Stats
 
 		private static void ApplyStealthModifier(float _max, float _stealthModifier, out float _min, out float _remainder, out float _remainderModified)
         {
+            // the stealth modifier scales what lies above the minimum
+            _min = 0f;
+            _remainder = _max - _min;
+            _remainderModified = _remainder * _stealthModifier;
         }
     }
 }

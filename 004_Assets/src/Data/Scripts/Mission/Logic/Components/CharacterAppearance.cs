@@ -15,22 +15,37 @@ namespace Assets.Scripts.Mission.Logic.Components
 
 		public HeadDef HeadDefinition
 		{
+			get
+			{
+				return m_HeadDef;
+			}
 			set
 			{
+				m_HeadDef = value;
 			}
 		}
 
 		public HeadDef.HeadMaterials HeadMaterials
 		{
+			get
+			{
+				return m_HeadMaterials;
+			}
 			set
 			{
+				m_HeadMaterials = value;
 			}
 		}
 
 		public GameObject HeadAccessoire
 		{
+			get
+			{
+				return m_HeadAccessoireGameObject;
+			}
 			set
 			{
+				m_HeadAccessoireGameObject = value;
 			}
 		}
 
