@@ -27,14 +27,6 @@ public static partial class LogicMain
     }
 
     /// <summary>
-    /// The logic turns run since the mission started
-    /// </summary>
-    public static int CurrentTurn
-    {
-        get { return m_turnHandler.CurrentTurn; }
-    }
-
-    /// <summary>
     /// The game time at which the last turn ran
     /// </summary>
     public static float LastTurnTime

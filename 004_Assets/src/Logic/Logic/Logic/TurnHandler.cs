@@ -28,38 +28,11 @@ namespace Assets.Scripts.Mission.Logic
 			}
 		}
 
-		/// <summary>
-		/// The game time of the current frame
-		/// </summary>
-		public float GameTime
-		{
-			get
-			{
-				return this.m_frameTime;
-			}
-		}
-
 		public int CurrentTurn
 		{
 			get
 			{
 				return this.m_currentTurn;
-			}
-		}
-
-		public float LastTurnTime
-		{
-			get
-			{
-				return this.m_lastTurnTime;
-			}
-		}
-
-		public float TurnDuration
-		{
-			get
-			{
-				return this.m_deltaTurns;
 			}
 		}
 
@@ -84,6 +57,33 @@ namespace Assets.Scripts.Mission.Logic
 			private set
 			{
 				this.m_isInTurnUpdate = value;
+			}
+		}
+
+		/// <summary>
+		/// The game time of the current frame
+		/// </summary>
+		public float GameTime
+		{
+			get
+			{
+				return this.m_frameTime;
+			}
+		}
+
+		public float LastTurnTime
+		{
+			get
+			{
+				return this.m_lastTurnTime;
+			}
+		}
+
+		public float TurnDuration
+		{
+			get
+			{
+				return this.m_deltaTurns;
 			}
 		}
 

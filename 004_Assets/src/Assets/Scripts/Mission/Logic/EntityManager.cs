@@ -312,7 +312,6 @@ namespace Assets.Scripts.Mission.Logic
 
         public void OnMissionLoaded()
         {
-            FinalizeEntities();
         }
 
         private void OnEntityRemovedFromList(IEntity _entity, int _idx)

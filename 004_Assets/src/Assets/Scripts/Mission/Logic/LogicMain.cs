@@ -31,6 +31,14 @@ public static partial class LogicMain
     private static bool m_IsLoading;
     public const float TurnDuration = 0.1f;
     public const int TurnsPerSecond = 10;
+
+    /// <summary>
+    /// The turn the logic is in (0 before the turn handler runs).
+    /// </summary>
+    public static int CurrentTurn
+    {
+        get { return m_turnHandler != null ? m_turnHandler.CurrentTurn : 0; }
+    }
     static bool isRunning;
     public static bool IsRunning
     {
