@@ -7,7 +7,7 @@ using UnityEngine;
 using SharedBaseLib;
 using SharedBaseLib.Core;
 using Random = UnityEngine.Random;
-using Utils = SharedBaseLib.Utils.Utils;
+using Assets.Scripts.Animation;
 
 namespace Assets.Scripts.Mission.Logic.CharacterPooling
 {
@@ -132,6 +132,20 @@ namespace Assets.Scripts.Mission.Logic.CharacterPooling
                 LogicAdapter.OnSetActive(value, false);
                 _CharacterPoolNode = value;
             }
+            get
+            {
+                return _CharacterPoolNode;
+            }
+        }
+
+        /// <summary>
+        /// Refreshes which characters are in view and spawns or despawns their game objects; true while characters are shown
+        /// </summary>
+        public bool Update(float _dt)
+        {
+            RefreshInFrustum();
+            SpawnDespawnEntities();
+            return m_Active.Count > 0;
         }
 
         public void OnMissionLoad()

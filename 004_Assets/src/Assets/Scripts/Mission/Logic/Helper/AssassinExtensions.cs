@@ -3,7 +3,6 @@ using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using System.Collections.Generic;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using PlayerTransition = Assets.Scripts.Mission.Logic.Components.Transition;
 using UnityEngine;
 using AcierProtocol;
 

@@ -4,8 +4,7 @@ using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using SharedBaseLib;
 using UnityEngine;
-using EncounterTypes = Assets.Scripts.Mission.Logic.Entities.EncounterTypes;
-using MovementState = Assets.Scripts.Mission.Logic.Components.MovementState;
+using MovementState = Assets.Scripts.Animation.MovementState;
 using AcierProtocol;
 
 namespace Assets.Scripts.Mission.Logic

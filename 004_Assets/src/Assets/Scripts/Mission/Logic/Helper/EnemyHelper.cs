@@ -5,7 +5,6 @@ using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using UnityEngine;
 using Target = Assets.Scripts.Mission.Logic.StateMachines.CharacterAwareness.Target;
-using Transition = Assets.Scripts.Mission.Logic.Components.Transition;
 
 namespace Assets.Scripts.Mission.Logic
 {

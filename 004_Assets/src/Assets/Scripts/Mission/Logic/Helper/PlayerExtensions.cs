@@ -3,7 +3,6 @@ using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.Logic.StateMachines.PlayerMain.ClimbingRooftopStateMachine;
-using PlayerTransition = Assets.Scripts.Mission.Logic.Components.Transition;
 using AcierProtocol;
 using static Assets.Scripts.Mission.Logic.StateMachines.PlayerMain;
 
