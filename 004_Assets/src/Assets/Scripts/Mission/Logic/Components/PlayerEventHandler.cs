@@ -11,6 +11,11 @@ namespace Assets.Scripts.Mission.Logic.Components
     {
         private readonly Motion.TargetApproacher m_TargetApproacher;
 
+        public bool OnAnimatorEvent(AnimatorEvent _event)
+        {
+            return false;
+        }
+
         public override void OnRegistered()
         {
             base.OnRegistered();

@@ -25,6 +25,11 @@ namespace Assets.Scripts.Mission.Logic.Components
     {
         private const float TimeLeftInvalid = -1f;
 
+        public bool OnAnimatorEvent(AnimatorEvent _event)
+        {
+            return false;
+        }
+
         /// <summary>
         /// Makes sure enemies in range wait for a while and also to check if
         /// they split to use different ways on their journey
