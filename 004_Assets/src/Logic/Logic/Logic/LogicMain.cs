@@ -13,6 +13,7 @@ public static partial class LogicMain
     {
         m_turnHandler = new TurnHandler(TurnDuration);
         Persistables.Register(m_entityManager.UpdateTurn);
+        Singletons.Register<IEntityManager>(m_entityManager);
         Singletons.Register<INotorietyCalculator>(new NotorietyCalculator());
         Singletons.Register<ApplicationContext>(new ApplicationContext());
         Singletons.Register<LogicInterfaceModule>(new LogicInterfaceModule());
@@ -60,10 +61,11 @@ public static partial class LogicMain
     }
 
     /// <summary>
-    /// Runs the turns that are due by the current game time
+    /// Runs the turns that are due by the current game time (the player's id is kept up to date for them)
     /// </summary>
     internal static void ExecuteTurns()
     {
+        m_entityManager.PlayerEntityId = playerEntity != null ? playerEntity.Id : EntityId.InvalidId;
         int turn;
         do
         {

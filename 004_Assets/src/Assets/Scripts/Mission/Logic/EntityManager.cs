@@ -13,7 +13,7 @@ using ConditionsMetadataInjector = Assets.Scripts.Mission.Logic.StateMachines.Ga
 
 namespace Assets.Scripts.Mission.Logic
 {
-    public class EntityManager
+    public class EntityManager : IEntityManager
     {
         public delegate void EntityRegistrationDelegate(IEntity sender);
 
@@ -50,6 +50,7 @@ namespace Assets.Scripts.Mission.Logic
 
         private bool m_isInitialized;
         private int m_currentTurn;
+        private readonly BBList<IEntity> m_deactivatedNpcs = new BBList<IEntity>();
 
         public EntityManager()
         {
@@ -157,6 +158,29 @@ namespace Assets.Scripts.Mission.Logic
                     InvokeOnEntityInitialized(entity);
                 }
             }
+        }
+
+        /// <summary>
+        /// The id of the player's entity (invalid while there is none)
+        /// </summary>
+        public EntityId PlayerEntityId { get; set; }
+
+        public T TryGetEntity<T>(EntityId _id) where T : class
+        {
+            return GetEntity(_id) as T;
+        }
+
+        /// <summary>
+        /// Keeps a despawned NPC aside, inactive, for a later spawn to take again
+        /// </summary>
+        public void AddDeactivatedNpc(IEntity _entity)
+        {
+            if (_entity == null || m_deactivatedNpcs.Contains(_entity))
+            {
+                return;
+            }
+            _entity.IsActive = false;
+            m_deactivatedNpcs.Add(_entity);
         }
 
         /// <summary>
