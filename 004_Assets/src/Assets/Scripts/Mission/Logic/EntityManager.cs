@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Assets.Scripts.Mission.Logic.Entities;
 using static Assets.Scripts.Mission.Logic.Entities.EntityTypes;
@@ -88,10 +89,11 @@ namespace Assets.Scripts.Mission.Logic
         }
 
         /// <summary>
-        /// Prepares the manager for a mission; entities already added stay
+        /// Prepares the manager for a mission (it becomes the mission's manager); entities already added stay
         /// </summary>
         public void Initialize()
         {
+            OnMissionLoaded();
             if (m_isInitialized)
             {
                 return;
@@ -221,6 +223,16 @@ namespace Assets.Scripts.Mission.Logic
             DoHouseKeeping();
         }
 
+        /// <summary>
+        /// The entity manager of the loaded mission.
+        /// </summary>
+        public static EntityManager Instance { get; private set; }
+
+        /// <summary>
+        /// The level's camera-relevant objects (walls...), by the physics layer of their game object.
+        /// </summary>
+        public Dictionary<PhysicsLayer, List<EntityBase>> EntitiesPerPhysicsLayer { get; } = new Dictionary<PhysicsLayer, List<EntityBase>>();
+
         private void InvokeOnEntityRegistered(IEntity entity)
         {
             if (OnEntityRegistered != null)
@@ -336,6 +348,7 @@ namespace Assets.Scripts.Mission.Logic
 
         public void OnMissionLoaded()
         {
+            Instance = this;
         }
 
         private void OnEntityRemovedFromList(IEntity _entity, int _idx)

@@ -2,7 +2,7 @@ using SharedBaseLib.Core;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Assets.Scripts.Mission.Logic.StateMachines.PlayerMain.ClimbingRooftopStateMachine;
+using static Assets.Scripts.Mission.Logic.StateMachines.PlayerMain.ClimbingRooftopStateMachine;
 using AcierProtocol;
 using static Assets.Scripts.Mission.Logic.StateMachines.PlayerMain;
 

@@ -27,6 +27,9 @@ namespace Assets.Scripts.UI.Missions.MissionSelection
 
         public delegate void OnMissionListInitializedDelegate(List<Transform> _missionWidgets);
 
+        /// <summary>The handler the tutorial registers (through the event provider) for the mission widgets once the list is prepared.</summary>
+        public delegate void PrepareListHandler(List<Transform> _missionWidgets);
+
         public event OnMissionListInitializedDelegate OnMissionListInitialized
         {
             add { _OnMissionListInitialized += value; }
@@ -45,7 +48,7 @@ namespace Assets.Scripts.UI.Missions.MissionSelection
 
         private void Awake()
         {
-
+            Tutorial.UIUpdateManager.Instance.Data.CampaignMainList = this;
         }
 
         private void OnDestroy()
@@ -71,6 +74,12 @@ namespace Assets.Scripts.UI.Missions.MissionSelection
         private void FillTweenHandler()
         {
 
+        }
+
+        /// <summary>The mission widgets of the list.</summary>
+        public List<UIMissionSelectionListChild> Children
+        {
+            get { return new List<UIMissionSelectionListChild>(GetComponentsInChildren<UIMissionSelectionListChild>()); }
         }
 
         public bool Initialized { get { return _Initialized; } private set { _Initialized = value; } }
