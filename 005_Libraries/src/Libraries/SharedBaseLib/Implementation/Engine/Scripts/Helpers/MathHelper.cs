@@ -13,5 +13,25 @@ namespace SolraDor
         public static readonly float Epsilon;
 
         #endregion Fields
+
+        #region Methods
+
+        /// <summary>
+        /// The angle in degrees between two orientations given as Euler angles.
+        /// </summary>
+        public static float DifferenceAngle(UnityEngine.Vector3 _fromEulerAngles, UnityEngine.Vector3 _toEulerAngles)
+        {
+            return UnityEngine.Quaternion.Angle(UnityEngine.Quaternion.Euler(_fromEulerAngles), UnityEngine.Quaternion.Euler(_toEulerAngles));
+        }
+
+        /// <summary>
+        /// The vector scaled to length 1 (zero stays zero).
+        /// </summary>
+        public static UnityEngine.Vector3 Normalized(this UnityEngine.Vector3 _vector)
+        {
+            return _vector.normalized;
+        }
+
+        #endregion Methods
     } // class MathHelper
 } // namespace SolraDor
