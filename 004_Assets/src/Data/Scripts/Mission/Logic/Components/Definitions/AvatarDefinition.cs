@@ -6,8 +6,13 @@ namespace Assets.Scripts.Mission.Logic.Components
     {
         public new Assets.Scripts.Mission.Definitions.AvatarData.AvatarDefinition Definition
         {
+            get
+            {
+                return EntityDefinition as Assets.Scripts.Mission.Definitions.AvatarData.AvatarDefinition;
+            }
             set
             {
+                EntityDefinition = value;
             }
         }
     }

@@ -6,8 +6,13 @@ namespace Assets.Scripts.Mission.Logic.Components
     {
         public ICharacterDefinition Definition
         {
+            get
+            {
+                return EntityDefinition as ICharacterDefinition;
+            }
             set
             {
+                EntityDefinition = value;
             }
         }
     }

@@ -8,8 +8,13 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         public IEntityDefinition EntityDefinition
         {
+            get
+            {
+                return m_EntityDefinition;
+            }
             set
             {
+                m_EntityDefinition = value;
             }
         }
     }

@@ -6,8 +6,13 @@ namespace Assets.Scripts.Mission.Logic.Components
     {
         public IInteractableObjectDefinition Definition
         {
+            get
+            {
+                return EntityDefinition as IInteractableObjectDefinition;
+            }
             set
             {
+                EntityDefinition = value;
             }
         }
     }

@@ -6,8 +6,13 @@ namespace Assets.Scripts.Mission.Logic.Components
     {
         public new INpcDefinition Definition
         {
+            get
+            {
+                return EntityDefinition as INpcDefinition;
+            }
             set
             {
+                EntityDefinition = value;
             }
         }
     }

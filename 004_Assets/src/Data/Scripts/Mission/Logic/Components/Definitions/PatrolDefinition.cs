@@ -6,8 +6,13 @@ namespace Assets.Scripts.Mission.Logic.Components
     {
         public IPatrolDefinition Definition
         {
+            get
+            {
+                return EntityDefinition as IPatrolDefinition;
+            }
             set
             {
+                EntityDefinition = value;
             }
         }
     }

@@ -6,8 +6,13 @@ namespace Assets.Scripts.Mission.Logic.Components
     {
         public IProjectileDefinition Definition
         {
+            get
+            {
+                return EntityDefinition as IProjectileDefinition;
+            }
             set
             {
+                EntityDefinition = value;
             }
         }
     }

@@ -6,8 +6,13 @@ namespace Assets.Scripts.Mission.Logic.Components
     {
         public IStaticObjectDefinition Definition
         {
+            get
+            {
+                return EntityDefinition as IStaticObjectDefinition;
+            }
             set
             {
+                EntityDefinition = value;
             }
         }
     }
