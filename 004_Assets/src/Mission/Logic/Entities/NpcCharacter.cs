@@ -12,5 +12,25 @@ namespace Assets.Scripts.Mission.Logic.Entities
         private readonly NpcDefinition m_npcDefinition;
         private readonly NavAgentSurrogate m_navAgentSurrogate;
         private readonly SelectionCollider m_selectionCollider;
+
+        public CharacterAi CharacterAi
+        {
+            get { return m_characterAi; }
+        }
+
+        public NpcDefinition NpcDefinition
+        {
+            get { return m_npcDefinition; }
+        }
+
+        public NpcStats NpcStats
+        {
+            get { return CharacterStats as NpcStats; }
+        }
+
+        public NavAgentSurrogate NavAgentSurrogate
+        {
+            get { return m_navAgentSurrogate; }
+        }
     }
 }

@@ -21,6 +21,14 @@ namespace Assets.Scripts.Mission.Logic
             public NpcCharacter Npc { private set; get; }
 
             public float Distance { private set; get; }
+
+            /// <summary>
+            /// Nearest first
+            /// </summary>
+            public int CompareTo(AffectedNpc _other)
+            {
+                return _other == null ? -1 : Distance.CompareTo(_other.Distance);
+            }
         }
 
         public class Zone

@@ -50,5 +50,30 @@ namespace Assets.Scripts.Mission.Utilities.AutoUpdating
                 Worker(Value);
             }
         }
+
+        /// <summary>
+        /// Waits StartDelay, moves the parameter from 0 to 1 at Speed per second handing the eased value to the Worker,
+        /// then waits EndDelay before it finishes.
+        /// </summary>
+        protected override bool UpdateFrameInternal(float _gameTimeDelta)
+        {
+            m_Timer += _gameTimeDelta;
+            if (m_Timer < StartDelay)
+            {
+                return true;
+            }
+            if (m_Parameter < 1f)
+            {
+                m_Parameter = Speed > 0f ? Mathf.Clamp01(m_Parameter + Speed * _gameTimeDelta) : 1f;
+                UpdateValue();
+                if (m_Parameter >= 1f)
+                {
+                    // the end delay counts from the moment the interpolation ends
+                    m_Timer = 0f;
+                }
+                return m_Parameter < 1f || EndDelay > 0f;
+            }
+            return m_Timer < EndDelay;
+        }
     }
 }
