@@ -6,6 +6,11 @@ namespace Assets.Scripts.Mission.Logic
     {
         public static readonly EntityId InvalidId;
 
+        /// <summary>
+        /// No entity: the invalid id.
+        /// </summary>
+        public static readonly EntityId None = InvalidId;
+
         public readonly uint Slot;
 
         public readonly byte UsageCounter;
@@ -16,6 +21,10 @@ namespace Assets.Scripts.Mission.Logic
 
         public EntityId(uint _slot, byte _usageCounter) : this()
         {
+            Slot = _slot;
+            UsageCounter = _usageCounter;
+            // the slot and its usage together: ids order by slot, then by reuse
+            m_id = (_slot << 8) | _usageCounter;
         }
 
         public int CompareTo(EntityId _other)

@@ -26,17 +26,23 @@ namespace Assets.Scripts.Mission.Logic.Components
         private readonly System.Collections.Generic.Dictionary<EntityId, System.Collections.Generic.List<UI.LogicInterface.IEntityIcon>> m_EntityIcons = new System.Collections.Generic.Dictionary<EntityId, System.Collections.Generic.List<UI.LogicInterface.IEntityIcon>>();
         private readonly System.Collections.Generic.Dictionary<EntityId, bool> m_DefaultEntityIconVisibility = new System.Collections.Generic.Dictionary<EntityId, bool>();
         private readonly System.Collections.Generic.Stack<UI.LogicInterface.IEntityIcon> m_ReleasedEntityIcons = new System.Collections.Generic.Stack<UI.LogicInterface.IEntityIcon>();
+        private readonly System.Collections.Generic.Dictionary<EntityId, System.Collections.Generic.List<EBuffType>> m_Buffs = new System.Collections.Generic.Dictionary<EntityId, System.Collections.Generic.List<EBuffType>>();
+
+        public LogicInterface()
+        {
+            m_EventQueue = new BBList<ILogicUiEvent>();
+        }
 
         #region interface
 
         public void AddListener<T>(Messenger.EventCallback<T> _handler) where T : ILogicUiEvent
         {
-
+            Messenger.Instance.AddListener(_handler);
         }
 
         public void RemoveListener<T>(Messenger.EventCallback<T> _handler) where T : ILogicUiEvent
         {
-
+            Messenger.Instance.RemoveListener(_handler);
         }
 
         public void SetPlayerSpeed(EMovementSpeed _speed)
@@ -274,9 +280,13 @@ namespace Assets.Scripts.Mission.Logic.Components
             return maxHealth > 0f ? UnityEngine.Mathf.Clamp01(GetStatValue_float(_entityId, StatTypes.EStatType.Character_Conflict_Health) / maxHealth) : 0f;
         }
 
+        /// <summary>
+        /// The types of the buffs on the entity, as the buff events told them
+        /// </summary>
         public EBuffType[] GetBuffs(EntityId _entity)
         {
-            return new EBuffType[0];
+            System.Collections.Generic.List<EBuffType> buffs;
+            return m_Buffs.TryGetValue(_entity, out buffs) ? buffs.ToArray() : new EBuffType[0];
         }
         #endregion
 
@@ -565,6 +575,7 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         private void UpdateCache()
         {
+            m_PlayerCharacter = LogicMain.PlayerEntity;
 
         }
         #endregion
@@ -577,6 +588,24 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         private void OnBuffEvent(BuffEvent message)
         {
+            if (message.Buff == null)
+            {
+                return;
+            }
+            System.Collections.Generic.List<EBuffType> buffs;
+            if (!m_Buffs.TryGetValue(message.Entity, out buffs))
+            {
+                buffs = new System.Collections.Generic.List<EBuffType>();
+                m_Buffs.Add(message.Entity, buffs);
+            }
+            if (message.Removed)
+            {
+                buffs.Remove(message.Buff.Type);
+            }
+            else
+            {
+                buffs.Add(message.Buff.Type);
+            }
         }
 
         private void OnSkillEvent(SkillEvent message)
@@ -606,6 +635,13 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         private void OnEntityUnregistered(IEntity _entity)
         {
+            m_Buffs.Remove(_entity.Id);
+            m_DefaultEntityIconVisibility.Remove(_entity.Id);
+            m_EntityIcons.Remove(_entity.Id);
+            if (m_SelectedEntityId.Equals(_entity.Id))
+            {
+                m_SelectedEntityId = EntityId.InvalidId;
+            }
         }
 
         private void OnPlayerMain(IStateMachine _stateMachine, EStateType _from, EStateType _to)
@@ -615,8 +651,21 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         #region Own
 
+        /// <summary>
+        /// Sends the queued UI events to their listeners
+        /// </summary>
         public void FireEvents()
         {
+            if (m_EventQueue.Count == 0)
+            {
+                return;
+            }
+            ILogicUiEvent[] events = m_EventQueue.ToArray();
+            m_EventQueue.Clear();
+            foreach (ILogicUiEvent logicUiEvent in events)
+            {
+                Messenger.Instance.Broadcast(logicUiEvent);
+            }
         }
         #endregion
 
@@ -634,10 +683,21 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         public override void OnActivate()
         {
+            Messenger.Instance.AddListener<BuffEvent>(OnBuffEvent);
+            if (EntityManager.Instance != null)
+            {
+                EntityManager.Instance.OnEntityUnregistered += OnEntityUnregistered;
+            }
+            FirstTurn = true;
         }
 
         public override void OnUnregistered()
         {
+            Messenger.Instance.RemoveListener<BuffEvent>(OnBuffEvent);
+            if (EntityManager.Instance != null)
+            {
+                EntityManager.Instance.OnEntityUnregistered -= OnEntityUnregistered;
+            }
         }
 
         #endregion
@@ -646,6 +706,13 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         public override void DoFrameUpdate(float _deltaTime)
         {
+            UpdateCache();
+            if (FirstTurn)
+            {
+                FirstTurn = false;
+                OnFirstTurn();
+            }
+            FireEvents();
         }
         #endregion
 
@@ -657,7 +724,8 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         private bool FirstTurn
         {
-            set {  }
+            set { m_firstTurn = value; }
+            get { return m_firstTurn; }
         }
         #endregion
     }
