@@ -18,6 +18,15 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         public const EStateType Dead = EStateType.Character_Dead;
 
         /// <summary>
+        /// The kind of floor the player walks on (the footsteps sound after it).
+        /// </summary>
+        public enum EFloorType
+        {
+            Ground,
+            Rooftop
+        }
+
+        /// <summary>
         /// Whether the hidden blades retract when an assassination's gamepad button is released.
         /// </summary>
         public static bool RetractHiddenBladeOnRelease = true;
