@@ -3,7 +3,7 @@ using System.Text;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
-using Utils = SharedBaseLib.Utils.Utils;
+using Assets.Scripts.Mission.Logic.StateMachines;
 
 namespace Assets.Scripts.Mission.Logic.Combat
 {
