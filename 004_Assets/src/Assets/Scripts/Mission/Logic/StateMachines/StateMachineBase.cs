@@ -7,9 +7,9 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
     /// <summary>
     /// The base of the state machines: the states of the machine (one instance each, with its payload),
     /// the allowed transitions, the current and the scheduled state. A change of state leaves the current
-    /// state, enters the next one, raises <see cref="StateChanged"/> and broadcasts a
-    /// <see cref="StateChangedMessage{T}"/> through the <see cref="Messenger"/>. A scheduled change is made
-    /// on the next turn update, before the current state is updated.
+    /// state, enters the next one, raises <see cref="StateChanged"/> and sends a <see cref="StateChangedMessage{T}"/>
+    /// to the listeners of the <see cref="Messenger"/> and of the <see cref="EventManager"/>. A scheduled change is
+    /// made on the next turn update, before the current state is updated.
     /// </summary>
     public abstract class StateMachineBase<TEntity, TStateMachine> : IStateMachine<TEntity, TStateMachine>
         where TEntity : IEntity
@@ -279,7 +279,9 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
             {
                 StateChanged(this, from, _stateType);
             }
-            Messenger.Instance.Broadcast(new StateChangedMessage<TStateMachine>(This, from, _stateType));
+            var message = new StateChangedMessage<TStateMachine>(This, from, _stateType);
+            Messenger.Instance.Broadcast(message);
+            EventManager.Instance().Post(message);
             return true;
         }
 
