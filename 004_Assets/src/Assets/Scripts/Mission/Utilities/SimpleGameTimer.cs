@@ -88,8 +88,7 @@ namespace Assets.Scripts.Mission.Utilities
         /// </summary>
         public void Start()
         {
-            m_EndTime = UnityEngine.Time.time + m_Duration;
-            m_IsStarted = true;
+            Start(m_Duration);
         }
 
         public void Stop()
