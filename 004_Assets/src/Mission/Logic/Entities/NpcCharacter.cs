@@ -20,7 +20,7 @@ namespace Assets.Scripts.Mission.Logic.Entities
 
         public NpcDefinition NpcDefinition
         {
-            get { return m_npcDefinition; }
+            get { return m_npcDefinition ?? CharacterDefinition as NpcDefinition; }
         }
 
         public NpcStats NpcStats

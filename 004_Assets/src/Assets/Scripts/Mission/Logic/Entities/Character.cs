@@ -36,6 +36,12 @@ namespace Assets.Scripts.Mission.Logic.Entities
 
         public CharacterDefinition CharacterDefinition { get; protected set; }
 
+        public override void SetDefinition(Definition _definition)
+        {
+            base.SetDefinition(_definition);
+            CharacterDefinition = _definition as CharacterDefinition;
+        }
+
         public CharacterStats CharacterStats { get; protected set; }
 
         public CharacterStateMachines CharacterStateMachines { get; protected set; }

@@ -60,6 +60,18 @@ namespace Assets.Scripts.Mission.Logic.Entities
             return default(T);
         }
 
+        /// <summary>
+        /// Gives the entity the definition component it is made from, among its components
+        /// </summary>
+        public virtual void SetDefinition(Definition _definition)
+        {
+            Definition = _definition;
+            if (_definition != null && !m_components.Contains(_definition))
+            {
+                AddComponent(_definition);
+            }
+        }
+
         public void SortComponents()
         {
             m_components.Sort((_a, _b) => _a.Priority.CompareTo(_b.Priority));

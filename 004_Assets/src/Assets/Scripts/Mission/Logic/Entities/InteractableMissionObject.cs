@@ -14,5 +14,11 @@ namespace Assets.Scripts.Mission.Logic.Entities
         public InteractableObjectStateMachines InteractableObjectStateMachines { get; protected set; }
 
         public Components.StateMachines StateMachines { get { return InteractableObjectStateMachines; } }
+
+        public override void SetDefinition(Definition _definition)
+        {
+            base.SetDefinition(_definition);
+            InteractableObjectDefinition = _definition as InteractableObjectDefinition;
+        }
     }
 }

@@ -14,6 +14,12 @@ namespace Assets.Scripts.Mission.Logic.Entities
 
         public ProjectileFlight ProjectileFlight { private set; get; }
 
+        public override void SetDefinition(Definition _definition)
+        {
+            base.SetDefinition(_definition);
+            ProjectileDefinition = _definition as ProjectileDefinition;
+        }
+
         public Components.StateMachines StateMachines
         {
             get { return ProjectileStateMachines; }

@@ -10,6 +10,12 @@ namespace Assets.Scripts.Mission.Logic.Entities
 
         public StaticObjectStats StaticObjectStats { private set; get; }
 
+        public override void SetDefinition(Definition _definition)
+        {
+            base.SetDefinition(_definition);
+            StaticObjectDefinition = _definition as StaticObjectDefinition;
+        }
+
     }
     
 }
