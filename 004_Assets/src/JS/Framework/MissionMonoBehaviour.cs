@@ -18,8 +18,12 @@ public abstract class MissionMonoBehaviour : MonoBehaviour, IMissionBase
     // ----------
     public abstract bool IsActive { get; protected set; }
 
+    /// <summary>The id of the object's mission data (set when its data is read).</summary>
+    public long IndexMissionID { get; private set; }
+
     public virtual void OnPostRead( MissionBaseData _nodeData )
     {
+        IndexMissionID = _nodeData.ID;
     }
 
     protected int MissionLayerIndex;

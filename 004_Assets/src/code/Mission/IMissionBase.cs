@@ -3,6 +3,9 @@ namespace Mission {
         bool IsActive { get; }
         bool IsDynamic { get; set; }
 
+        /// <summary>The id of the object's mission data, by which the mission maps its objects.</summary>
+        long IndexMissionID { get; }
+
         void OnDeserialized();
         void OnPreActivate();
         void OnActivate();
