@@ -1,6 +1,5 @@
 using Assets.Scripts.Mission.Logic.Entities;
 using UnityEngine;
-using EntityDescription= Assets.Scripts.Mission.Logic.Entities.EntityDescription;
  
 
 public class AnimationTaskHayStackKillInstigator : AnimationTaskHideoutKillInstigatorBase
@@ -12,4 +11,7 @@ public class AnimationTaskHayStackKillInstigator : AnimationTaskHideoutKillInsti
         ParametersTemplate = new Parameters {AnimationTaskType = sTaskType}
     };
     #endregion
+
+    public new const AnimationTaskType sTaskType = AnimationTaskType.HayStackKillInstigator;
+    public override AnimationTaskType TaskType { get { return sTaskType; } }
 }

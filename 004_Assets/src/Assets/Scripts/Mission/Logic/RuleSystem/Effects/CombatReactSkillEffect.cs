@@ -1,6 +1,7 @@
 using Assets.Scripts.Mission.Logic.Combat;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.StateMachines;
+using static Assets.Scripts.Mission.Logic.StateMachines.CharacterCondition;
 using Assets.Scripts.Mission.Logic.Entities;
 using static Assets.Scripts.Mission.Logic.StateMachines.CharacterCondition;
 using Assets.Scripts.Mission.Logic.Stats;

@@ -2,9 +2,14 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 {
   using Entities;
 
-  public class PlayerDisguise : StateMachineBase<AssassinCharacter, PlayerDisguise>
+  public partial class PlayerDisguise : StateMachineBase<AssassinCharacter, PlayerDisguise>
   {
     static PlayerDisguise() { }
+
+    partial void InitializeStates()
+    {
+      SetCallbacks(Disguised, OnEnterDisguised, OnExitDisguised, OnUpdate);
+    }
 
     #region StateMachine Callback
     #region <Disguised>
