@@ -12,6 +12,14 @@ public class WeaponHandler : MonoBehaviour, IAnimatorEventListener
 
     public class WeaponDesc
     {
+        /// <summary>
+        /// The description of no weapon in hand.
+        /// </summary>
+        public WeaponDesc()
+            : this(Database.ItemDef.EWeaponTypes.NoWeapon, EWeaponCategory.Unarmed, default(Assets.Scripts.Audio.EAudioWeaponType), null, null, Vector3.zero)
+        {
+        }
+
         public WeaponDesc(Database.ItemDef.EWeaponTypes _type, EWeaponCategory _category,
             Assets.Scripts.Audio.EAudioWeaponType _audioType,
             string _drawBone, string _hideBone, Vector3 _rotation)
@@ -53,10 +61,28 @@ public class WeaponHandler : MonoBehaviour, IAnimatorEventListener
 
         public Assets.Scripts.Audio.EAudioWeaponType AudioType { get; private set; }
 
+        /// <summary>
+        /// The weapon as the audio knows it.
+        /// </summary>
+        public Assets.Scripts.Audio.EAudioWeaponType WeaponType
+        {
+            get { return AudioType; }
+        }
+
         public Vector3 Rotation { get; private set; }
     };
 
     public event WeaponDescDelegate OnCurrentWeaponChanged = delegate { };
+
+    private readonly BBList<WeaponDescDelegate> m_weaponChanged = new BBList<WeaponDescDelegate>();
+
+    /// <summary>
+    /// Callbacks told when the weapon changes, with the previous weapon.
+    /// </summary>
+    public BBList<WeaponDescDelegate> WeaponChanged
+    {
+        get { return m_weaponChanged; }
+    }
 
     private static readonly BBDictionary<Database.ItemDef.EWeaponTypes, WeaponDesc> WeaponDescs = null;
 
@@ -77,8 +103,13 @@ public class WeaponHandler : MonoBehaviour, IAnimatorEventListener
         set
         {
             OnCurrentWeaponChanged(value);
-            
+
+            WeaponDesc previous = m_weaponDesc;
             m_weaponDesc = value;
+            foreach (WeaponDescDelegate callback in m_weaponChanged.ToArray())
+            {
+                callback(previous);
+            }
         }
     }
 

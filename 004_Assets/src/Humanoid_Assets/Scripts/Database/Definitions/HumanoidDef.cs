@@ -33,7 +33,9 @@ namespace Database {
             Scalemail,
             Brigandine,
             Chainmail,
-            Plate
+            Plate,
+            /// <summary> Heavy armour, as the combat audio tells it apart: plate </summary>
+            Heavy = Plate
         }
 
         uint m_WeaponFlags;
@@ -91,7 +93,7 @@ namespace Database {
         public ECharType CharType { get { return m_characterType; } set { m_characterType = value; } }
         public EAtlasPage AtlasPage { get { return m_atlasPage; } set { m_atlasPage = value; } }
         public EEra Age { get { return m_era; } set { m_era = value; } }
-        public EArmorType ArmorType {set {m_armorType = value;}}
+        public EArmorType ArmorType {get {return m_armorType;} set {m_armorType = value;}}
 
         public List<string> BodyAtlasMaterials {
             get{return m_bodyAtlasMaterials;}

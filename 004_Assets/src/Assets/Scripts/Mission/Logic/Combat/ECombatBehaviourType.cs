@@ -13,6 +13,7 @@ namespace Assets.Scripts.Mission.Logic.Combat
         Die,
         SkillAct, 
         SkillReact,
+        Dodge,
         External
     }  
 }

@@ -8,6 +8,7 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         public IEntityDefinition EntityDefinition
         {
+            get { return m_EntityDefinition; }
             set
             {
             }

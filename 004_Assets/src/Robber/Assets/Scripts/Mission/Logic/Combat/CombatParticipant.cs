@@ -57,6 +57,138 @@ namespace Assets.Scripts.Mission.Logic.Combat
         private float m_schedulerCooldownMultiplier;
         private float m_schedulerCooldownStartTime;
         private bool m_schedulerCanAttack;
+        private readonly SharedBaseLib.Core.BBList<AudioCombatParticipantListener> m_audioCombatParticipantListeners = new SharedBaseLib.Core.BBList<AudioCombatParticipantListener>();
+        private readonly SharedBaseLib.Core.BBList<OnCombatBehaviourTypeChangedDelegate> m_combatBehaviourTypeChanged = new SharedBaseLib.Core.BBList<OnCombatBehaviourTypeChangedDelegate>();
+        private readonly SharedBaseLib.Core.BBList<System.Action> m_die = new SharedBaseLib.Core.BBList<System.Action>();
+        private readonly SharedBaseLib.Core.BBList<ChangeHandler> m_getHit = new SharedBaseLib.Core.BBList<ChangeHandler>();
+        private readonly SharedBaseLib.Core.BBList<ChangeHandler> m_parry = new SharedBaseLib.Core.BBList<ChangeHandler>();
+
+        /// <summary>
+        /// The audio listeners attached to the participant.
+        /// </summary>
+        public SharedBaseLib.Core.BBList<AudioCombatParticipantListener> AudioCombatParticipantListeners
+        {
+            get { return m_audioCombatParticipantListeners; }
+        }
+
+        /// <summary>
+        /// The participant's own audio listener (the animator events of its attacks).
+        /// </summary>
+        public AudioCombatParticipantListener AudioCombatParticipantListener
+        {
+            get { return m_audioCombatParticipantListener; }
+        }
+
+        /// <summary>
+        /// Callbacks told when the participant switches its combat behaviour.
+        /// </summary>
+        public SharedBaseLib.Core.BBList<OnCombatBehaviourTypeChangedDelegate> CombatBehaviourTypeChanged
+        {
+            get { return m_combatBehaviourTypeChanged; }
+        }
+
+        /// <summary>
+        /// Callbacks told when the participant dies.
+        /// </summary>
+        public SharedBaseLib.Core.BBList<System.Action> Die
+        {
+            get { return m_die; }
+        }
+
+        /// <summary>
+        /// Callbacks told when the participant is hit, with the attacker.
+        /// </summary>
+        public SharedBaseLib.Core.BBList<ChangeHandler> GetHit
+        {
+            get { return m_getHit; }
+        }
+
+        /// <summary>
+        /// Callbacks told when the participant parries, with the attacker.
+        /// </summary>
+        public SharedBaseLib.Core.BBList<ChangeHandler> Parry
+        {
+            get { return m_parry; }
+        }
+
+        /// <summary>
+        /// The type of the active combat behaviour (Invalid without one).
+        /// </summary>
+        public ECombatBehaviourType CombatBehaviourType
+        {
+            get { return m_activeBehaviour != null ? m_activeBehaviour.BehaviourType : ECombatBehaviourType.Invalid; }
+        }
+
+        /// <summary>
+        /// The component of the participant's character object; logs an error when it has none.
+        /// </summary>
+        public T GetController<T>() where T : UnityEngine.Component
+        {
+            T controller = TryGetController<T>();
+            if (controller == null)
+            {
+                Debug.LogError("CombatParticipant has no " + typeof(T).Name);
+            }
+            return controller;
+        }
+
+        /// <summary>
+        /// The component of the participant's character object; null when it has none.
+        /// </summary>
+        public T TryGetController<T>() where T : UnityEngine.Component
+        {
+            if (m_animator != null)
+            {
+                return m_animator.GetComponent<T>();
+            }
+            if (Agent != null)
+            {
+                return Agent.GetComponent<T>();
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// What the participant's body carries: its weapon handler.
+        /// </summary>
+        public class ParticipantPhysicalDescription
+        {
+            public readonly WeaponHandler m_weaponsHandler;
+
+            public ParticipantPhysicalDescription(WeaponHandler _weaponsHandler)
+            {
+                m_weaponsHandler = _weaponsHandler;
+            }
+        }
+
+        public ParticipantPhysicalDescription PhysicalDescription
+        {
+            get { return new ParticipantPhysicalDescription(TryGetController<WeaponHandler>()); }
+        }
+
+        /// <summary>
+        /// The humanoid of the participant's character, which tells its armour; null when it has none.
+        /// </summary>
+        public global::Database.HumanoidDef Armor
+        {
+            get
+            {
+                Character character = m_Proxy != null ? m_Proxy.Entity as Character : null;
+                Assets.Scripts.Mission.Definitions.CharacterData.ICharacterDefinition definition = character != null && character.CharacterDefinition != null
+                    ? character.CharacterDefinition.EntityDefinition as Assets.Scripts.Mission.Definitions.CharacterData.ICharacterDefinition
+                    : null;
+                return definition != null && global::Database.GameDB.Instance != null ? global::Database.GameDB.Instance.GetDef<global::Database.HumanoidDef>(definition.HumanoidGameID) : null;
+            }
+        }
+
+        /// <summary>
+        /// As a Unity object: a participant tests true while it exists.
+        /// </summary>
+        public static implicit operator bool(CombatParticipant _participant)
+        {
+            return !ReferenceEquals(_participant, null);
+        }
+
         public CombatParticipant(CombatController _owner)
             : base()
         {
@@ -147,6 +279,7 @@ namespace Assets.Scripts.Mission.Logic.Combat
 
         public CombatParticipant CurrentTarget
         {
+            get { return m_currentTarget; }
             set { }
         }
 
