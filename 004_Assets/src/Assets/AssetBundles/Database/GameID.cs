@@ -11,6 +11,9 @@ namespace Database
 		/// <summary> The id of nothing, as <see cref="Invalid"/> </summary>
 		public static readonly GameID Null = default(GameID);
 
+		/// <summary> The id of nothing, as <see cref="Invalid"/> </summary>
+		public static readonly GameID INVALID = default(GameID);
+
 		private static string s_emptyGuid = string.Empty;
 
 		private int m_Guid;
@@ -26,6 +29,19 @@ namespace Database
 				return m_Guid;
 			}
 			private set
+			{
+				m_Guid = value;
+			}
+		}
+
+		/// <summary> The id as a number (its hash); setting it makes an id of that number </summary>
+		public int Id
+		{
+			get
+			{
+				return m_Guid;
+			}
+			set
 			{
 				m_Guid = value;
 			}

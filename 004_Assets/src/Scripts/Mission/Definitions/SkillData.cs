@@ -141,6 +141,38 @@ namespace Assets.Scripts.Mission.Definitions
 			}
 
 			/// <summary>
+			/// The id the interface knows the skill by: its name.
+			/// </summary>
+			public string SkillId
+			{
+				get { return Name; }
+			}
+
+			/// <summary>
+			/// The icon of the skill's button when up (null while it cannot be loaded).
+			/// </summary>
+			public UnityEngine.Texture2D SkillIcon_Up
+			{
+				get { return m_IconUp != null ? m_IconUp.GetObject<UnityEngine.Texture2D>() : null; }
+			}
+
+			/// <summary>
+			/// The icon of the skill's button when pressed (null while it cannot be loaded).
+			/// </summary>
+			public UnityEngine.Texture2D SkillIcon_Down
+			{
+				get { return m_IconDown != null ? m_IconDown.GetObject<UnityEngine.Texture2D>() : null; }
+			}
+
+			/// <summary>
+			/// The icon of the skill outside its button, in its normal state: the up icon.
+			/// </summary>
+			public UnityEngine.Texture SkillIcon_Out_Normal
+			{
+				get { return SkillIcon_Up; }
+			}
+
+			/// <summary>
 			/// A skill is enabled when it has a rule to apply.
 			/// </summary>
 			public bool Enabled
@@ -350,6 +382,14 @@ namespace Assets.Scripts.Mission.Definitions
 			Enum<RuleTypes> RuleType { get; }
 
 			bool Enabled { get; }
+
+			string SkillId { get; }
+
+			UnityEngine.Texture2D SkillIcon_Up { get; }
+
+			UnityEngine.Texture2D SkillIcon_Down { get; }
+
+			UnityEngine.Texture SkillIcon_Out_Normal { get; }
 
 			RuleData.IRuleDefinition RuleDefinition { get; }
 

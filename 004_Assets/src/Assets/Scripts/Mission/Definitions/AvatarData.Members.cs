@@ -87,9 +87,27 @@ namespace Assets.Scripts.Mission.Definitions
             avatarDefinition.InitializePass2();
         }
 
+        /// <summary>
+        /// The interface objects an avatar brings into the level: the effect drawn on its right in the level, its world map item.
+        /// </summary>
+        public class AvatarUIElements
+        {
+            public string InLevelRightDraw;
+            public string WorldMapItem;
+        }
+
         public partial class AvatarDefinition
         {
+            private readonly AvatarUIElements m_UIElements = new AvatarUIElements();
             private GameID m_PlayerGameId;
+
+            /// <summary>
+            /// The avatar's interface objects (none unless its data names them).
+            /// </summary>
+            public AvatarUIElements UIElements
+            {
+                get { return m_UIElements; }
+            }
             private bool m_IsInitialized;
 
             /// <summary>

@@ -370,6 +370,7 @@ namespace Assets.Scripts.Mission.Definitions
             BBList<string> GetSkillNames();
             BBList<SkillData.ISkillDefinition> GetSkillDefinitions();
             HeadDef.HeadMaterials GetHeadMaterials();
+            AvatarUIElements UIElements { get; }
         }
     }
 }
