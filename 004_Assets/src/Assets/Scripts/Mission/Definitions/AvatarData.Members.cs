@@ -57,12 +57,16 @@ namespace Assets.Scripts.Mission.Definitions
         }
 
         /// <summary>
-        /// The definition of the game id when it is a <typeparamref name="T"/>, else null.
+        /// The definition of the game id when it is a <typeparamref name="T"/>: an avatar definition, else an entry of the game database; null when there is none.
         /// </summary>
         public T Get<T>(GameID _gameID) where T : class
         {
             AvatarDefinition definition;
-            return m_DefinitionsByGameID.TryGetValue(_gameID, out definition) ? definition as T : null;
+            if (m_DefinitionsByGameID.TryGetValue(_gameID, out definition))
+            {
+                return definition as T;
+            }
+            return GameDB.Instance != null ? GameDB.Instance.GetDef<T>(_gameID) : null;
         }
 
         /// <summary>

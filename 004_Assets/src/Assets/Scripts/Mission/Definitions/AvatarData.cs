@@ -213,7 +213,7 @@ namespace Assets.Scripts.Mission.Definitions
                 }
             }
 
-            if (!humanoidId.IsNull && AvatarData.Instance.Has<HumanoidData.HumanoidDefinition>(humanoidId))
+            if (!humanoidId.IsNull && AvatarData.Instance.Has<HumanoidDef>(humanoidId))
                 avatarDefinition.HumanoidGameID = humanoidId;
             if (!colorDefId.IsNull && PlayerHubData.Instance.Has<ColorData.IColorDefinition>(colorDefId))
                 avatarDefinition.ColorSet = ((ColorData.IColorDefinition)PlayerHubData.Instance.Get<ColorData.ColorVariation>(colorDefId)).ColorDef;
