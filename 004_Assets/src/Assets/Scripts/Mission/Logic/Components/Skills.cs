@@ -157,6 +157,35 @@ namespace Assets.Scripts.Mission.Logic.Components
             }
         }
 
+        /// <summary>
+        /// The rank of the skill: its definition's rank with the rank bonus it has; 0 for a skill the character has not.
+        /// </summary>
+        public int GetSkillRank(Enum<SkillTypes> _type)
+        {
+            foreach (SkillInfo info in m_SkillInfos)
+            {
+                if (info.Type.Equals(_type))
+                {
+                    return info.Rank;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Brings the skill to the rank through its rank bonus.
+        /// </summary>
+        public void SetSkillRank(Enum<SkillTypes> _type, uint _rank)
+        {
+            foreach (SkillInfo info in m_SkillInfos)
+            {
+                if (info.Type.Equals(_type))
+                {
+                    info.RankBonus = (int)_rank - (info.Definition != null ? info.Definition.Rank : 0);
+                }
+            }
+        }
+
         internal void SetRuleApplied(Enum<SkillTypes> _type)
         {
         }
@@ -236,7 +265,15 @@ namespace Assets.Scripts.Mission.Logic.Components
 
             public int RankBonus
             {
-                set { }
+                set { m_RankBonus = value; }
+            }
+
+            /// <summary>
+            /// The skill's rank: its definition's rank with the rank bonus.
+            /// </summary>
+            public int Rank
+            {
+                get { return (m_Definition != null ? m_Definition.Rank : 0) + m_RankBonus; }
             }
 
             public ISkillPayload Payload
