@@ -11,5 +11,13 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Triggers
 	{
 		private readonly TargetPredicate m_Predicate;
 		public delegate bool TargetPredicate(T _entity, IBuffedStatsCollectionHandle _stats, EntityId _targetId);
+
+		/// <summary>
+		/// Holds when the trigger's own predicate does and the target predicate accepts the skill's target.
+		/// </summary>
+		public override bool IsActive(IRulesCarrier _entity, IBuffedStatsCollectionHandle _stats)
+		{
+			return base.IsActive(_entity, _stats) && (m_Predicate == null || m_Predicate((T)_entity, _stats, TargetEntityId));
+		}
 	}
 }
