@@ -57,12 +57,16 @@ namespace Assets.Scripts.Mission.Definitions
         }
 
         /// <summary>
-        /// The definition of the game id when it is a <typeparamref name="T"/>, else null.
+        /// The definition of the game id when it is a <typeparamref name="T"/>: an avatar definition, else an entry of the game database; null when there is none.
         /// </summary>
         public T Get<T>(GameID _gameID) where T : class
         {
             AvatarDefinition definition;
-            return m_DefinitionsByGameID.TryGetValue(_gameID, out definition) ? definition as T : null;
+            if (m_DefinitionsByGameID.TryGetValue(_gameID, out definition))
+            {
+                return definition as T;
+            }
+            return GameDB.Instance != null ? GameDB.Instance.GetDef<T>(_gameID) : null;
         }
 
         /// <summary>
@@ -87,9 +91,27 @@ namespace Assets.Scripts.Mission.Definitions
             avatarDefinition.InitializePass2();
         }
 
+        /// <summary>
+        /// The interface objects an avatar brings into the level: the effect drawn on its right in the level, its world map item.
+        /// </summary>
+        public class AvatarUIElements
+        {
+            public string InLevelRightDraw;
+            public string WorldMapItem;
+        }
+
         public partial class AvatarDefinition
         {
+            private readonly AvatarUIElements m_UIElements = new AvatarUIElements();
             private GameID m_PlayerGameId;
+
+            /// <summary>
+            /// The avatar's interface objects (none unless its data names them).
+            /// </summary>
+            public AvatarUIElements UIElements
+            {
+                get { return m_UIElements; }
+            }
             private bool m_IsInitialized;
 
             /// <summary>
