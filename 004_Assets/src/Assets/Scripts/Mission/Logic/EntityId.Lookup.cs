@@ -3,6 +3,14 @@ namespace Assets.Scripts.Mission.Logic
     public partial struct EntityId
     {
         /// <summary>
+        /// The number of the id.
+        /// </summary>
+        public uint Id
+        {
+            get { return m_id; }
+        }
+
+        /// <summary>
         /// The registered entity with this id, or null.
         /// </summary>
         public IEntity GetEntity()

@@ -25,6 +25,11 @@ namespace Assets.Scripts.Mission.Logic.Entities
         }
 
         /// <summary>
+        /// The id of this character instance.
+        /// </summary>
+        public EntityId InstanceId { get { return Id; } }
+
+        /// <summary>
         /// The character as the game entity it is.
         /// </summary>
         public GameEntity SeeGameEntity()

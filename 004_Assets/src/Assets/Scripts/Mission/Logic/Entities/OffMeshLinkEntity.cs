@@ -25,6 +25,11 @@ namespace Assets.Scripts.Mission.Logic.Entities
         /// </summary>
         public OffMeshLinkEntity SeamlessSibling { get; set; }
 
+        /// <summary>
+        /// The id of the NPC that is on the link, null while it is free
+        /// </summary>
+        public uint? UsingNpcId { get; set; }
+
         public bool IsValid { get { return !Id.Equals(EntityId.InvalidId); } }
 
         public EntityId Id { get; set; }
