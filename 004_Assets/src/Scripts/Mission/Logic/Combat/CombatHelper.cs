@@ -1,8 +1,9 @@
+using Assets.Scripts.Mission.Logic.StateMachines;
 using System.Text;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
-using Utils = SharedBaseLib.Utils.Utils;
+using Assets.Scripts.Mission.Logic.StateMachines;
 
 namespace Assets.Scripts.Mission.Logic.Combat
 {

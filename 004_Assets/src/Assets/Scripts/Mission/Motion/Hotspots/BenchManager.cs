@@ -17,6 +17,38 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
 {
     public class BenchManager : HideoutManager<Bench>
     {
+        public BenchManager()
+            : base("Benches")
+        {
+        }
+
+        /// <summary>
+        /// Walks the player to the hideout and makes it the current one.
+        /// </summary>
+        protected override bool Interact(AssassinCharacter _assassin, Bench _entity, NavMeshAgent _agent)
+        {
+            bool moving = MoveTo(_entity, _agent);
+            if (moving)
+            {
+                Current = _entity;
+            }
+            return moving;
+        }
+
+        /// <summary>
+        /// A kill from the hideout: the player leaves the bench afterwards.
+        /// </summary>
+        protected override bool OnKill(EntityId _id)
+        {
+            LeaveHideoutAfterKill = true;
+            return HasCurrentHideout && _id.IsValid();
+        }
+
+        protected override bool IsIdlingInHideout()
+        {
+            return HasCurrentHideout;
+        }
+
         private BBDictionary<EntityId,Bench.Seat> m_EntitiesOnBenches; 
         private BBList<NpcDefinition> m_npcTypes; 
 
@@ -57,14 +89,14 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
 
             Log.Assert(_seat != null, "Seat in Bench is null");
 
-            if (_seat.SpotEntity == EntityId.Invalid && _seat.OccupiedBy != EntityId.Invalid)
+            if (_seat.SpotEntity == EntityId.InvalidId && _seat.OccupiedBy != EntityId.InvalidId)
             {
                 // Entity left Bench
                 m_EntitiesOnBenches.Remove(_seat.OccupiedBy);
                 return;
             }
 
-            if (_seat.OccupiedBy != EntityId.Invalid || _seat.SpotEntity == EntityId.Invalid || LevelDesignEntities.Players.Count < 2)
+            if (_seat.OccupiedBy != EntityId.InvalidId || _seat.SpotEntity == EntityId.InvalidId || LevelDesignEntities.Players.Count < 2)
                 // Add in 2Player-Coop
                 return;
 
