@@ -120,6 +120,14 @@ public abstract class AnimationStateBase : AutoUpdateablesCarrier, IAnimation
         get { return m_BodySnapShotRotation; }
     }
 
+    /// <summary>
+    /// The base pose of the character the state animates.
+    /// </summary>
+    protected BasePose BasePose
+    {
+        get { return AnimationController.MovementControl.BasePose; }
+    }
+
     protected AnimationStateBase()
     {
         AnimationStateType stateType;

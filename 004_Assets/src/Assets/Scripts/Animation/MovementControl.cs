@@ -15,6 +15,9 @@ namespace Assets.Scripts.Animation
         private Entity m_targetObject;
         private OffMeshLinkEntity m_offMeshLink;
         private AnimationRequest m_animationRequest;
+        private MovementStateBase m_movementState = new MovementStateBase();
+        private bool m_userAllowedCrouching;
+        private readonly BasePose m_basePose = new BasePose();
 
         /// <summary>
         /// Speed in m/s.
@@ -77,6 +80,40 @@ namespace Assets.Scripts.Animation
         {
             get { return m_animationRequest; }
             set { m_animationRequest = value; }
+        }
+
+        /// <summary>
+        /// The state the movement is in.
+        /// </summary>
+        public MovementStateBase MovementState
+        {
+            get { return m_movementState; }
+            set { m_movementState = value; }
+        }
+
+        /// <summary>
+        /// True when the user lets the character crouch.
+        /// </summary>
+        public bool UserAllowedCrouching
+        {
+            get { return m_userAllowedCrouching; }
+            set { m_userAllowedCrouching = value; }
+        }
+
+        /// <summary>
+        /// The base pose the character moves in.
+        /// </summary>
+        public BasePose BasePose
+        {
+            get { return m_basePose; }
+        }
+
+        /// <summary>
+        /// Sets the base pose the character takes next.
+        /// </summary>
+        public void SetNextBasePoseType(BasePoseType _basePoseType)
+        {
+            m_basePose.NextType = _basePoseType;
         }
     }
 }
