@@ -18,6 +18,7 @@ namespace Assets.Scripts.Animation
         private CharacterMovement m_movement;
         private CharacterMotor m_motor;
         private readonly AnimatedCharacter m_character = new AnimatedCharacter();
+        private readonly CharacterColliders m_colliders = new CharacterColliders();
         private bool m_isParcourActive;
         private bool m_isParcourIntroStarted;
         private readonly Dictionary<EMovementSpeed, float> m_defaultMovementSpeeds = new Dictionary<EMovementSpeed, float>();
@@ -152,6 +153,14 @@ namespace Assets.Scripts.Animation
         public AnimatedCharacter character
         {
             get { return m_character; }
+        }
+
+        /// <summary>
+        /// The animated colliders of the character.
+        /// </summary>
+        public CharacterColliders Collider
+        {
+            get { return m_colliders; }
         }
 
         public bool IsParcourActive

@@ -24,6 +24,18 @@ namespace Assets.Scripts.Mission.Logic.Entities
 
         public EntityId Id { get; set; }
 
+        /// <summary>
+        /// The GameObject of the entity, null when it has none
+        /// </summary>
+        public UnityEngine.GameObject gameObject
+        {
+            get
+            {
+                GameObjectEntity gameObjectEntity = this as GameObjectEntity;
+                return gameObjectEntity != null ? gameObjectEntity.GameObject : null;
+            }
+        }
+
         public EType Type { get; protected set; }
 
         public Definition Definition { get; protected set; }
