@@ -228,6 +228,26 @@ namespace Assets.Scripts.Mission.Motion
             IsTargetHighlighted = _on;
         }
 
+        /// <summary>
+        /// Starts approaching the end of the given path at the given speed; the update timer restarts when asked.
+        /// </summary>
+        public void AttachApproachTarget(NavMeshPath _path, EMovementSpeed _speed, bool _restartTimer)
+        {
+            Vector3[] corners = _path != null ? _path.corners : new Vector3[0];
+            if (corners.Length > 0)
+            {
+                SetTarget(corners[corners.Length - 1]);
+            }
+
+            m_speedType = _speed;
+            m_status = EStatus.Running;
+
+            if (_restartTimer)
+            {
+                m_updateTimer.Start(m_updateInterval);
+            }
+        }
+
         public void Reset()
         {
             m_sourceEntityId = EntityId.InvalidId;

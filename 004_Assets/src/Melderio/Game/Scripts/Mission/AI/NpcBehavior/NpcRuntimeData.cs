@@ -67,6 +67,15 @@ namespace Assets.Scripts.Mission.AI.NpcBehavior
             get;
         }
 
+        /// <summary>
+        /// What the NPC does while alarmed.
+        /// </summary>
+        public ActivityData Alarmed
+        {
+            private set;
+            get;
+        }
+
         #endregion // PROPERTIES
 
         #region PUBLIC
@@ -103,6 +112,9 @@ namespace Assets.Scripts.Mission.AI.NpcBehavior
 
             Flee
                 = new FleeActions.RuntimeData(this);
+
+            Alarmed
+                = new ActivityData();
         }
 
         /// <summary>
@@ -119,6 +131,14 @@ namespace Assets.Scripts.Mission.AI.NpcBehavior
         #endregion // INITIALIZATION
 
         #endregion // PUBLIC
+
+        /// <summary>
+        /// The activity of one of the NPC's behaviors.
+        /// </summary>
+        public class ActivityData
+        {
+            public Helper.BehaviorActivity State { set; get; }
+        }
 
         #region TREERUNTIMEDATA
 

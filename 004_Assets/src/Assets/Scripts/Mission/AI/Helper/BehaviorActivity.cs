@@ -1,0 +1,11 @@
+namespace Assets.Scripts.Mission.AI.Helper
+{
+    /// <summary>
+    /// What an NPC's behavior is busy with.
+    /// </summary>
+    public enum BehaviorActivity
+    {
+        IDLE,
+        APPROACH
+    }
+}
