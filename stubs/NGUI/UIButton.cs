@@ -36,6 +36,12 @@ public class UIButton : UIButtonColor
         }
     }
 
+    /// <summary>Clicks the button from code, as a tap on it would (this game's NGUI).</summary>
+    public void ManualOnClick()
+    {
+        OnClick();
+    }
+
     /// <summary>Adds the callback to onClick unless it is there already (this game's NGUI).</summary>
     public void SafeAddOnClickDelegate(EventDelegate.Callback callback)
     {

@@ -296,6 +296,12 @@ public abstract class UITweener : MonoBehaviour
     }
 
     /// <summary>Jumps to the end of the play and runs what waits on it (this game's NGUI).</summary>
+    /// <summary>Calls the callback once, when the tween next finishes (this game's NGUI).</summary>
+    public void AppendCallback(System.Action callback)
+    {
+        EventDelegate.Add(onFinished, () => callback(), true);
+    }
+
     public void Finished()
     {
         mFactor = amountPerDelta < 0f ? 0f : 1f;

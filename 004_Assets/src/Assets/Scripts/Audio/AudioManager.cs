@@ -1152,6 +1152,12 @@ namespace Assets.Scripts.Audio
             _strategy.OnStoppedFinished(sound);
         }
 
+        /// <summary> A handle on this controller (none gives a handle that fails to play). </summary>
+        public IAudioHandle CreateHandle(AudioController _controller)
+        {
+            return CreateHandle(_controller, _controller != null ? _controller.Id : GameID.Invalid);
+        }
+
         private AudioHandle CreateHandle(AudioController _controller, GameID _controllerId)
         {
             if (!AudioResourceManager.Initialized)

@@ -66,13 +66,13 @@ namespace Assets.Scripts.UI
         #region Helpers
         void GetLastScreen()
         {
-            if (BehaviourSingleton<ScreenManager.ScreenManager>.Instance.BackButtonOverride)
+            if (ScreenManager.UIScreenManager.Instance.BackButtonOverride)
             {
-                BehaviourSingleton<ScreenManager.ScreenManager>.Instance.GetBackButtonOverride.ManualOnClick();
+                ScreenManager.UIScreenManager.Instance.GetBackButtonOverride.ManualOnClick();
             }
             else
             {
-                ScreenManager.ScreenManager.Instance.LoadScreen(m_previousScreenID);
+                ScreenManager.UIScreenManager.Instance.LoadScreen(m_previousScreenID);
             }
             
         }

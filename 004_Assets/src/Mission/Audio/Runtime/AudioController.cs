@@ -48,6 +48,14 @@ namespace Assets.Scripts.Audio
             }
         }
 
+        /// <summary> A controller for the definition of this id in the game database, or null when it has none. </summary>
+        public static AudioController FindAudioControllerWithId(GameID _id)
+        {
+            Startup startup = Object.FindObjectOfType<Startup>();
+            AudioControllerDef def = startup != null && startup.GameDB != null ? startup.GameDB.GetEntry(_id) as AudioControllerDef : null;
+            return def != null ? new AudioController(def) : null;
+        }
+
         /// <summary> True when the controller plays in this mixing group. </summary>
         public bool BelongsToGroup(GameID _mixingGroup)
         {

@@ -47,7 +47,7 @@ namespace Assets.Scripts.Audio
         {
             List<IAudioHandle> temp = new List<IAudioHandle>();
             foreach (IAudioHandle handle in m_playHandles) {
-                if (!handle.Playing()) {
+                if (!handle.IsPlaying) {
                     temp.Add(handle);
                 }
             }

@@ -20,6 +20,7 @@ namespace Assets.Scripts.UI.ScreenManager
         private UISceneData m_sceneData;
         private bool m_hasStartedTutorial;
         private UIUtilityScreen m_utilityScreen;
+        private UIButton m_backButtonOverride;
 
         #region Constructors
         public UIScreenManager()
@@ -53,6 +54,29 @@ namespace Assets.Scripts.UI.ScreenManager
         public UIScreen CurrentPopup
         {
             get { return m_popups.Count > 0 ? m_popups[m_popups.Count - 1] : null; }
+        }
+
+        /// <summary>The screen shown before the current one, the one back goes to.</summary>
+        public EScreenID LastScreenId
+        {
+            get { return m_history.Count > 0 ? m_history[m_history.Count - 1] : EScreenID.Invalid; }
+        }
+
+        /// <summary>True while a button takes over the back buttons (e.g. a flow that must be left its own way).</summary>
+        public bool BackButtonOverride
+        {
+            get { return m_backButtonOverride != null; }
+        }
+
+        public UIButton GetBackButtonOverride
+        {
+            get { return m_backButtonOverride; }
+        }
+
+        /// <summary>Makes the back buttons click this button instead; null gives them back their screen.</summary>
+        public void SetBackButtonOverride(UIButton _button)
+        {
+            m_backButtonOverride = _button;
         }
 
         /// <summary>The screen that shows waits over the others; made when the scene has none.</summary>

@@ -379,5 +379,58 @@ namespace Assets.Scripts.UI.TweenHandling
             if (m_activeTweens == 0)
                 TryStartNextTweenGroup();
         }
+
+        /// <summary> The tweens played with the handler's own by <see cref="PlayAllTweens"/>. </summary>
+        public List<UITweener> TweensToPlay
+        {
+            get { return m_tweensToPlay; }
+        }
+
+        private readonly List<UITweener> m_tweensToPlay = new List<UITweener>();
+
+        /// <summary> Adds the tween to the group of this id. </summary>
+        public void Add(BBTargetedTween _tween, int _groupId)
+        {
+            AddAllSiblingsAttachedToTween(new[] { _tween }, _groupId, false);
+        }
+
+        /// <summary> Plays the tween groups forward, and the tweens to play with them. </summary>
+        public void PlayAllTweens()
+        {
+            foreach (UITweener tween in m_tweensToPlay)
+            {
+                if (tween != null)
+                {
+                    tween.ResetToBeginning();
+                    tween.PlayForward();
+                }
+            }
+            StartTweeningForward();
+        }
+
+        /// <summary> True once every group has played and no tween runs. </summary>
+        public bool AllTweensFinished()
+        {
+            return m_activeTweens == 0 && m_currentTweenGroupIndex >= m_tweenGroups.Count;
+        }
+
+        /// <summary> Counts a tween of the running group as done. </summary>
+        public void OnTweenCompleted()
+        {
+            OnTweenFinished();
+        }
+
+        // note: a tween of the running group is done; the last one of the last group ends the tweening
+        private void OnTweenFinished()
+        {
+            if (m_activeTweens > 0)
+                --m_activeTweens;
+
+            if (m_activeTweens == 0 && m_currentTweenGroupIndex >= m_tweenGroups.Count)
+            {
+                m_startNextTweenPhase = true;
+                UpdateTweenPhase();
+            }
+        }
     }
 }

@@ -6,6 +6,33 @@ namespace Assets.Scripts.UI.NGUIExtensions.Tweens
 
     public abstract class BBTargetedTween : UITweener
     {
+        /// <summary> Whether the tween updates always, or only once the tween before it has finished. </summary>
+        public enum EUpdateMode
+        {
+            AlwaysUpdate,
+            UpdateOnlyIfCurrentFinished
+        }
+
+        /// <summary> A part of the tween's run, as ratios of it. </summary>
+        [System.Serializable]
+        public class ConstraintData
+        {
+            public float Start;
+            public float End = 1.0f;
+        }
+
+        /// <summary> The ratio of the run after which the tween counts as done for its handler. </summary>
+        [HideInInspector]
+        public float validAfterRatio;
+
+        public ConstraintData constraintDataFrom = new ConstraintData();
+        public ConstraintData constraintDataTo = new ConstraintData();
+
+        /// <summary> Called once the tween is done for its handler. </summary>
+        [HideInInspector]
+        public List<EventDelegate> onConstrained = new List<EventDelegate>();
+
+        private EUpdateMode m_updateMode;
         [SerializeField] private GameObject             m_target;
         [SerializeField] private BBTargetedTween        m_templateTween;
         [SerializeField] protected bool               m_incrementValueWithFrom;
@@ -32,6 +59,33 @@ namespace Assets.Scripts.UI.NGUIExtensions.Tweens
         public virtual void ValidateTween()
         {
 
+        }
+
+        public void Validate()
+        {
+            ValidateTween();
+        }
+
+        public void EnableUpdateMode(EUpdateMode _mode)
+        {
+            m_updateMode = _mode;
+        }
+
+        /// <summary> Puts the target in the state of the tween's current factor. </summary>
+        public void ApplyCurrentValuesToTargetProperty()
+        {
+            if (m_target == null)
+            {
+                return;
+            }
+            OnUpdate(tweenFactor, false);
+        }
+
+        /// <summary> Puts the tween at its end. </summary>
+        public void ResetToEnd()
+        {
+            tweenFactor = 1.0f;
+            ApplyCurrentValuesToTargetProperty();
         }
 
         public virtual void CopyFrom(BBTargetedTween _template)
@@ -144,7 +198,7 @@ namespace Assets.Scripts.UI.NGUIExtensions.Tweens
 
         private void Awake()
         {
-
+            EventDelegate.Add(onFinished, () => EventDelegate.Execute(onConstrained));
         }
     }
 }
