@@ -44,6 +44,19 @@ public static class Log
         Debug.Log("[" + _sender + "] " + _message);
     }
 
+    /// <summary> Logs an error with the code it is tagged with (<see cref="LogHelper"/>). </summary>
+    public static void Error(string _message, int _errorCode)
+    {
+        Debug.LogError("[" + _errorCode + "] " + _message);
+    }
+
+    /// <summary> Logs an error, formatted with the arguments. </summary>
+    public static void Error<T>(T _message, params object[] _args)
+    {
+        string message = _message != null ? _message.ToString() : string.Empty;
+        Debug.LogError(_args != null && _args.Length > 0 ? string.Format(message, _args) : message);
+    }
+
     /// <summary> Logs a warning. </summary>
     public static void Warning(string _message)
     {
