@@ -17,8 +17,8 @@ namespace Assets.Scripts.UI.Ingame.MiniMap
         /// <summary>
         /// The mission nodes shown on the behaviour's map.
         /// </summary>
-        public UIMiniMapMissionNodes(Assets.Scripts.UI.Ingame.Behaviours.UIMiniMapBehaviour _behaviour)
-            : this(_behaviour.EntityContainer, null, _behaviour.m_visibleSize)
+        public UIMiniMapMissionNodes(Assets.Scripts.UI.Ingame.Behaviours.UIBaseBehaviour _behaviour)
+            : this(_behaviour.gameObject, null, 0.0f)
         {
         }
 

@@ -18,8 +18,8 @@ namespace Assets.Scripts.UI.Ingame.MiniMap
         /// <summary>
         /// The moving areas shown on the behaviour's map.
         /// </summary>
-        public UIMiniMapMovingAreas(Assets.Scripts.UI.Ingame.Behaviours.UIMiniMapBehaviour _behaviour)
-            : this(_behaviour.EntityContainer, null, _behaviour.m_visibleSize)
+        public UIMiniMapMovingAreas(Assets.Scripts.UI.Ingame.Behaviours.UIBaseBehaviour _behaviour)
+            : this(_behaviour.gameObject, null, 0.0f)
         {
         }
 
