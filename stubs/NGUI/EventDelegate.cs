@@ -32,6 +32,13 @@ public class EventDelegate
         Set(target, methodName);
     }
 
+    /// <summary>A delegate whose callback takes an argument (this game's NGUI); it is called with none (null).</summary>
+    public EventDelegate(Action<object> call)
+    {
+        if (call != null)
+            mCachedCallback = () => call(null);
+    }
+
     public MonoBehaviour target
     {
         get { return mTarget; }

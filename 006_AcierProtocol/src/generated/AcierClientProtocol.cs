@@ -929,6 +929,61 @@ namespace AcierProtocol
 			get { return _friendType; }
 			set { _friendType = value; }
 		}
+
+		private long _lastActivityElapsed;
+
+		/// <summary>The friend's user name.</summary>
+		public string Username
+		{
+			get { return _userProfile == null ? null : _userProfile.userName; }
+		}
+
+		/// <summary>The friend's user id hash, by which the server knows them.</summary>
+		public string ID
+		{
+			get { return _userProfile == null ? null : _userProfile.userIdHash; }
+		}
+
+		public int Level
+		{
+			get { return _userProfile == null ? 0 : _userProfile.level; }
+		}
+
+		/// <summary>The friend's star: 2 once they reached the highest level, else 1.</summary>
+		public int EvolutionStage
+		{
+			get { return Level >= global::Assets.Scripts.UI.Utils.UIConstants.ASSASSIN_MAX_LEVEL ? 2 : 1; }
+		}
+
+		public global::System.Collections.Generic.List<Assassin> Assassins
+		{
+			get { return _userProfile == null || _userProfile.assassins == null ? new global::System.Collections.Generic.List<Assassin>() : _userProfile.assassins.assassins; }
+		}
+
+		/// <summary>Whether the friendship goes both ways, so that the friend can be written to and hired.</summary>
+		public bool IsUsableFriend
+		{
+			get { return _friendType == EFriendType.FriendTypeBidirectional; }
+		}
+
+		/// <summary>Whether this is the signed-in player's own profile.</summary>
+		public bool IsPlayer
+		{
+			get { return AppCache.Loaded && ID != null && ID == AppCache.Instance.UserHandler.Profile.userIdHash; }
+		}
+
+		/// <summary>The milliseconds since the friend was last active, as of the last SetLastActivity.</summary>
+		public long LastActivity
+		{
+			get { return _lastActivityElapsed; }
+		}
+
+		/// <summary>Works out how long ago (in milliseconds) the friend was last active.</summary>
+		public void SetLastActivity()
+		{
+			long now = (long)(global::System.DateTime.UtcNow - new global::System.DateTime(1970, 1, 1, 0, 0, 0, global::System.DateTimeKind.Utc)).TotalMilliseconds;
+			_lastActivityElapsed = _userProfile == null ? 0 : global::System.Math.Max(0, now - _userProfile.lastActivity);
+		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;

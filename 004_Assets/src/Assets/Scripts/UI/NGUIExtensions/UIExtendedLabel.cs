@@ -34,6 +34,32 @@ public class UIExtendedLabel : UILabel {
 		set { SetStaticText(value); }
 	}
 
+	private readonly System.Collections.Generic.Dictionary<int, object> m_styleParameters = new System.Collections.Generic.Dictionary<int, object>();
+	private string m_styleSource;
+	private string m_styledText;
+
+	/// <summary>The values put in the text's "{0}", "{1}"... places by UpdateStyles.</summary>
+	public System.Collections.Generic.Dictionary<int, object> Parameters {
+		get { return m_styleParameters; }
+	}
+
+	/// <summary>Sets a parameter of the text and shows the text with it.</summary>
+	public void UpdateStyleParameter(int _index, object _value) {
+		m_styleParameters[_index] = _value;
+		UpdateStyles();
+	}
+
+	/// <summary>Shows the text (as it was last set) with the parameters put in its places.</summary>
+	public void UpdateStyles() {
+		if (text != m_styledText)
+			m_styleSource = text;
+		string styled = m_styleSource ?? string.Empty;
+		foreach (var parameter in m_styleParameters)
+			styled = styled.Replace("{" + parameter.Key + "}", System.Convert.ToString(parameter.Value));
+		m_styledText = styled;
+		text = styled;
+	}
+
 	/// <summary>Shows the text of the localisation key in the current language.</summary>
 	public void SetToDefaultText(string _key) {
 		m_useLocalizedText = true;
