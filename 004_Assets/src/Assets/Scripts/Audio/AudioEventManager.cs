@@ -1,3 +1,4 @@
+using Assets.Scripts.Mission.Logic.StateMachines;
 using SolraDor.Messenger;
 namespace Assets.Scripts.Audio
 {
@@ -10,6 +11,9 @@ namespace Assets.Scripts.Audio
     using SharedBaseLib.Core;
     using SharedDataLib.Mission;
     using UnityEngine;
+    using Assets.Scripts.Mission.Logic.StateMachines;
+    using Assets.Scripts.Mission.UI;
+    using Location = SolraDor.Messenger.ESkillLocation;
 
     /** @since 2014-04-30
     *  responsible for
@@ -66,7 +70,7 @@ namespace Assets.Scripts.Audio
         {
             if (m_isInCombat == false)
             {
-                AudioManager.Instance().Play(m_regionIntroductionMusic[m_currentRegion]);
+                AudioManager.Instance.Play(m_regionIntroductionMusic[m_currentRegion]);
             }
         }
 
@@ -82,12 +86,12 @@ namespace Assets.Scripts.Audio
         public void OnRegionOutroEnded()
         {
             m_isInCombat = false;
-            AudioManager.Instance().Play(GameID.SpecialDataAnimusOutroMusicFadeOut);
+            AudioManager.Instance.Play(GameID.SpecialDataAnimusOutroMusicFadeOut);
         }
 
         public void OnIntroMissionCathedralClimbAutomation()
         {
-            AudioManager.Instance().Play(GameID.NpMusicIntroMissionWind);
+            AudioManager.Instance.Play(GameID.NpMusicIntroMissionWind);
         }
 
         public void OnIntroMissionReachCathedralTop()
@@ -96,17 +100,17 @@ namespace Assets.Scripts.Audio
             {
                 m_introMissionWind.Stop();
             }
-            AudioManager.Instance().Play(GameID.SpecialDataAnimusIntroMusic);
+            AudioManager.Instance.Play(GameID.SpecialDataAnimusIntroMusic);
         }
 
         public void OnIntroMissionCathedralClimbWindStart()
         {
-            AudioManager.Instance().Play(GameID.NpMusicIntroMissionWind);
+            AudioManager.Instance.Play(GameID.NpMusicIntroMissionWind);
         }
 
         private void StartTitleThemeForEndOfIntroMission()
         {
-            AudioManager.Instance().Play(GameID.SpecialDataAnimusIntroMusic); // note: should prolly replace with another track
+            AudioManager.Instance.Play(GameID.SpecialDataAnimusIntroMusic); // note: should prolly replace with another track
         }
 
         public void OnMissionLoadedUiMapData(UIMapData _mapData)
@@ -127,12 +131,12 @@ namespace Assets.Scripts.Audio
 
         public void OnSlowMotionEnter()
         {
-            AudioManager.Instance().Play(GameID.NpMusicSlowmoStart);
+            AudioManager.Instance.Play(GameID.NpMusicSlowmoStart);
         }
 
         public void OnSlowMotionExit()
         {
-            AudioManager.Instance().Play(GameID.NpMusicSlowmoStop);
+            AudioManager.Instance.Play(GameID.NpMusicSlowmoStop);
         }
 
         public void OnPause(bool _isPaused)
@@ -153,7 +157,7 @@ namespace Assets.Scripts.Audio
         {
             if (m_inAnimus)
             {
-                AudioManager.Instance().Play(GameID.NpMusicAnimusDrone);
+                AudioManager.Instance.Play(GameID.NpMusicAnimusDrone);
             }
         }
 
@@ -162,14 +166,14 @@ namespace Assets.Scripts.Audio
             m_isFirstStart = false;
 
             CoroutineHelper.CreateAndStart(GetSlowlyFadeOutThenStartRoamingLoopState());
-            AudioManager.Instance().Play(GameID.NpMusicCountdownFx);
+            AudioManager.Instance.Play(GameID.NpMusicCountdownFx);
         }
 
         private void OnEnterAnimus()
         {
             m_inAnimus = true;
-            AudioManager.Instance().Play(GameID.NpMusicAnimusAmbient);
-            m_hEnvironmentMood = AudioManager.Instance().Play(GameID.NpMusicMoodFx, GameID.NpMusicMoodSession, AnimusThemeStarted, false, 1);
+            AudioManager.Instance.Play(GameID.NpMusicAnimusAmbient);
+            m_hEnvironmentMood = AudioManager.Instance.Play(GameID.NpMusicMoodFx, GameID.NpMusicMoodSession, AnimusThemeStarted, false, 1);
         }
 
         private void OnExitAnimus()
@@ -179,24 +183,24 @@ namespace Assets.Scripts.Audio
 
         private void AnimusThemeStarted(params object[] _objects)
         {
-            AudioManager.Instance().Play(GameID.NpMusicAnimusDrone);
+            AudioManager.Instance.Play(GameID.NpMusicAnimusDrone);
         }
 
         private void OnStartRoaming()
         {
-            AudioManager.Instance().Play(GameID.NpMusicRoamingTransition); // animus till roaming
+            AudioManager.Instance.Play(GameID.NpMusicRoamingTransition); // animus till roaming
         }
 
         private void LoadSlowmoACs()
         {
-            AudioManager.Instance().Load(GameID.NpMusicSlowmoStart);
-            AudioManager.Instance().Load(GameID.NpMusicSlowmoStop);
+            AudioManager.Instance.Load(GameID.NpMusicSlowmoStart);
+            AudioManager.Instance.Load(GameID.NpMusicSlowmoStop);
         }
 
         private void UnloadSlowmoACs()
         {
-            AudioManager.Instance().Unload(GameID.NpMusicSlowmoStart);
-            AudioManager.Instance().Unload(GameID.NpMusicSlowmoStop);
+            AudioManager.Instance.Unload(GameID.NpMusicSlowmoStart);
+            AudioManager.Instance.Unload(GameID.NpMusicSlowmoStop);
         }
 
         private void OnEnterIngame()
@@ -204,10 +208,10 @@ namespace Assets.Scripts.Audio
             m_isInGame = true;
             if (!m_isFirstStart)
             {
-                AudioManager.Instance().Play(GameID.NpMusicRoamingLoop);
+                AudioManager.Instance.Play(GameID.NpMusicRoamingLoop);
             }
-            AudioManager.Instance().Load(GameID.sfxRollingLoop);
-            AudioManager.Instance().Play(GameID.sfxCountdownFx);
+            AudioManager.Instance.Load(GameID.sfxRollingLoop);
+            AudioManager.Instance.Play(GameID.sfxCountdownFx);
         }
 
         private void OnExitIngame()
@@ -272,7 +276,7 @@ namespace Assets.Scripts.Audio
             {
                 return;
             }
-            AudioManager.Instance().Play(GameID.NpMusicChasedLoop);
+            AudioManager.Instance.Play(GameID.NpMusicChasedLoop);
         }
 
         private void OnExitChase()
@@ -302,7 +306,7 @@ namespace Assets.Scripts.Audio
                             switch (skillEvent.ESkillCommand)
                             {
                                 case ESkillCommand.Used:
-                                    AudioManager.Instance().Play(GameID.NpMusicHitAndRun);
+                                    AudioManager.Instance.Play(GameID.NpMusicHitAndRun);
                                     break;
                             }
                             break;
@@ -313,15 +317,15 @@ namespace Assets.Scripts.Audio
                     switch (skillEvent.ESkillCommand)
                     {
                         case ESkillCommand.Perform:
-                            AudioManager.Instance().Play(GameID.NpMusicSnapEvade);
+                            AudioManager.Instance.Play(GameID.NpMusicSnapEvade);
                             break;
 
                         case ESkillCommand.Used:
-                            AudioManager.Instance().Play(GameID.NpMusicBefriendFail);
+                            AudioManager.Instance.Play(GameID.NpMusicBefriendFail);
                             break;
 
                         case ESkillCommand.Damaged:
-                            AudioManager.Instance().Play(GameID.NpMusicBefriendSuccess);
+                            AudioManager.Instance.Play(GameID.NpMusicBefriendSuccess);
                             break;
                     }
                     break;
@@ -331,11 +335,11 @@ namespace Assets.Scripts.Audio
                     {
                         case ESkillCommand.Blocked:
                         case ESkillCommand.NoTarget:
-                            AudioManager.Instance().Play(GameID.NpMusicBefriendFail);
+                            AudioManager.Instance.Play(GameID.NpMusicBefriendFail);
                             break;
 
                         case ESkillCommand.Used:
-                            AudioManager.Instance().Play(GameID.NpMusicBefriendSuccess);
+                            AudioManager.Instance.Play(GameID.NpMusicBefriendSuccess);
                             break;
                     }
                     break;
@@ -345,7 +349,7 @@ namespace Assets.Scripts.Audio
                     {
                         case ESkillCommand.Blocked:
                         case ESkillCommand.NoTarget:
-                            AudioManager.Instance().Play(GameID.NpMusicBefriendFail);
+                            AudioManager.Instance.Play(GameID.NpMusicBefriendFail);
                             break;
 
                         case ESkillCommand.Used:
@@ -361,7 +365,7 @@ namespace Assets.Scripts.Audio
             if (playerStateChangeEvent.ESkillCommand.Equals(ESkillCommand.Used)
                 && playerStateChangeEvent.AbilityType.Equals(AbilityType.SneakAttack))
             {
-                AudioManager.Instance().Play(GameID.NpMusicHiddenExecution);
+                AudioManager.Instance.Play(GameID.NpMusicHiddenExecution);
             }
         }
 
@@ -375,7 +379,7 @@ namespace Assets.Scripts.Audio
             }
             else
             {
-                AudioManager.Instance().Play(GameID.NpMusicCombatLoopEnd);
+                AudioManager.Instance.Play(GameID.NpMusicCombatLoopEnd);
             }
             m_isInCombat = true;
         }
@@ -401,7 +405,7 @@ namespace Assets.Scripts.Audio
             }
             else
             {
-                AudioManager.Instance().Play(GameID.NpMusicCombatEnd);
+                AudioManager.Instance.Play(GameID.NpMusicCombatEnd);
             }
             m_isInCombat = false;
         }
@@ -410,7 +414,7 @@ namespace Assets.Scripts.Audio
         {
             if (_step == ELoadingStep.AnimusFullyLoaded)
             {
-                AudioManager.Instance().Play(GameID.NpMusicAnimusIntroFx);
+                AudioManager.Instance.Play(GameID.NpMusicAnimusIntroFx);
                 CoroutineHelper.CreateAndStart(GetDelayedStartAnimusAtmosphereState(1.2f));
             }
         }
@@ -429,7 +433,7 @@ namespace Assets.Scripts.Audio
             }
             else
             {
-                AudioManager.Instance().Play(GameID.NpMusicCountdownFx);
+                AudioManager.Instance.Play(GameID.NpMusicCountdownFx);
                 OnEnterIngame();
             }
         }
@@ -459,6 +463,54 @@ namespace Assets.Scripts.Audio
             OnExitIngame();
             OnExitAnimus();
             UnloadSlowmoACs();
+        }
+
+        // note: the animus level is loaded: its intro, its atmosphere, the slow motion sounds
+        private void LoadAnimusEntry()
+        {
+            OnSceneLoaderStep(ELoadingStep.AnimusFullyLoaded);
+            OnAnimusFullyLoadedAndInitialized();
+        }
+
+        // note: the game time stays held for _seconds of real time, then runs again
+        private System.Collections.IEnumerator GetWaitForRealTimeContinueGameState(float _seconds)
+        {
+            float end = Time.realtimeSinceStartup + _seconds;
+            while (Time.realtimeSinceStartup < end)
+            {
+                yield return null;
+            }
+            FixedTimestep.IsActive = true;
+        }
+
+        // note: the animus sounds fade out, then the roaming music starts
+        private System.Collections.IEnumerator GetSlowlyFadeOutThenStartRoamingLoopState()
+        {
+            const float fadeTime = 2.0f;
+            foreach (IAudioHandle handle in new[] { m_hAnimus, m_hAnimusDrone, m_hEnvironmentMood })
+            {
+                if (handle != null)
+                {
+                    handle.VolumeFader.Start(0.0f, fadeTime);
+                }
+            }
+            float end = Time.realtimeSinceStartup + fadeTime;
+            while (Time.realtimeSinceStartup < end)
+            {
+                yield return null;
+            }
+            OnStartRoaming();
+        }
+
+        // note: the animus atmosphere starts after its intro
+        private System.Collections.IEnumerator GetDelayedStartAnimusAtmosphereState(float _delay)
+        {
+            float end = Time.realtimeSinceStartup + _delay;
+            while (Time.realtimeSinceStartup < end)
+            {
+                yield return null;
+            }
+            OnEnterAnimus();
         }
     }
 }
