@@ -7,7 +7,18 @@ namespace Assets.Scripts.Network.Error
         public AcierErrorException(Error _error) : base("Server error " + _error)
         {
             Error = _error;
+            if (_error != null)
+            {
+                m_code = (int)_error.ErrorCode;
+                m_error = (int)_error.ErrorCategory;
+                m_message = _error.UserMessage;
+            }
         }
+
+        /// <summary>The error's code, category and the localisation id of its message to the player, as numbers.</summary>
+        public readonly int m_code;
+        public readonly int m_error;
+        public readonly int m_message;
 
         #region ComputedProperties
         public Error Error { get; private set; }

@@ -78,9 +78,9 @@ namespace Assets.Scripts.UI.SocialScreen
     {
       Assassin assassin = m_tabs[m_selection].Assassin;
 
-      m_assassinNameLabel.Text = assassin.Name;
-      AssassinUtil.SetAssassinClassLabel(m_assassinClassLabel, (EClassTypeId)assassin.ClassType, (EClassTypeId)assassin.ExtendedClassType);
-      m_assassinLevelLabel.text = assassin.Level.ToString();
+      m_assassinNameLabel.Text = assassin.name;
+      FriendUtil.SetAssassinClassLabel(m_assassinClassLabel, (EClassTypeId)assassin.classTypeId, (EClassTypeId)assassin.extendedClassTypeId);
+      m_assassinLevelLabel.text = assassin.level.ToString();
 
       for (int i = 0; i < m_activeTabs; ++i)
       {

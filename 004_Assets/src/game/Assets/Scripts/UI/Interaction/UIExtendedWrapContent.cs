@@ -41,6 +41,33 @@ public class UIExtendedWrapContent : MonoBehaviour
 
     }
 
+    /// <summary>Sets the list up for the given number of items (the items' data is the caller's).</summary>
+    public void Init<T>(int _itemCount, List<T> _items)
+    {
+        m_maxItemCount = _itemCount;
+        Init();
+    }
+
+    /// <summary>Lays the children out again around the scroll position.</summary>
+    public void Wrap()
+    {
+        WrapContent();
+    }
+
+    /// <summary>Scrolls smoothly to the item of the index.</summary>
+    public void SmoothScroll(int _index)
+    {
+        SetFocusOnChildByIndex(_index);
+    }
+
+    /// <summary>The component of the child that shows the item of the index, or null when none shows it.</summary>
+    public T GetItem<T>(int _index) where T : Component
+    {
+        if (m_children == null || _index < 0 || _index >= m_children.Count || m_children[_index] == null)
+            return null;
+        return m_children[_index].GetComponent<T>();
+    }
+
     public void SetFocusOnChildByIndex(int _index)
     {
 

@@ -78,8 +78,8 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
         void Awake()
         {
-            m_wrapper.onItemUpdated += OnItemUpdated;
-            m_wrapper.onItemCreated += OnItemCreated;
+            m_wrapper.OnUpdateItem += OnItemUpdated;
+            m_wrapper.OnItemCreated += OnItemCreated;
         }
 
         void OnItemSelected()
@@ -102,8 +102,8 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
         void OnDestroy()
         {
-            m_wrapper.onItemUpdated -= OnItemUpdated;
-            m_wrapper.onItemCreated -= OnItemCreated;
+            m_wrapper.OnUpdateItem -= OnItemUpdated;
+            m_wrapper.OnItemCreated -= OnItemCreated;
         }
     }
 }
