@@ -60,6 +60,12 @@ public class UIExtendedLabel : UILabel {
 		text = styled;
 	}
 
+	/// <summary>Shows the text of the localisation id in the current language.</summary>
+	public void SetText(StringId _id) {
+		m_useLocalizedText = true;
+		text = _id.GetLocalizedString();
+	}
+
 	/// <summary>Shows the text of the localisation key in the current language.</summary>
 	public void SetToDefaultText(string _key) {
 		m_useLocalizedText = true;

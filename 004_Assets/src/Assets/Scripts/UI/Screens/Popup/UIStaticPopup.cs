@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using Assets.Scripts.UI.Localization;
+using Assets.Scripts.UI.NGUIExtensions;
 
 namespace Assets.Scripts.UI.Screens.Popup 
 {

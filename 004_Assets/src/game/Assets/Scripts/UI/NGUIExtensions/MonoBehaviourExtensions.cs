@@ -14,6 +14,14 @@ namespace Assets.Scripts.UI.NGUIExtensions
             _behaviour.StartCoroutine(AfterNextFrame(_action));
         }
 
+        /// <summary>
+        /// Runs the action on the behaviour now.
+        /// </summary>
+        public static void Execute(this MonoBehaviour _behaviour, Action<MonoBehaviour> _action)
+        {
+            _action(_behaviour);
+        }
+
         private static IEnumerator AfterNextFrame(Action<int> _action)
         {
             yield return null;
