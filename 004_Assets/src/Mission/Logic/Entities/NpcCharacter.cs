@@ -1,6 +1,7 @@
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.StateMachines;
 using Assets.Scripts.Mission.Utilities;
 using UnityEngine;
 
@@ -31,6 +32,53 @@ namespace Assets.Scripts.Mission.Logic.Entities
         public NavAgentSurrogate NavAgentSurrogate
         {
             get { return m_navAgentSurrogate; }
+        }
+
+        /// <summary>
+        /// The NPC's awareness of the player (an aware NPC's awareness state machine; null for the others).
+        /// </summary>
+        public CharacterAwareness Awareness
+        {
+            get
+            {
+                var aware = this as AwareInteractionCharacter;
+                return aware != null && aware.AwareInteractionCharacterStateMachines != null ? aware.AwareInteractionCharacterStateMachines.CharacterAwareness : null;
+            }
+        }
+
+        /// <summary>
+        /// What the other NPCs make of this one.
+        /// </summary>
+        public Satellite Satellite { get; } = new Satellite();
+
+        /// <summary>
+        /// The NPC's index among the entities (the slot of its id).
+        /// </summary>
+        public int GetEntityIndex()
+        {
+            return (int)Id.Slot;
+        }
+
+        /// <summary>
+        /// How alert the NPC is of the player, after its awareness.
+        /// </summary>
+        public AlertState AlertState
+        {
+            get
+            {
+                var awareness = Awareness;
+                switch (awareness != null ? awareness.CurrentStateType : EStateType.Invalid)
+                {
+                    case EStateType.CharacterAwareness_Low:
+                        return AlertState.SUSPECTED;
+                    case EStateType.CharacterAwareness_High:
+                        return AlertState.EXPOSED;
+                    case EStateType.CharacterAwareness_Alarmed:
+                        return AlertState.CHASED;
+                    default:
+                        return AlertState.NONE;
+                }
+            }
         }
     }
 }

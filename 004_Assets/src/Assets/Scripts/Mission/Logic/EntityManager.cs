@@ -14,7 +14,7 @@ using ConditionsMetadataInjector = Assets.Scripts.Mission.Logic.StateMachines.Ga
 
 namespace Assets.Scripts.Mission.Logic
 {
-    public class EntityManager : IEntityManager
+    public partial class EntityManager : IEntityManager
     {
         public delegate void EntityRegistrationDelegate(IEntity sender);
 

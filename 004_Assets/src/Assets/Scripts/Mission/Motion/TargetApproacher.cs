@@ -266,7 +266,7 @@ namespace Assets.Scripts.Mission.Motion
         private static void EnterParcour<TEntity, TStateMachine>(
             StateMachineBase<TEntity, TStateMachine> _mainStatemachine,
             AnimationController _animController)
-            where TEntity : IGameEntity, IStateMachinesCarrier
+            where TEntity : class, IGameEntity, IStateMachinesCarrier
             where TStateMachine : StateMachineBase<TEntity, TStateMachine>
         {
         }

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Controls an actor of the mission: the game object it moves.
 /// </summary>
-public class ActorController
+public partial class ActorController
 {
     /// <summary> The actor's game object. </summary>
     public GameObject go;

@@ -1,13 +1,14 @@
 using System.Collections.Generic;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.States;
+using Assets.Scripts.Mission.Logic.StateMachines;
 
 namespace Assets.Scripts.Mission.Logic.Entities
 {
     /// <summary>
     /// A character of the mission: its definition, stats and state machines
     /// </summary>
-    public abstract class Character : GameEntity, ICharacterDefinitionCarrier, ICharacterStatsCarrier, ICharacterStateMachinesCarrier, IStateMachinesCarrier
+    public abstract class Character : GameEntity, ICharacterDefinitionCarrier, ICharacterStatsCarrier, ICharacterStateMachinesCarrier, IStateMachinesCarrier, ICheckedGameEntity
     {
         /// <summary>
         /// The transform of the character's GameObject; null while none is attached.
@@ -23,6 +24,19 @@ namespace Assets.Scripts.Mission.Logic.Entities
             {
                 UnityEngine.Animator animator = GameObject != null ? GameObject.GetComponent<UnityEngine.Animator>() : null;
                 return animator != null ? animator.GetBoneTransform(UnityEngine.HumanBodyBones.Head) : Transform;
+            }
+        }
+
+        /// <summary>
+        /// Whether the character's vitality is dead.
+        /// </summary>
+        public bool IsDead
+        {
+            get
+            {
+                var carrier = this as ICharacterVitalityCarrierEntity;
+                var vitality = carrier != null && carrier.CharacterVitalityCarrier != null ? carrier.CharacterVitalityCarrier.CharacterVitality : null;
+                return vitality != null && vitality.CurrentStateType == EStateType.Character_Dead;
             }
         }
 

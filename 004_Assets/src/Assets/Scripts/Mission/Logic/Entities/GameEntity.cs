@@ -1,4 +1,5 @@
 using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.Logic.StateMachines;
 
 namespace Assets.Scripts.Mission.Logic.Entities
 {
@@ -22,5 +23,13 @@ namespace Assets.Scripts.Mission.Logic.Entities
         public virtual bool CanBePooled { get; set; }
 
         public bool AutoUnregisterOnDetach { get; set; }
+
+        /// <summary>
+        /// The state machine of the entity's alert level, if it has one (the player's).
+        /// </summary>
+        public virtual IStateMachine AlertLevel
+        {
+            get { return null; }
+        }
     }
 }

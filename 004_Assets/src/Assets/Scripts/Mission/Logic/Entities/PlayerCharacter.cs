@@ -18,5 +18,20 @@ namespace Assets.Scripts.Mission.Logic.Entities
         public CombatParticipantProxy CombatParticipantProxy { private set; get; }
 
         public Vision Vision { private set; get; }
+
+        /// <summary>
+        /// Whether an NPC is near enough for a crouched player to go unseen.
+        /// </summary>
+        public bool IsInCrouchRange { get; set; }
+
+        /// <summary>
+        /// Whether the player is hacking (until the hack succeeds).
+        /// </summary>
+        public bool m_isHacking;
+
+        public override IStateMachine AlertLevel
+        {
+            get { return PlayerCharacterStateMachines != null ? PlayerCharacterStateMachines.PlayerAlertLevel : null; }
+        }
     }
 }

@@ -4,7 +4,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
     /// A state that waits for a callback (the end of an animation, of a sequence...) and then goes on to
     /// the next state of its payload, or to its cancelation state when the callback reports a failure.
     /// </summary>
-    public class CallbackDelayState<TEntity> : State<TEntity> where TEntity : IEntity
+    public class CallbackDelayState<TEntity> : State<TEntity> where TEntity : class, IEntity
     {
         public CallbackPayload PayloadSelf
         {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Assets.Scripts.Mission.Logic.Entities;
 using UnityEngine;
 
@@ -31,6 +32,99 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
             AddState(EStateType.CharacterAwareness_High);
             AddState(AlarmedState.s_cState);
             InitialState = EStateType.CharacterAwareness_Unaware;
+            State = new CurrentState(this);
+        }
+
+        /// <summary>
+        /// The current state of a machine, as a value.
+        /// </summary>
+        public class CurrentState
+        {
+            private readonly CharacterAwareness m_awareness;
+
+            public CurrentState(CharacterAwareness _awareness)
+            {
+                m_awareness = _awareness;
+            }
+
+            public State<AwareInteractionCharacter> CurrentValue
+            {
+                get { return m_awareness.GetState(m_awareness.CurrentStateType); }
+            }
+        }
+
+        private readonly List<EWitnessReason> m_witnessReasons = new List<EWitnessReason>();
+
+        private readonly HashSet<EInteractionReason> m_interactionReasons = new HashSet<EInteractionReason>();
+
+        /// <summary>
+        /// The NPC's current awareness state.
+        /// </summary>
+        public CurrentState State { get; private set; }
+
+        /// <summary>
+        /// How much the NPC suspects the player: none while unaware, up to 3 when alarmed.
+        /// </summary>
+        public float SuspicionLevel
+        {
+            get
+            {
+                switch (CurrentStateType)
+                {
+                    case EStateType.CharacterAwareness_Low:
+                        return 1f;
+                    case EStateType.CharacterAwareness_High:
+                        return 2f;
+                    case EStateType.CharacterAwareness_Alarmed:
+                        return 3f;
+                    default:
+                        return 0f;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whether the player knows of the NPC (has spotted it).
+        /// </summary>
+        public bool IsKnownToPlayer { get; set; }
+
+        /// <summary>
+        /// Whether the NPC is aware enough to see that the player is exposed.
+        /// </summary>
+        public bool IsAwareOfExposedStatus
+        {
+            get { return CurrentStateType == EStateType.CharacterAwareness_High || CurrentStateType == EStateType.CharacterAwareness_Alarmed; }
+        }
+
+        /// <summary>
+        /// The entourage member the NPC saw being attacked, if any.
+        /// </summary>
+        public AssassinEntourageWitness EntourageWitness { get; set; }
+
+        /// <summary>
+        /// Why the NPC witnessed the player (the reasons it gathered).
+        /// </summary>
+        public IList<EWitnessReason> GetWitnessReasons(object _context)
+        {
+            return m_witnessReasons;
+        }
+
+        public AssassinEntourageWitness GetAssassinEntourageWitnessIfExist()
+        {
+            return EntourageWitness;
+        }
+
+        /// <summary>
+        /// The interactions of the player that drew the NPC's attention.
+        /// </summary>
+        public ICollection<EInteractionReason> GetInteractionReasons()
+        {
+            return m_interactionReasons;
+        }
+
+        public bool HasBeenAttractedByInteraction(EInteractionReason _interactionReason)
+        {
+            return m_interactionReasons.Contains(_interactionReason);
         }
     }
 }

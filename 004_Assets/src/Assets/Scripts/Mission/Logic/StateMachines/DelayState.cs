@@ -5,7 +5,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
     public static class DelayState
     {
         public static void EnterCallbackDelayState<TEntity>(this IStateMachine<TEntity> _stateMachine, EStateType _type, EStateType _nextStateType, EStateType _cancelationStateType, AnimationTaskType _taskType = AnimationTaskType.Unknown, AnimationTaskManager.ELayer _layer = AnimationTaskManager.ELayer.Base, bool _immediateStateChange = false)
-            where TEntity : IGameEntity
+            where TEntity : class, IGameEntity
         {
             var payload = _stateMachine.GetPayload<CallbackPayload>(_type);
             ClearTriggers<TEntity>(payload);
@@ -18,7 +18,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         }
 
         public static void EnterCallbackDelayState<TEntity>(this IStateMachine<TEntity> _stateMachine, EStateType _type, EStateType _nextStateType, EStateType _cancelationStateType, AnimationPlotSequence _sequence, bool _immediateStateChange = false)
-            where TEntity : IGameEntity
+            where TEntity : class, IGameEntity
         {
             var payload = _stateMachine.GetPayload<CallbackPayload>(_type);
             ClearTriggers<TEntity>(payload);
@@ -30,7 +30,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         }
 
         public static void EnterPredicateDelayState<TEntity>(this IStateMachine<TEntity> _stateMachine, EStateType _type, EStateType _nextStateType, EStateType _cancelationStateType, Func<bool> _predicate, bool _immediateStateChange = false)
-            where TEntity : IEntity
+            where TEntity : class, IEntity
         {
             var payload = _stateMachine.GetPayload<PredicateCallbackPayload>(_type);
             ClearTriggers<TEntity>(payload);
@@ -39,7 +39,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         }
 
         public static void EnterCountdownDelayState<TEntity>(this IStateMachine<TEntity> _stateMachine, EStateType _type, EStateType _nextStateType, EStateType _cancelationStateType, int _countdownTurns, bool _immediateStateChange = false)
-            where TEntity : IEntity
+            where TEntity : class, IEntity
         {
             var payload = _stateMachine.GetPayload<DelayState<TEntity>.DelayPayload>(_type);
             ClearTriggers<TEntity>(payload);
@@ -48,7 +48,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         }
 
         public static void AbortCurrentDelayState<TEntity>(this IStateMachine<TEntity> _stateMachine)
-            where TEntity : IEntity
+            where TEntity : class, IEntity
         {
             var payload = _stateMachine.CurrentStatePayload as ICallbackPayload;
             if (payload != null && payload.IsActive)
@@ -58,52 +58,52 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         }
 
         public static void ResetDelayState<TEntity>(this IStateMachine<TEntity> _stateMachine, EStateType _type)
-            where TEntity : IEntity
+            where TEntity : class, IEntity
         {
             _stateMachine.GetPayload<IDelayPayload>(_type).Reset();
         }
 
         public static void SetDelayedTriggerAction<TEntity>(this IStateMachine<TEntity> _stateMachine, EStateType _type, DelayState<TEntity>.TriggerAction _triggerAction)
-            where TEntity : IEntity
+            where TEntity : class, IEntity
         {
             _stateMachine.GetPayload<DelayState<TEntity>.DelayPayload>(_type).Trigger = _triggerAction;
         }
 
         public static void SetDelayedNextState<TEntity, TPayload>(this IStateMachine<TEntity> _stateMachine, EStateType _type, EStateType _nextStateType)
-            where TEntity : IEntity
+            where TEntity : class, IEntity
             where TPayload : class, IDelayPayload
         {
             _stateMachine.GetPayload<TPayload>(_type).NextState = _nextStateType;
         }
 
         public static void SetDelayedCancelationState<TEntity, TPayload>(this IStateMachine<TEntity> _stateMachine, EStateType _type, EStateType _cancelationStateType)
-            where TEntity : IEntity
+            where TEntity : class, IEntity
             where TPayload : class, IDelayPayload
         {
             _stateMachine.GetPayload<TPayload>(_type).CancelationState = _cancelationStateType;
         }
 
         public static void SetImmediateStateChange<TEntity, TPayload>(this IStateMachine<TEntity> _stateMachine, EStateType _type, bool _immediateStateChange)
-            where TEntity : IEntity
+            where TEntity : class, IEntity
             where TPayload : class, IDelayPayload
         {
             _stateMachine.GetPayload<TPayload>(_type).ImmediateStateChange = _immediateStateChange;
         }
 
         public static void SetFinishedAction<TEntity>(this IStateMachine<TEntity> _stateMachine, EStateType _type, Action _FinishedAction)
-            where TEntity : IEntity
+            where TEntity : class, IEntity
         {
             _stateMachine.GetPayload<IDelayPayload>(_type).FinishedAction = _FinishedAction;
         }
 
         public static void SetDelayedTriggerPredicate<TEntity>(this IStateMachine<TEntity> _stateMachine, EStateType _type, Func<bool> _predicate)
-            where TEntity : IEntity
+            where TEntity : class, IEntity
         {
             _stateMachine.GetPayload<IPredicatePayload>(_type).Predicate = _predicate;
         }
 
         public static void SetDelayedTriggerCountdown<TEntity>(this IStateMachine<TEntity> _stateMachine, EStateType _type, int _turnCountDown)
-            where TEntity : IEntity
+            where TEntity : class, IEntity
         {
             _stateMachine.GetPayload<DelayState<TEntity>.DelayPayload>(_type).CountdownTurns = _turnCountDown;
         }
@@ -113,7 +113,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         /// otherwise the machine changes state now.
         /// </summary>
         public static void HandleCurrentState<TEntity>(this IStateMachine<TEntity> _stateMachine, EStateType _intendedType)
-            where TEntity : IEntity
+            where TEntity : class, IEntity
         {
             if (_stateMachine.IsCurrentOrScheduled(_intendedType))
             {
@@ -132,7 +132,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         /// Clears the predicate and the countdown a previous use of the delay state left.
         /// </summary>
         private static void ClearTriggers<TEntity>(IDelayPayload _payload)
-            where TEntity : IEntity
+            where TEntity : class, IEntity
         {
             var predicatePayload = _payload as IPredicatePayload;
             if (predicatePayload != null)

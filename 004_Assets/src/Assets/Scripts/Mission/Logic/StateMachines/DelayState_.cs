@@ -6,7 +6,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
     /// A delay state: it waits until its trigger action calls back, its predicate holds or its countdown of
     /// turns runs out, then goes on as a <see cref="CallbackDelayState{TEntity}"/> does.
     /// </summary>
-    public class DelayState<TEntity> : PredicateCallbackDelayState<TEntity> where TEntity : IEntity
+    public class DelayState<TEntity> : PredicateCallbackDelayState<TEntity> where TEntity : class, IEntity
     {
         /// <summary>
         /// Started on entering the state; calls <paramref name="_callback"/> when the delay is over.

@@ -83,6 +83,19 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 		PatrolSeduce_Undefined,
 		PatrolSeduce_Approaching,
 		PatrolSeduce_Dancing,
+		PlayerMain_InactiveHacking,
+		// the awareness of the NPCs towards the player, as the player's alert level sees it
+		NONE,
+		INDECISIVE,
+		SUSPECTED,
+		EXPOSED,
+		CHASED,
+		ATTACKED,
+		ABOUSED,
+		ARRESTED,
+		DISQUALIFIED,
+		INTIMIDATED,
+		WEIRD,
 		Count
 	}
 }

@@ -15,11 +15,17 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         /// </summary>
         public bool NoStateChange { get; set; }
 
+        /// <summary>
+        /// The interaction that led to the state, if any.
+        /// </summary>
+        public InteractionPayload InteractionPayload { get; set; }
+
         public override void Reset()
         {
             base.Reset();
             SignalType = null;
             NoStateChange = false;
+            InteractionPayload = null;
         }
     }
 }

@@ -3,7 +3,7 @@ using SharedBaseLib.Serialization;
 
 namespace Assets.Scripts.Mission.Logic.StateMachines
 {
-	public interface IStateMachine<out TEntity> : IUpdateable, ITurnUpdateable, IStateMachine where TEntity : IEntity
+	public interface IStateMachine<out TEntity> : IUpdateable, ITurnUpdateable, IStateMachine where TEntity : class
 	{
 		TEntity Entity { get; }
 

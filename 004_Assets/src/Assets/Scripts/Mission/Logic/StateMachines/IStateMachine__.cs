@@ -3,7 +3,7 @@ using SharedBaseLib.Serialization;
 
 namespace Assets.Scripts.Mission.Logic.StateMachines
 {
-	public interface IStateMachine<out TEntity, out THis> : IUpdateable, ITurnUpdateable, IStateMachine, IStateMachine<TEntity> where TEntity : IEntity
+	public interface IStateMachine<out TEntity, out THis> : IUpdateable, ITurnUpdateable, IStateMachine, IStateMachine<TEntity> where TEntity : class
 	{
 		THis This { get; }
 	}

@@ -3,7 +3,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
     /// <summary>
     /// A <see cref="CallbackDelayState{TEntity}"/> whose wait also ends, on an update, when the predicate of its payload holds.
     /// </summary>
-    public class PredicateCallbackDelayState<TEntity> : CallbackDelayState<TEntity> where TEntity : IEntity
+    public class PredicateCallbackDelayState<TEntity> : CallbackDelayState<TEntity> where TEntity : class, IEntity
     {
         public new PredicateCallbackPayload PayloadSelf
         {

@@ -7,7 +7,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
     /// callbacks the machine runs when it enters, updates and leaves it.
     /// A state class keeps a static prototype (s_cState) that names it; each machine holds its own copy.
     /// </summary>
-    public class State<TEntity> : IState<TEntity> where TEntity : IEntity
+    public class State<TEntity> : IState<TEntity> where TEntity : class
     {
         public delegate void EnterCallback(IStateMachine<TEntity> _stateMachine, IPayload _payload, IState<TEntity> _prevState, IState<TEntity> _currentState);
 
@@ -83,6 +83,14 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
             {
                 OnExit(_stateMachine, Payload, this, _nextState);
             }
+        }
+
+        /// <summary>
+        /// A state stands for its state type.
+        /// </summary>
+        public static implicit operator EStateType(State<TEntity> _state)
+        {
+            return _state.StateType;
         }
 
         public override string ToString()

@@ -7,7 +7,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
     /// state that started the listening.
     /// </summary>
     public abstract class StateMachineAnimListeningBase<TEntity, TStateMachine> : StateMachineBase<TEntity, TStateMachine>, IStateMachineAnimListening<TEntity>
-        where TEntity : IGameEntity
+        where TEntity : class, IGameEntity
         where TStateMachine : StateMachineAnimListeningBase<TEntity, TStateMachine>
     {
         private AnimationTaskType m_ListeningTaskType = AnimationTaskType.Unknown;

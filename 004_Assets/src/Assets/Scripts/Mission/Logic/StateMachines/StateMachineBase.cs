@@ -10,9 +10,10 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
     /// state, enters the next one, raises <see cref="StateChanged"/> and sends a <see cref="StateChangedMessage{T}"/>
     /// to the listeners of the <see cref="Messenger"/> and of the <see cref="EventManager"/>. A scheduled change is
     /// made on the next turn update, before the current state is updated.
+    /// The machine's owner is an entity, or a component of one (a patrol), whose entity is then <see cref="EntityBase"/>.
     /// </summary>
     public abstract class StateMachineBase<TEntity, TStateMachine> : IStateMachine<TEntity, TStateMachine>
-        where TEntity : IEntity
+        where TEntity : class
         where TStateMachine : StateMachineBase<TEntity, TStateMachine>
     {
         private readonly Dictionary<EStateType, State<TEntity>> m_States = new Dictionary<EStateType, State<TEntity>>();
@@ -67,7 +68,11 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
         public IEntity EntityBase
         {
-            get { return Entity; }
+            get
+            {
+                var component = Entity as IComponent;
+                return component != null ? component.Entity : Entity as IEntity;
+            }
         }
 
         public TStateMachine This
@@ -95,7 +100,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
         public bool IsActive
         {
-            get { return m_IsAttached && Entity != null && Entity.IsActive; }
+            get { return m_IsAttached && EntityBase != null && EntityBase.IsActive; }
         }
 
         #endregion

@@ -10,10 +10,11 @@ using Assets.Scripts.Mission.Motion;
 using UnityEngine;
 using Assets.Scripts.Mission.AI.Formations;
 using Assets.Scripts.Mission.Utilities;
+using Assets.Scripts.Mission.Logic.StateMachines;
 
 namespace Assets.Scripts.Mission.Logic.Components
 {
-    public class Patrol : TurnUpdateableComponent, IIconPositionCarrier
+    public class Patrol : TurnUpdateableComponent, IIconPositionCarrier, ICheckedGameEntity
     {
         #region Waypoint
 
@@ -274,5 +275,80 @@ namespace Assets.Scripts.Mission.Logic.Components
         private void UpdateReferenceSpeed()
         {
         }
+
+        #region Seduction (the courtesans' patrol, PatrolSeduce)
+
+        /// <summary>
+        /// How near a target the patrol stops; relaxed while it approaches someone to seduce.
+        /// </summary>
+        private const float DefaultStopRadius = 1.5f;
+        private const float RelaxedStopRadius = 3f;
+
+        private float m_stopRadius = DefaultStopRadius;
+
+        /// <summary>
+        /// Whether the patrol has already been to one of its visitors.
+        /// </summary>
+        public bool HasVisitorFromHistory { get; set; }
+
+        /// <summary>
+        /// The entities the patrol went to, in order.
+        /// </summary>
+        public BBList<EntityId> VisitorHistory { get; } = new BBList<EntityId>();
+
+        /// <summary>
+        /// The members of the patrol's formation.
+        /// </summary>
+        public Entourage Entatourage
+        {
+            get { return m_formation != null ? new Entourage(m_formation) : null; }
+        }
+
+        public Transform Transform
+        {
+            get { return GameObject != null ? GameObject.transform : null; }
+        }
+
+        /// <summary>
+        /// A patrol is dead once its entity is gone.
+        /// </summary>
+        public bool IsDead
+        {
+            get { return Entity == null || !Entity.IsValid; }
+        }
+
+        public void RegisterRelaxedStopRadius()
+        {
+            m_stopRadius = RelaxedStopRadius;
+        }
+
+        public void RessetStopRadius()
+        {
+            m_stopRadius = DefaultStopRadius;
+        }
+
+        public bool ContainsPointInStopRadius(Vector3 _point)
+        {
+            return (_point - Position).sqrMagnitude <= m_stopRadius * m_stopRadius;
+        }
+
+        /// <summary>
+        /// Leaves the route for <paramref name="_target"/>.
+        /// </summary>
+        public void Move(Vector3 _target)
+        {
+            StartSidetrack(_target, false);
+        }
+
+        /// <summary>
+        /// Stops where the patrol is and stands.
+        /// </summary>
+        public void StopAndIdle()
+        {
+            StopSidetrack();
+            NextState = State.Standing;
+        }
+
+        #endregion
     }
 }

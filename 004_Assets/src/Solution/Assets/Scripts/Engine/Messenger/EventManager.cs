@@ -6,7 +6,7 @@ namespace SolraDor.Messenger
     /// <summary>
     /// Delivers events of any type to the listeners registered for that type; a listener is removed with its owner.
     /// </summary>
-    public class EventManager
+    public partial class EventManager
     {
         private sealed class Listener
         {

@@ -8,7 +8,7 @@ namespace SolraDor.Messenger
     /// <summary>
     /// Define an event representing the use of a skill.
     /// </summary>
-    public class SkillEvent : Message
+    public class SkillEvent : Message, Assets.Scripts.Mission.Logic.StateMachines.IPayload
     {
         private EntityId m_entityId;
         public EntityId EntityId
@@ -39,6 +39,26 @@ namespace SolraDor.Messenger
         public ESkillLocation Location { get; private set; }
 
         public ESkillCommand ESkillCommand { get; private set; }
+
+        /// <summary> The kind of skill event (an alias of <see cref="SubType"/>). </summary>
+        public ESkillEventType EventType
+        {
+            get { return SubType; }
+        }
+
+        /// <summary> What the event is about: the skill used. </summary>
+        public string Description
+        {
+            get { return SkillType.ToString(); }
+        }
+
+        /// <summary> How a hacking skill went. </summary>
+        public HackSkillEventParameters HackSkillEventParameters { get; private set; } = new HackSkillEventParameters();
+
+        /// <summary> A skill event carries no state to reset. </summary>
+        public void Reset()
+        {
+        }
 
         public SkillEvent(EntityId _entityId, ESkillEventType _subType, Enum<SkillTypes> _skillType)
         {

@@ -25,6 +25,22 @@ namespace SolraDor.Messenger
             private set { m_previousValue = value; }
         }
 
+        /// <summary> The name of the stat that changed. </summary>
+        public string m_statName
+        {
+            get { return m_statValue != null ? m_statValue.StatType.ToString() : null; }
+        }
+
+        /// <summary> The stat's new value, as a number (0 if it is not one). </summary>
+        public float m_newValue
+        {
+            get
+            {
+                object value = m_statValue != null ? m_statValue.ValueObject : null;
+                return value is System.IConvertible ? System.Convert.ToSingle(value) : 0f;
+            }
+        }
+
         public StatValueChangedEvent(IEntity _owner, IReadonlyStatValueBase _statValue, object _previousValue)
         {
             Owner = _owner;

@@ -96,6 +96,14 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         }
 
         /// <summary>
+        /// Reports that <paramref name="_witness"/> perceived the player (<paramref name="_perceived"/>) for a witness reason.
+        /// </summary>
+        private static void SendPerception(Satellite _perceived, Satellite _witness, int _witnessReason)
+        {
+            Debug.Log(string.Format("PlayerAlertLevel: perceived ({0}, {1}conspicuous)", (EWitnessReason)_witnessReason, _perceived != null && _perceived.IsConspicuous ? "" : "not "));
+        }
+
+        /// <summary>
         /// The player is not noticed.
         /// </summary>
         public class Neutral : State<PlayerCharacter>

@@ -8,6 +8,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
   using Entities;
   using Utilities;
   using UnityEngine;
+  using Assets.Scripts.Mission.UI.LogicInterface;
 
   enum ENotorietyGameContinuous
   {
@@ -145,7 +146,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
     private void OnSkillEvent(SkillEvent _event)
     {
-      if (_event.EventType == ESkilleventtype.HACK &&
+      if (_event.EventType == ESkillEventType.HACK &&
         _event.HackSkillEventParameters.Status == EskilleventstatusExt.SUCCESS)
       {
         ((PlayerCharacter)Owner).m_isHacking = false;
@@ -621,7 +622,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
       public bool BodyHasBeenTaken { get; set; }
       public bool PrevConspicious { get; set; }
       public bool ForceDead { get; set; }
-      public EntityId ForceKillerId { get; set; }
+      public EntityId? ForceKillerId { get; set; }
 
 
     }

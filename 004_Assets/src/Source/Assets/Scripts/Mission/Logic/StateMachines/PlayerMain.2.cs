@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using SolraDor.Messenger;
 using Assets.Scripts.Mission.Utilities;
 
@@ -55,6 +56,26 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         /// </summary>
         public bool OverridingInteractionPersisitent { get; set; }
 
+        /// <summary>
+        /// The interactions whose labels are overridden, with their labels.
+        /// </summary>
+        private readonly InteractionLabelOverrides m_overridingInteractions = new InteractionLabelOverrides();
+
+        /// <summary>
+        /// The interactions whose overridden labels are restored on this update.
+        /// </summary>
+        private readonly List<InteractionPoint> m_overrideInteractionThisFrame = new List<InteractionPoint>();
+
+        /// <summary>
+        /// Whether the place the player was in was lit, when last checked during a chase.
+        /// </summary>
+        private EStealthZoneType m_lastStealthZone;
+
+        /// <summary>
+        /// The NPC that last saw the player while suspecting the player.
+        /// </summary>
+        private NpcCharacter m_lastSawSuspected;
+
         public PlayerMain()
         {
             AddState(Roaming.s_cState);
@@ -67,6 +88,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
             AddState(EStateType.PlayerMain_AssassinationLeap, new AssassinationLeapPayload());
             AddState(EStateType.PlayerMain_AssassinationAir, new AssassinationAirPayload());
             AddState(Dead);
+            AddState(InactiveHacking.s_cState);
             InitializeStates();
             InitialState = Roaming.s_cState.StateType;
         }
@@ -115,6 +137,14 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         }
 
         /// <summary>
+        /// The player's hacking is cut short (an arrow hit what the player interacted with).
+        /// </summary>
+        public class InactiveHacking : State<AssassinCharacter>
+        {
+            public static readonly InactiveHacking s_cState = new InactiveHacking { StateType = EStateType.PlayerMain_InactiveHacking };
+        }
+
+        /// <summary>
         /// The climbing of a rooftop garden, a sequence of states of its own.
         /// </summary>
         public static class ClimbingRooftopStateMachine
@@ -122,6 +152,43 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         }
 
         #endregion
+
+        /// <summary>
+        /// Interactions with their overridden labels, in the order they were overridden.
+        /// </summary>
+        private class InteractionLabelOverrides
+        {
+            private readonly List<KeyValuePair<InteractionPoint, string>> m_overrides = new List<KeyValuePair<InteractionPoint, string>>();
+
+            public int Count
+            {
+                get { return m_overrides.Count; }
+            }
+
+            public InteractionPoint KeyAt(int _index)
+            {
+                return m_overrides[_index].Key;
+            }
+
+            /// <summary>
+            /// The label of the <paramref name="_index"/>th interaction.
+            /// </summary>
+            public string this[int _index]
+            {
+                get { return m_overrides[_index].Value; }
+            }
+
+            public void Set(InteractionPoint _interaction, string _label)
+            {
+                Remove(_interaction);
+                m_overrides.Add(new KeyValuePair<InteractionPoint, string>(_interaction, _label));
+            }
+
+            public void Remove(InteractionPoint _interaction)
+            {
+                m_overrides.RemoveAll(_override => _override.Key == _interaction);
+            }
+        }
 
         #region payloads
 

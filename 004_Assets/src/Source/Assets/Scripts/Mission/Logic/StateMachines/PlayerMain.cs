@@ -9,6 +9,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
   using System;
   using Utilities;
   using UnityEngine;
+  using Assets.Scripts.Mission.UI.LogicInterface;
 
   #endregion // </Usings>
 
@@ -69,11 +70,11 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
           var interaction = stateMachine.m_overridingInteractions.KeyAt(i);
           if (interaction)
           {
-            var foundInteraction = owner.detectionComponent.AutomaticInteractions.Find(_inter => _inter == interaction);
+            var foundInteraction = owner.DetectComponent.AutomaticInteractions.Find(_inter => _inter == interaction);
 
             if (foundInteraction == null)
             {
-              foundInteraction = owner.detectionComponent.OnActionInteractions.Find(_inter => _inter == interaction);
+              foundInteraction = owner.DetectComponent.OnActionInteractions.Find(_inter => _inter == interaction);
             }
 
             if (foundInteraction == null)
@@ -98,10 +99,10 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
           if (interaction)
           {
-            var foundInteraction = owner.detectionComponent.AutomaticInteractions.Find(_inter => _inter == interaction);
+            var foundInteraction = owner.DetectComponent.AutomaticInteractions.Find(_inter => _inter == interaction);
             if (foundInteraction == null)
             {
-              foundInteraction = owner.detectionComponent.OnActionInteractions.Find(_inter => _inter == interaction);
+              foundInteraction = owner.DetectComponent.OnActionInteractions.Find(_inter => _inter == interaction);
             }
 
             if (foundInteraction == null)
@@ -284,7 +285,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
       owner.ActorController.InputHandler.Enter();
 
       // register roughness on reveal
-      if (owner.HiddenInEntityId.IsValid)
+      if (owner.HiddenInEntityId.IsValid())
       {
         var hiddenObject = owner.HiddenInEntityId.GetEntity() as ISoftCover;
         if (hiddenObject != null)
@@ -370,7 +371,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
     {
       var payload = OwnerState<HidingInPatrolState>(_stateMachine, HidingInPatrolState.s_cState).PayloadSelf;
 
-      if (payload.ShouldExit || !payload.PatrolId.IsValid)
+      if (payload.ShouldExit || !payload.PatrolId.IsValid())
       {
         _stateMachine.ChangeState(Roaming.s_cState);
       }
@@ -529,7 +530,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
           var skillEvent = _payload as SkillEvent;
 
-          if (skillEvent != null && skillEvent.EventType == ESkilleventtype.ARROW)
+          if (skillEvent != null && skillEvent.EventType == ESkillEventType.ARROW)
           {
             const string cArrow = "arrow";
             if (skillEvent.Description.Contains(cArrow))

@@ -13,6 +13,10 @@ namespace Assets.Scripts.Mission.UI.LogicInterface
 
         // triggered by logic to eject ui
         Abort,
-        Remove
+        Remove,
+
+        // triggered by the skills whose outcome the logic follows
+        ARROW,
+        HACK
     }
 }

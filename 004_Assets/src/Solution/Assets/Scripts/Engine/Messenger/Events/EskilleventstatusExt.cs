@@ -1,0 +1,12 @@
+namespace SolraDor.Messenger
+{
+    /// <summary>
+    /// The outcome of a skill.
+    /// </summary>
+    public enum EskilleventstatusExt
+    {
+        NONE,
+        SUCCESS,
+        FAILURE
+    }
+}
