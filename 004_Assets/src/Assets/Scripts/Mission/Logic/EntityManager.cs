@@ -119,6 +119,10 @@ namespace Assets.Scripts.Mission.Logic
             }
             else
             {
+                if (m_maximumId + 1 >= MaximumSize)
+                {
+                    throw new InvalidOperationException("EntityManager: more than " + (MaximumSize - 1) + " entities");
+                }
                 // slot 0 stays free: it is the invalid id's
                 slot = ++m_maximumId;
             }
