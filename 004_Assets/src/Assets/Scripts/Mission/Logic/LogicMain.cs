@@ -180,6 +180,8 @@ public static partial class LogicMain
     static LogicMain()
     {
         m_turnHandler = new TurnHandler(TurnDuration);
+        // the turn is known everywhere before the entities run it
+        Persistables.Register(() => EventSystem.s_Turn = m_turnHandler.CurrentTurn);
         Persistables.Register(m_entityManager.UpdateTurn);
         Singletons.Register<IEntityManager>(m_entityManager);
         Singletons.Register<INotorietyCalculator>(new NotorietyCalculator());

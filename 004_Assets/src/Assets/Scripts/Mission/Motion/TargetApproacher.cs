@@ -241,6 +241,7 @@ namespace Assets.Scripts.Mission.Motion
 
             m_speedType = _speed;
             m_status = EStatus.Running;
+            ActivationTurn = EventSystem.s_Turn;
 
             if (_restartTimer)
             {
@@ -253,6 +254,22 @@ namespace Assets.Scripts.Mission.Motion
             m_sourceEntityId = EntityId.InvalidId;
             m_targetEntityId = EntityId.InvalidId;
             m_path.ClearCorners();
+        }
+
+        /// <summary>
+        /// The logic turn at which the approach was last started.
+        /// </summary>
+        public int ActivationTurn { private set; get; }
+
+        /// <summary>
+        /// Catches up on the turns passed since the approach started: while running, performs the next approach step.
+        /// </summary>
+        public void Step(int _deltaTurns)
+        {
+            if (_deltaTurns > 0 && m_status == EStatus.Running)
+            {
+                Approach();
+            }
         }
 
         /// <summary>

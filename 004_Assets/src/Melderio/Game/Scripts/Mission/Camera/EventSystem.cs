@@ -8,6 +8,11 @@ public class EventSystem
 {
     private static EventSystem s_instance;
 
+    /// <summary>
+    /// The logic turn the mission is in (LogicMain keeps it each turn); events compare their turns with it.
+    /// </summary>
+    public static int s_Turn;
+
     private readonly Dictionary<EventType, Delegate> m_listeners = new Dictionary<EventType, Delegate>();
 
     public static EventSystem Instance
