@@ -16,7 +16,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
         {
             Entities.Character source = GetSourceCharacter(_entity);
-            Entities.Character target = EffectsHelper.GetTargetEntity<Entities.Character>(_entity, TargetEntityId);
+            Entities.Character target = EffectTargetHelper.GetTargetEntity<Entities.Character>(_entity, TargetEntityId);
             if (source != null && target != null)
             {
                 CombatHelper.ApplySkillDamage(_entity, source, target, _stats, m_flags);

@@ -24,7 +24,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
             {
                 return null;
             }
-            IEntityStatsCarrier target = EffectsHelper.GetTargetEntity<IEntityStatsCarrier>(_entity, TargetEntityId) ?? _entity;
+            IEntityStatsCarrier target = EffectTargetHelper.GetTargetEntity<IEntityStatsCarrier>(_entity, TargetEntityId) ?? _entity;
             EntityStats stats = target.EntityStats;
             float health = stats.Get_float(StatTypes.EStatType.Character_Conflict_Health) + m_HpBonusGetter(_entity, _stats);
             float maxHealth = stats.Get_float(StatTypes.EStatType.Character_Conflict_ActualMaxHealth);

@@ -18,7 +18,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         {
             EntityIdSkillPayload payload = Payload as EntityIdSkillPayload;
             EntityId targetId = payload != null ? payload.Id : TargetEntityId;
-            IEntityStatsCarrier target = EffectsHelper.GetTargetEntity<IEntityStatsCarrier>(_entity, targetId);
+            IEntityStatsCarrier target = EffectTargetHelper.GetTargetEntity<IEntityStatsCarrier>(_entity, targetId);
             if (target == null)
             {
                 return null;

@@ -17,7 +17,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         /// </summary>
         protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
         {
-            ISkillsCarrier target = EffectsHelper.GetTargetEntity<ISkillsCarrier>(_entity, TargetEntityId) ?? _entity;
+            ISkillsCarrier target = EffectTargetHelper.GetTargetEntity<ISkillsCarrier>(_entity, TargetEntityId) ?? _entity;
             target.Skills.RemoveSkill(m_SkillType);
             return null;
         }

@@ -41,7 +41,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         /// </summary>
         protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
         {
-            IGameEntity targetEntity = EffectsHelper.GetTargetEntity<IGameEntity>(_entity, TargetEntityId);
+            IGameEntity targetEntity = EffectTargetHelper.GetTargetEntity<IGameEntity>(_entity, TargetEntityId);
             if (targetEntity == null)
             {
                 return null;

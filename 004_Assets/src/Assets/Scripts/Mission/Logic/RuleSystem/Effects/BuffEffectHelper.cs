@@ -15,7 +15,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         /// </summary>
         public static IEffectInstance ApplyBuffs(IEffect _effect, IBuffGenerator _generator, Predicate<IBuffsCarrier> _activityPredicate, IEntity _entity, EntityId _targetId, BBList<IBuff> _buffList)
         {
-            IBuffsCarrier target = EffectsHelper.GetTargetEntity<IBuffsCarrier>(_entity, _targetId);
+            IBuffsCarrier target = EffectTargetHelper.GetTargetEntity<IBuffsCarrier>(_entity, _targetId);
             if (target == null || _generator == null)
             {
                 return null;
@@ -42,7 +42,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         /// </summary>
         public static IEffectInstance ApplySuperBuffs(IEffect _effect, IBuffGenerator _generator, int _ruleDefinitionId, Predicate<ISuperBuffsStatsCarrier> _activityPredicate, IEntity _entity, EntityId _targetId, BBList<IBuff> _buffList)
         {
-            ISuperBuffsStatsCarrier target = EffectsHelper.GetTargetEntity<ISuperBuffsStatsCarrier>(_entity, _targetId);
+            ISuperBuffsStatsCarrier target = EffectTargetHelper.GetTargetEntity<ISuperBuffsStatsCarrier>(_entity, _targetId);
             if (target == null || _generator == null)
             {
                 return null;

@@ -65,7 +65,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         /// </summary>
         protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
         {
-            ISkillsCarrier target = EffectsHelper.GetTargetEntity<ISkillsCarrier>(_entity, TargetEntityId) ?? _entity;
+            ISkillsCarrier target = EffectTargetHelper.GetTargetEntity<ISkillsCarrier>(_entity, TargetEntityId) ?? _entity;
             int skillRank = (int) target.GetSkillRank(m_SkillType);
             target.SetSkillRank(m_SkillType, (uint) System.Math.Max(skillRank + m_Value, 0));
             return new EffectInstance(this, target, m_SkillType, m_Value, LogicMain.CurrentTurn + m_TurnDuration);

@@ -5,18 +5,6 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
 {
     public static class EffectsHelper
     {
-        /// <summary>
-        /// The entity an effect works on: the rule carrier itself when the target is its own id, else the registered entity of the target id.
-        /// </summary>
-        public static TTarget GetTargetEntity<TTarget>(IEntity _ruleCarrier, EntityId _targetId) where TTarget : class
-        {
-            if (_ruleCarrier != null && _ruleCarrier.Id.CompareTo(_targetId) == 0)
-            {
-                return _ruleCarrier as TTarget;
-            }
-            return _targetId.GetEntity<TTarget>();
-        }
-
 #region Character - Well known Effects
         public static void CharacterKnockdown(IPositionProvider _source, Character _target, int _knockdownTurns = 0)
 	    {

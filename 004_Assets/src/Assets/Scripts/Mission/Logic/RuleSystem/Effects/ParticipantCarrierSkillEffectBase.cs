@@ -26,7 +26,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
             {
                 return _entity as Entities.Character;
             }
-            return EffectsHelper.GetTargetEntity<Entities.Character>(_entity, m_sourceEntityId);
+            return EffectTargetHelper.GetTargetEntity<Entities.Character>(_entity, m_sourceEntityId);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         /// </summary>
         protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
         {
-            ISkillsCarrier target = EffectsHelper.GetTargetEntity<ISkillsCarrier>(_entity, TargetEntityId) ?? _entity;
+            ISkillsCarrier target = EffectTargetHelper.GetTargetEntity<ISkillsCarrier>(_entity, TargetEntityId) ?? _entity;
             s_SkillTypeList.Clear();
             m_SkillsGetter(target, s_SkillTypeList);
             foreach (Utilities.Enum<UI.LogicInterface.SkillTypes> skillType in s_SkillTypeList)
