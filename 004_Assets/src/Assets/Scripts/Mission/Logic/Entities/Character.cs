@@ -27,6 +27,11 @@ namespace Assets.Scripts.Mission.Logic.Entities
         }
 
         /// <summary>
+        /// The id of this character instance.
+        /// </summary>
+        public EntityId InstanceId { get { return Id; } }
+
+        /// <summary>
         /// The character as the game entity it is.
         /// </summary>
         public GameEntity SeeGameEntity()
@@ -35,6 +40,12 @@ namespace Assets.Scripts.Mission.Logic.Entities
         }
 
         public CharacterDefinition CharacterDefinition { get; protected set; }
+
+        public override void SetDefinition(Definition _definition)
+        {
+            base.SetDefinition(_definition);
+            CharacterDefinition = _definition as CharacterDefinition;
+        }
 
         public CharacterStats CharacterStats { get; protected set; }
 
