@@ -15,7 +15,7 @@ using Logger = SolraDor.Utils.Logger;
 namespace Assets.Scripts.Mission.Motion
 {
 
-    public class TargetApproacher
+    public partial class TargetApproacher
     {
         private const float ApproachLinkDistance = 1.5f;
         private const float ApproachLinkDistanceSqr = 2.25f;
