@@ -240,6 +240,60 @@ public class SkillWheel : IExtensible
     }
   }
 
+  /// <summary>The number of segments of the wheel and of entries of a segment.</summary>
+  public const int SegmentCount = 4;
+  public const int SegmentSize = 4;
+
+  /// <summary>Four entries of the wheel and the class whose skills they hold.</summary>
+  public class Segment
+  {
+    public Segment(SkillWheelEntry[] _entries)
+    {
+      Entries = _entries;
+    }
+
+    public SkillWheelEntry[] Entries { get; private set; }
+
+    public Assassin.EClassTypeId Type
+    {
+      get { return Entries[0].classType; }
+      set
+      {
+        foreach (SkillWheelEntry entry in Entries)
+          entry.classType = value;
+      }
+    }
+  }
+
+  /// <summary>
+  /// The wheel as its segments: the entry at position segment * SegmentSize + index is the index-th of the segment;
+  /// the positions the server sent no entry for get an empty one.
+  /// </summary>
+  public Segment[] Wheel
+  {
+    get
+    {
+      Segment[] wheel = new Segment[SegmentCount];
+      for (int w = 0; w < SegmentCount; w++)
+      {
+        SkillWheelEntry[] segmentEntries = new SkillWheelEntry[SegmentSize];
+        for (int i = 0; i < SegmentSize; i++)
+        {
+          int position = w * SegmentSize + i;
+          SkillWheelEntry entry = this._entries.Find(_e => _e.position == position);
+          if (entry == null)
+          {
+            entry = new SkillWheelEntry { position = position };
+            this._entries.Add(entry);
+          }
+          segmentEntries[i] = entry;
+        }
+        wheel[w] = new Segment(segmentEntries);
+      }
+      return wheel;
+    }
+  }
+
   IExtension IExtensible.GetExtensionObject(bool createIfMissing)
   {
     return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
@@ -280,6 +334,24 @@ public class SkillWheelEntry : IExtensible
     set
     {
       this._classType = value;
+    }
+  }
+
+  /// <summary>The tier of the skill the entry holds (0: none).</summary>
+  public int TierID
+  {
+    get { return this._tierId; }
+    set { this._tierId = value; }
+  }
+
+  /// <summary>Whether the entry holds no skill; making it empty clears its tier.</summary>
+  public bool IsEmpty
+  {
+    get { return this._tierId <= 0; }
+    set
+    {
+      if (value)
+        this._tierId = 0;
     }
   }
 
