@@ -60,6 +60,42 @@ namespace Assets.Scripts.Mission.Logic
 			}
 		}
 
+		/// <summary>
+		/// The game time of the current frame
+		/// </summary>
+		public float GameTime
+		{
+			get
+			{
+				return this.m_frameTime;
+			}
+		}
+
+		public float LastTurnTime
+		{
+			get
+			{
+				return this.m_lastTurnTime;
+			}
+		}
+
+		public float TurnDuration
+		{
+			get
+			{
+				return this.m_deltaTurns;
+			}
+		}
+
+		/// <summary>
+		/// Counts the turns from this game time on
+		/// </summary>
+		public void StartAt(float _time)
+		{
+			this.m_lastTurnTime = _time;
+			this.FrameTime = _time;
+		}
+
 		public void Execute()
 		{
 			this.IsInUpdate = true;

@@ -13,5 +13,16 @@ namespace Assets.Scripts.Mission.Logic.Entities
         public ProjectileStateMachines ProjectileStateMachines { private set; get; }
 
         public ProjectileFlight ProjectileFlight { private set; get; }
+
+        public override void SetDefinition(Definition _definition)
+        {
+            base.SetDefinition(_definition);
+            ProjectileDefinition = _definition as ProjectileDefinition;
+        }
+
+        public Components.StateMachines StateMachines
+        {
+            get { return ProjectileStateMachines; }
+        }
     }
 }
