@@ -253,6 +253,48 @@ namespace AcierProtocol
 		}
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+		/// <summary>
+		/// The assassin's id, as the game database names it.
+		/// </summary>
+		public string GameID
+		{
+			get { return _id; }
+		}
+
+		/// <summary>
+		/// The equipped items by equipment slot.
+		/// </summary>
+		public Dictionary<EquipmentSlotType, Item> Equipment
+		{
+			get
+			{
+				Dictionary<EquipmentSlotType, Item> equipment = new Dictionary<EquipmentSlotType, Item>();
+				foreach (EquippedItem equippedItem in _equippedItems)
+				{
+					if (equippedItem.item != null)
+					{
+						equipment[ToEquipmentSlot(equippedItem.slot)] = equippedItem.item;
+					}
+				}
+				return equipment;
+			}
+		}
+
+		private static EquipmentSlotType ToEquipmentSlot(EInventorySlot _slot)
+		{
+			switch (_slot)
+			{
+				case EInventorySlot.SlotWeapon: return EquipmentSlotType.Weapon_Primary;
+				case EInventorySlot.SlotBoots: return EquipmentSlotType.Boots;
+				case EInventorySlot.SlotLegs: return EquipmentSlotType.Legs;
+				case EInventorySlot.SlotChest: return EquipmentSlotType.Chest;
+				case EInventorySlot.SlotArms: return EquipmentSlotType.Arms;
+				case EInventorySlot.SlotShoulder: return EquipmentSlotType.Shoulder;
+				case EInventorySlot.SlotInsignia: return EquipmentSlotType.Insignia;
+				default: return EquipmentSlotType.HeadGear_Head;
+			}
+		}
 	}
 	
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Xml.Linq;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.RuleSystem;
@@ -78,6 +79,24 @@ namespace Assets.Scripts.Mission.Definitions
         }
 
         /// <summary>
+        /// Adds the avatar definition that a runtime variation describes (its attributes) and makes it the player's or the hireling's.
+        /// </summary>
+        internal void AddVariation(XElement _asset)
+        {
+            AvatarDefinition definition = new AvatarDefinition();
+            definition.ReadVariation(_asset);
+            AddDefinition(definition, true);
+            if (definition.Type == AvatarType.Player)
+            {
+                m_PlayerId = definition.GameID;
+            }
+            else
+            {
+                m_HirelingId = definition.GameID;
+            }
+        }
+
+        /// <summary>
         /// Readies the hireling's avatar definition for the mission of the hired assassin.
         /// </summary>
         public void SetHireling(AcierProtocol.HirelingAssassin _hireling)
@@ -113,6 +132,28 @@ namespace Assets.Scripts.Mission.Definitions
                 get { return m_UIElements; }
             }
             private bool m_IsInitialized;
+
+            /// <summary>
+            /// Takes the ids and the entity type that the runtime variation's attributes give.
+            /// </summary>
+            internal void ReadVariation(XElement _asset)
+            {
+                GameID = new GameID((string)_asset.Attribute("GameID"));
+                Name = (string)_asset.Attribute("Name");
+                HumanoidGameID = ReadGameID(_asset, "HumanoidGameID");
+                ColorSet = ReadGameID(_asset, "ColorSet");
+                m_WeaponGameID = ReadGameID(_asset, "WeaponGameID");
+                m_HeadGameID = ReadGameID(_asset, "HeadGameID");
+                string entityType = (string)_asset.Attribute("EntityType");
+                Enum.TryParse(entityType, out m_EntityType);
+                m_Type = entityType == "PlayerCharacter" ? AvatarType.Player : AvatarType.Hireling;
+            }
+
+            private static GameID ReadGameID(XElement _asset, string _name)
+            {
+                string value = (string)_asset.Attribute(_name);
+                return string.IsNullOrEmpty(value) ? GameID.Null : new GameID(value);
+            }
 
             /// <summary>
             /// The game id of the assassin the avatar stands for.

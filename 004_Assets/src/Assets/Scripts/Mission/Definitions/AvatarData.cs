@@ -252,7 +252,7 @@ namespace Assets.Scripts.Mission.Definitions
         {
             this.m_Types.ThreadSafeClear();
             this.m_DefinitionsByName.ThreadSafeClear();
-            foreach (AvatarData.AvatarDefinition avatarDefinition in (SharedBaseLib.Core.List<AvatarData.AvatarDefinition>)this.m_DefinitionsByGameID.Values)
+            foreach (AvatarData.AvatarDefinition avatarDefinition in (System.Collections.Generic.ICollection<AvatarData.AvatarDefinition>)this.m_DefinitionsByGameID.Values)
                 ContentManager.Instance.Remove((Data.IDefinition)avatarDefinition, AssetLoadPriority.Low);
             this.m_DefinitionsByGameID.ThreadSafeClear();
         }

@@ -44,7 +44,7 @@ namespace Assets.Scripts.Mission.Definitions
 
         public void CloseDefinitions()
         {
-            using (SharedBaseLib.Core.List<Data.Definition>.View items = this.m_Definitions.GetItems())
+            using (SharedBaseLib.Core.BBList<Data.Definition>.View items = this.m_Definitions.GetItems())
             {
                 foreach (Data.Definition definition in items)
                     ContentManager.Instance.Remove((Data.IDefinition)definition, AssetLoadPriority.Low);

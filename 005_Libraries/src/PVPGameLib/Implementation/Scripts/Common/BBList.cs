@@ -70,6 +70,42 @@ namespace SharedBaseLib.Core
             return Count == 0;
         }
 
+        /// <summary>
+        /// A view of the items as they are now, to go through while the list may change; disposed when done.
+        /// </summary>
+        public View GetItems()
+        {
+            return new View(this);
+        }
+
+        /// <summary>
+        /// A copy of a list's items, to go through and dispose.
+        /// </summary>
+        public sealed class View : IEnumerable<T>, IDisposable
+        {
+            private readonly List<T> m_Items;
+
+            public View(IEnumerable<T> _items)
+            {
+                m_Items = new List<T>(_items);
+            }
+
+            public IEnumerator<T> GetEnumerator()
+            {
+                return m_Items.GetEnumerator();
+            }
+
+            global::System.Collections.IEnumerator global::System.Collections.IEnumerable.GetEnumerator()
+            {
+                return GetEnumerator();
+            }
+
+            public void Dispose()
+            {
+                m_Items.Clear();
+            }
+        }
+
         public void DebugPrintToConsole()
         {
             for (int i = 0; i < Count; i++)

@@ -190,6 +190,54 @@ namespace AcierProtocol
             set { this._templateName = value; }
         }
 
+        /// <summary>
+        /// The template the item was made from, as the item carries it: its name, level, quality, category and its modifications as preset mods.
+        /// </summary>
+        public ItemMasterTable.ItemTemplateTable.ItemTemplate Template
+        {
+            get
+            {
+                ItemMasterTable.ItemTemplateTable.ItemTemplate template = new ItemMasterTable.ItemTemplateTable.ItemTemplate
+                {
+                    name = templateName,
+                    guid = guid,
+                    level = level,
+                    quality = quality,
+                    category = category
+                };
+                foreach (Modification modification in _modifications)
+                {
+                    template.presetMods.Add(new ItemMasterTable.ItemTemplateTable.ItemTemplate.ModStaticTemplate { skillGuid = modification.guid, minValue = modification.effectValue, maxValue = modification.effectValue });
+                }
+                return template;
+            }
+        }
+
+        /// <summary>
+        /// The item's stats: the database entry it is (Attachment_ItemGameID).
+        /// </summary>
+        public global::Assets.Scripts.Mission.Logic.Stats.IReadonlyStatValueCollection StatValueCollection
+        {
+            get { return new global::Assets.Scripts.Mission.Logic.Items.ItemStatValueCollection(string.IsNullOrEmpty(guid) ? global::Database.GameID.Null : new global::Database.GameID(guid)); }
+        }
+
+        /// <summary>
+        /// What the item's modifications attach to it, one slot each.
+        /// </summary>
+        public global::Assets.Scripts.Mission.Logic.Items.Attachment[] AttachmentSlots
+        {
+            get
+            {
+                global::Assets.Scripts.Mission.Logic.Items.Attachment[] slots = new global::Assets.Scripts.Mission.Logic.Items.Attachment[_modifications.Count];
+                for (int i = 0; i < slots.Length; i++)
+                {
+                    string modGuid = _modifications[i].guid;
+                    slots[i] = new global::Assets.Scripts.Mission.Logic.Items.Attachment(string.IsNullOrEmpty(modGuid) ? global::Database.GameID.Null : new global::Database.GameID(modGuid));
+                }
+                return slots;
+            }
+        }
+
         private IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
           { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

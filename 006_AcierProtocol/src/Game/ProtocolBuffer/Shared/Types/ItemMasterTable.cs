@@ -374,6 +374,22 @@ namespace AcierProtocol
                     set { this._category = value; }
                 }
 
+                /// <summary>
+                /// The links of the preset mods that vary the humanoid (the outfit's humanoid entries).
+                /// </summary>
+                public global::Assets.Scripts.Database.DBLinks HumanoidVariationMods
+                {
+                    get { return global::Assets.Scripts.Database.DBLinks.Of<global::Database.HumanoidDef>(_presetMods.ConvertAll(mod => mod.skillGuid)); }
+                }
+
+                /// <summary>
+                /// The links of the preset mods that vary the colours (colour variation entries).
+                /// </summary>
+                public global::Assets.Scripts.Database.DBLinks ColorVariationMods
+                {
+                    get { return global::Assets.Scripts.Database.DBLinks.Of<global::Assets.Scripts.Mission.Definitions.ColorData.ColorVariation>(_presetMods.ConvertAll(mod => mod.skillGuid)); }
+                }
+
                 private IExtension extensionObject;
                 global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
                   { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -5,7 +5,8 @@ namespace SharedBaseLib.Serialization
     public enum EMode
     {
         EMode_Read,
-        EMode_Write
+        EMode_Write,
+        BuildRuntimeAssets
     }
 
     public interface IDataSerializable
