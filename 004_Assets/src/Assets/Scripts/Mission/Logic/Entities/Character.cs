@@ -32,6 +32,34 @@ namespace Assets.Scripts.Mission.Logic.Entities
         public EntityId InstanceId { get { return Id; } }
 
         /// <summary>
+        /// Reach, in metres, of the ray cast forward from the character.
+        /// </summary>
+        private const float RaycastForwardRange = 2f;
+
+        /// <summary>
+        /// What a ray cast forward from the character (1 m above its feet) meets within reach; the end of the reach
+        /// when it meets nothing.
+        /// </summary>
+        public EntityRaycastHit RaycastForwardEntity
+        {
+            get
+            {
+                UnityEngine.Transform transform = Transform;
+                if (transform == null)
+                {
+                    return new EntityRaycastHit(Position);
+                }
+                UnityEngine.Vector3 origin = transform.position + transform.up;
+                UnityEngine.RaycastHit hit;
+                if (UnityEngine.Physics.Raycast(origin, transform.forward, out hit, RaycastForwardRange))
+                {
+                    return new EntityRaycastHit(hit.point);
+                }
+                return new EntityRaycastHit(origin + transform.forward * RaycastForwardRange);
+            }
+        }
+
+        /// <summary>
         /// The character as the game entity it is.
         /// </summary>
         public GameEntity SeeGameEntity()
