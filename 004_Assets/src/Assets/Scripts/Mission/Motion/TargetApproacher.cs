@@ -15,7 +15,7 @@ using Logger = SolraDor.Utils.Logger;
 namespace Assets.Scripts.Mission.Motion
 {
 
-    public class TargetApproacher
+    public partial class TargetApproacher
     {
         private const float ApproachLinkDistance = 1.5f;
         private const float ApproachLinkDistanceSqr = 2.25f;
@@ -228,11 +228,48 @@ namespace Assets.Scripts.Mission.Motion
             IsTargetHighlighted = _on;
         }
 
+        /// <summary>
+        /// Starts approaching the end of the given path at the given speed; the update timer restarts when asked.
+        /// </summary>
+        public void AttachApproachTarget(NavMeshPath _path, EMovementSpeed _speed, bool _restartTimer)
+        {
+            Vector3[] corners = _path != null ? _path.corners : new Vector3[0];
+            if (corners.Length > 0)
+            {
+                SetTarget(corners[corners.Length - 1]);
+            }
+
+            m_speedType = _speed;
+            m_status = EStatus.Running;
+            ActivationTurn = EventSystem.s_Turn;
+
+            if (_restartTimer)
+            {
+                m_updateTimer.Start(m_updateInterval);
+            }
+        }
+
         public void Reset()
         {
             m_sourceEntityId = EntityId.InvalidId;
             m_targetEntityId = EntityId.InvalidId;
             m_path.ClearCorners();
+        }
+
+        /// <summary>
+        /// The logic turn at which the approach was last started.
+        /// </summary>
+        public int ActivationTurn { private set; get; }
+
+        /// <summary>
+        /// Catches up on the turns passed since the approach started: while running, performs the next approach step.
+        /// </summary>
+        public void Step(int _deltaTurns)
+        {
+            if (_deltaTurns > 0 && m_status == EStatus.Running)
+            {
+                Approach();
+            }
         }
 
         /// <summary>
