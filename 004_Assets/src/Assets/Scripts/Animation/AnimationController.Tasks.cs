@@ -19,6 +19,8 @@ namespace Assets.Scripts.Animation
         private CharacterMotor m_motor;
         private readonly AnimatedCharacter m_character = new AnimatedCharacter();
         private readonly CharacterColliders m_colliders = new CharacterColliders();
+        private AnimationTaskManager m_taskManager;
+        private readonly Dictionary<AnimatorEventType, List<IAnimatorEventListener>>[] m_eventListeners = new Dictionary<AnimatorEventType, List<IAnimatorEventListener>>[Enum.GetValues(typeof(AnimationTaskManager.ELayer)).Length];
         private bool m_isParcourActive;
         private bool m_isParcourIntroStarted;
         private readonly Dictionary<EMovementSpeed, float> m_defaultMovementSpeeds = new Dictionary<EMovementSpeed, float>();
@@ -161,6 +163,54 @@ namespace Assets.Scripts.Animation
         public CharacterColliders Collider
         {
             get { return m_colliders; }
+        }
+
+        /// <summary>
+        /// The animation tasks that run on the given layer of this controller.
+        /// </summary>
+        public AnimationTaskManager AnimationTasks(AnimationTaskManager.ELayer _layer)
+        {
+            if (m_taskManager == null)
+            {
+                m_taskManager = new AnimationTaskManager(this);
+            }
+            return m_taskManager;
+        }
+
+        /// <summary>
+        /// Adds a listener of the animator events of the given type on the given layer.
+        /// </summary>
+        public void AttachEvent(AnimatorEventType _eventType, AnimationTaskManager.ELayer _layer, IAnimatorEventListener _listener)
+        {
+            Dictionary<AnimatorEventType, List<IAnimatorEventListener>> listeners = m_eventListeners[(int)_layer];
+            if (listeners == null)
+            {
+                listeners = new Dictionary<AnimatorEventType, List<IAnimatorEventListener>>();
+                m_eventListeners[(int)_layer] = listeners;
+            }
+            List<IAnimatorEventListener> list;
+            if (!listeners.TryGetValue(_eventType, out list))
+            {
+                list = new List<IAnimatorEventListener>();
+                listeners[_eventType] = list;
+            }
+            if (!list.Contains(_listener))
+            {
+                list.Add(_listener);
+            }
+        }
+
+        /// <summary>
+        /// Removes a listener added with <see cref="AttachEvent"/>.
+        /// </summary>
+        public void DetachEvent(AnimatorEventType _eventType, AnimationTaskManager.ELayer _layer, IAnimatorEventListener _listener)
+        {
+            Dictionary<AnimatorEventType, List<IAnimatorEventListener>> listeners = m_eventListeners[(int)_layer];
+            List<IAnimatorEventListener> list;
+            if (listeners != null && listeners.TryGetValue(_eventType, out list))
+            {
+                list.Remove(_listener);
+            }
         }
 
         public bool IsParcourActive

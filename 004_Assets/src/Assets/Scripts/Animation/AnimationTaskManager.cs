@@ -27,6 +27,7 @@ public class AnimationTaskManager
 
 	public AnimationTaskManager(AnimationController _controller)
 	{
+		AnimationController = _controller;
 	}
 
 	static AnimationTaskManager()
@@ -59,6 +60,14 @@ public class AnimationTaskManager
 	{
 		private set { m_AnimationController = value; }
 		get { return m_AnimationController; }
+	}
+
+	/// <summary>
+	/// The state machine that follows the Animator of the controller the tasks run on.
+	/// </summary>
+	public AnimatorStateMachine AdvancedAnimationStateMachine
+	{
+		get { return m_AnimationController.StateMachine; }
 	}
 
 	public void AddAnimationTask(AnimationTaskBase _task)

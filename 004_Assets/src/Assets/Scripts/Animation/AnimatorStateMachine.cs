@@ -319,6 +319,7 @@ public class AnimatorStateMachine
             m_StateEventArgs.Layer = _layer;
             m_StateEventArgs.CurrentLayerIndex = _layer;
             m_StateEventArgs.CurrentAnimatorStateInfo = _previous;
+            m_StateEventArgs.StateHash = _previous.fullPathHash;
             m_StateEventArgs.LoopCount = (int)_previous.normalizedTime;
             if (StateExited != null)
             {
@@ -343,6 +344,7 @@ public class AnimatorStateMachine
         m_StateEventArgs.Layer = _layer;
         m_StateEventArgs.CurrentLayerIndex = _layer;
         m_StateEventArgs.CurrentAnimatorStateInfo = _current;
+        m_StateEventArgs.StateHash = _current.fullPathHash;
         m_StateEventArgs.LoopCount = 0;
         if (StateEntered != null)
         {
@@ -369,6 +371,7 @@ public class AnimatorStateMachine
         if (previous != null)
         {
             m_StateMachineEventArgs.StateMachine = previous;
+            m_StateMachineEventArgs.MachineHash = previous.NameHash;
             if (StateMachineExited != null)
             {
                 StateMachineExited(this, m_StateMachineEventArgs);
@@ -383,6 +386,7 @@ public class AnimatorStateMachine
         if (current != null)
         {
             m_StateMachineEventArgs.StateMachine = current;
+            m_StateMachineEventArgs.MachineHash = current.NameHash;
             if (StateMachineEntered != null)
             {
                 StateMachineEntered(this, m_StateMachineEventArgs);
@@ -474,6 +478,7 @@ public class AnimatorStateMachine
             if (StateMachineEntered != null)
             {
                 _stateMachineArgs.StateMachine = _stateArgs.State != null ? _stateArgs.State.ParentStateMachine : null;
+                _stateMachineArgs.MachineHash = NameHash;
                 StateMachineEntered(this, _stateMachineArgs);
             }
         }
@@ -487,6 +492,7 @@ public class AnimatorStateMachine
             if (StateMachineExited != null)
             {
                 _stateMachineArgs.StateMachine = _stateArgs.State != null ? _stateArgs.State.ParentStateMachine : null;
+                _stateMachineArgs.MachineHash = NameHash;
                 StateMachineExited(this, _stateMachineArgs);
             }
         }
@@ -543,11 +549,21 @@ public class AnimatorStateMachine
 
         public int CurrentLayerIndex { get; set; }
 
+        /// <summary>
+        /// The full path hash of the state.
+        /// </summary>
+        public int StateHash { get; set; }
+
         public AnimatorStateInfo CurrentAnimatorStateInfo { get; set; }
     }
 
     public class StateMachineEventArgs : EventArgs
     {
         public AnimatorStateMachineStatic.StateMachine StateMachine { get; set; }
+
+        /// <summary>
+        /// The name hash of the state machine.
+        /// </summary>
+        public int MachineHash { get; set; }
     }
 }

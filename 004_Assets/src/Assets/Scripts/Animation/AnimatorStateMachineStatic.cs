@@ -246,6 +246,14 @@ public partial class AnimatorStateMachineStatic
         }
 
         public int NameHash { get; private set; }
+
+        /// <summary>
+        /// The hash of the name.
+        /// </summary>
+        public static implicit operator int(AnimatorStateMachineStatic.HashValue _hashValue)
+        {
+            return _hashValue.NameHash;
+        }
     }
 
     public class StateHashValue : AnimatorStateMachineStatic.HashValue
