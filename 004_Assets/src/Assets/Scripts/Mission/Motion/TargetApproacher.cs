@@ -185,6 +185,42 @@ namespace Assets.Scripts.Mission.Motion
         /// </summary>
         public void Approach()
         {
+            if (m_status != EStatus.Running || (m_updateTimer.IsElapsed == false && m_path.corners.Length > 0))
+            {
+                return;
+            }
+
+            IEntity source = m_sourceEntityId.GetEntity();
+            if (source == null)
+            {
+                m_status = EStatus.Failed;
+                return;
+            }
+
+            Vector3 target;
+            if (m_isFollowingPath)
+            {
+                target = m_followPath.Target;
+            }
+            else
+            {
+                GetTargetWorldPosition(out target, true);
+            }
+
+            Vector3 sourcePosition = source.Position;
+            if ((target - sourcePosition).sqrMagnitude <= m_approachDistanceSqr)
+            {
+                m_status = EStatus.Arrived;
+                return;
+            }
+
+            if (!NavMesh.CalculatePath(sourcePosition, target, NavMesh.AllAreas, m_path))
+            {
+                m_status = EStatus.Failed;
+                return;
+            }
+
+            StartTimer();
         }
 
         /// <summary>
@@ -193,8 +229,8 @@ namespace Assets.Scripts.Mission.Motion
         public bool IsTargetHighlighted { private set; get; }
 
         /// <summary>
-        /// The world position the approacher walks to: its locator's position, or the end of its current path;
-        /// when sampling, the nearest point on the nav mesh.
+        /// The world position the approacher walks to: its locator's position, its target entity's, or the end of
+        /// its current path; when sampling, the nearest point on the nav mesh.
         /// </summary>
         public void GetTargetWorldPosition(out Vector3 _position, bool _sample)
         {
@@ -206,6 +242,10 @@ namespace Assets.Scripts.Mission.Motion
             else if (m_targetLocator != null && m_targetLocator.Position != null)
             {
                 _position = m_targetLocator.Position.transform.position;
+            }
+            else if (m_targetEntityId.IsValid() && m_targetEntityId.GetEntity() != null)
+            {
+                _position = m_targetEntityId.GetEntity().Position;
             }
             else
             {
@@ -261,6 +301,10 @@ namespace Assets.Scripts.Mission.Motion
         /// </summary>
         private void StartTimer()
         {
+            if (m_status == EStatus.Running)
+            {
+                m_updateTimer.Start(m_updateInterval);
+            }
         }
 
         private static void EnterParcour<TEntity, TStateMachine>(
