@@ -59,6 +59,7 @@ namespace Assets.Scripts.Mission.Motion
             m_approachDistanceSqr = m_followPath.Approach * m_followPath.Approach;
             IsIdleing = false;
             m_status = EStatus.Running;
+            ActivationTurn = EventSystem.s_Turn;
         }
 
         /// <summary>
