@@ -106,6 +106,10 @@ namespace Assets.Scripts.Mission
             DeInitMissionSystem();
             PreInitMissionSystem();
             DoIntroduction = !_isQuickRestart;
+            if (SceneLoader.Instance == null)
+            {
+                new SceneLoader();
+            }
             m_missionLoader = new MissionLoader();
             m_missionLoader.OnMissionLoaded += OnMissionLoaded;
             m_nextJob = EMissionJob.JobInitMission;
