@@ -1,6 +1,7 @@
 using System;
 
 using SharedBaseLib.Core;
+using Assets.Scripts.Mission;
 
 
 using UnityEngine;
@@ -24,9 +25,24 @@ namespace SolraDor.Debug.UI {
 
         void MakeMissionNameSane() { }
 
-        public void SwitchScene(string _requestMissionText, bool _isQuickRestart) { }
+        /// <summary>
+        /// Loads the mission whose XML is _requestMissionText: the mission manager gets ready, the scene loader
+        /// reads the mission and loads its scene.
+        /// </summary>
+        public void SwitchScene(string _requestMissionText, bool _isQuickRestart) {
+            MissionManager.Instance.PrepareMissionLoad(_isQuickRestart);
+            SceneLoader.Instance.PrepareScene(_requestMissionText, _isQuickRestart);
+        }
 
-        void LoadMissionFromXml(IAsyncResult _result) { }
+        /// <summary>
+        /// The mission XML has been read (its text is the result's state): load it.
+        /// </summary>
+        void LoadMissionFromXml(IAsyncResult _result) {
+            string missionXml = _result.AsyncState as string;
+            if (!string.IsNullOrEmpty(missionXml)) {
+                SwitchScene(missionXml, false);
+            }
+        }
 
         void OnMenuToggleMissionInfoGUI() { }
 
