@@ -24,6 +24,9 @@ namespace Assets.Scripts.UI {
 		[HideInInspector] public EarthSpinManager.EPin pin;
 		[HideInInspector] public bool activated = false;
 		TweenPosition m_animatedObject;
+
+		/// <summary>The rotation the globe turns to when the tab's pin is used.</summary>
+		[HideInInspector] public Vector3 LookAtVector;
 		#endregion
 		
 		#region Tab de/activation control

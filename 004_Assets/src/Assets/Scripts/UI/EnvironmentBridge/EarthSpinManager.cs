@@ -1,7 +1,7 @@
+using System;
 using System.Collections.Generic;
 using Assets.Scripts.Audio;
 using Assets.Scripts.Misc;
-using Assets.Scripts.UI.ScreenManager.Screens.EraSelection;
 using Assets.Scripts.UI.Utils;
 using UnityEngine;
 
@@ -205,6 +205,55 @@ namespace Assets.Scripts.UI.EnvironmentBridge
             {
                 transition.Update();
             }
+        }
+
+        /// <summary>Called with the progress of the camera's moves to and from the pin; once done the pin shows.</summary>
+        private Action<float> m_transitionFinished;
+
+        /// <summary>The pin the globe shows now.</summary>
+        public EPin CurrentPin
+        {
+            get { return m_current; }
+        }
+
+        private void Awake()
+        {
+            m_transitionFinished = OnTransitionProgress;
+        }
+
+        /// <summary>Makes the pin the current one: at once, or by turning the globe to it.</summary>
+        public void SetPin(EPin _pin, bool _instant)
+        {
+            if (_instant)
+            {
+                Current = _pin;
+                SetEarthPin(m_current, m_old);
+                return;
+            }
+
+            NextPin = _pin;
+            if (m_transitions != null && m_uiPins != null && m_uiPins.ContainsKey(m_current))
+                MoveToNextPin();
+        }
+
+        /// <summary>Shows the pins of the current location and hides those of the old one.</summary>
+        private void SetEarthPin(EPin _current, EPin _old)
+        {
+            m_targetPin = _current;
+            if (m_uiPins == null)
+                return;
+
+            GameObject pin;
+            if (_old != _current && m_uiPins.TryGetValue(_old, out pin) && pin != null)
+                pin.SetActive(false);
+            if (m_uiPins.TryGetValue(_current, out pin) && pin != null)
+                pin.SetActive(true);
+        }
+
+        private void OnTransitionProgress(float _progress)
+        {
+            if (_progress >= 1f)
+                SetEarthPin(m_targetPin, m_old);
         }
     }
 }

@@ -109,5 +109,12 @@ namespace Assets.Scripts.UI.EnvironmentBridge
         {
             CameraMotions();
         }
+
+        /// <summary>Moves the hub camera along its current change of location.</summary>
+        private void CameraMotions()
+        {
+            if (m_cameraMenuManager != null)
+                m_cameraMenuManager.Update();
+        }
     }
 }
