@@ -6,10 +6,20 @@ public class TweenRotation : UITweener
     [HideInInspector] public Vector3 from;
     [HideInInspector] public Vector3 to;
 
+    /// <summary>The transform the tween rotates (this game's NGUI); none: the tween's own.</summary>
+    [HideInInspector] public Transform aimedTransform;
+
+    /// <summary>How the tween plays (this game's NGUI): with ease in and out, or linearly.</summary>
+    public TweenBase.AnimationPlayType easeType
+    {
+        get { return method == Method.EaseInOut ? TweenBase.AnimationPlayType.AnimationWithEase : TweenBase.AnimationPlayType.Animation; }
+        set { method = value == TweenBase.AnimationPlayType.AnimationWithEase ? Method.EaseInOut : Method.Linear; }
+    }
+
     public Quaternion value
     {
-        get { return transform.localRotation; }
-        set { transform.localRotation = value; }
+        get { return (aimedTransform != null ? aimedTransform : transform).localRotation; }
+        set { (aimedTransform != null ? aimedTransform : transform).localRotation = value; }
     }
 
     protected override void OnUpdate(float factor, bool isFinished)
