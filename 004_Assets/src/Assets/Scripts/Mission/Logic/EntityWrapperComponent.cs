@@ -48,6 +48,6 @@ namespace Assets.Scripts.Mission.Logic
         {
         }
 
-        public GameObjectEntity Entity { set { m_entity = value; } }
+        public GameObjectEntity Entity { set { m_entity = value; } get { return m_entity; } }
     }
 }

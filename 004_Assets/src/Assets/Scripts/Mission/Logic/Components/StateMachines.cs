@@ -14,26 +14,86 @@ namespace Assets.Scripts.Mission.Logic.Components
         private readonly IStateMachine[] m_StateMachinesByType;
 
         private readonly ReadOnlyCollection<IStateMachine> m_ReadOnlyStateMachines;
+
+        /// <summary>
+        /// The entity the state machines belong to (the entity of the wrapper the component is attached with).
+        /// </summary>
+        public IEntity OwnerEntity { get; private set; }
+
+        /// <summary>
+        /// The state machines, in the order they were added.
+        /// </summary>
+        public ReadOnlyCollection<IStateMachine> StateMachineList
+        {
+            get { return m_ReadOnlyStateMachines; }
+        }
         #endregion
 
+        protected StateMachines()
+        {
+            m_StateMachines = new BBList<IStateMachine>();
+            m_StateMachinesByType = new IStateMachine[(int)EStateMachineType.Count];
+            m_ReadOnlyStateMachines = m_StateMachines.AsReadOnly();
+        }
+
+        /// <summary>
+        /// The state machine of that type, null if there is none.
+        /// </summary>
+        public IStateMachine GetStateMachine(EStateMachineType _type)
+        {
+            return _type > EStateMachineType.Invalid && _type < EStateMachineType.Count ? m_StateMachinesByType[(int)_type] : null;
+        }
+
+        /// <summary>
+        /// Adds a state machine and attaches it to its owner: <paramref name="_owner"/>, or else the entity.
+        /// </summary>
+        protected T Add<T>(T _stateMachine, object _owner = null) where T : class, IStateMachine
+        {
+            m_StateMachines.Add(_stateMachine);
+            if (_stateMachine.Type > EStateMachineType.Invalid && _stateMachine.Type < EStateMachineType.Count)
+            {
+                m_StateMachinesByType[(int)_stateMachine.Type] = _stateMachine;
+            }
+            _stateMachine.AttachTo(_owner ?? OwnerEntity);
+            return _stateMachine;
+        }
+
+        /// <summary>
+        /// Takes the entity the machines belong to from the wrapper; the subclasses then add their machines.
+        /// </summary>
         public override void Attach(EntityWrapperComponent _wrapperComponent)
         {
             base.Attach(_wrapperComponent);
+            OwnerEntity = Entity ?? (_wrapperComponent != null ? _wrapperComponent.Entity : null);
         }
 
         public override void Detach()
         {
             base.Detach();
+            foreach (var stateMachine in m_StateMachines)
+            {
+                stateMachine.Detach();
+            }
+            m_StateMachines.Clear();
+            System.Array.Clear(m_StateMachinesByType, 0, m_StateMachinesByType.Length);
         }
 
         public override void OnRegistered()
         {
             base.OnRegistered();
+            foreach (var stateMachine in m_StateMachines)
+            {
+                stateMachine.OnRegistered();
+            }
         }
 
         public override void OnUnregistered()
         {
             base.OnUnregistered();
+            foreach (var stateMachine in m_StateMachines)
+            {
+                stateMachine.OnUnregistered();
+            }
         }
         
 
@@ -43,6 +103,10 @@ namespace Assets.Scripts.Mission.Logic.Components
         public sealed override void DoTurnUpdate(int _deltaTurns)
         {
             base.DoTurnUpdate(_deltaTurns);
+            foreach (var stateMachine in m_StateMachines)
+            {
+                stateMachine.DoTurnUpdate(_deltaTurns);
+            }
         }
     }
 }

@@ -28,6 +28,8 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 		PatrolSeduce,
 		GameMain,
 		PlayerStalkingZone,
-		Count
+		Count,
+		// the machine that drives a character's main activity (the assassin's PlayerMain)
+		MainStateMachine = PlayerMain
 	}
 }

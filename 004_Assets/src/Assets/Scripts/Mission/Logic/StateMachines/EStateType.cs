@@ -84,6 +84,8 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 		PatrolSeduce_Approaching,
 		PatrolSeduce_Dancing,
 		PlayerMain_InactiveHacking,
+		// a character changes its weapon
+		ChangeWeapon,
 		// the awareness of the NPCs towards the player, as the player's alert level sees it
 		NONE,
 		INDECISIVE,

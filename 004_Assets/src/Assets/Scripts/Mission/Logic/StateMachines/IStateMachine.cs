@@ -41,6 +41,11 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
 		void Attach();
 
+		/// <summary>
+		/// Attaches the machine to <paramref name="_owner"/> if it is of the machine's owner type; false if it is not.
+		/// </summary>
+		bool AttachTo(object _owner);
+
 		void Detach();
 
 		void OnRegistered();

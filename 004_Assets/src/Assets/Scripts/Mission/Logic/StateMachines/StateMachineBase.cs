@@ -319,6 +319,17 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
             Attach();
         }
 
+        public bool AttachTo(object _owner)
+        {
+            var entity = _owner as TEntity;
+            if (entity == null)
+            {
+                return false;
+            }
+            Attach(entity);
+            return true;
+        }
+
         /// <summary>
         /// Starts the machine in its initial state.
         /// </summary>

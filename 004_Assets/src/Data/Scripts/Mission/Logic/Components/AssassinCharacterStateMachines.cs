@@ -5,6 +5,20 @@ namespace Assets.Scripts.Mission.Logic.Components
 {
 public abstract class AssassinCharacterStateMachines : CharacterStateMachines, IPlayerApproachingTargetCarrier, ICharacterConditionCarrier, ICharacterDrawWeaponCarrier, ICharacterDrawMeleeWeaponCarrier, ICharacterVitalityCarrier, IPlayerMainCarrier, IPlayerProfileCarrier
 {
+  /// <summary>
+  /// Makes the assassin's state machines and attaches them to the assassin.
+  /// </summary>
+  public override void Attach(EntityWrapperComponent _wrapperComponent)
+  {
+    base.Attach(_wrapperComponent);
+    PlayerMain = Add(new PlayerMain());
+    PlayerProfile = Add(new PlayerProfile());
+    PlayerDisguise = Add(new PlayerDisguise());
+    PlayerStalkingZone = Add(new PlayerStalkingZone());
+    CharacterCondition = Add(new CharacterCondition());
+    AssassinApproachingTarget = Add(new AssassinApproachingTarget());
+  }
+
   public abstract AssassinApproachingTarget AssassinApproachingTarget
   {
     protected set;

@@ -5,6 +5,17 @@ namespace Assets.Scripts.Mission.Logic.Components
 {
 public class EnemyCharacterStateMachines : CharacterStateMachines, ICharacterAwarenessCarrier, ICharacterConditionCarrier, ICharacterDrawWeaponCarrier, ICharacterDrawMeleeWeaponCarrier, ICharacterDrawRangedWeaponCarrier, ICharacterVitalityCarrier, IEnemyMainCarrier
 {
+  /// <summary>
+  /// Makes the enemy's state machines and attaches them to it.
+  /// </summary>
+  public override void Attach(EntityWrapperComponent _wrapperComponent)
+  {
+    base.Attach(_wrapperComponent);
+    CharacterAwareness = Add(new CharacterAwareness());
+    CharacterCondition = Add(new CharacterCondition());
+    EnemyMain = Add(new EnemyMain());
+  }
+
   public CharacterAwareness CharacterAwareness
   {
     private set;

@@ -4,6 +4,15 @@ namespace Assets.Scripts.Mission.Logic.Components
 {
 public class HirelingCharacterStateMachines : AssassinCharacterStateMachines, IHirelingMainCarrier
 {
+	/// <summary>
+	/// Makes the hireling's main state machine besides the assassin's.
+	/// </summary>
+	public override void Attach(EntityWrapperComponent _wrapperComponent)
+	{
+		base.Attach(_wrapperComponent);
+		HirelingMain = Add(new HirelingMain());
+	}
+
 	IStateMachine<ICharacterVitalityCarrierEntity> m_CharacterVitality;
 	public override AssassinApproachingTarget AssassinApproachingTarget
 	{

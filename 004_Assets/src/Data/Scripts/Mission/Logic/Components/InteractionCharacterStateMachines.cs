@@ -5,6 +5,16 @@ namespace Assets.Scripts.Mission.Logic.Components
 {
 public class InteractionCharacterStateMachines : CharacterStateMachines, ICharacterInteractionCarrier, ICharacterVitalityCarrier, IInteractionCharacterMainCarrier
 {
+  /// <summary>
+  /// Makes the interaction character's state machines and attaches them to it.
+  /// </summary>
+  public override void Attach(EntityWrapperComponent _wrapperComponent)
+  {
+    base.Attach(_wrapperComponent);
+    CharacterInteraction = Add(new CharacterInteraction());
+    InteractionCharacterMain = Add(new InteractionCharacterMain());
+  }
+
   public CharacterInteraction CharacterInteraction
   {
     private set;

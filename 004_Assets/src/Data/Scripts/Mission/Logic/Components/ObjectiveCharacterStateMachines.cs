@@ -5,6 +5,15 @@ namespace Assets.Scripts.Mission.Logic.Components
 {
 public class InteractableObjectStateMachines : StateMachines, IObjectInteractionCarrier
 {
+  /// <summary>
+  /// Makes the object's interaction state machine.
+  /// </summary>
+  public override void Attach(EntityWrapperComponent _wrapperComponent)
+  {
+    base.Attach(_wrapperComponent);
+    ObjectInteraction = Add(new ObjectInteraction());
+  }
+
   public ObjectInteraction ObjectInteraction
   {
     private set;
