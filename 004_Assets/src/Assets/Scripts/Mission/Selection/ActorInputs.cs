@@ -7,11 +7,6 @@ public class ActorInputs
 {
     private readonly List<PlayerAction> m_pending = new List<PlayerAction>();
 
-    public int Count
-    {
-        get { return m_pending.Count; }
-    }
-
     public void Process(PlayerAction _action)
     {
         m_pending.Add(_action);

@@ -20,13 +20,6 @@ namespace Assets.Scripts.Mission.Logic.Components
         /// </summary>
         public IEntity OwnerEntity { get; private set; }
 
-        /// <summary>
-        /// The state machines, in the order they were added.
-        /// </summary>
-        public ReadOnlyCollection<IStateMachine> StateMachineList
-        {
-            get { return m_ReadOnlyStateMachines; }
-        }
         #endregion
 
         protected StateMachines()
@@ -34,14 +27,6 @@ namespace Assets.Scripts.Mission.Logic.Components
             m_StateMachines = new BBList<IStateMachine>();
             m_StateMachinesByType = new IStateMachine[(int)EStateMachineType.Count];
             m_ReadOnlyStateMachines = m_StateMachines.AsReadOnly();
-        }
-
-        /// <summary>
-        /// The state machine of that type, null if there is none.
-        /// </summary>
-        public IStateMachine GetStateMachine(EStateMachineType _type)
-        {
-            return _type > EStateMachineType.Invalid && _type < EStateMachineType.Count ? m_StateMachinesByType[(int)_type] : null;
         }
 
         /// <summary>

@@ -19,6 +19,22 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         /// </summary>
         public ActorState StartingState { get; set; }
 
+        /// <summary>
+        /// Whether the player is exposed: from <see cref="EnableExposure"/> until the cooldown started on leaving the
+        /// exposed state runs out.
+        /// </summary>
+        public bool IsExposed
+        {
+            get
+            {
+                if (m_isExposed && m_exposureCooldown.PollExpiration())
+                {
+                    m_isExposed = false;
+                }
+                return m_isExposed;
+            }
+        }
+
         public void EnableExposure()
         {
             m_exposureCooldown.Stop();
