@@ -36,12 +36,36 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem
             return MemberwiseClone();
         }
 
+        /// <summary>
+        /// Applies each effect that the predicate lets through to the entity, with the stats; the instances that last are added to the list given.
+        /// </summary>
         public void ApplyEffects(BBList<IEffectInstance> _effectInstances = null)
         {
+            if (this.m_Effects == null)
+            {
+                return;
+            }
+            foreach (IEffect effect in this.m_Effects)
+            {
+                if (this.m_EffectsPredicate != null && !this.m_EffectsPredicate(effect, this.m_Entity))
+                {
+                    continue;
+                }
+                this.PrepareEffect(effect);
+                using (IBuffedStatsCollectionHandle stats = this.m_StatValueCollection != null ? this.m_StatValueCollection.GetHandle() : null)
+                {
+                    IEffectInstance effectInstance = effect.Apply(this.m_Entity, stats);
+                    if (effectInstance != null && _effectInstances != null)
+                    {
+                        _effectInstances.Add(effectInstance);
+                    }
+                }
+            }
         }
 
         protected virtual void PrepareEffect(IEffect _effect)
         {
+            _effect.Prepare(this.m_Entity);
         }
 
         public IRulesCarrier Entity

@@ -22,6 +22,26 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem
         private static readonly Dictionary<GameID, RulesPerSkill> s_GuardTypeRulesPerSkill = new Dictionary<GameID, RulesPerSkill>(new GameIDEqualityComparer());
 
         /// <summary>
+        /// Registers every rule class of the game (the concrete implementations of IRule), in the order of their names.
+        /// </summary>
+        static RuleEngine()
+        {
+            Type ruleInterface = typeof(RuleEngine).Assembly.GetType("Assets.Scripts.Mission.Logic.RuleSystem.IRule");
+            if (ruleInterface == null)
+            {
+                return;
+            }
+            foreach (Type type in typeof(RuleEngine).Assembly.GetTypes())
+            {
+                if (type.IsClass && !type.IsAbstract && !type.ContainsGenericParameters && ruleInterface.IsAssignableFrom(type))
+                {
+                    s_GuardTypes.Add(type);
+                }
+            }
+            s_GuardTypes.Sort((_a, _b) => string.CompareOrdinal(_a.FullName, _b.FullName));
+        }
+
+        /// <summary>
         /// The registered rule types; a rule type's id is its index.
         /// </summary>
         public static BBList<Type> GuardTypes

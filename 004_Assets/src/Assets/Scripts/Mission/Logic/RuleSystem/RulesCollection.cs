@@ -72,8 +72,27 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem
 
         private readonly IRule[] m_RulesPerType;
 
+        /// <summary>
+        /// Creates the rule of each pair (by its definition's class, given the definition and the parameters), one per rule type id.
+        /// </summary>
         public RulesCollection(BBList<RulesCollection.RuleParamPair> _rules)
         {
+            this.m_RulesPerType = new IRule[_rules.Count];
+            for (int i = 0; i < _rules.Count; ++i)
+            {
+                RulesCollection.RuleParamPair pair = _rules[i];
+                if (pair.IsNull || pair.RuleDefinition == null || pair.RuleDefinition.ClassType == null)
+                {
+                    continue;
+                }
+                System.Reflection.ConstructorInfo constructor = pair.RuleDefinition.ClassType.GetConstructor(
+                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
+                    null, new System.Type[] { typeof(IRuleDefinition), typeof(IEnumerable<float>) }, null);
+                if (constructor != null)
+                {
+                    this.m_RulesPerType[i] = (IRule)constructor.Invoke(new object[] { pair.RuleDefinition, pair.Parameters });
+                }
+            }
         }
 
         public RulesCollection(ReadOnlyCollection<RulesCollection.RuleParamPair> _rules)

@@ -16,6 +16,14 @@ namespace Assets.Scripts.Mission.Logic.Stats
             m_BuffedStatsCollectionHandle = new BuffedStatsCollectionHandle(this);
         }
 
+        /// <summary>
+        /// The handle that reads these stats, with the super buffs on top.
+        /// </summary>
+        public IBuffedStatsCollectionHandle GetHandle()
+        {
+            return m_BuffedStatsCollectionHandle;
+        }
+
         private class BuffedStatsCollectionHandle : IBuffedStatsCollectionHandle, System.IDisposable
         {
             private readonly Stack<ISuperBuffStats> m_SuperBuffStatsStack;
