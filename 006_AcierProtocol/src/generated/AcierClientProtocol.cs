@@ -885,6 +885,12 @@ namespace AcierProtocol
 	{
 		private Item _item = null;
 		private EInventorySlot _slot = EInventorySlot.SlotWeapon;
+		/// <summary>The database id of the item (null when no item is equipped).</summary>
+		public global::Database.GameID ItemGameID
+		{
+			get { return _item == null || string.IsNullOrEmpty(_item.guid) ? global::Database.GameID.Null : new global::Database.GameID(_item.guid); }
+		}
+
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"item", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
 		public Item item

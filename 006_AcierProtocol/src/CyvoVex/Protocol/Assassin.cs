@@ -263,6 +263,22 @@ namespace AcierProtocol
 		}
 
 		/// <summary>
+		/// The assassin's head (its head model and material).
+		/// </summary>
+		public AssassinHead Head
+		{
+			get { return new AssassinHead(_headGuid); }
+		}
+
+		/// <summary>
+		/// The equipped items by what they are worn as.
+		/// </summary>
+		public AssassinEquippedItems EquippedItems
+		{
+			get { return new AssassinEquippedItems(_equippedItems); }
+		}
+
+		/// <summary>
 		/// The equipped items by equipment slot.
 		/// </summary>
 		public Dictionary<EquipmentSlotType, Item> Equipment

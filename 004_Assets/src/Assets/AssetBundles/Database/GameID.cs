@@ -121,6 +121,17 @@ namespace Database
 			return _a.Guid != _b.Guid;
 		}
 
+		/// <summary> True when the id has the guid hash (-1 stands for no id) </summary>
+		public static bool operator ==(GameID _a, int _guidHash)
+		{
+			return _a.Guid == _guidHash;
+		}
+
+		public static bool operator !=(GameID _a, int _guidHash)
+		{
+			return _a.Guid != _guidHash;
+		}
+
 		/// <summary> The id as the data files and the local storage write it </summary>
 		public static implicit operator string(GameID _id)
 		{

@@ -34,6 +34,18 @@ namespace Database {
 
         }
 
+        UnityResourceMetadata m_metadata = new UnityResourceMetadata();
+
+        /// <summary>The id of the resource's asset (null without one).</summary>
+        public GameID GameID {
+            get { return string.IsNullOrEmpty(m_assetGuid) ? GameID.Null : new GameID(m_assetGuid); }
+        }
+
+        /// <summary>What the resource is made for (the era of the humanoids it fits).</summary>
+        public UnityResourceMetadata Metadata {
+            get { return m_metadata; }
+        }
+
         #region public functions
 
         // this is used for environment prefabs as a way to swap an assetbundle that has only the active prefab,

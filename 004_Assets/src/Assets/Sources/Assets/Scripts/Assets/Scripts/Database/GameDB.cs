@@ -220,6 +220,13 @@ namespace Database
 			return null;
 		}
 
+		/// <summary> The entry of the id when the check accepts it (the check reports why not), else null </summary>
+		public DBEntry GetEntry(GameID _id, Func<GameID, DBEntry, bool> _check)
+		{
+			DBEntry entry = GetEntry(_id);
+			return entry != null && _check(_id, entry) ? entry : null;
+		}
+
 		/// <summary> The database of the entries of this type, or null when it isn't loaded </summary>
 		/// <summary> The entry of the id as a <typeparamref name="T"/>; null when there is none or it is another kind </summary>
 		public T GetDef<T>(GameID _id) where T : class
