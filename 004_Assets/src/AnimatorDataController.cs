@@ -110,6 +110,9 @@ public class AnimatorDataController : MonoBehaviour
 
 	private List<IAnimatorEventListener> m_eventListenersFire;
 
+	/// <summary> Index of the animator data the character plays by default (set from its weapon). </summary>
+	public int m_defAnimatorIndex;
+
 	public static void Copy(AnimatorDataController _source, GameObject _dest)
 	{
 	}
@@ -124,6 +127,19 @@ public class AnimatorDataController : MonoBehaviour
 
 	public void RegisterEventListener(IAnimatorEventListener _listener)
 	{
+	}
+
+	/// <summary> Adds a listener of the animator events this controller fires. </summary>
+	public void AddAnimatorEventListener(IAnimatorEventListener _listener)
+	{
+		if (m_eventListeners == null)
+		{
+			m_eventListeners = new List<IAnimatorEventListener>();
+		}
+		if (!m_eventListeners.Contains(_listener))
+		{
+			m_eventListeners.Add(_listener);
+		}
 	}
 
 	public void RemoveAnimatorEventListener(IAnimatorEventListener _listener)
