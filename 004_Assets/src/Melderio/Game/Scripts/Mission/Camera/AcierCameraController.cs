@@ -644,6 +644,9 @@ public class AcierCameraController : CameraController
 
         public CameraTransitionEntry(ECameraState _src, ECameraState _dest, CameraTransition _transition)
         { 
+            m_source = _src;
+            m_destination = _dest;
+            m_transition = _transition;
         }
     }
 
@@ -666,6 +669,10 @@ public class AcierCameraController : CameraController
 
         public StackedState(ICameraState _state, CameraTransition _transition)
         {
+            CameraState = _state;
+            m_transition = _transition;
+            m_instanceId = instanceCnt++;
+            m_time = Time.time;
         }
 
         public void UpdateWeight(ref float remainingWeight)
@@ -700,6 +707,17 @@ public class AcierCameraController : CameraController
         public TransformFilter(Transform _transform, float _positionJitterRadius, float _positionDamping,
                                float _rotationJitterAngle, float _rotationDamping, float _velocityDamping)
         {
+            PositionJitterRadius = _positionJitterRadius;
+            PositionDamping = _positionDamping;
+            RotationJitterAngle = _rotationJitterAngle;
+            RotationDamping = _rotationDamping;
+            VelocityDamping = _velocityDamping;
+
+            Position = _transform.position;
+            Rotation = _transform.rotation;
+            FlatRotation = Quaternion.Euler(0.0f, _transform.rotation.eulerAngles.y, 0.0f);
+            Direction = _transform.forward;
+            FlatDirection = FlatRotation * Vector3.forward;
         }
 
         public void Update(Transform _reference, float _dt)
