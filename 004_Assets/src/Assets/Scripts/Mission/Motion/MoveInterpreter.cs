@@ -44,6 +44,8 @@ namespace SolraDor.Acier
 
         public MoveInterpreter()
         {
+            m_padInterpreter = new MoveInterpreterGamepad(this);
+            m_touchInterpreter = new MoveInterpreterTouch(this);
         }
 
         public MoveInterpreterGamepad PadInterpreter
@@ -83,6 +85,9 @@ namespace SolraDor.Acier
         {
             set
             {
+                m_justEnabled = value && !m_enabled;
+                m_enabled = value;
+                base.InputEnabled = value;
             }
         }
 

@@ -19,6 +19,8 @@ public sealed class ParcourInterpreter : IconInterpreter
     {
         set
         {
+            m_enabled = value;
+            base.InputEnabled = value;
         }
     }
 

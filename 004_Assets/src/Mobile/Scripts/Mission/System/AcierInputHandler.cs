@@ -68,18 +68,55 @@ public class AcierInputHandler : InputHandler
 
     public void OnMissionLoaded()
     {
+        MoveInterpreter = new MoveInterpreter();
+        RooftopGardenInterpreter = new RooftopGardenInterpreter();
+        HaystackInterpreter = new HaystackInterpreter();
+        BenchInterpreter = new BenchInterpreter();
+        NpcInteractionInterpreter = new NpcInteractionInterpreter();
+        InteractWithObjectInterpreter = new InteractWithObjectInterpreter();
+        CombatInterpreter = new CombatInterpreter();
+        ParcourInterpreter = new ParcourInterpreter();
+
+        RegisterInterpreter(MoveInterpreter);
+        RegisterInterpreter(RooftopGardenInterpreter);
+        RegisterInterpreter(HaystackInterpreter);
+        RegisterInterpreter(BenchInterpreter);
+        RegisterInterpreter(NpcInteractionInterpreter);
+        RegisterInterpreter(InteractWithObjectInterpreter);
+        RegisterInterpreter(CombatInterpreter);
+        RegisterInterpreter(ParcourInterpreter);
     }
 
     public void OnMissionUnload()
     {
+        DisableInput();
     }
 
     public void OnMissionUnloaded()
     {
+        if (m_interpreters != null)
+        {
+            m_interpreters.Clear();
+        }
+        m_activeInterpreter = null;
     }
 
     public void RegisterInterpreter(IInterpreter _interpreter)
     {
+        if (m_interpreters == null)
+        {
+            m_interpreters = new List<IInterpreter>();
+        }
+
+        if (_interpreter == null || m_interpreters.Contains(_interpreter))
+        {
+            return;
+        }
+
+        m_interpreters.Add(_interpreter);
+
+        // the interpreter with the highest priority gets the input first
+        m_interpreters.Sort((_a, _b) => _b.InputPriority.CompareTo(_a.InputPriority));
     }
 
     public bool CancelTouchAtNextProcessTouchEvent { set { m_cancelTouchAtNextProcessTouchEvent = value; } private get { return m_cancelTouchAtNextProcessTouchEvent; } }
@@ -87,10 +124,25 @@ public class AcierInputHandler : InputHandler
 
     public void UnregisterInterpreter(IInterpreter _interpreter)
     {
+        if (m_interpreters != null)
+        {
+            m_interpreters.Remove(_interpreter);
+        }
+
+        if (m_activeInterpreter == _interpreter)
+        {
+            m_activeInterpreter = null;
+        }
     }
 
     private void Awake()
     {
+        ms_instance = this;
+
+        if (m_interpreters == null)
+        {
+            m_interpreters = new List<IInterpreter>();
+        }
     }
 
     private void Start()
@@ -99,10 +151,31 @@ public class AcierInputHandler : InputHandler
 
     public void DisableInput( )
     {
+        if (m_interpreters == null)
+        {
+            return;
+        }
+
+        for (int i = 0; i < m_interpreters.Count; ++i)
+        {
+            m_interpreters[i].InputEnabled = false;
+        }
     }
 
     private void Update()
     {
+        if (m_interpreters == null)
+        {
+            return;
+        }
+
+        for (int i = 0; i < m_interpreters.Count; ++i)
+        {
+            if (m_interpreters[i].InputEnabled)
+            {
+                m_interpreters[i].OnUpdate();
+            }
+        }
     }
 
     void UpdateTouches()
@@ -143,7 +216,7 @@ public class AcierInputHandler : InputHandler
     int FingerCount
     {
         set {
-       
+            m_fingerCount = value;
         }
     }
 
