@@ -165,6 +165,15 @@ namespace Assets.Scripts.UI.Screens.Popup
                 return;
             }
 
+            m_closeHandler = _conf.OnCloseButtonClicked;
+            ConfigureHeading(_conf.Heading);
+            ConfigureCloseButton(_conf.ShowCloseButton, _conf.CloseButtonAudioControllerId);
+            ConfigButtons(_conf.Buttons);
+            if (_conf.Data != null)
+            {
+                this[_conf.Data.Type] = null; // note: makes the content view of the data's type
+                ConfigContent(_conf.Data, _conf);
+            }
 
             m_popupTween.PlayForward();
 
@@ -174,6 +183,11 @@ namespace Assets.Scripts.UI.Screens.Popup
         {
             m_dialog = UIScreenDataManager.EDialog.YourUIPopupBackground;
             base.Awake();
+
+            if (m_closeButton != null)
+            {
+                EventDelegate.Add(m_closeButton.onClick, OnCloseClicked);
+            }
 
             
         }
@@ -206,12 +220,28 @@ namespace Assets.Scripts.UI.Screens.Popup
 
         protected virtual void Clear()
         {
-            
+            List<GameObject> buttons = new List<GameObject>();
+            foreach (Transform child in ButtonBar.transform)
+            {
+                buttons.Add(child.gameObject);
+            }
+            foreach (GameObject button in buttons)
+            {
+                button.transform.parent = null;
+                Destroy(button);
+            }
         }
 
         protected override void DoDeActivate()
         {
-            
+            // note: the next configuration brings its own content and buttons
+            if (m_content != null)
+            {
+                m_content.Purge();
+                Destroy(m_content.gameObject);
+                m_content = null;
+            }
+            Clear();
         }
 
 
