@@ -9,8 +9,15 @@ public abstract class MissionMonoBehaviour : MonoBehaviour, IMissionBase
 {
     private static MissionIDMapper s_missionIdMapper = null;
 
+    private bool m_isDynamic;
+
     public bool IsDynamic { set
                             {
+                                m_isDynamic = value;
+                            }
+                            get
+                            {
+                                return m_isDynamic;
                             }
                           }
 
@@ -18,8 +25,12 @@ public abstract class MissionMonoBehaviour : MonoBehaviour, IMissionBase
     // ----------
     public abstract bool IsActive { get; protected set; }
 
+    /// <summary>The id of the object's mission data (set when its data is read).</summary>
+    public long IndexMissionID { get; private set; }
+
     public virtual void OnPostRead( MissionBaseData _nodeData )
     {
+        IndexMissionID = _nodeData.ID;
     }
 
     protected int MissionLayerIndex;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Xml.Linq;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.RuleSystem;
@@ -57,12 +58,16 @@ namespace Assets.Scripts.Mission.Definitions
         }
 
         /// <summary>
-        /// The definition of the game id when it is a <typeparamref name="T"/>, else null.
+        /// The definition of the game id when it is a <typeparamref name="T"/>: an avatar definition, else an entry of the game database; null when there is none.
         /// </summary>
         public T Get<T>(GameID _gameID) where T : class
         {
             AvatarDefinition definition;
-            return m_DefinitionsByGameID.TryGetValue(_gameID, out definition) ? definition as T : null;
+            if (m_DefinitionsByGameID.TryGetValue(_gameID, out definition))
+            {
+                return definition as T;
+            }
+            return GameDB.Instance != null ? GameDB.Instance.GetDef<T>(_gameID) : null;
         }
 
         /// <summary>
@@ -71,6 +76,24 @@ namespace Assets.Scripts.Mission.Definitions
         public bool Has<T>(GameID _gameID) where T : class
         {
             return Get<T>(_gameID) != null;
+        }
+
+        /// <summary>
+        /// Adds the avatar definition that a runtime variation describes (its attributes) and makes it the player's or the hireling's.
+        /// </summary>
+        internal void AddVariation(XElement _asset)
+        {
+            AvatarDefinition definition = new AvatarDefinition();
+            definition.ReadVariation(_asset);
+            AddDefinition(definition, true);
+            if (definition.Type == AvatarType.Player)
+            {
+                m_PlayerId = definition.GameID;
+            }
+            else
+            {
+                m_HirelingId = definition.GameID;
+            }
         }
 
         /// <summary>
@@ -87,10 +110,50 @@ namespace Assets.Scripts.Mission.Definitions
             avatarDefinition.InitializePass2();
         }
 
+        /// <summary>
+        /// The interface objects an avatar brings into the level: the effect drawn on its right in the level, its world map item.
+        /// </summary>
+        public class AvatarUIElements
+        {
+            public string InLevelRightDraw;
+            public string WorldMapItem;
+        }
+
         public partial class AvatarDefinition
         {
+            private readonly AvatarUIElements m_UIElements = new AvatarUIElements();
             private GameID m_PlayerGameId;
+
+            /// <summary>
+            /// The avatar's interface objects (none unless its data names them).
+            /// </summary>
+            public AvatarUIElements UIElements
+            {
+                get { return m_UIElements; }
+            }
             private bool m_IsInitialized;
+
+            /// <summary>
+            /// Takes the ids and the entity type that the runtime variation's attributes give.
+            /// </summary>
+            internal void ReadVariation(XElement _asset)
+            {
+                GameID = new GameID((string)_asset.Attribute("GameID"));
+                Name = (string)_asset.Attribute("Name");
+                HumanoidGameID = ReadGameID(_asset, "HumanoidGameID");
+                ColorSet = ReadGameID(_asset, "ColorSet");
+                m_WeaponGameID = ReadGameID(_asset, "WeaponGameID");
+                m_HeadGameID = ReadGameID(_asset, "HeadGameID");
+                string entityType = (string)_asset.Attribute("EntityType");
+                Enum.TryParse(entityType, out m_EntityType);
+                m_Type = entityType == "PlayerCharacter" ? AvatarType.Player : AvatarType.Hireling;
+            }
+
+            private static GameID ReadGameID(XElement _asset, string _name)
+            {
+                string value = (string)_asset.Attribute(_name);
+                return string.IsNullOrEmpty(value) ? GameID.Null : new GameID(value);
+            }
 
             /// <summary>
             /// The game id of the assassin the avatar stands for.

@@ -213,7 +213,7 @@ namespace Assets.Scripts.Mission.Definitions
                 }
             }
 
-            if (!humanoidId.IsNull && AvatarData.Instance.Has<HumanoidData.HumanoidDefinition>(humanoidId))
+            if (!humanoidId.IsNull && AvatarData.Instance.Has<HumanoidDef>(humanoidId))
                 avatarDefinition.HumanoidGameID = humanoidId;
             if (!colorDefId.IsNull && PlayerHubData.Instance.Has<ColorData.IColorDefinition>(colorDefId))
                 avatarDefinition.ColorSet = ((ColorData.IColorDefinition)PlayerHubData.Instance.Get<ColorData.ColorVariation>(colorDefId)).ColorDef;
@@ -252,7 +252,7 @@ namespace Assets.Scripts.Mission.Definitions
         {
             this.m_Types.ThreadSafeClear();
             this.m_DefinitionsByName.ThreadSafeClear();
-            foreach (AvatarData.AvatarDefinition avatarDefinition in (SharedBaseLib.Core.List<AvatarData.AvatarDefinition>)this.m_DefinitionsByGameID.Values)
+            foreach (AvatarData.AvatarDefinition avatarDefinition in (System.Collections.Generic.ICollection<AvatarData.AvatarDefinition>)this.m_DefinitionsByGameID.Values)
                 ContentManager.Instance.Remove((Data.IDefinition)avatarDefinition, AssetLoadPriority.Low);
             this.m_DefinitionsByGameID.ThreadSafeClear();
         }
@@ -370,6 +370,7 @@ namespace Assets.Scripts.Mission.Definitions
             BBList<string> GetSkillNames();
             BBList<SkillData.ISkillDefinition> GetSkillDefinitions();
             HeadDef.HeadMaterials GetHeadMaterials();
+            AvatarUIElements UIElements { get; }
         }
     }
 }

@@ -29,8 +29,25 @@ namespace SharedBaseLib.Core
             m_MaximumSize = _maximumSize;
         }
 
+        /// <summary>
+        /// A list whose owner keeps each item in it at most once (<see cref="IsUnique"/>).
+        /// </summary>
+        public BBList(bool _unique)
+        {
+            m_Unique = _unique;
+        }
+
         private readonly IComparer<T> m_Comparer;
         private readonly uint m_MaximumSize = uint.MaxValue;
+        private readonly bool m_Unique;
+
+        /// <summary>
+        /// Whether the list holds each item at most once.
+        /// </summary>
+        public bool IsUnique
+        {
+            get { return m_Unique; }
+        }
 
         /// <summary>
         /// The items as a plain list; setting it replaces them.
@@ -51,6 +68,42 @@ namespace SharedBaseLib.Core
         public bool IsEmpty()
         {
             return Count == 0;
+        }
+
+        /// <summary>
+        /// A view of the items as they are now, to go through while the list may change; disposed when done.
+        /// </summary>
+        public View GetItems()
+        {
+            return new View(this);
+        }
+
+        /// <summary>
+        /// A copy of a list's items, to go through and dispose.
+        /// </summary>
+        public sealed class View : IEnumerable<T>, IDisposable
+        {
+            private readonly List<T> m_Items;
+
+            public View(IEnumerable<T> _items)
+            {
+                m_Items = new List<T>(_items);
+            }
+
+            public IEnumerator<T> GetEnumerator()
+            {
+                return m_Items.GetEnumerator();
+            }
+
+            global::System.Collections.IEnumerator global::System.Collections.IEnumerable.GetEnumerator()
+            {
+                return GetEnumerator();
+            }
+
+            public void Dispose()
+            {
+                m_Items.Clear();
+            }
         }
 
         public void DebugPrintToConsole()

@@ -14,11 +14,21 @@ namespace Assets.Scripts.Mission.Logic
         {
             public AffectedNpc(NpcCharacter _npc, float _distance)
             {
+                Npc = _npc;
+                Distance = _distance;
             }
 
             public NpcCharacter Npc { private set; get; }
 
             public float Distance { private set; get; }
+
+            /// <summary>
+            /// Nearest first
+            /// </summary>
+            public int CompareTo(AffectedNpc _other)
+            {
+                return _other == null ? -1 : Distance.CompareTo(_other.Distance);
+            }
         }
 
         public class Zone

@@ -8,7 +8,6 @@ using Assets.Scripts.Mission.UI;
 using Assets.Scripts.Mission.Utilities;
 using UnityEngine;
 using SolraDor.Messenger;
-using Matrix = SharedEnvironmentLib.Geometry.Matrix;
 using SharedDataLib.Mission;
 using System.Timers;
 using SharedDataLib.Mission.Enums;
@@ -25,6 +24,11 @@ namespace Assets.Scripts.Mission.Logic.Components
     public class Escort : TurnUpdateableComponent, IAnimatorEventListener
     {
         private const float TimeLeftInvalid = -1f;
+
+        public bool OnAnimatorEvent(AnimatorEvent _event)
+        {
+            return false;
+        }
 
         /// <summary>
         /// Makes sure enemies in range wait for a while and also to check if
