@@ -32,6 +32,7 @@ public abstract class MissionBase<TData> : MissionMonoBehaviour where TData : Mi
     /// </summary>
     public override void OnPostRead(MissionBaseData _nodeData)
     {
+        base.OnPostRead(_nodeData);
         m_data = _nodeData as TData;
     }
 
