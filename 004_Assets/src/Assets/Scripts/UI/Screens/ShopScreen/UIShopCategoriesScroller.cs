@@ -92,7 +92,7 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
         private void OnChangeCategoryTweensFinished()
         {
             Debug.Log(LogHelpers.CreateMethodCallString(this, ""));
-            if (m_currentDataNode.Category == EShopCategory.HC && ShopManager.HardCurrencyShopRefreshRequired)
+            if (m_currentDataNode.Category == EShopCategory.Shopcat_HcPackage && ShopManager.HardCurrencyShopRefreshRequired)
             {
                 ShopManager.HardCurrencyShopRefreshRequired = false;
                 m_parent.SwitchToNextCategory();

@@ -114,7 +114,7 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
                     case EShopCategory.HIRELING:
                         Log.Warning("Trying to receive ProductPricing items from wrong shop = " + _scn.Category);
                         break;
-                    case EShopCategory.HC:
+                    case EShopCategory.Shopcat_HcPackage:
                         break;
                     default:
                         {

@@ -1,9 +1,7 @@
 using UnityEngine;
 
 
-using Assets.Scripts.Mission.Cache;
 using static Assets.Scripts.Mission.Definitions.SkillData;
-using Assets.Scripts.Mission.Definitions.SkillData.Passive;
 using Assets.Scripts.Mission.Logic.Stats;
 using static Assets.Scripts.Mission.Logic.Stats.StatTypes;
 using Assets.Scripts.UI.Localization;
