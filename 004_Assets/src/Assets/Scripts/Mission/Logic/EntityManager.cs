@@ -14,7 +14,7 @@ using ConditionsMetadataInjector = Assets.Scripts.Mission.Logic.StateMachines.Ga
 
 namespace Assets.Scripts.Mission.Logic
 {
-    public class EntityManager : IEntityManager
+    public partial class EntityManager : IEntityManager
     {
         public delegate void EntityRegistrationDelegate(IEntity sender);
 
@@ -119,6 +119,10 @@ namespace Assets.Scripts.Mission.Logic
             }
             else
             {
+                if (m_maximumId + 1 >= MaximumSize)
+                {
+                    throw new InvalidOperationException("EntityManager: more than " + (MaximumSize - 1) + " entities");
+                }
                 // slot 0 stays free: it is the invalid id's
                 slot = ++m_maximumId;
             }

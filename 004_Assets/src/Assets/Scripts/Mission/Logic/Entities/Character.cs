@@ -1,13 +1,14 @@
 using System.Collections.Generic;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.States;
+using Assets.Scripts.Mission.Logic.StateMachines;
 
 namespace Assets.Scripts.Mission.Logic.Entities
 {
     /// <summary>
     /// A character of the mission: its definition, stats and state machines
     /// </summary>
-    public abstract class Character : GameEntity, ICharacterDefinitionCarrier, ICharacterStatsCarrier, ICharacterStateMachinesCarrier, IStateMachinesCarrier
+    public abstract class Character : GameEntity, ICharacterDefinitionCarrier, ICharacterStatsCarrier, ICharacterStateMachinesCarrier, IStateMachinesCarrier, ICheckedGameEntity
     {
         /// <summary>
         /// The transform of the character's GameObject; null while none is attached.
@@ -27,9 +28,50 @@ namespace Assets.Scripts.Mission.Logic.Entities
         }
 
         /// <summary>
+        /// Whether the character's vitality is dead.
+        /// </summary>
+        public bool IsDead
+        {
+            get
+            {
+                var carrier = this as ICharacterVitalityCarrierEntity;
+                var vitality = carrier != null && carrier.CharacterVitalityCarrier != null ? carrier.CharacterVitalityCarrier.CharacterVitality : null;
+                return vitality != null && vitality.CurrentStateType == EStateType.Character_Dead;
+            }
+        }
+
+        /// <summary>
         /// The id of this character instance.
         /// </summary>
         public EntityId InstanceId { get { return Id; } }
+
+        /// <summary>
+        /// Reach, in metres, of the ray cast forward from the character.
+        /// </summary>
+        private const float RaycastForwardRange = 2f;
+
+        /// <summary>
+        /// What a ray cast forward from the character (1 m above its feet) meets within reach; the end of the reach
+        /// when it meets nothing.
+        /// </summary>
+        public EntityRaycastHit RaycastForwardEntity
+        {
+            get
+            {
+                UnityEngine.Transform transform = Transform;
+                if (transform == null)
+                {
+                    return new EntityRaycastHit(Position);
+                }
+                UnityEngine.Vector3 origin = transform.position + transform.up;
+                UnityEngine.RaycastHit hit;
+                if (UnityEngine.Physics.Raycast(origin, transform.forward, out hit, RaycastForwardRange))
+                {
+                    return new EntityRaycastHit(hit.point);
+                }
+                return new EntityRaycastHit(origin + transform.forward * RaycastForwardRange);
+            }
+        }
 
         /// <summary>
         /// The character as the game entity it is.
