@@ -302,6 +302,7 @@ namespace Assets.Scripts.UI.ScreenManager
         private void OnScreenChanged()
         {
             UpdateScreenList();
+            Tutorial.ScreenController.screens.SetCurrentScreen(CurrentScreen != null ? CurrentScreen.ID : EScreenID.Invalid);
         }
 
         private void OnScreenPopped()
