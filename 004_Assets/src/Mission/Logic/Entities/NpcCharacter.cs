@@ -35,14 +35,14 @@ namespace Assets.Scripts.Mission.Logic.Entities
         }
 
         /// <summary>
-        /// The NPC's awareness of the player (an aware NPC's awareness state machine; null for the others).
+        /// The NPC's awareness of the player (the awareness state machine of an aware NPC or an enemy; null for the others).
         /// </summary>
         public CharacterAwareness Awareness
         {
             get
             {
-                var aware = this as AwareInteractionCharacter;
-                return aware != null && aware.AwareInteractionCharacterStateMachines != null ? aware.AwareInteractionCharacterStateMachines.CharacterAwareness : null;
+                var carrier = CharacterStateMachines as ICharacterAwarenessCarrier;
+                return carrier != null ? carrier.CharacterAwareness : null;
             }
         }
 

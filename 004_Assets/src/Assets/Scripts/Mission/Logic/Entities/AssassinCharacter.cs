@@ -254,6 +254,16 @@ namespace Assets.Scripts.Mission.Logic.Entities
 
         #endregion
 
+        /// <summary>
+        /// Makes the assassin carry its state machines (the component of the concrete assassin, the player's or a hireling's).
+        /// </summary>
+        protected void SetStateMachines(AssassinCharacterStateMachines _stateMachines)
+        {
+            AssassinCharacterStateMachines = _stateMachines;
+            CharacterStateMachines = _stateMachines;
+            AddComponent(_stateMachines);
+        }
+
         public void InvokeCharacterDied()
         {
             if (CharacterDied != null)

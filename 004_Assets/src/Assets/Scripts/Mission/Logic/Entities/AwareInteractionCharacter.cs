@@ -25,6 +25,21 @@ namespace Assets.Scripts.Mission.Logic.Entities
 
         public event CharacterDiedEventHandler CharacterDied;
 
+        public AwareInteractionCharacter()
+            : this(new AwareInteractionCharacterStateMachines())
+        {
+        }
+
+        /// <summary>
+        /// Makes the character carry its state machines (an enemy's are its own kind).
+        /// </summary>
+        protected AwareInteractionCharacter(CharacterStateMachines _stateMachines)
+        {
+            InteractionCharacterStateMachines = _stateMachines as InteractionCharacterStateMachines;
+            CharacterStateMachines = _stateMachines;
+            AddComponent(_stateMachines);
+        }
+
         public AwareInteractionCharacterStats AwareInteractionCharacterStats
         {
             get { return InteractionCharacterStats as AwareInteractionCharacterStats; }

@@ -12,6 +12,12 @@ namespace Assets.Scripts.Mission.Logic.Entities
 
         public EnemyCharacterStateMachines EnemyCharacterStateMachines { get; protected set; }
 
+        public EnemyCharacter()
+            : base(new EnemyCharacterStateMachines())
+        {
+            EnemyCharacterStateMachines = (EnemyCharacterStateMachines)CharacterStateMachines;
+        }
+
         /// <summary>
         /// The awareness states in which an enemy suspects the player (its witness raises the player's notoriety).
         /// </summary>

@@ -9,6 +9,12 @@ namespace Assets.Scripts.Mission.Logic.Entities
     {
         public HirelingCharacterStateMachines HirelingCharacterStateMachines { private set; get; }
 
+        public HirelingCharacter()
+        {
+            HirelingCharacterStateMachines = new HirelingCharacterStateMachines();
+            SetStateMachines(HirelingCharacterStateMachines);
+        }
+
         public override AssassinInteraction AssassinInteraction { protected set; get; }
     }
 }

@@ -10,6 +10,12 @@ namespace Assets.Scripts.Mission.Logic.Entities
     {
         public PlayerCharacterStateMachines PlayerCharacterStateMachines { private set; get; }
 
+        public PlayerCharacter()
+        {
+            PlayerCharacterStateMachines = new PlayerCharacterStateMachines();
+            SetStateMachines(PlayerCharacterStateMachines);
+        }
+
         public PlayerEventHandler PlayerEventHandler { private set; get; }
 
 

@@ -80,6 +80,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
             AddState(EStateType.CharacterAlertLevel_Exposed);
             InitializeStates();
             InitialState = Neutral.s_cState.StateType;
+            RegisteredInteraction = EInteractionReason.none;
         }
 
         /// <summary>
