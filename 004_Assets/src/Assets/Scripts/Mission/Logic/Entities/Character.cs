@@ -16,6 +16,16 @@ namespace Assets.Scripts.Mission.Logic.Entities
         public UnityEngine.Transform Transform { get { return GameObject != null ? GameObject.transform : null; } }
 
         /// <summary>
+        /// The character's frame in the world: its position, its forward and its right direction.
+        /// </summary>
+        public CraftDesc Craft { get { return new CraftDesc(Transform); } }
+
+        /// <summary>
+        /// The character's body as physics sees it (its capsule's height).
+        /// </summary>
+        public CharacterPhysics Physics { get { return new CharacterPhysics(GameObject != null ? GameObject.GetComponent<UnityEngine.CapsuleCollider>() : null); } }
+
+        /// <summary>
         /// Where a first-person view of the character would be: its head bone when its Animator has one, else its transform.
         /// </summary>
         public UnityEngine.Transform SimulatedFirstPersonTransform
