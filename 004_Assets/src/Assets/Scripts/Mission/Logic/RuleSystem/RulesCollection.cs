@@ -95,6 +95,23 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem
             }
         }
 
+        /// <summary>
+        /// The rules of the collection, in the order of their rule type ids.
+        /// </summary>
+        public IEnumerable<IRule> Rules
+        {
+            get
+            {
+                foreach (IRule rule in this.m_RulesPerType)
+                {
+                    if (rule != null)
+                    {
+                        yield return rule;
+                    }
+                }
+            }
+        }
+
         public RulesCollection(ReadOnlyCollection<RulesCollection.RuleParamPair> _rules)
             : this(new BBList<RulesCollection.RuleParamPair>(_rules))
         {

@@ -10,6 +10,14 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
 {
         public abstract class ApproachSkillRuleBase : SkillRuleBase<AssassinCharacter>, IRule, ISkillRule, IApproachSkillRule
         {
+            /// <summary>
+            /// The rule that the definition describes, with its parameters.
+            /// </summary>
+            protected ApproachSkillRuleBase(global::Assets.Scripts.Mission.Definitions.RuleData.IRuleDefinition _definition, global::System.Collections.Generic.IEnumerable<float> _parameters)
+                : base(_definition, _parameters)
+            {
+            }
+
             public float ApproachMaxDistance
             {
                 get { return this.ApproachDefinition.MaxDistance; }

@@ -10,6 +10,14 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
 {
     public abstract class AssassinationRuleBase : ApproachSkillRuleBase, IRule, IEnforceableRule
     {
+        /// <summary>
+        /// The rule that the definition describes, with its parameters.
+        /// </summary>
+        protected AssassinationRuleBase(global::Assets.Scripts.Mission.Definitions.RuleData.IRuleDefinition _definition, global::System.Collections.Generic.IEnumerable<float> _parameters)
+            : base(_definition, _parameters)
+        {
+        }
+
         private void EnemiesInRangeCollector(AssassinCharacter _entity, IBuffedStatsCollectionHandle _stats, EntityId _targetEntityId, IEntityIdSkillPayload _entityIdSkillPayload, BBList<EntityId> _targetEntityIds)
         {
         }

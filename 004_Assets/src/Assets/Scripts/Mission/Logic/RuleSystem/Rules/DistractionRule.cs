@@ -6,6 +6,14 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
 {
     public class DistractionRule : SkillRuleBase<PlayerCharacter>
     {
+        /// <summary>
+        /// The rule that the definition describes, with its parameters.
+        /// </summary>
+        public DistractionRule(global::Assets.Scripts.Mission.Definitions.RuleData.IRuleDefinition _definition, global::System.Collections.Generic.IEnumerable<float> _parameters)
+            : base(_definition, _parameters)
+        {
+        }
+
         private const ETriggerCategoryFlags CatDistraction = ETriggerCategoryFlags.Roaming | ETriggerCategoryFlags.BeingChased;
 
         private const ETriggerCategoryFlags CatSweetMusic = ETriggerCategoryFlags.HidingInObject | ETriggerCategoryFlags.HidingInPatrol;

@@ -5,6 +5,14 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
 {
     public class FanOfKnivesRule : SkillRuleBase<PlayerCharacter>
     {
+        /// <summary>
+        /// The rule that the definition describes, with its parameters.
+        /// </summary>
+        public FanOfKnivesRule(global::Assets.Scripts.Mission.Definitions.RuleData.IRuleDefinition _definition, global::System.Collections.Generic.IEnumerable<float> _parameters)
+            : base(_definition, _parameters)
+        {
+        }
+
         private struct Target
         {
             public EnemyCharacter Enemy

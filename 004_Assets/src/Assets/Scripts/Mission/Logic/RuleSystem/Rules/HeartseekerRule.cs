@@ -8,6 +8,14 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
 {
         public class HeartseekerRule : PassiveStatModifierRuleBase<PlayerCharacter>
         {
+            /// <summary>
+            /// The rule that the definition describes, with its parameters.
+            /// </summary>
+            public HeartseekerRule(global::Assets.Scripts.Mission.Definitions.RuleData.IRuleDefinition _definition, global::System.Collections.Generic.IEnumerable<float> _parameters)
+                : base(_definition, _parameters)
+            {
+            }
+
             static HeartseekerRule()
             {
                 HeartseekerRule.ThisSkillType = new Enum<SkillTypes>(SkillTypes.Heartseeker);

@@ -7,6 +7,14 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
 {
     public abstract class MaxHealthRuleBase : PassiveStatModifierRuleBase<PlayerCharacter>
     {
+        /// <summary>
+        /// The rule that the definition describes, with its parameters.
+        /// </summary>
+        protected MaxHealthRuleBase(global::Assets.Scripts.Mission.Definitions.RuleData.IRuleDefinition _definition, global::System.Collections.Generic.IEnumerable<float> _parameters)
+            : base(_definition, _parameters)
+        {
+        }
+
         protected abstract CustomBuffGenerator<float> AddMaxHealthEffect();
       
         protected readonly CustomBuffGenerator<float> m_Generator;

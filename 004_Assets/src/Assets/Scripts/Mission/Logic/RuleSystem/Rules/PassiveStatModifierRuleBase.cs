@@ -9,6 +9,14 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
 {
     public abstract class PassiveStatModifierRuleBase<T> : RuleBase<T> where T : Character, IRulesCarrier, ISkillsCarrier
     {
+        /// <summary>
+        /// The rule that the definition describes, with its parameters.
+        /// </summary>
+        protected PassiveStatModifierRuleBase(global::Assets.Scripts.Mission.Definitions.RuleData.IRuleDefinition _definition, global::System.Collections.Generic.IEnumerable<float> _parameters)
+            : base(_definition, _parameters)
+        {
+        }
+
         public CustomBuffGeneratorBase BuffGenerator
         {
             get

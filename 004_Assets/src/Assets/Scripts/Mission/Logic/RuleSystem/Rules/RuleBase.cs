@@ -136,8 +136,23 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
                 }
             }
 
+            /// <summary>
+            /// Adds the rule's effects that match the entity (their categories and conditions) to the cumulated effects; an entity of another kind gets none.
+            /// </summary>
             public void Apply(IRulesCarrier _entity, BBList<IEffect> _cumulatedEffects)
             {
+                if (!(_entity is T))
+                {
+                    return;
+                }
+                T entity = (T)_entity;
+                foreach (ITrigger trigger in this.m_Triggers)
+                {
+                    this.PrepareTrigger(entity, trigger);
+                }
+                BBList<IEffect> unfilteredEffects = new BBList<IEffect>();
+                this.ApplyInternal(entity, unfilteredEffects);
+                this.FilterEffects(entity, unfilteredEffects, _cumulatedEffects);
             }
 
             protected virtual void PrepareTrigger(T _entity, ITrigger _trigger)
@@ -148,8 +163,16 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
             {
             }
 
+            /// <summary>
+            /// Readies each of the rule's effects for the entity and lists them.
+            /// </summary>
             protected virtual void ApplyInternal(T _entity, BBList<IEffect> _unfilteredEffects)
             {
+                foreach (IEffect effect in this.m_Effects)
+                {
+                    this.PrepareEffect(_entity, effect);
+                    _unfilteredEffects.Add(effect);
+                }
             }
 
             protected static void AddRuleStats(RuleDefinition _definition, IEnumerable<EStatType> _statTypes)
@@ -158,14 +181,32 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
 
             protected void FilterEffects(T _entity, IList<IEffect> _sourceEffects, BBList<IEffect> _cumulatedEffects)
             {
+                this.FilterEffects(_entity, _sourceEffects, _cumulatedEffects, new BBList<Predicate<IEffect, IRulesCarrier>>());
             }
 
             protected void FilterEffects(T _entity, IList<IEffect> _sourceEffects, BBList<IEffect> _cumulatedEffects, Predicate<IEffect, IRulesCarrier> _effectCondition)
             {
+                BBList<Predicate<IEffect, IRulesCarrier>> effectConditions = new BBList<Predicate<IEffect, IRulesCarrier>>();
+                effectConditions.Add(_effectCondition);
+                this.FilterEffects(_entity, _sourceEffects, _cumulatedEffects, effectConditions);
             }
 
+            /// <summary>
+            /// Keeps the effects whose categories match the entity and that pass their own predicate and each condition.
+            /// </summary>
             private void FilterEffects(T _entity, IList<IEffect> _sourceEffects, BBList<IEffect> _cumulatedEffects, BBList<Predicate<IEffect, IRulesCarrier>> _effectConditions)
             {
+                foreach (IEffect effect in _sourceEffects)
+                {
+                    if (!effect.GetIsCategoryMatching(_entity) || (effect.Predicate != null && !effect.Predicate(effect, _entity)))
+                    {
+                        continue;
+                    }
+                    if (_effectConditions.TrueForAll(_condition => _condition == null || _condition(effect, _entity)))
+                    {
+                        _cumulatedEffects.Add(effect);
+                    }
+                }
             }
         }
 }

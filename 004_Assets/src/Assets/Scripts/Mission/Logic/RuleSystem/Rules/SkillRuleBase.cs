@@ -10,6 +10,14 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
 {
     public abstract class SkillRuleBase<T> : RuleBase<T>, IRule, ISkillRule where T : IRulesCarrier, ISkillsCarrier
     {
+        /// <summary>
+        /// The rule that the definition describes, with its parameters.
+        /// </summary>
+        protected SkillRuleBase(global::Assets.Scripts.Mission.Definitions.RuleData.IRuleDefinition _definition, global::System.Collections.Generic.IEnumerable<float> _parameters)
+            : base(_definition, _parameters)
+        {
+        }
+
         private readonly MaximumTriggeredSkillsTrigger<T, ISkillPayload> m_MaximumTriggeredSkillsTrigger;
 
         public Enum<SkillTypes> SkillType
