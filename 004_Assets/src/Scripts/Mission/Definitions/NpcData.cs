@@ -317,6 +317,14 @@ namespace Assets.Scripts.Mission.Definitions
 			#endregion Properties
 
 			#region Methods
+			/// <summary>
+			/// A copy of the definition for one more instance of the NPC (an NPC spawned in the mission).
+			/// </summary>
+			public NpcDefinition CloneForInstance()
+			{
+				return (NpcDefinition)MemberwiseClone();
+			}
+
 			protected sealed override void PostConstructor()
 			{
 				m_entityType |= EType.Thief;

@@ -110,9 +110,56 @@ public class MissionLogic : Singleton<MissionLogic>
             return m_entities.TryGetValue(_id, out entity) ? entity : null;
         }
 
+        /// <summary> Registers an entity made by the mission itself (not from a level object). </summary>
+        public void Add(IEntity _entity)
+        {
+            m_entities[_entity.Id] = _entity;
+        }
+
         public void Clear()
         {
             m_entities.Clear();
+        }
+    }
+
+    /// <summary>
+    /// The entities an AI pass is asked to process on its next run, out of turn (a newly spawned NPC).
+    /// </summary>
+    public class AiProcessor
+    {
+        private readonly List<IEntity> m_demanded = new List<IEntity>();
+
+        /// <summary> Asks for the entity to be processed on the next run. </summary>
+        public void DemandProcessing(IEntity _entity)
+        {
+            if (_entity != null && !m_demanded.Contains(_entity))
+            {
+                m_demanded.Add(_entity);
+            }
+        }
+
+        /// <summary> The entities asked for since the last run; the demands are cleared. </summary>
+        public List<IEntity> TakeDemands()
+        {
+            List<IEntity> demanded = new List<IEntity>(m_demanded);
+            m_demanded.Clear();
+            return demanded;
+        }
+    }
+
+    /// <summary>
+    /// The mission's AI passes: the situation each NPC is in and what it perceives.
+    /// </summary>
+    public class MissionAi
+    {
+        public AiProcessor SituationUpdater { private set; get; }
+
+        public AiProcessor PerceptionCollector { private set; get; }
+
+        public MissionAi()
+        {
+            SituationUpdater = new AiProcessor();
+            PerceptionCollector = new AiProcessor();
         }
     }
 
@@ -168,6 +215,9 @@ public class MissionLogic : Singleton<MissionLogic>
     /// <summary> Where the player's input goes. </summary>
     public InputDispatcher Input { private set; get; }
 
+    /// <summary> The mission's AI passes. </summary>
+    public MissionAi AI { private set; get; }
+
     /// <summary> The camera the mission is seen through (the main camera unless one is set). </summary>
     public UnityEngine.Camera CurrentCamera
     {
@@ -187,6 +237,7 @@ public class MissionLogic : Singleton<MissionLogic>
         EntityRoot = new EntityContainer();
         Random = new System.Random();
         Input = new InputDispatcher();
+        AI = new MissionAi();
     }
 
     #endregion // CONSTRUCTION

@@ -44,6 +44,14 @@ namespace Assets.Scripts.Mission.Logic.Components
         }
 
         /// <summary>
+        /// The state machine of the type, as T; null when there is none.
+        /// </summary>
+        public T GetStateMachine<T>(EStateMachineType _type) where T : class, IStateMachine
+        {
+            return _type > EStateMachineType.Invalid && _type < EStateMachineType.Count ? m_StateMachinesByType[(int)_type] as T : null;
+        }
+
+        /// <summary>
         /// Takes the entity the machines belong to from the wrapper; the subclasses then add their machines.
         /// </summary>
         public override void Attach(EntityWrapperComponent _wrapperComponent)

@@ -30,6 +30,12 @@ namespace Assets.Scripts.Mission.Logic.Entities
             public Quaternion Orientation { set; private get; }
             public Vector3 RandomOffset { set; private get; }
             public EntityId EntityId { set; private get; }
+
+            /// <summary> The spot (bench) the seat is offered on; InvalidId while the seat is not offered. </summary>
+            public EntityId SpotEntity { get; set; } = EntityId.InvalidId;
+
+            /// <summary> The character sitting on the seat; InvalidId while it is free. </summary>
+            public EntityId OccupiedBy { get; set; } = EntityId.InvalidId;
             #endregion
         }
 
@@ -46,6 +52,17 @@ namespace Assets.Scripts.Mission.Logic.Entities
 
         #region Instance Properties
         public int AssassinationStartTurn { set { } }
+
+        /// <summary> The bench's component in the level (where it is and where one sits). </summary>
+        public Assets.Scripts.Mission.Motion.Hotspots.BenchComponent SpotComponent
+        {
+            get { return GameObject != null ? GameObject.GetComponent<Assets.Scripts.Mission.Motion.Hotspots.BenchComponent>() : null; }
+        }
+        #endregion
+
+        #region Events
+        /// <summary> Raised when a seat of the bench is offered, taken or left. </summary>
+        public event System.Action<Seat> SpotsChanged;
         #endregion
 
         public void SetSeat(ESeats _seat, Vector3 _position, Quaternion _orientation)

@@ -6,7 +6,7 @@ namespace Assets.Scripts.Mission.Logic.Entities
     /// <summary>
     /// An aware character that fights the player
     /// </summary>
-    public class EnemyCharacter : AwareInteractionCharacter, IEnemyNpcStatsCarrier, IEnemyCharacterStateMachinesCarrier
+    public partial class EnemyCharacter : AwareInteractionCharacter, IEnemyNpcStatsCarrier, IEnemyCharacterStateMachinesCarrier
     {
         public EnemyNpcStats EnemyNpcStats { get; protected set; }
 

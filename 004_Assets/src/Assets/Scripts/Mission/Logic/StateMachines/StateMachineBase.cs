@@ -33,8 +33,13 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
         protected StateMachineBase()
         {
-            EStateMachineType type;
-            Type = Enum.TryParse(GetType().Name, out type) ? type : EStateMachineType.Invalid;
+            // the machine's type: its class's name, or the nearest base class's that names one
+            EStateMachineType type = EStateMachineType.Invalid;
+            for (System.Type machineType = GetType(); machineType != null && !Enum.TryParse(machineType.Name, out type); machineType = machineType.BaseType)
+            {
+                type = EStateMachineType.Invalid;
+            }
+            Type = type;
             InitialState = EStateType.Invalid;
         }
 

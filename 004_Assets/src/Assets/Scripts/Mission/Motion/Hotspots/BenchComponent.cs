@@ -7,5 +7,10 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
     /// </summary>
     public class BenchComponent : MonoBehaviour
     {
+        /// <summary> Where one sits on the bench, in the level. </summary>
+        public Vector3 SitSpot
+        {
+            get { return transform.position; }
+        }
     }
 }

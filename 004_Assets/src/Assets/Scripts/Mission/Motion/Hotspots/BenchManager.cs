@@ -50,11 +50,11 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
         }
 
         private BBDictionary<EntityId,Bench.Seat> m_EntitiesOnBenches; 
-        private BBList<NpcDefinition> m_npcTypes; 
+        private BBList<NpcData.NpcDefinition> m_npcTypes; 
 
         protected override void CreateObject(GameObject _go)
         {
-            m_npcTypes = new BBList<NpcDefinition>();
+            m_npcTypes = new BBList<NpcData.NpcDefinition>();
             m_EntitiesOnBenches = new BBDictionary<EntityId, Bench.Seat>();
 
             var benchComponents = _go.GetComponentsInChildren<BenchComponent>();
@@ -102,7 +102,7 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
 
             CollectExistingNpcTypes();
 
-            NpcDefinition selectedNpcType;
+            NpcData.NpcDefinition selectedNpcType;
 
             if (m_npcTypes.Count == 0)
             {

@@ -12,7 +12,7 @@ public class EnemyCharacterStateMachines : CharacterStateMachines, ICharacterAwa
   {
     base.Attach(_wrapperComponent);
     CharacterAwareness = Add(new CharacterAwareness());
-    CharacterCondition = Add(new CharacterCondition());
+    CharacterCondition = Add(new Entities.EnemyCharacter.EnemyReactionStateMachine());
     EnemyMain = Add(new EnemyMain());
   }
 

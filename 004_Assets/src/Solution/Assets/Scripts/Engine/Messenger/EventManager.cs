@@ -48,6 +48,12 @@ namespace SolraDor.Messenger
             }
         }
 
+        /// <summary> Hands an event to its listeners (delivered as it is posted). </summary>
+        public void QueueEvent<T>(T _event)
+        {
+            Post(_event);
+        }
+
         /// <summary> Delivers the event to the listeners of its type. </summary>
         public void Post<T>(T _event)
         {

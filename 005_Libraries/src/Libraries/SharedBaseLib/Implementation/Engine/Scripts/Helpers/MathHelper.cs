@@ -32,6 +32,22 @@ namespace SolraDor
             return _vector.normalized;
         }
 
+        /// <summary>
+        /// The cosine of an angle given in degrees.
+        /// </summary>
+        public static float DegCos(float _degrees)
+        {
+            return (float)System.Math.Cos(_degrees * System.Math.PI / 180.0);
+        }
+
+        /// <summary>
+        /// The sine of an angle given in degrees.
+        /// </summary>
+        public static float DegSin(float _degrees)
+        {
+            return (float)System.Math.Sin(_degrees * System.Math.PI / 180.0);
+        }
+
         #endregion Methods
     } // class MathHelper
 } // namespace SolraDor
