@@ -27,6 +27,10 @@ namespace Assets.Scripts.Database
 
 		public UnityResource BackgroundScreen
 		{
+			get
+			{
+				return m_BackgroundScreen;
+			}
 			set
 			{
 				m_BackgroundScreen = value;
@@ -35,6 +39,10 @@ namespace Assets.Scripts.Database
 
 		public ELogoType LogoType
 		{
+			get
+			{
+				return m_LogoType;
+			}
 			set
 			{
 				m_LogoType = value;
@@ -43,6 +51,10 @@ namespace Assets.Scripts.Database
 
 		public EAlignment Alignment
 		{
+			get
+			{
+				return m_Alignment;
+			}
 			set
 			{
 				m_Alignment = value;

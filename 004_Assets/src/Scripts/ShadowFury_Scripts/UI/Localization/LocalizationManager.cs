@@ -142,7 +142,16 @@ namespace Assets.Scripts.UI.Localization
             if (!long.TryParse(_id, out m_id))
                 m_id = SharedBaseLib.BBSerialization.CacheDataSerializer.GetStaticHashCode(_id);
         }
+
+        /// <summary>The id of the key in a string table: the id of "TABLE_KEY".</summary>
+        public StringId(string _table, string _key)
+            : this(_table + "_" + _key)
+        {
+        }
         #endregion
+
+        /// <summary>The string table of the popup texts.</summary>
+        public const string SIT_POPUP = "POPUP";
 
         public bool Valid { get { return m_id != 0; } }
 

@@ -199,4 +199,96 @@ public partial class BlendImagesInDownloadScreen : MonoBehaviour
     {
         m_SupportTexture.pivot = UIWidget.Pivot.Bottom;
     }
+    private const int k_TipsOfTheDayCount = 10;
+
+    // note: the tips are the localized texts LOADING_TIP_1 .. LOADING_TIP_n, shown in a random order
+    private void GetTips()
+    {
+        m_tipsOfTheDayList.Clear();
+        for (int i = 1; i <= k_TipsOfTheDayCount; ++i)
+        {
+            m_tipsOfTheDayList.Insert(Random.Range(0, m_tipsOfTheDayList.Count + 1), i);
+        }
+        m_currentTip = 0;
+        SetTipOfTheDay();
+    }
+
+    // note: shows the next tip, once its tween is done
+    private void SetTipOfTheDay()
+    {
+        if (m_tipsOfTheDayList == null || m_tipsOfTheDayList.Count == 0)
+        {
+            SetTipOfTheDay(string.Empty);
+            return;
+        }
+        m_currentTip = (m_currentTip + 1) % m_tipsOfTheDayList.Count;
+        SetTipOfTheDay(new Assets.Scripts.UI.Localization.StringId("LOADING_TIP_" + m_tipsOfTheDayList[m_currentTip]).GetLocalizedString());
+    }
+
+    // note: the download screens of the game database, one after the other, with their alignment and logo
+    private void SetTextures()
+    {
+        if (imagePackageList.Count == 0)
+        {
+            Startup startup = FindObjectOfType<Startup>();
+            Database.GameDB.SubDB screens = startup != null && startup.GameDB != null ? startup.GameDB.GetSubDB(typeof(DownloadScreenDef)) : null;
+            if (screens != null)
+            {
+                foreach (Database.DBEntry entry in screens.m_data.Values)
+                {
+                    DownloadScreenDef def = entry as DownloadScreenDef;
+                    if (def != null)
+                    {
+                        imagePackageList.Add(new ImagePackage
+                        {
+                            logoType = def.LogoType,
+                            alignment = def.Alignment,
+                            imageResource = def.BackgroundScreen,
+                            Image = def.BackgroundScreen != null && def.BackgroundScreen.IsLoaded() ? def.BackgroundScreen.GetObject<Texture>() : null
+                        });
+                    }
+                }
+            }
+            if (imagePackageList.Count == 0)
+            {
+                return;
+            }
+        }
+
+        m_textureIndexOne = (m_textureIndexOne + 1) % imagePackageList.Count;
+        ImagePackage package = imagePackageList[m_textureIndexOne];
+        m_TextureOne.mainTexture = package.Image;
+        switch (package.alignment)
+        {
+            case DownloadScreenDef.EAlignment.Top:
+                SetTopAlignmentForMainTexture();
+                break;
+            case DownloadScreenDef.EAlignment.Bottom:
+                SetBottomAlignmentForMainTexture();
+                break;
+            default:
+                SetCenterAlignmentForMainTexture();
+                break;
+        }
+
+        bool blackLogo = package.logoType == DownloadScreenDef.ELogoType.Black;
+        if (m_blackLogoActive != blackLogo)
+        {
+            m_blackLogoActive = blackLogo;
+            if (blackLogo)
+            {
+                m_blackLogo.PlayForward();
+                m_whiteLogo.PlayReverse();
+            }
+            else
+            {
+                m_blackLogo.PlayReverse();
+                m_whiteLogo.PlayForward();
+            }
+        }
+
+        m_tweenOne.ResetToBeginning();
+        EventDelegate.Set(m_tweenOne.onFinished, TweenOneFinished);
+        m_tweenOne.PlayForward();
+    }
 }
