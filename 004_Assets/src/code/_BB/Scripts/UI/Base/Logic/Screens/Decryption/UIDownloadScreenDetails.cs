@@ -124,6 +124,19 @@ namespace Assets.Scripts.UI
             }
         }
 
+        // note: shows or hides the screen's widgets (the images, the progress and the legal texts)
+        private void SetWidgetsEnabled(bool _enabled)
+        {
+            foreach (UIWidget widget in GetComponentsInChildren<UIWidget>(true))
+            {
+                widget.enabled = _enabled;
+            }
+            if (m_BlendImagesComponent != null)
+            {
+                m_BlendImagesComponent.gameObject.SetActive(_enabled);
+            }
+        }
+
         private void HideProgress()
         {
             m_progressLabel.enabled = false;
