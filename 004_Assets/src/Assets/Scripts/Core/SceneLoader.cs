@@ -132,7 +132,7 @@ namespace Assets.Scripts.Mission
                 if (rootData != null)
                 {
                     SceneName = rootData.MissionDesc.Scene;
-                    if (CurrentMissionDescription == null)
+                    if (CurrentMissionDescription == null || CurrentMissionDescription.BaseName != rootData.MissionDesc.BaseName)
                     {
                         CurrentMissionDescription = new FensaZa.Provider.MissionList.MissionDescExt(rootData.MissionDesc);
                     }
