@@ -6,6 +6,7 @@ using Assets.Scripts.Mission.UI;
 using Assets.Scripts.UI.Ingame.Behaviours;
 using SharedDataLib.Mission.Reward;
 using SpawnPoint = AcierProtocol.SpawnPoint;
+using Assets.Scripts.UI;
 
 namespace Assets.Scripts.Mission.HUD
 {
@@ -13,6 +14,10 @@ namespace Assets.Scripts.Mission.HUD
     {
         #region Fields
         private UIDebriefingBehaviour m_debriefingBehaviour;
+
+        public override UIScreenWidgetManager.EUiScreenWidget ScreenWidgetType { get { return UIScreenWidgetManager.EUiScreenWidget.Debriefing; } }
+
+        public override UIBaseBehaviour Details { get { return m_debriefingBehaviour; } }
         private bool m_isWaitingForPopup;
         private float m_showDebrifingTimer;
         #endregion Fields

@@ -5,6 +5,7 @@ using Assets.Scripts.Mission.UI;
 using Assets.Scripts.Quest.Debug;
 using Assets.Scripts.UI.Ingame.Behaviours;
 using UnityEngine;
+using Assets.Scripts.UI;
 
 namespace Assets.Scripts.Mission.HUD
 {
@@ -12,6 +13,10 @@ namespace Assets.Scripts.Mission.HUD
     {
         #region Fields
         private UIMissionIntroductionBehaviour m_missionIntroductionBehaviour;
+
+        public override UIScreenWidgetManager.EUiScreenWidget ScreenWidgetType { get { return UIScreenWidgetManager.EUiScreenWidget.MissionIntroduction; } }
+
+        public override UIBaseBehaviour Details { get { return m_missionIntroductionBehaviour; } }
         private AnimationEventListener m_listener;
         #endregion Fields
         

@@ -4,6 +4,7 @@ using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.UI.Ingame;
 using Assets.Scripts.UI.Ingame.Behaviours;
 using SolraDor.Messenger;
+using Assets.Scripts.UI;
 
 namespace Assets.Scripts.Mission.HUD
 {
@@ -11,6 +12,10 @@ namespace Assets.Scripts.Mission.HUD
     {
         #region Fields
         private UIMovementBehaviour m_movementBehaviour;
+
+        public override UIScreenWidgetManager.EUiScreenWidget ScreenWidgetType { get { return UIScreenWidgetManager.EUiScreenWidget.Movement; } }
+
+        public override UIBaseBehaviour Details { get { return m_movementBehaviour; } }
         private float m_delayWalkRunUpdateTimer;
 		private Enum<SkillTypes> m_skillFleeFromCombat = new Enum<SkillTypes>(SkillTypes.FleeFromCombat, 2);
         private bool m_hideMovementController;

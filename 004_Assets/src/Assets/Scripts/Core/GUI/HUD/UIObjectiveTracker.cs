@@ -3,12 +3,17 @@ using Assets.Scripts.Mission.UI;
 using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.UI.Ingame.Behaviours;
 using UnityEngine;
+using Assets.Scripts.UI;
 
 namespace Assets.Scripts.Mission.HUD
 {
     public class UIObjectiveTracker : UIBase
     {        
         UIObjectiveTrackerBehaviour m_objectiveTrackerBehaviour = null;
+
+        public override UIScreenWidgetManager.EUiScreenWidget ScreenWidgetType { get { return UIScreenWidgetManager.EUiScreenWidget.ObjectiveTracker; } }
+
+        public override UIBaseBehaviour Details { get { return m_objectiveTrackerBehaviour; } }
         bool m_missionEndedStarted = false;
 
         #region Public Functions

@@ -7,6 +7,7 @@ using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.UI.Ingame;
 using Assets.Scripts.UI.Ingame.Behaviours;
 using UnityEngine;
+using Assets.Scripts.UI;
 
 namespace Assets.Scripts.Mission.HUD
 {
@@ -14,6 +15,10 @@ namespace Assets.Scripts.Mission.HUD
     {
         #region Fields
         private UIOnScreenMessageBehaviour m_onScreenMessageBehaviour;
+
+        public override UIScreenWidgetManager.EUiScreenWidget ScreenWidgetType { get { return UIScreenWidgetManager.EUiScreenWidget.OnScreenMessage; } }
+
+        public override UIBaseBehaviour Details { get { return m_onScreenMessageBehaviour; } }
         private bool m_waitForTap;
         private readonly Queue<QueueMessage> m_queuedMessagesQueue = new Queue<QueueMessage>();
         private bool m_isOutroRunning = false;

@@ -3,6 +3,7 @@ using Assets.Scripts.Audio;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.UI.Ingame.Behaviours;
+using Assets.Scripts.UI;
 
 namespace Assets.Scripts.Mission.HUD
 {
@@ -12,6 +13,10 @@ namespace Assets.Scripts.Mission.HUD
         private const float TimerSoundStartAtPercentageLeft = 0.2f;
 
         private UIOnScreenTimerBehaviour m_onScreenTimerBehaviour;
+
+        public override UIScreenWidgetManager.EUiScreenWidget ScreenWidgetType { get { return UIScreenWidgetManager.EUiScreenWidget.OnScreenTimer; } }
+
+        public override UIBaseBehaviour Details { get { return m_onScreenTimerBehaviour; } }
         private bool m_hasText;
         private int m_lastTimeDisplayed;
 

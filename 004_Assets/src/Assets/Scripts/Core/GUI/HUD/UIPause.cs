@@ -1,5 +1,6 @@
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.UI.Ingame.Behaviours;
+using Assets.Scripts.UI;
 
 namespace Assets.Scripts.Mission.HUD
 {
@@ -8,6 +9,10 @@ namespace Assets.Scripts.Mission.HUD
 
         #region Fields
         private UIPauseBehaviour m_pauseBehaviour;
+
+        public override UIScreenWidgetManager.EUiScreenWidget ScreenWidgetType { get { return UIScreenWidgetManager.EUiScreenWidget.Pause; } }
+
+        public override UIBaseBehaviour Details { get { return m_pauseBehaviour; } }
         #endregion Fields
         
         #region Public Functions

@@ -3,12 +3,17 @@ using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.UI.Ingame.Behaviours;
 using SolraDor.Messenger;
+using Assets.Scripts.UI;
 
 namespace Assets.Scripts.Mission.HUD
 {
     public class UISkills : UISkillBase
     {
         UISkillsWheelBehaviour m_skillWheelBehaviour;
+
+        public override UIScreenWidgetManager.EUiScreenWidget ScreenWidgetType { get { return UIScreenWidgetManager.EUiScreenWidget.SkillWheel; } }
+
+        public override UIBaseBehaviour Details { get { return m_skillWheelBehaviour; } }
 
         public UISkills() { }
 
