@@ -208,6 +208,46 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         #endregion
 
+        private float m_unusedFrameTime;
+
+        public Patrol()
+        {
+            m_mainRoute = new BBList<Waypoint>();
+            m_sidetrack = new BBList<Waypoint>();
+            m_currentRoute = m_mainRoute;
+        }
+
+        /// <summary>
+        /// The positions of the main route's waypoints
+        /// </summary>
+        public System.Collections.Generic.List<Vector3> Waypoints
+        {
+            get
+            {
+                var positions = new System.Collections.Generic.List<Vector3>(m_mainRoute.Count);
+                foreach (Waypoint waypoint in m_mainRoute)
+                {
+                    positions.Add(waypoint.Position);
+                }
+                return positions;
+            }
+        }
+
+        /// <summary>
+        /// Frame update of a patrol run outside the logic's turns (a debug behaviour): runs a turn update for the turns
+        /// the frames add up to.
+        /// </summary>
+        public void OnUpdate(float _deltaTime)
+        {
+            m_unusedFrameTime += _deltaTime;
+            int turns = (int)(m_unusedFrameTime / LogicMain.TurnDuration);
+            if (turns > 0)
+            {
+                m_unusedFrameTime -= turns * LogicMain.TurnDuration;
+                DoTurnUpdate(turns);
+            }
+        }
+
         public void TriggerReloadMainRoute(EFormationIterationType _newIterationType, ERouteIterationStart _newRouteIterationStart)
         {
         }
