@@ -23,5 +23,11 @@ namespace AcierProtocol
 
         [ProtoEnum(Name = "Invalid_EMovementSpeed", Value = 10)]
         Invalid_EMovementSpeed = 10,
+
+        /// <summary> The names LogicConstants gives the speeds it sets up (the same values) </summary>
+        SPEED_UNCONSCIOUSLY = WalkSlow,
+        SPEED_WALK = Walk,
+        SPEED_RUN = Run,
+        SPEED_SPRINT = Sprint,
     }
 }
