@@ -99,6 +99,58 @@ namespace Assets.Scripts.Mission.Logic.Entities
             CharacterDefinition = _definition as CharacterDefinition;
         }
 
+        /// <summary>
+        /// The character's profile: its definition
+        /// </summary>
+        public CharacterDefinition ProfileDefinition { get { return CharacterDefinition; } }
+
+        private CharacterMovement m_movementComponent;
+
+        /// <summary>
+        /// How the character moves (its navigation agent's speed and velocity)
+        /// </summary>
+        public CharacterMovement MovementComponent
+        {
+            get
+            {
+                if (m_movementComponent == null)
+                {
+                    m_movementComponent = new CharacterMovement(this);
+                }
+                return m_movementComponent;
+            }
+        }
+
+        /// <summary>
+        /// The component of this type on the character's game object; null when it has none (or no game object)
+        /// </summary>
+        public T GetComponent<T>() where T : UnityEngine.Component
+        {
+            return GameObject != null ? GameObject.GetComponent<T>() : null;
+        }
+
+        /// <summary>
+        /// The distance left along the character's path to its target; 0 when it follows none
+        /// </summary>
+        public float RemainingDistanceToTarget()
+        {
+            UnityEngine.NavMeshAgent agent = GetComponent<UnityEngine.NavMeshAgent>();
+            return agent != null ? agent.remainingDistance : 0f;
+        }
+
+        /// <summary>
+        /// Has the character follow its path at this speed (metres per second) from the navigation agent's next update,
+        /// which builds the path again
+        /// </summary>
+        public void UpdatePathBuilderDelayed(float _speed)
+        {
+            UnityEngine.NavMeshAgent agent = GetComponent<UnityEngine.NavMeshAgent>();
+            if (agent != null)
+            {
+                agent.speed = _speed;
+            }
+        }
+
         public CharacterStats CharacterStats { get; protected set; }
 
         public CharacterStateMachines CharacterStateMachines { get; protected set; }
