@@ -153,6 +153,14 @@ namespace Assets.Scripts.Mission.Logic.Entities
 
         public CharacterStats CharacterStats { get; protected set; }
 
+        /// <summary>
+        /// The character's current stats, whose computed values the stats helpers keep up to date each turn
+        /// </summary>
+        public CharacterStats ComputeCurrentCharacterStats()
+        {
+            return CharacterStats;
+        }
+
         public CharacterStateMachines CharacterStateMachines { get; protected set; }
 
         public Components.StateMachines StateMachines { get { return CharacterStateMachines; } }

@@ -7,10 +7,10 @@ namespace Assets.Scripts.Mission.Logic.Stats
     {
         public override void UpdateComputedTurn(IStatValueCollection _stats, IInstanceCarrier _instanceCarrier, int _deltaTurns)
         {
-            var conspiciuous = _stats.GetValue<float>(StatTypes.EStatType.CharacterConspicuous);
+            var conspiciuous = _stats.GetValue<float>(StatTypes.EStatType.Character_Conspicuous_Notoriety);
             conspiciuous= MathUtils.Saturate(conspiciuous);
 
-            (_instanceCarrier as Character)?.ComputeCurrentCharacterStats().SetValue<float>(StatTypes.EStatType.CharacterConspicuous, conspiciuous);
+            (_instanceCarrier as Character)?.ComputeCurrentCharacterStats().SetValue<float>(StatTypes.EStatType.Character_Conspicuous_Notoriety, conspiciuous);
         }
     }
 }
