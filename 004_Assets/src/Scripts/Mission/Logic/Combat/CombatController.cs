@@ -274,28 +274,74 @@ public class CombatController : MonoBehaviour, IEntityRemovedFromListHandler
     {
     }
 
+    /// <summary>
+    /// Creates the combat controller's object (once): its component becomes the instance.
+    /// </summary>
     public static void Initialize()
     {
+        if (m_GameObject == null)
+        {
+            m_GameObject = new GameObject("CombatController");
+            m_GameObject.AddComponent<CombatController>();
+        }
     }
 
+    /// <summary>
+    /// Destroys the combat controller's object.
+    /// </summary>
     public void Release()
     {
+        if (m_GameObject != null)
+        {
+            Destroy(m_GameObject);
+            m_GameObject = null;
+        }
     }
 
+    /// <summary>
+    /// Readies combat for a new mission: no participant yet, combat active.
+    /// </summary>
     public void LoadMission()
     {
+        m_participants.Clear();
+        m_participantCache.Clear();
+        m_participantRemove.Clear();
+        m_localCooldownCompleted.Clear();
+        m_PlayerParticipant = null;
+        m_LastJoinedParticipant = null;
+        m_LastParticipantJoinedTurn = -1;
+        m_finalKillCameraStarted = false;
+        m_isFleeingAllowed = -1;
+        IsActive = true;
     }
 
+    /// <summary>
+    /// Ends the mission's combat: the participants leave, combat is inactive.
+    /// </summary>
     public void UnloadMission()
     {
+        m_participants.Clear();
+        m_participantCache.Clear();
+        m_participantRemove.Clear();
+        m_localCooldownCompleted.Clear();
+        m_PlayerParticipant = null;
+        m_LastJoinedParticipant = null;
+        IsActive = false;
     }
 
     private void Awake()
     {
+        Instance = this;
+        m_GameObject = gameObject;
     }
 
     private void OnDestroy()
     {
+        if (Instance == this)
+        {
+            Instance = null;
+            m_GameObject = null;
+        }
     }
 
     private void DetachParticipant(CombatParticipant _participant)
