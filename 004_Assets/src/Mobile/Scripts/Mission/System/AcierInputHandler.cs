@@ -63,6 +63,35 @@ public class AcierInputHandler : InputHandler
 
     bool m_triggerOutroMove = false;
 
+    /// <summary> The input devices the handler reads. </summary>
+    readonly AcierInput m_input;
+
+    public AcierInputHandler()
+        : this(new AcierInput())
+    {
+    }
+
+    public AcierInputHandler(AcierInput _input)
+    {
+        m_input = _input;
+    }
+
+    /// <summary>
+    /// Where the player pushes the move stick (x right, y up), at most 1 long.
+    /// </summary>
+    public Vector3 GetPlayerInputMove()
+    {
+        return m_input != null ? Vector3.ClampMagnitude(m_input.Move, 1f) : Vector3.zero;
+    }
+
+    /// <summary>
+    /// Where the player pushes the look stick (x right, y up), at most 1 long.
+    /// </summary>
+    public Vector3 GetPlayerInputForward()
+    {
+        return m_input != null ? Vector3.ClampMagnitude(m_input.Forward, 1f) : Vector3.zero;
+    }
+
     readonly TouchInternal[] m_touches = new TouchInternal[2]
         { new TouchInternal(), new TouchInternal()};
 
