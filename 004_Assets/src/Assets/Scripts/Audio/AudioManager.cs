@@ -166,8 +166,11 @@ namespace Assets.Scripts.Audio
             }
         }
 
-        public void Load(GameID _eController)
+        public IAudioHandle Load(GameID _eController)
         {
+            IAudioHandle handle = CreateHandle(_eController);
+            handle.Load();
+            return handle;
         }
 
         public void Unload(GameID _eController)

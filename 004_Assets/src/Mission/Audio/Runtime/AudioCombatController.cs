@@ -207,6 +207,20 @@ namespace Assets.Scripts.Audio
             }
         }
 
+        // note: the hit sounds are those of knives, or of swords for the sword weapons
+        private EAudioWeaponType GetWeaponType(WeaponHandler.WeaponDesc _weapon)
+        {
+            if (_weapon == null)
+            {
+                return EAudioWeaponType.Knife;
+            }
+            if (_weapon.AudioType == EAudioWeaponType.Knife || _weapon.AudioType == EAudioWeaponType.Sword)
+            {
+                return _weapon.AudioType;
+            }
+            return _weapon.Category == Assets.Scripts.Mission.Logic.EWeaponCategory.Swords ? EAudioWeaponType.Sword : EAudioWeaponType.Knife;
+        }
+
         private static void InitWeaponHitAudio()
         {
             m_weaponHitTable = new Dictionary<EAudioWeaponType, Dictionary<EAudioWeaponHitType, GameID>>();

@@ -7,6 +7,12 @@ namespace Assets.Scripts.Audio
             UnityEngine.Debug.Log("[Audio] " + _this.GetControllerGameID() + " is Unloaded.");
         }
 
+        /// <summary> Unloads the handle's sounds (a sound that plays is unloaded once it is done). </summary>
+        public static void UnloadNowOrOnDone(this IAudioLoadHandle _this)
+        {
+            _this.Unload();
+        }
+
         /// <summary> Plays the strategy's handle on a channel of its layer. </summary>
         public static AudioManager.PlayResult PlayLooped(this IStoppedFinishedStrategy _strategy, bool _loop)
         {

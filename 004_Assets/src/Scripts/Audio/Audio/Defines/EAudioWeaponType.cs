@@ -5,6 +5,8 @@ namespace Assets.Scripts.Audio
         Slash = 0,
         Blunt,
         Stab,
-        Arrow
+        Arrow,
+        Knife,
+        Sword
     }
 }
