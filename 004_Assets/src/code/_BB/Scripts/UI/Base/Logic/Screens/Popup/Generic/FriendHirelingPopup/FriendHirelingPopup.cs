@@ -39,6 +39,15 @@ namespace Assets.Scripts.UI.Screens.Popup.FriendHirelingPopup
             RequestFriendHireling();
         }
 
+        /// <summary>Asks the hireling's owner to be the player's friend.</summary>
+        private static void RequestFriendHireling()
+        {
+            if (m_Hireling == null)
+                return;
+
+            State.ProfileManager.ProfileManager.Instance.SendFriendRequest(m_Hireling.userIdHash, OnResponseFriendHireling);
+        }
+
         private static void OnResponseFriendHireling(IAsyncResult _response)
         {
             PopupManager.ClosePopup(EPopup.FriendHirelingPopup);
