@@ -6,11 +6,17 @@ namespace Assets.Scripts.Mission.Logic.Entities
     /// <summary>
     /// An aware character that fights the player
     /// </summary>
-    public class EnemyCharacter : AwareInteractionCharacter, IEnemyNpcStatsCarrier, IEnemyCharacterStateMachinesCarrier
+    public partial class EnemyCharacter : AwareInteractionCharacter, IEnemyNpcStatsCarrier, IEnemyCharacterStateMachinesCarrier
     {
         public EnemyNpcStats EnemyNpcStats { get; protected set; }
 
         public EnemyCharacterStateMachines EnemyCharacterStateMachines { get; protected set; }
+
+        public EnemyCharacter()
+            : base(new EnemyCharacterStateMachines())
+        {
+            EnemyCharacterStateMachines = (EnemyCharacterStateMachines)CharacterStateMachines;
+        }
 
         /// <summary>
         /// The awareness states in which an enemy suspects the player (its witness raises the player's notoriety).
