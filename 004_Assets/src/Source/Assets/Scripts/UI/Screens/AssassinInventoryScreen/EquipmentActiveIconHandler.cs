@@ -18,7 +18,7 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
         public void Init(AcierProtocol.Item _item)
         {
-            m_itemTexture.SetUribyItemCategoryID(_item.Category);
+            m_itemTexture.SetUribyItemCategoryID(_item.category);
         }
     }
 }

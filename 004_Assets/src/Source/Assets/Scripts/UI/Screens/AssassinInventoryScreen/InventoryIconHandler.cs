@@ -21,7 +21,7 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
         public void Init(AcierProtocol.Item _item)
         {
             m_item = _item;
-            m_iconTexture.SetUribyItemCategoryID(m_item.Category);
+            m_iconTexture.SetUribyItemCategoryID(m_item.category);
             CheckNotifications();
         }
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.Acier.Inventory;
 using Assets.Scripts.UI.Localization;
 using UnityEngine;
 using ClassNameUtils = Assets.Scripts.UI.Screens.AssassinInventoryScreen.AssassinInventoryUtils.ClassNameUtils;

@@ -63,7 +63,7 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
         {
             AcierProtocol.Item compareItem;
 
-            CompareItems.TryGetValue(_item.Category, out compareItem);
+            CompareItems.TryGetValue(_item.category, out compareItem);
                _handler.Compare(compareItem);
         }
 
