@@ -123,6 +123,22 @@ public class IconDisplay : MonoBehaviour
 
     bool m_isOnBorder;
 
+    public bool IsOnBorder
+    {
+        get
+        {
+            return m_isOnBorder;
+        }
+    }
+
+    public float IconSize
+    {
+        get
+        {
+            return m_iconSize;
+        }
+    }
+
     float m_alpha;
 
     private readonly float[] m_fadeScale = new float[4] { 0.0f, 0.75f, 1.25f, 2f };

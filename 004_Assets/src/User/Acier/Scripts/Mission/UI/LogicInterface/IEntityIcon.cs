@@ -1,5 +1,6 @@
 using System;
 using Assets.Scripts.Mission.Logic;
+using UnityEngine;
 
 namespace Assets.Scripts.Mission.UI.LogicInterface
 {
@@ -28,5 +29,9 @@ namespace Assets.Scripts.Mission.UI.LogicInterface
         bool IsOnBorder { get; }
 
         float IconSize { get; }
+
+        Vector3 Offset2D { set; }
+
+        Vector3 Offset3D { set; }
     }
 }
