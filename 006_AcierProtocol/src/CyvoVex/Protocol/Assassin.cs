@@ -13,6 +13,50 @@ namespace AcierProtocol
 	[ProtoContract(Name="Assassin")]
 	public partial class Assassin: IExtensible
 	{
+		/// <summary>
+		/// The level an assassin with this much experience has, from the statics' xp-per-level table.
+		/// </summary>
+		public static int GetLevelFromXp(long _xp)
+		{
+			int level = 1;
+			XpPerLevelTable table = global::Assets.Scripts.UI.Database.GuiDatabaseManager.TemplateManager.XpPerLevelTable;
+			if (table != null)
+			{
+				foreach (XpPerLevelTable.Entry entry in table.entries)
+				{
+					if (entry.xp <= _xp && entry.level > level)
+					{
+						level = entry.level;
+					}
+				}
+			}
+			return level;
+		}
+
+		/// <summary>
+		/// The experience at which the given level ends (the next level's threshold; the level's own at the last level).
+		/// </summary>
+		public static long GetMaxXpForLevel(int _level)
+		{
+			long maxXp = 0;
+			XpPerLevelTable table = global::Assets.Scripts.UI.Database.GuiDatabaseManager.TemplateManager.XpPerLevelTable;
+			if (table != null)
+			{
+				foreach (XpPerLevelTable.Entry entry in table.entries)
+				{
+					if (entry.level == _level + 1)
+					{
+						return entry.xp;
+					}
+					if (entry.level == _level)
+					{
+						maxXp = entry.xp;
+					}
+				}
+			}
+			return maxXp;
+		}
+
 		
 		[ProtoContract(Name="EClassTypeId")]
 		public enum EClassTypeId

@@ -29,6 +29,9 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing
         private float m_completMultiplier;
         #endregion
 
+        private AcierProtocol.MissionResult m_missionResult;
+        private bool m_canRetry;
+
         #region Mission reward data
 
         private AcierProtocol.MissionReward m_missionRewardData;
@@ -41,6 +44,31 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing
             }
         }
         #endregion
+
+        /// <summary>
+        /// Keeps the mission's result and whether it may be retried; the challenges are built on Init.
+        /// </summary>
+        public void SetMissionChallenge(AcierProtocol.MissionResult _missionResult, bool _canRetry)
+        {
+            m_missionResult = _missionResult;
+            m_canRetry = _canRetry;
+        }
+
+        /// <summary>
+        /// Builds the challenge entries once the mission table has placed its children.
+        /// </summary>
+        public void BuildFromBuffer()
+        {
+            Init();
+        }
+
+        /// <summary>
+        /// Plays the challenges' checking tweens.
+        /// </summary>
+        public void StartChallengeTweens()
+        {
+            TweenHandler.PlayAllTweens();
+        }
 
         public void Show()
         {

@@ -23,6 +23,10 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing
         public UIAlignmentBox ObjectiveModifiersContainer;
 
         int m_visibleModifiersCount;
+        bool m_bonusTweenStarted;
+
+        AcierProtocol.MissionResult m_missionResult;
+        AcierProtocol.UserProfile m_oldUserProfile;
 
         [HideInInspector]
         public List<EventDelegate> OnRepositionDone;
@@ -30,6 +34,45 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing
         public void SetData(bool _missionCompleted, SharedDataLib.Mission.MissionDesc _missionDescription, int _numberOfChallenges)
         {
             UpdateObjectiveData(_missionDescription);
+        }
+
+        /// <summary>
+        /// Keeps the mission's result and the profile as it was before the mission, for the bonus tween.
+        /// </summary>
+        public void SetMissionReward(AcierProtocol.MissionResult _missionResult, AcierProtocol.UserProfile _oldUserProfile)
+        {
+            m_missionResult = _missionResult;
+            SetOlduserProfile(_oldUserProfile);
+        }
+
+        public void SetOlduserProfile(AcierProtocol.UserProfile _oldUserProfile)
+        {
+            m_oldUserProfile = _oldUserProfile;
+        }
+
+        /// <summary>
+        /// Lays the objective's texts out again once the mission table has placed its children.
+        /// </summary>
+        public void BuildFromBuffer()
+        {
+            m_visibleModifiersCount = 0;
+            MainObjectiveTextContainer.Reposition();
+            ObjectiveModifiersContainer.Reposition();
+        }
+
+        /// <summary>
+        /// Plays the synchronisation bonus (progress and percentage), once.
+        /// </summary>
+        public void StartBonusTween()
+        {
+            if (m_bonusTweenStarted)
+            {
+                return;
+            }
+
+            m_bonusTweenStarted = true;
+            SyncProgress.PlayForward();
+            SyncProgressPercent.PlayForward();
         }
 
         public void AddDataIncremental(int _challengesCompleted)

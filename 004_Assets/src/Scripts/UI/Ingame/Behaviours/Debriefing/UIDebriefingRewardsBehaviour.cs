@@ -86,6 +86,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing
         }
 
         private AcierProtocol.MissionReward          m_missionRewardData;
+        private AcierProtocol.MissionResult          m_missionResult;
 
         public AcierProtocol.MissionReward MissionRewardData
         {
@@ -101,19 +102,19 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing
 
             if (m_missionRewardData == null)
             {
-                UpdateExpBar(m_assassinDataAtGameStart.Xp, m_assassinDataAtGameStart.Xp);
+                UpdateExpBar(m_assassinDataAtGameStart.xp, m_assassinDataAtGameStart.xp);
                 return;
             }
 
-            UpdateExpBar(m_assassinDataAtGameStart.Xp, m_assassinDataAtGameStart.Xp + m_missionRewardData.ExperiencePoints);
+            UpdateExpBar(m_assassinDataAtGameStart.xp, m_assassinDataAtGameStart.xp + m_missionRewardData.xp);
         }
 
         public void AddDataIncremental(long _experience, long _softCurrency, long _hardCurrency)
         {
-            if (m_missionRewardData.ExperiencePoints > 0)
+            if (m_missionRewardData.xp > 0)
             {
-                long newXp = m_missionRewardData.ExperiencePoints + _experience;
-                UpdateExpBar(m_assassinDataAtGameStart.Xp, m_assassinDataAtGameStart.Xp + newXp);
+                long newXp = m_missionRewardData.xp + _experience;
+                UpdateExpBar(m_assassinDataAtGameStart.xp, m_assassinDataAtGameStart.xp + newXp);
             }
 
             SetSoftCurrency(SoftCurrencyEarned.Value, _softCurrency);
@@ -258,9 +259,9 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing
 
         void UpdateExpBar(long _startExp, long _newExp)
         {
-            int assassinLevelBefore = m_assassinDataAtGameStart.Level;
+            int assassinLevelBefore = m_assassinDataAtGameStart.level;
             int assassinLevelAfter = assassinLevelBefore;
-            if (_newExp != m_assassinDataAtGameStart.Xp)
+            if (_newExp != m_assassinDataAtGameStart.xp)
             {
                 assassinLevelAfter = Assassin.GetLevelFromXp(_newExp);
             }
@@ -302,6 +303,46 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing
         {
             // Start the particleemission on start of the gameobject
             ProgressBarParticles.enableEmission = true;
+        }
+
+        /// <summary>
+        /// Keeps the result the mission was ended with; the rewards themselves come with MissionRewardData.
+        /// </summary>
+        public void SetMissionReward(AcierProtocol.MissionResult _missionResult)
+        {
+            m_missionResult = _missionResult;
+        }
+
+        /// <summary>
+        /// Ticks the earned experience and currencies up to the mission's rewards.
+        /// </summary>
+        public void StartRewardTween()
+        {
+            if (m_missionRewardData == null)
+            {
+                return;
+            }
+
+            long softCurrency = 0;
+            long hardCurrency = 0;
+            if (m_missionRewardData.resources != null)
+            {
+                foreach (Resource resource in m_missionRewardData.resources.resources)
+                {
+                    if (resource.type == EResourceType.SoftCurrency)
+                    {
+                        softCurrency += resource.amount;
+                    }
+                    else if (resource.type == EResourceType.HardCurrency)
+                    {
+                        hardCurrency += resource.amount;
+                    }
+                }
+            }
+
+            ExpEarned.PlayForward();
+            SetSoftCurrency(0, softCurrency);
+            SetHardCurrency(0, hardCurrency, true);
         }
 
         public void SetOldUserProfile(AcierProtocol.Assassin assassinDataAtGameStart)

@@ -13,6 +13,7 @@ namespace Assets.Scripts.UI.State
 
         public XpPerLevelTable XpPerLevelTable
         {
+            get { return m_xpPerLevelTable; }
             set { m_xpPerLevelTable = value; }
         }
 

@@ -787,6 +787,18 @@ namespace AcierProtocol {
       get { return _resources; }
       set { _resources = value; }
     }
+
+    /// <summary>
+    /// Client side, not sent: the result the mission was ended with, for the debriefing.
+    /// </summary>
+    [global::ProtoBuf.ProtoIgnore]
+    public MissionResult MissionResult { get; set; }
+
+    /// <summary>
+    /// Client side, not sent: the user profile as it was before the mission's rewards, for the debriefing.
+    /// </summary>
+    [global::ProtoBuf.ProtoIgnore]
+    public UserProfile OldUserProfile { get; set; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

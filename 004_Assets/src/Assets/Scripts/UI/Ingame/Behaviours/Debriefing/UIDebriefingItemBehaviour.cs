@@ -29,7 +29,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing
         {
             switch (_resType)
             {
-                case EResourceType.SOFT_CURRENCY:
+                case EResourceType.SoftCurrency:
                     {
                         Texture t = InGameHUDBehaviour.Instance.Currency.GetCurrencyTexture(InGameHUDBehaviour.InGameCurrencyType.Bys).NotPetrified;
                         m_itemTexture.FillContainer( t );
@@ -39,7 +39,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing
 
                         return;
                     }
-                case EResourceType.HARD_CURRENCY:
+                case EResourceType.HardCurrency:
                     {
                         Texture t = InGameHUDBehaviour.Instance.Currency.GetCurrencyTexture(InGameHUDBehaviour.InGameCurrencyType.Credits).NotPetrified;
                         m_itemTexture.FillContainer( t );
