@@ -17,7 +17,7 @@ using SolraDor.Messenger;
 
 namespace Assets.Scripts.Mission
 {
-    public class MissionManager : SolraDor.Utils.Singleton<MissionManager>
+    public partial class MissionManager : SolraDor.Utils.Singleton<MissionManager>
     {
         private MissionLoader m_missionLoader;
         private MissionTracker m_missionTracker;
@@ -148,6 +148,10 @@ namespace Assets.Scripts.Mission
                 m_missionLoader = null;
             }
             Phase = null;
+            if (m_isMissionLoaded)
+            {
+                OnLogicMissionUnloaded();
+            }
             m_isMissionLoaded = false;
         }
 
@@ -223,6 +227,29 @@ namespace Assets.Scripts.Mission
             Debug.Log("Mission loaded");
             m_isMissionLoaded = true;
             MissionLoadProgress = 0.5f;
+            if (_sender.Root != null)
+            {
+                _sender.Root.AddComponent<MissionManagerDriver>();
+            }
+            OnLogicMissionLoaded(_sender);
+        }
+
+        /// <summary>
+        /// Starts the logic of the loaded mission (its half waits for the logic to build).
+        /// </summary>
+        partial void OnLogicMissionLoaded(MissionLoader _loader);
+
+        /// <summary>
+        /// Stops the logic of the mission being unloaded.
+        /// </summary>
+        partial void OnLogicMissionUnloaded();
+
+        /// <summary>
+        /// Starts the loaded mission once it waits for go (the introduction's tap).
+        /// </summary>
+        public static void StartRunMissionScript()
+        {
+            Instance.Go();
         }
 
         /// <summary>

@@ -15,10 +15,12 @@ public class ObjectiveUi : ObjectiveBase<ObjectiveUiData>
 	
 	public override void OnActivate()
 	{
+		base.OnActivate();
 	}
 	
 	public override void OnDeactivate()
 	{
+		base.OnDeactivate();
 	}
 	
 	public override void FrameUpdateImpl()

@@ -1,0 +1,58 @@
+using AcierProtocol;
+using UnityEngine;
+
+namespace Assets.Scripts.Mission
+{
+    public partial class MissionManager
+    {
+        /// <summary>
+        /// Whether LogicMain has been initialized (once, at the first mission).
+        /// </summary>
+        private static bool s_isLogicInitialized;
+
+        /// <summary>
+        /// The logic of the loaded mission starts: LogicMain learns the mission type, gets the player (a game object
+        /// at the mission's player spawn) and runs, driven each frame by a LogicMainDriver on the mission root.
+        /// </summary>
+        partial void OnLogicMissionLoaded(MissionLoader _loader)
+        {
+            if (!s_isLogicInitialized)
+            {
+                LogicMain.Initialize();
+                s_isLogicInitialized = true;
+            }
+            EMissionType missionType = _loader.MissionMain != null ? _loader.MissionMain.GetData().MissionDesc.MissionType : EMissionType.Mission_EMissionType;
+            LogicMain.OnMissionLoad(missionType);
+
+            GameObject player = new GameObject("Player");
+            MissionPlayerSpawn spawn = _loader.State != null ? _loader.State.MissionPlayerSpawn : null;
+            if (spawn != null)
+            {
+                player.transform.position = spawn.transform.position;
+                player.transform.rotation = spawn.transform.rotation;
+            }
+            if (_loader.Root != null)
+            {
+                player.transform.SetParent(_loader.Root.transform, true);
+            }
+            LogicMain.InitPlayer(player);
+            LogicMain.OnMissionLoaded();
+
+            if (_loader.Root != null)
+            {
+                _loader.Root.AddComponent<LogicMainDriver>();
+            }
+        }
+
+        /// <summary>
+        /// The logic stops with the mission.
+        /// </summary>
+        partial void OnLogicMissionUnloaded()
+        {
+            if (LogicMain.IsRunning)
+            {
+                LogicMain.OnMissionUnloaded();
+            }
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using Assets.Scripts.Mission.Logic.Entities;
+using Mission;
+using SharedDataLib.Mission;
+using UnityEngine;
+
+/// <summary>
+/// Kill the targets: fulfilled once every target character that spawned is dead; with DoNotKill, failed as soon
+/// as one of them dies.
+/// </summary>
+public class ObjectiveKill : ObjectiveTarget<ObjectiveKillData>
+{
+    public ObjectiveKill()
+    {
+    }
+
+    public override void FrameUpdateImpl()
+    {
+        int spawned = 0;
+        int dead = 0;
+        foreach (Transform place in TargetPlaces)
+        {
+            Character target = GetTargetEntity(place) as Character;
+            if (target == null)
+            {
+                continue;
+            }
+            ++spawned;
+            if (target.IsDead)
+            {
+                ++dead;
+            }
+        }
+        if (spawned == 0)
+        {
+            return;
+        }
+        if (GetData().DoNotKill)
+        {
+            if (dead > 0)
+            {
+                Fail();
+            }
+        }
+        else if (dead == spawned)
+        {
+            Complete();
+        }
+    }
+}
