@@ -210,6 +210,27 @@ namespace Assets.Scripts.UI.ScreenManager
             }
         }
 
+        /// <summary>Leaves the screen of this id if it is the one shown, back to the screen shown before it.</summary>
+        public void PopScreen(EScreenID _screenID)
+        {
+            if (CurrentScreen == null || CurrentScreen.ID != _screenID)
+            {
+                return;
+            }
+            while (m_history.Count > 0)
+            {
+                EScreenID previous = m_history[m_history.Count - 1];
+                m_history.RemoveAt(m_history.Count - 1);
+                UIScreen screen;
+                if (m_screens.TryGetValue(previous, out screen) && screen != null)
+                {
+                    SwitchTo(screen, false);
+                    OnScreenPopped();
+                    return;
+                }
+            }
+        }
+
         public void RegisterScreen(UIScreen _screen, bool _enabled = false)
         {
             if (_screen == null)

@@ -13,9 +13,29 @@ using Database;
 
 namespace Assets.Scripts.UI.Screens.Popup
 {
-    public sealed class PopUpConfiguration
+    public class PopUpConfiguration
     {
         public delegate void CloseButtonPressHandler();
+
+        /// <summary>Raised with the button's data when a button of the popup is pressed.</summary>
+        public event UIPopup.Button.Action ButtonPressed;
+
+        /// <summary>Raised when the popup is closed by its close button.</summary>
+        public event UIPopup.Button.Action CloseButtonPressed;
+
+        /// <summary>Raises ButtonPressed with the pressed button's data.</summary>
+        protected void RaiseButtonPressed(object _value)
+        {
+            if (ButtonPressed != null)
+                ButtonPressed(_value);
+        }
+
+        /// <summary>Raises CloseButtonPressed.</summary>
+        protected void RaiseCloseButtonPressed(object _value)
+        {
+            if (CloseButtonPressed != null)
+                CloseButtonPressed(_value);
+        }
 
 
         public string Heading;
@@ -39,8 +59,8 @@ namespace Assets.Scripts.UI.Screens.Popup
             Skills,
             Item,
             FriendHireling,
-            InventorySpace
-
+            InventorySpace,
+            Response,
         }
         public enum EContentAlignTarget
         {
@@ -70,6 +90,70 @@ namespace Assets.Scripts.UI.Screens.Popup
             {
                 get { return (UIStaticPopup)Data; }
             }
+        }
+
+        /// <summary>A button of a popup set up by kind (SetPopupData).</summary>
+        public class Button
+        {
+            /// <summary>What a button does when pressed, given the button's data.</summary>
+            public delegate void Action(object _value);
+        }
+
+        /// <summary>The labels of the response buttons, in the order of their handlers: the first cancels, the next confirms.</summary>
+        private static readonly string[] s_responseLabels = { "CANCEL", "OK" };
+
+        /// <summary>The popups set up by kind, shown by Popup.</summary>
+        private static readonly Dictionary<EPopup, PopUpConfiguration> s_popupData = new Dictionary<EPopup, PopUpConfiguration>();
+
+        /// <summary>
+        /// Sets up the popup of a kind: its heading, its message and one button per handler (labelled CANCEL, then
+        /// OK), each closing the popup; a later call for the same kind replaces it. Popup shows it.
+        /// </summary>
+        public static void SetPopupData(EPopup _type, EContentType _contentType, string _title, string _msg, List<Button.Action> _popupResponseHandlers)
+        {
+            List<PopUpButtonConfiguration> buttons = new List<PopUpButtonConfiguration>();
+            if (_popupResponseHandlers != null)
+            {
+                for (int i = 0; i < _popupResponseHandlers.Count; i++)
+                {
+                    Button.Action handler = _popupResponseHandlers[i];
+                    buttons.Add(new PopUpButtonConfiguration
+                    {
+                        Label = s_responseLabels[Math.Min(i, s_responseLabels.Length - 1)],
+                        OnButtonPressed = _value => handler(_value),
+                        CloseOnPress = true,
+                    });
+                }
+            }
+
+            s_popupData[_type] = new PopUpConfiguration
+            {
+                Heading = _title,
+                Data = new ErrorPopup.ErrorContent.ErrorData { Description = _msg },
+                Buttons = buttons.ToArray(),
+            };
+        }
+
+        /// <summary>Shows the popup set up for the kind on the scene's popup screen.</summary>
+        public static void Popup(EPopup _type)
+        {
+            PopUpConfiguration configuration;
+            if (!s_popupData.TryGetValue(_type, out configuration))
+            {
+                Debug.LogWarning("UIPopup.Popup: nothing set up for " + _type);
+                return;
+            }
+            UIScreenManager.Instance.ShowPopUpScreen(configuration);
+        }
+
+        /// <summary>Forgets what the popup screen still had to do: the configuration waiting to be shown and the close handler.</summary>
+        public static void Reset()
+        {
+            UIPopup popup = UIScreenManager.Instance.GetScreen(EScreenID.UIPopUp) as UIPopup ?? UIScreenManager.Instance.GetUIComponent<UIPopup>();
+            if (popup == null)
+                return;
+            popup.m_nextContent = null;
+            popup.m_closeHandler = null;
         }
 
         [Serializable]

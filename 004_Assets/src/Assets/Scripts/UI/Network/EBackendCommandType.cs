@@ -1,0 +1,8 @@
+namespace Assets.Scripts.UI.Network
+{
+    /// <summary>The kinds of command the screens put on the BackendCommandQueue.</summary>
+    public enum EBackendCommandType
+    {
+        AcceptNewUserAgreement,
+    }
+}

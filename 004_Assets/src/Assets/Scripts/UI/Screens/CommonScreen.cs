@@ -1,0 +1,36 @@
+using Assets.Scripts.UI.ScreenManager;
+
+namespace Assets.Scripts.UI.Screens
+{
+    /// <summary>The screens every menu scene shares: the main screen, held by the scene's screen manager.</summary>
+    public class CommonScreen
+    {
+        /// <summary>The main screen: the screen manager and the screen it shows now.</summary>
+        public class MainScreenHandle
+        {
+            public UIScreenManager ScreenManager
+            {
+                get { return UIScreenManager.Instance; }
+            }
+
+            public UIScreen Screen
+            {
+                get { return ScreenManager.CurrentScreen; }
+            }
+        }
+
+        private static readonly CommonScreen s_instance = new CommonScreen();
+
+        private readonly MainScreenHandle m_mainScreen = new MainScreenHandle();
+
+        public static CommonScreen Get()
+        {
+            return s_instance;
+        }
+
+        public MainScreenHandle MainScreen
+        {
+            get { return m_mainScreen; }
+        }
+    }
+}
