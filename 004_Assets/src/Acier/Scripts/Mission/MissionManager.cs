@@ -245,6 +245,48 @@ namespace Assets.Scripts.Mission
         partial void OnLogicMissionUnloaded();
 
         /// <summary>
+        /// Whether the mission is paused.
+        /// </summary>
+        public static bool IsPause { get; private set; }
+
+        /// <summary>
+        /// Why the mission is paused.
+        /// </summary>
+        public EPauseMode PauseMode { get; private set; }
+
+        private global::Mission.EMissionState m_stateBeforePause;
+
+        /// <summary>
+        /// Pauses the mission: time stops and its objectives wait.
+        /// </summary>
+        public void PauseGame(EPauseMode _mode)
+        {
+            if (IsPause)
+            {
+                return;
+            }
+            IsPause = true;
+            PauseMode = _mode;
+            m_stateBeforePause = m_missionState;
+            Time.timeScale = 0.0f;
+            HandleMissionStateChanged(EMissionState.Paused);
+        }
+
+        /// <summary>
+        /// Resumes the paused mission.
+        /// </summary>
+        public void ResumeGame()
+        {
+            if (!IsPause)
+            {
+                return;
+            }
+            IsPause = false;
+            Time.timeScale = 1.0f;
+            HandleMissionStateChanged(m_stateBeforePause);
+        }
+
+        /// <summary>
         /// Starts the loaded mission once it waits for go (the introduction's tap).
         /// </summary>
         public static void StartRunMissionScript()
@@ -288,6 +330,10 @@ namespace Assets.Scripts.Mission
 
         void PreInitMissionSystem()
         {
+            if (IsPause)
+            {
+                ResumeGame();
+            }
             m_isMissionCompleted = false;
             m_isMissionEnded = false;
             m_isMissionLoaded = false;

@@ -6,7 +6,7 @@ using UnityEngine;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours
 {
-	public class UIPauseBehaviour : UIBaseBehaviour
+	public partial class UIPauseBehaviour : UIBaseBehaviour
     {
         public UISprite PauseIcon;
 

@@ -1,0 +1,20 @@
+// Stand-in for Unity's UnityEngine.UI.Button: a uGUI button whose onClick event runs its listeners when it is clicked.
+using UnityEngine.Events;
+
+namespace UnityEngine.UI
+{
+    public class Button : Behaviour
+    {
+        public class ButtonClickedEvent : UnityEvent
+        {
+        }
+
+        private ButtonClickedEvent m_onClick = new ButtonClickedEvent();
+
+        public ButtonClickedEvent onClick
+        {
+            get { return m_onClick; }
+            set { m_onClick = value; }
+        }
+    }
+}
