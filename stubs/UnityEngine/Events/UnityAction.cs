@@ -3,3 +3,8 @@ namespace UnityEngine.Events
 {
     public delegate void UnityAction();
 }
+
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction<T0>(T0 arg0);
+}

@@ -11,6 +11,14 @@ namespace Assets.Scripts.Mission
         private static bool s_isLogicInitialized;
 
         /// <summary>
+        /// The id of the player's entity in the mission (InvalidId while there is none).
+        /// </summary>
+        public static Assets.Scripts.Mission.Logic.EntityId MissionPlayerEntity
+        {
+            get { return LogicMain.PlayerEntity != null ? LogicMain.PlayerEntity.Id : Assets.Scripts.Mission.Logic.EntityId.InvalidId; }
+        }
+
+        /// <summary>
         /// The logic of the loaded mission starts: LogicMain learns the mission type, gets the player (a game object
         /// at the mission's player spawn) and runs, driven each frame by a LogicMainDriver on the mission root.
         /// </summary>

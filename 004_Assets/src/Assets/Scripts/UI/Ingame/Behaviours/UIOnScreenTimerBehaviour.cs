@@ -6,7 +6,7 @@ using UnityEngine;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours
 {
-    public class UIOnScreenTimerBehaviour : UIBaseBehaviour
+    public partial class UIOnScreenTimerBehaviour : UIBaseBehaviour
     {
         public UILabel MessageLabel;
         public UITweenHelper TweenHelper;
