@@ -52,8 +52,18 @@ namespace Assets.Scripts.UI.LoadoutScreen
         {
         }
 
+        /// <summary>
+        /// Loads the opened mission from its XML: the mission manager gets ready, the scene loader reads the mission
+        /// and loads its scene.
+        /// </summary>
         private void LoadMission(String missionXml)
         {
+            if (String.IsNullOrEmpty(missionXml))
+            {
+                return;
+            }
+            Assets.Scripts.Mission.MissionManager.Instance.PrepareMissionLoad(false);
+            Assets.Scripts.Mission.SceneLoader.Instance.PrepareScene(missionXml, false);
         }
     }
 }

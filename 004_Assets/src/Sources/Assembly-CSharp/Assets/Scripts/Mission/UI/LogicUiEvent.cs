@@ -21,6 +21,8 @@ namespace Assets.Scripts.Mission.UI
 
         public NpcInteractionEvent(ESubType _subType, EntityId _npcId)
         {
+            m_subType = _subType;
+            m_npcId = _npcId;
         }
         
         public ESubType SubType
@@ -48,6 +50,7 @@ namespace Assets.Scripts.Mission.UI
 
         public InteractingWithEntityEvent(EntityId _entityId)
         {
+            m_entityId = _entityId;
         }
 
         public EntityId EntityId
@@ -79,6 +82,8 @@ namespace Assets.Scripts.Mission.UI
 
         public TutorialUiEvent(string _path, EType _type)
         {
+            m_path = _path;
+            m_type = _type;
         }
 
         public EType Type
@@ -108,6 +113,8 @@ namespace Assets.Scripts.Mission.UI
 
         public EntityRegisteredEvent(EntityId _entityId, bool _registered)
         {
+            m_entityId = _entityId;
+            m_registered = _registered;
         }
 
         public EntityId EntityId
@@ -135,6 +142,8 @@ namespace Assets.Scripts.Mission.UI
 
         public EntityMapIconChangedEvent(IEntity _entity, EMapIconType _mapIconType)
         {
+            m_entity = _entity;
+            m_mapIconType = _mapIconType;
         }
 
         public EMapIconType MapIconType
@@ -162,6 +171,7 @@ namespace Assets.Scripts.Mission.UI
 
         public PlayerStateChangeEvent(EPlayerState _playerState)
         {
+            m_playerState = _playerState;
         }
 
         public EPlayerState PlayerState
@@ -186,6 +196,9 @@ namespace Assets.Scripts.Mission.UI
 
         public InfoEvent(EInfoEventType _infoType, int _textId, bool _waitForConfirmation)
         {
+            m_infoType = _infoType;
+            m_textId = _textId;
+            m_waitForConfirmation = _waitForConfirmation;
         }
 
         public EInfoEventType InfoType
@@ -312,6 +325,9 @@ namespace Assets.Scripts.Mission.UI
 
         public BuffUiEvent(SolraDor.Messenger.BuffEvent _source)
         {
+            m_state = _source.Removed ? EState.Inactive : EState.Active;
+            m_type = _source.Buff != null ? _source.Buff.Type : default(EBuffType);
+            m_target = _source.Entity;
         }
 
         public EState State
