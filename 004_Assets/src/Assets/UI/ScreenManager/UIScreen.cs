@@ -14,6 +14,9 @@ namespace Assets.Scripts.UI.ScreenManager
 
         public event System.Action OnActivate, OnScreenInit, OnScreenActivate, OnScreenDeActivate;
 
+        /// <summary>Raised when the screen is left.</summary>
+        public event System.Action OnExit;
+
         [SerializeField]
         private UITweener m_in;
 
@@ -106,6 +109,10 @@ namespace Assets.Scripts.UI.ScreenManager
         {
             DoExit();
             EventDelegate.Execute(onExit);
+            if (OnExit != null)
+            {
+                OnExit();
+            }
             if (m_out != null && m_out.gameObject.activeInHierarchy)
             {
                 EventDelegate.Add(m_out.onFinished, DeActivate, true);
@@ -115,6 +122,24 @@ namespace Assets.Scripts.UI.ScreenManager
             else
             {
                 DeActivate();
+            }
+        }
+
+        /// <summary>Shows the screen; _onFadedIn is called once its in tween is done (at once without one).</summary>
+        public void FadeIn(System.Action _onFadedIn)
+        {
+            Enter();
+            if (_onFadedIn == null)
+            {
+                return;
+            }
+            if (m_in != null && m_in.enabled)
+            {
+                EventDelegate.Add(m_in.onFinished, () => _onFadedIn(), true);
+            }
+            else
+            {
+                _onFadedIn();
             }
         }
 
@@ -174,6 +199,7 @@ namespace Assets.Scripts.UI.ScreenManager
             OnScreenInit = null;
             OnScreenActivate = null;
             OnScreenDeActivate = null;
+            OnExit = null;
             foreach (List<EventDelegate> listeners in new[] { onInit, onEnter, onExit, onActivate, onDeActivate, onGainFocus, onLooseFocus, onScreenDeActivated })
             {
                 if (listeners != null)
