@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// The entities of the loaded level, as the level design placed them.
 /// </summary>
-public static class LevelDesignEntities
+public static partial class LevelDesignEntities
 {
     /// <summary>
     /// The entity of the level nearest to the given position; false when the level has none.
