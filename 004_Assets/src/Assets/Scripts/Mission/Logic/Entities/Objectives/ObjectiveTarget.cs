@@ -89,6 +89,27 @@ public abstract class ObjectiveTarget<TData> : ObjectiveBase<TData> , IObjective
 	}
 
 	/// <summary>
+	/// The target's name (its entity's, else its node's) and the number of targets.
+	/// </summary>
+	protected override string GetPlaceHolderValue(AcierProtocol.EObjectiveTextPlaceHolder _placeHolder)
+	{
+		switch (_placeHolder)
+		{
+			case AcierProtocol.EObjectiveTextPlaceHolder.TargetName:
+			case AcierProtocol.EObjectiveTextPlaceHolder.TargetInfo:
+				if (m_targetPlaces.Count > 0)
+				{
+					Assets.Scripts.Mission.Logic.Entities.GameEntity entity = GetTargetEntity(m_targetPlaces[0]);
+					return entity != null ? entity.Name : m_targetPlaces[0].name;
+				}
+				return string.Empty;
+			case AcierProtocol.EObjectiveTextPlaceHolder.TargetAmount:
+				return GetData() != null ? GetData().Targets.Count.ToString() : string.Empty;
+		}
+		return base.GetPlaceHolderValue(_placeHolder);
+	}
+
+	/// <summary>
 	/// Finds the game objects of the mission tree whose nodes carry the objective's targets: the tree read from the
 	/// mission XML is walked along with the objects built from it.
 	/// </summary>
