@@ -245,6 +245,14 @@ namespace Assets.Scripts.Mission
         partial void OnLogicMissionUnloaded();
 
         /// <summary>
+        /// Whether the mission runs in a debug build (debug messages are shown).
+        /// </summary>
+        public bool IsDebug
+        {
+            get { return Debug.isDebugBuild; }
+        }
+
+        /// <summary>
         /// Whether the mission is paused.
         /// </summary>
         public static bool IsPause { get; private set; }
