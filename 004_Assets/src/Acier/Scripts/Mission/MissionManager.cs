@@ -17,7 +17,7 @@ using SolraDor.Messenger;
 
 namespace Assets.Scripts.Mission
 {
-    public class MissionManager : SolraDor.Utils.Singleton<MissionManager>
+    public partial class MissionManager : SolraDor.Utils.Singleton<MissionManager>
     {
         private MissionLoader m_missionLoader;
         private MissionTracker m_missionTracker;

@@ -1363,6 +1363,29 @@ namespace Assets.Scripts.Audio
                 Loop = _loop;
                 IsPlaying = true;
                 _audioSource.volume = Volume * (AudioController != null ? AudioController.Volume : 1.0f);
+                _audioSource.spatialBlend = m_spatialBlend;
+            }
+
+            private float m_spatialBlend;
+
+            public void Set3DSpatialBlend(float _blend)
+            {
+                m_spatialBlend = _blend;
+                if (m_audioSource != null)
+                {
+                    m_audioSource.spatialBlend = _blend;
+                }
+            }
+
+            public PlayResult ManualPlay()
+            {
+                return Play();
+            }
+
+            public void ReleaseAudioHandle()
+            {
+                Stop();
+                Unload();
             }
         }
 
