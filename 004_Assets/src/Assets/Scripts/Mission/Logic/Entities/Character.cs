@@ -51,6 +51,47 @@ namespace Assets.Scripts.Mission.Logic.Entities
         }
 
         /// <summary>
+        /// The character's vitality state machine (alive, immortal, dead); null when it has none
+        /// </summary>
+        public IStateMachine StateMachine
+        {
+            get
+            {
+                var carrier = this as ICharacterVitalityCarrierEntity;
+                return carrier != null && carrier.CharacterVitalityCarrier != null ? carrier.CharacterVitalityCarrier.CharacterVitality : null;
+            }
+        }
+
+        /// <summary>
+        /// The state of the character's vitality (Invalid without one)
+        /// </summary>
+        public EStateType State
+        {
+            get { return StateMachine != null ? StateMachine.CurrentStateType : EStateType.Invalid; }
+        }
+
+        /// <summary>
+        /// The game object that stands for the character in the scene (its proxy's)
+        /// </summary>
+        public UnityEngine.GameObject ProxyGameObject { get { return GameObject; } }
+
+        /// <summary>
+        /// The object of the character's icon on the world map
+        /// </summary>
+        public UnityEngine.GameObject WorldMapItem { get; set; }
+
+        /// <summary>
+        /// Takes the character out of the logic: the entity manager unregisters it (its view is left to its view service)
+        /// </summary>
+        public void Destroy()
+        {
+            if (EntityManager.Instance != null)
+            {
+                EntityManager.Instance.UnregisterEntity(this);
+            }
+        }
+
+        /// <summary>
         /// The id of this character instance.
         /// </summary>
         public EntityId InstanceId { get { return Id; } }
