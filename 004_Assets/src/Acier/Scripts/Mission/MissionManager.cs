@@ -75,6 +75,11 @@ namespace Assets.Scripts.Mission
         /// </summary>
         public GameObject Root { get { return m_missionLoader != null ? m_missionLoader.Root : null; } }
 
+        /// <summary>
+        /// The scale of the mission's level relative to the logic's units.
+        /// </summary>
+        public float Scale { get { return LevelScale.LEVEL_SCALE; } }
+
 
         
         private SharedBaseLib.Core.BBList<global::Mission.IObjectiveBase> m_objectives;
