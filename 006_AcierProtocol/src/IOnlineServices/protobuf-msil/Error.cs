@@ -483,7 +483,22 @@ namespace AcierProtocol
     FACEBOOK_USER_ALREADY_EXIST = 8003,
             
     [global::ProtoBuf.ProtoEnum(Name = @"FACEBOOK_USER_NOT_FOUND", Value = 8004)]
-    FACEBOOK_USER_NOT_FOUND = 8004
+    FACEBOOK_USER_NOT_FOUND = 8004,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"NoError", Value = 9000)]
+    NoError = 9000,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"StartWithUnderscore", Value = 9001)]
+    StartWithUnderscore = 9001,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"UnicreateErrorBase", Value = 9002)]
+    UnicreateErrorBase = 9002,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"EnderrorNotAvailable", Value = 9003)]
+    EnderrorNotAvailable = 9003,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"StartWithNumber", Value = 9004)]
+    StartWithNumber = 9004
   }
 
   [ProtoContract(Name = @"ParameterType")]

@@ -150,7 +150,9 @@ namespace AcierProtocol
     [global::ProtoBuf.ProtoEnum(Name=@"Registered", Value=0)]
     Registered = 0,
     [global::ProtoBuf.ProtoEnum(Name=@"NotRegistered", Value=1)]
-    NotRegistered = 1
+    NotRegistered = 1,
+    [global::ProtoBuf.ProtoEnum(Name=@"EAlreadyHasAccount", Value=2)]
+    EAlreadyHasAccount = 2
   }
 
   [global::ProtoBuf.ProtoContract(Name=@"EGlobalMissionParameter")]

@@ -14,5 +14,10 @@ namespace Assets.Scripts.Misc
         {
             Debug.LogError("[" + _mode + "] " + _message);
         }
+
+        public static void LogWarning(string _message)
+        {
+            Debug.LogWarning(_message);
+        }
     }
 }

@@ -3,6 +3,7 @@
 using System;
 using System.Text.RegularExpressions;
 using AcierProtocol;
+using Assets.Scripts.Misc;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.ScreenManager;
@@ -248,7 +249,7 @@ namespace Assets.Scripts.UI.Screens
                 case ErrorCode.StartWithNumber:
                     errormessageFormat = StringTableId.InvalidNameNumberStart;
                     break;
-                case ErrorCode.TooLong:
+                case ErrorCode.INVALID_PROFILENAME_TOO_LONG:
                     errormessageFormat = StringTableId.InvalidNameTooLong;
                     break;
                 default:
