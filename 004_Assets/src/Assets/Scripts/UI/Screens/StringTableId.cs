@@ -17,6 +17,8 @@ namespace Assets.Scripts.UI.Screens
         public const string FacebookFetchingUser = "StringTableId.FacebookFetchingUser";
         public const string FacebookLoading = "StringTableId.FacebookLoading";
         public const string FacebookLogin = "StringTableId.FacebookLogin";
+        public const string FatalError = "StringTableId.FatalError";
+        public const string FatalErrorLogin = "StringTableId.FatalErrorLogin";
         public const string InvalidName = "StringTableId.InvalidName";
         public const string InvalidNameNumberStart = "StringTableId.InvalidNameNumberStart";
         public const string InvalidNameTooLong = "StringTableId.InvalidNameTooLong";
