@@ -19,9 +19,19 @@ namespace Assets.Scripts.Mission.Camera
         /// <summary> The point the camera last looked at. </summary>
         protected Vector3 m_lastTarget;
 
+        /// <summary> The camera controller last woken: the one of the scene. </summary>
+        public static CameraController Instance { get; private set; }
+
+        /// <summary> Whether the view last asked for is the zoomed-in one. </summary>
+        public bool LastViewZoomedIn { get; set; }
+
+        /// <summary> Whether the player's manual input moves the camera's offset in its loop. </summary>
+        public bool OffsetManualInputLoopEnabled { get; set; }
+
         protected virtual void Awake()
         {
             m_camera = GetComponent<UnityEngine.Camera>();
+            Instance = this;
         }
     }
 }

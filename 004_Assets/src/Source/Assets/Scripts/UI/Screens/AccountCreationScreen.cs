@@ -4,6 +4,7 @@ using System;
 using System.Text.RegularExpressions;
 using AcierProtocol;
 using Assets.Scripts.Misc;
+using Assets.Scripts.Mission.Camera;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.ScreenManager;
