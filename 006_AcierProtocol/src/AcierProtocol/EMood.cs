@@ -26,5 +26,7 @@ namespace AcierProtocol
 
         [ProtoEnum(Name = "Overcast", Value = 6)]
         Overcast = 6,
+        [ProtoEnum(Name = "Climb", Value = 7)]
+        Climb = 7,
     }
 }

@@ -75,7 +75,10 @@ namespace AcierProtocol
 			Trickster = 4,
 			
 			[ProtoEnum(Name="Thief", Value=5)]
-			Thief = 5}
+			Thief = 5,
+			
+			[ProtoEnum(Name="TUTORIAL", Value=6)]
+			TUTORIAL = 6}
 		
 		private string _id;
 		private string _name = "";

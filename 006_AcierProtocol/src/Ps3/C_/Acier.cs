@@ -21,7 +21,13 @@ namespace AcierProtocol
     [global::ProtoBuf.ProtoEnum(Name=@"Abstergo", Value=2)]
     Abstergo = 2,
     [global::ProtoBuf.ProtoEnum(Name=@"America", Value=3)]
-    America = 3
+    America = 3,
+    [global::ProtoBuf.ProtoEnum(Name=@"Modern", Value=4)]
+    Modern = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"CLASSIC", Value=5)]
+    CLASSIC = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"Medieval", Value=6)]
+    Medieval = 6
   }
 
   [global::ProtoBuf.ProtoContract(Name=@"EAreaSize")]

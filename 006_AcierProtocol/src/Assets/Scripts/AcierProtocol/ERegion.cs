@@ -21,6 +21,8 @@ namespace AcierProtocol
 		[ProtoEnum(Name=@"Montreal", Value=7)]
 		Montreal = 7,
 		[ProtoEnum(Name=@"Boston", Value=8)]
-		Boston = 8
+		Boston = 8,
+		[ProtoEnum(Name=@"CentralAmerica", Value=9)]
+		CentralAmerica = 9
 	}
 }

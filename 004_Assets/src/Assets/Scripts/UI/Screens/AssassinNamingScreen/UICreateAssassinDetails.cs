@@ -254,19 +254,19 @@ namespace Assets.Scripts.UI.Screens.AssassinNamingScreen
         {
             switch (m_avatarDefinitions.classDefinition.type)
             {
-                case Assassin.EClassTypeId.BERSERK:
+                case Assassin.EClassTypeId.Berserker:
                     m_currentHeadIdx = (m_currentHeadIdx + 2) % m_headIndex.Count;
                     break;
 
-                case Assassin.EClassTypeId.SHADOW_BLADES:
+                case Assassin.EClassTypeId.Shadowblade:
                     m_currentHeadIdx = (m_currentHeadIdx + 1) % m_headIndex.Count;
                     break;
 
-                case Assassin.EClassTypeId.THIEF:
+                case Assassin.EClassTypeId.Thief:
                     m_currentHeadIdx = (m_currentHeadIdx + 2) % m_headIndex.Count;
                     break;
 
-                case Assassin.EClassTypeId.TRICKSTER:
+                case Assassin.EClassTypeId.Trickster:
                     m_currentHeadIdx = (m_currentHeadIdx + 1) % m_headIndex.Count;
                     break;
 
