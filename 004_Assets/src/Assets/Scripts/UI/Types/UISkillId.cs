@@ -2,6 +2,10 @@ namespace Assets.Scripts.UI.Types
 {
     public class UISkillId : UIStringType
     {
+        public UISkillId()
+        {
+        }
+
         public UISkillId(string _id)
             : base(_id)
         {

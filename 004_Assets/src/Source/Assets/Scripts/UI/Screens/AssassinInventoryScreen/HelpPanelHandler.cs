@@ -33,7 +33,7 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
             var nameId = ClassNameUtils.GetName(_category);
             m_nameLabel.loc(nameId);
 
-            var nameId2 = QualityNameUtils.GetName(AcierProtocol.Item.EItemRarity.EIRARITY_Common);
+            var nameId2 = QualityNameUtils.GetName(AcierProtocol.Item.EItemQuality.Common);
             m_qualityLabel.loc(nameId2);
 
 
