@@ -4,6 +4,7 @@ using UnityEngine;
 using SolraDor.Utils;
 using SharedDataLib;
 using SharedBaseLib.Core;
+using static Log;
 
 public class IconDisplay : MonoBehaviour
 {

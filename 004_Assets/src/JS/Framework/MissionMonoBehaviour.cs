@@ -28,6 +28,14 @@ public abstract class MissionMonoBehaviour : MonoBehaviour, IMissionBase
     /// <summary>The id of the object's mission data (set when its data is read).</summary>
     public long IndexMissionID { get; private set; }
 
+    private readonly ObjectiveObserver m_objectiveObserver = new ObjectiveObserver();
+
+    /// <summary>The objective points the object follows.</summary>
+    public ObjectiveObserver ObjectiveObserver
+    {
+        get { return m_objectiveObserver; }
+    }
+
     public virtual void OnPostRead( MissionBaseData _nodeData )
     {
         IndexMissionID = _nodeData.ID;

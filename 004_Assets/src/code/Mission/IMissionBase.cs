@@ -6,6 +6,9 @@ namespace Mission {
         /// <summary>The id of the object's mission data, by which the mission maps its objects.</summary>
         long IndexMissionID { get; }
 
+        /// <summary>The objective points the object follows.</summary>
+        ObjectiveObserver ObjectiveObserver { get; }
+
         void OnDeserialized();
         void OnPreActivate();
         void OnActivate();

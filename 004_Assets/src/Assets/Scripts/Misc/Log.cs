@@ -9,6 +9,9 @@ public static class Log
     public static class Const
     {
         public const string SOLRADOR_TITLE = "SolraDor";
+
+        /// <summary> The layer of the objects the player can interact with (tap). </summary>
+        public static readonly int INTERACTABLE_LAYER = LayerMask.NameToLayer("Interactable");
     }
 
     /// <summary> The end of the pipeline a broadcast message is meant for. </summary>

@@ -35,5 +35,7 @@ public enum IconMaterial
     MissionTargetIndicatorAlly = 600,
     MissionTargetIndicatorDestination = 601,
     MissionTargetIndicatorKill = 602,
-    MissionTargetIndicatorTarget = 603
+    MissionTargetIndicatorTarget = 603,
+
+    Tool = 700
 }
