@@ -1,4 +1,5 @@
 using AcierProtocol;
+using Assets.Scripts.Misc;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing
