@@ -1,4 +1,5 @@
 using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.StateMachines;
 using Mission;
 using SharedDataLib.Mission;
 using UnityEngine;
@@ -27,7 +28,7 @@ public class ObjectiveEscape : ObjectiveTarget<ObjectiveEscapeData>
             if (IsEntityPlace(place))
             {
                 GameEntity target = GetTargetEntity(place);
-                Character character = target as Character;
+                ICheckedGameEntity character = target as ICheckedGameEntity;
                 if (target == null || (character != null && character.IsDead))
                 {
                     continue;

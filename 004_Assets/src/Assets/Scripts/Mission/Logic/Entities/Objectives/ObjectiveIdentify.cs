@@ -1,4 +1,5 @@
 using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.StateMachines;
 using Mission;
 using SharedDataLib.Mission;
 using UnityEngine;
@@ -23,7 +24,7 @@ public class ObjectiveIdentify : ObjectiveTarget<ObjectiveIdentifyData>
             {
                 continue;
             }
-            Character character = target as Character;
+            ICheckedGameEntity character = target as ICheckedGameEntity;
             if (character != null && character.IsDead)
             {
                 if (GetData().FailIfTargetDies)

@@ -1,4 +1,5 @@
 using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.StateMachines;
 using Mission;
 using SharedDataLib.Mission;
 using UnityEngine;
@@ -19,7 +20,7 @@ public class ObjectiveKill : ObjectiveTarget<ObjectiveKillData>
         int dead = 0;
         foreach (Transform place in TargetPlaces)
         {
-            Character target = GetTargetEntity(place) as Character;
+            ICheckedGameEntity target = GetTargetEntity(place) as ICheckedGameEntity;
             if (target == null)
             {
                 continue;
