@@ -23,13 +23,19 @@ public class ObjectiveEscape : ObjectiveTarget<ObjectiveEscapeData>
         }
         float distanceSqr = GetData().Distance * GetData().Distance;
         Vector3 playerPosition = player.transform.position;
+        bool hasTarget = false;
         foreach (Transform place in TargetPlaces)
         {
             if (IsEntityPlace(place))
             {
                 GameEntity target = GetTargetEntity(place);
                 ICheckedGameEntity character = target as ICheckedGameEntity;
-                if (target == null || (character != null && character.IsDead))
+                if (target == null)
+                {
+                    continue;
+                }
+                hasTarget = true;
+                if (character != null && character.IsDead)
                 {
                     continue;
                 }
@@ -38,11 +44,18 @@ public class ObjectiveEscape : ObjectiveTarget<ObjectiveEscapeData>
                     return;
                 }
             }
-            else if ((place.position - playerPosition).sqrMagnitude > distanceSqr)
+            else
             {
-                return;
+                hasTarget = true;
+                if ((place.position - playerPosition).sqrMagnitude > distanceSqr)
+                {
+                    return;
+                }
             }
         }
-        Complete();
+        if (hasTarget)
+        {
+            Complete();
+        }
     }
 }
