@@ -53,6 +53,14 @@ namespace Assets.Scripts.Mission
         }
 
         /// <summary>
+        /// The logic keeps the time scale it is given each frame: it is stopped while the mission is paused.
+        /// </summary>
+        partial void OnLogicPauseChanged(bool _isPaused)
+        {
+            LogicMain.GlobalTimeScale = _isPaused ? 0.0f : 1.0f;
+        }
+
+        /// <summary>
         /// The logic stops with the mission.
         /// </summary>
         partial void OnLogicMissionUnloaded()

@@ -282,6 +282,7 @@ namespace Assets.Scripts.Mission
             PauseMode = _mode;
             m_stateBeforePause = m_missionState;
             Time.timeScale = 0.0f;
+            OnLogicPauseChanged(true);
             HandleMissionStateChanged(EMissionState.Paused);
         }
 
@@ -296,8 +297,14 @@ namespace Assets.Scripts.Mission
             }
             IsPause = false;
             Time.timeScale = 1.0f;
+            OnLogicPauseChanged(false);
             HandleMissionStateChanged(m_stateBeforePause);
         }
+
+        /// <summary>
+        /// The logic's time stops or resumes with the pause (its half waits for the logic to build).
+        /// </summary>
+        partial void OnLogicPauseChanged(bool _isPaused);
 
         /// <summary>
         /// Starts the loaded mission once it waits for go (the introduction's tap).
