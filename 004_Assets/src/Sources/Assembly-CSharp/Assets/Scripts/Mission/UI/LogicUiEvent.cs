@@ -201,6 +201,14 @@ namespace Assets.Scripts.Mission.UI
             m_waitForConfirmation = _waitForConfirmation;
         }
 
+        /// <summary>
+        /// The text of the message, in the player's language.
+        /// </summary>
+        public string Message
+        {
+            get { return Assets.Scripts.UI.Localization.LocalizationManager.Instance.GetLocalizedString(m_textId); }
+        }
+
         public EInfoEventType InfoType
         {
             get { return m_infoType; }
