@@ -141,6 +141,13 @@ namespace AcierProtocol
 			set { _classTypeId = value;}
 		}
 		
+		/// <summary>The class type id as a number (not serialized: classTypeId is).</summary>
+		public uint ClassTypeId
+		{
+			get { return (uint)classTypeId; }
+			set { classTypeId = (AcierProtocol.Assassin.EClassTypeId)value; }
+		}
+		
 		[ProtoMember(5, IsRequired = false, Name="extendedClassTypeId", DataFormat = DataFormat.TwosComplement)]
 		[DefaultValue(AcierProtocol.Assassin.EClassTypeId.None)]
 		public AcierProtocol.Assassin.EClassTypeId extendedClassTypeId
