@@ -950,6 +950,9 @@ namespace AcierProtocol
 			get { return _userProfile == null ? null : _userProfile.userIdHash; }
 		}
 
+		/// <summary>Whether the player sent this friend a mail since the list was loaded (not serialized).</summary>
+		public bool SentNewMail { get; set; }
+
 		public int Level
 		{
 			get { return _userProfile == null ? 0 : _userProfile.level; }

@@ -16,6 +16,8 @@ namespace Assets.Scripts.UI.Mail
 {
     public class MailBodyController : MonoBehaviour
     {
+        /// <summary>The mail shown.</summary>
+        public MailConfiguration Config { get; set; }
 
         #region mono
 

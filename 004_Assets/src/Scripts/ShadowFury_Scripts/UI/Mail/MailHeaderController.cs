@@ -108,7 +108,8 @@ namespace Assets.Scripts.UI.Mail
         }
         public MailHeader MailHeader
         {
-            set { }
+            get { return m_mailHeader; }
+            set { m_mailHeader = value; }
         }
         public void UpdateData(bool _selected,  MailHeader _header)
         {

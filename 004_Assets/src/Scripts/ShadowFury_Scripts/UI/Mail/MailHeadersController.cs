@@ -21,6 +21,18 @@ namespace Assets.Scripts.UI.Mail
 
         #region public
 
+        /// <summary>The header of the mail selected, or null.</summary>
+        public MailHeader CurrentHeader
+        {
+            get { return m_currentHeader; }
+        }
+
+        /// <summary>The controllers of the headers in the list.</summary>
+        public List<MailHeaderController> MailHeaderControllers
+        {
+            get { return new List<MailHeaderController>(GetComponentsInChildren<MailHeaderController>(true)); }
+        }
+
         public void Initialize()
         {
         }

@@ -58,6 +58,24 @@ namespace Assets.Scripts.UI.Mail
         private FriendTab m_selected;
         private FriendProfile m_profile;
 
+        /// <summary>The id of the friend selected, or null.</summary>
+        public string Id
+        {
+            get { return m_profile != null ? m_profile.ID : null; }
+        }
+
+        /// <summary>The friends the player can write to.</summary>
+        public List<FriendProfile> Recievers
+        {
+            get { return m_recievers ?? new List<FriendProfile>(); }
+        }
+
+        /// <summary>Shows the list of friends again (e.g. after a mail was sent to one).</summary>
+        public void UpdateList()
+        {
+            UpdateList(m_recievers);
+        }
+
         private void UpdateList(List<FriendProfile> _recievers)
         {
 

@@ -125,6 +125,15 @@ namespace Assets.Scripts.UI.Mail
         #endregion
 
         #region public methods
+        /// <summary>Raised with the receiver's id once a mail was sent.</summary>
+        public event SendMailConfiguration.HandleMailSent OnSendMail;
+
+        /// <summary>The id of the friend the mail goes to.</summary>
+        public string ReciverId { get; set; }
+
+        /// <summary>The friend the mail goes to.</summary>
+        public AcierProtocol.FriendProfile Reciever { get; set; }
+
         public void Show(SendMailConfiguration _config)
         {
         }

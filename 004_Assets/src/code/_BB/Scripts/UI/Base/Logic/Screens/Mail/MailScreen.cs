@@ -79,14 +79,14 @@ namespace Assets.Scripts.UI.Screens
         {
             m_recievers.OnRecieverSelected += OnRecieverSelected;
             m_sendMailController.OnSendMail += OnMailSent;
-            m_headersController.OnMailHeaderSelect += OnMailSelected;
+            m_headersController.OnMailSelected += OnMailSelected;
         }
         
         private void DeactivateListeners()
         {
             m_recievers.OnRecieverSelected -= OnRecieverSelected;
             m_sendMailController.OnSendMail -= OnMailSent;
-            m_headersController.OnMailHeaderSelect -= OnMailSelected;
+            m_headersController.OnMailSelected -= OnMailSelected;
         }
 
         private void OnSendMailClicked()
@@ -113,7 +113,7 @@ namespace Assets.Scripts.UI.Screens
         {
             m_recievers.Recievers.ToList().ForEach((_profile) =>
             {
-                if (_profile.PlayerId == _recieverId)
+                if (_profile.ID == _recieverId)
                 {
                     _profile.SentNewMail = true;
                 } 
