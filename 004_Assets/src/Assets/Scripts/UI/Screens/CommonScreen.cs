@@ -17,6 +17,13 @@ namespace Assets.Scripts.UI.Screens
             {
                 get { return ScreenManager.CurrentScreen; }
             }
+
+            /// <summary>Sets the localized texts of the screen again (each UILocalization under it localizes).</summary>
+            public void SetLocalization(UIScreen _screen)
+            {
+                if (_screen != null)
+                    _screen.BroadcastMessage("Localize", UnityEngine.SendMessageOptions.DontRequireReceiver);
+            }
         }
 
         private static readonly CommonScreen s_instance = new CommonScreen();
