@@ -41,6 +41,40 @@ namespace Assets.Scripts.UI.NGUIExtensions
             Reposition();
         }
 
+        /// <summary>Lines the children up again.</summary>
+        public void Realign()
+        {
+            Reposition();
+        }
+
+        /// <summary>Gives the box's widget the height and lines the children up again.</summary>
+        public void SetHeight(int _height)
+        {
+            UIWidget widget = GetComponent<UIWidget>();
+            if (widget != null)
+            {
+                widget.height = _height;
+            }
+            Reposition();
+        }
+
+        /// <summary>The alignment boxes under this one that are shown.</summary>
+        public List< UIAlignmentBox > VisibleAlignmentBoxes
+        {
+            get
+            {
+                List< UIAlignmentBox > boxes = new List< UIAlignmentBox >();
+                foreach (UIAlignmentBox box in GetComponentsInChildren< UIAlignmentBox >(false))
+                {
+                    if (box != this)
+                    {
+                        boxes.Add(box);
+                    }
+                }
+                return boxes;
+            }
+        }
+
         [ContextMenu("Execute")]
         public void Reposition()
         {

@@ -56,6 +56,34 @@ namespace Assets.Scripts.UI.NGUIExtensions.Tweens
         public bool IsDeactivated                   { set { m_isDeactivated = value; } }
         public GameObject Target                    { set { m_target = value; UpdatedCachedTarget(); } }
 
+        /// <summary>
+        /// How long the tween runs (delay and duration); callers widen it to the longest of a group.
+        /// </summary>
+        public float DurationTweenLength;
+
+        /// <summary>The widget on the tween's object.</summary>
+        public UIWidget MyUIWidget { get { return GetComponent<UIWidget>(); } }
+
+        /// <summary>Whether the tween is running.</summary>
+        public bool Playing { get { return enabled; } set { enabled = value; } }
+
+        /// <summary>Jumps to the tween's end and stops it.</summary>
+        public void ForceComplete()
+        {
+            SetTweenToEnd();
+            enabled = false;
+        }
+
+        /// <summary>Sets the value the tween starts from (tweens with a number value).</summary>
+        public virtual void SetFromValue(double _value)
+        {
+        }
+
+        /// <summary>Sets the value the tween ends at (tweens with a number value).</summary>
+        public virtual void SetToValue(double _value)
+        {
+        }
+
         public virtual void ValidateTween()
         {
 
@@ -171,7 +199,7 @@ namespace Assets.Scripts.UI.NGUIExtensions.Tweens
 
         protected override void Start()
         {
-
+            DurationTweenLength = Mathf.Max(DurationTweenLength, delay + duration);
         }
 
         protected virtual void UpdatedCachedTarget()

@@ -26,6 +26,16 @@ namespace Assets.Scripts.UI.NGUIExtensions.Tweens
             }
         }
 
+        public override void SetFromValue(double _value)
+        {
+            from = (float)_value;
+        }
+
+        public override void SetToValue(double _value)
+        {
+            to = (float)_value;
+        }
+
         public override void ValidateTween()
         {
 

@@ -22,6 +22,22 @@ namespace Assets.Scripts.UI.NGUIExtensions.Tweens
             }
         }
 
+        public override void SetFromValue(double _value)
+        {
+            from = (long)_value;
+        }
+
+        public override void SetToValue(double _value)
+        {
+            to = (long)_value;
+        }
+
+        /// <summary>The number the text shows now.</summary>
+        public long Value { get { return m_currentValue; } }
+
+        /// <summary>The format the number is written with (e.g. "N0").</summary>
+        public string DecimalFormat { get; set; }
+
         public override void ValidateTween()
         {
 
