@@ -17,7 +17,7 @@ using SolraDor.Messenger;
 
 namespace Assets.Scripts.Mission
 {
-    public class MissionManager : SolraDor.Utils.Singleton<MissionManager>
+    public partial class MissionManager : SolraDor.Utils.Singleton<MissionManager>
     {
         private MissionLoader m_missionLoader;
         private MissionTracker m_missionTracker;
@@ -74,6 +74,11 @@ namespace Assets.Scripts.Mission
         /// The root object of the loaded mission tree.
         /// </summary>
         public GameObject Root { get { return m_missionLoader != null ? m_missionLoader.Root : null; } }
+
+        /// <summary>
+        /// The scale of the mission's level relative to the logic's units.
+        /// </summary>
+        public float Scale { get { return LevelScale.LEVEL_SCALE; } }
 
 
         
@@ -148,6 +153,10 @@ namespace Assets.Scripts.Mission
                 m_missionLoader = null;
             }
             Phase = null;
+            if (m_isMissionLoaded)
+            {
+                OnLogicMissionUnloaded();
+            }
             m_isMissionLoaded = false;
         }
 
@@ -223,6 +232,71 @@ namespace Assets.Scripts.Mission
             Debug.Log("Mission loaded");
             m_isMissionLoaded = true;
             MissionLoadProgress = 0.5f;
+            if (_sender.Root != null)
+            {
+                _sender.Root.AddComponent<MissionManagerDriver>();
+            }
+            OnLogicMissionLoaded(_sender);
+        }
+
+        /// <summary>
+        /// Starts the logic of the loaded mission (its half waits for the logic to build).
+        /// </summary>
+        partial void OnLogicMissionLoaded(MissionLoader _loader);
+
+        /// <summary>
+        /// Stops the logic of the mission being unloaded.
+        /// </summary>
+        partial void OnLogicMissionUnloaded();
+
+        /// <summary>
+        /// Whether the mission is paused.
+        /// </summary>
+        public static bool IsPause { get; private set; }
+
+        /// <summary>
+        /// Why the mission is paused.
+        /// </summary>
+        public EPauseMode PauseMode { get; private set; }
+
+        private global::Mission.EMissionState m_stateBeforePause;
+
+        /// <summary>
+        /// Pauses the mission: time stops and its objectives wait.
+        /// </summary>
+        public void PauseGame(EPauseMode _mode)
+        {
+            if (IsPause)
+            {
+                return;
+            }
+            IsPause = true;
+            PauseMode = _mode;
+            m_stateBeforePause = m_missionState;
+            Time.timeScale = 0.0f;
+            HandleMissionStateChanged(EMissionState.Paused);
+        }
+
+        /// <summary>
+        /// Resumes the paused mission.
+        /// </summary>
+        public void ResumeGame()
+        {
+            if (!IsPause)
+            {
+                return;
+            }
+            IsPause = false;
+            Time.timeScale = 1.0f;
+            HandleMissionStateChanged(m_stateBeforePause);
+        }
+
+        /// <summary>
+        /// Starts the loaded mission once it waits for go (the introduction's tap).
+        /// </summary>
+        public static void StartRunMissionScript()
+        {
+            Instance.Go();
         }
 
         /// <summary>
@@ -261,6 +335,10 @@ namespace Assets.Scripts.Mission
 
         void PreInitMissionSystem()
         {
+            if (IsPause)
+            {
+                ResumeGame();
+            }
             m_isMissionCompleted = false;
             m_isMissionEnded = false;
             m_isMissionLoaded = false;
