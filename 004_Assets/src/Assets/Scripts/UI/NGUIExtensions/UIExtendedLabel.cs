@@ -13,6 +13,16 @@ public class UIExtendedLabel : UILabel {
 	private int m_originalFontSize;
 	private Assets.Scripts.UI.Localization.StringMapper m_localizationVariables;
 
+	/// <summary>The text the label shows.</summary>
+	public string Value {
+		get {
+			return text;
+		}
+		set {
+			text = value;
+		}
+	}
+
 	public string TagNameId {
 		set {
 		}

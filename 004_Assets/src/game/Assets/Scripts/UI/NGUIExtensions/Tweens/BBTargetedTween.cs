@@ -67,6 +67,30 @@ namespace Assets.Scripts.UI.NGUIExtensions.Tweens
         /// <summary>Whether the tween is running.</summary>
         public bool Playing { get { return enabled; } set { enabled = value; } }
 
+        /// <summary>Plays the tween forward from its start.</summary>
+        public void StartFwTween()
+        {
+            StartTweenPlayForward();
+        }
+
+        /// <summary>Plays the tween back to its start.</summary>
+        public void RevertFwTween()
+        {
+            StartTweenPlayReverse();
+        }
+
+        /// <summary>Puts the tween at its end at once.</summary>
+        public void ForceEnd()
+        {
+            SetTweenToEnd();
+        }
+
+        /// <summary>Puts the tween at its start at once.</summary>
+        public void ForceStart()
+        {
+            SetTweenToBeginning();
+        }
+
         /// <summary>Jumps to the tween's end and stops it.</summary>
         public void ForceComplete()
         {
