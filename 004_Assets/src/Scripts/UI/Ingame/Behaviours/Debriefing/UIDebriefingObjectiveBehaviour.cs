@@ -97,7 +97,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing
                 DifficultyLevel[i].enabled = false;
             }
 
-            for (int i = 0; i < _missionDescription.Difficulty.m_value; i++)
+            for (int i = 0; i < _missionDescription.DifficultyLevel; i++)
             {
                 DifficultyLevel[i].enabled = true;
             }
