@@ -9,6 +9,17 @@ public class TouchFeedbackBehavior : UIControlBehaviour
     public SpriteRenderer[] StickSizeSprite;
     public SpriteRenderer[] StickSprite;
 
+    /// <summary>The marker at the touch point.</summary>
+    public Transform TouchFeedbackHelper;
+    /// <summary>The marker showing where the stick would be released.</summary>
+    public Transform TouchFeedbackReleaseHelper;
+
+    /// <summary>Removes the touch feedback from the scene.</summary>
+    public void Destroy()
+    {
+        Destroy(gameObject);
+    }
+
     public void Init()
     {
     }
