@@ -1,4 +1,5 @@
 using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.StateMachines;
 using Mission;
 using SharedDataLib.Mission;
 using UnityEngine;
@@ -22,13 +23,19 @@ public class ObjectiveEscape : ObjectiveTarget<ObjectiveEscapeData>
         }
         float distanceSqr = GetData().Distance * GetData().Distance;
         Vector3 playerPosition = player.transform.position;
+        bool hasTarget = false;
         foreach (Transform place in TargetPlaces)
         {
             if (IsEntityPlace(place))
             {
                 GameEntity target = GetTargetEntity(place);
-                Character character = target as Character;
-                if (target == null || (character != null && character.IsDead))
+                ICheckedGameEntity character = target as ICheckedGameEntity;
+                if (target == null)
+                {
+                    continue;
+                }
+                hasTarget = true;
+                if (character != null && character.IsDead)
                 {
                     continue;
                 }
@@ -37,11 +44,18 @@ public class ObjectiveEscape : ObjectiveTarget<ObjectiveEscapeData>
                     return;
                 }
             }
-            else if ((place.position - playerPosition).sqrMagnitude > distanceSqr)
+            else
             {
-                return;
+                hasTarget = true;
+                if ((place.position - playerPosition).sqrMagnitude > distanceSqr)
+                {
+                    return;
+                }
             }
         }
-        Complete();
+        if (hasTarget)
+        {
+            Complete();
+        }
     }
 }
