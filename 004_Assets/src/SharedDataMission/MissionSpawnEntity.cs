@@ -1,3 +1,4 @@
+using Assets.Scripts.Mission.Definitions;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
 using Mission;
@@ -39,6 +40,31 @@ public abstract class MissionSpawnEntity<TData> : MissionBase<TData>, IMissionEn
 
     protected virtual void PostSetupEntity(GameEntity _entity)
     {
+    }
+
+    /// <summary>
+    /// Makes the entity the definition stands for at this node's place (added to the level's entities, shown by a
+    /// game object under the node, named as the definition) and binds it to the node; the node's entity when it has one already, null when
+    /// the definition makes none.
+    /// </summary>
+    protected GameEntity SpawnEntity(EntityData.IEntityDefinition _definition)
+    {
+        if (GameEntity != null)
+        {
+            return GameEntity;
+        }
+        GameEntity entity = LevelDesignEntities.CreateLivingEntity(_definition) as GameEntity;
+        if (entity == null)
+        {
+            return null;
+        }
+        entity.Position = transform.position;
+        entity.Rotation = transform.rotation;
+        GameObject proxy = new GameObject(!string.IsNullOrEmpty(_definition.Name) ? _definition.Name : name);
+        proxy.transform.SetParent(transform, false);
+        entity.AttachGameObject(proxy.AddComponent<EntityWrapperComponent>());
+        SetupEntity(entity);
+        return entity;
     }
 
     public override void OnDeactivate()

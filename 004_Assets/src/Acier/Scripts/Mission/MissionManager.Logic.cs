@@ -1,4 +1,5 @@
 using AcierProtocol;
+using Assets.Scripts.Mission.Logic;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission
@@ -45,6 +46,23 @@ namespace Assets.Scripts.Mission
             }
             LogicMain.InitPlayer(player);
             LogicMain.OnMissionLoaded();
+
+            if (_loader.Root != null)
+            {
+                // the mission's NPCs and objects, at their spawn nodes
+                foreach (MissionNpcSpawn npcSpawn in _loader.Root.GetComponentsInChildren<MissionNpcSpawn>(true))
+                {
+                    npcSpawn.Spawn();
+                }
+                foreach (MissionSpawnObject objectSpawn in _loader.Root.GetComponentsInChildren<MissionSpawnObject>(true))
+                {
+                    objectSpawn.Spawn();
+                }
+                if (EntityManager.Instance != null)
+                {
+                    EntityManager.Instance.FinalizeEntities();
+                }
+            }
 
             if (_loader.Root != null)
             {

@@ -53,6 +53,25 @@ namespace Assets.Scripts.Mission.Definitions
 			return m_DefinitionsByGameID.TryGetValue(_type.GameID, out definition) ? definition : null;
 		}
 
+		/// <summary>
+		/// The NPC definition of the game id: the one added already, else the game database's, which is added
+		/// (by game id, name and type); null when there is none.
+		/// </summary>
+		public INpcDefinition GetDefinition(GameID _gameID)
+		{
+			NpcDefinition definition;
+			if (m_DefinitionsByGameID.TryGetValue(_gameID, out definition))
+			{
+				return definition;
+			}
+			definition = GameDB.Instance != null ? GameDB.Instance.GetDef<NpcDefinition>(_gameID) : null;
+			if (definition != null)
+			{
+				AddDefinition(definition);
+			}
+			return definition;
+		}
+
 		public INpcDefinition GetDefinitionByName(string _name)
 		{
 			NpcDefinition definition;

@@ -1,0 +1,94 @@
+using System;
+using System.IO;
+using System.Linq;
+using AssetBundleData;
+using Assets.Scripts.Mission;
+using Assets.Scripts.Mission.Definitions;
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.Entities;
+using Database;
+using UnityEngine;
+using Xunit;
+
+namespace Acier.Tests.MissionLogic
+{
+    /// <summary>
+    /// The shipped mission loaded as the debug menu's Load Mission From Xml does: its spawn nodes become entities.
+    /// </summary>
+    public sealed class MissionLoadTests : IDisposable
+    {
+        static string ResourcesDir()
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Acier.sln")))
+            {
+                dir = dir.Parent;
+            }
+            return Path.Combine(dir.FullName, "004_Assets", "src", "Resources");
+        }
+
+        public MissionLoadTests()
+        {
+            PlayerLoop.Reset();
+        }
+
+        public void Dispose()
+        {
+            PlayerLoop.Reset();
+        }
+
+        [Fact]
+        public void LoadingSantaCroceSpawnsItsNpcsAndObjects()
+        {
+            new GameDB(Path.Combine(ResourcesDir(), "Database") + Path.DirectorySeparatorChar, AssetBundleInfo.EQuality.High);
+            Assert.NotNull(GameDB.Instance.GetDef<NpcData.NpcDefinition>(new GameID("a1e0c6d2-0b3f-4c52-8f6e-4d7a9b2c1e01")));
+            string xml = File.ReadAllText(Path.Combine(ResourcesDir(), "Missions", "santacroce_0001.xml"));
+
+            // DebugMenuMission.SwitchScene
+            MissionManager.Instance.PrepareMissionLoad(false);
+            SceneLoader.Instance.PrepareScene(xml, false);
+            for (int i = 0; i < 10; ++i)
+            {
+                PlayerLoop.RunFrame();
+            }
+
+            GameObject root = SceneLoader.Instance.Root;
+            Assert.NotNull(root);
+            MissionNpcSpawn[] npcSpawns = root.GetComponentsInChildren<MissionNpcSpawn>(true);
+            Assert.Equal(5, npcSpawns.Length);
+            foreach (MissionNpcSpawn spawn in npcSpawns)
+            {
+                Assert.NotNull(spawn.GameEntity);
+                Assert.Same(spawn.GameEntity, EntityManager.Instance.GetEntity(spawn.EntityID));
+                Assert.NotNull(spawn.GameEntity.GameObject);
+            }
+            MissionNpcSpawn salviati = npcSpawns.Single(_spawn => _spawn.name == "Target_Salviati");
+            Assert.IsType<AwareInteractionCharacter>(salviati.GameEntity);
+            Assert.Equal(new Vector3(48.0f, 2.5f, 12.0f), salviati.GameEntity.Position);
+            Assert.IsType<EnemyCharacter>(npcSpawns.Single(_spawn => _spawn.name == "Guard_01").GameEntity);
+            Assert.Equal("Vieri Salviati", NpcData.Instance.GetDefinition(new GameID("a1e0c6d2-0b3f-4c52-8f6e-4d7a9b2c1e01")).Name);
+
+            MissionSpawnObject chest = root.GetComponentInChildren<MissionSpawnObject>(true);
+            Assert.NotNull(chest);
+            Assert.NotNull(LogicMain.PlayerEntity);
+
+            // the objectives find their targets' entities: the informant to identify, then the usurer to kill
+            ObjectiveIdentify identify = root.GetComponentInChildren<ObjectiveIdentify>(true);
+            ObjectiveKill kill = root.GetComponentInChildren<ObjectiveKill>(true);
+            Assert.True(identify.IsActive);
+            Assert.False(kill.IsActive);
+            identify.UpdateDescription();
+            Assert.Equal("Find the informant of Informant", identify.Description);
+
+            LogicMain.Player.transform.position = new Vector3(30.0f, 0.0f, 5.5f);
+            for (int i = 0; i < 10; ++i)
+            {
+                PlayerLoop.RunFrame();
+            }
+            Assert.Equal(global::Mission.EObjectiveResult.Fulfilled, identify.Result);
+            Assert.True(kill.IsActive);
+            kill.UpdateDescription();
+            Assert.Equal("Assassinate Vieri Salviati", kill.Description);
+        }
+    }
+}
