@@ -70,6 +70,13 @@ namespace Acier.Tests.MissionLogic
 
             MissionSpawnObject chest = root.GetComponentInChildren<MissionSpawnObject>(true);
             Assert.NotNull(chest);
+            Assert.IsType<InteractableMissionObject>(chest.GameEntity);
+            Assert.Equal("Ledger Chest", chest.GameEntity.Name);
+            MissionSpawnStaticObject hayCart = root.GetComponentInChildren<MissionSpawnStaticObject>(true);
+            Assert.NotNull(hayCart.GameEntity);
+            Assert.Equal(new Vector3(1.0f, 1.2f, 1.0f), hayCart.GameEntity.GameObject.transform.localScale);
+            Assert.Equal(new Vector3(26.0f, 0.0f, -12.0f), hayCart.GameEntity.Position);
+            Assert.Equal(8, EntityManager.Instance.Entities.Count());
             Assert.NotNull(LogicMain.PlayerEntity);
 
             // the objectives find their targets' entities: the informant to identify, then the usurer to kill

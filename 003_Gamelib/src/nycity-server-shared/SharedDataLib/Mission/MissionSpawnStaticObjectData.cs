@@ -60,6 +60,10 @@ namespace SharedDataLib.Mission
 
 		public Point3D Scale
 		{
+			get
+			{
+				return m_scale;
+			}
 			set
 			{
 				m_scale.X = value.X;

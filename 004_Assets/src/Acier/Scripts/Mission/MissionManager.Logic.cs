@@ -58,6 +58,10 @@ namespace Assets.Scripts.Mission
                 {
                     objectSpawn.Spawn();
                 }
+                foreach (MissionSpawnStaticObject staticObjectSpawn in _loader.Root.GetComponentsInChildren<MissionSpawnStaticObject>(true))
+                {
+                    staticObjectSpawn.Spawn();
+                }
                 if (EntityManager.Instance != null)
                 {
                     EntityManager.Instance.FinalizeEntities();
