@@ -109,6 +109,7 @@ public static partial class LogicMain
         IsRunning = true;
         m_entityManager.Initialize();
         m_logicExecutor.Reset();
+        StartTurns(Time.time);
 
         Singletons.Get<INotorietyCalculator>().Initialize();
 
