@@ -41,6 +41,12 @@ internal static class Program
             {
                 root.AddComponent(startup);
             }
+            else if (scene == "UI")
+            {
+                // The UI scene's root: its data, then its startup, which makes the screen manager show the first screen.
+                root.AddComponent(game.GetType("Assets.Scripts.UI.ScreenManager.UISceneData"));
+                root.AddComponent(game.GetType("Assets.Scripts.UI.ScreenManager.UISceneStartup"));
+            }
         };
         PlayerLoop.LoadScene("Startup");
         Run(SettleFrames);

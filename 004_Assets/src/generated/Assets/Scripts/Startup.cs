@@ -21,6 +21,8 @@ using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.Providers;
 using Assets.Scripts.UI.State.ProfileManager;
 using SharedDataLib.Mission.Serialization;
+using Assets.Scripts.Mission.Loading;
+using Assets.Scripts.UI.ScreenManager;
 
 public class Startup : MonoBehaviour
 {
@@ -118,6 +120,8 @@ public class Startup : MonoBehaviour
 
     private volatile IAsyncResult m_openedSession;
 
+    private volatile bool m_profileLoaded;
+
     /// <summary>
     /// The player's profile, kept in sync with the game server once the session is open.
     /// </summary>
@@ -169,6 +173,34 @@ public class Startup : MonoBehaviour
         {
             m_profileManager.Update();
         }
+        if (m_profileLoaded)
+        {
+            m_profileLoaded = false;
+            LoadUIScene();
+        }
+    }
+
+    /// <summary>
+    /// Loads the UI scene at the screen the player's first contact has reached: the EULA, then the profile creation, then the globe.
+    /// </summary>
+    private void LoadUIScene()
+    {
+        AcierProtocol.UserProfile profile = m_profileManager.UserProfile;
+        AcierProtocol.Counter counter = profile != null && profile.counters != null
+            ? profile.counters.counters.Find(_c => _c.type == AcierProtocol.ECounterType.TutorialFirstContactStep)
+            : null;
+        long step = counter == null ? 0L : counter.num;
+        EScreenID first = EScreenID.MissionEra;
+        if (step <= (long)AcierProtocol.ETutorialFirstContactStep.TutFcEula)
+        {
+            first = EScreenID.Eula;
+        }
+        else if (step == (long)AcierProtocol.ETutorialFirstContactStep.TutFcProfileCreation)
+        {
+            first = EScreenID.AccountCreation;
+        }
+        UIScreenManager.Instance.StartUpScreen = first;
+        Application.LoadLevel(Scenes.UIAnimusSceneName);
     }
 
     private void OnSessionOpened(IAsyncResult _result)
@@ -185,6 +217,7 @@ public class Startup : MonoBehaviour
         {
             Exception profileError = ((IAsyncDataResult<AcierProtocol.GetUserProfileResponse>)_profile).EndGetResult();
             LastError = profileError != null ? profileError.Message : null;
+            m_profileLoaded = profileError == null;
         });
     }
 

@@ -16,6 +16,16 @@ namespace Assets.Scripts.UI.ScreenManager
         // note: the modal screens over the current one, the last has the focus
         private readonly List<UIScreen> m_popups = new List<UIScreen>();
 
+        // note: the Resources folder of the screens the UI scene does not hold, and their prefabs by id
+        private const string c_screenPrefabFolder = "UI/Screens/";
+
+        private static readonly Dictionary<EScreenID, string> c_screenPrefabs = new Dictionary<EScreenID, string>
+        {
+            { EScreenID.Eula, global::Assets.Scripts.Mission.Loading.Scenes.UIEula },
+            { EScreenID.AccountCreation, global::Assets.Scripts.Mission.Loading.Scenes.UIAccountCreation },
+            { EScreenID.MissionEra, global::Assets.Scripts.Mission.Loading.Scenes.UIMissionsGlobeScreen },
+        };
+
         private EScreenID m_startUpScreen = EScreenID.Invalid;
         private UISceneData m_sceneData;
         private bool m_hasStartedTutorial;
@@ -307,6 +317,11 @@ namespace Assets.Scripts.UI.ScreenManager
         {
             EScreenID startUp = m_startUpScreen != EScreenID.Invalid ? m_startUpScreen : EScreenID.MissionEra;
             UIScreen screen;
+            string prefabName;
+            if ((!m_screens.TryGetValue(startUp, out screen) || screen == null) && m_sceneData != null && c_screenPrefabs.TryGetValue(startUp, out prefabName))
+            {
+                CreateAndRegisterScreen(new Types.UIPath(c_screenPrefabFolder), prefabName, m_sceneData.transform);
+            }
             if (m_screens.TryGetValue(startUp, out screen) && screen != null)
             {
                 m_history.Clear();
@@ -383,6 +398,15 @@ namespace Assets.Scripts.UI.ScreenManager
 		
 		private void CreateAndRegisterScreen( Types.UIPath _path , string _name, Transform _parent )
 		{
+            GameObject prefab = Resources.Load<GameObject>(_path.Value + _name);
+            if (prefab == null)
+            {
+                Debug.LogError("UIScreenManager: no screen prefab " + _path.Value + _name);
+                return;
+            }
+            GameObject instance = (GameObject)Object.Instantiate(prefab, _parent);
+            instance.name = _name;
+            RegisterScreen(instance.GetComponent<UIScreen>());
 		}
 		#endregion
 
