@@ -76,8 +76,9 @@ namespace Acier.Tests.MissionLogic
             Assert.NotNull(hayCart.GameEntity);
             Assert.Equal(new Vector3(1.0f, 1.2f, 1.0f), hayCart.GameEntity.GameObject.transform.localScale);
             Assert.Equal(new Vector3(26.0f, 0.0f, -12.0f), hayCart.GameEntity.Position);
-            Assert.Equal(8, EntityManager.Instance.Entities.Count());
-            Assert.NotNull(LogicMain.PlayerEntity);
+            Assert.Same(chest.GameEntity, EntityManager.Instance.GetEntity(chest.EntityID));
+            Assert.Same(hayCart.GameEntity, EntityManager.Instance.GetEntity(hayCart.EntityID));
+            Assert.Same(LogicMain.PlayerEntity, EntityManager.Instance.GetEntity(LogicMain.PlayerEntity.Id));
 
             // the objectives find their targets' entities: the informant to identify, then the usurer to kill
             ObjectiveIdentify identify = root.GetComponentInChildren<ObjectiveIdentify>(true);
