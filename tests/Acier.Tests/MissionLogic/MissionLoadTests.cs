@@ -34,25 +34,33 @@ namespace Acier.Tests.MissionLogic
 
         public void Dispose()
         {
+            // the mission unloads with the mission manager, before the player loop drops the scene's objects
+            MissionManager.Shutdown();
             PlayerLoop.Reset();
         }
 
-        [Fact]
-        public void LoadingSantaCroceSpawnsItsNpcsAndObjects()
+        /// <summary>
+        /// Loads the shipped mission as DebugMenuMission.SwitchScene does, then runs some frames; gives the mission root.
+        /// </summary>
+        static GameObject LoadSantaCroce()
         {
             new GameDB(Path.Combine(ResourcesDir(), "Database") + Path.DirectorySeparatorChar, AssetBundleInfo.EQuality.High);
-            Assert.NotNull(GameDB.Instance.GetDef<NpcData.NpcDefinition>(new GameID("a1e0c6d2-0b3f-4c52-8f6e-4d7a9b2c1e01")));
             string xml = File.ReadAllText(Path.Combine(ResourcesDir(), "Missions", "santacroce_0001.xml"));
-
-            // DebugMenuMission.SwitchScene
             MissionManager.Instance.PrepareMissionLoad(false);
             SceneLoader.Instance.PrepareScene(xml, false);
             for (int i = 0; i < 10; ++i)
             {
                 PlayerLoop.RunFrame();
             }
+            return SceneLoader.Instance.Root;
+        }
 
-            GameObject root = SceneLoader.Instance.Root;
+        [Fact]
+        public void LoadingSantaCroceSpawnsItsNpcsAndObjects()
+        {
+            GameObject root = LoadSantaCroce();
+            Assert.NotNull(GameDB.Instance.GetDef<NpcData.NpcDefinition>(new GameID("a1e0c6d2-0b3f-4c52-8f6e-4d7a9b2c1e01")));
+
             Assert.NotNull(root);
             MissionNpcSpawn[] npcSpawns = root.GetComponentsInChildren<MissionNpcSpawn>(true);
             Assert.Equal(5, npcSpawns.Length);
@@ -97,6 +105,22 @@ namespace Acier.Tests.MissionLogic
             Assert.True(kill.IsActive);
             kill.UpdateDescription();
             Assert.Equal("Assassinate Vieri Salviati", kill.Description);
+        }
+
+        [Fact]
+        public void ReloadingTheMissionReplacesItsEntities()
+        {
+            GameObject first = LoadSantaCroce();
+            GameEntity firstSalviati = first.GetComponentsInChildren<MissionNpcSpawn>(true).Single(_spawn => _spawn.name == "Target_Salviati").GameEntity;
+            int count = EntityManager.Instance.Entities.Count;
+
+            GameObject second = LoadSantaCroce();
+            GameEntity salviati = second.GetComponentsInChildren<MissionNpcSpawn>(true).Single(_spawn => _spawn.name == "Target_Salviati").GameEntity;
+            Assert.NotSame(firstSalviati, salviati);
+            Assert.Same(salviati, EntityManager.Instance.GetEntity(salviati.Id));
+            Assert.DoesNotContain(firstSalviati, EntityManager.Instance.Entities);
+            Assert.True(EntityManager.Instance.Entities.Count <= count);
+            Assert.Same(LogicMain.PlayerEntity, EntityManager.Instance.GetEntity(LogicMain.PlayerEntity.Id));
         }
     }
 }

@@ -83,7 +83,7 @@ namespace Assets.Scripts.Mission
         }
 
         /// <summary>
-        /// The logic stops with the mission.
+        /// The logic stops with the mission, whose entities (the player, the spawned NPCs and objects) leave it.
         /// </summary>
         partial void OnLogicMissionUnloaded()
         {
@@ -91,6 +91,11 @@ namespace Assets.Scripts.Mission
             {
                 LogicMain.OnMissionUnloaded();
             }
+            if (EntityManager.Instance != null)
+            {
+                EntityManager.Instance.UnregisterEntities();
+            }
+            MissionLogic.Instance.EntityRoot.Clear();
         }
     }
 }
