@@ -135,6 +135,7 @@ public static partial class LogicMain
         var player = new PlayerComponentSet(playerEntity);
         LogicComponentHelper.AttachSharedComponents(playerEntity);
         LogicComponentHelper.AttachPlayerComponents(player);
+        playerEntity.AttachGameObject(_go.AddComponent<EntityWrapperComponent>());
 
         playerEntity.Params.IsSelectable = false;
         playerEntity.DetachSelectionIcon();

@@ -46,6 +46,12 @@ public static partial class LevelDesignEntities
             EntityManager.Instance.AddEntity(entity);
         }
         MissionLogic.Instance.EntityRoot.Add(entity);
+        // the character pool's game object stands in for the NPC's: the entity's components attach to its wrapper
+        var gameObjectEntity = entity as GameObjectEntity;
+        if (gameObjectEntity != null)
+        {
+            gameObjectEntity.AttachGameObject(new UnityEngine.GameObject(entity.GetType().Name).AddComponent<EntityWrapperComponent>());
+        }
         return entity;
     }
 }

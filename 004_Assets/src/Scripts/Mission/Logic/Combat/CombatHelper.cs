@@ -1,4 +1,5 @@
 using Assets.Scripts.Mission.Logic.StateMachines;
+using System;
 using System.Text;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission.Logic.Components;
@@ -7,7 +8,7 @@ using Assets.Scripts.Mission.Logic.StateMachines;
 
 namespace Assets.Scripts.Mission.Logic.Combat
 {
-    internal static class CombatHelper
+    public static class CombatHelper
     {
         private static readonly AttackMeleeType[] DirectionMapMatrix;
 
@@ -20,8 +21,12 @@ namespace Assets.Scripts.Mission.Logic.Combat
         {
         }
 
+        /// <summary>
+        /// Deals the source's weapon damage to the target.
+        /// </summary>
         public static void ApplyWeaponDamage(Character _source, Character _target, EApplyDamageFlags _flags)
         {
+            ApplyInternalDamage(_source, _target, _flags, _source.WeaponDamage);
         }
 
         public static void ApplyRangedWeaponDamage(Entities.Character _source, Entities.Character _target)
@@ -36,11 +41,31 @@ namespace Assets.Scripts.Mission.Logic.Combat
         public static void ApplyGenericDamage(Character _source, Character _target, EApplyDamageFlags _flags,
             float _inflictedDmg)
         {
+            ApplyInternalDamage(_source, _target, _flags, _inflictedDmg);
         }
 
+        /// <summary>
+        /// Lowers the health of a living target by the damage, less the share a parry takes off; at 0 health the
+        /// target's vitality goes to Dead (an immortal target keeps at least 1 health and does not die).
+        /// </summary>
         private static void ApplyInternalDamage(Character _source, Character _target, EApplyDamageFlags _flags,
             float _inflictedDmg, float _parryDmgRed = 0.0f)
         {
+            if (_target.IsDead)
+            {
+                return;
+            }
+            float health = Math.Max(0f, _target.Health - _inflictedDmg * (1f - _parryDmgRed));
+            IStateMachine vitality = _target.StateMachine;
+            if (vitality != null && vitality.CurrentStateType == EStateType.Character_Immortal)
+            {
+                health = Math.Max(1f, health);
+            }
+            _target.Health = health;
+            if (health <= 0f && vitality != null)
+            {
+                vitality.ChangeState(EStateType.Character_Dead);
+            }
         }
 
         public static void ApplyKillTokenKill(CombatParticipant _source, CombatParticipant _target)

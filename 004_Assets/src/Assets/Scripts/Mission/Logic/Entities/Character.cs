@@ -71,6 +71,16 @@ namespace Assets.Scripts.Mission.Logic.Entities
         }
 
         /// <summary>
+        /// The character's health (its Character_Conflict_Health stat): damage lowers it, at 0 the character dies
+        /// </summary>
+        public float Health { get; set; }
+
+        /// <summary>
+        /// The damage the character's weapon deals (its Character_Conflict_ActualWeaponDamage stat)
+        /// </summary>
+        public float WeaponDamage { get; set; }
+
+        /// <summary>
         /// The game object that stands for the character in the scene (its proxy's)
         /// </summary>
         public UnityEngine.GameObject ProxyGameObject { get { return GameObject; } }

@@ -17,6 +17,7 @@ public abstract class AssassinCharacterStateMachines : CharacterStateMachines, I
     PlayerStalkingZone = Add(new PlayerStalkingZone());
     CharacterCondition = Add(new CharacterCondition());
     AssassinApproachingTarget = Add(new AssassinApproachingTarget());
+    CharacterVitality = Add(new CharacterVitality());
   }
 
   public abstract AssassinApproachingTarget AssassinApproachingTarget

@@ -14,6 +14,7 @@ public class EnemyCharacterStateMachines : CharacterStateMachines, ICharacterAwa
     CharacterAwareness = Add(new CharacterAwareness());
     CharacterCondition = Add(new Entities.EnemyCharacter.EnemyReactionStateMachine());
     EnemyMain = Add(new EnemyMain());
+    CharacterVitality = Add(new CharacterVitality());
   }
 
   public CharacterAwareness CharacterAwareness

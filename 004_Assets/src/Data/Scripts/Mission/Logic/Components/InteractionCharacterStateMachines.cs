@@ -13,6 +13,7 @@ public class InteractionCharacterStateMachines : CharacterStateMachines, ICharac
     base.Attach(_wrapperComponent);
     CharacterInteraction = Add(new CharacterInteraction());
     InteractionCharacterMain = Add(new InteractionCharacterMain());
+    CharacterVitality = Add(new CharacterVitality());
   }
 
   public CharacterInteraction CharacterInteraction
