@@ -16,6 +16,11 @@ namespace Assets.Scripts.Mission
             }
 
             public Character Character { get; private set; }
+
+            /// <summary>
+            /// The actor's entity in the mission.
+            /// </summary>
+            public Entity Entity { get { return Character; } }
         }
 
         /// <summary>

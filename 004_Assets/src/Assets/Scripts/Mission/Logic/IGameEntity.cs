@@ -25,5 +25,7 @@ namespace Assets.Scripts.Mission.Logic
         bool CanBePooled { get; set; }
 
         bool AutoUnregisterOnDetach { get; set; }
+
+        Assets.Scripts.Animation.AnimationController GameAnimator { get; }
     }
 }

@@ -36,6 +36,18 @@ namespace Assets.Scripts.Mission.Logic.Entities
             }
         }
 
+        /// <summary>
+        /// The Transform of the entity's GameObject, null when it has none
+        /// </summary>
+        public UnityEngine.Transform transform
+        {
+            get
+            {
+                UnityEngine.GameObject go = gameObject;
+                return go != null ? go.transform : null;
+            }
+        }
+
         public EType Type { get; protected set; }
 
         public Definition Definition { get; protected set; }

@@ -25,6 +25,14 @@ namespace Assets.Scripts.Mission.Logic.Entities
         public bool AutoUnregisterOnDetach { get; set; }
 
         /// <summary>
+        /// The AnimationController on the entity's GameObject, null when it has none.
+        /// </summary>
+        public Assets.Scripts.Animation.AnimationController GameAnimator
+        {
+            get { return GameObject != null ? GameObject.GetComponent<Assets.Scripts.Animation.AnimationController>() : null; }
+        }
+
+        /// <summary>
         /// The state machine of the entity's alert level, if it has one (the player's).
         /// </summary>
         public virtual IStateMachine AlertLevel

@@ -1,3 +1,4 @@
+using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.NGUIExtensions.Tweens;
 using UnityEngine;
 
