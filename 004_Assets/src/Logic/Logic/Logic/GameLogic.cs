@@ -1,11 +1,25 @@
+using Assets.Scripts.UI.Utils;
 using UnityEngine;
 
 /// <summary>
 /// The game's logic per frame: runs the logic turns that are due, counting from its first frame
 /// </summary>
-public class GameLogic
+public class GameLogic : BehaviourSingleton<GameLogic>
 {
     private bool m_IsStarted;
+
+    /// <summary>
+    /// The game logic made with new (by LogicMain) is the one Instance.
+    /// </summary>
+    public GameLogic()
+    {
+        HoldAsInstance();
+    }
+
+    /// <summary>
+    /// Whether the mission being played is a tutorial one.
+    /// </summary>
+    public bool InTutorial { get; set; }
 
     public void UpdateFrame()
     {

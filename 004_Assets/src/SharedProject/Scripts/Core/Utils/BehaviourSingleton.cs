@@ -42,6 +42,18 @@ namespace Assets.Scripts.UI.Utils
             }
         }
 
+        /// <summary>
+        /// Makes this instance, made with new rather than placed on a GameObject, the one instance.
+        /// </summary>
+        protected void HoldAsInstance()
+        {
+            lock (m_lock)
+            {
+                m_instance = (T)this;
+            }
+            Init();
+        }
+
         public void Init()
         {
             if (!m_inited)

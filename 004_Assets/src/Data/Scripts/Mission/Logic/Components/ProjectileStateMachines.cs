@@ -23,6 +23,8 @@ public class ProjectileStateMachines : StateMachines, IProjectileFlightCarrier
 
   public bool AutoUnregisterOnDetach { get { return GameEntity.AutoUnregisterOnDetach; } set { GameEntity.AutoUnregisterOnDetach = value; } }
 
+  public Assets.Scripts.Animation.AnimationController GameAnimator { get { return GameEntity.GameAnimator; } }
+
   public GameObjectProxy GameObjectProxy { get { return GameEntity.GameObjectProxy; } }
 
   public Highlight Highlight { get { return GameEntity.Highlight; } }
