@@ -344,6 +344,23 @@ public class SkillWheelEntry : IExtensible
     set { this._tierId = value; }
   }
 
+  /// <summary>The wheel box the entry sits in (its position).</summary>
+  public int m_iBoxIndex
+  {
+    get { return this._position; }
+    set { this._position = value; }
+  }
+
+  /// <summary>The skill the entry holds (its tier id).</summary>
+  public int m_iSkillIndex
+  {
+    get { return this._tierId; }
+    set { this._tierId = value; }
+  }
+
+  /// <summary>What kind of wheel entry this is.</summary>
+  public SkillWheelEntryType m_entryType;
+
   /// <summary>Whether the entry holds no skill; making it empty clears its tier.</summary>
   public bool IsEmpty
   {
