@@ -41,7 +41,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         /// <summary>
         /// The notoriety is lowered to at most this on the next update.
         /// </summary>
-        private float m_decreaseToNotoriety;
+        private float m_decreaseToNotoriety = NotorietyRatio.MAX_VALUE;
 
         /// <summary>
         /// The notoriety an interaction of the player adds when it is witnessed (or not over in time).

@@ -46,8 +46,36 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
       var playerAlert = _statemachine as PlayerAlertLevel;
 
+      playerAlert.CheckInteractionTimer();
+      playerAlert.CheckForSuspiciousCharacters(playerAlert.m_entityStatusCache);
+      playerAlert.DecreaseNotorietyIfNotConspicious(playerAlert.m_entityStatusCache);
+      playerAlert.Reset();
+      playerAlert.UpdateAlertLevelFromNotoriety();
+
       uint damageDelta = (uint)(playerAlert.m_notoriety * 100f);
       _statemachine.Owner.Damageable.ProcessHit(damageDelta);
+    }
+
+    /// <summary>
+    /// Exposed from the full notoriety until it has decreased away (leaving exposed resets it), alerted while any
+    /// notoriety is left (as the logic interface rounds it), anonymous otherwise.
+    /// </summary>
+    private void UpdateAlertLevelFromNotoriety()
+    {
+      bool anyNotoriety = Mathf.Ceil(m_notoriety - 0.001f) > 0f;
+      EStateType stateType = Neutral.s_cState.StateType;
+      if (m_notoriety >= NotorietyRatio.MAX_VALUE || (anyNotoriety && CurrentStateType == EStateType.CharacterAlertLevel_Exposed))
+      {
+        stateType = EStateType.CharacterAlertLevel_Exposed;
+      }
+      else if (anyNotoriety)
+      {
+        stateType = EStateType.CharacterAlertLevel_Alerted;
+      }
+      if (CurrentStateType != stateType)
+      {
+        ChangeStateForced(stateType);
+      }
     }
 
     #region StateMachine callback
@@ -197,8 +225,8 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         m_notoriety = m_decreaseToNotoriety;
       }
       
-      m_increaseToNotoriety = 0f;
-      m_decreaseToNotoriety = 0f;
+      m_increaseToNotoriety = NotorietyRatio.MIN_VALUE;
+      m_decreaseToNotoriety = NotorietyRatio.MAX_VALUE;
     }
 
     private void Reset()

@@ -1,0 +1,79 @@
+using System;
+using AcierProtocol;
+using Assets.Scripts.Mission.Definitions;
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using UnityEngine;
+using Xunit;
+
+namespace Acier.Tests.MissionLogic
+{
+    /// <summary>
+    /// The player's notoriety: a registered increase alerts the player, and while the player is inconspicuous
+    /// it decreases back, turn after turn, until the player is anonymous again.
+    /// </summary>
+    public sealed class StealthTests : IDisposable
+    {
+        readonly PlayerCharacter m_player;
+
+        public StealthTests()
+        {
+            PlayerLoop.Reset();
+            PlayerLoop.RethrowExceptions = true;
+            LogicMain.OnMissionLoad(EMissionType.Mission_EMissionType);
+            LogicMain.OnMissionLoaded();
+            LogicMain.InitPlayer(new GameObject("Player"));
+            m_player = (PlayerCharacter)LogicMain.PlayerEntity;
+            LevelDesignEntities.CreateLivingEntity(new NpcData.NpcDefinition { Category = ENpcCategory.Enemy_ENpcCategory });
+            LogicMain.UpdateFrame(0f);
+        }
+
+        public void Dispose()
+        {
+            LogicMain.OnMissionUnloaded();
+            PlayerLoop.RethrowExceptions = false;
+            PlayerLoop.Reset();
+        }
+
+        PlayerAlertLevel AlertLevel
+        {
+            get { return (PlayerAlertLevel)m_player.AlertLevel; }
+        }
+
+        void Turns(int _turns)
+        {
+            for (int i = 0; i < _turns; i++)
+            {
+                PlayerLoop.RunFrame(LogicMain.TurnDuration);
+                LogicMain.UpdateFrame(LogicMain.TurnDuration);
+            }
+        }
+
+        [Fact]
+        public void AnIncreaseOfNotorietyAlertsThePlayerAndTheFullNotorietyExposesIt()
+        {
+            Turns(3);
+            Assert.Equal(EStateType.CharacterAlertLevel_Anonymous, AlertLevel.CurrentStateType);
+
+            AlertLevel.RegisterIncreaseToNotoriety(10f);
+            Turns(2);
+            Assert.Equal(EStateType.CharacterAlertLevel_Alerted, AlertLevel.CurrentStateType);
+
+            AlertLevel.RegisterIncreaseToNotoriety(NotorietyRatio.MAX_VALUE);
+            Turns(2);
+            Assert.Equal(EStateType.CharacterAlertLevel_Exposed, AlertLevel.CurrentStateType);
+        }
+
+        [Fact]
+        public void TheNotorietyOfAnInconspicuousPlayerDecreasesBackToAnonymous()
+        {
+            AlertLevel.RegisterIncreaseToNotoriety(3f);
+            Turns(2);
+            Assert.Equal(EStateType.CharacterAlertLevel_Alerted, AlertLevel.CurrentStateType);
+
+            Turns(40);
+            Assert.Equal(EStateType.CharacterAlertLevel_Anonymous, AlertLevel.CurrentStateType);
+        }
+    }
+}
