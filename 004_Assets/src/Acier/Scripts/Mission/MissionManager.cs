@@ -4,6 +4,7 @@ using Assets.Scripts.Mission.Logic.CharacterPooling;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Mission;
 using Assets.Scripts.Mission.UI;
+using Assets.Scripts.UI.State.ProfileManager;
 using Mission;
 using SolraDor.Mission.Motion;
 
@@ -173,6 +174,12 @@ namespace Assets.Scripts.Mission
             m_isMissionEnded = true;
             DisconnectObjectives();
             HandleMissionStateChanged(m_isMissionCompleted ? EMissionState.Success : EMissionState.Failed);
+            ProfileManager profile = ProfileManager.Instance;
+            if (profile != null && profile.MissionTicket != null && profile.MissionTicket.Valid)
+            {
+                profile.EndMission(new AcierProtocol.MissionResult(), profile.MissionTicket.Value, m_isMissionCompleted, _ar => { });
+                profile.MissionTicket = null;
+            }
         }
 
         /// <summary>

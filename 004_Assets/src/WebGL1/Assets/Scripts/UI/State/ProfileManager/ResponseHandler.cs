@@ -1,6 +1,7 @@
 using AcierProtocol;
 using Assets.Scripts.Network;
 using Assets.Scripts.Network.Shop;
+using Assets.Scripts.UI.Types;
 
 namespace Assets.Scripts.UI.State.ProfileManager
 {
@@ -77,8 +78,12 @@ namespace Assets.Scripts.UI.State.ProfileManager
         {
         }
 
+        /// <summary>
+        /// The opened mission's token is the ticket its end is sent with.
+        /// </summary>
         public static void HandleOpenMissionResponse(OpenMissionResponse _response)
         {
+            ProfileManager.Instance.MissionTicket = _response.missionToken != null ? new UIMissionToken(_response.missionToken.token) : null;
         }
 
         public static void HandleEndMissionResponse(EndMissionResponse _response)
