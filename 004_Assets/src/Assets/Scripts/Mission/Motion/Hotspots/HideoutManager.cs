@@ -5,6 +5,7 @@ using static Assets.Scripts.Mission.Logic.Components.InteractionLocators;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.UI;
 using SolraDor.Utils;
+using UnityEngine;
 
 namespace Assets.Scripts.Mission.Motion.Hotspots
 {
@@ -17,6 +18,19 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
         protected HideoutManager(string _rootNodeName)
             : base(_rootNodeName)
         {
+        }
+
+        /// <summary>
+        /// Walks the player to the hideout and makes it the current one.
+        /// </summary>
+        protected override bool Interact(AssassinCharacter _assassin, T _entity, NavMeshAgent _agent)
+        {
+            bool moving = MoveTo(_entity, _agent);
+            if (moving)
+            {
+                Current = _entity;
+            }
+            return moving;
         }
 
         protected abstract bool OnKill(EntityId _id);

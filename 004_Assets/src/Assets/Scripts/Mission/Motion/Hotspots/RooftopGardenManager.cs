@@ -12,19 +12,6 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
         }
 
         /// <summary>
-        /// Walks the player to the hideout and makes it the current one.
-        /// </summary>
-        protected override bool Interact(AssassinCharacter _assassin, RooftopGarden _entity, NavMeshAgent _agent)
-        {
-            bool moving = MoveTo(_entity, _agent);
-            if (moving)
-            {
-                Current = _entity;
-            }
-            return moving;
-        }
-
-        /// <summary>
         /// A kill from the hideout: the player stays in the garden afterwards.
         /// </summary>
         protected override bool OnKill(EntityId _id)
