@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using Assets.Scripts.Mission.Definitions;
 using LORNEREX.Mobile.Net;
 using LORNEREX.Mobile.Net.Http;
@@ -132,15 +131,6 @@ namespace Assets.Scripts.Mission
                         if (baseType.IsGenericType && baseType.GetGenericTypeDefinition() == typeof(MissionBase<>))
                         {
                             dataType = baseType.GetGenericArguments()[0];
-                        }
-                    }
-                    if (dataType == null)
-                    {
-                        // A mission behaviour that keeps its data node in a Data property
-                        PropertyInfo data = type.GetProperty("Data", BindingFlags.Public | BindingFlags.Instance);
-                        if (data != null && typeof(MissionBaseData).IsAssignableFrom(data.PropertyType))
-                        {
-                            dataType = data.PropertyType;
                         }
                     }
                     if (dataType != null)

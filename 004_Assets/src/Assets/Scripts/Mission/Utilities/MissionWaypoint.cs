@@ -5,16 +5,11 @@ namespace Assets.Scripts.Mission.Utilities
     /// <summary>
     /// A waypoint of the mission: the game object a route passes, with its waypoint data
     /// </summary>
-    public class MissionWaypoint : MissionMonoBehaviour
+    public class MissionWaypoint : MissionBase<MissionWaypointData>
     {
-        private bool m_isActive;
-
-        public MissionWaypointData Data { get; private set; }
-
-        public override bool IsActive
+        public MissionWaypointData Data
         {
-            get { return m_isActive; }
-            protected set { m_isActive = value; }
+            get { return GetData(); }
         }
 
         /// <summary>
@@ -22,7 +17,7 @@ namespace Assets.Scripts.Mission.Utilities
         /// </summary>
         public override void OnPostRead(MissionBaseData _nodeData)
         {
-            Data = _nodeData as MissionWaypointData;
+            base.OnPostRead(_nodeData);
             if (Data != null)
             {
                 Data.X = transform.position.x;
@@ -30,24 +25,6 @@ namespace Assets.Scripts.Mission.Utilities
                 Data.Z = transform.position.z;
                 Data.Rotation = transform.eulerAngles.y;
             }
-        }
-
-        public override void OnDeserialized()
-        {
-        }
-
-        public override void OnPreActivate()
-        {
-        }
-
-        public override void OnActivate()
-        {
-            IsActive = true;
-        }
-
-        public override void OnDeactivate()
-        {
-            IsActive = false;
         }
     }
 }
