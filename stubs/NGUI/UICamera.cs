@@ -112,6 +112,12 @@ public class UICamera : MonoBehaviour
         {
             return;
         }
+        Collider hit = go.GetComponent<Collider>();
+        if (hit != null && !hit.enabled)
+        {
+            // As NGUI's raycast: an object whose collider is off is not hit.
+            return;
+        }
         if (current == null && list.Count > 0)
         {
             current = list[0];

@@ -89,6 +89,12 @@ namespace UnityEngine
             {
                 return;
             }
+            if (m_changingActivity)
+            {
+                // As Unity: an object cannot be (de)activated from its own Awake/OnEnable/OnDisable.
+                Debug.LogError("GameObject is already being activated or deactivated.");
+                return;
+            }
             var before = SnapshotActivity();
             m_activeSelf = value;
             ApplyActivity(before);
@@ -134,29 +140,48 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>True while this object's components get their activation messages.</summary>
+        private bool m_changingActivity;
+
         private void Activated()
         {
-            foreach (Component c in m_components.ToArray())
+            m_changingActivity = true;
+            try
             {
-                if (c is MonoBehaviour mb && !mb.m_destroyed && activeInHierarchy)
+                foreach (Component c in m_components.ToArray())
                 {
-                    mb.AwakeAndEnable();
+                    if (c is MonoBehaviour mb && !mb.m_destroyed && activeInHierarchy)
+                    {
+                        mb.AwakeAndEnable();
+                    }
                 }
+            }
+            finally
+            {
+                m_changingActivity = false;
             }
         }
 
         private void Deactivated()
         {
-            foreach (Component c in m_components.ToArray())
+            m_changingActivity = true;
+            try
             {
-                if (c is MonoBehaviour mb && mb.m_awoken && !mb.m_destroyed)
+                foreach (Component c in m_components.ToArray())
                 {
-                    if (mb.enabled)
+                    if (c is MonoBehaviour mb && mb.m_awoken && !mb.m_destroyed)
                     {
-                        PlayerLoop.SendMessageTo(mb, "OnDisable");
+                        if (mb.enabled)
+                        {
+                            PlayerLoop.SendMessageTo(mb, "OnDisable");
+                        }
+                        PlayerLoop.StopCoroutines(mb, null);
                     }
-                    PlayerLoop.StopCoroutines(mb, null);
                 }
+            }
+            finally
+            {
+                m_changingActivity = false;
             }
         }
 

@@ -15,6 +15,7 @@ namespace Assets.Scripts.UI.ScreenManager
                 m_sceneData = GetComponent<UISceneData>();
             }
             UIScreenManager.Instance.SceneData = m_sceneData;
+            EnvironmentBridgeMain.Instance.Initialize();
         }
 
         void Start()
@@ -31,6 +32,7 @@ namespace Assets.Scripts.UI.ScreenManager
         void OnDestroy()
         {
             UIScreenManager.Instance.PurgeManager();
+            EnvironmentBridgeMain.Instance.PurgeManager();
         }
     }
 }

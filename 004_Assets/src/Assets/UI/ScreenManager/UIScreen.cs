@@ -94,6 +94,11 @@ namespace Assets.Scripts.UI.ScreenManager
         public void Enter()
         {
             Activate();
+            if (m_cameraPosition != CameraMenuManager.EType.None)
+            {
+                // note: the hub's camera goes to the screen's location; screens that wait for it (the EULA) show then
+                CameraMenuManager.PlayTween(m_cameraPosition, 0f, 0f);
+            }
             DoEnter();
             EventDelegate.Execute(onEnter);
             if (m_in != null)

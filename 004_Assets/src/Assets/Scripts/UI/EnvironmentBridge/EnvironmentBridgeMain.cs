@@ -67,12 +67,19 @@ namespace Assets.Scripts.UI.EnvironmentBridge
 
         #region IManager
 
+        /// <summary>Makes the hub's camera manager, which moves the camera to each screen's location.</summary>
         public void Initialize()
         {
+            if (m_cameraMenuManager != null)
+            {
+                return;
+            }
+            CameraMenuManager = new CameraMenuManager(m_uiMainCamera != null ? m_uiMainCamera : Camera.main, Lensflare, m_earthParent, m_atmosRing, EarthLight);
         }
 
         public void PurgeManager()
         {
+            CameraMenuManager = null;
         }
 
         public static void ResetManager()

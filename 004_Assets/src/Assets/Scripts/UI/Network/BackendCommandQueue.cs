@@ -6,8 +6,8 @@ namespace Assets.Scripts.UI.Network
 {
     /// <summary>
     /// Runs the player's backend commands one after the other, in the order they were put. The game server's protocol has
-    /// no message for the user agreement: its acceptance is kept on this device (PlayerPrefs). A command that fails shows
-    /// its popup.
+    /// no message for the user agreement: its acceptance is kept on this device (PlayerPrefs), and the server's
+    /// first-contact step moves on to the profile creation. A command that fails shows its popup.
     /// </summary>
     public static class BackendCommandQueue
     {
@@ -46,6 +46,8 @@ namespace Assets.Scripts.UI.Network
                     PlayerPrefs.SetInt(ACCEPTED_USER_AGREEMENT_KEY, param.NewIndex);
                     PlayerPrefs.Save();
                     _command.CommandState = BackendCommand.State.Done;
+                    // note: the agreement accepted, the first contact goes on to the profile creation
+                    AcierClientLogic.FirstContact.MoveTo(AcierProtocol.ETutorialFirstContactStep.TutFcProfileCreation);
                     break;
                 default:
                     Fail(_command);

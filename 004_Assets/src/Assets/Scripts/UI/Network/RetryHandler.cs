@@ -1,5 +1,7 @@
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.Network.Error;
+using Assets.Scripts.UI.Screens.Popup;
+using Assets.Scripts.UI.Screens.Popup.ErrorPopup;
 
 namespace Assets.Scripts.UI.Network {
 	/// <summary>
@@ -15,6 +17,15 @@ namespace Assets.Scripts.UI.Network {
 		/// <param name="_error">The _error.</param>
 		/// <param name="_request">The _request.</param>
 		public void Handle(AcierErrorException _error, UINetworkAdaptor.DataStoreRequest _request) {
+			PopUpConfiguration configuration = new PopUpConfiguration {
+				Heading = "ERROR",
+				Data = new ErrorContent.ErrorData { Description = _error.Message },
+				Buttons = new[] {
+					new PopUpButtonConfiguration { Label = "RETRY", Data = _request, OnButtonPressed = OnRetryClicked, CloseOnPress = true },
+					new PopUpButtonConfiguration { Label = "OK", OnButtonPressed = OnOkClicked, CloseOnPress = true },
+				},
+			};
+			UIScreenManager.Instance.ShowPopUpScreen(configuration);
 		}
 
 		/// <summary>
@@ -31,6 +42,9 @@ namespace Assets.Scripts.UI.Network {
 		/// </summary>
 		/// <param name="_request">The _request.</param>
 		private void OnRetryClicked(object _request) {
+			UINetworkAdaptor.DataStoreRequest request = _request as UINetworkAdaptor.DataStoreRequest;
+			if (request != null)
+				request(null);
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using Assets.Scripts.Network.Error;
 
 namespace Assets.Scripts.UI.Network {
     public static class UINetworkAdaptor {
@@ -8,10 +9,41 @@ namespace Assets.Scripts.UI.Network {
 
         public delegate void DataStoreRequest(AsyncCallback _ar);
 
+        /// <summary>Sends the request as NetworkRequest does, with the wait shown over the screens until it is answered.</summary>
         public static void BlockedNetworkRequest(DataStoreRequest _request, IUIErrorHandler _errorHandler = null, AsyncCallback _callback = null) {
+            ScreenManager.UIScreenManager.Instance.GetUIUtilityScreen.ShowWait();
+            NetworkRequest(_request, _errorHandler, _ar => {
+                ScreenManager.UIScreenManager.Instance.GetUIUtilityScreen.HideWait();
+                if (_callback != null)
+                    _callback(_ar);
+            });
         }
 
+        /// <summary>
+        /// Sends the request; its answer goes to the callback, its error to the error handler (the default one when none
+        /// is given) together with the request bound to the callback, to be sent again.
+        /// </summary>
         public static void NetworkRequest(DataStoreRequest _request, IUIErrorHandler _errorHandler = null, AsyncCallback _callback = null) {
+            IUIErrorHandler handler = _errorHandler ?? (m_default ?? (m_default = new DefaultHandler()));
+            _request(_ar => {
+                Exception error = ErrorOfResult(_ar);
+                if (error == null) {
+                    if (_callback != null)
+                        _callback(_ar);
+                    return;
+                }
+                AcierErrorException acierError = error as AcierErrorException
+                    ?? new AcierErrorException(new Scripts.Network.Error.Error(AcierProtocol.ErrorCode.UnknownCode, AcierProtocol.ErrorCategory.UnknownCategory));
+                handler.Handle(acierError, _ignored => NetworkRequest(_request, _errorHandler, _callback));
+            });
+        }
+
+        // note: the error an answer carries (an IAsyncDataResult of any response type), or null
+        private static Exception ErrorOfResult(IAsyncResult _ar) {
+            if (_ar == null)
+                return null;
+            System.Reflection.MethodInfo endGetResult = _ar.GetType().GetMethod("EndGetResult", Type.EmptyTypes);
+            return endGetResult != null ? endGetResult.Invoke(_ar, null) as Exception : null;
         }
     }
 }

@@ -66,6 +66,11 @@ namespace Assets.Scripts.UI.EnvironmentBridge
 		private float									m_nextAssassinOffset		= 0;
 		private bool									m_hasChangeEndedCallbackBeenCalled = false;
 
+		// note: the length and the delay of the next change of location, and how far the current one has gone (0 to 1)
+		private float									m_transitionTime			= 0;
+		private float									m_transitionDelay			= 0;
+		private float									m_transitionElapsed			= 0;
+
 		#endregion
 
 		#region events
@@ -123,6 +128,9 @@ namespace Assets.Scripts.UI.EnvironmentBridge
 
 		public CameraMenuManager(Camera _camera, GameObject _lensFlare, GameObject _earthParent, GameObject _atmosRing, GameObject _light)
 		{
+			m_camera = _camera;
+			m_lensFlare = _lensFlare;
+			m_light = _light;
 			s_instance = this;
 		}
 
@@ -135,6 +143,8 @@ namespace Assets.Scripts.UI.EnvironmentBridge
 			if (s_instance == null)
 				return;
 
+			s_instance.m_transitionTime = _time;
+			s_instance.m_transitionDelay = _delay;
 			if (_time <= 0f)
 				s_instance.SetCurrentInstant(_type);
 			else
@@ -163,7 +173,22 @@ namespace Assets.Scripts.UI.EnvironmentBridge
 		public EType Old { get; private set; }
 
 		public EType Current {
-			set	{}
+			set
+			{
+				if (value == m_current && !IsTweening)
+					return;
+
+				Old = m_current;
+				m_current = value;
+				IsTweening = true;
+				m_transitionElapsed = 0;
+				m_hasChangeEndedCallbackBeenCalled = false;
+				SetCameraLocation(m_current);
+				SetLensFlareLocation(m_current);
+				OnChangeStartedCallback(m_current, Old);
+				if (m_transitionTime <= 0f)
+					Update();
+			}
 		}
 		#endregion
 
@@ -171,6 +196,16 @@ namespace Assets.Scripts.UI.EnvironmentBridge
 
 		public void SetCurrentInstant(EType _eType)
 		{
+			Old = m_current;
+			m_current = _eType;
+			IsTweening = false;
+			m_hasChangeEndedCallbackBeenCalled = false;
+			SetCameraLocation(m_current);
+			SetLensFlareLocation(m_current);
+			OnChangeStartedCallback(m_current, Old);
+			OnCameraTweenUpdateCallback(m_current, Old, 1f);
+			m_hasChangeEndedCallbackBeenCalled = true;
+			OnChangeEndedCallback(m_current, Old);
 		}
 
 		#endregion
@@ -200,9 +235,24 @@ namespace Assets.Scripts.UI.EnvironmentBridge
 		}
 		#endregion
 
+		/// <summary>Moves the current change of location on by the frame's time: tween updates, then its end.</summary>
 		public void Update()
 		{
+			if (!IsTweening)
+				return;
 
+			m_transitionElapsed += Time.deltaTime;
+			float progress = m_transitionTime <= 0f ? 1f : Mathf.Clamp01((m_transitionElapsed - m_transitionDelay) / m_transitionTime);
+			OnCameraTweenUpdateCallback(m_current, Old, progress);
+			if (progress < 1f)
+				return;
+
+			IsTweening = false;
+			if (!m_hasChangeEndedCallbackBeenCalled)
+			{
+				m_hasChangeEndedCallbackBeenCalled = true;
+				OnChangeEndedCallback(m_current, Old);
+			}
 		}
 	}
 }

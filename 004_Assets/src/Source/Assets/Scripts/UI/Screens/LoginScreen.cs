@@ -1,5 +1,3 @@
-using Assets.Scripts.UI.ScreenManager;
-
 namespace Assets.Scripts.UI.Screens
 {
     /// <summary>
@@ -25,7 +23,7 @@ namespace Assets.Scripts.UI.Screens
         public void TransitionToLoggedInState()
         {
             IsLoggedIn = true;
-            UIScreenManager.Instance.LoadScreen(EScreenID.WelcomeScreen);
+            AcierClientLogic.FirstContact.MoveTo(AcierProtocol.ETutorialFirstContactStep.TutFcWelcomeScreen);
         }
 
         private void OnLoginScreenEvent(LoginScreenEvents.EEvent _event)
