@@ -142,7 +142,8 @@ namespace UnityEngine
                 }
                 if (v.TryGetProperty("$component", out JsonElement c))
                 {
-                    return target.GetComponent(PlayerLoop.FindType(c.GetString()));
+                    Type componentType = PlayerLoop.FindType(c.GetString());
+                    return componentType == null ? null : target.GetComponent(componentType);
                 }
                 return type == typeof(GameObject) || type == typeof(Object) ? target : (object)target.GetComponent(type);
             }

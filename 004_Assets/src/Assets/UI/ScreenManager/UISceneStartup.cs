@@ -32,7 +32,6 @@ namespace Assets.Scripts.UI.ScreenManager
         void OnDestroy()
         {
             UIScreenManager.Instance.PurgeManager();
-            EnvironmentBridgeMain.Instance.PurgeManager();
         }
     }
 }
