@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using Acier.Tests.Ui;
 using Acier.Tests.Web;
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.Screens;
@@ -64,54 +65,27 @@ namespace Acier.Tests.Start
             Assert.Equal(AcierProtocol.EMissionType.Animus_EMissionType, startup.AnimusDesc.MissionType);
         }
 
-        /// <summary>Runs frames until the screen manager shows the screen (at most 20 s).</summary>
-        private static void RunUntilScreen(EScreenID _id)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while ((UIScreenManager.Instance.CurrentScreen == null || UIScreenManager.Instance.CurrentScreen.ID != _id) && watch.ElapsedMilliseconds < 20000)
-            {
-                PlayerLoop.RunFrame();
-                Thread.Sleep(5);
-            }
-            Assert.Equal(_id, UIScreenManager.Instance.CurrentScreen.ID);
-        }
-
-        /// <summary>Boots from the first scene, with the UI scene's root as the host makes it.</summary>
-        private static void BootWithUI()
-        {
-            PlayerLoop.Reset();
-            PlayerLoop.SceneNames.AddRange(new[] { "Startup", "UI" });
-            PlayerLoop.SceneLoader = _scene =>
-            {
-                if (_scene == "UI")
-                {
-                    new GameObject(_scene, typeof(UISceneData), typeof(UISceneStartup));
-                }
-            };
-            Boot(_s => false == string.IsNullOrEmpty(Application.loadedLevelName) && Application.loadedLevelName == "UI");
-        }
-
         [Fact]
         public void FirstStartGoesFromTheEulaToAccountCreationAndWelcomeALaterStartToTheHub()
         {
             using GameServer.GameServer server = new GameServer.GameServer(LoopbackHttpServer.FreePort());
             Environment.SetEnvironmentVariable("ACIER_SERVER_URL", server.ApiUrl);
 
-            BootWithUI();
-            RunUntilScreen(EScreenID.Eula);
+            UiHost.Boot();
+            UiHost.RunUntilScreen(EScreenID.Eula);
             Assert.True(GameObject.Find("BtnAccept").activeInHierarchy);
 
             UICamera.Click(GameObject.Find("BtnAccept"));
-            RunUntilScreen(EScreenID.AccountCreation);
+            UiHost.RunUntilScreen(EScreenID.AccountCreation);
             Assert.True(PlayerPrefs.HasKey(Assets.Scripts.UI.Network.BackendCommandQueue.ACCEPTED_USER_AGREEMENT_KEY));
             Assert.False(UIScreenManager.Instance.GetScreen(EScreenID.Eula).gameObject.activeSelf);
 
             // the account screen, once the name is set, hands over to the login state
             LoginScreen.CurrentLoginScreen.TransitionToLoggedInState();
-            RunUntilScreen(EScreenID.WelcomeScreen);
+            UiHost.RunUntilScreen(EScreenID.WelcomeScreen);
 
-            BootWithUI();
-            RunUntilScreen(EScreenID.MissionEra);
+            UiHost.Boot();
+            UiHost.RunUntilScreen(EScreenID.MissionEra);
         }
 
         [Fact]

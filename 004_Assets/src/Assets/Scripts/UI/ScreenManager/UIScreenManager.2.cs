@@ -25,6 +25,7 @@ namespace Assets.Scripts.UI.ScreenManager
             { EScreenID.AccountCreation, global::Assets.Scripts.Mission.Loading.Scenes.UIAccountCreation },
             { EScreenID.MissionEra, global::Assets.Scripts.Mission.Loading.Scenes.UIMissionsGlobeScreen },
             { EScreenID.WelcomeScreen, global::Assets.Scripts.Mission.Loading.Scenes.UIWelcomeScreen },
+            { EScreenID.UIPopUp, "UIPopup" },
         };
 
         private EScreenID m_startUpScreen = EScreenID.Invalid;
@@ -192,10 +193,15 @@ namespace Assets.Scripts.UI.ScreenManager
             }
 		}
 
-        /// <summary>The screen registered for this id, or null.</summary>
+        /// <summary>The screen registered for this id, else the one its prefab makes (a screen the UI scene does not hold), or null.</summary>
         public UIScreen GetScreen(EScreenID _screenID)
         {
             UIScreen screen;
+            string prefabName;
+            if ((!m_screens.TryGetValue(_screenID, out screen) || screen == null) && m_sceneData != null && c_screenPrefabs.TryGetValue(_screenID, out prefabName))
+            {
+                CreateAndRegisterScreen(new Types.UIPath(c_screenPrefabFolder), prefabName, m_sceneData.transform);
+            }
             return m_screens.TryGetValue(_screenID, out screen) ? screen : null;
         }
 

@@ -83,8 +83,9 @@ namespace Assets.Scripts.UI.ScreenManager
                 Debug.LogError("ShowPopUpScreen: no popup screen registered");
                 return;
             }
-            popup.Configure(_config);
+            // note: shown first, so that the configuration finds the popup's buttons and content active
             _manager.ShowPopup(popup, null);
+            popup.Configure(_config);
         }
 
         public static void ShowLoadingOverlay(this UIScreenManager _manager, LoadingOverlayConfiguration _config)

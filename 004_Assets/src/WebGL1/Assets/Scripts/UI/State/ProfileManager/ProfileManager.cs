@@ -313,6 +313,8 @@ namespace Assets.Scripts.UI.State.ProfileManager
                         AsyncCallback callback = _callback;
                         IAsyncCallbackScheduler scheduler = _scheduler;
                         HandleFatalError(error, delegateAsyncResult, callback, scheduler, delegateHandleUpdate);  
+                        // note: the caller has the error; the request is not sent again
+                        dataStoreRetryResult = Error.DataStoreRetryResult.GIVEUP;
                     }
                     break;
                     }
