@@ -1277,6 +1277,21 @@ namespace Assets.Scripts.Audio
             handle.StoppedFinishedStrategy.OnStoppedFinished(sound);
         }
 
+        /// <summary>
+        /// The volume the options set for the controller's layer (SetVolume: the sound menu's settings, the master one
+        /// read from SoundLevelSettings at start): the master volume times the layer's, each within [0, 1] as a channel's volume is.
+        /// </summary>
+        private float OptionsVolume(AudioController _controller)
+        {
+            if (m_channelVolumes == null || m_channelVolumes.Count == 0)
+            {
+                return 1.0f;
+            }
+            float master = Mathf.Clamp01(m_channelVolumes[(int)ELayer.Master]);
+            int layer = _controller != null ? (int)_controller.Layer : (int)ELayer.Master;
+            return layer > (int)ELayer.Master && layer < m_channelVolumes.Count ? master * Mathf.Clamp01(m_channelVolumes[layer]) : master;
+        }
+
         /// <summary> Keeps what plays on its channel, and reports the end of a sound that does not loop. </summary>
         private class PingPongBackClip : MonoBehaviour
         {
@@ -1289,7 +1304,8 @@ namespace Assets.Scripts.Audio
                 {
                     return;
                 }
-                playing.AudioSource.volume = playing.AudioHandle.Volume * (playing.AudioHandle.AudioController != null ? playing.AudioHandle.AudioController.Volume : 1.0f);
+                playing.AudioSource.volume = playing.AudioHandle.Volume * (playing.AudioHandle.AudioController != null ? playing.AudioHandle.AudioController.Volume : 1.0f)
+                    * (m_instance != null ? m_instance.OptionsVolume(playing.AudioHandle.AudioController) : 1.0f);
                 if (!playing.AudioSource.loop && !playing.AudioSource.isPlaying && m_instance != null)
                 {
                     m_instance.OnChannelFinished(playing);
@@ -1362,7 +1378,7 @@ namespace Assets.Scripts.Audio
                 CurrentSound = _sound;
                 Loop = _loop;
                 IsPlaying = true;
-                _audioSource.volume = Volume * (AudioController != null ? AudioController.Volume : 1.0f);
+                _audioSource.volume = Volume * (AudioController != null ? AudioController.Volume : 1.0f) * AudioManager.Instance.OptionsVolume(AudioController);
                 _audioSource.spatialBlend = m_spatialBlend;
             }
 
