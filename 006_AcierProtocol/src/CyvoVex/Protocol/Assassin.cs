@@ -351,6 +351,18 @@ namespace AcierProtocol
 			}
 		}
 
+		/// <summary>The skill tiers of the assassin's class, null when the profile that carries the assassin (a friend's) left them out.</summary>
+		public AssassinSkillTiers ClassInfo
+		{
+			get { return _baseClassskillTiers; }
+		}
+
+		/// <summary>The skill tiers of the class the assassin trains now: the extended class once chosen, else the base class.</summary>
+		public AssassinSkillTiers TierInfo
+		{
+			get { return _extendedClassTypeId != _classTypeId && _extendedClassskillTiers != null ? _extendedClassskillTiers : _baseClassskillTiers; }
+		}
+
 		private static EquipmentSlotType ToEquipmentSlot(EInventorySlot _slot)
 		{
 			switch (_slot)

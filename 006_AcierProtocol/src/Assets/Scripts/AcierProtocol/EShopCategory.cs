@@ -10,9 +10,17 @@ namespace AcierProtocol
 		Shopcat_Premium = 2,
 		[ProtoEnum(Name=@"Shopcat_Modules", Value=3)]
 		Shopcat_Modules = 3,
+		[ProtoEnum(Name=@"COINS", Value=4)]
+		COINS = 4,
+		[ProtoEnum(Name=@"STAGECOINS", Value=5)]
+		STAGECOINS = 5,
 		[ProtoEnum(Name=@"Shopcat_Decryption", Value=6)]
 		Shopcat_Decryption = 6,
 		[ProtoEnum(Name=@"Shopcat_Outfits", Value=7)]
-		Shopcat_Outfits = 7
+		Shopcat_Outfits = 7,
+		[ProtoEnum(Name=@"SKILLTRAINING", Value=8)]
+		SKILLTRAINING = 8,
+		[ProtoEnum(Name=@"HIRELING", Value=9)]
+		HIRELING = 9
 	}
 }

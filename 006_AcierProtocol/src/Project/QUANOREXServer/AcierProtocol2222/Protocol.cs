@@ -783,6 +783,14 @@ namespace AcierProtocol
             set { _position = value; }
         }
 
+        private readonly List<ProductInfo> _productInfos = new List<ProductInfo>();
+        /// <summary>The in-app product of this bundle on each store platform.</summary>
+        [ProtoMember(7, Name = "productInfos", DataFormat = DataFormat.Default)]
+        public List<ProductInfo> _ProductInfoList
+        {
+            get { return _productInfos; }
+        }
+
         [Serializable]
         [ProtoContract(Name = "ModuleSelection")]
         public class ModuleSelection : IExtensible
