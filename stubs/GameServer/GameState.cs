@@ -85,6 +85,8 @@ namespace GameServer
             else if (null != _request.getStaticsRequest)
             {
                 response.getStaticsResponse = new GetStaticsResponse { globals = Globals, levelSliceWidth = 5 };
+                response.getStaticsResponse.shopTable = Shop.InGameTable();
+                response.getStaticsResponse.hcShopTable = Shop.HardCurrencyTable();
             }
             else if (null != _request.getServerTimeRequest)
             {
@@ -207,7 +209,14 @@ namespace GameServer
             }
             else if (null != _request.purchaseInGameItemRequest)
             {
-                return Fail(response, ErrorCategory.SERVER_INGAME_SHOP, ErrorCode.SHOP_ITEM_NOT_FOUND);
+                bool paid;
+                response.purchaseInGameItemResponse = Shop.Purchase(profile, _request.purchaseInGameItemRequest.shopItemId, ItemOf, out paid);
+                if (null == response.purchaseInGameItemResponse || !paid)
+                {
+                    return Fail(response, ErrorCategory.SERVER_INGAME_SHOP, paid || null == response.purchaseInGameItemResponse
+                        ? ErrorCode.SHOP_ITEM_NOT_FOUND : ErrorCode.INSUFFICIENT_FUNDS);
+                }
+                response.userProfile = profile;
             }
             else if (null != _request.verifyReceiptRequest)
             {
@@ -800,6 +809,15 @@ namespace GameServer
             Array qualities = Enum.GetValues(typeof(Item.EItemQuality));
             return new Item { id = id, guid = id, quality = (Item.EItemQuality)qualities.GetValue(Math.Max(0, Math.Min(qualities.Length - 1, _qualityRank))), level = 1, baseValue = 10 * _value, createdAt = Now(), stackSize = 1,
                 category = (Item.EItemCategory)categories.GetValue(m_random.Next(categories.Length)) };
+        }
+
+        /// <summary>A new item of the shop's template.</summary>
+        private Item ItemOf(ItemMasterTable.ItemTemplateTable.ItemTemplate _template)
+        {
+            Item item = NewItem(0, 10);
+            item.guid = _template.guid;
+            item.level = _template.level;
+            return item;
         }
 
         private static void Deliver(Account _receiver, UserProfile _sender, EMailType _type, string _subject, string _body, MailAttachment _attachment)

@@ -24,6 +24,15 @@ namespace Assets.Scripts.UI.ScreenManager
             { EScreenID.Eula, global::Assets.Scripts.Mission.Loading.Scenes.UIEula },
             { EScreenID.AccountCreation, global::Assets.Scripts.Mission.Loading.Scenes.UIAccountCreation },
             { EScreenID.MissionEra, global::Assets.Scripts.Mission.Loading.Scenes.UIMissionsGlobeScreen },
+            { EScreenID.ShopScreen, global::Assets.Scripts.Mission.Loading.Scenes.UIShop },
+            { EScreenID.MailScreen, global::Assets.Scripts.Mission.Loading.Scenes.UIMailScreen },
+            { EScreenID.FriendsListScreen, global::Assets.Scripts.Mission.Loading.Scenes.UIFriendsList },
+            { EScreenID.NewsFeedScreen, global::Assets.Scripts.Mission.Loading.Scenes.UINewsFeedScreen },
+            { EScreenID.CodexScreen, global::Assets.Scripts.Mission.Loading.Scenes.UICodex },
+            { EScreenID.OptionsMenu, global::Assets.Scripts.Mission.Loading.Scenes.UIOptions },
+            { EScreenID.SoundMenu, global::Assets.Scripts.Mission.Loading.Scenes.UISoundMenu },
+            { EScreenID.ControlsMenu, global::Assets.Scripts.Mission.Loading.Scenes.UIControlsMenu },
+            { EScreenID.GeneralSettingsMenu, global::Assets.Scripts.Mission.Loading.Scenes.UIGeneralSettingsMenu },
         };
 
         private EScreenID m_startUpScreen = EScreenID.Invalid;
@@ -169,6 +178,12 @@ namespace Assets.Scripts.UI.ScreenManager
         public void ChangeScreen(EScreenID _screenID, UITweenHandle _tween)
         {
             UIScreen screen;
+            string prefabName;
+            if ((!m_screens.TryGetValue(_screenID, out screen) || screen == null) && m_sceneData != null && c_screenPrefabs.TryGetValue(_screenID, out prefabName))
+            {
+                // note: a screen the UI scene does not hold is loaded from its prefab the first time it is shown
+                CreateAndRegisterScreen(new Types.UIPath(c_screenPrefabFolder), prefabName, m_sceneData.transform);
+            }
             if (!m_screens.TryGetValue(_screenID, out screen) || screen == null)
             {
                 Debug.LogWarning("UIScreenManager.ChangeScreen: no screen registered for " + _screenID);

@@ -66,7 +66,8 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
            
         }
         public virtual void UpdateData(ShopBaseNode _baseNode)
-        { 
+        {
+            CurrentShopBaseNode = _baseNode;
         }
 
         public virtual void ResetItemContainer()

@@ -47,6 +47,8 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
 
         public void UpdateData(ShopCategoryNode _currentCategoryContainer)
         {
+            m_currentDataNode = _currentCategoryContainer;
+            CreateAndUpdateShopItems();
         }
 
         public void AddChildrenToTweener(TweenHandler _handler)
@@ -108,6 +110,17 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
 
         private void CreateAndUpdateShopItems()
         {
+            foreach (UIShopBaseItem item in m_itemCreated)
+            {
+                if (item != null)
+                {
+                    Object.Destroy(item.transform.parent.gameObject);
+                }
+            }
+            m_itemCreated.Clear();
+            List<ShopBaseNode> entries = m_currentDataNode.ItemEntries ?? new List<ShopBaseNode>();
+            CreateCategoryItem(entries.Count, entries, 0);
+            m_itemsTable.Reposition();
         }
 
         private void OnRepositionItemTable()
@@ -120,9 +133,31 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
 
         private void CreateCategoryItem(int _newItemCount, List<ShopBaseNode> _shopData, int _indexOffset)
         {
+            // note: the template holds the view of a category and the view of an item; the node's kind picks one
+            for (int i = 0; i < _newItemCount; ++i)
+            {
+                ShopBaseNode data = _shopData[_indexOffset + i];
+                GameObject entry = NGUITools.AddChild(m_itemsTable.gameObject, m_categoryItemTemplet);
+                entry.SetActive(true);
+                UIShopBaseItem.EShopNodeType kind = data is ShopCategoryNode ? UIShopBaseItem.EShopNodeType.Category : UIShopBaseItem.EShopNodeType.Item;
+                UIShopBaseItem shopItem = null;
+                foreach (UIShopBaseItem view in entry.GetComponentsInChildren<UIShopBaseItem>(true))
+                {
+                    bool fits = view.ShopDataNodeType == kind;
+                    view.gameObject.SetActive(fits);
+                    if (fits)
+                    {
+                        shopItem = view;
+                    }
+                }
+                entry.name = data is ShopCategoryNode ? ((ShopCategoryNode)data).Category.ToString() : ((ShopItemNode)data).ShopBundle.id;
+                UpdateShopItem(shopItem, data, _indexOffset + i);
+            }
         }
         private void UpdateShopItem(UIShopBaseItem _shopItem, ShopBaseNode _data, int _startOrder)
         {
+            _shopItem.UpdateData(_data);
+            m_itemCreated.Add(_shopItem);
         }
     }
 }

@@ -36,6 +36,8 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
 
         public override void UpdateData(ShopBaseNode _baseNode)
         {
+            base.UpdateData(_baseNode);
+            UpdateSubCategoryData((ShopCategoryNode)_baseNode);
         }
 
         protected override void OnAwake()
@@ -48,7 +50,10 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
 
         protected override void OnItemPress(bool _pressed)
         {
-           
+            if (!_pressed)
+            {
+                OnItemClicked();
+            }
         }
         protected override void OnItemDragStart()
         {
@@ -56,12 +61,17 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
         }
         protected override void OnItemClicked()
         {
-            
+            // note: opens the category: the shop shows its items
+            UIShopDetails details = NGUITools.FindInParents<UIShopDetails>(gameObject);
+            if (details != null)
+            {
+                details.SetCurrentCategory((ShopCategoryNode)CurrentShopBaseNode, false);
+            }
         }
 
         private void UpdateSubCategoryData(ShopCategoryNode _categoryNode)
         {
-
+            m_categoryName.Text = _categoryNode.NameKey.GetLocalizedString();
         }
     }
 }

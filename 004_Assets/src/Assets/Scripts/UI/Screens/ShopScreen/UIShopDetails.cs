@@ -9,6 +9,8 @@ using Assets.Scripts.UI.Screens.ShopScreen;
 using SharedBaseLib;
 using SharedBaseLib.Core;
 using Assets.Scripts.Network.Shop;
+using Assets.Scripts.UI.Database;
+using Assets.Scripts.UI.State;
 
 namespace Assets.Scripts.UI.Screens.ShopScreen 
 {
@@ -33,6 +35,7 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
         {
             set
             {
+                m_nextCategoryContainer = value;
             }
         }
 
@@ -44,6 +47,16 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
         }
         public void OpenCategory(EShopCategory _category)
         {
+            if (m_rootCategoryContainer == null)
+            {
+                UpdateShopList();
+            }
+            ShopCategoryNode category = m_rootCategoryContainer.ItemEntries == null ? null
+                : m_rootCategoryContainer.ItemEntries.Find(_node => _node is ShopCategoryNode && ((ShopCategoryNode)_node).Category == _category) as ShopCategoryNode;
+            if (category != null)
+            {
+                SetCurrentCategory(category, false);
+            }
         }
         public void SetFocusOnItem(ShopBaseNode _node)
         {
@@ -59,18 +72,33 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
 
         public void SetNextToCurrentCategory()
         {
+            if (m_nextCategoryContainer != null)
+            {
+                SetCurrentCategory(m_nextCategoryContainer, false);
+                m_nextCategoryContainer = null;
+            }
         }
         public void SetCurrentCategory(ShopCategoryNode _nextCategory, bool _instant)
         {
+            m_currentCategoryContainer = _nextCategory;
+            m_shopBranchName.Text = _nextCategory == m_rootCategoryContainer ? s_shopTitleName.GetLocalizedString() : _nextCategory.NameKey.GetLocalizedString();
+            m_shopScrollers.UpdateShopLayout(_nextCategory, _instant);
         }
 
         //***************** Callbacks
 
         private void Awake()
         {
+            m_screen = NGUITools.FindInParents<UIScreen>(gameObject);
+            EventDelegate.Add(m_screen.onInit, OnScreenInit);
+            EventDelegate.Add(m_screen.onEnter, OnScreenActivate);
+            EventDelegate.Add(m_screen.onExit, OnScreenDeActivate);
         }
         private void OnDestroy()
         {
+            EventDelegate.Remove(m_screen.onInit, OnScreenInit);
+            EventDelegate.Remove(m_screen.onEnter, OnScreenActivate);
+            EventDelegate.Remove(m_screen.onExit, OnScreenDeActivate);
         }
 
         private void OnChangingCategory(ShopCategoryNode _node)
@@ -79,24 +107,73 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
 
         private void UpdateShopList()
         {
+            // note: the shop's tree: a category per shop category of the statics' shop tables, holding its enabled bundles by position
+            m_rootCategoryContainer = new ShopCategoryNode { NameKey = s_shopTitleName, ItemEntries = new BBList<ShopBaseNode>() };
+            TemplateManager templates = GuiDatabaseManager.TemplateManager;
+            foreach (ShopTable table in new[] { templates.ShopTable, templates.HCShopTable })
+            {
+                if (table == null)
+                {
+                    continue;
+                }
+                foreach (ShopBundle bundle in table.bundles)
+                {
+                    if (!bundle.enabled)
+                    {
+                        continue;
+                    }
+                    ShopCategoryNode category = m_rootCategoryContainer.ItemEntries.Find(_node => ((ShopCategoryNode)_node).Category == bundle.category) as ShopCategoryNode;
+                    if (category == null)
+                    {
+                        category = new ShopCategoryNode { Category = bundle.category, SortID = (int)bundle.category,
+                            NameKey = new StringId("shop", bundle.category.ToString()), ItemIconName = bundle.category.ToString() };
+                        m_rootCategoryContainer.InsertNode(category);
+                    }
+                    ShopItemNode item = bundle.category == EShopCategory.Shopcat_HcPackage ? new ShopHCItemNode() : new ShopItemNode();
+                    item.ShopBundle = bundle;
+                    item.SortID = (int)bundle.position;
+                    category.InsertNode(item);
+                }
+            }
         }
 
         private void OnScreenInit()
         {
+            m_shopScrollers.Init();
         }
 
         private void OnScreenActivate()
         {
+            if (GuiDatabaseManager.TemplateManager.ShopTable == null && State.ProfileManager.ProfileManager.Instance != null)
+            {
+                // note: the shop tables come with the statics; the shop shows once they are in
+                State.ProfileManager.ProfileManager.Instance.GetStatics(_result => { if (m_screen.gameObject.activeInHierarchy) { OnScreenActivate(); } });
+                return;
+            }
+            UpdateShopList();
+            AppCache.Instance.UserHandler.AddOnProfileLoadListener(OnProfileUpdate);
+            SetCurrentCategory(m_hcNextCategoryAfterDataUpdate ?? m_nextCategoryContainer ?? m_rootCategoryContainer, true);
+            m_hcNextCategoryAfterDataUpdate = null;
+            m_nextCategoryContainer = null;
         }
         private void OnScreenDeActivate()
         {
+            AppCache.Instance.UserHandler.RemoveOnProfileLoadListener(OnProfileUpdate);
         }
         private void OnBeforeTapBack()
         {
+            if (m_currentCategoryContainer != null && m_currentCategoryContainer.ParentNode != null)
+            {
+                SetCurrentCategory(m_currentCategoryContainer.ParentNode, false);
+            }
         }
 
         private void OnProfileUpdate()
         {
+            if (m_currentCategoryContainer != null)
+            {
+                m_shopScrollers.UpdateShopLayout(m_currentCategoryContainer, true);
+            }
         }
 
         private void OnProductPricingsReceived(IAsyncResult _asyncResult)

@@ -6,6 +6,7 @@ using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.Screens.Popup;
 using Assets.Scripts.UI.Localization;
 using SharedBaseLib;
+using ProfileManager = Assets.Scripts.UI.State.ProfileManager.ProfileManager;
 
 namespace Assets.Scripts.UI.Screens.ShopScreen 
 {
@@ -101,6 +102,9 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
 
         public override void UpdateData(ShopBaseNode _baseNode)
         {
+            base.UpdateData(_baseNode);
+            m_itemNodeData = (ShopItemNode)_baseNode;
+            UpdateItemData();
         }
 
         public override void ResetItemContainer()
@@ -109,10 +113,25 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
 
         public void OnTapBuyItem()
         {
+            // note: an in-game bundle is bought with the game's currencies; a hard-currency package is an in-app product of the store
+            ShopHCItemNode hcItem = m_itemNodeData as ShopHCItemNode;
+            if (hcItem != null)
+            {
+                ProfileManager.Instance.PurchaseProductFromShop(m_itemNodeData.ShopBundle.id, _result => OnShopItemPurchased());
+            }
+            else
+            {
+                ProfileManager.Instance.PurchaseInGameShopItem(m_itemNodeData.ShopBundle.id, _result => OnShopItemPurchased());
+            }
         }
 
         private void OnShopItemPurchased()
         {
+            // note: the answer's profile is the profile now: the screens that show it update
+            if (ProfileManager.Instance.onProfileUpdate != null)
+            {
+                EventDelegate.Execute(ProfileManager.Instance.onProfileUpdate);
+            }
         }
 
         protected override void OnItemPress(bool _pressed)
@@ -127,14 +146,26 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
 
         private void OnEnable()
         {
+            m_buyButton.GetComponent<UIButton>().SafeAddOnClickDelegate(OnTapBuyItem);
         }
 
         private void OnDisable()
         {
+            m_buyButton.GetComponent<UIButton>().SafeRemoveOnClickDelegate(OnTapBuyItem);
         }
 
         private void UpdateItemData()
         {
+            ShopBundle bundle = m_itemNodeData.ShopBundle;
+            m_itemName.Text = bundle.nameLangKey != null ? new StringId(bundle.nameLangKey.neutral).GetLocalizedString() : bundle.id;
+            if (m_itemNodeData is ShopHCItemNode)
+            {
+                UpdateHardCurrencyCost(m_currencySprite, m_currencyValue);
+            }
+            else
+            {
+                UpdateCurrencyCost(m_currencySprite, m_currencyValue);
+            }
         }
 
         private void UpdateItemInfo()
@@ -143,11 +174,16 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
 
         private void UpdateCurrencyCost(UISprite _sprite, UILabel _label)
         {
-           
+            Resource cost = m_itemNodeData.ShopBundle.costs == null || m_itemNodeData.ShopBundle.costs.resources.Count == 0 ? null : m_itemNodeData.ShopBundle.costs.resources[0];
+            _sprite.spriteName = cost == null ? "" : cost.type.ToString();
+            _label.text = cost == null ? "" : cost.amount.ToString();
         }
 
         private void UpdateHardCurrencyCost(UISprite _sprite, UILabel _label)
         {
+            ShopHCItemNode hcItem = (ShopHCItemNode)m_itemNodeData;
+            _sprite.spriteName = "";
+            _label.text = hcItem.ItemCost + " " + hcItem.ItemCurrencyText;
         }
 
         private void SetShopTypeVisibility(EShopItemViewType _shopItemViewType, bool _visible)

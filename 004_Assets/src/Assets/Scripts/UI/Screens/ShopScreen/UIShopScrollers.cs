@@ -31,6 +31,8 @@ namespace Assets.Scripts.UI.Screens.ShopScreen
 
         public void UpdateShopLayout(ShopCategoryNode _currentCategoryContainer, bool _switchToItemScrollerInstant)
         {
+            m_currentDataNode = _currentCategoryContainer;
+            m_categoryScroller.UpdateData(_currentCategoryContainer);
         }
 
         public void SetFocusOnChildByIndex(int _index)

@@ -29,6 +29,7 @@ namespace Assets.Scripts.UI.State
 
 		public ShopTable ShopTable
 		{
+			get { return m_InGameShopTable; }
 			set { m_InGameShopTable = value; }
 		}
 
@@ -44,6 +45,7 @@ namespace Assets.Scripts.UI.State
 
         public ShopTable HCShopTable
         {
+            get { return m_hCShopTable; }
             set { m_hCShopTable = value; }
         }
 

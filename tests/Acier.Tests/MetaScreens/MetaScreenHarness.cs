@@ -1,0 +1,101 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Acier.Tests.Web;
+using Assets.Scripts.UI.ScreenManager;
+using Assets.Scripts.UI.State.ProfileManager;
+using UnityEngine;
+using Xunit;
+
+namespace Acier.Tests.MetaScreens
+{
+    /// <summary>
+    /// The game booted from its first scene against the in-process game-server stand-in, up to the UI scene; the hub's
+    /// screens are then opened through the screen manager as their buttons open them.
+    /// </summary>
+    public sealed class MetaScreenHarness : IDisposable
+    {
+        public readonly GameServer.GameServer Server = new GameServer.GameServer(LoopbackHttpServer.FreePort());
+        private readonly string m_prefs = Path.Combine(Path.GetTempPath(), "acier-meta-" + Guid.NewGuid() + ".json");
+
+        public MetaScreenHarness()
+        {
+            PlayerLoop.Reset();
+            PlayerPrefs.FilePath = m_prefs;
+            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Acier.sln")))
+            {
+                dir = dir.Parent;
+            }
+            Resources.RootPath = Path.Combine(dir.FullName, "004_Assets", "src", "Resources");
+            Environment.SetEnvironmentVariable("ACIER_SERVER_URL", Server.ApiUrl);
+            // note: the scenes as the host loads them: Startup's root with its component, UI's with the scene data and startup
+            PlayerLoop.SceneNames.AddRange(new[] { "Startup", "UI" });
+            PlayerLoop.SceneLoader = _scene =>
+            {
+                GameObject root = new GameObject(_scene);
+                if (_scene == "Startup")
+                {
+                    root.AddComponent<Startup>();
+                }
+                else
+                {
+                    root.AddComponent<UISceneData>();
+                    root.AddComponent<UISceneStartup>();
+                }
+            };
+            PlayerLoop.LoadScene("Startup");
+            Until(() => UIScreenManager.Instance.CurrentScreen != null);
+        }
+
+        public ProfileManager Profile
+        {
+            get { return ProfileManager.Instance; }
+        }
+
+        /// <summary>Runs frames until the condition holds (20 s at most).</summary>
+        public void Until(Func<bool> _condition)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!_condition() && watch.ElapsedMilliseconds < 20000)
+            {
+                PlayerLoop.RunFrame();
+                Thread.Sleep(2);
+            }
+            Assert.True(_condition());
+        }
+
+        /// <summary>Shows the screen of this id as the hub's buttons do.</summary>
+        public UIScreen Open(EScreenID _id)
+        {
+            UIScreenManager.Instance.ChangeScreen(_id, null);
+            PlayerLoop.RunFrame();
+            Assert.Equal(_id, UIScreenManager.Instance.CurrentScreen.ID);
+            return UIScreenManager.Instance.CurrentScreen;
+        }
+
+        /// <summary>Taps the active object at this path under the root (as the host's tap does).</summary>
+        public void Tap(Transform _root, string _path)
+        {
+            Transform target = _root.GetComponentsInChildren<Transform>().FirstOrDefault(_t => Path_(_t, _root).EndsWith(_path));
+            Assert.NotNull(target);
+            UICamera.Click(target.gameObject);
+            PlayerLoop.RunFrame();
+        }
+
+        private static string Path_(Transform _t, Transform _root)
+        {
+            return _t == _root || _t.parent == null ? _t.name : Path_(_t.parent, _root) + "/" + _t.name;
+        }
+
+        public void Dispose()
+        {
+            PlayerLoop.Reset();
+            Environment.SetEnvironmentVariable("ACIER_SERVER_URL", null);
+            Server.Dispose();
+            File.Delete(m_prefs);
+        }
+    }
+}
