@@ -31,6 +31,18 @@ namespace Acier.Tests.MetaScreens
             }
             Resources.RootPath = Path.Combine(dir.FullName, "004_Assets", "src", "Resources");
             Environment.SetEnvironmentVariable("ACIER_SERVER_URL", Server.ApiUrl);
+            Boot();
+        }
+
+        /// <summary>Quits the game and starts it again on this device (its player prefs) and server.</summary>
+        public void Restart()
+        {
+            PlayerLoop.Reset();
+            Boot();
+        }
+
+        private void Boot()
+        {
             // note: the scenes as the host loads them: Startup's root with its component, UI's with the scene data and startup
             PlayerLoop.SceneNames.AddRange(new[] { "Startup", "UI" });
             PlayerLoop.SceneLoader = _scene =>

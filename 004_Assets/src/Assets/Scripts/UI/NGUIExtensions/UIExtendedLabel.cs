@@ -105,14 +105,23 @@ public class UIExtendedLabel : UILabel {
 	}
 
 	protected override void OnEnable() {
+		if (LocalizationManager.onLanguageChange == null)
+			LocalizationManager.onLanguageChange = new System.Collections.Generic.List<EventDelegate>();
+		EventDelegate.Add(LocalizationManager.onLanguageChange, OnLanguageChange);
+		OnLanguageChange();
 	}
 
 	protected override void OnDisable() {
+		if (LocalizationManager.onLanguageChange != null)
+			EventDelegate.Remove(LocalizationManager.onLanguageChange, OnLanguageChange);
 	}
 
 	#region OnChange listeners
 
 	private void OnLanguageChange() {
+		// note: a label of a localisation key shows its text in the language now chosen
+		if (m_useLocalizedText && m_localizationKey != 0)
+			text = new StringId(m_localizationKey).GetLocalizedString();
 	}
 
 
