@@ -11,11 +11,13 @@ namespace Acier.Tests.MissionLogic
 {
     /// <summary>
     /// The player's notoriety: a registered increase alerts the player, and while the player is inconspicuous
-    /// it decreases back, turn after turn, until the player is anonymous again.
+    /// it decreases back, turn after turn, until the player is anonymous again. An enemy's awareness of the player
+    /// raises it; the disguise distracts the guards.
     /// </summary>
     public sealed class StealthTests : IDisposable
     {
         readonly PlayerCharacter m_player;
+        readonly EnemyCharacter m_enemy;
 
         public StealthTests()
         {
@@ -23,14 +25,22 @@ namespace Acier.Tests.MissionLogic
             PlayerLoop.RethrowExceptions = true;
             LogicMain.OnMissionLoad(EMissionType.Mission_EMissionType);
             LogicMain.OnMissionLoaded();
+            // the entities other tests left
+            EntityManager.Instance.UnregisterEntities();
             LogicMain.InitPlayer(new GameObject("Player"));
             m_player = (PlayerCharacter)LogicMain.PlayerEntity;
-            LevelDesignEntities.CreateLivingEntity(new NpcData.NpcDefinition { Category = ENpcCategory.Enemy_ENpcCategory });
+            m_enemy = (EnemyCharacter)LevelDesignEntities.CreateLivingEntity(new NpcData.NpcDefinition { Category = ENpcCategory.Enemy_ENpcCategory });
             LogicMain.UpdateFrame(0f);
         }
 
         public void Dispose()
         {
+            // the awareness states the enemy told and nobody read
+            foreach (EStateType awarenessState in EnemyCharacter.s_cSuspiciousStates)
+            {
+                SolraDor.Messenger.EventManager.Broadcaster.GetMessage(awarenessState);
+            }
+            EntityManager.Instance.UnregisterEntities();
             LogicMain.OnMissionUnloaded();
             PlayerLoop.RethrowExceptions = false;
             PlayerLoop.Reset();
@@ -74,6 +84,41 @@ namespace Acier.Tests.MissionLogic
 
             Turns(40);
             Assert.Equal(EStateType.CharacterAlertLevel_Anonymous, AlertLevel.CurrentStateType);
+        }
+
+        [Fact]
+        public void AnEnemyAwareOfTheExposedPlayerAlertsItAndAnAlarmedOneExposesIt()
+        {
+            Assert.True(m_enemy.Awareness.ChangeState(EStateType.CharacterAwareness_High));
+            Turns(2);
+            Assert.Equal(EStateType.CharacterAlertLevel_Alerted, AlertLevel.CurrentStateType);
+
+            Assert.True(m_enemy.Awareness.ChangeState(EStateType.CharacterAwareness_Alarmed));
+            Turns(2);
+            Assert.Equal(EStateType.CharacterAlertLevel_Exposed, AlertLevel.CurrentStateType);
+        }
+
+        [Fact]
+        public void AnEnemyThatOnlySuspectsTheInconspicuousPlayerDoesNotAlertIt()
+        {
+            Assert.True(m_enemy.Awareness.ChangeState(EStateType.CharacterAwareness_Low));
+            Turns(5);
+            Assert.Equal(EStateType.CharacterAlertLevel_Anonymous, AlertLevel.CurrentStateType);
+        }
+
+        [Fact]
+        public void TheDisguiseDistractsTheGuardsTurnAfterTurnUntilItIsDropped()
+        {
+            PlayerDisguise disguise = m_player.AssassinCharacterStateMachines.PlayerDisguise;
+            Assert.True(disguise.ChangeState(PlayerDisguise.Disguised));
+            Turns(10);
+            float progress = m_player.DistractionProgress;
+            Assert.True(progress > 0f);
+
+            Assert.True(disguise.ChangeState(EStateType.PlayerDisguise_Undisguised));
+            Turns(5);
+            Assert.Equal(progress, m_player.DistractionProgress);
+            Assert.Equal(0, m_player.CharacterMeshSet);
         }
     }
 }

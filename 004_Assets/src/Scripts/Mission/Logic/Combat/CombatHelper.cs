@@ -72,8 +72,12 @@ namespace Assets.Scripts.Mission.Logic.Combat
         {
         }
 
+        /// <summary>
+        /// A kill (an assassination): the target loses all its health and dies.
+        /// </summary>
         public static void ApplyKillTokenKill(Character _source, Character _target)
         {
+            ApplyInternalDamage(_source, _target, EApplyDamageFlags.None, _target.Health);
         }
 
         public static void ApplyDodge(CombatParticipant _source, CombatParticipant _target)

@@ -64,6 +64,24 @@ namespace Assets.Scripts.Mission.Logic.Components
         #endregion
 
 
+        /// <summary>
+        /// The skills of the entity (none until they are given to it).
+        /// </summary>
+        public Skills(IEntity _entity)
+            : base(_entity)
+        {
+            m_SkillInfos = new BBList<SkillInfo>();
+            m_ApproachSkillInfos = new BBList<SkillInfo>();
+            m_SkillSlots = new BBList<Enum<SkillTypes>>();
+            m_SkillSlotsAccess = new ReadOnlyCollection<Enum<SkillTypes>>(m_SkillSlots);
+            m_SkillWheel = new BBList<Enum<SkillTypes>>();
+            m_SkillWheelAccess = new ReadOnlyCollection<Enum<SkillTypes>>(m_SkillWheel);
+            m_SkillSlotsHireling = new BBList<Enum<SkillTypes>>();
+            m_SkillSlotsHirelingAccess = new ReadOnlyCollection<Enum<SkillTypes>>(m_SkillSlotsHireling);
+            m_SkillSlotsHirelingPassive = new BBList<Enum<SkillTypes>>();
+            m_SkillSlotsHirelingPassiveAccess = new ReadOnlyCollection<Enum<SkillTypes>>(m_SkillSlotsHirelingPassive);
+        }
+
         #region Declarations
         public delegate void SkillEventHandler(SolraDor.Messenger.SkillEvent _event);
         #endregion

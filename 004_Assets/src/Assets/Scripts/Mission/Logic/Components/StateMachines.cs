@@ -52,6 +52,23 @@ namespace Assets.Scripts.Mission.Logic.Components
         }
 
         /// <summary>
+        /// What the machines are about to change to, as the rules compare it: the machines themselves.
+        /// </summary>
+        public StateMachines NextStateComparer
+        {
+            get { return this; }
+        }
+
+        /// <summary>
+        /// Whether the machine of the type is scheduled to change to the state next.
+        /// </summary>
+        public bool HasNextState(EStateMachineType _type, EStateType _stateType)
+        {
+            IStateMachine stateMachine = GetStateMachine<IStateMachine>(_type);
+            return stateMachine != null && stateMachine.ScheduledStateType == _stateType;
+        }
+
+        /// <summary>
         /// Takes the entity the machines belong to from the wrapper; the subclasses then add their machines.
         /// </summary>
         public override void Attach(EntityWrapperComponent _wrapperComponent)

@@ -1,6 +1,8 @@
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.Logic.Combat;
 using Assets.Scripts.Mission.Logic.Stats;
+using Assets.Scripts.Mission.Logic.Stats.Buffs;
 using SharedBaseLib;
 using UnityEngine;
 
@@ -18,6 +20,8 @@ namespace Assets.Scripts.Mission.Logic.Entities
             , IPlayerMainCarrierEntity
             , IPlayerProfileCarrierEntity
             , ISuperBuffsStatsCarrier
+            , IBuffsCarrier
+            , IBuffable
     {
         /// <summary>
         /// What the assassin is doing, as the parcour and the UI see it.
@@ -50,6 +54,11 @@ namespace Assets.Scripts.Mission.Logic.Entities
         public AssassinCharacterStateMachines AssassinCharacterStateMachines { private set; get; }
 
         public Skills Skills { private set; get; }
+
+        /// <summary>
+        /// The buffs on the assassin (those its skills' effects put on it).
+        /// </summary>
+        public Buffs Buffs { private set; get; }
 
         public KillFromHaystack KillFromHaystack { protected set; get; }
 
@@ -253,6 +262,69 @@ namespace Assets.Scripts.Mission.Logic.Entities
         }
 
         #endregion
+
+        /// <summary>
+        /// An assassin carries its rules, skills and buffs and its kills from the hideouts.
+        /// </summary>
+        protected AssassinCharacter()
+        {
+            Rules = new Rules();
+            Skills = new Skills(this);
+            Buffs = new Buffs(this);
+            KillFromBench = new KillFromBench(this);
+            KillFromHaystack = new KillFromHaystack(this);
+            KillFromRooftopGarden = new KillFromRooftopGarden(this);
+        }
+
+        /// <summary>
+        /// A change of the assassin's visibility makes its stats be computed again.
+        /// </summary>
+        public void SignalVisibilityModifierChanged()
+        {
+            if (EntityStats != null)
+            {
+                EntityStats.ScheduleExplicitStatsUpdate();
+            }
+        }
+
+        /// <summary>
+        /// The kill from the hideout the assassin hides in (its bench, haystack or rooftop garden); null when it hides in none.
+        /// </summary>
+        public KillFromHideout GetKillFromHideout(IEntity _hideout)
+        {
+            if (_hideout is Bench)
+            {
+                return KillFromBench;
+            }
+            if (_hideout is Haystack)
+            {
+                return KillFromHaystack;
+            }
+            if (_hideout is RooftopGarden)
+            {
+                return KillFromRooftopGarden;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The assassin assassinates the target: its main state machine goes to the stealth assassination of the
+        /// target, whom the kill kills.
+        /// </summary>
+        public void Assassinate(Character _target)
+        {
+            PlayerMain playerMain = StateMachinePlayerMain;
+            if (playerMain != null)
+            {
+                PlayerMain.AssassinationStealthPayload payload = playerMain.TryGetPayload<PlayerMain.AssassinationStealthPayload>(EStateType.PlayerMain_AssassinationStealth);
+                if (payload != null)
+                {
+                    payload.Target = _target;
+                }
+                playerMain.ChangeState(EStateType.PlayerMain_AssassinationStealth);
+            }
+            CombatHelper.ApplyKillTokenKill(this, _target);
+        }
 
         /// <summary>
         /// Makes the assassin carry its state machines (the component of the concrete assassin, the player's or a hireling's).

@@ -76,6 +76,114 @@ namespace Assets.Scripts.Mission.Logic.Entities
         public float Health { get; set; }
 
         /// <summary>
+        /// Whether effects may still hurt the character: until it is dead
+        /// </summary>
+        public bool CanBeDamaged
+        {
+            get { return !IsDead; }
+        }
+
+        /// <summary>
+        /// The character's condition state machine (normal, knocked down, stunned, confused...); null when it has none
+        /// </summary>
+        private CharacterCondition Condition
+        {
+            get
+            {
+                var carrier = CharacterStateMachines as ICharacterConditionCarrier;
+                return carrier != null ? carrier.CharacterCondition : null;
+            }
+        }
+
+        /// <summary>
+        /// The character's awareness of the player (an aware NPC's); null when it has none
+        /// </summary>
+        private CharacterAwareness AwarenessMachine
+        {
+            get
+            {
+                var carrier = CharacterStateMachines as ICharacterAwarenessCarrier;
+                return carrier != null ? carrier.CharacterAwareness : null;
+            }
+        }
+
+        private bool TryChangeCondition(EStateType _condition)
+        {
+            CharacterCondition condition = Condition;
+            return CanBeDamaged && condition != null && condition.ChangeState(_condition);
+        }
+
+        /// <summary>
+        /// Knocks the character down (hit from the source's position); false when its condition cannot change to it
+        /// </summary>
+        public bool TryChangeToKnockdown(UnityEngine.Vector3 _sourcePosition, int _knockdownTurns)
+        {
+            return TryChangeCondition(EStateType.CharacterCondition_Knockdowned);
+        }
+
+        /// <summary>
+        /// The character is hurt by a hit from the source's position: an aware NPC is alarmed by it (it fights back)
+        /// </summary>
+        public bool TryChangeToHurting(UnityEngine.Vector3 _sourcePosition)
+        {
+            if (!CanBeDamaged)
+            {
+                return false;
+            }
+            TryChangeToAlarmed(_sourcePosition);
+            return true;
+        }
+
+        /// <summary>
+        /// The character is hurt by a bomb: knocked down for the turns when it has any, else hurt
+        /// </summary>
+        public bool TryChangeToBombHurting(UnityEngine.Vector3 _sourcePosition, int _knockdownTurns)
+        {
+            return _knockdownTurns > 0 ? TryChangeToKnockdown(_sourcePosition, _knockdownTurns) : TryChangeToHurting(_sourcePosition);
+        }
+
+        /// <summary>
+        /// An aware NPC becomes alarmed (its combat awareness) by something at the source's position
+        /// </summary>
+        public bool TryChangeToAlarmed(UnityEngine.Vector3 _sourcePosition)
+        {
+            CharacterAwareness awareness = AwarenessMachine;
+            return CanBeDamaged && awareness != null && (awareness.CurrentStateType == CharacterAwareness.Combat || awareness.ChangeState(CharacterAwareness.Combat));
+        }
+
+        /// <summary>
+        /// The character becomes confused
+        /// </summary>
+        public bool TryChangeToConfused(uint _confusedDuration)
+        {
+            return TryChangeCondition(EStateType.CharacterCondition_Confused);
+        }
+
+        /// <summary>
+        /// The character is crippled (blinded and silenced): stunned
+        /// </summary>
+        public bool TryChangeToCripple(uint _blindDuration, uint _silenceDuration)
+        {
+            return TryChangeCondition(EStateType.CharacterCondition_Stunned);
+        }
+
+        /// <summary>
+        /// Whether the character carries its state machines
+        /// </summary>
+        public bool HasStateMachines
+        {
+            get { return CharacterStateMachines != null; }
+        }
+
+        /// <summary>
+        /// The character's state machines, as the rules query them
+        /// </summary>
+        public CharacterStateMachines StateMachinesHandle
+        {
+            get { return CharacterStateMachines; }
+        }
+
+        /// <summary>
         /// The damage the character's weapon deals (its Character_Conflict_ActualWeaponDamage stat)
         /// </summary>
         public float WeaponDamage { get; set; }

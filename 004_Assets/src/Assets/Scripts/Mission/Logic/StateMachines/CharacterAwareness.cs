@@ -33,6 +33,39 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
             AddState(AlarmedState.s_cState);
             InitialState = EStateType.CharacterAwareness_Unaware;
             State = new CurrentState(this);
+            GeneralUpdate = OnUpdateGeneric;
+        }
+
+        /// <summary>
+        /// Each turn an NPC that suspects the player tells the player's alert level (through the event broadcaster)
+        /// the awareness state it is in: suspected while its awareness is low, exposed while high, chased while alarmed.
+        /// </summary>
+        private static void OnUpdateGeneric(IStateMachine<AwareInteractionCharacter> _stateMachine, IPayload _payload, IState<AwareInteractionCharacter> _currentState)
+        {
+            AwareInteractionCharacter owner = _stateMachine.Owner;
+            EStateType awarenessStateType = GetPlayerAwarenessStateType(_stateMachine.CurrentStateType);
+            if (owner != null && !owner.IsDead && awarenessStateType != EStateType.NONE)
+            {
+                SolraDor.Messenger.EventManager.Broadcaster.PostMessage(awarenessStateType, owner);
+            }
+        }
+
+        /// <summary>
+        /// The awareness state, as the player's alert level sees it, of an NPC in the state.
+        /// </summary>
+        private static EStateType GetPlayerAwarenessStateType(EStateType _stateType)
+        {
+            switch (_stateType)
+            {
+                case EStateType.CharacterAwareness_Low:
+                    return EStateType.SUSPECTED;
+                case EStateType.CharacterAwareness_High:
+                    return EStateType.EXPOSED;
+                case EStateType.CharacterAwareness_Alarmed:
+                    return EStateType.CHASED;
+                default:
+                    return EStateType.NONE;
+            }
         }
 
         /// <summary>

@@ -27,6 +27,14 @@ namespace Assets.Scripts.Mission.Logic.Components
     public class KillFromBench : KillFromHideout
     {
         /// <summary>
+        /// The assassin's kill from its hideout.
+        /// </summary>
+        public KillFromBench(IEntity _entity)
+            : base(_entity)
+        {
+        }
+
+        /// <summary>
         /// No kill under way
         /// </summary>
         public override bool IsIdling
@@ -52,6 +60,7 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         public override void Update()
         {
+            base.Update();
         }
     }
 }

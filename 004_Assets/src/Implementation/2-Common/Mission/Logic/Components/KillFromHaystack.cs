@@ -25,6 +25,14 @@ namespace Assets.Scripts.Mission.Logic.Components
     public class KillFromHaystack : KillFromHideout
     {
         /// <summary>
+        /// The assassin's kill from its hideout.
+        /// </summary>
+        public KillFromHaystack(IEntity _entity)
+            : base(_entity)
+        {
+        }
+
+        /// <summary>
         /// No kill under way
         /// </summary>
         public override bool IsIdling
@@ -51,6 +59,7 @@ namespace Assets.Scripts.Mission.Logic.Components
         #region External calls
         public override void Update()
         {
+            base.Update();
         }
         #endregion
     }

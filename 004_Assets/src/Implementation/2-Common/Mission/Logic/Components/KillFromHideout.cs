@@ -34,6 +34,14 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         #endregion
 
+        /// <summary>
+        /// The kill from a hideout of the assassin.
+        /// </summary>
+        protected KillFromHideout(IEntity _entity)
+            : base(_entity)
+        {
+        }
+
         #region Public Interface
 
         public abstract bool IsIdling { get; }
@@ -50,12 +58,33 @@ namespace Assets.Scripts.Mission.Logic.Components
         {
         }
 
+        /// <summary>
+        /// Ends the kill under way once its target is dead.
+        /// </summary>
         public virtual void Update()
         {
+            Character target = m_killTarget.IsValid() ? m_killTarget.GetEntity<Character>() : null;
+            if (target == null || target.IsDead)
+            {
+                KillTarget = EntityId.InvalidId;
+            }
         }
 
+        /// <summary>
+        /// The assassin hides in the hideout: kills from it can be executed.
+        /// </summary>
+        public void OnEnterHideout()
+        {
+            m_isExecutable = true;
+        }
+
+        /// <summary>
+        /// The assassin left the hideout: no kill from it any more.
+        /// </summary>
         public void OnExitHideout()
         {
+            m_isExecutable = false;
+            KillTarget = EntityId.InvalidId;
         }
         #endregion
 
@@ -65,7 +94,7 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         public EnemyCharacter ClosestEnemy { set {  } }
 
-        public EntityId KillTarget { private set {  }
+        public EntityId KillTarget { private set { m_killTarget = value; }
             get {
                 return m_killTarget;
             }
@@ -79,7 +108,20 @@ namespace Assets.Scripts.Mission.Logic.Components
         /// </summary>
         public bool Kill(EntityId _targetId)
         {
-            return OnKillInternal(_targetId);
+            if (!OnKillInternal(_targetId))
+            {
+                return false;
+            }
+            AssassinCharacter assassin = Entity as AssassinCharacter;
+            Character target = _targetId.GetEntity<Character>();
+            if (assassin == null || target == null || target.IsDead)
+            {
+                return false;
+            }
+            KillTarget = _targetId;
+            assassin.Assassinate(target);
+            Update();
+            return true;
         }
         #endregion
     }

@@ -23,6 +23,14 @@ namespace Assets.Scripts.Mission.Logic.Components
     public class KillFromRooftopGarden : KillFromHideout
     {
         /// <summary>
+        /// The assassin's kill from its hideout.
+        /// </summary>
+        public KillFromRooftopGarden(IEntity _entity)
+            : base(_entity)
+        {
+        }
+
+        /// <summary>
         /// No kill under way
         /// </summary>
         public override bool IsIdling
@@ -49,6 +57,7 @@ namespace Assets.Scripts.Mission.Logic.Components
         #region External calls
         public override void Update()
         {
+            base.Update();
         }
         #endregion
     }

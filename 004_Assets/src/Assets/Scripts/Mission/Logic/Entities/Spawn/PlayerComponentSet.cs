@@ -16,6 +16,7 @@ namespace Assets.Scripts.Mission.Logic.Entities.Spawn
             Add(_player.PlayerStats);
             Add(_player.Rules);
             Add(_player.Skills);
+            Add(_player.Buffs);
             Add(_player.AssassinInteraction);
             Add(_player.KillFromHaystack);
             Add(_player.KillFromBench);

@@ -26,8 +26,19 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Rules
         {
         }
 
+        /// <summary>
+        /// The assassin assassinates the payload's target, whatever the rule's triggers say: a dead target or none is left alone.
+        /// </summary>
         public void Enforce(IRulesCarrier _entity, ISkillPayload _payload)
         {
+            AssassinCharacter assassin = _entity as AssassinCharacter;
+            IEntityIdSkillPayload entityIdSkillPayload = _payload as IEntityIdSkillPayload;
+            Character target = entityIdSkillPayload != null ? entityIdSkillPayload.Id.GetEntity<Character>() : null;
+            if (assassin == null || target == null || target.IsDead)
+            {
+                return;
+            }
+            assassin.Assassinate(target);
         }
 
         private const float EnemyRange = 15f;

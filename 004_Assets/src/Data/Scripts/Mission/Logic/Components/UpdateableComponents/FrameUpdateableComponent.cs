@@ -6,6 +6,18 @@ namespace Assets.Scripts.Mission.Logic.Components
 		float m_LastFrameUpdateTime = 0.0f;
 		float m_NextFrameUpdateTime = 0.0f;
 
+		protected FrameUpdateableComponent()
+		{
+		}
+
+		/// <summary>
+		/// A component of the entity.
+		/// </summary>
+		protected FrameUpdateableComponent(IEntity _entity)
+			: base(_entity)
+		{
+		}
+
         public float LastFrameUpdateTime { private set; get; }
         public float NextFrameUpdateTime { private set; get; }
         public virtual float FrameUpdateIntervalSeconds { get { return 0.0f; } }

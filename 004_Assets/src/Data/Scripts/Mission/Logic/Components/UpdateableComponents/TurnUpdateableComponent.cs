@@ -6,6 +6,18 @@ namespace Assets.Scripts.Mission.Logic.Components
 		int m_LastTurnUpdateTurn;
 		int m_NextTurnUpdateTurn;
 
+		protected TurnUpdateableComponent()
+		{
+		}
+
+		/// <summary>
+		/// A component of the entity.
+		/// </summary>
+		protected TurnUpdateableComponent(IEntity _entity)
+			: base(_entity)
+		{
+		}
+
         public int LastTurnUpdateTurn { private set; get; }
         public int NextTurnUpdateTurn { private set; get; }
         public virtual int BucketTurnUpdateIntervalTurns { get { return TurnUpdateIntervalTurns; } }

@@ -5,6 +5,18 @@ namespace Assets.Scripts.Mission.Logic.Components
 	{
 		bool m_IsActive = false;
 
+		protected UpdateableComponent()
+		{
+		}
+
+		/// <summary>
+		/// A component of the entity.
+		/// </summary>
+		protected UpdateableComponent(IEntity _entity)
+			: base(_entity)
+		{
+		}
+
 		public virtual bool IsActive
 		{
 			get { return m_IsActive; }

@@ -16,18 +16,33 @@ namespace Assets.Scripts.Mission.Logic.Components
         {
             add
             {
+                m_OnBuffEvent += value;
             }
-            remove { }
+            remove { m_OnBuffEvent -= value; }
         }
 
         private BuffEventHandler m_buffEventHandler;
 
-        public override void OnRegistered()
+        /// <summary>
+        /// The buffs on the entity.
+        /// </summary>
+        public Buffs(IEntity _entity)
+            : base(_entity)
         {
+            m_Buffs = new BuffsCollection(InvokeBuffEvent);
         }
 
+        public override void OnRegistered()
+        {
+            base.OnRegistered();
+        }
+
+        /// <summary>
+        /// The buffs that ran out are taken off.
+        /// </summary>
         public override void DoTurnUpdate(int _deltaTurns)
         {
+            m_Buffs.DoTurnUpdate(_deltaTurns);
         }
 
         public void AddBuff(IBuff _buff)
@@ -46,10 +61,18 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         public void Clear()
         {
+            m_Buffs.Clear();
         }
 
+        /// <summary>
+        /// Tells the listeners that the buff was put on the entity or taken off.
+        /// </summary>
         private void InvokeBuffEvent(IBuff _buff, bool _removed)
         {
+            if (m_OnBuffEvent != null)
+            {
+                m_OnBuffEvent(new SolraDor.Messenger.BuffEvent(_buff, Entity != null ? Entity.Id : EntityId.InvalidId, _removed));
+            }
         }
     }
 

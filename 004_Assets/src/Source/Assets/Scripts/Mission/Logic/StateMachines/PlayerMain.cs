@@ -273,8 +273,17 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
     #endregion // </Combat>
 
     #region <Hiding>
+    /// <summary>
+    /// Hidden in a hideout (bench, haystack, rooftop garden), the assassin can kill from it.
+    /// </summary>
     static private void OnEnterHidingInObject(IStateMachine<AssassinCharacter> _stateMachine, IPayload _payload, IState<AssassinCharacter> _prevState, IState<AssassinCharacter> _currentState)
     {
+      var owner = _stateMachine.Owner as AssassinCharacter;
+      var killFromHideout = owner != null && owner.HiddenInEntityId.IsValid() ? owner.GetKillFromHideout(owner.HiddenInEntityId.GetEntity()) : null;
+      if (killFromHideout != null)
+      {
+        killFromHideout.OnEnterHideout();
+      }
     }
 
     static private void OnExitHidingInObject(IStateMachine<AssassinCharacter> _statemachine, IPayload _payload, IState<AssassinCharacter> _prevstate, IState<AssassinCharacter> _currentstate)
@@ -282,6 +291,11 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
       var stateMachine = _statemachine as PlayerMain;
 
       var owner = _statemachine.Owner as AssassinCharacter;
+      var killFromHideout = owner.HiddenInEntityId.IsValid() ? owner.GetKillFromHideout(owner.HiddenInEntityId.GetEntity()) : null;
+      if (killFromHideout != null)
+      {
+        killFromHideout.OnExitHideout();
+      }
       owner.ActorController.InputHandler.Enter();
 
       // register roughness on reveal

@@ -17,7 +17,7 @@ namespace Humanoids {
             readonly uint m_hashCRC = 0U;
             readonly uint m_source = 0U;
             readonly HumanoidDef.EAtlasPage m_atlasPage = HumanoidDef.EAtlasPage.Male;
-            readonly EEra m_age = EEra.Age5;
+            readonly EEra m_age = EEra.CLASSIC;
 
             private static StringBuilder s_Stringbuilder = null;
 
