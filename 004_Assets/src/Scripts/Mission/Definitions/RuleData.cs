@@ -67,8 +67,13 @@ namespace Assets.Scripts.Mission.Definitions
 			#endregion Properties
 
 			#region Methods
+			/// <summary>
+			/// The rule is known by its name: its type is the rule type of that name, its class the rule class of that name.
+			/// </summary>
 			public override void InitializePass1()
 			{
+				m_Type = new Enum<RuleTypes>(Name);
+				m_ClassType = RuleEngine.GuardTypes.Find(_type => _type.Name == Name);
 			}
 
 			public void SetSkillType(Enum<SkillTypes> _skillType)
@@ -103,6 +108,9 @@ namespace Assets.Scripts.Mission.Definitions
 		{
 		}
 
+		/// <summary>
+		/// The definition of the rule type; one not met yet is taken from the game database, where the rule's name is its id.
+		/// </summary>
 		public IRuleDefinition GetDefinition(Enum<RuleTypes> _type)
 		{
 			foreach (RuleDefinition definition in m_Definitions)
@@ -112,11 +120,19 @@ namespace Assets.Scripts.Mission.Definitions
 					return definition;
 				}
 			}
-			return null;
+			RuleDefinition gameDBDefinition = _type.Equals(Enum<RuleTypes>.Invalid) || GameDB.Instance == null ? null : GameDB.Instance.GetDef<RuleDefinition>(new GameID(_type.ToString()));
+			if (gameDBDefinition == null)
+			{
+				return null;
+			}
+			AddDefinition(gameDBDefinition);
+			return gameDBDefinition.Type.Equals(_type) ? gameDBDefinition : null;
 		}
 
 		private void AddDefinition(RuleDefinition _definition)
 		{
+			_definition.InitializePass1();
+			m_Definitions.Add(_definition);
 		}
 	}
 }

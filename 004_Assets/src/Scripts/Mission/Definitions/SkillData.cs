@@ -251,8 +251,16 @@ namespace Assets.Scripts.Mission.Definitions
 			#endregion Properties
 
 			#region Methods
+			/// <summary>
+			/// The skill's rule is the rule of the skill.
+			/// </summary>
 			public override void InitializePass1()
 			{
+				RuleData.RuleDefinition ruleDefinition = RuleDefinition as RuleData.RuleDefinition;
+				if (ruleDefinition != null)
+				{
+					ruleDefinition.SetSkillType(m_Type);
+				}
 			}
 
 			protected void FillRankDefinitions(AssetBundleInfo _assetBundleInfo)
@@ -423,6 +431,9 @@ namespace Assets.Scripts.Mission.Definitions
 		}
 		#endregion Construction
 
+		/// <summary>
+		/// The definition of the skill; one not met yet is taken from the game database, where the skill's name is its id.
+		/// </summary>
 		public ISkillDefinition GetDefinition(Enum<SkillTypes> _type)
 		{
 			foreach (SkillDefinition definition in m_Definitions)
@@ -432,15 +443,30 @@ namespace Assets.Scripts.Mission.Definitions
 					return definition;
 				}
 			}
-			return null;
+			SkillDefinition gameDBDefinition = _type.Equals(Enum<SkillTypes>.Invalid) || GameDB.Instance == null ? null : GameDB.Instance.GetDef<SkillDefinition>(new GameID(_type.ToString()));
+			if (gameDBDefinition == null || !gameDBDefinition.Type.Equals(_type))
+			{
+				return null;
+			}
+			AddDefinition(gameDBDefinition);
+			return gameDBDefinition;
 		}
 
 		private void AddDefinition(SkillDefinition _definition)
 		{
+			m_Definitions.Add(_definition);
+			m_ActiveSkillDefinitions.Add(_definition);
+			ApproachSkillDefinition approachSkillDefinition = _definition as ApproachSkillDefinition;
+			if (approachSkillDefinition != null)
+			{
+				AddApproachSkill(approachSkillDefinition);
+			}
+			_definition.InitializePass1();
 		}
 
 		private void AddApproachSkill(ApproachSkillDefinition _definition)
 		{
+			m_ApproachSkillDefinitions.Add(_definition);
 		}
 	}
 }

@@ -29,6 +29,14 @@ namespace Assets.Scripts.Mission.Utilities
 
         public IEnumInfos Type { get { return Capsule.EnumInfos; } }
 
+        /// <summary>
+        /// The value's name.
+        /// </summary>
+        public override string ToString()
+        {
+            return m_Index >= 0 && m_Index < Capsule.m_Names.Count ? Capsule.m_Names[m_Index] : InvalidName;
+        }
+
         public IEnum Make(int _index)
         {
             return new Enum<T>(_index);
@@ -45,10 +53,35 @@ namespace Assets.Scripts.Mission.Utilities
 
             public int Count { get { return Capsule.m_Names.Count; } }
 
+            /// <summary>
+            /// The index of the name: of the first of its lookup names (the definition's) that is known; a name none of
+            /// whose lookup names is known yet is registered with the next index.
+            /// </summary>
             public int Index(string _name)
             {
                 int index;
-                return Capsule.m_Indices.TryGetValue(_name, out index) ? index : Invalid.m_Index;
+                if (string.IsNullOrEmpty(_name))
+                {
+                    return Invalid.m_Index;
+                }
+                string lookupName = null;
+                for (int attempt = 0; Capsule.m_EnumDefinition.GetLookupName(_name, attempt, ref lookupName); ++attempt)
+                {
+                    if (Capsule.m_Indices.TryGetValue(lookupName, out index))
+                    {
+                        return index;
+                    }
+                }
+                lock (Capsule.m_Names)
+                {
+                    if (!Capsule.m_Indices.TryGetValue(_name, out index))
+                    {
+                        index = Capsule.m_Names.Count;
+                        Capsule.m_Names.Add(_name);
+                        Capsule.m_Indices.Add(_name, index);
+                    }
+                }
+                return index;
             }
         }
 
@@ -59,6 +92,20 @@ namespace Assets.Scripts.Mission.Utilities
             public static readonly BBDictionary<string, int> m_Indices;
             public static readonly T m_EnumDefinition;
             public static readonly EnumInfos EnumInfos;            
+
+            /// <summary>
+            /// The names start with the invalid one (index 0, the default value); the others are registered as they are met.
+            /// </summary>
+            static Capsule()
+            {
+                m_EnumDefinition = new T();
+                m_Names = new BBList<string>();
+                m_Indices = new BBDictionary<string, int>();
+                m_Names.Add(InvalidName);
+                m_Indices.Add(InvalidName, 0);
+                Names = new ReadOnlyCollection<string>(m_Names);
+                EnumInfos = new EnumInfos();
+            }
         }
     }
 }

@@ -12,8 +12,25 @@ namespace Assets.Scripts.Mission.Logic.Components
     public class Skills : FrameUpdateableComponent
     {
         #region CanTrigerSkill predicates
+        /// <summary>
+        /// Whether a skill can be triggered: its rule's mandatory triggers match the carrier and all its triggers are active.
+        /// </summary>
         private class CanTriggerSkillPredicate
         {
+            public bool CanTrigger(IRule _rule, IRulesCarrier _entity)
+            {
+                if (!_rule.GetAreCategoryFlagsMatching(_entity))
+                {
+                    return false;
+                }
+                Stats.IBuffedStatsCollectionHandle stats = _rule.StatValueCollection != null ? _rule.StatValueCollection.GetHandle() : null;
+                return _rule.IsFulfilled(_entity, (_trigger, _carrier) => IsIgnored(_trigger.Type) || _trigger.IsActive(_carrier, stats));
+            }
+
+            protected virtual bool IsIgnored(ETriggerType _type)
+            {
+                return false;
+            }
         }
         
         private class CanTriggerSkillWithIgnoredTriggersPredicate : CanTriggerSkillPredicate
@@ -22,6 +39,12 @@ namespace Assets.Scripts.Mission.Logic.Components
 
             public CanTriggerSkillWithIgnoredTriggersPredicate(ETriggerType[] _ignoredTriggerTypes)
             {
+                m_IgnoredTriggerTypes = _ignoredTriggerTypes;
+            }
+
+            protected override bool IsIgnored(ETriggerType _type)
+            {
+                return System.Array.IndexOf(m_IgnoredTriggerTypes, _type) >= 0;
             }
         }
         #endregion
@@ -96,9 +119,11 @@ namespace Assets.Scripts.Mission.Logic.Components
         {
             add
             {
+                m_OnSkillEvent += value;
             }
             remove
             {
+                m_OnSkillEvent -= value;
             }
         }
 
@@ -112,14 +137,130 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         public void Respawn()
         {
+            foreach (SkillInfo info in m_SkillInfos)
+            {
+                info.Respawn();
+            }
         }
 
+        /// <summary>
+        /// The character carries the skills its definition's rules come from (those of its avatar for the player).
+        /// </summary>
         public override void OnRegistered()
         {
+            base.OnRegistered();
+            Definitions.CharacterData.ICharacterDefinition definition = Entity is Entities.Character && ((Entities.Character)Entity).CharacterDefinition != null ? ((Entities.Character)Entity).CharacterDefinition.Definition : null;
+            if (definition == null || definition.ComplementedRuleDefinitions == null)
+            {
+                return;
+            }
+            foreach (RulesCollection.RuleParamPair pair in definition.ComplementedRuleDefinitions)
+            {
+                if (!pair.IsNull && pair.RuleDefinition != null && !pair.RuleDefinition.SkillType.Equals(Enum<SkillTypes>.Invalid))
+                {
+                    AddSkill(pair.RuleDefinition.SkillType);
+                }
+            }
         }
 
         public override void OnUnregistered()
         {
+            foreach (SkillInfo info in m_SkillInfos)
+            {
+                info.Abort();
+            }
+        }
+
+        /// <summary>
+        /// The character carries the skill (its skill wheel holds it); a skill it carries already stays as it is.
+        /// </summary>
+        public void AddSkill(Enum<SkillTypes> _type)
+        {
+            if (FindSkillInfo(_type) != null)
+            {
+                return;
+            }
+            m_SkillInfos.Add(new SkillInfo(_type, this));
+            m_SkillWheel.Add(_type);
+        }
+
+        /// <summary>
+        /// Whether the character carries the skill.
+        /// </summary>
+        public bool Has(Enum<SkillTypes> _type)
+        {
+            SkillInfo info = FindSkillInfo(_type);
+            return info != null && info.CurrentState != ESkillState.Removed;
+        }
+
+        /// <summary>
+        /// The skills the character carries, in the order it was given them.
+        /// </summary>
+        public ReadOnlyCollection<Enum<SkillTypes>> SkillWheel
+        {
+            get { return m_SkillWheelAccess; }
+        }
+
+        /// <summary>
+        /// The state of the skill (Removed for one the character does not carry).
+        /// </summary>
+        public ESkillState GetState(Enum<SkillTypes> _type)
+        {
+            SkillInfo info = FindSkillInfo(_type);
+            return info != null ? info.CurrentState : ESkillState.Removed;
+        }
+
+        /// <summary>
+        /// The turn at which the skill's last use started and the turn at which it ended.
+        /// </summary>
+        public int GetActivityStart(Enum<SkillTypes> _type)
+        {
+            SkillInfo info = FindSkillInfo(_type);
+            return info != null ? info.StartTime : 0;
+        }
+
+        public int GetActivityEnd(Enum<SkillTypes> _type)
+        {
+            SkillInfo info = FindSkillInfo(_type);
+            return info != null ? info.ActivityEnd : 0;
+        }
+
+        /// <summary>
+        /// Whether the skill can be used now with the payload: the character carries it, it is idle, it has a rule
+        /// (its definition is enabled) and the rule's triggers let it.
+        /// </summary>
+        public bool CanTrigger(Enum<SkillTypes> _type, ISkillPayload _payload)
+        {
+            SkillInfo info = FindSkillInfo(_type);
+            return info != null && info.CanTrigger(_payload, s_CanTriggerSkillPredicate);
+        }
+
+        /// <summary>
+        /// Uses the skill: its rule applies its effects (an enforceable rule is enforced on the payload), which last
+        /// until they end; false, with nothing applied, when the skill cannot be used now.
+        /// </summary>
+        public bool Trigger(Enum<SkillTypes> _type, ISkillPayload _payload)
+        {
+            SkillInfo info = FindSkillInfo(_type);
+            if (info == null || !info.CanTrigger(_payload, s_CanTriggerSkillPredicate))
+            {
+                return false;
+            }
+            InvokeSkillEvent(new SolraDor.Messenger.SkillEvent(Entity != null ? Entity.Id : EntityId.InvalidId, ESkillEventType.Triggered, _type));
+            info.Apply(_payload);
+            return true;
+        }
+
+        private SkillInfo FindSkillInfo(Enum<SkillTypes> _type)
+        {
+            foreach (SkillInfo info in m_SkillInfos)
+            {
+                if (info.Type.Equals(_type))
+                {
+                    return info;
+                }
+            }
+            return null;
         }
 
         public void AddRankBuff(Enum<SkillTypes> _type, int _value)
@@ -130,8 +271,15 @@ namespace Assets.Scripts.Mission.Logic.Components
         {
         }
 
+        /// <summary>
+        /// The effects of the skills in use run; a skill whose effects are all over is idle again.
+        /// </summary>
         public override void DoFrameUpdate(float _deltaTime)
         {
+            foreach (SkillInfo info in m_SkillInfos.ToArray())
+            {
+                info.FrameUpdate();
+            }
         }
         #endregion
 
@@ -204,12 +352,24 @@ namespace Assets.Scripts.Mission.Logic.Components
             }
         }
 
+        /// <summary>
+        /// The skill's rule was applied: its activity starts.
+        /// </summary>
         internal void SetRuleApplied(Enum<SkillTypes> _type)
         {
+            InvokeSkillEvent(new SolraDor.Messenger.SkillEvent(Entity != null ? Entity.Id : EntityId.InvalidId, ESkillEventType.ActivityStart, _type));
         }
 
+        /// <summary>
+        /// Tells the skill's listeners and the game's (the event manager's).
+        /// </summary>
         private void InvokeSkillEvent(SolraDor.Messenger.SkillEvent _event)
         {
+            if (m_OnSkillEvent != null)
+            {
+                m_OnSkillEvent(_event);
+            }
+            SolraDor.Messenger.EventManager.Instance().Post(_event);
         }
 
         private class SkillInfo
@@ -238,10 +398,19 @@ namespace Assets.Scripts.Mission.Logic.Components
             private int m_RankBonus;
 
             private ISkillPayload m_SkillPayload;
+
+            /// <summary>
+            /// The skill's rule (made from its definition's rule definition) and the instances of the effects it applied.
+            /// </summary>
+            private IRule m_Rule;
+            private readonly BBList<IEffectInstance> m_EffectInstances = new BBList<IEffectInstance>();
             #endregion
 
             public SkillInfo(Enum<SkillTypes> _type, Skills _skills)
             {
+                m_Skills = _skills;
+                m_Type = _type;
+                Reset();
             }
 
             #region Properties
@@ -260,7 +429,12 @@ namespace Assets.Scripts.Mission.Logic.Components
 
             public ESkillState State
             {
-                set { }
+                set { m_State = value; }
+            }
+
+            public ESkillState CurrentState
+            {
+                get { return m_State; }
             }
 
             public int StartTime
@@ -304,18 +478,95 @@ namespace Assets.Scripts.Mission.Logic.Components
             #region Methods
             public void Respawn()
             {
+                if (m_State != ESkillState.Removed)
+                {
+                    AbortEffects();
+                    m_State = ESkillState.Idle;
+                }
             }
 
+            /// <summary>
+            /// Stops the skill in use: its effects are aborted and it is idle.
+            /// </summary>
             public void Abort()
             {
+                if (m_State == ESkillState.Active)
+                {
+                    AbortEffects();
+                    End();
+                }
             }
 
             public void Remove()
             {
+                AbortEffects();
+                m_State = ESkillState.Removed;
+                m_Skills.InvokeSkillEvent(new SolraDor.Messenger.SkillEvent(EntityId, ESkillEventType.Remove, m_Type));
             }
 
+            /// <summary>
+            /// Whether the idle skill can be used with the payload: it has a rule, which can be triggered.
+            /// </summary>
+            public bool CanTrigger(ISkillPayload _payload, CanTriggerSkillPredicate _predicate)
+            {
+                IRulesCarrier entity = m_Skills.Entity as IRulesCarrier;
+                if (m_State != ESkillState.Idle || entity == null || m_Definition == null || !m_Definition.Enabled || Rule == null)
+                {
+                    return false;
+                }
+                m_SkillPayload = _payload;
+                return _predicate.CanTrigger(Rule, entity);
+            }
+
+            /// <summary>
+            /// The skill's rule applies its effects on the carrier with the payload; the skill is active while they last.
+            /// </summary>
+            public void Apply(ISkillPayload _payload)
+            {
+                IRulesCarrier entity = (IRulesCarrier)m_Skills.Entity;
+                m_SkillPayload = _payload;
+                m_State = ESkillState.Active;
+                m_StartTime = LogicMain.CurrentTurn;
+
+                IEnforceableRule enforceableRule = Rule as IEnforceableRule;
+                if (enforceableRule != null)
+                {
+                    enforceableRule.Enforce(entity, _payload);
+                }
+                BBList<IEffect> effects = new BBList<IEffect>();
+                Rule.Apply(entity, effects);
+                EffectsWrapper effectsWrapper = new EffectsWrapper(effects);
+                effectsWrapper.Entity = entity;
+                effectsWrapper.ApplyEffects(m_EffectInstances);
+                m_Skills.SetRuleApplied(m_Type);
+            }
+
+            /// <summary>
+            /// Runs the effects of the skill in use; when none is left running the skill's activity ends.
+            /// </summary>
             public void FrameUpdate()
             {
+                if (m_State != ESkillState.Active)
+                {
+                    return;
+                }
+                for (int i = m_EffectInstances.Count - 1; i >= 0; --i)
+                {
+                    IEffectInstance instance = m_EffectInstances[i];
+                    if (!instance.Update())
+                    {
+                        m_EffectInstances.RemoveAt(i);
+                        if (instance.DemandAbortAll)
+                        {
+                            AbortEffects();
+                            break;
+                        }
+                    }
+                }
+                if (m_EffectInstances.Count == 0)
+                {
+                    End();
+                }
             }
 
             /// <summary>
@@ -325,10 +576,53 @@ namespace Assets.Scripts.Mission.Logic.Components
             /// </summary>
             public void Reset()
             {
+                AbortEffects();
+                m_State = ESkillState.Idle;
+                m_Definition = Definitions.SkillData.Instance.GetDefinition(m_Type);
+                m_Rule = null;
+                m_RankBonus = 0;
             }
 
             private void AbortEffects()
             {
+                foreach (IEffectInstance instance in m_EffectInstances.ToArray())
+                {
+                    instance.Abort();
+                }
+                m_EffectInstances.Clear();
+            }
+
+            private void End()
+            {
+                m_State = ESkillState.Idle;
+                m_ActivityEnd = LogicMain.CurrentTurn;
+                m_Skills.InvokeSkillEvent(new SolraDor.Messenger.SkillEvent(EntityId, ESkillEventType.ActivityEnd, m_Type));
+            }
+
+            private EntityId EntityId
+            {
+                get { return m_Skills.Entity != null ? m_Skills.Entity.Id : EntityId.InvalidId; }
+            }
+
+            /// <summary>
+            /// The skill's rule, made from its definition's rule definition (its class, with the definition and no parameters).
+            /// </summary>
+            private IRule Rule
+            {
+                get
+                {
+                    if (m_Rule == null && m_Definition != null && m_Definition.RuleDefinition != null && m_Definition.RuleDefinition.ClassType != null)
+                    {
+                        System.Reflection.ConstructorInfo constructor = m_Definition.RuleDefinition.ClassType.GetConstructor(
+                            System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
+                            null, new System.Type[] { typeof(Definitions.RuleData.IRuleDefinition), typeof(System.Collections.Generic.IEnumerable<float>) }, null);
+                        if (constructor != null)
+                        {
+                            m_Rule = (IRule)constructor.Invoke(new object[] { m_Definition.RuleDefinition, new float[0] });
+                        }
+                    }
+                    return m_Rule;
+                }
             }
 
             #endregion

@@ -304,7 +304,7 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         public bool Has(Enum<SkillTypes> _type)
         {
-            return m_SkillWheel.Contains(_type);
+            return m_SkillWheel.Contains(_type) || (PlayerSkills != null && PlayerSkills.Has(_type));
         }
 
         public bool CanBeSelected(Enum<SkillTypes> _type)
@@ -344,7 +344,15 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         public bool Trigger(Enum<SkillTypes> _type)
         {
-            return Select(_type) && CanBeTriggered(_type);
+            return Trigger(_type, (ISkillPayload)null);
+        }
+
+        /// <summary>
+        /// Selects the skill and has the player use it with the payload.
+        /// </summary>
+        private bool Trigger(Enum<SkillTypes> _type, ISkillPayload _payload)
+        {
+            return Select(_type) && CanBeTriggered(_type) && PlayerSkills.Trigger(_type, _payload);
         }
 
         public bool Trigger(Enum<SkillTypes> _type, EntityId _entityId)
@@ -354,7 +362,7 @@ namespace Assets.Scripts.Mission.Logic.Components
                 return false;
             }
             m_SelectedEntityId = _entityId;
-            return Trigger(_type);
+            return Trigger(_type, new EntityIdSkillPayload(_entityId));
         }
 
         public bool TriggerOnSelectedEntity(Enum<SkillTypes> _skillType)
@@ -382,6 +390,10 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         public ESkillState GetState(Enum<SkillTypes> _type)
         {
+            if (PlayerSkills != null && PlayerSkills.GetState(_type) == ESkillState.Active)
+            {
+                return ESkillState.Active;
+            }
             return _type.Equals(m_SelectedSkill) && Has(_type) ? ESkillState.Selected : ESkillState.Idle;
         }
 
@@ -392,12 +404,19 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         public int GetActivityStart(Enum<SkillTypes> _type)
         {
-            return 0;
+            return PlayerSkills != null ? PlayerSkills.GetActivityStart(_type) : 0;
         }
 
+        /// <summary>
+        /// The end of the skill's activity: the turn after the current one while it is in use.
+        /// </summary>
         public int GetActivityEnd(Enum<SkillTypes> _type)
         {
-            return 0;
+            if (PlayerSkills == null)
+            {
+                return 0;
+            }
+            return PlayerSkills.GetState(_type) == ESkillState.Active ? GameTurn + 1 : PlayerSkills.GetActivityEnd(_type);
         }
 
         public int GetActivityDuration(Enum<SkillTypes> _type)
