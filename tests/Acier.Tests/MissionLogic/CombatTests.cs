@@ -4,6 +4,7 @@ using Assets.Scripts.Mission.Definitions;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Combat;
 using Assets.Scripts.Mission.Logic.Entities;
+using EffectsHelper = Assets.Scripts.Mission.Logic.RuleSystem.Effects.EffectsHelper;
 using Assets.Scripts.Mission.Logic.StateMachines;
 using UnityEngine;
 using Xunit;
@@ -11,7 +12,8 @@ using Xunit;
 namespace Acier.Tests.MissionLogic
 {
     /// <summary>
-    /// The player's attacks on an enemy: the weapon damage lowers the enemy's health, at 0 the enemy dies.
+    /// The player's attacks on an enemy: the weapon damage lowers the enemy's health, at 0 the enemy dies; a hit
+    /// alarms the enemy, a knockdown knocks it down.
     /// </summary>
     public sealed class CombatTests : IDisposable
     {
@@ -74,6 +76,16 @@ namespace Acier.Tests.MissionLogic
 
             Assert.Equal(1f, m_enemy.Health);
             Assert.False(m_enemy.IsDead);
+        }
+
+        [Fact]
+        public void AHitAlarmsTheEnemyAndAKnockdownKnocksItDown()
+        {
+            EffectsHelper.CharacterHit(m_player, m_enemy);
+            Assert.Equal(EStateType.CharacterAwareness_Alarmed, m_enemy.Awareness.CurrentStateType);
+
+            EffectsHelper.CharacterKnockdown(m_player, m_enemy, 3);
+            Assert.Equal(EStateType.CharacterCondition_Knockdowned, m_enemy.EnemyCharacterStateMachines.CharacterCondition.CurrentStateType);
         }
     }
 }

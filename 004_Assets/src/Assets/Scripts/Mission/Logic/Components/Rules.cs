@@ -33,18 +33,63 @@ namespace Assets.Scripts.Mission.Logic.Components
         private ETriggerCategoryFlags m_CurrentTriggerCategoryFlags;
         private int m_CurrentTriggerCategoryFlagsUpdateTurn;
 
+        private int m_LastTurnwiseApplicationTurn = -1;
+
+        /// <summary>
+        /// The rules of the entity's definition, applied to it.
+        /// </summary>
+        public Rules(IEntity _entity)
+            : base(_entity)
+        {
+            m_EffectInstances = new SharedBaseLib.Core.BBList<IEffectInstance>();
+        }
+
         public override void OnRegistered()
         {
             base.OnRegistered();
         }
 
+        /// <summary>
+        /// The effects of the rules run until they are over; the framewise rules whose triggers are active apply
+        /// their effects each frame, the turnwise ones once a turn.
+        /// </summary>
         public override void DoFrameUpdate(float _deltaTime)
         {
             base.DoFrameUpdate(_deltaTime);
+            for (int i = m_EffectInstances.Count - 1; i >= 0; --i)
+            {
+                if (!m_EffectInstances[i].Update())
+                {
+                    m_EffectInstances.RemoveAt(i);
+                }
+            }
+            IRulesCarrier entity = Entity as IRulesCarrier;
+            if (entity == null)
+            {
+                return;
+            }
+            RulesHelper.ApplyRules(entity, ETriggerFrequency.Framewise, m_EffectInstances);
+            if (m_LastTurnwiseApplicationTurn != LogicMain.CurrentTurn)
+            {
+                m_LastTurnwiseApplicationTurn = LogicMain.CurrentTurn;
+                RulesHelper.ApplyRules(entity, ETriggerFrequency.Turnwise, m_EffectInstances);
+            }
         }
 
+        /// <summary>
+        /// Aborts the running effects of the rules of the type.
+        /// </summary>
         public void AbortEffects(Enum<RuleTypes> _type)
         {
+            for (int i = m_EffectInstances.Count - 1; i >= 0; --i)
+            {
+                IEffectInstance instance = m_EffectInstances[i];
+                if (instance.Effect != null && instance.Effect.Owner != null && instance.Effect.Owner.Type.Equals(_type))
+                {
+                    instance.Abort();
+                    m_EffectInstances.RemoveAt(i);
+                }
+            }
         }
     }
 }

@@ -268,7 +268,7 @@ namespace Assets.Scripts.Mission.Logic.Entities
         /// </summary>
         protected AssassinCharacter()
         {
-            Rules = new Rules();
+            Rules = new Rules(this);
             Skills = new Skills(this);
             Buffs = new Buffs(this);
             KillFromBench = new KillFromBench(this);
