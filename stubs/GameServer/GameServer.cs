@@ -102,15 +102,17 @@ namespace GameServer
                     m_signer.Generate(VerifySignatureHeader.SignedContent(Encoding.UTF8.GetBytes, (HttpStatusCode)status, payload));
                 _context.Response.OutputStream.Write(payload, 0, payload.Length);
             }
+            catch (ObjectDisposedException)
+            {
+                // The server stopped while answering: the request is dropped.
+                return;
+            }
             catch (Exception exception)
             {
                 Console.Error.WriteLine("GameServer: " + exception);
                 _context.Response.StatusCode = (int)StatusCode.UNRECOVERABLE;
             }
-            finally
-            {
-                _context.Response.Close();
-            }
+            _context.Response.Close();
         }
 
         private Response Handle(HttpListenerRequest _request, byte[] _body, out int _status)

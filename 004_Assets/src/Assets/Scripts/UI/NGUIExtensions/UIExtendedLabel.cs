@@ -12,6 +12,8 @@ public class UIExtendedLabel : UILabel {
 	[SerializeField] private int m_localizationKey = 0;
 	private int m_originalFontSize;
 	private Assets.Scripts.UI.Localization.StringMapper m_localizationVariables;
+	// note: the id of the text set last by SetText, shown again in each language chosen
+	private StringId m_localizedId;
 
 	/// <summary>The text the label shows.</summary>
 	public string Value {
@@ -73,6 +75,7 @@ public class UIExtendedLabel : UILabel {
 	/// <summary>Shows the text of the localisation id in the current language.</summary>
 	public void SetText(StringId _id) {
 		m_useLocalizedText = true;
+		m_localizedId = _id;
 		text = _id.GetLocalizedString();
 	}
 
@@ -120,8 +123,8 @@ public class UIExtendedLabel : UILabel {
 
 	private void OnLanguageChange() {
 		// note: a label of a localisation key shows its text in the language now chosen
-		if (m_useLocalizedText && m_localizationKey != 0)
-			text = new StringId(m_localizationKey).GetLocalizedString();
+		if (m_useLocalizedText && (m_localizedId != null || m_localizationKey != 0))
+			text = (m_localizedId ?? new StringId(m_localizationKey)).GetLocalizedString();
 	}
 
 

@@ -1,3 +1,4 @@
+using System;
 using FensaZa;
 
 using Assets.Scripts.UI.NGUIExtensions;
@@ -17,25 +18,41 @@ namespace Assets.Scripts.UI.Mail
     public class MailBodyController : MonoBehaviour
     {
         /// <summary>The mail shown.</summary>
-        public MailConfiguration Config { get; set; }
+        public MailConfiguration Config
+        {
+            get { return m_config; }
+            set
+            {
+                m_config = value;
+                UpdateMail(value == null ? null : value.Header);
+            }
+        }
+
+        private MailConfiguration m_config;
 
         #region mono
 
         void Awake()
         {
+            m_attachmentController.OnGiftRequest = OnGiftRequest;
+            m_attachmentController.OnFriendRequest = OnFriendRequest;
+            m_deleteButton.SafeAddOnClickDelegate(OnDelete);
         }
 
         void OnEnable()
         {
+            UpdateContent();
         }
 
 
         private void OnGiftRequest(bool _accept , MailHeader _mail)
         {
+            AppCache.Instance.MailManager.ProcessMailGift(_mail, _accept, _headers => UpdateMail(null));
         }
 
         void OnFriendRequest(bool _accept, MailHeader _mail)
         {
+            AppCache.Instance.MailManager.ProcessMailFriendRequest(_mail, _accept, _headers => UpdateMail(null));
         }
 
         void OnDisable()
@@ -44,6 +61,7 @@ namespace Assets.Scripts.UI.Mail
 
         void OnDestroy()
         {
+            m_deleteButton.SafeRemoveOnClickDelegate(OnDelete);
         }
         #endregion
 
@@ -59,6 +77,10 @@ namespace Assets.Scripts.UI.Mail
 
         private void OnDelete()
         {
+            if (m_mailHeader != null)
+            {
+                AppCache.Instance.MailManager.DeleteMail(m_mailHeader, _headers => UpdateMail(null));
+            }
         }
 
         private static readonly StringId s_NoMailLoaded = new StringId(1025);
@@ -69,22 +91,50 @@ namespace Assets.Scripts.UI.Mail
 
         private void OnBodyLoaded(MailBody _body)
         {
+            m_mailBody = _body;
+            m_downloadFailed = _body == null;
+            m_loadingIndicator.SetActive(false);
+            UpdateContent();
         }
 
         private void UpdateContent()
         {
+            // note: without a mail, or without its body, the help text says so
+            bool shown = m_mailHeader != null && m_mailBody != null;
+            m_content.SetActive(shown);
+            m_helpLabel.gameObject.SetActive(!shown);
+            if (!shown)
+            {
+                m_helpLabel.SetText(m_mailHeader == null ? s_NoMailSelected : s_NoMailLoaded);
+                return;
+            }
+            UpdateHeader();
+            UpdateBody();
+            UpdateAttachment();
         }
 
         private void UpdateHeader()
         {
+            DateTime created = DateTimeOffset.FromUnixTimeMilliseconds(m_mailHeader.creationDate).UtcDateTime;
+            m_senderLabel.Text = m_mailHeader.senderName;
+            m_subjectLabel.Text = m_mailHeader.subject;
+            m_dateLabel.Text = created.ToString("yyyy-MM-dd");
+            m_timeLabel.Text = created.ToString("HH:mm");
         }
 
         private void UpdateAttachment()
         {
+            bool attached = m_mailBody.attachment != null && (m_mailBody.attachment.gift != null || m_mailBody.attachment.friendRequest != null);
+            m_attachmentController.gameObject.SetActive(attached);
+            if (attached)
+            {
+                m_attachmentController.UpdateData(m_mailHeader, m_mailBody);
+            }
         }
 
         private void UpdateBody()
         {
+            m_bodyLabel.Text = m_mailBody.body;
         }
 
         private void UpdateLayout()
@@ -143,6 +193,15 @@ namespace Assets.Scripts.UI.Mail
 
         public void UpdateMail(MailHeader _header)
         {
+            m_mailHeader = _header;
+            m_mailBody = null;
+            m_downloadFailed = false;
+            if (_header != null)
+            {
+                m_loadingIndicator.SetActive(true);
+                AppCache.Instance.MailManager.GetMailBody(_header, OnBodyLoaded);
+            }
+            UpdateContent();
         }
 
         #endregion

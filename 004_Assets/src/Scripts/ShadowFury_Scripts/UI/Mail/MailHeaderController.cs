@@ -94,17 +94,21 @@ namespace Assets.Scripts.UI.Mail
 
         private void OnClick()
         {
+            OnMailSelected();
         }
 
         private void OnMailSelected()
         {
+            Current = this;
+            EventDelegate.Execute(onClick);
         }
         #endregion
 
         #region public
         public static MailHeaderController Current
         {
-            set { }
+            get { return s_current; }
+            set { s_current = value; }
         }
         public MailHeader MailHeader
         {
@@ -113,6 +117,11 @@ namespace Assets.Scripts.UI.Mail
         }
         public void UpdateData(bool _selected,  MailHeader _header)
         {
+            m_mailHeader = _header;
+            m_senderLabel.Text = _header.senderName;
+            m_subjectLabel.Text = _header.subject;
+            m_dateLabel.Text = System.DateTimeOffset.FromUnixTimeMilliseconds(_header.creationDate).UtcDateTime.ToString("yyyy-MM-dd");
+            m_newIcon.gameObject.SetActive(!_header.isRead);
         }
 
         public void SetSelected(bool _selected)
