@@ -23,12 +23,23 @@ namespace Assets.Scripts.UI.Ingame.Implementation
         private readonly BBList<TutorialUiEvent> m_WaitingEvents = new BBList<TutorialUiEvent>();
         private readonly BBDictionary<TutorialFlowManager.EFlowId, TutorialFlowManager> m_flowManagers = new BBDictionary<TutorialFlowManager.EFlowId, TutorialFlowManager>();
 
+        private readonly UiMain m_main;
+
+        /// <summary>The tutorial manager of the in-game UI: the widgets with a tutorial id are registered with it.</summary>
+        public UITutorialManager(UiMain _main)
+        {
+            m_main = _main;
+            TutorialHandler.Manager = this;
+        }
+
         public void RegisterId(UITutorialId _id)
         {
+            m_TutorialWidgets[_id.FullPath ?? _id.Identifier] = _id.gameObject;
         }
 
         public void UnRegisterId(UITutorialId _id)
         {
+            m_TutorialWidgets.Remove(_id.FullPath ?? _id.Identifier);
         }
 
         public void RegisterToFlow(TutorialFlowManager.EFlowId _flow, ITutorialFlowable _tutorial)
