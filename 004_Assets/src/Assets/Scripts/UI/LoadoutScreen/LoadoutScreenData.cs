@@ -71,14 +71,27 @@ namespace Assets.Scripts.UI.LoadoutScreen {
 
         private void Awake()
         {
+            m_screen = GetComponent<UIScreen>();
+            if (m_screen != null)
+            {
+                m_screen.OnScreenActivate += OnScreenActivate;
+                m_screen.OnScreenDeActivate += OnScreenDeActivate;
+            }
 		}
 
 		private void OnDestroy()
         {
+            if (m_screen != null)
+            {
+                m_screen.OnScreenActivate -= OnScreenActivate;
+                m_screen.OnScreenDeActivate -= OnScreenDeActivate;
+            }
 		}
 
+        /// <summary>Shows the mission selected on the mission screen.</summary>
         private void OnScreenActivate()
         {
+            UpdateStoryMission(State.StateManager.Instance.EraSelection.LocationSelection.MissionSelection.MissionID);
 		}
 
         private void OnScreenDeActivate()
@@ -99,6 +112,17 @@ namespace Assets.Scripts.UI.LoadoutScreen {
 
         private void UpdateStoryMission( UIMissionId _id )
         {
+            Startup startup = FindObjectOfType<Startup>();
+            FensaZa.Provider.MissionList.MissionDescExt mission = startup != null && _id != null && startup.Missions != null
+                ? startup.Missions.Entries.Find(_m => _m.BaseName == _id.Value)
+                : null;
+            if (mission == null)
+            {
+                return;
+            }
+            m_MissionName.text = mission.Name;
+            m_MainGoal.text = mission.ShortDescription;
+            m_LongDescription.text = mission.Description;
 		}
 
         private void UpdateChallengesAndRequirements()

@@ -46,19 +46,68 @@ namespace Assets.Scripts.UI {
         public event OnLocationTabsInitializedDelegate OnLocationTabsInitialized;
 		#region core methods
 		void Awake() {
+            UIScreen screen = GetComponent<UIScreen>();
+            if (screen != null)
+                screen.OnActivate += OnScreenEnter;
 		}
 
         void OnDestroy() {
+            UIScreen screen = GetComponent<UIScreen>();
+            if (screen != null)
+                screen.OnActivate -= OnScreenEnter;
 		}
 
+        /// <summary>Shows a tab for each location of the era chosen on the globe.</summary>
         void OnScreenEnter() {
+            previousEra = currentEra;
+            currentEra = StateManager.Instance.EraSelection.Era;
+            GetData();
+            CreateElements();
 		}
 
         #region Data Retrieval and Element Setup
+        /// <summary>The locations that have missions in the current era, in the order of their first mission.</summary>
         void GetData() {
+            m_dataPackageList.Clear();
+            Startup startup = FindObjectOfType<Startup>();
+            if (startup == null || startup.Missions == null)
+                return;
+            foreach (FensaZa.Provider.MissionList.MissionDescExt mission in startup.Missions.Entries) {
+                if (mission.Hidden || mission.Age != currentEra || m_dataPackageList.Exists(_p => _p.location == mission.Region))
+                    continue;
+                m_dataPackageList.Add(new DataPackage {
+                    RegionId = new GameID((int)mission.Region),
+                    location = mission.Region,
+                    Era = mission.Age,
+                    Mood = mission.Mood,
+                    placeInlList = m_dataPackageList.Count,
+                    selectedOnStartup = m_dataPackageList.Count == 0
+                });
+            }
 		}
 
+        /// <summary>One tab per location, from the tab prefab, its button selecting the location.</summary>
         void CreateElements() {
+            foreach (LocationselectionTab tab in m_tabList) {
+                if (tab != null)
+                    Destroy(tab.gameObject);
+            }
+            m_tabList.Clear();
+            foreach (DataPackage package in m_dataPackageList) {
+                GameObject go = NGUITools.AddChild(m_tabContainer.gameObject, locationSelectionTabPrefab.gameObject);
+                go.SetActive(true);
+                LocationselectionTab tab = go.GetComponent<LocationselectionTab>();
+                tab.name = "LocationTab_" + package.location;
+                tab.selectedOnStartUp = package.selectedOnStartup;
+                tab.MissionStartButtonParent.Region = package.RegionId;
+                tab.MissionStartButtonParent.name = "Location_" + package.location;
+                if (tab.Header != null)
+                    tab.Header.text = package.location.ToString();
+                m_tabList.Add(tab);
+            }
+            m_tabContainer.Reposition();
+            if (OnLocationTabsInitialized != null)
+                OnLocationTabsInitialized(m_tabList, m_dataPackageList);
 		}
 		#endregion
 		

@@ -8,8 +8,15 @@ namespace Assets.Scripts.UI.State.AssassinSelection
 
     private EClassTypeId m_avatarType;
 
+    /// <summary>The class chosen for the assassin to create, while one is.</summary>
+    public bool Valid
+    {
+      get { return m_validType; }
+    }
+
     public EClassTypeId AvatarType
     {
+      get { return m_avatarType; }
       set
       {
         m_validType = true;

@@ -26,9 +26,12 @@ namespace Assets.Scripts.UI.State.AssassinSelection
     /// </summary>
     public string AssassinId
     {
+      get { return m_id; }
       set
       {
         m_id = value;
+
+        EventDelegate.Execute(onSelectionChange);
       }
     }
 

@@ -27,11 +27,14 @@ namespace Assets.Scripts.UI.State.MissionSelection
 
     public EEra Era
     {
+      get { return m_era; }
       set
       {
         m_era = value;
 
         LocationSelection.Clear();
+
+        EventDelegate.Execute(onEraChanged);
       }
     }
 

@@ -24,11 +24,14 @@ namespace Assets.Scripts.UI.State.MissionSelection
 
     public global::Database.GameID Region
     {
+      get { return m_region; }
       set
       {
         m_region = value;
 
         MissionSelection.Clear();
+
+        EventDelegate.Execute(OnRegionChanged);
       }
     }
 

@@ -20,9 +20,12 @@ namespace Assets.Scripts.UI.State.MissionSelection
 
     public UIMissionId MissionID
     {
+      get { return m_missionId; }
       set
       {
         m_missionId = value;
+
+        EventDelegate.Execute(OnMissionChanged);
       }
     }
 

@@ -33,7 +33,7 @@ namespace Assets.Scripts.UI.State.MissionSelection
 
     protected override void ReactOnClick()
     {
-
+      StateManager.Instance.EraSelection.Era = m_era;
     }
 
     #endregion

@@ -39,7 +39,7 @@ namespace Assets.Scripts.UI.State.MissionSelection
 
     protected override void ReactOnClick()
     {
-
+      StateManager.Instance.EraSelection.LocationSelection.Region = m_region;
     }
 
     #endregion

@@ -33,7 +33,7 @@ namespace Assets.Scripts.UI.State.MissionSelection
     
     protected override void ReactOnClick()
     {
-
+      StateManager.Instance.EraSelection.LocationSelection.MissionSelection.MissionID = new UIMissionId(m_missionID);
     }
 
     #endregion

@@ -23,12 +23,18 @@ namespace Assets.Scripts.UI.State.MissionSelection
 
     private void OnClick()
     {
-
+      if (m_trigger == ETrigger.StandardTrigger)
+      {
+        ReactOnClick();
+      }
     }
 
     public void OnDelegateClick()
     {
-
+      if (m_trigger == ETrigger.DelegateTrigger)
+      {
+        ReactOnClick();
+      }
     }
 
     #endregion

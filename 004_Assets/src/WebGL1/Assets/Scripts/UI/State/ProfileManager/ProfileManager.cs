@@ -37,6 +37,7 @@ namespace Assets.Scripts.UI.State.ProfileManager
 		public List<EventDelegate> onForceExceptionChange;
         public UIAssasinId CurrentAssassinId
 		{
+			get { return m_currentAssassin; }
 			set
 			{
 				if (!value.Equals(m_currentAssassin))
@@ -51,6 +52,7 @@ namespace Assets.Scripts.UI.State.ProfileManager
 		}
         public UIAssasinId LastSelectedHirleingId
         {
+            get { return m_lastSelectedHirleing; }
             set
             {
                 if (!value.Equals(m_lastSelectedHirleing))

@@ -1,6 +1,7 @@
 namespace Assets.Scripts.UI.Missions.MissionSelection
 {
     using System.Collections.Generic;
+    using State;
     using State.MissionSelection;
     using TweenHandling;
     using UI.ScreenManager;
@@ -86,6 +87,7 @@ namespace Assets.Scripts.UI.Missions.MissionSelection
 
         private void OnMissionListChanged()
         {
+            UpdateMissionList(false);
         }
 
         private void OnItemCreated(Transform _transform)
@@ -98,9 +100,39 @@ namespace Assets.Scripts.UI.Missions.MissionSelection
 
         }
 
+        /// <summary>One child per story mission of the location chosen in the era chosen, made from the list's first child (its template).</summary>
         private void UpdateMissionList(bool _focusLastItem)
         {
+            List<UIMissionSelectionListChild> children = new List<UIMissionSelectionListChild>(GetComponentsInChildren<UIMissionSelectionListChild>(true));
+            if (children.Count == 0)
+            {
+                return;
+            }
+            UIMissionSelectionListChild template = children[0];
+            for (int i = 1; i < children.Count; i++)
+            {
+                Destroy(children[i].gameObject);
+            }
+            template.gameObject.SetActive(false);
 
+            Startup startup = FindObjectOfType<Startup>();
+            EraSelection era = StateManager.Instance.EraSelection;
+            if (startup == null || startup.Missions == null || !era.Valid || !era.LocationSelection.Valid)
+            {
+                return;
+            }
+            m_storyMissionCount = 0;
+            foreach (FensaZa.Provider.MissionList.MissionDescExt mission in startup.Missions.Entries)
+            {
+                if (mission.Hidden || mission.Age != era.Era || (int)mission.Region != era.LocationSelection.Region.Id)
+                {
+                    continue;
+                }
+                GameObject go = NGUITools.AddChild(gameObject, template.gameObject);
+                go.SetActive(true);
+                go.GetComponent<UIMissionSelectionListChild>().UpdateChild(mission, m_storyMissionCount++);
+            }
+            Initialized = true;
         }
 
         private void OnClickTab()

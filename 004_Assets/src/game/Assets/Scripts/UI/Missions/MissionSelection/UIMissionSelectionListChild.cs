@@ -56,9 +56,15 @@ namespace Assets.Scripts.UI.Missions.MissionSelection
 
         }
 
+        /// <summary>Shows the story mission: its name and short description; its selector selects it.</summary>
         public void UpdateChild(MissionDescExt _missionDesc, int _index)
         {
-
+            m_index = _index;
+            MissionId = _missionDesc.BaseName;
+            name = "Mission_" + _missionDesc.BaseName;
+            Title.text = _missionDesc.Name;
+            Description.text = _missionDesc.ShortDescription;
+            MissionSelector.MissionID = _missionDesc.BaseName;
         }
 
         public void UpdateChild(Mission _mission, RegionDefinition _region, int _index)

@@ -52,6 +52,15 @@ namespace Assets.Scripts.UI.Screens.Popup.FriendHirelingPopup
         {
             PopupManager.ClosePopup(EPopup.FriendHirelingPopup);
         }
+
+        /// <summary>The friend request to the hireling's owner as a data store request: sent with the given callback.</summary>
+        private static void OnResponseFriendHireling(AsyncCallback _callback)
+        {
+            if (m_Hireling == null)
+                return;
+
+            State.ProfileManager.ProfileManager.Instance.SendFriendRequest(m_Hireling.userIdHash, _callback);
+        }
         
         private static UINetworkAdaptor.DataStoreRequest ResponseFriendHireling = OnResponseFriendHireling;
     }
