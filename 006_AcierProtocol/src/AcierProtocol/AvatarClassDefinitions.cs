@@ -32,6 +32,16 @@ namespace AcierProtocol
       get { return _skilltreeResetCosts; }
       set { _skilltreeResetCosts = value; }
     }
+
+    // note: not part of the message: the definitions of one class as the naming screen gets them from the humanoid database
+    /// <summary>The class these definitions are of.</summary>
+    public Assassin.EClassTypeId typeId;
+    /// <summary>What the screen shows of the class.</summary>
+    public global::Assets.Scripts.UI.Screens.AssassinNamingScreen.ClassDefinition classDefinition;
+    /// <summary>The class's avatar model once it is loaded, else null.</summary>
+    public global::UnityEngine.GameObject avatarGameObject;
+    /// <summary>Where the avatar's head goes.</summary>
+    public global::UnityEngine.Transform PlaceholderTransform;
   [global::System.Serializable, ProtoBuf.ProtoContract(Name=@"AvatarClass")]
   public partial class AvatarClass : global::ProtoBuf.IExtensible
   {

@@ -246,7 +246,7 @@ namespace Assets.Scripts.UI.Screens.AssassinNamingScreen
 
         private void OnPreviousButton()
         {
-            EScreenID _lastScreenId = ScreenManager.ScreenManager.Instance.LastScreenId;
+            EScreenID _lastScreenId = UIScreenManager.Instance.LastScreenId;
             ScreenSystem._instance.LoadScreenID((uint)_lastScreenId, EScreenStackAction.NONE, ScreenSystem.EnumValueTransitionType.BACKWARD, true);
         }
 

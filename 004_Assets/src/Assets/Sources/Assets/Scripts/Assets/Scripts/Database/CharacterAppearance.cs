@@ -19,6 +19,20 @@ namespace Assets.Scripts.Database
 
 		}
 
+		/// <summary> The appearance's ninth index: the head chosen (1-based, 0 for none) </summary>
+		public uint idx8 { get; set; }
+
+		/// <summary> The appearance as a guid: each index is a byte of it </summary>
+		public string Guid
+		{
+			get
+			{
+				byte[] indices = new byte[16];
+				indices[8] = (byte)idx8;
+				return new System.Guid(indices).ToString("N");
+			}
+		}
+
 		public CharacterAppearance(global::Database.HumanoidDef _humanoid, global::Database.HeadDef _head)
 		{
 			if (_humanoid != null)
