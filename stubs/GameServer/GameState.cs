@@ -35,9 +35,13 @@ namespace GameServer
                 maxSkillLevel = 5, initialAssassinSlots = 2, maxAssassinSlots = 6, maxInventorySize = 60, numInventorySlotsPerPurchase = 5,
                 numAssassinSlotsPerPurchase = 1, maxFriends = 50, mailBodyCharLimit = 500, mailSubjectCharLimit = 50,
                 userProfileNameRegex = "^[A-Za-z0-9_]{3,16}$" };
+            AvatarClasses = NewAvatarClasses();
         }
 
         public Globals Globals { get; private set; }
+
+        /// <summary>The classes' skill trees the statics give: per tier its skills, each level's training time, costs and quick-finish costs.</summary>
+        public AvatarClassDefinitions AvatarClasses { get; private set; }
 
         /// <summary>The profile of an account, or null.</summary>
         public UserProfile ProfileOf(string _username)
@@ -84,7 +88,7 @@ namespace GameServer
             }
             else if (null != _request.getStaticsRequest)
             {
-                response.getStaticsResponse = new GetStaticsResponse { globals = Globals, levelSliceWidth = 5 };
+                response.getStaticsResponse = new GetStaticsResponse { globals = Globals, levelSliceWidth = 5, avatarClassDefinitions = AvatarClasses };
             }
             else if (null != _request.getServerTimeRequest)
             {
@@ -267,8 +271,14 @@ namespace GameServer
                 {
                     return Fail(_response, ErrorCategory.SERVER_ASSASSIN, assassin.skillPoints < 1 ? ErrorCode.NOT_ENOUGH_SKILLPOINTS : ErrorCode.SKILL_MAX_LEVEL_REACHED);
                 }
+                AvatarClassDefinitions.AvatarClass.AvatarTier.AvatarSkill.TrainingData level = TrainingOf(assassin, train.skillClass, train.tierId, train.skillType, skill.level + 1);
+                if (null == level || !Affords(profile, level.costs))
+                {
+                    return Fail(_response, ErrorCategory.SERVER_ASSASSIN, null == level ? ErrorCode.SKILL_MAX_LEVEL_REACHED : ErrorCode.INSUFFICIENT_FUNDS);
+                }
+                Pay(profile, level.costs);
                 assassin.skillPoints--;
-                long duration = 60000L * (skill.level + 1);
+                long duration = 1000L * level.trainingTimeInSeconds;
                 assassin.assassinSkillInTraining = new AssassinSkillInTraining { skillClass = train.skillClass, skillType = train.skillType,
                     tierId = train.tierId, startTime = Now(), totalTimeInMs = duration, remainingTimeInMs = duration };
                 _response.trainAssassinResponse = new TrainAssassinResponse();
@@ -284,13 +294,17 @@ namespace GameServer
                 AssassinSkillInTraining training = assassin.assassinSkillInTraining;
                 if (finish)
                 {
-                    // One hard currency per started minute left.
-                    int price = (int)Math.Max(1, (training.startTime + training.totalTimeInMs - Now() + 59999) / 60000);
-                    if (profile.hardCurrency < price)
+                    // The quick-finish costs of the level in training, as the statics give them.
+                    AssassinSkillTier_ tier = TierOf(assassin, training.skillClass, training.tierId);
+                    AssassinSkill skill = null == tier ? null : SkillOf(tier, training.skillType);
+                    AvatarClassDefinitions.AvatarClass.AvatarTier.AvatarSkill.TrainingData level = null == skill ? null
+                        : TrainingOf(assassin, training.skillClass, training.tierId, training.skillType, skill.level + 1);
+                    Resources price = null == level ? null : level.quickFinishCosts;
+                    if (!Affords(profile, price))
                     {
                         return Fail(_response, ErrorCategory.SERVER_ASSASSIN, ErrorCode.INSUFFICIENT_FUNDS);
                     }
-                    profile.hardCurrency -= price;
+                    Pay(profile, price);
                     training.startTime -= training.totalTimeInMs;
                     FinishTrainings(profile, true);
                     _response.quickFinishTrainingResponse = new QuickFinishTrainingResponse();
@@ -757,6 +771,79 @@ namespace GameServer
                 case AssassinSkillInTraining.SkillType.PassiveOne: return _tier.skills.passiveOneSkill;
                 case AssassinSkillInTraining.SkillType.PassiveTwo: return _tier.skills.passiveTwoSkill;
                 default: return null;
+            }
+        }
+
+        /// <summary>The classes of the statics: four tiers of an active and two passive skills, five levels each, whose
+        /// training takes a minute a level and costs soft currency by level and tier; a quick finish costs hard currency.</summary>
+        private static AvatarClassDefinitions NewAvatarClasses()
+        {
+            AvatarClassDefinitions definitions = new AvatarClassDefinitions { version = 1,
+                skilltreeResetCosts = new Resources { resources = { new Resource { type = EResourceType.SoftCurrency, amount = 0 } } } };
+            foreach (Assassin.EClassTypeId type in Enum.GetValues(typeof(Assassin.EClassTypeId)))
+            {
+                if (Assassin.EClassTypeId.None == type)
+                {
+                    continue;
+                }
+                AvatarClassDefinitions.AvatarClass avatarClass = new AvatarClassDefinitions.AvatarClass { classTypeId = type };
+                for (int tier = 1; tier <= 4; tier++)
+                {
+                    Func<string, AvatarClassDefinitions.AvatarClass.AvatarTier.AvatarSkill> skill = _kind =>
+                    {
+                        AvatarClassDefinitions.AvatarClass.AvatarTier.AvatarSkill s = new AvatarClassDefinitions.AvatarClass.AvatarTier.AvatarSkill {
+                            name = type + " " + _kind + " " + tier, guid = type + "_" + tier + "_" + _kind };
+                        for (int level = 1; level <= 5; level++)
+                        {
+                            s.trainingData.Add(new AvatarClassDefinitions.AvatarClass.AvatarTier.AvatarSkill.TrainingData { level = level, trainingTimeInSeconds = 60L * level,
+                                costs = new Resources { resources = { new Resource { type = EResourceType.SoftCurrency, amount = 50L * level * tier } } },
+                                quickFinishCosts = new Resources { resources = { new Resource { type = EResourceType.HardCurrency, amount = 2L * level } } } });
+                        }
+                        return s;
+                    };
+                    avatarClass.tiers.Add(new AvatarClassDefinitions.AvatarClass.AvatarTier { id = tier, activeSkill = skill("Active"), passiveSkillOne = skill("PassiveOne"),
+                        passiveSkillTwo = skill("PassiveTwo"), secondPassivePayUnlockCosts = new Resources { resources = { new Resource { type = EResourceType.HardCurrency, amount = 10 } } } });
+                }
+                definitions.classes.Add(avatarClass);
+            }
+            return definitions;
+        }
+
+        /// <summary>The statics' training data of a skill's level for the assassin's base or extended class; null past its last level.</summary>
+        private AvatarClassDefinitions.AvatarClass.AvatarTier.AvatarSkill.TrainingData TrainingOf(Assassin _assassin, AssassinSkillInTraining.SkillClass _class, int _tierId,
+            AssassinSkillInTraining.SkillType _type, int _level)
+        {
+            Assassin.EClassTypeId classType = AssassinSkillInTraining.SkillClass.ExtendedClass == _class ? _assassin.extendedClassTypeId : _assassin.classTypeId;
+            AvatarClassDefinitions.AvatarClass avatarClass = AvatarClasses.classes.FirstOrDefault(c => c.classTypeId == classType);
+            AvatarClassDefinitions.AvatarClass.AvatarTier tier = null == avatarClass ? null : avatarClass.tiers.FirstOrDefault(t => t.id == _tierId);
+            AvatarClassDefinitions.AvatarClass.AvatarTier.AvatarSkill skill = null == tier ? null
+                : AssassinSkillInTraining.SkillType.Active == _type ? tier.activeSkill : AssassinSkillInTraining.SkillType.PassiveOne == _type ? tier.passiveSkillOne : tier.passiveSkillTwo;
+            return null == skill ? null : skill.trainingData.FirstOrDefault(d => d.level == _level);
+        }
+
+        /// <summary>Whether the profile has each of the costs (soft and hard currency, else its resources).</summary>
+        private static bool Affords(UserProfile _profile, Resources _costs)
+        {
+            return null != _costs && _costs.resources.All(c => c.amount <= (EResourceType.SoftCurrency == c.type ? _profile.softCurrency
+                : EResourceType.HardCurrency == c.type ? _profile.hardCurrency : Owned(_profile, c.type).amount));
+        }
+
+        private static void Pay(UserProfile _profile, Resources _costs)
+        {
+            foreach (Resource cost in _costs.resources)
+            {
+                if (EResourceType.SoftCurrency == cost.type)
+                {
+                    _profile.softCurrency -= (int)cost.amount;
+                }
+                else if (EResourceType.HardCurrency == cost.type)
+                {
+                    _profile.hardCurrency -= (int)cost.amount;
+                }
+                else
+                {
+                    Owned(_profile, cost.type).amount -= cost.amount;
+                }
             }
         }
 

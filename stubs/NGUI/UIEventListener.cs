@@ -10,6 +10,13 @@ public class UIEventListener : MonoBehaviour
     public VoidDelegate onClick;
     public BoolDelegate onPress;
 
+    /// <summary>The object's listener, added the first time it is asked for.</summary>
+    public static UIEventListener Get(GameObject go)
+    {
+        UIEventListener listener = go.GetComponent<UIEventListener>();
+        return listener != null ? listener : go.AddComponent<UIEventListener>();
+    }
+
     private void OnClick()
     {
         if (onClick != null)

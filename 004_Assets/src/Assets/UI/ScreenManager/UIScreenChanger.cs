@@ -44,8 +44,17 @@ namespace Assets.Scripts.UI.ScreenManager
         {
         }
 
+        /// <summary>Shows its screen (the screen manager's one of its id when it names none), remembering the one left.</summary>
         protected override void DoReactOnClick()
         {
+            if (m_screen != null)
+            {
+                UIScreenManager.Instance.PushScreen(m_screen, m_in);
+            }
+            else
+            {
+                UIScreenManager.Instance.ChangeScreen(m_screenID, new UITweenHandle(m_in, m_out));
+            }
         }
     }
 }

@@ -218,6 +218,11 @@ public class Startup : MonoBehaviour
             Exception profileError = ((IAsyncDataResult<AcierProtocol.GetUserProfileResponse>)_profile).EndGetResult();
             LastError = profileError != null ? profileError.Message : null;
             m_profileLoaded = profileError == null;
+            if (profileError == null)
+            {
+                // The game tables (skill trees, costs) the screens read.
+                m_profileManager.GetStatics();
+            }
         });
     }
 

@@ -24,6 +24,10 @@ namespace Assets.Scripts.UI.ScreenManager
             { EScreenID.Eula, global::Assets.Scripts.Mission.Loading.Scenes.UIEula },
             { EScreenID.AccountCreation, global::Assets.Scripts.Mission.Loading.Scenes.UIAccountCreation },
             { EScreenID.MissionEra, global::Assets.Scripts.Mission.Loading.Scenes.UIMissionsGlobeScreen },
+            { EScreenID.AssassinSkillTree, global::Assets.Scripts.Mission.Loading.Scenes.UIAssassinsSkillTree },
+            { EScreenID.AssassinInventory, global::Assets.Scripts.Mission.Loading.Scenes.UIAssassinsInventory },
+            { EScreenID.AssassinSkillWheel, global::Assets.Scripts.Mission.Loading.Scenes.UIAssassinsSkillWheel },
+            { EScreenID.UIDecrytionScreen, global::Assets.Scripts.Mission.Loading.Scenes.UIDecryptionScreen },
         };
 
         private EScreenID m_startUpScreen = EScreenID.Invalid;
@@ -169,6 +173,12 @@ namespace Assets.Scripts.UI.ScreenManager
         public void ChangeScreen(EScreenID _screenID, UITweenHandle _tween)
         {
             UIScreen screen;
+            string prefabName;
+            if ((!m_screens.TryGetValue(_screenID, out screen) || screen == null) && m_sceneData != null && c_screenPrefabs.TryGetValue(_screenID, out prefabName))
+            {
+                // note: a screen the UI scene does not hold is loaded from its prefab the first time it is shown
+                CreateAndRegisterScreen(new Types.UIPath(c_screenPrefabFolder), prefabName, m_sceneData.transform);
+            }
             if (!m_screens.TryGetValue(_screenID, out screen) || screen == null)
             {
                 Debug.LogWarning("UIScreenManager.ChangeScreen: no screen registered for " + _screenID);

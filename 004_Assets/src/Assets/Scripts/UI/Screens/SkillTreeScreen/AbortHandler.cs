@@ -16,12 +16,20 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
         public void Init(SkillTreeData _data)
         {
-
+            m_data = _data;
+            EventDelegate.Add(m_data.onDataChanged, OnDataUpdated);
+            EventDelegate.Add(m_data.onSkillSelectionChange, OnSelectionChange);
+            UpdateHandler();
         }
 
         public void Clear()
         {
-
+            if (m_data != null)
+            {
+                EventDelegate.Remove(m_data.onDataChanged, OnDataUpdated);
+                EventDelegate.Remove(m_data.onSkillSelectionChange, OnSelectionChange);
+            }
+            m_data = null;
         }
         private void Awake()
         {
@@ -31,12 +39,12 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
         private void OnEnable()
         {
-            
+            EventDelegate.Add(m_button.onClick, OnButtonClick);
         }
 
         private void OnDisable()
         {
-           
+            EventDelegate.Remove(m_button.onClick, OnButtonClick);
         }
 
         private void OnDestroy()
@@ -46,20 +54,22 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
         private void UpdateHandler()
         {
-
+            NGUITools.SetActive(m_button.gameObject, m_data != null && m_data.Training != null);
         }
 
         private void OnDataUpdated()
         {
-
+            UpdateHandler();
         }
 
         private void OnSelectionChange()
         {
+            UpdateHandler();
         }
 
         private void OnButtonClick()
         {
+            EventDelegate.Execute(onClick);
         }
     }
 }

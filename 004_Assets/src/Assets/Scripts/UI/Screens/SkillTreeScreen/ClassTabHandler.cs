@@ -34,12 +34,19 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
         public void Init(SkillTreeData _data, bool _primary)
         {
-
+            m_data = _data;
+            m_primary = _primary;
+            EventDelegate.Add(m_data.onDataChanged, OnDataUpdated);
+            UpdateHandler();
         }
 
         public void Clear()
         {
-
+            if (m_data != null)
+            {
+                EventDelegate.Remove(m_data.onDataChanged, OnDataUpdated);
+            }
+            m_data = null;
         }
 
         private void Awake()
@@ -54,7 +61,7 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
         private void OnClick()
         {
-           
+            EventDelegate.Execute(onClick);
         }
 
         private void DeactivateHandler()
@@ -64,12 +71,23 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
         private void OnDataUpdated()
         {
-            
+            UpdateHandler();
         }
 
         private void UpdateHandler()
         {
-            
+            if (m_data == null)
+            {
+                return;
+            }
+            if (m_primary)
+            {
+                UpdatePrimaryClass();
+            }
+            else
+            {
+                UpdateSecondaryClass();
+            }
         }
 
         private void UpdatePrimaryClass()
@@ -104,6 +122,11 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
         private void UpdateWithClass(Assassin.EClassTypeId _type)
         {
+            m_classNameLabel.text = _type.ToString();
+            if (!m_primary)
+            {
+                m_unlockLabel.gameObject.SetActive(false);
+            }
         }
     }
 }

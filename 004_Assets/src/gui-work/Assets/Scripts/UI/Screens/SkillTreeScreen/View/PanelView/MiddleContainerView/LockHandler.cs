@@ -25,19 +25,28 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
         public void Init(SkillTreeData _data, int _tierindex)
         {
-
+            m_data = _data;
+            m_tierIndex = _tierindex;
+            EventDelegate.Add(m_data.onDataChanged, OnDataChanged);
+            EventDelegate.Add(m_data.onClassSelectionChanged, OnClassSelectionChange);
+            UpdateHandler();
         }
 
         public void Clear()
         {
-
+            if (m_data != null)
+            {
+                EventDelegate.Remove(m_data.onDataChanged, OnDataChanged);
+                EventDelegate.Remove(m_data.onClassSelectionChanged, OnClassSelectionChange);
+            }
+            m_data = null;
         }
 
         private bool Visible
         {
             set
             {
-
+                NGUITools.SetActive(m_unlockButton.gameObject, value);
             }
         }
         
@@ -48,32 +57,33 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
         
         private void OnEnable()
         {
-
+            EventDelegate.Add(m_unlockButton.onClick, OnUnlockClicked);
         }
         
         private void OnDisable()
         {
-
+            EventDelegate.Remove(m_unlockButton.onClick, OnUnlockClicked);
         }
         
         private void OnDataChanged()
         {
-
+            UpdateHandler();
         }
         
         private void OnClassSelectionChange()
         {
-
+            UpdateHandler();
         }
         
         private void OnUnlockClicked()
         {
-
+            Current = this;
+            EventDelegate.Execute(onUnlock);
         }
         
         private void UpdateHandler()
         {
-
+            Visible = m_data != null && m_data.Tier(m_tierIndex) == null;
         }
     }
 }

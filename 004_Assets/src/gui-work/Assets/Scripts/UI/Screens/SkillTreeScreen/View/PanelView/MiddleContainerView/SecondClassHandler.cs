@@ -33,7 +33,7 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 		{
 			set
 			{
-
+				NGUITools.SetActive(m_table.gameObject, value);
 			}
 		}
         
@@ -45,23 +45,41 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
         {
             set
             {
-                
+                m_type = value;
+                EventDelegate.Execute(onClassSelected);
             }
+        }
+
+        /// <summary>The class chosen last as the second class.</summary>
+        public Assassin.EClassTypeId SelectedClass
+        {
+            get { return m_type; }
         }
         
         private void Awake()
-		{
-
-		}
+        {
+            m_classes = new[] { m_berseker, m_shadowBlade, m_trickster, m_thief };
+        }
 
 		public void Init(SkillTreeData _data)
 		{
-
+		    m_data = _data;
+		    foreach (SelectClassHandler handler in m_classes)
+		    {
+		        handler.Init(_data);
+		        EventDelegate.Add(handler.onClick, OnClick);
+		    }
+		    Visible = false;
 		}
 
 		public void Clear()
 		{
-
+		    foreach (SelectClassHandler handler in m_classes)
+		    {
+		        EventDelegate.Remove(handler.onClick, OnClick);
+		        handler.Clear();
+		    }
+		    m_data = null;
 		}
 
 		private void OnEnable()
@@ -90,7 +108,10 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
 		private void OnClick()
 		{
-
+		    if (SelectClassHandler.Current != null)
+		    {
+		        SelectedType = SelectClassHandler.Current.Type;
+		    }
 		}
 		
 		private void OnDataChanged()

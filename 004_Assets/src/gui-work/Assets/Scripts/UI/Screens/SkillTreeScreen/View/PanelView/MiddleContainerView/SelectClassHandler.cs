@@ -36,15 +36,21 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 	    private UIExtendedLabel[] m_descriptions;
 	    private SkillTreeData m_data;
 		public static SelectClassHandler Current = null;
+        /// <summary>The class the handler offers.</summary>
+        public EClassTypeId Type
+        {
+            get { return m_type; }
+        }
+
         #region methods
         public void Init(SkillTreeData _data)
         {
-
+            m_data = _data;
         }
 
         public void Clear()
         {
-
+            m_data = null;
         }
 
 		public bool Visible
@@ -67,12 +73,12 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
 		private void OnEnable()
 		{
-
+		    EnableListeners();
 		}
 
 		private void OnDisable()
 		{
-
+		    DisableListeners();
 		}
 
 		private void OnDestroy()
@@ -87,17 +93,18 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
 		private void EnableListeners()
 		{
-
+		    EventDelegate.Add(m_select.onClick, OnButtonClick);
 		}
 
 		private void DisableListeners()
 		{
-
+		    EventDelegate.Remove(m_select.onClick, OnButtonClick);
 		}
 
 		private void OnButtonClick()
 		{
-
+		    Current = this;
+		    EventDelegate.Execute(onClick);
 		}
         #endregion method
     }

@@ -23,12 +23,21 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 		#region methods
 		public void Init(SkillTreeData _data, SkillTreeDetails _details)
 		{
-
+		    m_data = _data;
+		    m_primaryClass.Init(_data, true);
+		    m_secondClass.Init(_data, false);
+		    m_currentTab = m_primaryClass;
+		    EventDelegate.Add(m_primaryClass.onClick, OnFirstClicked);
+		    EventDelegate.Add(m_secondClass.onClick, OnSecondClicked);
 		}
 
 		public void Clear()
 		{
-
+		    EventDelegate.Remove(m_primaryClass.onClick, OnFirstClicked);
+		    EventDelegate.Remove(m_secondClass.onClick, OnSecondClicked);
+		    m_primaryClass.Clear();
+		    m_secondClass.Clear();
+		    m_data = null;
 		}
 
 		private void Awake()
@@ -53,17 +62,24 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
 		private void OnFirstClicked()
 		{
-
+		    m_currentTab = m_primaryClass;
+		    m_data.SelectedClass = m_data.PrimaryClass;
 		}
 
 		private void OnSecondClicked()
 		{
-
+		    if (m_data.SecondaryClass == null)
+		    {
+		        EventDelegate.Execute(onSelectSecondClass);
+		        return;
+		    }
+		    InitTreeAfterSecondClassisChosen();
 		}
 
 		private void InitTreeAfterSecondClassisChosen()
 		{
-
+		    m_currentTab = m_secondClass;
+		    m_data.SelectedClass = m_data.SecondaryClass.TypeId;
 		}
 		#endregion methods
 	}

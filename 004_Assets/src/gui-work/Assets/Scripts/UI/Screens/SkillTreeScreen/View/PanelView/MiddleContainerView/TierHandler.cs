@@ -35,12 +35,23 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 #region methods
 		public void Init(SkillTreeData _data, int _tierIndex)
 		{
-
+		    m_data = _data;
+		    m_index = _tierIndex;
+		    m_activeHandler.Init(_data, _tierIndex, SkillType.Active);
+		    m_passiveOneHandler.Init(_data, _tierIndex, SkillType.PassiveOne);
+		    m_passiveTwoHandler.Init(_data, _tierIndex, SkillType.PassiveTwo);
+		    m_lockHandler.Init(_data, _tierIndex);
+		    EventDelegate.Add(m_lockHandler.onUnlock, OnUnlock);
 		}
 
 		public void Clear()
 		{
-
+		    EventDelegate.Remove(m_lockHandler.onUnlock, OnUnlock);
+		    m_activeHandler.Clear();
+		    m_passiveOneHandler.Clear();
+		    m_passiveTwoHandler.Clear();
+		    m_lockHandler.Clear();
+		    m_data = null;
 		}
 
 		private void Awake()
@@ -55,6 +66,8 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
 		private void OnUnlock()
 		{
+		    Current = this;
+		    EventDelegate.Execute(onUnlock);
 		}
 
 		private void OnDataChanged()

@@ -1,0 +1,59 @@
+using System.Linq;
+using AcierProtocol;
+using Assets.Scripts.UI.Database;
+using Assets.Scripts.UI.ScreenManager;
+using Xunit;
+using static Acier.Tests.Screens.MetaGameSession;
+
+namespace Acier.Tests.Screens
+{
+    /// <summary>
+    /// The skill tree screen opened from the hub: each action goes through ProfileManager to the game-server stand-in,
+    /// with the costs the statics give, and the screen shows the profile that comes back.
+    /// </summary>
+    [Collection("GameServer")]
+    public sealed class SkillTreeScreenTests
+    {
+        private static AvatarClassDefinitions.AvatarClass.AvatarTier.AvatarSkill.TrainingData FirstLevel()
+        {
+            return GuiDatabaseManager.TemplateManager.AvatarDefinition.classes.First(_c => _c.classTypeId == Assassin.EClassTypeId.Berserker)
+                .tiers.First(_t => _t.id == 1).activeSkill.trainingData.First(_d => _d.level == 1);
+        }
+
+        [Fact]
+        public void ASkillTrainsAbortsAndQuickFinishesWithTheStaticsCosts()
+        {
+            using (MetaGameSession session = new MetaGameSession())
+            {
+                Tap("SkillTreeButton");
+                Assert.Equal(EScreenID.AssassinSkillTree, UIScreenManager.Instance.CurrentScreen.ID);
+                Assert.Equal("1", Text("SkillPoints"));
+
+                Tap("T1Unlock");
+                Until(() => session.Assassin.baseClassskillTiers != null && session.Assassin.baseClassskillTiers.skillTiers.Count == 1);
+                int hardCurrency = session.Profiles.UserProfile.hardCurrency;
+
+                AvatarClassDefinitions.AvatarClass.AvatarTier.AvatarSkill.TrainingData level = FirstLevel();
+                int softCurrency = session.Profiles.UserProfile.softCurrency;
+                Tap("T1Active");
+                Tap("TrainButton");
+                Until(() => session.Assassin.assassinSkillInTraining != null);
+                Assert.Equal(softCurrency - level.costs.resources[0].amount, session.Profiles.UserProfile.softCurrency);
+                Assert.Equal(level.trainingTimeInSeconds * 1000, session.Assassin.assassinSkillInTraining.totalTimeInMs);
+                Assert.Equal("0", Text("SkillPoints"));
+
+                Tap("AbortButton");
+                Until(() => session.Assassin.assassinSkillInTraining == null);
+                Assert.Equal("1", Text("SkillPoints"));
+
+                Tap("TrainButton");
+                Until(() => session.Assassin.assassinSkillInTraining != null);
+                Tap("TrainButton");
+                Until(() => session.Assassin.assassinSkillInTraining == null);
+                Assert.Equal(1, session.Assassin.baseClassskillTiers.skillTiers[0].skills.activeSkill.level);
+                Assert.Equal(hardCurrency - level.quickFinishCosts.resources[0].amount, session.Profiles.UserProfile.hardCurrency);
+                Assert.Equal("1", Text("T1ActiveLevel"));
+            }
+        }
+    }
+}
