@@ -906,6 +906,24 @@ namespace AcierProtocol
 			get { return _slot; }
 			set { _slot = value; }
 		}
+
+		/// <summary>The equipment slot of the item equipped, as the inventory screen names it.</summary>
+		public Item.EItemCategory Category
+		{
+			get { return _item == null ? Item.EItemCategory.EIC_Unknown : _item.Category; }
+		}
+
+		/// <summary>The slot's equipped item as the inventory screen sees it: the slot while it holds one; null empties it.</summary>
+		public EquippedItem CurrentEquippable
+		{
+			get { return _item == null ? null : this; }
+			set { _item = value == null ? null : value.item; }
+		}
+
+		public Item Payload
+		{
+			get { return _item; }
+		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;

@@ -252,6 +252,12 @@ namespace AcierProtocol
 			set { _headGuid = value;}
 		}
 
+		/// <summary>The assassin's equipment slots as the inventory screen sees them: its equipped items.</summary>
+		public List<EquippedItem> EquippableSlots
+		{
+			get { return _equippedItems; }
+		}
+
 		[ProtoMember(18, Name="equippedItems", DataFormat = DataFormat.Default)]
 		public List<EquippedItem> equippedItems
 		{

@@ -25,6 +25,12 @@ namespace AcierProtocol
 			get { return _assassins; }
 		}
 		
+		/// <summary>The assassin the hub screens show.</summary>
+		public Assassin CurrentAssassin
+		{
+			get { return global::AppCache.Instance.UserHandler.ActiveAssassin; }
+		}
+
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}

@@ -245,6 +245,18 @@ namespace AcierProtocol
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"UserProfile")]
   public partial class UserProfile : global::ProtoBuf.IExtensible
   {
+    /// <summary>The items of the player's inventory.</summary>
+    public System.Collections.Generic.IEnumerable<Item> ItemList
+    {
+      get { return Inventory == null ? new System.Collections.Generic.List<Item>() : Inventory.items; }
+    }
+
+    /// <summary>Whether the item is new to the player: made within the last day.</summary>
+    public bool IsNotification(Item _item)
+    {
+      return _item != null && _item.createdAt > global::System.DateTimeOffset.UtcNow.AddDays(-1).ToUnixTimeMilliseconds();
+    }
+
     private double _version;
     [global::ProtoBuf.ProtoMember(1, IsRequired=true, Name=@"version", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
     public double version

@@ -8,6 +8,18 @@ namespace AcierProtocol
 	public partial class Resource : global::ProtoBuf.IExtensible
 	{
 		public Resource() {}
+
+		/// <summary>The resources under the names the inventory screen gives them.</summary>
+		public enum EResource
+		{
+			EResource_Cash = EResourceType.HardCurrency,
+		}
+
+		public Resource(EResource _type, long _amount)
+		{
+			type = (EResourceType)_type;
+			amount = _amount;
+		}
 		
 		private long _amount = default(long);
 		[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"amount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]

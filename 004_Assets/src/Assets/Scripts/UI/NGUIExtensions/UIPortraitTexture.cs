@@ -28,6 +28,11 @@ public class UIPortraitTexture : UIWidget
 		m_texture = Resources.Load<Texture>(_textureName);
 	}
 
+	/// <summary>Shows the picture of the items of the category (the resource "UI/Items/<category>").</summary>
+	public void SetUribyItemCategoryID(AcierProtocol.Item.EItemCategory _category) {
+		UpdateData("UI/Items/" + _category);
+	}
+
 	public Vector2 OrgSize {
 		get;
 		private set;

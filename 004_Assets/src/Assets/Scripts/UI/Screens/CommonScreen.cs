@@ -3,7 +3,7 @@ using Assets.Scripts.UI.ScreenManager;
 namespace Assets.Scripts.UI.Screens
 {
     /// <summary>The screens every menu scene shares: the main screen, held by the scene's screen manager.</summary>
-    public class CommonScreen
+    public partial class CommonScreen
     {
         /// <summary>The main screen: the screen manager and the screen it shows now.</summary>
         public class MainScreenHandle

@@ -47,6 +47,17 @@ namespace AcierProtocol
             Insignia = 13,
             [ProtoEnum(Name = @"Outfit", Value = 14)]
             Outfit = 14,
+
+            // note: the eight equipment slots under the names the inventory screen gives them (one category each)
+            EIC_Unknown = None,
+            EIC_Weapon_Melee = Sword,
+            EIC_Weapon_Ranged = Legs,
+            EIC_Weapon_Melee_Component = Insignia,
+            EIC_Weapon_Ranged_Component = Outfit,
+            EIC_BodyArmor = Chest,
+            EIC_Headgear = Shoulder,
+            EIC_Hands = Arms,
+            EIC_Feet = Boots,
         }
         [ProtoContract(Name = @"EItemQuality")]
         public enum EItemQuality
@@ -188,6 +199,82 @@ namespace AcierProtocol
         {
             get { return this._templateName; }
             set { this._templateName = value; }
+        }
+
+        /// <summary>The equipment slot the item goes in, by the category that names it: a weapon of any kind goes in the weapon's.</summary>
+        public EItemCategory Category
+        {
+            get
+            {
+                switch (category)
+                {
+                    case EItemCategory.Blunt:
+                    case EItemCategory.Dagger:
+                    case EItemCategory.Polearm:
+                    case EItemCategory.TwoHanded:
+                    case EItemCategory.DualWield:
+                        return EItemCategory.Sword;
+                    default:
+                        return category;
+                }
+            }
+        }
+
+        public EItemQuality Rarity
+        {
+            get { return quality; }
+        }
+
+        /// <summary>The level the item is sold at in the shop: its level.</summary>
+        public int ShopLevel
+        {
+            get { return level; }
+        }
+
+        /// <summary>The number of the item the stack holds.</summary>
+        public int Trials
+        {
+            get { return stackSize; }
+        }
+
+        /// <summary>The name that tells the item from every other: its id.</summary>
+        public string FullName
+        {
+            get { return id; }
+        }
+
+        public List<Modification> Modifiers
+        {
+            get { return modifications; }
+        }
+
+        /// <summary>Whether the inventory screen has the item in use (equipped on the assassin it shows).</summary>
+        public bool UseEquipment { get; set; }
+
+        /// <summary>Whether the active assassin has the item equipped.</summary>
+        public bool Activated
+        {
+            get { return EquippedItems.Exists(_e => _e.item != null && _e.item.id == id); }
+        }
+
+        /// <summary>The levels the active assassin still lacks to use the item; 0 when it can.</summary>
+        public long DistanceLeft
+        {
+            get
+            {
+                Assassin assassin = global::AppCache.Instance.UserHandler.ActiveAssassin;
+                return assassin == null ? 0 : Math.Max(0, level - assassin.level);
+            }
+        }
+
+        /// <summary>The items the active assassin has equipped.</summary>
+        public List<EquippedItem> EquippedItems
+        {
+            get
+            {
+                Assassin assassin = global::AppCache.Instance.UserHandler.ActiveAssassin;
+                return assassin == null ? new List<EquippedItem>() : assassin.equippedItems;
+            }
         }
 
         /// <summary>

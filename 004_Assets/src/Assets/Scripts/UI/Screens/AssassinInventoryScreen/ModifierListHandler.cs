@@ -14,6 +14,22 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
         [SerializeField] private BoxCollider m_boxCollider;
         public bool Enable { set { } }
         public void Init(Item _item, Item _other = null) {}
+
+        /// <summary>The text of the buff the list's item gives.</summary>
+        public string ModifierText { get; private set; }
+
+        /// <summary>Whether the list's modifiers wait for a time (the item is not usable yet).</summary>
+        public bool TimeType { get; private set; }
+
+        public void SetModifireText(string _text)
+        {
+            ModifierText = _text;
+        }
+
+        public void SetTimeType(bool _timed)
+        {
+            TimeType = _timed;
+        }
         private void Awake()
         { }
         private void OnEnable() {}

@@ -16,23 +16,56 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
         private UIDecryptionData m_data;
 
         public void Initialize(UIDecryptionData _data)
-        { }
+        {
+            m_data = _data;
+            m_data.OnAllocatedResourceChange += OnDataUpdated;
+            m_data.OnChanged += OnDataUpdated;
+            OnDataUpdated();
+        }
 
         private void Awake()
         { }
 
         public void Clear()
-        { }
+        {
+            if (m_data != null)
+            {
+                m_data.OnAllocatedResourceChange -= OnDataUpdated;
+                m_data.OnChanged -= OnDataUpdated;
+            }
+            m_data = null;
+        }
 
-        private void OnEnable() {}
+        private void OnEnable()
+        {
+            m_addButton.OnTrigger += OnAddAmount;
+            m_removeButton.OnTrigger += OnRemoveAmount;
+        }
 
-        private void OnDisable() {}
+        private void OnDisable()
+        {
+            m_addButton.OnTrigger -= OnAddAmount;
+            m_removeButton.OnTrigger -= OnRemoveAmount;
+        }
 
-        private void OnAddAmount(int _amount) {}
+        private void OnAddAmount(int _amount)
+        {
+            if (m_data != null)
+                m_data.AddResources(m_data.Category, _amount);
+        }
 
-        private void OnRemoveAmount(int _amount) {}
+        private void OnRemoveAmount(int _amount)
+        {
+            if (m_data != null)
+                m_data.AddResources(m_data.Category, -_amount);
+        }
 
         private void OnDataUpdated()
-        { }
+        {
+            if (m_data == null)
+                return;
+            m_availableLabel.SetStaticText((m_data.Available(m_data.Category) - m_data.Allocated(m_data.Category)).ToString());
+            m_addedLabel.SetStaticText(m_data.Allocated(m_data.Category).ToString());
+        }
     }
 }

@@ -21,13 +21,18 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
         { }
 
         public void Initialize(UIDecryptionData _data)
-        { }
+        {
+            m_data = _data;
+        }
 
-        public void Clear() { }
+        public void Clear()
+        {
+            m_data = null;
+        }
 
         private void OnEnable()
         {
-          
+            EventDelegate.Add(m_button.onClick, OnButtonClick);
         }
 
         private void OnDestroy()
@@ -36,12 +41,16 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
         }
 
         private void OnDisable()
-        { }
+        {
+            EventDelegate.Remove(m_button.onClick, OnButtonClick);
+        }
 
         private void OnDataUpdated()
         { }
 
         private void OnButtonClick()
-        { }
+        {
+            EventDelegate.Execute(onClick);
+        }
     }
 }

@@ -23,9 +23,16 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
         private UIDecryptionData m_data;
 
         public void Initialize(UIDecryptionData _data)
-        { }
+        {
+            m_data = _data;
+            m_addRemoveHandler.Initialize(_data);
+        }
 
-        public void Clear() { }
+        public void Clear()
+        {
+            m_addRemoveHandler.Clear();
+            m_data = null;
+        }
 
         private void Awake()
         {

@@ -46,6 +46,7 @@ namespace Assets.Scripts.UI.Behaviours
 
 		void Awake()
 		{
+		    EventDelegate.Add(onClick, OnButtonClick);
 		}
 
 		protected override void OnDisable()
@@ -68,6 +69,7 @@ namespace Assets.Scripts.UI.Behaviours
 
 		void OnButtonClick()
 		{
+		    Trigger(1);
 		}
 
 		void OnRelease()
@@ -80,6 +82,8 @@ namespace Assets.Scripts.UI.Behaviours
 
 		void Trigger(int _value)
 		{
+		    if (OnTrigger != null)
+		        OnTrigger(_value);
 		}
 	}
 }

@@ -20,6 +20,9 @@ namespace Assets.Scripts.UI.Behaviours {
 		[HideInInspector]
 		public List<EventDelegate> onSelectionChange;
 
+		/// <summary>Raised when the assassin shown changes.</summary>
+		public event System.Action AssassinSelected;
+
 		#region public inspector vars
 
 		[SerializeField]
@@ -74,6 +77,8 @@ namespace Assets.Scripts.UI.Behaviours {
 
 		public void UpdateAssassin(bool _transition)
 		{
+			if (AssassinSelected != null)
+				AssassinSelected();
 		}
 
 		private bool IsCreatingAssassin

@@ -15,12 +15,13 @@ namespace Assets.Scripts.UI.Screens
         public enum EState
         {
             Pending,
+            Waiting,
             Completed,
         }
 
-        public EState State { get; private set; }
+        public EState State { get; protected set; }
 
-        public ErrorCode Error { get; private set; }
+        public ErrorCode Error { get; protected set; }
 
         public EFBStatus FacebookStatus { get; private set; }
 

@@ -25,6 +25,47 @@ namespace Assets.Scripts.UI.Screens
                 _result => _callback(AsyncRequest.FromResult<ModifyProfileNameResponse>(_result)));
         }
 
+        /// <summary>The items the active assassin has equipped (_allAssassins: those of every assassin).</summary>
+        public static System.Collections.Generic.List<Item> GetEquippedItems(bool _allAssassins)
+        {
+            return GetEquippedItems(_allAssassins, AssassinData.EAssassinClass.EARM_Heavy).ConvertAll(_e => _e.item);
+        }
+
+        /// <summary>The equipment of the active assassin (_allAssassins: of every assassin), of the armour class.</summary>
+        public static System.Collections.Generic.List<EquippedItem> GetEquippedItems(bool _allAssassins, AssassinData.EAssassinClass _armourClass)
+        {
+            System.Collections.Generic.List<EquippedItem> items = new System.Collections.Generic.List<EquippedItem>();
+            UserProfile profile = ProfileManager.Instance == null ? null : ProfileManager.Instance.UserProfile;
+            Assassin active = AppCache.Instance.UserHandler.ActiveAssassin;
+            if (profile == null || profile.assassins == null)
+                return items;
+            foreach (Assassin assassin in profile.assassins.assassins)
+            {
+                if (_allAssassins || assassin == active)
+                    items.AddRange(assassin.equippedItems.FindAll(_e => _e.item != null));
+            }
+            return items;
+        }
+
+        /// <summary>Fetches the player's profile again.</summary>
+        public static void UpdateUserInfo(AsyncCallback _callback)
+        {
+            ProfileManager.Instance.UpdateUserProfile(_result =>
+            {
+                if (_callback != null)
+                    _callback(AsyncRequest.FromResult<GetUserProfileResponse>(_result));
+            });
+        }
+
+        /// <summary>Buys inventory slots with hard currency (the server adds its number of slots a purchase).</summary>
+        public static void GetUpgradeSlots(string _slots, AsyncCallback _callback)
+        {
+            UserProfile profile = ProfileManager.Instance.UserProfile;
+            Counter bought = profile == null || profile.counters == null ? null : profile.counters.counters.Find(_c => _c.type == ECounterType.BoughtInventorySlots);
+            ProfileManager.Instance.PurchaseInventorySlot(bought == null ? 0 : (int)bought.num, EResourceType.HardCurrency,
+                _result => _callback(AsyncRequest.FromResult<PurchaseInventorySlotResponse>(_result)));
+        }
+
         /// <summary>Asks the server whether the Facebook account of the token has a profile.</summary>
         public static void StartFacebookLogin(string _token, AsyncCallback _callback)
         {

@@ -1,4 +1,3 @@
-using Assets.Scripts.Acier.Inventory;
 using Assets.Scripts.UI.Localization;
 using UnityEngine;
 using ClassNameUtils = Assets.Scripts.UI.Screens.AssassinInventoryScreen.AssassinInventoryUtils.ClassNameUtils;

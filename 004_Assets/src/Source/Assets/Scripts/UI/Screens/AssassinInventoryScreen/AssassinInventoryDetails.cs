@@ -32,6 +32,16 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
         private UIScreen m_screen;
 
+        public InventoryListHandler InventoryListHandler
+        {
+            get { return m_inventoryListHandler; }
+        }
+
+        public InventoryInfoHandler InventoryInfoHandler
+        {
+            get { return m_inventoryInfoHandler; }
+        }
+
 
         private void ReloadScreen()
         {

@@ -51,6 +51,12 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
         public List<EventDelegate> onSelectionChange;
 
+        /// <summary>The item of the equipment icon selected, or null.</summary>
+        public AcierProtocol.Item SelectedItem
+        {
+            get { return m_currentHandler == null ? null : m_currentHandler.Item; }
+        }
+
 
         public delegate void EquipmentEventHandler(AcierProtocol.Item _item, bool _equipped);
         public event EquipmentEventHandler EquipmentChanged;

@@ -77,8 +77,26 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
             }
         }
 
+        /// <summary>The item equipped in the icon's slot, or null.</summary>
+        public AcierProtocol.Item Item
+        {
+            get { return m_item; }
+        }
+
+        public void Init(AcierProtocol.EquippedItem _item)
+        {
+            Init(_item == null ? null : _item.item);
+        }
+
+        /// <summary>Highlights the icon when the item selected goes in its slot.</summary>
+        public void Compare(AcierProtocol.Item _selected)
+        {
+            FilterIconActivated = _selected != null && _selected.Category == m_category;
+        }
+
         public void Init(AcierProtocol.Item _item)
         {
+            m_item = _item;
             UpdateState(_item != null ? EState.Active  : EState.Empty );
             if (_item != null)
                 m_activeHandler.Init(_item);

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Acier.Assassins;
 using AcierProtocol;
 using Assets.Scripts.UI.Localization;
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.Screens.Popup;
 using Assets.Scripts.UI.Types;
-using Acier.Inventory;
-using Acier.Items;
 using UnityEngine;
 using KeyValuePair = System.Collections.Generic.KeyValuePair<string, string>;
 
@@ -164,18 +161,24 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
         void OnUnequipButtonClick()
         {
+            UnEquipItem(m_item);
             if (EquipmentChanged != null)
                 EquipmentChanged(m_item, true);
         }
 
         void OnEquipButtonClick()
         {
+            if (m_mode == Emode.Claim)
+                ClaimItem(m_item);
+            else
+                EquipItem(m_item);
             if (EquipmentChanged != null)
                 EquipmentChanged(m_item, false);
         }
 
         void OnSellButtonClick()
         {
+            SellItem(m_item);
             if (EquipmentChanged != null)
                 EquipmentChanged(m_item, false);
         }
@@ -195,6 +198,17 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
             EventDelegate.Remove(m_unEquipButton.onClick, OnUnequipButtonClick);
             EventDelegate.Remove(m_equipButton.onClick, OnEquipButtonClick);
             EventDelegate.Remove(m_sellButton.onClick, OnSellButtonClick);
+        }
+
+        /// <summary>The confirm button's text for the mode: equip, claim, or the item's name to take it off.</summary>
+        private void SetConfirmLabel(Emode _mode, AcierProtocol.Item _item)
+        {
+            if (_mode == Emode.Equip)
+                m_confirmLabel.SetText(s_equipId);
+            else if (_mode == Emode.Claim)
+                m_confirmLabel.SetText(s_claimId);
+            else
+                m_confirmLabel.SetStaticText(_item == null ? string.Empty : _item.GetDisplayNameId());
         }
 
         private void UpdateWidgetVisibility(Emode _mode)
@@ -406,7 +420,7 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
                                     var assassinId = UIScreenManager.Instance.GetUIComponent<UIAssassinSelectionState>().CurrentAssassin.ID;
 
-                                    var currentItem = Social.LocalUser.Assassins.CurrentAssassin.EquippableSlots.Where(_x => _x.CurrentEquippable != null).ToList().Find(_x => _x.CurrentEquippable.Payload == _parameter.Item);
+                                    var currentItem = Social.LocalUser.assassins.CurrentAssassin.EquippableSlots.Where(_x => _x.CurrentEquippable != null).ToList().Find(_x => _x.CurrentEquippable.Payload == _parameter.Item);
 
                                     if (currentItem != null) currentItem.CurrentEquippable = null;
 

@@ -43,6 +43,17 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
         public Dictionary<AcierProtocol.Item.EItemCategory, AcierProtocol.Item> CompareItems;
 
+        /// <summary>The item selected in the list, or null.</summary>
+        public AcierProtocol.Item SelectedItem
+        {
+            get { return m_selectedItem; }
+        }
+
+        public void ClearSelection()
+        {
+            m_selectedItem = null;
+        }
+
         public void OnScreenInit()
         {
         }

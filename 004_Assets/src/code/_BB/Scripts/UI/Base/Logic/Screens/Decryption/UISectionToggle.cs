@@ -40,14 +40,14 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
 
         private void OnEnable()
         {
-            UIToggle.current.onChange += OnToggle;
+            EventDelegate.Add(m_toggle.onChange, OnToggle);
         }
 
         private void OnDisable()
         {
-            if (UIToggle.current != null)
+            if (m_toggle != null)
             {
-                UIToggle.current.onChange -= OnToggle;
+                EventDelegate.Remove(m_toggle.onChange, OnToggle);
             }
         }
 
