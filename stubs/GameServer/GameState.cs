@@ -36,6 +36,7 @@ namespace GameServer
                 numAssassinSlotsPerPurchase = 1, maxFriends = 50, mailBodyCharLimit = 500, mailSubjectCharLimit = 50,
                 userProfileNameRegex = "^[A-Za-z0-9_]{3,16}$" };
             AvatarClasses = NewAvatarClasses();
+            NameAvatarClasses(AvatarClasses);
         }
 
         public Globals Globals { get; private set; }
@@ -807,6 +808,30 @@ namespace GameServer
                 definitions.classes.Add(avatarClass);
             }
             return definitions;
+        }
+
+        /// <summary>The heads and the names the statics offer an assassin of each class, and the class's primary stats.</summary>
+        private static void NameAvatarClasses(AvatarClassDefinitions _definitions)
+        {
+            foreach (AvatarClassDefinitions.AvatarClass avatarClass in _definitions.classes)
+            {
+                string type = avatarClass.classTypeId.ToString();
+                // A class is strong where the next one is weak: its stats turn with its place in the list.
+                long[] stats = { 120, 100, 80, 60 };
+                int at = _definitions.classes.IndexOf(avatarClass);
+                avatarClass.hitPoints = stats[at % 4];
+                avatarClass.strength = stats[(at + 1) % 4];
+                avatarClass.evasion = stats[(at + 2) % 4];
+                avatarClass.precision = stats[(at + 3) % 4];
+                avatarClass.incognito = stats[(at + 2) % 4];
+                avatarClass.armoreRating = stats[at % 4] / 2;
+                avatarClass.humanoidGuid = type + "_humanoid";
+                avatarClass.heads = new AvatarClassDefinitions.AvatarClass.AvatarHeadSettings { headGuid = type + "_head" };
+                avatarClass.heads.headOptions.AddRange(new[] { type + "_head_1", type + "_head_2", type + "_head_3" });
+                avatarClass.names = new AvatarClassDefinitions.AvatarClass.AvatarNameSettings();
+                avatarClass.names.firstNameOptions.AddRange(new[] { "Ezio", "Federico", "Claudia", "Lucia", "Mario", "Rosa" });
+                avatarClass.names.lastNameOptions.AddRange(new[] { "Auditore", "Sforza", "Vespucci", "Orsini", "Medici", "Pazzi" });
+            }
         }
 
         /// <summary>The statics' training data of a skill's level for the assassin's base or extended class; null past its last level.</summary>

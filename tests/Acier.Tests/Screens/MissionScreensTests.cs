@@ -95,6 +95,7 @@ namespace Acier.Tests.Screens
             Assert.NotNull(button);
             UICamera.Click(button);
             FramesUntil(() => UIScreenManager.Instance.CurrentScreen.ID == _next);
+            PlayerLoop.RunFrame();
         }
 
         [Fact]

@@ -94,6 +94,14 @@ namespace Assets.Scripts.UI.Behaviours {
 		}
 
 		void Awake() {
+			if (onSelectionChange == null)
+				onSelectionChange = new List<EventDelegate>();
+			m_screen = GetComponentInParent<UIScreen>();
+			if (m_screen != null) {
+				m_screen.OnScreenActivate += OnScreenActivate;
+				m_screen.OnScreenDeActivate += OnScreenDeactivate;
+			}
+			m_loadAninMgr = new LoadAnimationManager(m_loadingAnimContainer != null ? m_loadingAnimContainer.transform : transform);
 		}
 
 		void Start() {
@@ -105,6 +113,11 @@ namespace Assets.Scripts.UI.Behaviours {
 
 		void OnDestroy()
 		{
+			if (m_screen != null) {
+				m_screen.OnScreenActivate -= OnScreenActivate;
+				m_screen.OnScreenDeActivate -= OnScreenDeactivate;
+			}
+			DisableEventHandlers();
 		}
 
 		void DisableScreen()
@@ -115,20 +128,41 @@ namespace Assets.Scripts.UI.Behaviours {
 
 		#region Avatar handling
 
+		/// <summary>The profile's assassins (and the free slot to create one in, where creation is allowed), the current one shown.</summary>
 		void SetupAvatars(bool _transition)
 		{
+			List<AssassinHandle> handles = new List<AssassinHandle>();
+			int index = 0;
+			State.ProfileManager.ProfileManager profile = State.ProfileManager.ProfileManager.Instance;
+			foreach (Assassin assassin in m_profile.assassins.assassins)
+			{
+				if (profile.CurrentAssassinId != null && profile.CurrentAssassinId.Value == assassin.id)
+					index = handles.Count;
+				handles.Add(new AssassinHandle { RawAssassin = assassin });
+			}
+			if (m_allowCreation)
+				handles.Add(new AssassinHandle { PlaceHolder = true });
+			m_assassinContainer.Init(handles, index);
+			m_assassinContainer.NavigationButtonsEnabled = true;
+			OnSelectionChange();
 		}
 
 		void SetupScreen()
 		{
+			m_profile = State.ProfileManager.ProfileManager.Instance.UserProfile;
+			SetupAvatars(false);
 		}
 
 		void EnableEventHandlers()
 		{
+			m_assassinContainer.onSelectionChanged -= OnSelectionChange;
+			m_assassinContainer.onSelectionChanged += OnSelectionChange;
 		}
 
 		void DisableEventHandlers()
 		{
+			if (m_assassinContainer != null)
+				m_assassinContainer.onSelectionChanged -= OnSelectionChange;
 		}
 
 		void EnableCameraHandlers()
@@ -155,8 +189,17 @@ namespace Assets.Scripts.UI.Behaviours {
 		void UpdateBackground(UIInteractiveAssassinContainer.EDrirection _direction) {
 		}
 
+		/// <summary>The assassin shown is the one selected (and the current one); the free slot selects none.</summary>
 		void OnSelectionChange()
 		{
+			List<AssassinHandle> handles = m_assassinContainer.List;
+			AssassinHandle handle = handles != null && m_assassinContainer.Index < handles.Count ? handles[m_assassinContainer.Index] : null;
+			Assassin assassin = handle != null && !handle.PlaceHolder ? handle.RawAssassin : null;
+			if (assassin != null)
+				State.ProfileManager.ProfileManager.Instance.CurrentAssassinId = new Types.UIAssasinId(assassin.id);
+			State.StateManager.Instance.AssassinSelection.AssassinId = assassin != null ? assassin.id : string.Empty;
+			UpdateAssassin(true);
+			EventDelegate.Execute(onSelectionChange);
 		}
 
 		void StoreAssassinRotation() {
@@ -182,9 +225,14 @@ namespace Assets.Scripts.UI.Behaviours {
 		}
 
 		void OnScreenActivate() {
+			m_isScreenActive = true;
+			SetupScreen();
+			EnableEventHandlers();
 		}
 
 		void OnScreenDeactivate() {
+			m_isScreenActive = false;
+			DisableEventHandlers();
 		}
 
 		void OnScreenLooseFocus(UIScreen _old, UIScreen _new)

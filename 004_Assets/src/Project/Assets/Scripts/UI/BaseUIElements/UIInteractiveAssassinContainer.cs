@@ -51,40 +51,67 @@ namespace Assets.Scripts.UI.Behaviours {
 		{
 			set
 			{
+				m_navigationButtonsEnabled = value;
+				UpdateButtons();
 			}
 		}
 
+		/// <summary>The index of the assassin shown in the list.</summary>
 		public int Index
 		{
+			get
+			{
+				return m_current;
+			}
 			set
 			{
+				m_current = value;
+				UpdateIndicator(m_current);
+				UpdateButtons();
 			}
 		}
 
 		public List<AssassinHandle> List
 		{
+			get
+			{
+				return m_list;
+			}
 			set
 			{
+				m_list = value;
+				UpdateButtons();
 			}
 		}
 
 		#endregion
 
+		/// <summary>Shows the list from the assassin of the index.</summary>
 		public void Init(List<AssassinHandle> _list, int _index)
 		{
+			List = _list;
+			Index = _index;
 		}
 
 		public void Clear()
 		{
+			m_list = null;
+			m_current = 0;
+			UpdateButtons();
 		}
 
 		#region MonoBehaviour
 		void Awake()
 		{
+			if (NextButton != null)
+				EventDelegate.Add(NextButton.onClick, OnNext);
+			if (PreviousButton != null)
+				EventDelegate.Add(PreviousButton.onClick, OnPrevious);
 		}
 
 		void OnEnable()
 		{
+			UpdateButtons();
 		}
 
 		void OnDisable()
@@ -132,23 +159,48 @@ namespace Assets.Scripts.UI.Behaviours {
 		#region Event Handler
 		void OnPrevious()
 		{
+			UpdateSelection(EDrirection.Left);
 		}
 
 		void OnNext()
 		{
+			UpdateSelection(EDrirection.Right);
 		}
 		#endregion
 
+		/// <summary>Shows the next (right) or previous (left) assassin, if the listener lets it; wraps round when the list does.</summary>
 		void UpdateSelection(EDrirection _direction) 
 		{
+			if (m_list == null || m_list.Count == 0)
+				return;
+			if (onSelectionInput != null && !onSelectionInput(_direction))
+				return;
+			int next = m_current + (_direction == EDrirection.Right ? 1 : -1);
+			if (next < 0 || next >= m_list.Count)
+			{
+				if (!Wrapped)
+					return;
+				next = (next + m_list.Count) % m_list.Count;
+			}
+			Index = next;
+			if (onSelectionChanged != null)
+				onSelectionChanged();
 		}
 
 		void UpdateIndicator(int _index)
 		{
+			if (m_pageIndicator != null && m_list != null)
+				m_pageIndicator.SelectPage(_index, m_list.Count);
 		}
 
+		/// <summary>The navigation buttons show when enabled, each while there is an assassin in its direction.</summary>
 		void UpdateButtons()
 		{
+			int count = m_list != null ? m_list.Count : 0;
+			if (NextButton != null)
+				NextButton.gameObject.SetActive(m_navigationButtonsEnabled && (Wrapped ? count > 1 : m_current < count - 1));
+			if (PreviousButton != null)
+				PreviousButton.gameObject.SetActive(m_navigationButtonsEnabled && (Wrapped ? count > 1 : m_current > 0));
 		}
 	}
 }
