@@ -72,7 +72,7 @@ namespace Acier.Tests.Screens
         }
 
         [Fact]
-        public void AnEmptyNameIsRefusedAndNotSentThenANamedOneIsCreatedAndTheNextSelected()
+        public void AnEmptyNameIsRefusedAndNotSentThenANamedOneIsCreatedAndDeleted()
         {
             Tap("Assassins", EScreenID.AssassinSelection);
             Tap("Berserker", EScreenID.AssassinCreation);
@@ -96,6 +96,14 @@ namespace Acier.Tests.Screens
             Assert.Equal(string.Empty, StateManager.Instance.AssassinSelection.AssassinId);
             Assert.NotNull(GameObject.Find("Creation"));
             Assert.Null(GameObject.Find("Details"));
+
+            // deleted, the assassin is no longer current, and the selection screen shown again lists only the free slot
+            Call(_cb => ProfileManager.Instance.DeleteAssassin(ProfileManager.Instance.UserProfile.assassins.assassins[0].id, _cb));
+            Assert.Empty(ProfileManager.Instance.UserProfile.assassins.assassins);
+            Assert.False(ProfileManager.Instance.CurrentAssassinId.Valid);
+            UIScreenManager.Instance.LoadScreen(EScreenID.MissionEra);
+            Tap("Assassins", EScreenID.AssassinSelection);
+            Assert.Single(GameObject.Find("Container").GetComponent<Assets.Scripts.UI.Behaviours.UIInteractiveAssassinContainer>().List);
         }
     }
 }
