@@ -11,13 +11,12 @@ namespace Acier.Tests.MissionLogic
 {
     /// <summary>
     /// The player's notoriety: a registered increase alerts the player, and while the player is inconspicuous
-    /// it decreases back, turn after turn, until the player is anonymous again. An enemy's awareness of the player
-    /// raises it; the disguise distracts the guards.
+    /// it decreases back, turn after turn, until the player is anonymous again. A guard that sees the player becomes
+    /// aware of it and raises it; the disguise distracts the guards.
     /// </summary>
     public sealed class StealthTests : IDisposable
     {
         readonly PlayerCharacter m_player;
-        readonly EnemyCharacter m_enemy;
 
         public StealthTests()
         {
@@ -29,7 +28,6 @@ namespace Acier.Tests.MissionLogic
             EntityManager.Instance.UnregisterEntities();
             LogicMain.InitPlayer(new GameObject("Player"));
             m_player = (PlayerCharacter)LogicMain.PlayerEntity;
-            m_enemy = (EnemyCharacter)LevelDesignEntities.CreateLivingEntity(new NpcData.NpcDefinition { Category = ENpcCategory.Enemy_ENpcCategory });
             LogicMain.UpdateFrame(0f);
         }
 
@@ -86,23 +84,63 @@ namespace Acier.Tests.MissionLogic
             Assert.Equal(EStateType.CharacterAlertLevel_Anonymous, AlertLevel.CurrentStateType);
         }
 
-        [Fact]
-        public void AnEnemyAwareOfTheExposedPlayerAlertsItAndAnAlarmedOneExposesIt()
+        /// <summary>
+        /// A guard's definition as the data gives it: it sees 2 m all around (close), 10 m within 60 degrees of its
+        /// forward (normal) and 20 m within 30 degrees (extended).
+        /// </summary>
+        sealed class GuardDefinition : NpcData.NpcDefinition
         {
-            Assert.True(m_enemy.Awareness.ChangeState(EStateType.CharacterAwareness_High));
-            Turns(2);
+            public GuardDefinition()
+            {
+                Category = ENpcCategory.Enemy_ENpcCategory;
+                m_detectionDistances = new[] { 2f, 10f, 20f };
+                m_detectionAngles = new[] { 180f, 60f, 30f };
+            }
+        }
+
+        /// <summary>
+        /// A guard at the origin looking along +z, the player where given.
+        /// </summary>
+        EnemyCharacter GuardWithPlayerAt(Vector3 _playerPosition)
+        {
+            var guard = (EnemyCharacter)LevelDesignEntities.CreateLivingEntity(new GuardDefinition());
+            m_player.Position = _playerPosition;
+            LogicMain.UpdateFrame(0f);
+            return guard;
+        }
+
+        [Fact]
+        public void AGuardThatSeesThePlayerBecomesAwareOfItTurnAfterTurnAndAlertsIt()
+        {
+            // far ahead (extended range): it only suspects the inconspicuous player, who stays anonymous
+            EnemyCharacter guard = GuardWithPlayerAt(new Vector3(0f, 0f, 15f));
+            Turns(5);
+            Assert.Equal(EStateType.CharacterAwareness_Low, guard.Awareness.CurrentStateType);
+            Assert.Equal(EStateType.CharacterAlertLevel_Anonymous, AlertLevel.CurrentStateType);
+
+            // nearer, in its normal range: it sees the player exposed, who is alerted
+            m_player.Position = new Vector3(1f, 0f, 6f);
+            Turns(3);
+            Assert.Equal(EStateType.CharacterAwareness_High, guard.Awareness.CurrentStateType);
             Assert.Equal(EStateType.CharacterAlertLevel_Alerted, AlertLevel.CurrentStateType);
 
-            Assert.True(m_enemy.Awareness.ChangeState(EStateType.CharacterAwareness_Alarmed));
-            Turns(2);
+            // beside it (close range, even behind): it is alarmed and chases the player, who is exposed
+            m_player.Position = new Vector3(0f, 0f, -1.5f);
+            Turns(3);
+            Assert.Equal(EStateType.CharacterAwareness_Alarmed, guard.Awareness.CurrentStateType);
             Assert.Equal(EStateType.CharacterAlertLevel_Exposed, AlertLevel.CurrentStateType);
         }
 
         [Fact]
-        public void AnEnemyThatOnlySuspectsTheInconspicuousPlayerDoesNotAlertIt()
+        public void AGuardDoesNotSeeThePlayerBehindItOutOfItsAngleOrBeyondItsRange()
         {
-            Assert.True(m_enemy.Awareness.ChangeState(EStateType.CharacterAwareness_Low));
-            Turns(5);
+            EnemyCharacter guard = GuardWithPlayerAt(new Vector3(0f, 0f, -5f));
+            foreach (Vector3 position in new[] { new Vector3(0f, 0f, -5f), new Vector3(8f, 0f, 3f), new Vector3(0f, 0f, 25f) })
+            {
+                m_player.Position = position;
+                Turns(5);
+                Assert.Equal(EStateType.CharacterAwareness_Unaware, guard.Awareness.CurrentStateType);
+            }
             Assert.Equal(EStateType.CharacterAlertLevel_Anonymous, AlertLevel.CurrentStateType);
         }
 

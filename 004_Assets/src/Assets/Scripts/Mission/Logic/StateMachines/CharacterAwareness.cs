@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.Stats;
 using UnityEngine;
 
 namespace Assets.Scripts.Mission.Logic.StateMachines
@@ -37,16 +38,59 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         }
 
         /// <summary>
-        /// Each turn an NPC that suspects the player tells the player's alert level (through the event broadcaster)
-        /// the awareness state it is in: suspected while its awareness is low, exposed while high, chased while alarmed.
+        /// The awareness states an NPC's awareness rises through, one a turn, while it sees the player.
+        /// </summary>
+        private static readonly EStateType[] s_cRisingStates =
+        {
+            EStateType.CharacterAwareness_Unaware,
+            EStateType.CharacterAwareness_Low,
+            EStateType.CharacterAwareness_High,
+            EStateType.CharacterAwareness_Alarmed
+        };
+
+        /// <summary>
+        /// Each turn an NPC looks for the player (its detection range) and its awareness rises a state towards the one
+        /// the range leads to; then an NPC that suspects the player tells the player's alert level (through the event
+        /// broadcaster) the awareness state it is in: suspected while its awareness is low, exposed while high, chased
+        /// while alarmed.
         /// </summary>
         private static void OnUpdateGeneric(IStateMachine<AwareInteractionCharacter> _stateMachine, IPayload _payload, IState<AwareInteractionCharacter> _currentState)
         {
             AwareInteractionCharacter owner = _stateMachine.Owner;
+            var awareness = _stateMachine as CharacterAwareness;
+            if (awareness != null && owner != null && !owner.IsDead && LogicMain.PlayerEntity != null)
+            {
+                CharacterDetectionStatsComputationHelper.UpdateDetectionStats(owner, LogicMain.PlayerEntity);
+                int current = System.Array.IndexOf(s_cRisingStates, awareness.CurrentStateType);
+                int reached = System.Array.IndexOf(s_cRisingStates, GetDetectionAwarenessStateType(awareness.DetectionRange));
+                if (reached > current)
+                {
+                    awareness.ChangeState(s_cRisingStates[current + 1]);
+                }
+            }
             EStateType awarenessStateType = GetPlayerAwarenessStateType(_stateMachine.CurrentStateType);
             if (owner != null && !owner.IsDead && awarenessStateType != EStateType.NONE)
             {
                 SolraDor.Messenger.EventManager.Broadcaster.PostMessage(awarenessStateType, owner);
+            }
+        }
+
+        /// <summary>
+        /// The awareness a player seen in the detection range leads to: alarmed in the close range, high in the normal
+        /// range, low in the extended range; none (unaware) far away.
+        /// </summary>
+        private static EStateType GetDetectionAwarenessStateType(EDetectionRange _range)
+        {
+            switch (_range)
+            {
+                case EDetectionRange.Close:
+                    return EStateType.CharacterAwareness_Alarmed;
+                case EDetectionRange.Normal:
+                    return EStateType.CharacterAwareness_High;
+                case EDetectionRange.Extended:
+                    return EStateType.CharacterAwareness_Low;
+                default:
+                    return EStateType.CharacterAwareness_Unaware;
             }
         }
 
@@ -115,6 +159,11 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
                 }
             }
         }
+
+        /// <summary>
+        /// The detection range the NPC saw the player in at its last turn (far away while it does not see it).
+        /// </summary>
+        public EDetectionRange DetectionRange { get; set; } = EDetectionRange.FarAway;
 
         /// <summary>
         /// Whether the player knows of the NPC (has spotted it).
