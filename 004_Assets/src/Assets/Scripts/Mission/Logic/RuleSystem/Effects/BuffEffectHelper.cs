@@ -15,26 +15,11 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         /// </summary>
         public static IEffectInstance ApplyBuffs(IEffect _effect, IBuffGenerator _generator, Predicate<IBuffsCarrier> _activityPredicate, IEntity _entity, EntityId _targetId, BBList<IBuff> _buffList)
         {
-            IBuffsCarrier target = EffectTargetHelper.GetTargetEntity<IBuffsCarrier>(_entity, _targetId);
-            if (target == null || _generator == null)
+            return Apply(_effect, _generator, _activityPredicate, _entity, _targetId, _buffList, (_target, _buff) =>
             {
-                return null;
-            }
-            if (_activityPredicate != null && !_activityPredicate(target))
-            {
-                return null;
-            }
-
-            _buffList.Clear();
-            _generator.MakeBuffs(_buffList, _entity, target);
-            BBList<IEffectInstance> instances = new BBList<IEffectInstance>();
-            foreach (IBuff buff in _buffList)
-            {
-                target.Buffs.AddBuff(buff);
-                instances.Add(new BuffEffect<IRulesCarrier>.EffectInstance(_effect, target, buff, _activityPredicate));
-            }
-            _buffList.Clear();
-            return Wrap(_effect, instances);
+                _target.Buffs.AddBuff(_buff);
+                return new BuffEffect<IRulesCarrier>.EffectInstance(_effect, _target, _buff, _activityPredicate);
+            });
         }
 
         /// <summary>
@@ -42,7 +27,20 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         /// </summary>
         public static IEffectInstance ApplySuperBuffs(IEffect _effect, IBuffGenerator _generator, int _ruleDefinitionId, Predicate<ISuperBuffsStatsCarrier> _activityPredicate, IEntity _entity, EntityId _targetId, BBList<IBuff> _buffList)
         {
-            ISuperBuffsStatsCarrier target = EffectTargetHelper.GetTargetEntity<ISuperBuffsStatsCarrier>(_entity, _targetId);
+            return Apply(_effect, _generator, _activityPredicate, _entity, _targetId, _buffList, (_target, _buff) =>
+            {
+                _target.SuperBuffsStatsHandle.AddSuperBuff(_buff, _ruleDefinitionId);
+                return new SuperBuffEffect<IRulesCarrier>.EffectInstance(_effect, _target, _buff, _ruleDefinitionId, _activityPredicate);
+            });
+        }
+
+        /// <summary>
+        /// Makes the generator's buffs for the target (when it is there and the predicate lets it be active) and puts
+        /// each on it, through the given add that returns the buff's instance; the instances wrapped as one.
+        /// </summary>
+        private static IEffectInstance Apply<TTarget>(IEffect _effect, IBuffGenerator _generator, Predicate<TTarget> _activityPredicate, IEntity _entity, EntityId _targetId, BBList<IBuff> _buffList, Func<TTarget, IBuff, IEffectInstance> _addBuff) where TTarget : class, IEntity
+        {
+            TTarget target = EffectTargetHelper.GetTargetEntity<TTarget>(_entity, _targetId);
             if (target == null || _generator == null)
             {
                 return null;
@@ -57,8 +55,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
             BBList<IEffectInstance> instances = new BBList<IEffectInstance>();
             foreach (IBuff buff in _buffList)
             {
-                target.SuperBuffsStatsHandle.AddSuperBuff(buff, _ruleDefinitionId);
-                instances.Add(new SuperBuffEffect<IRulesCarrier>.EffectInstance(_effect, target, buff, _ruleDefinitionId, _activityPredicate));
+                instances.Add(_addBuff(target, buff));
             }
             _buffList.Clear();
             return Wrap(_effect, instances);
