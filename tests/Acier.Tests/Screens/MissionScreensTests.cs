@@ -103,6 +103,7 @@ namespace Acier.Tests.Screens
         {
             ProfileManager profile = ProfileManager.Instance;
             Call(_cb => profile.CreateAssassin(Assassin.EClassTypeId.Shadowblade, "", "Ezio", "Auditore", _cb));
+            Call(_cb => profile.CreateAssassin(Assassin.EClassTypeId.Thief, "", "Claudia", "Auditore", _cb));
             profile.CurrentAssassinId = new UIAssasinId(profile.UserProfile.assassins.assassins[0].id);
             UIScreenManager.Instance.LoadScreen(EScreenID.MissionEra);
 
@@ -110,6 +111,9 @@ namespace Acier.Tests.Screens
             Tap("Location_Firenze_SantaCroce", EScreenID.MissionSelection);
             Assert.Equal("The Usurer of Santa Croce", GameObject.Find("Mission_santacroce_0001/Title").GetComponent<UILabel>().text);
             Tap("Mission_santacroce_0001", EScreenID.MissionLoadout);
+            // the loadout's assassin selection: the next assassin becomes the current one, the mission's
+            UICamera.Click(GameObject.Find("AssassinSelection/Next"));
+            Assert.Equal(profile.UserProfile.assassins.assassins[1].id, profile.CurrentAssassinId.Value);
             Tap("Hirelings", EScreenID.MissionHireling);
             UICamera.Click(GameObject.Find("StartMission"));
             FramesUntil(() => profile.MissionTicket != null);
