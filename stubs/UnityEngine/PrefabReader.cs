@@ -166,7 +166,37 @@ namespace UnityEngine
                 list.CopyTo(array, 0);
                 return array;
             }
+            if (v.ValueKind == JsonValueKind.Object && type.IsClass && type != typeof(string) && !typeof(Object).IsAssignableFrom(type) && HasReference(v))
+            {
+                // A plain serialized object holding references (e.g. an EventDelegate's target): member by member.
+                object plain = Activator.CreateInstance(type, true);
+                foreach (JsonProperty f in v.EnumerateObject())
+                {
+                    MemberInfo m = FindMember(type, f.Name);
+                    if (m is FieldInfo fi)
+                    {
+                        fi.SetValue(plain, Convert(f.Value, fi.FieldType, root, loadOther));
+                    }
+                    else if (m is PropertyInfo pi)
+                    {
+                        pi.SetValue(plain, Convert(f.Value, pi.PropertyType, root, loadOther));
+                    }
+                }
+                return plain;
+            }
             return v.Deserialize(type, s_options);
+        }
+
+        private static bool HasReference(JsonElement v)
+        {
+            foreach (JsonProperty f in v.EnumerateObject())
+            {
+                if (f.Name == "$ref" || f.Name == "$resource" || (f.Value.ValueKind == JsonValueKind.Object && HasReference(f.Value)))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
     }
 }

@@ -57,6 +57,45 @@ namespace Assets.Scripts.UI.Loading
         private static SortedDictionary<float, List<PoolObject>> m_pools = null;
         private SortedDictionary<float, List<PoolObject>> m_overriddenPools = null;
 
+        // note: the widget the load animation shows in, the animation's state and the offset the shown object is turned by
+        private Transform m_container;
+        private bool m_isAnimating;
+        private Vector2 m_rotationOffset;
+
+        public LoadAnimationManager()
+        {
+        }
+
+        /// <summary>A load animation that shows in the given container.</summary>
+        public LoadAnimationManager(Transform _container)
+        {
+            m_container = _container;
+        }
+
+        /// <summary>Shows the load animation while something loads.</summary>
+        public void StartAnimation()
+        {
+            m_isAnimating = true;
+        }
+
+        /// <summary>The load is done: the animation ends.</summary>
+        public void FinishAnimation()
+        {
+            m_isAnimating = false;
+        }
+
+        /// <summary>The load was given up: the animation ends.</summary>
+        public void StopAnimation()
+        {
+            m_isAnimating = false;
+        }
+
+        /// <summary>Turns the loaded object by the offset (a drag on it).</summary>
+        public void SetupRotationOffset(float _x, float _y)
+        {
+            m_rotationOffset = new Vector2(_x, _y);
+        }
+
         public void RemoveLoadAnim(SLoadObjectInfo _info)
         {
         }

@@ -39,10 +39,15 @@ namespace Assets.Scripts.UI.Screens
                 Buttons = new PopUpButtonConfiguration[0],
             };
 
-            UIPopup popup = Object.FindObjectOfType<UIPopup>();
-            if (popup != null)
-                popup.Configure(configuration);
+            // note: shown at the end of the frame, with the buttons, close button and cost added to it meanwhile
+            UIScreenManager.Instance.StartScreenCoroutine(ShowAtEndOfFrame(configuration));
             return configuration;
+        }
+
+        private static System.Collections.IEnumerator ShowAtEndOfFrame(PopUpConfiguration _configuration)
+        {
+            yield return new WaitForEndOfFrame();
+            UIScreenManager.Instance.ShowPopUpScreen(_configuration);
         }
 
         /// <summary>Adds a button that closes the popup and calls the handler.</summary>

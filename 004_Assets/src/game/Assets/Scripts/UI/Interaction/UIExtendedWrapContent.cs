@@ -37,9 +37,11 @@ public class UIExtendedWrapContent : MonoBehaviour
 
     public int MaxItemCount { set { m_maxItemCount = value; } }
     public void Init()
-    {
-
-    }
+{
+    m_cachedTransform = transform;
+    ValidateChildren();
+    WrapContent();
+}
 
     /// <summary>Sets the list up for the given number of items (the items' data is the caller's).</summary>
     public void Init<T>(int _itemCount, List<T> _items)
@@ -86,9 +88,12 @@ public class UIExtendedWrapContent : MonoBehaviour
     }
 
     protected virtual void UpdateItem(Transform _item, int _index)
+{
+    if (_OnUpdateItem != null)
     {
-
+        _OnUpdateItem(_item, _index);
     }
+}
 
     private void OnDestroy()
     {
@@ -96,9 +101,16 @@ public class UIExtendedWrapContent : MonoBehaviour
     }
 
     private void WrapContent()
+{
+    if (m_children == null)
     {
-
+        return;
     }
+    for (int i = 0; i < m_children.Count; i++)
+    {
+        UpdateItem(m_children[i], i);
+    }
+}
 
     private void UpdateChildPosition(Vector3 _newPosition, int _childIndex)
     {
@@ -111,12 +123,33 @@ public class UIExtendedWrapContent : MonoBehaviour
     }
 
     private void ValidateChildren()
+{
+    // note: one child per item, made from the child prefab; the ones past the item count go
+    if (m_children == null)
     {
-
+        m_children = new List<Transform>();
     }
+    m_children.RemoveAll(_child => _child == null);
+    while (m_children.Count < m_maxItemCount && m_childPrefab != null)
+    {
+        CreateItem();
+    }
+    while (m_children.Count > m_maxItemCount)
+    {
+        Transform last = m_children[m_children.Count - 1];
+        m_children.RemoveAt(m_children.Count - 1);
+        Object.Destroy(last.gameObject);
+    }
+}
 
     private void CreateItem()
+{
+    GameObject child = NGUITools.AddChild(gameObject, m_childPrefab);
+    child.name = m_childPrefab.name + m_children.Count;
+    m_children.Add(child.transform);
+    if (_OnItemCreated != null)
     {
-
+        _OnItemCreated(child.transform);
     }
+}
 }

@@ -160,6 +160,8 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
         void EnableEventListeners()
         {
+            m_leftHandler.EquipmentChanged += OnEquipmentChanged;
+            m_rightHandler.EquipmentChanged += OnEquipmentChanged;
             foreach (var pair in m_iconHandlers)
             {
                 pair.Value.onSelected.Add(new EventDelegate(this, "OnEquipmentSelected"));
@@ -169,6 +171,8 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
         void DisableEventListeners()
         {
+            m_leftHandler.EquipmentChanged -= OnEquipmentChanged;
+            m_rightHandler.EquipmentChanged -= OnEquipmentChanged;
             foreach (var pair in m_iconHandlers)
             {
                 pair.Value.onSelected.Remove(new EventDelegate(this, "OnEquipmentSelected"));

@@ -60,12 +60,14 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
         private void OnItemUpdated(Transform _transform, int _index)
         {
+            _transform.GetComponent<InventoryListItemHandler>().Init(m_items[_index]);
             if (ItemUpdate != null)
                 ItemUpdate(_transform, _index);
         }
 
         private void OnItemCreated(Transform _transform)
         {
+            EventDelegate.Add(_transform.GetComponent<InventoryListItemHandler>().onClick, OnItemSelected);
             if (CompareItems != null)
                 Compare(_transform.GetComponent<InventoryListItemHandler>(), _transform.GetComponent<InventoryListItemHandler>().Item);
         }
