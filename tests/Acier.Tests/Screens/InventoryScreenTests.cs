@@ -3,6 +3,8 @@ using System.Linq;
 using AcierProtocol;
 using Assets.Scripts.Network;
 using Assets.Scripts.UI.ScreenManager;
+using Assets.Scripts.UI.Screens;
+using Assets.Scripts.UI.Screens.AssassinInventoryScreen;
 using Xunit;
 using static Acier.Tests.Screens.MetaGameSession;
 
@@ -40,6 +42,23 @@ namespace Acier.Tests.Screens
                 Tap("InventoryItem0");
                 Tap("EquipButton");
                 Until(() => session.Assassin.equippedItems.Any(_e => _e.item.id == first.id));
+
+                // The sell button shows for an item the assassins cannot use yet (the panel's claim mode); it sends this request.
+                Item second = session.Profiles.UserProfile.Inventory.items[1];
+                int softCurrency = session.Profiles.UserProfile.softCurrency;
+                AsyncResult sold = null;
+                second.SellRequest(null, _result => sold = _result);
+                Until(() => sold != null);
+                Assert.Equal(AsyncRequest.EState.Completed, sold.State);
+                Assert.DoesNotContain(session.Profiles.UserProfile.Inventory.items, _i => _i.id == second.id);
+                Assert.Equal(softCurrency + second.TightVirtualPrice(), session.Profiles.UserProfile.softCurrency);
+
+                Tap("BuySlotsButton");
+                Frames(2);
+
+                Tap("PopupButton");
+                Until(() => session.Profiles.UserProfile.Inventory.maxSize == 25);
+                Assert.Equal(50, session.Profiles.UserProfile.hardCurrency);
             }
         }
     }

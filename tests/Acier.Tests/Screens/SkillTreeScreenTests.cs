@@ -55,5 +55,31 @@ namespace Acier.Tests.Screens
                 Assert.Equal("1", Text("T1ActiveLevel"));
             }
         }
+
+        [Fact]
+        public void AResetGivesThePointsBackAndASecondClassIsChosenOnce()
+        {
+            using (MetaGameSession session = new MetaGameSession())
+            {
+                Tap("SkillTreeButton");
+                Tap("T1Unlock");
+                Until(() => session.Assassin.baseClassskillTiers != null && session.Assassin.baseClassskillTiers.skillTiers.Count == 1);
+                Tap("T1Active");
+                Tap("TrainButton");
+                Until(() => session.Assassin.assassinSkillInTraining != null);
+                Tap("TrainButton");
+                Until(() => session.Assassin.assassinSkillInTraining == null);
+                Assert.Equal(0, session.Assassin.skillPoints);
+
+                Tap("ResetButton");
+                Until(() => session.Assassin.skillPoints == 1);
+                Assert.Equal(0, session.Assassin.baseClassskillTiers.skillTiers[0].skills.activeSkill.level);
+
+                Tap("SecondTab");
+                Tap("SelectShadowblade");
+                Until(() => session.Assassin.extendedClassTypeId == Assassin.EClassTypeId.Shadowblade);
+                Assert.Equal("Shadowblade", Text("SecondTabClassName"));
+            }
+        }
     }
 }

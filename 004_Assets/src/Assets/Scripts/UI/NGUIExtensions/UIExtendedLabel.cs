@@ -88,12 +88,12 @@ public class UIExtendedLabel : UILabel {
 		text = _text;
 	}
 
-	/// <summary>Shows the text with each "{key}" replaced by its value.</summary>
 	/// <summary>Fills the label's own text, as a format, with the parameters.</summary>
 	public void loc(params System.Collections.Generic.KeyValuePair<string, string>[] _parameters) {
 		loc(text, _parameters);
 	}
 
+	/// <summary>Shows the text with each "{key}" replaced by its value.</summary>
 	public void loc(string _text, params System.Collections.Generic.KeyValuePair<string, string>[] _parameters) {
 		foreach (var parameter in _parameters)
 			_text = _text.Replace("{" + parameter.Key + "}", parameter.Value);

@@ -28,6 +28,7 @@ namespace Assets.Scripts.UI.ScreenManager
             { EScreenID.AssassinInventory, global::Assets.Scripts.Mission.Loading.Scenes.UIAssassinsInventory },
             { EScreenID.AssassinSkillWheel, global::Assets.Scripts.Mission.Loading.Scenes.UIAssassinsSkillWheel },
             { EScreenID.UIDecrytionScreen, global::Assets.Scripts.Mission.Loading.Scenes.UIDecryptionScreen },
+            { EScreenID.UIPopUp, "UIPopup" },
         };
 
         private EScreenID m_startUpScreen = EScreenID.Invalid;
@@ -194,6 +195,18 @@ namespace Assets.Scripts.UI.ScreenManager
                 PlayTween(_tween.InTween);
             }
 		}
+
+        /// <summary>The screen registered for this id, loaded from its prefab (not shown) when the scene holds none; else null.</summary>
+        public UIScreen GetOrCreateScreen(EScreenID _screenID)
+        {
+            UIScreen screen;
+            string prefabName;
+            if ((!m_screens.TryGetValue(_screenID, out screen) || screen == null) && m_sceneData != null && c_screenPrefabs.TryGetValue(_screenID, out prefabName))
+            {
+                CreateAndRegisterScreen(new Types.UIPath(c_screenPrefabFolder), prefabName, m_sceneData.transform);
+            }
+            return GetScreen(_screenID);
+        }
 
         /// <summary>The screen registered for this id, or null.</summary>
         public UIScreen GetScreen(EScreenID _screenID)

@@ -77,14 +77,16 @@ namespace Assets.Scripts.UI.ScreenManager
     {
         public static void ShowPopUpScreen(this UIScreenManager _manager, PopUpConfiguration _config)
         {
-            UIPopup popup = _manager.GetScreen(EScreenID.UIPopUp) as UIPopup ?? _manager.GetUIComponent<UIPopup>();
+            UIPopup popup = _manager.GetScreen(EScreenID.UIPopUp) as UIPopup ?? _manager.GetUIComponent<UIPopup>()
+                ?? _manager.GetOrCreateScreen(EScreenID.UIPopUp) as UIPopup;
             if (popup == null)
             {
                 Debug.LogError("ShowPopUpScreen: no popup screen registered");
                 return;
             }
-            popup.Configure(_config);
+            // note: shown first, so that the buttons it makes are active for their labels
             _manager.ShowPopup(popup, null);
+            popup.Configure(_config);
         }
 
         public static void ShowLoadingOverlay(this UIScreenManager _manager, LoadingOverlayConfiguration _config)
