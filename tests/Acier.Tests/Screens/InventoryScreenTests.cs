@@ -55,7 +55,6 @@ namespace Acier.Tests.Screens
 
                 Tap("BuySlotsButton");
                 Frames(2);
-
                 Tap("PopupButton");
                 Until(() => session.Profiles.UserProfile.Inventory.maxSize == 25);
                 Assert.Equal(50, session.Profiles.UserProfile.hardCurrency);

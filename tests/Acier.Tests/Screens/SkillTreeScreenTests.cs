@@ -1,7 +1,9 @@
+using System;
 using System.Linq;
 using AcierProtocol;
 using Assets.Scripts.UI.Database;
 using Assets.Scripts.UI.ScreenManager;
+using Assets.Scripts.UI.State.SkillWheel;
 using Xunit;
 using static Acier.Tests.Screens.MetaGameSession;
 
@@ -79,6 +81,26 @@ namespace Acier.Tests.Screens
                 Tap("SelectShadowblade");
                 Until(() => session.Assassin.extendedClassTypeId == Assassin.EClassTypeId.Shadowblade);
                 Assert.Equal("Shadowblade", Text("SecondTabClassName"));
+            }
+        }
+
+        [Fact]
+        public void TheSkillWheelEditedBecomesTheAssassinsOnTheServer()
+        {
+            using (MetaGameSession session = new MetaGameSession())
+            {
+                SkillWheel wheel = new SkillWheel();
+                wheel.Wheel[0].Type = Assassin.EClassTypeId.Berserker;
+                wheel.Wheel[0].Entries[1].tierId = 1;
+                SkillWheelManager.Singleton.UpdateSkillWheel(wheel, true);
+
+                IAsyncResult sent = null;
+                SkillWheelManager.Singleton.SynchronizeCurrentSkillwheel(_ar => sent = _ar);
+                Until(() => sent != null);
+
+                SkillWheelEntry entry = session.Assassin.skillWheel.entries.Single(_e => _e.position == 1);
+                Assert.Equal(1, entry.tierId);
+                Assert.Equal(Assassin.EClassTypeId.Berserker, entry.classType);
             }
         }
     }
