@@ -1,7 +1,9 @@
+using System;
 using System.Linq;
 using AcierProtocol;
 using Assets.Scripts.UI.Database;
 using Assets.Scripts.UI.ScreenManager;
+using Assets.Scripts.UI.State.SkillWheel;
 using Xunit;
 using static Acier.Tests.Screens.MetaGameSession;
 
@@ -53,6 +55,52 @@ namespace Acier.Tests.Screens
                 Assert.Equal(1, session.Assassin.baseClassskillTiers.skillTiers[0].skills.activeSkill.level);
                 Assert.Equal(hardCurrency - level.quickFinishCosts.resources[0].amount, session.Profiles.UserProfile.hardCurrency);
                 Assert.Equal("1", Text("T1ActiveLevel"));
+            }
+        }
+
+        [Fact]
+        public void AResetGivesThePointsBackAndASecondClassIsChosenOnce()
+        {
+            using (MetaGameSession session = new MetaGameSession())
+            {
+                Tap("SkillTreeButton");
+                Tap("T1Unlock");
+                Until(() => session.Assassin.baseClassskillTiers != null && session.Assassin.baseClassskillTiers.skillTiers.Count == 1);
+                Tap("T1Active");
+                Tap("TrainButton");
+                Until(() => session.Assassin.assassinSkillInTraining != null);
+                Tap("TrainButton");
+                Until(() => session.Assassin.assassinSkillInTraining == null);
+                Assert.Equal(0, session.Assassin.skillPoints);
+
+                Tap("ResetButton");
+                Until(() => session.Assassin.skillPoints == 1);
+                Assert.Equal(0, session.Assassin.baseClassskillTiers.skillTiers[0].skills.activeSkill.level);
+
+                Tap("SecondTab");
+                Tap("SelectShadowblade");
+                Until(() => session.Assassin.extendedClassTypeId == Assassin.EClassTypeId.Shadowblade);
+                Assert.Equal("Shadowblade", Text("SecondTabClassName"));
+            }
+        }
+
+        [Fact]
+        public void TheSkillWheelEditedBecomesTheAssassinsOnTheServer()
+        {
+            using (MetaGameSession session = new MetaGameSession())
+            {
+                SkillWheel wheel = new SkillWheel();
+                wheel.Wheel[0].Type = Assassin.EClassTypeId.Berserker;
+                wheel.Wheel[0].Entries[1].tierId = 1;
+                SkillWheelManager.Singleton.UpdateSkillWheel(wheel, true);
+
+                IAsyncResult sent = null;
+                SkillWheelManager.Singleton.SynchronizeCurrentSkillwheel(_ar => sent = _ar);
+                Until(() => sent != null);
+
+                SkillWheelEntry entry = session.Assassin.skillWheel.entries.Single(_e => _e.position == 1);
+                Assert.Equal(1, entry.tierId);
+                Assert.Equal(Assassin.EClassTypeId.Berserker, entry.classType);
             }
         }
     }
