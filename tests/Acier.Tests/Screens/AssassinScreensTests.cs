@@ -3,6 +3,7 @@ using System.IO;
 using AcierProtocol;
 using Acier.Tests.Web;
 using Assets.Scripts.UI.ScreenManager;
+using Assets.Scripts.UI.Screens.Popup;
 using Assets.Scripts.UI.State;
 using Assets.Scripts.UI.State.ProfileManager;
 using UnityEngine;
@@ -84,6 +85,11 @@ namespace Acier.Tests.Screens
             }
             Assert.Empty(ProfileManager.Instance.UserProfile.assassins.assassins);
             Assert.Equal(EScreenID.AssassinCreation, UIScreenManager.Instance.CurrentScreen.ID);
+            Assert.IsType<UIPopup>(UIScreenManager.Instance.CurrentPopup);
+            Assert.Equal("Invalid name", GameObject.Find("PopupHeader").GetComponent<UILabel>().text);
+            UICamera.Click(GameObject.Find("PopupButton"));
+            PlayerLoop.RunFrame();
+            Assert.Null(UIScreenManager.Instance.CurrentPopup);
 
             // the create button works again: a name is sent
             NameAndCreate("Mario", 1);
