@@ -39,6 +39,9 @@ public class EraSelectionData : MonoBehaviour {
     /// <summary>The button of the era tab that is active now.</summary>
     public UIButton ActiveButton { get; private set; }
 
+    public EraSelectionData() {
+    }
+
     /// <summary>The era data of the screen under the given object (its own, or a new one on it).</summary>
     public EraSelectionData(GameObject _host)
     {
@@ -48,23 +51,71 @@ public class EraSelectionData : MonoBehaviour {
 	#region Awake
 
 	void Awake () {
+        m_navigation = GetComponent<EraSelectionNavigation>();
+        Assets.Scripts.UI.ScreenManager.UIScreen screen = GetComponent<Assets.Scripts.UI.ScreenManager.UIScreen>();
+        if (screen != null)
+            screen.OnActivate += OnScreenEnter;
 	}
 
 	void Start() {
 	}
 
     void OnDestroy() {
+        Assets.Scripts.UI.ScreenManager.UIScreen screen = GetComponent<Assets.Scripts.UI.ScreenManager.UIScreen>();
+        if (screen != null)
+            screen.OnActivate -= OnScreenEnter;
 	}
 
+    /// <summary>Shows a tab for each era the mission list has missions in.</summary>
     void OnScreenEnter() {
+        GetData();
+        CreateElements();
 	}
 
     #region Methods
     
     void GetData() {
+        m_dataPackageList.Clear();
+        Startup startup = FindObjectOfType<Startup>();
+        if (startup == null || startup.Missions == null)
+            return;
+        foreach (FensaZa.Provider.MissionList.MissionDescExt mission in startup.Missions.Entries) {
+            if (mission.Hidden || m_dataPackageList.Exists(_p => _p.era == mission.Age))
+                continue;
+            m_dataPackageList.Add(new EraDataPackage {
+                era = mission.Age,
+                location = mission.Region,
+                placeInList = m_dataPackageList.Count,
+                selectedOnStartup = m_dataPackageList.Count == 0
+            });
+        }
 	}
 
+    /// <summary>One tab per era, from the tab prefab, its button selecting the era.</summary>
     void CreateElements() {
+        foreach (Assets.Scripts.UI.EraSelectionTab tab in m_tabList) {
+            if (tab != null)
+                Destroy(tab.gameObject);
+        }
+        m_tabList.Clear();
+        foreach (EraDataPackage package in m_dataPackageList) {
+            Assets.Scripts.UI.EraSelectionTab tab = NGUITools.AddChild(m_tabContainer.gameObject, EraSelectionTabPrefab.gameObject).GetComponent<Assets.Scripts.UI.EraSelectionTab>();
+            tab.gameObject.SetActive(true);
+            tab.name = "EraTab_" + package.era;
+            tab.selectedOnStartUp = package.selectedOnStartup;
+            tab.MissionStartButtonParent.GetComponent<Assets.Scripts.UI.State.MissionSelection.UIEraSelector>().Era = package.era;
+            tab.MissionStartButtonParent.name = "Era_" + package.era;
+            if (tab.Header != null)
+                tab.Header.text = package.era.ToString();
+            m_tabList.Add(tab);
+            if (m_navigation != null)
+                m_navigation.RegisterTab(tab);
+        }
+        m_tabContainer.Reposition();
+        if (OnPrepareEraTabs != null)
+            OnPrepareEraTabs(m_tabList);
+        if (OnEraTabsCreated != null)
+            OnEraTabsCreated(m_tabList);
 	}
 	#endregion
 
