@@ -44,7 +44,13 @@ namespace Assets.Scripts.Mission
             {
                 player.transform.SetParent(_loader.Root.transform, true);
             }
+            // the player's prefab: its animator, navigation agent and animation controller
+            player.AddComponent<Animator>();
+            player.AddComponent<NavMeshAgent>();
+            player.AddComponent<Assets.Scripts.Animation.AnimationController>();
+            LevelDesignMission.ActivePlayer = player.AddComponent<LevelDesignActor>();
             LogicMain.InitPlayer(player);
+            player.GetComponent<Assets.Scripts.Animation.AnimationController>().Owner = LogicMain.PlayerEntity;
             LogicMain.OnMissionLoaded();
 
             if (_loader.Root != null)
@@ -71,6 +77,18 @@ namespace Assets.Scripts.Mission
             if (_loader.Root != null)
             {
                 _loader.Root.AddComponent<LogicMainDriver>();
+
+                // the mission scene's camera, behind and above the player, and the input handler that reads the touches
+                if (UnityEngine.Camera.main == null)
+                {
+                    GameObject camera = new GameObject("MissionCamera");
+                    camera.tag = "MainCamera";
+                    camera.AddComponent<UnityEngine.Camera>();
+                    camera.transform.position = player.transform.position + new Vector3(0.0f, 12.0f, -10.0f);
+                    camera.transform.LookAt(player.transform.position);
+                    camera.transform.SetParent(_loader.Root.transform, true);
+                }
+                _loader.Root.AddComponent<AcierInputHandler>().OnMissionLoaded();
             }
         }
 
@@ -87,6 +105,7 @@ namespace Assets.Scripts.Mission
         /// </summary>
         partial void OnLogicMissionUnloaded()
         {
+            LevelDesignMission.ActivePlayer = null;
             if (LogicMain.IsRunning)
             {
                 LogicMain.OnMissionUnloaded();

@@ -101,9 +101,21 @@ namespace Assets.Scripts.Animation
 
         private void Update()
         {
+            if (m_taskManager != null)
+            {
+                m_taskManager.OnUpdate();
+            }
             if (m_stateMachine != null)
             {
                 m_stateMachine.Update();
+            }
+        }
+
+        private void OnDestroy()
+        {
+            if (m_taskManager != null)
+            {
+                m_taskManager.Detach();
             }
         }
     }

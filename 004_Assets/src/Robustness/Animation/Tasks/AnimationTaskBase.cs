@@ -11,7 +11,7 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
 {
     private readonly int m_ID;
     private AnimationController m_AnimationController;
-    private List<AnimationStateBase> m_States;
+    private List<AnimationStateBase> m_States = new List<AnimationStateBase>();
     private int m_CurrentStateIndex;
     private bool m_TaskStarted;
     private bool m_IsFinished;

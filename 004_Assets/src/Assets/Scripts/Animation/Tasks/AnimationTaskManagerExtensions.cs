@@ -33,32 +33,74 @@ namespace Assets.Scripts.Animation.Tasks
 		{
 		}
 
+		/// <summary>
+		/// The player follows the path of the move event (at its speed factor, turning to its facing direction at the
+		/// end if it has one).
+		/// </summary>
 		public static void CreateAnimationTaskPlayerMoveTo(this AnimationTaskManager _animationTaskManager,
 			Messenger.MoveToEvent _eventMoveTo)
 		{
+			if (_eventMoveTo.EnableFacing)
+			{
+				_animationTaskManager.CreateAnimationTaskPlayerMoveTo(_eventMoveTo.Path, _eventMoveTo.SpeedFactor, true,
+					EStartIdleAnimAfterTaskPolicy.Yes, float.MaxValue, true, _eventMoveTo.FacingDirection);
+			}
+			else
+			{
+				_animationTaskManager.CreateAnimationTaskPlayerMoveTo(_eventMoveTo.Path, _eventMoveTo.SpeedFactor);
+			}
 		}
 
 		public static void CreateAnimationTaskPlayerMoveTo(this AnimationTaskManager _animationTaskManager,
 			NavMeshPath _path, float _speedFactor)
 		{
+			_animationTaskManager.CreateAnimationTaskPlayerMoveTo(_path, _speedFactor, true);
 		}
 
 		public static void CreateAnimationTaskPlayerMoveTo(this AnimationTaskManager _animationTaskManager,
 			NavMeshPath _path, float _speedFactor, bool _resetAgentOnCancel)
 		{
+			_animationTaskManager.CreateAnimationTaskPlayerMoveTo(_path, _speedFactor, _resetAgentOnCancel,
+				EStartIdleAnimAfterTaskPolicy.Yes, float.MaxValue, false, Vector3.zero);
 		}
 
+		/// <summary>
+		/// The speed factor scales the player's run speed (a factor of 0 or less runs at it).
+		/// </summary>
 		public static void CreateAnimationTaskPlayerMoveTo(this AnimationTaskManager _animationTaskManager,
 			NavMeshPath _path, float _speedFactor, bool _resetAgentOnCancel,
 			EStartIdleAnimAfterTaskPolicy _startIdleWhenFinishedPolicy, float _stoppingDistanceSq, bool _enableFacing,
 			Vector3 _facingDirection)
 		{
+			float speed = MovementSpeedUtil.MovementSpeedToFloat(EMovementSpeed.Run) * (_speedFactor > 0f ? _speedFactor : 1f);
+			_animationTaskManager.CreateAnimationTaskPlayerMoveTo(_path, _resetAgentOnCancel, _startIdleWhenFinishedPolicy,
+				_stoppingDistanceSq, _enableFacing, _facingDirection, speed);
 		}
 
+		/// <summary>
+		/// A running move task of the player takes the new path; else a new one starts.
+		/// </summary>
 		public static void CreateAnimationTaskPlayerMoveTo(this AnimationTaskManager _animationTaskManager,
 			NavMeshPath _path, bool _resetAgentOnCancel, EStartIdleAnimAfterTaskPolicy _startIdleWhenFinishedPolicy,
 			float _stoppingDistanceSq, bool _enableFacing, Vector3 _facingDirection, float _speed)
 		{
+			AnimationTaskPlayerMoveTo running = _animationTaskManager.CurrentTask(AnimationTaskManager.ELayer.Base) as AnimationTaskPlayerMoveTo;
+			if (running != null && !running.IsFinished)
+			{
+				running.OnUpdateTarget(_path, _speed, _enableFacing, _facingDirection, _resetAgentOnCancel,
+					_startIdleWhenFinishedPolicy, _stoppingDistanceSq);
+				return;
+			}
+			AnimationTaskPlayerMoveTo.Parameters parameters = new AnimationTaskPlayerMoveTo.Parameters();
+			parameters.AnimationController = _animationTaskManager.AnimationController;
+			parameters.Path = _path;
+			parameters.Speed = _speed;
+			parameters.ResetAgentOnCancel = _resetAgentOnCancel;
+			parameters.StartIdleWhenFinishedPolicy = _startIdleWhenFinishedPolicy;
+			parameters.StoppingDistanceSq = _stoppingDistanceSq;
+			parameters.EnableFacing = _enableFacing;
+			parameters.FacingDirection = _facingDirection;
+			_animationTaskManager.AddAnimationTask(new AnimationTaskPlayerMoveTo(parameters));
 		}
 
 		public static void CreateAnimationTaskIdleForcePlay(this AnimationTaskManager _animationTaskManager)

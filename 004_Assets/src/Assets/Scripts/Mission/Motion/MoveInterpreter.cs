@@ -88,6 +88,7 @@ namespace SolraDor.Acier
                 m_justEnabled = value && !m_enabled;
                 m_enabled = value;
                 base.InputEnabled = value;
+                m_touchInterpreter.InputEnabled = value;
             }
         }
 
@@ -97,8 +98,14 @@ namespace SolraDor.Acier
         {
         }
 
+        /// <summary>
+        /// The touch and the gamepad interpreters read the player's input.
+        /// </summary>
         public override void OnUpdate()
         {
+            m_touchInterpreter.OnUpdate();
+            m_padInterpreter.Update();
+            m_justEnabled = false;
         }
 
     }

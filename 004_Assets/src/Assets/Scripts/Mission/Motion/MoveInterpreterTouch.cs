@@ -81,7 +81,74 @@ namespace SolraDor.Acier
                     m_hightlightedObject = null;
                 }
                 m_inputEnabled = value;
+                if (value != m_listening)
+                {
+                    m_listening = value;
+                    if (value)
+                    {
+                        SolraDor.Messenger.Messenger.Instance.AddListener<TapEvent>(OnTap);
+                    }
+                    else
+                    {
+                        SolraDor.Messenger.Messenger.Instance.RemoveListener<TapEvent>(OnTap);
+                    }
+                }
             }
+        }
+
+        /// <summary> Whether the interpreter listens to the taps. </summary>
+        private bool m_listening;
+
+        /// <summary>
+        /// A tap of the first finger on the game world: the player's character runs to the ground point under it
+        /// (the terrain it hits, else the ground plane the character stands on), along a path of the nav mesh.
+        /// </summary>
+        private void OnTap(TapEvent _event)
+        {
+            if (!m_inputEnabled || !m_moveInterpreter.Enabled || _event.FingerId != EFingerId.First)
+            {
+                return;
+            }
+            Camera camera = MissionLogic.Instance.CurrentCamera;
+            GameObject player = LogicMain.Player;
+            if (camera == null || player == null)
+            {
+                return;
+            }
+
+            Ray ray = camera.ScreenPointToRay(_event.ScreenPosition);
+            Vector3 groundPoint;
+            if (Physics.Raycast(ray, out m_raycastHit, m_tapMaxDistance, LayerConfig.CreateLayerMask(PhysicsLayer.TERRAIN)))
+            {
+                groundPoint = m_raycastHit.point;
+            }
+            else
+            {
+                Plane ground = new Plane(Vector3.up, player.transform.position);
+                float distance;
+                if (!ground.Raycast(ray, out distance) || distance > m_tapMaxDistance)
+                {
+                    return;
+                }
+                groundPoint = ray.GetPoint(distance);
+            }
+
+            NavMeshHit navMeshHit;
+            if (NavMesh.SamplePosition(groundPoint, out navMeshHit, m_tapDownRaycastTolerance, NavMesh.AllAreas))
+            {
+                groundPoint = navMeshHit.position;
+            }
+
+            if (m_Path == null)
+            {
+                m_Path = new NavMeshPath();
+            }
+            if (!NavMesh.CalculatePath(player.transform.position, groundPoint, NavMesh.AllAreas, m_Path))
+            {
+                return;
+            }
+            AbortOtherInteractions(EInteractionType.Move);
+            BroadcastPath(m_Path);
         }
 
         private static Comparison<RaycastHit> s_raycastDistanceComparer = new Comparison<RaycastHit>((a, b) => a.distance.CompareTo(b.distance));

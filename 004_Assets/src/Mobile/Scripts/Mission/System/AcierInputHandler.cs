@@ -114,6 +114,12 @@ public class AcierInputHandler : InputHandler
         RegisterInterpreter(InteractWithObjectInterpreter);
         RegisterInterpreter(CombatInterpreter);
         RegisterInterpreter(ParcourInterpreter);
+
+        // the mission is there: the interpreters take the player's input
+        for (int i = 0; i < m_interpreters.Count; ++i)
+        {
+            m_interpreters[i].InputEnabled = true;
+        }
     }
 
     public void OnMissionUnload()
@@ -178,6 +184,19 @@ public class AcierInputHandler : InputHandler
     {
     }
 
+    /// <summary>
+    /// The mission goes with the handler: its interpreters stop listening.
+    /// </summary>
+    private void OnDestroy()
+    {
+        OnMissionUnload();
+        OnMissionUnloaded();
+        if (ms_instance == this)
+        {
+            ms_instance = null;
+        }
+    }
+
     public void DisableInput( )
     {
         if (m_interpreters == null)
@@ -198,6 +217,8 @@ public class AcierInputHandler : InputHandler
             return;
         }
 
+        UpdateTouches();
+
         for (int i = 0; i < m_interpreters.Count; ++i)
         {
             if (m_interpreters[i].InputEnabled)
@@ -207,12 +228,42 @@ public class AcierInputHandler : InputHandler
         }
     }
 
+    /// <summary>
+    /// Reads the fingers on the screen and turns them into touch and tap events.
+    /// </summary>
     void UpdateTouches()
     {
+        UpdateMobileTouches();
+        ProcessTouchEvents();
     }
 
+    /// <summary>
+    /// Copies the device's touches of this frame into the handler's two tracked fingers.
+    /// </summary>
     private void UpdateMobileTouches()
     {
+        Touch[] touches = Input.touches;
+        FingerCount = touches.Length;
+        for (int i = 0; i < touches.Length; ++i)
+        {
+            Touch touch = touches[i];
+            if (touch.fingerId < 0 || touch.fingerId >= m_touches.Length)
+            {
+                continue;
+            }
+            TouchInternal internalTouch = m_touches[touch.fingerId];
+            internalTouch.fingerId = touch.fingerId;
+            internalTouch.phase = touch.phase;
+            internalTouch.position = touch.position;
+            internalTouch.changed = true;
+            if (touch.phase == TouchPhase.Began)
+            {
+                internalTouch.startTime = Time.time;
+                internalTouch.startPosition = touch.position;
+                internalTouch.state = TouchInternal.ETouchState.Touch;
+                internalTouch.isOnUi = false;
+            }
+        }
     }
 
     Camera m_camera = null;
@@ -223,7 +274,11 @@ public class AcierInputHandler : InputHandler
 
     void CancelAllTouches()
     {
-        
+        for (int i = 0; i < m_touches.Length; ++i)
+        {
+            m_touches[i].state = TouchInternal.ETouchState.None;
+            m_touches[i].changed = false;
+        }
     }
 
     void ReleaseStandaloneTouch(int _button)
@@ -263,6 +318,13 @@ public class AcierInputHandler : InputHandler
         public float startTime;
         public bool isOnUi;
 
+        /// <summary> Where the finger is, and where it went down (screen pixels). </summary>
+        public Vector2 position;
+        public Vector2 startPosition;
+
+        /// <summary> Whether the finger changed this frame and waits to be processed. </summary>
+        public bool changed;
+
         private TouchPhase m_phase;
         private ETouchState m_state;
 
@@ -281,6 +343,16 @@ public class AcierInputHandler : InputHandler
                 m_state = value;
             }
         }
+
+        public TouchPhase Phase
+        {
+            get { return m_phase; }
+        }
+
+        public ETouchState State
+        {
+            get { return m_state; }
+        }
     }
 
     private SolraDor.Acier.MoveInterpreter m_moveInterpreter;
@@ -292,14 +364,67 @@ public class AcierInputHandler : InputHandler
     private CombatInterpreter m_combatInterpreter;
     private ParcourInterpreter m_ParcourInterpreter;
 
+    /// <summary>
+    /// Hands each finger that changed this frame to the game (or the UI it is on).
+    /// </summary>
     void ProcessTouchEvents()
     {
+        if (CancelTouchAtNextProcessTouchEvent)
+        {
+            CancelTouchAtNextProcessTouchEvent = false;
+            CancelAllTouches();
+            return;
+        }
+
+        for (int i = 0; i < m_touches.Length; ++i)
+        {
+            TouchInternal touch = m_touches[i];
+            if (!touch.changed)
+            {
+                continue;
+            }
+            touch.changed = false;
+            if (touch.isOnUi)
+            {
+                HandleTouchUi(touch, (EFingerId)i);
+            }
+            else
+            {
+                HandleTouchGame(touch, (EFingerId)i);
+            }
+        }
     }
 
+    /// <summary>
+    /// A finger on the game world: the touch starts and ends; a short one that did not drag is a tap.
+    /// </summary>
     void HandleTouchGame(TouchInternal touch, EFingerId fingerId)
     {
-
-     
+        switch (touch.Phase)
+        {
+            case TouchPhase.Began:
+                DispatchTouch(new TouchEvent(InputEvent.InputPhase.Started, touch.position, fingerId));
+                break;
+            case TouchPhase.Moved:
+            case TouchPhase.Stationary:
+                DispatchTouch(new TouchEvent(InputEvent.InputPhase.Updated, touch.position, fingerId));
+                break;
+            case TouchPhase.Ended:
+                DispatchTouch(new TouchEvent(InputEvent.InputPhase.Ended, touch.position, fingerId));
+                if (touch.State == TouchInternal.ETouchState.Touch
+                    && (TapMaxDuration <= 0f || Time.time - touch.startTime <= TapMaxDuration))
+                {
+                    Vector2 normalized = new Vector2(touch.position.x / Screen.width, touch.position.y / Screen.height);
+                    DispatchTap(new TapEvent(normalized, touch.position, touch.position, fingerId));
+                    m_lastTapTime = Time.time;
+                }
+                touch.state = TouchInternal.ETouchState.None;
+                break;
+            case TouchPhase.Canceled:
+                DispatchTouch(new TouchEvent(InputEvent.InputPhase.Ended, touch.position, fingerId));
+                touch.state = TouchInternal.ETouchState.None;
+                break;
+        }
     }
 
     void HandleTouchUi(TouchInternal touch, EFingerId fingerId)

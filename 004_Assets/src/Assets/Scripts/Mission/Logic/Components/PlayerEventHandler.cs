@@ -11,6 +11,14 @@ namespace Assets.Scripts.Mission.Logic.Components
     {
         private readonly Motion.TargetApproacher m_TargetApproacher;
 
+        /// <summary> The player whose character the events move. </summary>
+        private readonly Entities.PlayerCharacter m_player;
+
+        public PlayerEventHandler(Entities.PlayerCharacter _player)
+        {
+            m_player = _player;
+        }
+
         public bool OnAnimatorEvent(AnimatorEvent _event)
         {
             return false;
@@ -19,10 +27,14 @@ namespace Assets.Scripts.Mission.Logic.Components
         public override void OnRegistered()
         {
             base.OnRegistered();
+            Messenger.Instance.AddListener<IntentPlayerFollowPath>(OnFollowPath);
+            Messenger.Instance.AddListener<MoveToEvent>(OnMoveTo);
         }
 
         public override void OnUnregistered()
         {
+            Messenger.Instance.RemoveListener<IntentPlayerFollowPath>(OnFollowPath);
+            Messenger.Instance.RemoveListener<MoveToEvent>(OnMoveTo);
             base.OnUnregistered();
         }
 
@@ -74,8 +86,28 @@ namespace Assets.Scripts.Mission.Logic.Components
         {
         }
 
+        /// <summary>
+        /// The player taps the ground: the character is sent along the path.
+        /// </summary>
+        private void OnFollowPath(IntentPlayerFollowPath _intent)
+        {
+            MoveToEvent moveTo = _intent.EnableFacing
+                ? new MoveToEvent(_intent.Path, _intent.FacingDirection, MoveToEvent.InputType.GroundTap)
+                : new MoveToEvent(_intent.Path, MoveToEvent.InputType.GroundTap);
+            Messenger.Instance.Broadcast(moveTo);
+        }
+
+        /// <summary>
+        /// The player's character follows the path of the move: its move task starts or takes the new path.
+        /// </summary>
         private void OnMoveTo(MoveToEvent _event)
         {
+            global::Assets.Scripts.Animation.AnimationController animator = m_player != null ? m_player.GameAnimator : null;
+            if (animator == null || _event.Path == null)
+            {
+                return;
+            }
+            global::Assets.Scripts.Animation.Tasks.AnimationTaskManagerExtensions.CreateAnimationTaskPlayerMoveTo(animator.AnimationTasks(AnimationTaskManager.ELayer.Base), _event);
         }
 
         private void AssassinApproachingTargetOnStateChanged(Logic.StateMachines.IStateMachine _stateMachine, Logic.StateMachines.EStateType _from, Logic.StateMachines.EStateType _to)

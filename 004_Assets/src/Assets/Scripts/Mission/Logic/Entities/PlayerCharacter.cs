@@ -14,6 +14,7 @@ namespace Assets.Scripts.Mission.Logic.Entities
         {
             PlayerCharacterStateMachines = new PlayerCharacterStateMachines();
             SetStateMachines(PlayerCharacterStateMachines);
+            PlayerEventHandler = new PlayerEventHandler(this);
         }
 
         public PlayerEventHandler PlayerEventHandler { private set; get; }
