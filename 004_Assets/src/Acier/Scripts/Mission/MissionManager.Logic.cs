@@ -68,6 +68,10 @@ namespace Assets.Scripts.Mission
                 {
                     staticObjectSpawn.Spawn();
                 }
+                foreach (Assets.Scripts.Mission.Utilities.MissionNpcFormation formation in _loader.Root.GetComponentsInChildren<Assets.Scripts.Mission.Utilities.MissionNpcFormation>(true))
+                {
+                    formation.Spawn();
+                }
                 if (EntityManager.Instance != null)
                 {
                     EntityManager.Instance.FinalizeEntities();

@@ -17,6 +17,8 @@ namespace Assets.Scripts.Mission.Definitions
 	public class PatrolData : Singleton<PatrolData>
 	{
 		private readonly PatrolDefinition[] m_Definitions;
+		private readonly BBDictionary<GameID, PatrolDefinition> m_DefinitionsByGameID = new BBDictionary<GameID, PatrolDefinition>();
+		private readonly BBDictionary<string, PatrolDefinition> m_DefinitionsByName = new BBDictionary<string, PatrolDefinition>();
 
 		#region Nested classes
 		[Database("PatrolDefinition")]
@@ -95,12 +97,66 @@ namespace Assets.Scripts.Mission.Definitions
 		}
 		#endregion Nested classes
 
+		/// <summary>
+		/// Takes the patrol definitions of the game database.
+		/// </summary>
 		public PatrolData()
 		{
+			m_Definitions = GameDB.Instance != null ? GameDB.Instance.GetDefs<PatrolDefinition>().ToArray() : new PatrolDefinition[0];
+			foreach (PatrolDefinition definition in m_Definitions)
+			{
+				AddDefinition(definition);
+			}
+		}
+
+		/// <summary>
+		/// The patrol definition of the game id: the one added already, else the game database's; null when there is none.
+		/// </summary>
+		public IPatrolDefinition GetDefinition(GameID _gameID)
+		{
+			PatrolDefinition definition;
+			if (m_DefinitionsByGameID.TryGetValue(_gameID, out definition))
+			{
+				return definition;
+			}
+			definition = GameDB.Instance != null ? GameDB.Instance.GetDef<PatrolDefinition>(_gameID) : null;
+			if (definition != null)
+			{
+				AddDefinition(definition);
+			}
+			return definition;
+		}
+
+		/// <summary>
+		/// The patrol definition of the name (a mission's patrol node is named after it): the one added already, else
+		/// the game database's; null when there is none.
+		/// </summary>
+		public IPatrolDefinition GetDefinitionByName(string _name)
+		{
+			if (_name == null)
+			{
+				return null;
+			}
+			PatrolDefinition definition;
+			if (m_DefinitionsByName.TryGetValue(_name, out definition))
+			{
+				return definition;
+			}
+			definition = GameDB.Instance != null ? GameDB.Instance.GetDefs<PatrolDefinition>().Find(_definition => _definition.Name == _name) : null;
+			if (definition != null)
+			{
+				AddDefinition(definition);
+			}
+			return definition;
 		}
 
 		private void AddDefinition(PatrolDefinition _definition)
 		{
+			m_DefinitionsByGameID[_definition.GameID] = _definition;
+			if (!string.IsNullOrEmpty(_definition.Name))
+			{
+				m_DefinitionsByName[_definition.Name] = _definition;
+			}
 		}
 	}
 }

@@ -248,20 +248,105 @@ namespace Assets.Scripts.Mission.Logic.Components
             }
         }
 
+        /// <summary>
+        /// The patrol of a formation of the mission: it walks the route of the waypoints under the formation, in the
+        /// formation's iteration type and direction, from its first waypoint on.
+        /// </summary>
+        public void Initialize(MissionNpcFormation _formation)
+        {
+            MissionData = _formation;
+            MissionNpcFormationData data = _formation.Data;
+            m_formationIterationType = data != null ? data.IterationType : EFormationIterationType.BackAndForth;
+            m_currentDirection = data != null && data.IterationDirection == EFormationIterationDirection.Down ? -1 : 1;
+            ReloadMainRoute();
+            WarpPatrolAndMembers();
+            PatrolManager.Register(this);
+        }
+
         public void TriggerReloadMainRoute(EFormationIterationType _newIterationType, ERouteIterationStart _newRouteIterationStart)
         {
+            m_formationIterationType = _newIterationType;
+            m_reloadIterationStart = _newRouteIterationStart;
+            m_triggerReloadRoute = true;
         }
 
         public void TriggerReloadMainRoute()
         {
+            m_triggerReloadRoute = true;
         }
 
         public override void OnRegistered()
         {
+            PatrolManager.Register(this);
         }
 
+        /// <summary>
+        /// The patrol walks to its current waypoint; there it stands for the waypoint's idle time, then heads for the
+        /// next one of its route.
+        /// </summary>
         public override void DoTurnUpdate(int _deltaTurns)
         {
+            if (m_triggerReloadRoute)
+            {
+                m_triggerReloadRoute = false;
+                ReloadMainRoute();
+                if (m_reloadIterationStart == ERouteIterationStart.Nearest)
+                {
+                    SetNearestWaypointAsTarget(0);
+                }
+            }
+            if (m_currentRoute == null || m_currentRoute.Count == 0)
+            {
+                return;
+            }
+            float deltaTime = _deltaTurns * LogicMain.TurnDuration;
+            CurrentFrameState = NextState;
+            if (m_idles)
+            {
+                m_idleTimeLeft -= deltaTime;
+                if (m_idleTimeLeft > 0.0f)
+                {
+                    return;
+                }
+                m_idles = false;
+                EvaluateCurrentWaypoint();
+            }
+
+            Vector3 target = CurrentWaypoint;
+            Vector3 toTarget = target - Position;
+            float step = m_speed * deltaTime;
+            if (toTarget.magnitude <= step)
+            {
+                Position = target;
+                Waypoint waypoint = m_currentRoute[m_currentWaypointIndex];
+                Rotation = waypoint.Data != null && waypoint.Data.RotationType == ERotationAtWaypoint.RotationOfWaypoint ? waypoint.Rotation : Rotation;
+                m_idleTimeLeft = waypoint.Data != null ? waypoint.Data.IdleTime : 0.0f;
+                m_idles = true;
+                NextState = State.Standing;
+            }
+            else
+            {
+                Position += toTarget.normalized * step;
+                Rotation = Quaternion.LookRotation(new Vector3(toTarget.x, 0.0f, toTarget.z));
+                NextState = State.Walking;
+            }
+            if (Transform != null)
+            {
+                Transform.position = Position;
+                Transform.rotation = Rotation;
+            }
+        }
+
+        /// <summary> The seconds the patrol still stands at its waypoint. </summary>
+        private float m_idleTimeLeft;
+
+        /// <summary> How fast the patrol walks its route (metres per second). </summary>
+        private float m_speed = MovementSpeedUtil.MovementSpeedToFloat(EMovementSpeed.Walk);
+
+        /// <summary> The index of the waypoint the patrol is at or heads to. </summary>
+        public int CurrentWaypointIndexOnRoute
+        {
+            get { return m_currentWaypointIndex; }
         }
 
         public void StartSidetrack(Vector3 _target, bool _sidetrackApproachMovingTarget, bool _hidingEntityShouldExit = true, int _timeout = -1, bool _warpTarget = false)
@@ -285,27 +370,81 @@ namespace Assets.Scripts.Mission.Logic.Components
         /// </summary>
         private void WarpPatrolAndMembers()
         {
+            Position = CurrentWaypoint;
+            if (Transform != null)
+            {
+                Transform.position = Position;
+            }
         }
 
+        /// <summary>
+        /// The main route is the waypoints under the formation, in their order.
+        /// </summary>
         private void ReloadMainRoute()
         {
-
+            m_mainRoute.Clear();
+            if (m_missionData != null)
+            {
+                foreach (MissionWaypoint waypoint in m_missionData.GetComponentsInChildren<MissionWaypoint>(true))
+                {
+                    m_mainRoute.Add(waypoint.Data != null ? new Waypoint(waypoint) : new Waypoint(waypoint.transform.position, waypoint.transform.rotation));
+                }
+            }
+            m_currentRoute = m_mainRoute;
+            m_currentWaypointIndex = Mathf.Clamp(m_currentWaypointIndex, 0, Mathf.Max(0, m_mainRoute.Count - 1));
         }
 
+        /// <summary>
+        /// The patrol has stood at its waypoint: it heads for the next one, as its iteration type walks the route.
+        /// </summary>
         private void EvaluateCurrentWaypoint()
         {
+            m_lastWaypointIndex = m_currentWaypointIndex;
+            if (m_formationIterationType == EFormationIterationType.BackAndForth)
+            {
+                UpdateBackAndForth();
+            }
+            else
+            {
+                UpdateCirceling();
+            }
         }
 
         private void SetNearestWaypointAsTarget(int _startIndex)
         {
+            float nearest = float.MaxValue;
+            for (int i = _startIndex; i < m_currentRoute.Count; ++i)
+            {
+                float distance = (m_currentRoute[i].Position - Position).sqrMagnitude;
+                if (distance < nearest)
+                {
+                    nearest = distance;
+                    m_currentWaypointIndex = i;
+                }
+            }
         }
 
+        /// <summary> Up the route to its end, then back down to its start, and so on. </summary>
         private void UpdateBackAndForth()
         {
+            if (m_currentRoute.Count < 2)
+            {
+                return;
+            }
+            int next = m_currentWaypointIndex + m_currentDirection;
+            if (next < 0 || next >= m_currentRoute.Count)
+            {
+                m_currentDirection = -m_currentDirection;
+                next = m_currentWaypointIndex + m_currentDirection;
+            }
+            m_currentWaypointIndex = next;
         }
 
+        /// <summary> Round the route: after its last waypoint comes its first. </summary>
         private void UpdateCirceling()
         {
+            int count = m_currentRoute.Count;
+            m_currentWaypointIndex = ((m_currentWaypointIndex + m_currentDirection) % count + count) % count;
         }
 
         private void CalcNumberTurnsBetweenUpdates(bool _idles, bool _hasAttachedMembers)

@@ -239,6 +239,34 @@ namespace Database
 			return m_subDBs.GetDefault(_type);
 		}
 
+		/// <summary> The entries that are a <typeparamref name="T"/>, of the whole database </summary>
+		public System.Collections.Generic.List<T> GetDefs<T>() where T : class
+		{
+			System.Collections.Generic.List<T> defs = new System.Collections.Generic.List<T>();
+			if (m_dictionary != null)
+			{
+				foreach (DBEntry entry in m_dictionary.Values)
+				{
+					if (entry is T)
+					{
+						defs.Add(entry as T);
+					}
+				}
+				return defs;
+			}
+			foreach (SubDB subDB in m_subDBs.Values)
+			{
+				foreach (DBEntry entry in subDB.m_data.Values)
+				{
+					if (entry is T)
+					{
+						defs.Add(entry as T);
+					}
+				}
+			}
+			return defs;
+		}
+
 		public void Dump()
 		{
 		}
