@@ -29,6 +29,7 @@ namespace Acier.Tests.Motion
         {
             PlayerLoop.Reset();
             PlayerLoop.RethrowExceptions = true;
+            Resources.RootPath = ResourcesDir();
             new GameDB(Path.Combine(ResourcesDir(), "Database") + Path.DirectorySeparatorChar, AssetBundleInfo.EQuality.High);
             MissionManager.Instance.PrepareMissionLoad(false);
             SceneLoader.Instance.PrepareScene(File.ReadAllText(Path.Combine(ResourcesDir(), "Missions", "santacroce_0001.xml")), false);

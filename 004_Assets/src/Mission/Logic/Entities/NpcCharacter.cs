@@ -14,6 +14,11 @@ namespace Assets.Scripts.Mission.Logic.Entities
         private readonly NavAgentSurrogate m_navAgentSurrogate;
         private readonly SelectionCollider m_selectionCollider;
 
+        protected NpcCharacter()
+        {
+            m_characterAi = new CharacterAi(this);
+        }
+
         public CharacterAi CharacterAi
         {
             get { return m_characterAi; }

@@ -25,12 +25,32 @@ namespace Assets.Scripts.Animation.Tasks
 		public static void CreateAnimationTaskMoveTo(this AnimationTaskManager _animationTaskManager, NavMeshPath _path,
 			float _speed)
 		{
+			_animationTaskManager.CreateAnimationTaskMoveTo(_path, _speed, true, EStartIdleAnimAfterTaskPolicy.Yes);
 		}
 
+		/// <summary>
+		/// A character (an NPC) follows the path at the speed: its running move task takes the new path, else a new
+		/// one starts.
+		/// </summary>
 		public static void CreateAnimationTaskMoveTo(this AnimationTaskManager _animationTaskManager, NavMeshPath _path,
 			float _speed, bool _resetAgentOnCancel, EStartIdleAnimAfterTaskPolicy _startIdleWhenFinishedPolicy,
 			bool _accelerate = true, float _stoppingDistanceSq = float.MaxValue)
 		{
+			AnimationTaskMoveTo running = _animationTaskManager.CurrentTask(AnimationTaskManager.ELayer.Base) as AnimationTaskMoveTo;
+			if (running != null && !running.IsFinished)
+			{
+				running.OnUpdateTarget(_path, _speed, _resetAgentOnCancel, _startIdleWhenFinishedPolicy, _accelerate, _stoppingDistanceSq);
+				return;
+			}
+			AnimationTaskMoveTo.Parameters parameters = new AnimationTaskMoveTo.Parameters();
+			parameters.AnimationController = _animationTaskManager.AnimationController;
+			parameters.Path = _path;
+			parameters.Speed = _speed;
+			parameters.ResetAgentOnCancel = _resetAgentOnCancel;
+			parameters.StartIdleWhenFinishedPolicy = _startIdleWhenFinishedPolicy;
+			parameters.Accelerate = _accelerate;
+			parameters.StoppingDistanceSq = _stoppingDistanceSq;
+			_animationTaskManager.AddAnimationTask(new AnimationTaskMoveTo(parameters));
 		}
 
 		/// <summary>

@@ -24,6 +24,21 @@ namespace Assets.Scripts.Mission.Logic
         }
 
         /// <summary>
+        /// The patrol whose formation the entity is a member of, or null
+        /// </summary>
+        public static Patrol GetPatrolOf(EntityId _entityId)
+        {
+            foreach (Patrol patrol in s_Patrols)
+            {
+                if (patrol.Formation != null && patrol.Formation.Contains(_entityId))
+                {
+                    return patrol;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
         /// Starts the mission with no patrol
         /// </summary>
         public static void Initialize()

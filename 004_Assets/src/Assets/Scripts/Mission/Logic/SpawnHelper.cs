@@ -41,6 +41,15 @@ namespace Assets.Scripts.Mission.Logic
         public static void PostSetupNpc(NpcCharacter _entity, bool _isRelevant, EMapIconType _mapIconType)
         {
             LogicComponentHelper.AttachNpcRoleComponents(_entity, _mapIconType);
+
+            // the NPC's prefab: its animator, navigation agent and animation controller, which its behaviour moves
+            GameObject gameObject = _entity.GameObject;
+            if (gameObject != null && gameObject.GetComponent<Assets.Scripts.Animation.AnimationController>() == null)
+            {
+                gameObject.AddComponent<Animator>();
+                gameObject.AddComponent<NavMeshAgent>();
+                gameObject.AddComponent<Assets.Scripts.Animation.AnimationController>().Owner = _entity;
+            }
         }
         #endregion
 

@@ -97,6 +97,14 @@ namespace Assets.Scripts.Mission.Utilities
         }
 
         /// <summary>
+        /// True while the started timer has not yet run its duration.
+        /// </summary>
+        public bool IsRunning
+        {
+            get { return m_IsStarted && UnityEngine.Time.time < m_EndTime; }
+        }
+
+        /// <summary>
         /// True once when the started timer has run out (the timer stops then).
         /// </summary>
         public bool PollExpiration()

@@ -1,5 +1,6 @@
 using System;
 using Assets.Scripts.Animation;
+using Assets.Scripts.Mission.AI.BehaviorLibrary.Components;
 using Assets.Scripts.Mission.AI.NpcBehavior;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
@@ -39,12 +40,53 @@ namespace Assets.Scripts.Mission.AI.Actions
 
 		private readonly AnimationTaskType[] InspectionTaskTypes;
 
+		/// <summary> How long an NPC chases the player it lost sight of, to where it last saw him, before it gives up. </summary>
+		public const float LostTargetChaseDuration = 5f;
+
 		public void AttachApproachTarget()
 		{
+			NpcCharacter npc = NpcRuntimeData.NpcCharacter;
+			if (LogicMain.PlayerEntity != null)
+			{
+				NpcRuntimeData.Chase.m_lastKnownPosition = LogicMain.PlayerEntity.Position;
+			}
+			npc.ChaseTimer.Start(LostTargetChaseDuration);
 		}
 
+		/// <summary>
+		/// The NPC gives up the chase: it stops.
+		/// </summary>
 		public void CancelApproachTarget()
 		{
+			NpcRuntimeData.NpcCharacter.StopChaseTimer();
+			StopMoving();
+		}
+
+		/// <summary>
+		/// The NPC runs after the player while it detects him, then to where it last saw him; it gives up (fails)
+		/// once its chase timer has run out without seeing him again.
+		/// </summary>
+		public BehaviorReturnCode ApproachTarget(BehaviorReturnCode _lastReturnCode)
+		{
+			NpcCharacter npc = NpcRuntimeData.NpcCharacter;
+			PlayerCharacter player = LogicMain.PlayerEntity;
+			if (player == null || player.IsDead)
+			{
+				return BehaviorReturnCode.Failure;
+			}
+			Knowledge.TargetKnowledge knowledge = ((INpcDelegateHolder)NpcTreeHolder.DelegateHolder).Knowledge.TargetKnowledge;
+			if (knowledge.InRangeNotHiding() && knowledge.InAlertedOrExposed())
+			{
+				NpcRuntimeData.Chase.m_lastKnownPosition = player.Position;
+				npc.ChaseTimer.Start(LostTargetChaseDuration);
+			}
+			else if (!npc.ChaseTimer.IsRunning)
+			{
+				npc.StopChaseTimer();
+				return BehaviorReturnCode.Failure;
+			}
+			MoveTo(NpcRuntimeData.Chase.m_lastKnownPosition, MovementSpeedUtil.MovementSpeedToFloat(AcierProtocol.EMovementSpeed.Run));
+			return BehaviorReturnCode.Running;
 		}
 
 		public void AttachLookAroundLastKnownRotationY()
@@ -90,6 +132,9 @@ namespace Assets.Scripts.Mission.AI.Actions
 			public float m_inspectionStartTime;
 
 			public bool m_clothAnimationStarted;
+
+			/// <summary> Where the NPC last saw the player. </summary>
+			public Vector3 m_lastKnownPosition;
 		}
 
 		public class InspectionTarget

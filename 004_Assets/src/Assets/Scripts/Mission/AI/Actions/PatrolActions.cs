@@ -30,14 +30,37 @@ namespace Assets.Scripts.Mission.AI.Actions
 
 		public void AttachReturnToPatrol()
 		{
+			NpcRuntimeData.Patrol.DemandAttached(true);
 		}
 
 		public void CancelPatrol()
 		{
+			NpcRuntimeData.Patrol.DemandAttached(false);
 		}
 
 		public void AttachPatrol()
 		{
+			NpcRuntimeData.Patrol.DemandAttached(true);
+		}
+
+		/// <summary>
+		/// The NPC keeps to its patrol, which walks the route: it walks with it, and runs back to it from afar. Fails
+		/// for an NPC of no patrol.
+		/// </summary>
+		public BehaviorReturnCode Patrol(BehaviorReturnCode _lastReturnCode)
+		{
+			NpcCharacter npc = NpcRuntimeData.NpcCharacter;
+			Patrol patrol = PatrolManager.GetPatrolOf(npc.Id);
+			if (patrol == null)
+			{
+				return BehaviorReturnCode.Failure;
+			}
+			float distanceSqr = (patrol.Position - npc.Position).sqrMagnitude;
+			if (distanceSqr > 0.01f)
+			{
+				MoveTo(patrol.Position, MovementSpeedUtil.MovementSpeedToFloat(distanceSqr > CloseToPatrolThresholdSqr ? AcierProtocol.EMovementSpeed.Run : AcierProtocol.EMovementSpeed.Walk));
+			}
+			return BehaviorReturnCode.Running;
 		}
 
 		public class RuntimeData : NpcBehaviorComponent.BaseRuntimeData
@@ -51,6 +74,13 @@ namespace Assets.Scripts.Mission.AI.Actions
 
 			public void DemandAttached(bool _demand)
 			{
+				m_demandAttached = _demand;
+			}
+
+			/// <summary> Whether the NPC keeps to its patrol. </summary>
+			public bool IsAttached
+			{
+				get { return m_demandAttached; }
 			}
 		}
 	}

@@ -259,6 +259,20 @@ namespace Assets.Scripts.Mission.Logic.Components
             m_formationIterationType = data != null ? data.IterationType : EFormationIterationType.BackAndForth;
             m_currentDirection = data != null && data.IterationDirection == EFormationIterationDirection.Down ? -1 : 1;
             ReloadMainRoute();
+
+            // the NPCs spawned under the formation are its members
+            MissionNpcSpawn[] memberSpawns = _formation.GetComponentsInChildren<MissionNpcSpawn>(true);
+            m_formation = new FormationCircle();
+            m_formation.MaxCount = Mathf.Max(memberSpawns.Length, _formation.Definition != null ? _formation.Definition.MaxCount : 0);
+            m_formation.Init(EntityId.InvalidId, _formation.Definition != null ? _formation.Definition.MaxExtend : 0.0f, _formation.Definition != null ? _formation.Definition.MaxRandomDeviation : 0.0f, data != null && data.FixedLeaderSlot);
+            foreach (MissionNpcSpawn memberSpawn in memberSpawns)
+            {
+                if (memberSpawn.GameEntity != null)
+                {
+                    m_formation.Add(memberSpawn.GameEntity.Id);
+                }
+            }
+
             WarpPatrolAndMembers();
             PatrolManager.Register(this);
         }

@@ -29,9 +29,16 @@ namespace Assets.Scripts.Mission.AI.Helper
 
         public abstract void Init(IDelegateHolder _delegateHolder, string _assetPath);
 
+        /// <summary>
+        /// Reads the tree of the asset (a TextAsset under Resources) with the delegate holder's actions and conditions;
+        /// its first turn attaches it.
+        /// </summary>
         protected void InitInternal(IDelegateHolder _delegateHolder, string _assetPath, int _preStartActionIndex)
         {
             DelegateHolder = _delegateHolder;
+            BehaviorTree = new BehaviorTree();
+            BehaviorTree.Init(_delegateHolder, UnityEngine.Resources.Load<UnityEngine.TextAsset>(_assetPath), _preStartActionIndex);
+            m_firstTurnUpdate = true;
         }
 
         #region PUBLIC

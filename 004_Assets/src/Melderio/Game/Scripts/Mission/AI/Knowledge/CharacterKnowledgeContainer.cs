@@ -41,18 +41,21 @@ namespace Assets.Scripts.Mission.AI.Knowledge
         {
             CommonKnowledge commonKnowledge = new CommonKnowledge(_npcTreeHolder);
             CommonKnowledge = commonKnowledge;
+            m_allKnowledge.Add(commonKnowledge);
         }
 
         public void CreateCombatKnowledge(NpcTreeHolder _npcTreeHolder)
         {
             CombatKnowledge combatKnowledge = new CombatKnowledge(_npcTreeHolder);
             CombatKnowledge = combatKnowledge;
+            m_allKnowledge.Add(combatKnowledge);
         }
 
         public void CreateTargetKnowledge(NpcTreeHolder _npcTreeHolder)
         {
             TargetKnowledge targetKnowledge = new TargetKnowledge(_npcTreeHolder);
             TargetKnowledge = targetKnowledge;
+            m_allKnowledge.Add(targetKnowledge);
         }
 
         public void Prepare(NpcRuntimeData _runtimeData)

@@ -18,5 +18,13 @@ namespace Assets.Scripts.Mission.AI.Knowledge
         }
 
         #endregion // CONSTRUCTION
+
+        /// <summary>
+        /// Whether the NPC is alarmed: it chases the player (its chase timer runs).
+        /// </summary>
+        public bool Alarmed()
+        {
+            return NpcRuntimeData.NpcCharacter.ChaseTimer.IsRunning;
+        }
     }
 }

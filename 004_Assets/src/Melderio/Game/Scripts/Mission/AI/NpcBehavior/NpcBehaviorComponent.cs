@@ -63,6 +63,34 @@ namespace Assets.Scripts.Mission.AI.NpcBehavior
             NpcRuntimeData = _runtimeData;
         }
 
+        /// <summary>
+        /// The NPC goes to the position at the speed, along a path of the nav mesh (its move task takes the new path).
+        /// </summary>
+        protected void MoveTo(Vector3 _position, float _speed)
+        {
+            Assets.Scripts.Mission.Logic.Entities.NpcCharacter npc = NpcRuntimeData.NpcCharacter;
+            Assets.Scripts.Animation.AnimationController animator = npc.GameAnimator;
+            NavMeshPath path = new NavMeshPath();
+            if (animator == null || !NavMesh.CalculatePath(npc.Position, _position, NavMesh.AllAreas, path))
+            {
+                return;
+            }
+            Assets.Scripts.Animation.Tasks.AnimationTaskManagerExtensions.CreateAnimationTaskMoveTo(animator.AnimationTasks(AnimationTaskManager.ELayer.Base), path, _speed);
+        }
+
+        /// <summary>
+        /// The NPC stops where it is.
+        /// </summary>
+        protected void StopMoving()
+        {
+            Assets.Scripts.Animation.AnimationController animator = NpcRuntimeData != null ? NpcRuntimeData.NpcCharacter.GameAnimator : null;
+            NavMeshAgent agent = animator != null ? animator.GetComponent<NavMeshAgent>() : null;
+            if (agent != null)
+            {
+                agent.ResetPath();
+            }
+        }
+
         #endregion // PUBLIC
 
         public class BaseRuntimeData

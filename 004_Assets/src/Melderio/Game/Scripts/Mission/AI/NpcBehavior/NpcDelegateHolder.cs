@@ -96,20 +96,58 @@ namespace Assets.Scripts.Mission.AI.NpcBehavior
 
         #region PRIVATE
 
+        /// <summary>
+        /// The actions of the tree, by their EActionType: the action components' behaviors, with what attaches and
+        /// cancels them.
+        /// </summary>
         private void CreateActionDelegates()
         {
+            int count = Enum.GetValues(typeof(EActionType)).Length;
+            m_actionDelegates = new BehaviorAction.DelegateType[count];
+            m_actionCancelDelegates = new BehaviorAction.CancelDelegateType[count];
+            m_actionAttachDelegates = new BehaviorAction.AttachDelegateType[count];
+
+            Actions.PatrolActions patrol = m_actionsConditions.Patrol;
+            SetAction(EActionType.Patrol_Patrol, patrol.Patrol, patrol.AttachPatrol, patrol.CancelPatrol);
+            SetAction(EActionType.Patrol_ReturnToPatrol, patrol.Patrol, patrol.AttachReturnToPatrol, patrol.CancelPatrol);
+
+            Actions.ChaseActions chase = m_actionsConditions.Chase;
+            SetAction(EActionType.Chase_ApproachTarget, chase.ApproachTarget, chase.AttachApproachTarget, chase.CancelApproachTarget);
+
+            Actions.FleeActions flee = m_actionsConditions.Flee;
+            SetAction(EActionType.Flee_Flee, flee.Flee, flee.AttachCrowdFlee, flee.CancelCrowdFlee);
+        }
+
+        private void SetAction(EActionType _type, BehaviorAction.DelegateType _action, BehaviorAction.AttachDelegateType _attach, BehaviorAction.CancelDelegateType _cancel)
+        {
+            m_actionDelegates[(int)_type] = _action;
+            m_actionAttachDelegates[(int)_type] = _attach;
+            m_actionCancelDelegates[(int)_type] = _cancel;
         }
 
         private void CreateActionParameterizedDelegates()
         {
+            int count = Enum.GetValues(typeof(EActionParameterizedType)).Length;
+            m_actionParameterizedDelegates = new BehaviorActionParameterized.DelegateType[count];
+            m_actionParameterizedCancelDelegates = new BehaviorActionParameterized.CancelDelegateType[count];
+            m_actionParameterizedAttachDelegates = new BehaviorActionParameterized.AttachDelegateType[count];
         }
 
+        /// <summary>
+        /// The conditions of the tree, by their EConditionalType: what the NPC knows.
+        /// </summary>
         private void CreateConditionalDelegates()
         {
+            m_conditionalDelegates = new Conditional.DelegateType[Enum.GetValues(typeof(EConditionalType)).Length];
+            m_conditionalDelegates[(int)EConditionalType.Target_InRangeNotHiding] = m_knowledge.TargetKnowledge.InRangeNotHiding;
+            m_conditionalDelegates[(int)EConditionalType.Target_InAlertedOrExposed] = m_knowledge.TargetKnowledge.InAlertedOrExposed;
+            m_conditionalDelegates[(int)EConditionalType.Common_Alarmed] = m_knowledge.CommonKnowledge.Alarmed;
+            m_conditionalDelegates[(int)EConditionalType.Flee_IsFleeTimerRunning] = m_actionsConditions.Flee.IsFleeTimerRunning;
         }
 
         private void CreateConditionalParameterizedDelegates()
         {
+            m_conditionalParameterizedDelegates = new ConditionalParameterized.DelegateType[Enum.GetValues(typeof(EConditionalParameterizedType)).Length];
         }
 
         #endregion // PRIVATE

@@ -55,6 +55,10 @@ namespace Assets.Scripts.Mission.AI.NpcBehavior
 
         public void CancelRunning(ITreeRuntimeData _runtimeData)
         {
+            if (BehaviorTree != null && _runtimeData != null)
+            {
+                BehaviorTree.CancelRunning(_runtimeData);
+            }
         }
 
         #endregion // FRIENDS

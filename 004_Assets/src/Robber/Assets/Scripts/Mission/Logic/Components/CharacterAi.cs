@@ -14,23 +14,55 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         private NpcRuntimeData m_treeRuntimeData;
 
+        /// <summary> The NPC whose behavior tree this runs. </summary>
+        private readonly NpcCharacter m_npc;
+
+        /// <summary> Where the behavior trees of the NPCs are (a TextAsset under Resources): an enemy's, a civilian's. </summary>
+        public const string EnemyTreeAssetPath = "AI/Trees/Enemy";
+        public const string CivilianTreeAssetPath = "AI/Trees/Civilian";
+
+        public CharacterAi(NpcCharacter _npc)
+        {
+            m_npc = _npc;
+        }
+
         public override bool IsActive
         {
-            set { }
+            set { base.IsActive = value; }
         }
 
         public NpcTreeHolder BehaviorTreeHolder
         {
-            set { }
+            get { return m_behaviorTreeHolder; }
+            set { m_behaviorTreeHolder = value; }
         }
 
         public NpcRuntimeData TreeRuntimeData
         {
-            set { }
+            get { return m_treeRuntimeData; }
+            set { m_treeRuntimeData = value; }
         }
 
+        public override int TurnUpdateIntervalTurns
+        {
+            get { return m_TurnUpdateIntervalTurns > 0 ? m_TurnUpdateIntervalTurns : DefaultIntervalTurns; }
+        }
+
+        /// <summary>
+        /// Runs a turn of the NPC's behavior tree (its tree is read on its first turn: an enemy's or a civilian's).
+        /// </summary>
         public override void DoTurnUpdate(int _deltaTurns)
         {
+            base.DoTurnUpdate(_deltaTurns);
+            if (m_npc == null || m_npc.GameObject == null)
+            {
+                return;
+            }
+            if (m_behaviorTreeHolder == null)
+            {
+                OnAttachedAndInitialized();
+            }
+            m_behaviorTreeHolder.UpdateTurn(m_treeRuntimeData);
         }
 
         public override void Attach(
@@ -38,8 +70,22 @@ namespace Assets.Scripts.Mission.Logic.Components
         {
         }
 
+        /// <summary>
+        /// The NPC gets its behavior tree and runs it from now on.
+        /// </summary>
         public override void OnAttachedAndInitialized()
         {
+            base.OnAttachedAndInitialized();
+            if (m_npc == null || m_behaviorTreeHolder != null)
+            {
+                return;
+            }
+            m_behaviorTreeHolder = new NpcTreeHolder();
+            m_behaviorTreeHolder.Init(new NpcDelegateHolder(m_behaviorTreeHolder), m_npc is EnemyCharacter ? EnemyTreeAssetPath : CivilianTreeAssetPath);
+            m_treeRuntimeData = m_npc.RuntimeData;
+            m_npc.IsInBehaviorTreeMode = true;
+            m_npc.AiCategory = Assets.Scripts.Mission.AI.System.AiSystem.AiCategory.NORMAL;
+            m_behaviorTreeHolder.OnAttachedAndInitialized(m_treeRuntimeData);
         }
 
         public override void Detach()
@@ -52,10 +98,15 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         public override void OnUnregistered()
         {
+            CancelRunning();
         }
 
         public void CancelRunning()
         {
+            if (m_behaviorTreeHolder != null)
+            {
+                m_behaviorTreeHolder.CancelRunning(m_treeRuntimeData);
+            }
         }
 
         private void OnAnimationTaskExited(

@@ -17,9 +17,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions
 		public virtual int DelegateEnumIndex
 		{
 			get { return m_delegateEnumIndex; }
-			set
-			{
-			}
+			set { m_delegateEnumIndex = value; }
 		}
 
 		public virtual void Cancel(IBehaviorRuntimeData _runtimeData)

@@ -12,13 +12,12 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.BehaviorRuntimeDa
 		public BehaviorReturnCode ReturnCode
 		{
 			get { return m_returnCode; }
-			set
-			{
-			}
+			set { m_returnCode = value; }
 		}
 
 		public virtual void Reset()
 		{
+			m_returnCode = BehaviorReturnCode.NotCalled;
 		}
 	}
 }

@@ -73,7 +73,9 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
         /// </summary>
         public virtual void Init()
         {
-
+            LastTicked = new BBList<BehaviorComponent>();
+            LastTickedSet = new BBHashSet<BehaviorComponent>();
+            BehaviorRuntimeData = new BBDictionary<BehaviorComponent, IBehaviorRuntimeData>();
         }
 
         /// <summary>
@@ -81,18 +83,34 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components
         /// </summary>
         public virtual void Dispose()
         {
-
+            if (m_lastTicked != null)
+            {
+                m_lastTicked.Clear();
+            }
+            if (m_lastTickedSet != null)
+            {
+                m_lastTickedSet.Clear();
+            }
+            if (m_behaviorRuntimeData != null)
+            {
+                m_behaviorRuntimeData.Clear();
+            }
         }
 
         /// <summary>
-        /// the runtime data associated with the given behavior, null if it has none
+        /// the runtime data associated with the given behavior (made on its first request)
         /// </summary>
         public IBehaviorRuntimeData RequestBehaviorRuntimeData(BehaviorComponent _component)
         {
-            IBehaviorRuntimeData runtimeData = null;
-            if (m_behaviorRuntimeData != null)
+            if (m_behaviorRuntimeData == null)
             {
-                m_behaviorRuntimeData.TryGetValue(_component, out runtimeData);
+                Init();
+            }
+            IBehaviorRuntimeData runtimeData;
+            if (!m_behaviorRuntimeData.TryGetValue(_component, out runtimeData))
+            {
+                runtimeData = new BehaviorRuntimeData.SimpleRuntimeData();
+                m_behaviorRuntimeData[_component] = runtimeData;
             }
             return runtimeData;
         }
