@@ -75,5 +75,7 @@ public enum AnimationTaskType
     UpperBodySeduce,
     HayStackIdle,
     HayStackKillInstigator,
-    HayStackKillTarget
+    HayStackKillTarget,
+    RooftopGardenKillInstigator,
+    RooftopGardenKillTarget
 }

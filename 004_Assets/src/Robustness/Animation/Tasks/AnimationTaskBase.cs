@@ -215,6 +215,28 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
     }
 
     /// <summary>
+    /// How far the animation the task plays has run (1: once through); 1 when the character has no animator.
+    /// </summary>
+    protected float StateNormalizedTime
+    {
+        get
+        {
+            Animator animator = m_AnimationController != null ? m_AnimationController.Animator : null;
+            return animator != null ? animator.GetCurrentAnimatorStateInfo(0).normalizedTime : 1f;
+        }
+    }
+
+    /// <summary>
+    /// Where the character strikes its target from, on the line from where it is.
+    /// </summary>
+    protected static Vector3 StrikePosition(Vector3 _from, Vector3 _target, float _strikeDistance)
+    {
+        Vector3 toTarget = _target - _from;
+        toTarget.y = 0f;
+        return toTarget.magnitude > _strikeDistance ? _target - toTarget.normalized * _strikeDistance : _from;
+    }
+
+    /// <summary>
     /// Ends the task: it is finished, and its manager leaves it.
     /// </summary>
     protected void Exit()

@@ -45,6 +45,49 @@ public class AnimationTaskBenchKillInstigator : AnimationTaskBase
 
     private AcierCameraController m_cameraController;
 
+    /// <summary> How far from its target the assassin strikes. </summary>
+    public const float StrikeDistance = 0.8f;
+
+    private Vector3 m_start;
+    private Vector3 m_strikePosition;
+
+    /// <summary>
+    /// The assassin leaves the bench towards the target and strikes it: the kill animation of the target's direction.
+    /// </summary>
+    public AnimationTaskBenchKillInstigator(Parameters _parameters)
+        : base(_parameters)
+    {
+        Instigator = _parameters.Instigator;
+        Target = _parameters.Target;
+        States.Add(new AnimationStateVanilla("BenchKill_" + _parameters.Direction));
+    }
+
+    public override void OnEnter()
+    {
+        base.OnEnter();
+        m_start = Instigator.transform.position;
+        m_strikePosition = StrikePosition(m_start, Target.transform.position, StrikeDistance);
+    }
+
+    /// <summary>
+    /// The assassin moves to the target as the animation runs, facing it; the task ends with the animation.
+    /// </summary>
+    public override void OnUpdate()
+    {
+        float progress = Mathf.Clamp01(StateNormalizedTime);
+        Instigator.transform.position = Vector3.Lerp(m_start, m_strikePosition, progress);
+        Vector3 toTarget = Target.transform.position - Instigator.transform.position;
+        toTarget.y = 0f;
+        if (toTarget.sqrMagnitude > 0.0001f)
+        {
+            Instigator.transform.rotation = Quaternion.LookRotation(toTarget);
+        }
+        if (progress >= 1f)
+        {
+            Exit();
+        }
+    }
+
     private void OnStateMachineExited(object _sender, AnimatorStateMachine.StateMachineEventArgs _event)
     {
     }
@@ -59,6 +102,11 @@ public class AnimationTaskBenchKillInstigator : AnimationTaskBase
 
     public override void OnExit(bool _isCanceled)
     {
+        base.OnExit(_isCanceled);
+        if (!_isCanceled)
+        {
+            Instigator.transform.position = m_strikePosition;
+        }
     }
 
     private void OnCameraStateStarted(object _sender, AcierCameraController.CameraStateEventArgs _args)

@@ -31,6 +31,48 @@ public class AnimationTaskBenchKillTarget : AnimationTaskBase
 
     private GameObject m_Instigator;
 
+    /// <summary> The animation state the target lies in once killed. </summary>
+    public const string DeathAnimName = "Death";
+
+    /// <summary>
+    /// The target reacts to the assassin coming from the bench and dies.
+    /// </summary>
+    public AnimationTaskBenchKillTarget(Parameters _parameters)
+        : base(_parameters)
+    {
+        m_Instigator = _parameters.Instigator;
+        States.Add(new AnimationStateVanilla("BenchKillTarget_" + _parameters.Direction));
+    }
+
+    /// <summary>
+    /// The target turns to the assassin while its reaction runs; the task ends with it.
+    /// </summary>
+    public override void OnUpdate()
+    {
+        Vector3 toInstigator = m_Instigator.transform.position - AnimationController.transform.position;
+        toInstigator.y = 0f;
+        if (toInstigator.sqrMagnitude > 0.0001f)
+        {
+            AnimationController.transform.rotation = Quaternion.LookRotation(toInstigator);
+        }
+        if (StateNormalizedTime >= 1f)
+        {
+            Exit();
+        }
+    }
+
+    /// <summary>
+    /// The killed target lies dead.
+    /// </summary>
+    public override void OnExit(bool _isCanceled)
+    {
+        base.OnExit(_isCanceled);
+        if (!_isCanceled && AnimationController.Animator != null)
+        {
+            AnimationController.Animator.CrossFade(DeathAnimName, 0.1f, 0);
+        }
+    }
+
     private void OnStateMachineEntered(object _sender, AnimatorStateMachine.StateMachineEventArgs _event)
     {
 

@@ -14,4 +14,9 @@ public class AnimationTaskHayStackKillInstigator : AnimationTaskHideoutKillInsti
 
     public new const AnimationTaskType sTaskType = AnimationTaskType.HayStackKillInstigator;
     public override AnimationTaskType TaskType { get { return sTaskType; } }
+
+    public AnimationTaskHayStackKillInstigator(Parameters _parameters)
+        : base(_parameters)
+    {
+    }
 }

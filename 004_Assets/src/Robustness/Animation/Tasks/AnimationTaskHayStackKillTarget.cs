@@ -14,4 +14,9 @@ public class AnimationTaskHayStackKillTarget : AnimationTaskHideoutKillTargetBas
 
     public new const AnimationTaskType sTaskType = AnimationTaskType.HayStackKillTarget;
     public override AnimationTaskType TaskType { get { return sTaskType; } }
+
+    public AnimationTaskHayStackKillTarget(Parameters _parameters)
+        : base(_parameters)
+    {
+    }
 }

@@ -32,12 +32,62 @@ public class AnimationTaskHideoutKillInstigatorBase : AnimationTaskBase, IAnimat
 	{
 	}
 
+	/// <summary> How far from its target the assassin strikes. </summary>
+	public const float StrikeDistance = 0.8f;
+
+	private Vector3 m_start;
+	private Vector3 m_strikePosition;
+
+	public AnimationTaskHideoutKillInstigatorBase()
+	{
+	}
+
+	/// <summary>
+	/// The assassin leaves the hideout towards the target and strikes it (the task type's animation).
+	/// </summary>
+	public AnimationTaskHideoutKillInstigatorBase(Parameters _parameters)
+		: base(_parameters)
+	{
+		sTaskType = _parameters.AnimationTaskType;
+		Instigator = _parameters.Instigator;
+		Target = _parameters.Target;
+		m_DistanceHayStackToTarget = _parameters.DistanceHideoutToTarget;
+		States.Add(new AnimationStateVanilla(TaskType.ToString()));
+	}
+
 	public override void OnEnter()
 	{
+		base.OnEnter();
+		m_start = Instigator.transform.position;
+		m_strikePosition = StrikePosition(m_start, Target.transform.position, StrikeDistance);
+	}
+
+	/// <summary>
+	/// The assassin moves to the target as the animation runs, facing it; the task ends with the animation.
+	/// </summary>
+	public override void OnUpdate()
+	{
+		float progress = Mathf.Clamp01(StateNormalizedTime);
+		Instigator.transform.position = Vector3.Lerp(m_start, m_strikePosition, progress);
+		Vector3 toTarget = Target.transform.position - Instigator.transform.position;
+		toTarget.y = 0f;
+		if (toTarget.sqrMagnitude > 0.0001f)
+		{
+			Instigator.transform.rotation = Quaternion.LookRotation(toTarget);
+		}
+		if (progress >= 1f)
+		{
+			Exit();
+		}
 	}
 
 	public override void OnExit(bool _isCanceled)
 	{
+		base.OnExit(_isCanceled);
+		if (!_isCanceled)
+		{
+			Instigator.transform.position = m_strikePosition;
+		}
 	}
 
 	public override void OnDispose()
@@ -53,30 +103,26 @@ public class AnimationTaskHideoutKillInstigatorBase : AnimationTaskBase, IAnimat
 
 		public GameObject Instigator
 		{
-			set
-			{
-			}
+			get { return instigator; }
+			set { instigator = value; }
 		}
 
 		public GameObject Target
 		{
-			set
-			{
-			}
+			get { return target; }
+			set { target = value; }
 		}
 
 		public float DistanceHideoutToTarget
 		{
-			set
-			{
-			}
+			get { return m_DistanceHideoutToTarget; }
+			set { m_DistanceHideoutToTarget = value; }
 		}
 
 		public Locator Locator
 		{
-			set
-			{
-			}
+			get { return m_locator; }
+			set { m_locator = value; }
 		}
 	}
 }

@@ -29,16 +29,63 @@ public class AnimationTaskHideoutKillTargetBase : AnimationTaskBase, IAnimatorEv
 	{
 	}
 
+	/// <summary> The animation state the target lies in once killed. </summary>
+	public const string DeathAnimName = "Death";
+
+	public AnimationTaskHideoutKillTargetBase()
+	{
+	}
+
+	/// <summary>
+	/// The target reacts to the assassin coming from the hideout and dies (the task type's animation).
+	/// </summary>
+	public AnimationTaskHideoutKillTargetBase(Parameters _parameters)
+		: base(_parameters)
+	{
+		sTaskType = _parameters.AnimationTaskType;
+		m_Instigator = _parameters.Instigator;
+		m_Target = _parameters.Target;
+		m_DistanceHideoutToTarget = _parameters.DistanceHideoutToTarget;
+		States.Add(new AnimationStateVanilla(TaskType.ToString()));
+	}
+
 	public override void OnEnter()
 	{
+		base.OnEnter();
+		m_reactionStarted = true;
+	}
+
+	/// <summary>
+	/// The killed target lies dead.
+	/// </summary>
+	public override void OnExit(bool _isCanceled)
+	{
+		base.OnExit(_isCanceled);
+		if (!_isCanceled && AnimationController.Animator != null)
+		{
+			AnimationController.Animator.CrossFade(DeathAnimName, 0.1f, 0);
+		}
 	}
 
 	private void OnStartReaction()
 	{
 	}
 
+	/// <summary>
+	/// The target turns to the assassin while its reaction runs; the task ends with it.
+	/// </summary>
 	public override void OnUpdate()
 	{
+		Vector3 toInstigator = m_Instigator.transform.position - m_Target.transform.position;
+		toInstigator.y = 0f;
+		if (m_reactionStarted && toInstigator.sqrMagnitude > 0.0001f)
+		{
+			m_Target.transform.rotation = Quaternion.LookRotation(toInstigator);
+		}
+		if (StateNormalizedTime >= 1f)
+		{
+			Exit();
+		}
 	}
 
 	public override void OnDispose()
@@ -53,23 +100,20 @@ public class AnimationTaskHideoutKillTargetBase : AnimationTaskBase, IAnimatorEv
 
 		public GameObject Instigator
 		{
-			set
-			{
-			}
+			get { return instigator; }
+			set { instigator = value; }
 		}
 
 		public GameObject Target
 		{
-			set
-			{
-			}
+			get { return target; }
+			set { target = value; }
 		}
 
 		public float DistanceHideoutToTarget
 		{
-			set
-			{
-			}
+			get { return m_DistanceHideoutToTarget; }
+			set { m_DistanceHideoutToTarget = value; }
 		}
 	}
 }

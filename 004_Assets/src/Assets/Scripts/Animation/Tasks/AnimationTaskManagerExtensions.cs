@@ -158,33 +158,83 @@ namespace Assets.Scripts.Animation.Tasks
 			GameObject _instigator, GameObject _target, float _distanceToTarget,
 			float _distanceToTargetNormalized, AnimationController.Direction _direction)
 		{
+			AnimationTaskBenchKillInstigator.Parameters parameters = new AnimationTaskBenchKillInstigator.Parameters();
+			parameters.AnimationController = _animationTaskManager.AnimationController;
+			parameters.Instigator = _instigator;
+			parameters.Target = _target;
+			parameters.DistanceToTarget = _distanceToTarget;
+			parameters.DistanceToTargetNormalized = _distanceToTargetNormalized;
+			parameters.Direction = _direction;
+			_animationTaskManager.AddAnimationTask(new AnimationTaskBenchKillInstigator(parameters));
 		}
 
 		public static void CreateAnimationTaskBenchKillTarget(this AnimationTaskManager _animationTaskManager,
 			GameObject _instigator, GameObject _target, Bench _bench, float _distanceToTarget,
 			float _distanceToTargetNormalized, AnimationController.Direction _direction)
 		{
+			AnimationTaskBenchKillTarget.Parameters parameters = new AnimationTaskBenchKillTarget.Parameters();
+			parameters.AnimationController = _animationTaskManager.AnimationController;
+			parameters.Bench = _bench;
+			parameters.Instigator = _instigator;
+			parameters.Target = _target;
+			parameters.DistanceToTarget = _distanceToTarget;
+			parameters.DistanceToTargetNormalized = _distanceToTargetNormalized;
+			parameters.Direction = _direction;
+			_animationTaskManager.AddAnimationTask(new AnimationTaskBenchKillTarget(parameters));
 		}
 
 		public static void CreateAnimationTaskHayStackKillInstigator(this AnimationTaskManager _animationTaskManager,
 			GameObject _instigator, GameObject _target, float _distanceHayStackToTarget)
 		{
+			_animationTaskManager.AddAnimationTask(new AnimationTaskHayStackKillInstigator(
+				HideoutKillInstigatorParameters(_animationTaskManager, AnimationTaskHayStackKillInstigator.sTaskType, _instigator, _target, _distanceHayStackToTarget, null)));
 		}
 
 		public static void CreateAnimationTaskHayStackKillTarget(this AnimationTaskManager _animationTaskManager,
 			GameObject _instigator, GameObject _target, float _distanceHayStackToTarget)
 		{
+			_animationTaskManager.AddAnimationTask(new AnimationTaskHayStackKillTarget(
+				HideoutKillTargetParameters(_animationTaskManager, AnimationTaskHayStackKillTarget.sTaskType, _instigator, _target, _distanceHayStackToTarget)));
 		}
 
 		public static void CreateAnimationTaskRooftopGardenKillInstigator(
 			this AnimationTaskManager _animationTaskManager, GameObject _instigator, GameObject _target,
 			float _distanceRooftopGardenToTarget, Locator _locator)
 		{
+			_animationTaskManager.AddAnimationTask(new AnimationTaskRooftopGardenKillInstigator(
+				HideoutKillInstigatorParameters(_animationTaskManager, AnimationTaskType.RooftopGardenKillInstigator, _instigator, _target, _distanceRooftopGardenToTarget, _locator)));
 		}
 
 		public static void CreateAnimationTaskRooftopGardenKillTarget(this AnimationTaskManager _animationTaskManager,
 			GameObject _instigator, GameObject _target, float _distanceRooftopGardenToTarget)
 		{
+			_animationTaskManager.AddAnimationTask(new AnimationTaskRooftopGardenKillTarget(
+				HideoutKillTargetParameters(_animationTaskManager, AnimationTaskType.RooftopGardenKillTarget, _instigator, _target, _distanceRooftopGardenToTarget)));
+		}
+
+		private static AnimationTaskHideoutKillInstigatorBase.Parameters HideoutKillInstigatorParameters(AnimationTaskManager _animationTaskManager,
+			AnimationTaskType _taskType, GameObject _instigator, GameObject _target, float _distanceHideoutToTarget, Locator _locator)
+		{
+			AnimationTaskHideoutKillInstigatorBase.Parameters parameters = new AnimationTaskHideoutKillInstigatorBase.Parameters();
+			parameters.AnimationTaskType = _taskType;
+			parameters.AnimationController = _animationTaskManager.AnimationController;
+			parameters.Instigator = _instigator;
+			parameters.Target = _target;
+			parameters.DistanceHideoutToTarget = _distanceHideoutToTarget;
+			parameters.Locator = _locator;
+			return parameters;
+		}
+
+		private static AnimationTaskHideoutKillTargetBase.Parameters HideoutKillTargetParameters(AnimationTaskManager _animationTaskManager,
+			AnimationTaskType _taskType, GameObject _instigator, GameObject _target, float _distanceHideoutToTarget)
+		{
+			AnimationTaskHideoutKillTargetBase.Parameters parameters = new AnimationTaskHideoutKillTargetBase.Parameters();
+			parameters.AnimationTaskType = _taskType;
+			parameters.AnimationController = _animationTaskManager.AnimationController;
+			parameters.Instigator = _instigator;
+			parameters.Target = _target;
+			parameters.DistanceHideoutToTarget = _distanceHideoutToTarget;
+			return parameters;
 		}
 
 		public static void CreateAnimationTaskThrowSmokeBomb(this AnimationTaskManager _animationTaskManager)

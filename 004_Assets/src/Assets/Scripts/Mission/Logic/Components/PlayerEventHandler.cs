@@ -29,12 +29,20 @@ namespace Assets.Scripts.Mission.Logic.Components
             base.OnRegistered();
             Messenger.Instance.AddListener<IntentPlayerFollowPath>(OnFollowPath);
             Messenger.Instance.AddListener<MoveToEvent>(OnMoveTo);
+            if (m_player != null && m_player.StateMachinePlayerMain != null)
+            {
+                m_player.StateMachinePlayerMain.StateChanged += PlayerMainOnStateChanged;
+            }
         }
 
         public override void OnUnregistered()
         {
             Messenger.Instance.RemoveListener<IntentPlayerFollowPath>(OnFollowPath);
             Messenger.Instance.RemoveListener<MoveToEvent>(OnMoveTo);
+            if (m_player != null && m_player.StateMachinePlayerMain != null)
+            {
+                m_player.StateMachinePlayerMain.StateChanged -= PlayerMainOnStateChanged;
+            }
             base.OnUnregistered();
         }
 
@@ -108,6 +116,62 @@ namespace Assets.Scripts.Mission.Logic.Components
                 return;
             }
             global::Assets.Scripts.Animation.Tasks.AnimationTaskManagerExtensions.CreateAnimationTaskPlayerMoveTo(animator.AnimationTasks(AnimationTaskManager.ELayer.Base), _event);
+        }
+
+        /// <summary>
+        /// The player assassinates from the hideout it hides in: the assassin plays the kill of its hideout (bench,
+        /// haystack, rooftop garden) and its target the matching reaction.
+        /// </summary>
+        private void PlayerMainOnStateChanged(Logic.StateMachines.IStateMachine _stateMachine, Logic.StateMachines.EStateType _from, Logic.StateMachines.EStateType _to)
+        {
+            if (_to != Logic.StateMachines.EStateType.PlayerMain_AssassinationStealth)
+            {
+                return;
+            }
+            Logic.StateMachines.PlayerMain.AssassinationStealthPayload payload = m_player.StateMachinePlayerMain.TryGetPayload<Logic.StateMachines.PlayerMain.AssassinationStealthPayload>(_to);
+            Entities.Character target = payload != null ? payload.Target as Entities.Character : null;
+            global::Assets.Scripts.Animation.AnimationController instigatorAnimator = m_player.GameAnimator;
+            global::Assets.Scripts.Animation.AnimationController targetAnimator = target != null ? target.GameAnimator : null;
+            if (instigatorAnimator == null || targetAnimator == null)
+            {
+                return;
+            }
+
+            GameObject instigator = m_player.GameObject;
+            Vector3 toTarget = target.Position - m_player.Position;
+            toTarget.y = 0.0f;
+            float distance = toTarget.magnitude;
+            float distanceNormalized = Mathf.Clamp01(distance / LogicConstants.HideoutSearchRange);
+            global::Assets.Scripts.Animation.AnimationController.Direction direction = DirectionTo(instigator.transform.forward, toTarget);
+            AnimationTaskManager instigatorTasks = instigatorAnimator.AnimationTasks(AnimationTaskManager.ELayer.Base);
+            AnimationTaskManager targetTasks = targetAnimator.AnimationTasks(AnimationTaskManager.ELayer.Base);
+
+            Entities.HideoutObject hideout = m_player.HiddenInEntityId.GetEntity<Entities.HideoutObject>();
+            if (hideout is Entities.Haystack)
+            {
+                global::Assets.Scripts.Animation.Tasks.AnimationTaskManagerExtensions.CreateAnimationTaskHayStackKillInstigator(instigatorTasks, instigator, target.GameObject, distance);
+                global::Assets.Scripts.Animation.Tasks.AnimationTaskManagerExtensions.CreateAnimationTaskHayStackKillTarget(targetTasks, instigator, target.GameObject, distance);
+            }
+            else if (hideout is Entities.RooftopGarden)
+            {
+                global::Assets.Scripts.Animation.Tasks.AnimationTaskManagerExtensions.CreateAnimationTaskRooftopGardenKillInstigator(instigatorTasks, instigator, target.GameObject, distance, null);
+                global::Assets.Scripts.Animation.Tasks.AnimationTaskManagerExtensions.CreateAnimationTaskRooftopGardenKillTarget(targetTasks, instigator, target.GameObject, distance);
+            }
+            else
+            {
+                global::Assets.Scripts.Animation.Tasks.AnimationTaskManagerExtensions.CreateAnimationTaskBenchKillInstigator(instigatorTasks, instigator, target.GameObject, distance, distanceNormalized, direction);
+                global::Assets.Scripts.Animation.Tasks.AnimationTaskManagerExtensions.CreateAnimationTaskBenchKillTarget(targetTasks, instigator, target.GameObject, hideout as Entities.Bench, distance, distanceNormalized, direction);
+            }
+        }
+
+        /// <summary>
+        /// Where the direction lies from the facing, in eighths (front, front right, right... front left).
+        /// </summary>
+        private static global::Assets.Scripts.Animation.AnimationController.Direction DirectionTo(Vector3 _forward, Vector3 _direction)
+        {
+            float angle = (Mathf.Atan2(_direction.x, _direction.z) - Mathf.Atan2(_forward.x, _forward.z)) * Mathf.Rad2Deg;
+            int sector = Mathf.RoundToInt(angle / 45.0f);
+            return (global::Assets.Scripts.Animation.AnimationController.Direction)(((sector % 8) + 8) % 8);
         }
 
         private void AssassinApproachingTargetOnStateChanged(Logic.StateMachines.IStateMachine _stateMachine, Logic.StateMachines.EStateType _from, Logic.StateMachines.EStateType _to)

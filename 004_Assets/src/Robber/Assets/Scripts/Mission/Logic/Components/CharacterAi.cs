@@ -49,12 +49,12 @@ namespace Assets.Scripts.Mission.Logic.Components
         }
 
         /// <summary>
-        /// Runs a turn of the NPC's behavior tree (its tree is read on its first turn: an enemy's or a civilian's).
+        /// Runs a turn of the living NPC's behavior tree (its tree is read on its first turn: an enemy's or a civilian's).
         /// </summary>
         public override void DoTurnUpdate(int _deltaTurns)
         {
             base.DoTurnUpdate(_deltaTurns);
-            if (m_npc == null || m_npc.GameObject == null)
+            if (m_npc == null || m_npc.GameObject == null || m_npc.IsDead)
             {
                 return;
             }
