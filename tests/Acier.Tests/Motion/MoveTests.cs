@@ -10,8 +10,9 @@ using Xunit;
 namespace Acier.Tests.Motion
 {
     /// <summary>
-    /// The player moves in the shipped mission: a touch on the ground goes through the input handler and the move
-    /// interpreter to the player's move task, which runs the character to the tapped point.
+    /// The player moves in the shipped mission: standing at the mission's player spawn, a touch on the ground goes
+    /// through the input handler and the move interpreter to the player's move task, which runs the character to the
+    /// tapped point.
     /// </summary>
     public sealed class MoveTests : IDisposable
     {
@@ -65,6 +66,7 @@ namespace Acier.Tests.Motion
         public void ATapOnTheGroundRunsThePlayerToTheTappedPoint()
         {
             GameObject player = LogicMain.Player;
+            Assert.Equal(new Vector3(12.5f, 0.0f, -40.0f), player.transform.position);
             AnimationTaskManager tasks = player.GetComponent<AnimationController>().AnimationTasks(AnimationTaskManager.ELayer.Base);
             Vector3 target = player.transform.position + new Vector3(6.0f, 0.0f, 4.0f);
 

@@ -50,6 +50,12 @@ namespace Assets.Scripts.Mission
             player.AddComponent<Assets.Scripts.Animation.AnimationController>();
             LevelDesignMission.ActivePlayer = player.AddComponent<LevelDesignActor>();
             LogicMain.InitPlayer(player);
+            if (spawn != null)
+            {
+                // the entity takes its game object where it stood: the player stands at the spawn
+                LogicMain.PlayerEntity.Position = spawn.transform.position;
+                LogicMain.PlayerEntity.Rotation = spawn.transform.rotation;
+            }
             player.GetComponent<Assets.Scripts.Animation.AnimationController>().Owner = LogicMain.PlayerEntity;
             LogicMain.OnMissionLoaded();
 
