@@ -11,7 +11,7 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
 {
     private readonly int m_ID;
     private AnimationController m_AnimationController;
-    private List<AnimationStateBase> m_States;
+    private List<AnimationStateBase> m_States = new List<AnimationStateBase>();
     private int m_CurrentStateIndex;
     private bool m_TaskStarted;
     private bool m_IsFinished;
@@ -212,6 +212,28 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
 
     public virtual void OnUpdate()
     {
+    }
+
+    /// <summary>
+    /// How far the animation the task plays has run (1: once through); 1 when the character has no animator.
+    /// </summary>
+    protected float StateNormalizedTime
+    {
+        get
+        {
+            Animator animator = m_AnimationController != null ? m_AnimationController.Animator : null;
+            return animator != null ? animator.GetCurrentAnimatorStateInfo(0).normalizedTime : 1f;
+        }
+    }
+
+    /// <summary>
+    /// Where the character strikes its target from, on the line from where it is.
+    /// </summary>
+    protected static Vector3 StrikePosition(Vector3 _from, Vector3 _target, float _strikeDistance)
+    {
+        Vector3 toTarget = _target - _from;
+        toTarget.y = 0f;
+        return toTarget.magnitude > _strikeDistance ? _target - toTarget.normalized * _strikeDistance : _from;
     }
 
     /// <summary>

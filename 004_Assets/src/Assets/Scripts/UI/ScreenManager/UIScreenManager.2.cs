@@ -33,6 +33,18 @@ namespace Assets.Scripts.UI.ScreenManager
             { EScreenID.SoundMenu, global::Assets.Scripts.Mission.Loading.Scenes.UISoundMenu },
             { EScreenID.ControlsMenu, global::Assets.Scripts.Mission.Loading.Scenes.UIControlsMenu },
             { EScreenID.GeneralSettingsMenu, global::Assets.Scripts.Mission.Loading.Scenes.UIGeneralSettingsMenu },
+            { EScreenID.AssassinSkillTree, global::Assets.Scripts.Mission.Loading.Scenes.UIAssassinsSkillTree },
+            { EScreenID.AssassinInventory, global::Assets.Scripts.Mission.Loading.Scenes.UIAssassinsInventory },
+            { EScreenID.AssassinSkillWheel, global::Assets.Scripts.Mission.Loading.Scenes.UIAssassinsSkillWheel },
+            { EScreenID.UIDecrytionScreen, global::Assets.Scripts.Mission.Loading.Scenes.UIDecryptionScreen },
+            { EScreenID.MissionLocation, global::Assets.Scripts.Mission.Loading.Scenes.UIMissionsLocation },
+            { EScreenID.MissionSelection, global::Assets.Scripts.Mission.Loading.Scenes.UIMissionsSelection },
+            { EScreenID.MissionLoadout, global::Assets.Scripts.Mission.Loading.Scenes.UIMissionsLoadout },
+            { EScreenID.MissionHireling, global::Assets.Scripts.Mission.Loading.Scenes.UIMissionsHireling },
+            { EScreenID.AssassinSelection, global::Assets.Scripts.Mission.Loading.Scenes.UIAssassinsSelection },
+            { EScreenID.AssassinCreation, global::Assets.Scripts.Mission.Loading.Scenes.UIAssassinsNaming },
+            { EScreenID.AssasinStats, global::Assets.Scripts.Mission.Loading.Scenes.UIAssassinsStatistics },
+            { EScreenID.UIPopUp, "UIPopup" },
         };
 
         private EScreenID m_startUpScreen = EScreenID.Invalid;
@@ -199,6 +211,18 @@ namespace Assets.Scripts.UI.ScreenManager
                 PlayTween(_tween.InTween);
             }
 		}
+
+        /// <summary>The screen registered for this id, loaded from its prefab (not shown) when the scene holds none; else null.</summary>
+        public UIScreen GetOrCreateScreen(EScreenID _screenID)
+        {
+            UIScreen screen;
+            string prefabName;
+            if ((!m_screens.TryGetValue(_screenID, out screen) || screen == null) && m_sceneData != null && c_screenPrefabs.TryGetValue(_screenID, out prefabName))
+            {
+                CreateAndRegisterScreen(new Types.UIPath(c_screenPrefabFolder), prefabName, m_sceneData.transform);
+            }
+            return GetScreen(_screenID);
+        }
 
         /// <summary>The screen registered for this id, or null.</summary>
         public UIScreen GetScreen(EScreenID _screenID)
