@@ -104,6 +104,12 @@ namespace Acier.Tests.MetaScreens
 
         public void Dispose()
         {
+            // note: a request the server refused is retried once after 5 s; it is let finish, so that its error state is popped
+            float until = Time.realtimeSinceStartup + 12f;
+            while (Time.realtimeSinceStartup < until)
+            {
+                PlayerLoop.RunFrame();
+            }
             PlayerLoop.Reset();
             Environment.SetEnvironmentVariable("ACIER_SERVER_URL", null);
             Server.Dispose();
