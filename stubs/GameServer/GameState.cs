@@ -249,7 +249,13 @@ namespace GameServer
             }
             else if (null != _request.getTwitterTimelineRequest)
             {
-                response.getTwitterTimelineResponse = new GetTwitterTimelineResponse();
+                // The Brotherhood's news of the day, in the language asked for (English for any other).
+                response.getTwitterTimelineResponse = new GetTwitterTimelineResponse { twitterFeed = new TwitterFeed() };
+                bool german = ELanguages.de_DE == _request.getTwitterTimelineRequest.language;
+                response.getTwitterTimelineResponse.twitterFeed.statusMessages.Add(new TwitterStatus { createdAt = Now() - 3600000,
+                    text = german ? "Neue Ausrüstung im Laden! #shop" : "New gear in the shop! #shop" });
+                response.getTwitterTimelineResponse.twitterFeed.statusMessages.Add(new TwitterStatus { createdAt = Now(),
+                    text = german ? "Die Bruderschaft braucht dich." : "The Brotherhood needs you." });
             }
             else
             {

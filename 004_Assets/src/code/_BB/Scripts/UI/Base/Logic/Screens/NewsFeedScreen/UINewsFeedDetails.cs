@@ -69,6 +69,10 @@ namespace Assets.Scripts.UI.Screens.NewsFeedScreen
 
         private void UpdateFeed()
         {
+            m_waitingIndicator.enabled = true;
+            NewsFeedDataManager.Manager.OnFeedUpdated -= OnFeedUpdated;
+            NewsFeedDataManager.Manager.OnFeedUpdated += OnFeedUpdated;
+            NewsFeedDataManager.Manager.FetchNewDataFromServer();
         }
         
         private void OnScreenActivate()
@@ -83,6 +87,28 @@ namespace Assets.Scripts.UI.Screens.NewsFeedScreen
 
         private void OnFeedUpdated()
         {
+            // note: an item per entry of the feeds, newest first, made from the template in the table
+            NewsFeedDataManager.Manager.OnFeedUpdated -= OnFeedUpdated;
+            if (m_newsFeedItems != null)
+            {
+                foreach (UINewsFeedItemDetails item in m_newsFeedItems)
+                {
+                    Destroy(item.gameObject);
+                }
+            }
+            m_newsFeedItems = new List<UINewsFeedItemDetails>();
+            List<NewsFeedDataBase> entries = NewsFeedDataManager.Manager.Entries;
+            for (int i = 0; i < entries.Count; ++i)
+            {
+                GameObject entry = NGUITools.AddChild(m_newsFeedItemTable.gameObject, m_newsFeedItemTemplet);
+                entry.name = "News" + i;
+                entry.SetActive(true);
+                UINewsFeedItemDetails item = entry.GetComponent<UINewsFeedItemDetails>();
+                item.UpdateData(entries[i]);
+                m_newsFeedItems.Add(item);
+            }
+            m_newsFeedItemTable.Reposition();
+            OnTableReposition();
         }
         
         private void FillTweenHandler()

@@ -45,6 +45,10 @@ namespace Assets.Scripts.UI.Screens.NewsFeedScreen
         
         public void UpdateData(NewsFeedDataBase _newsFeedEntry)
         {
+            m_headerLabel.Text = _newsFeedEntry.Header ?? System.DateTimeOffset.FromUnixTimeMilliseconds(_newsFeedEntry.CreatedAt).UtcDateTime.ToString("yyyy-MM-dd HH:mm");
+            m_feedText.Text = _newsFeedEntry.Message;
+            m_feedIcon.spriteName = _newsFeedEntry.IconType.ToString();
+            m_feedUrl = _newsFeedEntry.GoToUrl;
         }
 
         public void OnTapText()
