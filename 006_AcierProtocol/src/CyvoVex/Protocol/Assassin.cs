@@ -325,6 +325,14 @@ namespace AcierProtocol
 		}
 
 		/// <summary>
+		/// The assassin's body, as its class wears it.
+		/// </summary>
+		public AssassinBody Body
+		{
+			get { return new AssassinBody(_classTypeId); }
+		}
+
+		/// <summary>
 		/// The equipped items by what they are worn as.
 		/// </summary>
 		public AssassinEquippedItems EquippedItems

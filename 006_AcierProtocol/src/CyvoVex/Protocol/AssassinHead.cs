@@ -30,6 +30,12 @@ namespace AcierProtocol
             get { return m_HeadModelGameId; }
         }
 
+        /// <summary>The name of the head's portrait seen from the front: the head model's id.</summary>
+        public string Forward
+        {
+            get { return m_HeadModelGameId.ToString(); }
+        }
+
         /// <summary>The head's base material.</summary>
         public GameID MaterialGameId
         {

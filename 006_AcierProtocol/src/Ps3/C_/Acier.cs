@@ -245,6 +245,12 @@ namespace AcierProtocol
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"UserProfile")]
   public partial class UserProfile : global::ProtoBuf.IExtensible
   {
+    /// <summary>The background of the player's portraits seen from the front, in the screen's size (not serialised).</summary>
+    public ProfileBackground BackgroundForward
+    {
+      get { return new ProfileBackground(new global::UnityEngine.Vector2(global::UnityEngine.Screen.width, global::UnityEngine.Screen.height)); }
+    }
+
     private double _version;
     [global::ProtoBuf.ProtoMember(1, IsRequired=true, Name=@"version", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
     public double version

@@ -177,8 +177,7 @@ namespace Assets.Scripts.Mission
             ProfileManager profile = ProfileManager.Instance;
             if (profile != null && profile.MissionTicket != null && profile.MissionTicket.Valid)
             {
-                profile.EndMission(new AcierProtocol.MissionResult(), profile.MissionTicket.Value, m_isMissionCompleted, _ar => { });
-                profile.MissionTicket = null;
+                SendEndMission(profile);
             }
         }
 

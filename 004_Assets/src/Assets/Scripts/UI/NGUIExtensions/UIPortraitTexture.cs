@@ -23,6 +23,45 @@ public class UIPortraitTexture : UIWidget
 		set;
 	}
 
+	[System.NonSerialized] Texture2D m_backgroundTexture;
+	[System.NonSerialized] Color m_bodyMainColor = Color.white;
+	[System.NonSerialized] Color m_bodySecondaryColor = Color.white;
+
+	/// <summary>Shows the texture in the portrait's frame.</summary>
+	public void FillContainer(Texture _texture) {
+		m_texture = _texture;
+	}
+
+	/// <summary>The body of a character's portrait.</summary>
+	public Texture2D BodyTexture {
+		set { m_texture = value; }
+	}
+
+	/// <summary>The mask of the body's colours.</summary>
+	public Texture2D BodyMaskTexture {
+		set { m_maskingTexture = value; }
+	}
+
+	/// <summary>The head, drawn over the body.</summary>
+	public Texture2D HeadTexture {
+		set { m_foregroundTexture = value; }
+	}
+
+	/// <summary>The body's colour where its mask is red.</summary>
+	public Color BodyMainColor {
+		set { m_bodyMainColor = value; }
+	}
+
+	/// <summary>The body's colour where its mask is green.</summary>
+	public Color BodySecondaryColor {
+		set { m_bodySecondaryColor = value; }
+	}
+
+	/// <summary>The background behind the character.</summary>
+	public Texture2D BackgroundTexture {
+		set { m_backgroundTexture = value; }
+	}
+
 	/// <summary>Shows the texture of the given name (a resource).</summary>
 	public void UpdateData(string _textureName) {
 		m_texture = Resources.Load<Texture>(_textureName);

@@ -4,6 +4,7 @@ using SharedBaseLib.Core;
 using Assets.Scripts.Mission;
 
 
+using Assets.Scripts.Network;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -13,7 +14,19 @@ namespace SolraDor.Debug.UI {
         static DebugMenuMission() {
         }
 
-        public override void OnMenu() { }
+        /// <summary>
+        /// The mission file the page loads (a name of the Resources' Missions folder).
+        /// </summary>
+        string m_missionName = string.Empty;
+
+        /// <summary>
+        /// The name of the mission file to load.
+        /// </summary>
+        public string MissionName { get { return m_missionName; } set { m_missionName = value; } }
+
+        public override void OnMenu() {
+            OnMenuMission();
+        }
 
         void OnMenuPlayerStatus() { }
 
@@ -21,9 +34,35 @@ namespace SolraDor.Debug.UI {
 
         public override void OnApply() { }
 
-        void OnMenuMission() { }
+        /// <summary>
+        /// The mission page: the mission file's name and Load Mission From Xml, which reads it and loads it.
+        /// </summary>
+        void OnMenuMission() {
+            m_missionName = GUI.TextField(new Rect(10.0f, 10.0f, 300.0f, 20.0f), m_missionName);
+            if (GUI.Button(new Rect(10.0f, 40.0f, 300.0f, 20.0f), "Load Mission From Xml")) {
+                MakeMissionNameSane();
+                TextAsset mission = Resources.Load<TextAsset>(SceneLoader.c_MissionResourceFolder + m_missionName);
+                if (mission == null) {
+                    UnityEngine.Debug.LogError("No mission XML for " + m_missionName);
+                    return;
+                }
+                AsyncErrorResult result = new AsyncErrorResult(mission.text);
+                result.Complete(null, true);
+                LoadMissionFromXml(result);
+            }
+        }
 
-        void MakeMissionNameSane() { }
+        /// <summary>
+        /// Reduces the typed name to a mission file's name: no folder, no extension, no surrounding blanks.
+        /// </summary>
+        void MakeMissionNameSane() {
+            string name = (m_missionName ?? string.Empty).Trim().Replace('\\', '/');
+            name = name.Substring(name.LastIndexOf('/') + 1);
+            if (name.EndsWith(".xml", StringComparison.OrdinalIgnoreCase)) {
+                name = name.Substring(0, name.Length - ".xml".Length);
+            }
+            m_missionName = name;
+        }
 
         /// <summary>
         /// Loads the mission whose XML is _requestMissionText: the mission manager gets ready, the scene loader
@@ -48,6 +87,11 @@ namespace SolraDor.Debug.UI {
 
         void OnMenuToggleShowPoolingStats() { }
 
-        public void OnGUI() { }
+        /// <summary>
+        /// Draws the page.
+        /// </summary>
+        public void OnGUI() {
+            OnMenu();
+        }
     }
 }

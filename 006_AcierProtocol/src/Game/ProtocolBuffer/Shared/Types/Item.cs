@@ -191,6 +191,22 @@ namespace AcierProtocol
         }
 
         /// <summary>
+        /// The kind of the item: the template it was made from.
+        /// </summary>
+        public string ItemTypeID
+        {
+            get { return this._templateName; }
+        }
+
+        /// <summary>
+        /// How many of the item there are in its stack (at least the item itself).
+        /// </summary>
+        public int Amount
+        {
+            get { return this._stackSize > 0 ? this._stackSize : 1; }
+        }
+
+        /// <summary>
         /// The template the item was made from, as the item carries it: its name, level, quality, category and its modifications as preset mods.
         /// </summary>
         public ItemMasterTable.ItemTemplateTable.ItemTemplate Template

@@ -6,7 +6,7 @@ using Assets.Scripts.Mission.Logic.StateMachines;
 
 namespace Assets.Scripts.Mission.Logic.Entities
 {
-    public class PlayerCharacter : AssassinCharacter, IParticipantCarrier, IDefinitionCarrier, ICharacterStateMachinesCarrier, IAssassinCharacterStateMachinesCarrier, IPlayerCharacterStateMachinesCarrier, IEntityStatsCarrier, IGameObjectProxyCarrier, IHighlightCarrier, IPlayerEventHandlerCarrier, ISpacialEntityCarrier, IStateMachinesCarrier, IUnityComponentCacheCarrier, IVisionCarrier
+    public class PlayerCharacter : AssassinCharacter, IParticipantCarrier, IDefinitionCarrier, ICharacterStateMachinesCarrier, IAssassinCharacterStateMachinesCarrier, IPlayerCharacterStateMachinesCarrier, IEntityStatsCarrier, IGameObjectProxyCarrier, IHighlightCarrier, IPlayerEventHandlerCarrier, ISpacialEntityCarrier, IStateMachinesCarrier, IUnityComponentCacheCarrier, IVisionCarrier, IMissionResultCarrier
     {
         public PlayerCharacterStateMachines PlayerCharacterStateMachines { private set; get; }
 
@@ -14,7 +14,14 @@ namespace Assets.Scripts.Mission.Logic.Entities
         {
             PlayerCharacterStateMachines = new PlayerCharacterStateMachines();
             SetStateMachines(PlayerCharacterStateMachines);
+            MissionResult = new MissionResult();
+            AddComponent(MissionResult);
         }
+
+        /// <summary>
+        /// What the player did in the mission, sent to the game server at its end.
+        /// </summary>
+        public MissionResult MissionResult { private set; get; }
 
         public PlayerEventHandler PlayerEventHandler { private set; get; }
 

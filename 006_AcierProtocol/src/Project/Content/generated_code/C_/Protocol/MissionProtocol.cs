@@ -799,6 +799,17 @@ namespace AcierProtocol {
     /// </summary>
     [global::ProtoBuf.ProtoIgnore]
     public UserProfile OldUserProfile { get; set; }
+
+    private MissionChallenges _challengeList;
+
+    /// <summary>
+    /// Client side, not sent: the mission's challenges the player completed or progressed in, for the debriefing.
+    /// </summary>
+    [global::ProtoBuf.ProtoIgnore]
+    public MissionChallenges ChallengeList
+    {
+      get { return _challengeList ?? (_challengeList = new MissionChallenges()); }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using Assets.Scripts.Mission;
+using Mission;
+using UnityEngine;
+using Xunit;
+
+namespace Acier.Tests.MissionLogic
+{
+    /// <summary>
+    /// The shipped mission's objectives decide it through MissionManager: its primary objectives fulfilled, it succeeds;
+    /// a primary time limit run out, it fails, and retrying restarts it.
+    /// </summary>
+    public sealed class ObjectiveTests : IDisposable
+    {
+        readonly List<EMissionState> m_states = new List<EMissionState>();
+
+        public ObjectiveTests()
+        {
+            PlayerLoop.Reset();
+            MissionManager.Instance.OnMissionStateChanged += m_states.Add;
+        }
+
+        public void Dispose()
+        {
+            MissionManager.Instance.OnMissionStateChanged -= m_states.Add;
+            MissionManager.Shutdown();
+            PlayerLoop.Reset();
+        }
+
+        [Fact]
+        public void FulfillingThePrimaryObjectivesEndsTheMissionInSuccessAfterItsOutro()
+        {
+            GameObject root = SantaCroce.Load(SantaCroce.Xml());
+            Assert.Equal(EMissionState.InProgress, m_states[m_states.Count - 1]);
+            ObjectiveIdentify identify = root.GetComponentInChildren<ObjectiveIdentify>(true);
+            ObjectiveKill kill = root.GetComponentInChildren<ObjectiveKill>(true);
+            ObjectiveEscape escape = root.GetComponentInChildren<ObjectiveEscape>(true);
+            ObjectiveStayAlive stayAlive = root.GetComponentInChildren<ObjectiveStayAlive>(true);
+
+            SantaCroce.PlayThrough(root);
+
+            Assert.Equal(EObjectiveResult.Fulfilled, identify.Result);
+            Assert.Equal(EObjectiveResult.Fulfilled, kill.Result);
+            Assert.Equal(EObjectiveResult.Fulfilled, escape.Result);
+            Assert.Equal(EObjectiveResult.Fulfilled, stayAlive.Result);
+            Assert.DoesNotContain(EMissionState.Success, m_states);
+            PlayerLoop.RunFor(2.5f);
+            Assert.Equal(new[] { EMissionState.ShowOutro, EMissionState.Success }, m_states.GetRange(m_states.Count - 2, 2));
+        }
+
+        [Fact]
+        public void KillingTheInformantFailsTheMission()
+        {
+            GameObject root = SantaCroce.Load(SantaCroce.Xml());
+            ObjectiveIdentify identify = root.GetComponentInChildren<ObjectiveIdentify>(true);
+            SantaCroce.Kill(root, "Informant");
+            PlayerLoop.RunFor(2.5f);
+
+            Assert.Equal(EObjectiveResult.Failed, identify.Result);
+            Assert.Equal(EMissionState.Failed, m_states[m_states.Count - 1]);
+            Assert.DoesNotContain(EMissionState.ShowOutro, m_states);
+        }
+
+        [Fact]
+        public void APrimaryTimeLimitRunOutFailsTheMissionAndRetryRestartsIt()
+        {
+            string xml = SantaCroce.Xml().Replace("<TimeLimit ID=\"118\" isPrimary=\"false\"", "<TimeLimit ID=\"118\" isPrimary=\"true\"").Replace("timeInSeconds=\"600\"", "timeInSeconds=\"5\"");
+            GameObject root = SantaCroce.Load(xml);
+            ObjectiveTimeLimit timeLimit = root.GetComponentInChildren<ObjectiveTimeLimit>(true);
+            Assert.Equal(5, timeLimit.GetTime());
+
+            PlayerLoop.RunFor(5.0f);
+            Assert.Equal(EObjectiveResult.Failed, timeLimit.Result);
+            PlayerLoop.RunFor(2.5f);
+            Assert.Equal(EMissionState.Failed, m_states[m_states.Count - 1]);
+
+            m_states.Clear();
+            MissionManager.Instance.Retry();
+            PlayerLoop.RunFrames(10);
+            Assert.Equal(new[] { EMissionState.Reloading, EMissionState.WaitingForGo, EMissionState.InProgress }, m_states);
+            ObjectiveTimeLimit retried = SceneLoader.Instance.Root.GetComponentInChildren<ObjectiveTimeLimit>(true);
+            Assert.NotSame(timeLimit, retried);
+            Assert.Equal(EObjectiveResult.Undefined, retried.Result);
+            Assert.True(retried.GetTime() > 4);
+            Assert.True(SceneLoader.Instance.Root.GetComponentInChildren<ObjectiveIdentify>(true).IsActive);
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using System.IO;
+using System.Linq;
+using AssetBundleData;
+using Assets.Scripts.Mission;
+using Assets.Scripts.Mission.Logic.Combat;
+using Assets.Scripts.Mission.Logic.Entities;
+using Assets.Scripts.Mission.Logic.StateMachines;
+using Database;
+using SolraDor.Debug.UI;
+using UnityEngine;
+using Xunit;
+
+namespace Acier.Tests.MissionLogic
+{
+    /// <summary>
+    /// The shipped mission, loaded by the debug menu's Load Mission From Xml and played through its primary objectives.
+    /// </summary>
+    static class SantaCroce
+    {
+        public static string ResourcesDir()
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Acier.sln")))
+            {
+                dir = dir.Parent;
+            }
+            return Path.Combine(dir.FullName, "004_Assets", "src", "Resources");
+        }
+
+        public static string Xml()
+        {
+            return File.ReadAllText(Path.Combine(ResourcesDir(), "Missions", "santacroce_0001.xml"));
+        }
+
+        /// <summary>
+        /// Loads the mission XML as DebugMenuMission.SwitchScene does and runs frames until it is in progress; gives the mission root.
+        /// </summary>
+        public static GameObject Load(string _xml)
+        {
+            Resources.RootPath = ResourcesDir();
+            new GameDB(Path.Combine(ResourcesDir(), "Database") + Path.DirectorySeparatorChar, AssetBundleInfo.EQuality.High);
+            new GameObject("DebugMenu").AddComponent<DebugMenuMission>().SwitchScene(_xml, false);
+            PlayerLoop.RunFrames(10);
+            return SceneLoader.Instance.Root;
+        }
+
+        /// <summary>
+        /// The player's attacks kill the NPC of this spawn node.
+        /// </summary>
+        public static void Kill(GameObject _root, string _spawnName)
+        {
+            PlayerCharacter player = (PlayerCharacter)LogicMain.PlayerEntity;
+            player.WeaponDamage = 50.0f;
+            GameEntity target = _root.GetComponentsInChildren<MissionNpcSpawn>(true).Single(_spawn => _spawn.name == _spawnName).GameEntity;
+            for (int i = 0; i < 20 && !((ICheckedGameEntity)target).IsDead; ++i)
+            {
+                CombatHelper.ApplyWeaponDamage(player, (Character)target, EApplyDamageFlags.None);
+            }
+            Assert.True(((ICheckedGameEntity)target).IsDead);
+        }
+
+        /// <summary>
+        /// Plays the primary objectives: finds the informant, kills Salviati, stays at the escape zone.
+        /// </summary>
+        public static void PlayThrough(GameObject _root)
+        {
+            LogicMain.Player.transform.position = new Vector3(30.0f, 0.0f, 5.5f);
+            PlayerLoop.RunFrames(5);
+            Kill(_root, "Target_Salviati");
+            PlayerLoop.RunFrames(5);
+            LogicMain.Player.transform.position = new Vector3(8.0f, 0.0f, -44.0f);
+            PlayerLoop.RunFrames(5);
+        }
+    }
+}
