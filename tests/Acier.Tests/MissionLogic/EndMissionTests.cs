@@ -1,6 +1,6 @@
 using System;
 using System.Diagnostics;
-using System.Reflection;
+using System.Linq;
 using System.Threading;
 using AcierProtocol;
 using Acier.Tests.Web;
@@ -14,7 +14,8 @@ using Xunit;
 namespace Acier.Tests.MissionLogic
 {
     /// <summary>
-    /// A mission opened through the ProfileManager and ended in success sends its token and result to the game-server stand-in.
+    /// A mission opened through the ProfileManager, loaded and played through its objectives sends its token and result to the
+    /// game-server stand-in; the answer's rewards are kept for the debriefing.
     /// </summary>
     [Collection("GameServer")]
     public sealed class EndMissionTests : IDisposable
@@ -72,16 +73,22 @@ namespace Acier.Tests.MissionLogic
             Assert.True(m_profile.MissionTicket.Valid);
             int softCurrency = m_profile.UserProfile.softCurrency;
 
-            // the primary objectives are decided as fulfilled: the mission ends once its end time has come
+            // the mission loads, its primary objectives are fulfilled: it ends once its outro has run
             MissionManager manager = MissionManager.Instance;
-            typeof(MissionManager).GetField("m_isMissionCompleted", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(manager, true);
-            typeof(MissionManager).GetField("m_missionEndTime", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(manager, Time.time + 0.001f);
-            FramesUntil(() => { manager.Update(); return m_profile.UserProfile.softCurrency != softCurrency; });
+            SantaCroce.PlayThrough(SantaCroce.Load(SantaCroce.Xml()));
+            FramesUntil(() => m_profile.UserProfile.softCurrency != softCurrency);
 
             Assert.Equal(softCurrency + 50, m_profile.UserProfile.softCurrency);
             Assert.Equal(100, m_profile.UserProfile.assassins.assassins[0].xp);
             Assert.Empty(m_profile.UserProfile.missions.missions);
             Assert.Null(m_profile.MissionTicket);
+
+            // the answer's rewards are kept for the debriefing, with the result sent and the profile as it was
+            FramesUntil(() => null != manager.MissionReward);
+            Assert.Equal(100, manager.MissionReward.xp);
+            Assert.Equal(50, manager.MissionReward.resources.resources.Single(_r => _r.type == EResourceType.SoftCurrency).amount);
+            Assert.NotNull(manager.MissionReward.MissionResult);
+            Assert.Equal(softCurrency, manager.MissionReward.OldUserProfile.softCurrency);
         }
     }
 }

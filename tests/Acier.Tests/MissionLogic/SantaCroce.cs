@@ -34,12 +34,20 @@ namespace Acier.Tests.MissionLogic
         }
 
         /// <summary>
+        /// The game database (the NPCs' and objects' definitions), from the Resources the loading reads too.
+        /// </summary>
+        public static void CreateGameDB()
+        {
+            Resources.RootPath = ResourcesDir();
+            new GameDB(Path.Combine(ResourcesDir(), "Database") + Path.DirectorySeparatorChar, AssetBundleInfo.EQuality.High);
+        }
+
+        /// <summary>
         /// Loads the mission XML as DebugMenuMission.SwitchScene does and runs frames until it is in progress; gives the mission root.
         /// </summary>
         public static GameObject Load(string _xml)
         {
-            Resources.RootPath = ResourcesDir();
-            new GameDB(Path.Combine(ResourcesDir(), "Database") + Path.DirectorySeparatorChar, AssetBundleInfo.EQuality.High);
+            CreateGameDB();
             new GameObject("DebugMenu").AddComponent<DebugMenuMission>().SwitchScene(_xml, false);
             PlayerLoop.RunFrames(10);
             return SceneLoader.Instance.Root;
