@@ -5,6 +5,8 @@
 //   text <object> <text>   type text into an NGUI input field, then submit it
 //   touch <x> <y>          a finger down and up at a screen point
 //   back                   the back key (Escape)
+//   gui <label>            a click on the immediate-mode (OnGUI) button of this label, such as the debug menu's
+//   guitext <text>         text typed into the next immediate-mode text field drawn
 //   frames <n>             run n frames
 //   quit
 // After each command it prints the active GameObject tree (with label texts).
@@ -40,6 +42,13 @@ internal static class Program
             if (scene == "Startup")
             {
                 root.AddComponent(startup);
+                if (Debug.isDebugBuild && game.GetType("SolraDor.Debug.UI.DebugMenuMission") != null)
+                {
+                    // A development build's first scene also holds the debug menu (its mission page), kept across scenes.
+                    var menu = new GameObject("DebugMenu");
+                    menu.AddComponent(game.GetType("SolraDor.Debug.UI.DebugMenuMission"));
+                    Object.DontDestroyOnLoad(menu);
+                }
             }
             else if (scene == "UI")
             {
@@ -78,6 +87,14 @@ internal static class Program
                     Input.SetTouches(new Touch { fingerId = 0, position = at, phase = TouchPhase.Ended, tapCount = 1 });
                     Run(SettleFrames);
                     break;
+                case "gui":
+                    GUI.Click(line.Trim().Substring(words[0].Length).Trim());
+                    Run(SettleFrames);
+                    break;
+                case "guitext":
+                    GUI.Type(line.Trim().Substring(words[0].Length).Trim());
+                    Run(1);
+                    break;
                 case "back":
                     Input.SetKey(KeyCode.Escape, true);
                     PlayerLoop.RunFrame();
@@ -85,7 +102,7 @@ internal static class Program
                     Run(SettleFrames);
                     break;
                 default:
-                    Console.WriteLine("? tap <object> | text <object> <text> | touch <x> <y> | back | frames <n> | quit");
+                    Console.WriteLine("? tap <object> | text <object> <text> | touch <x> <y> | back | gui <label> | guitext <text> | frames <n> | quit");
                     break;
             }
         }
