@@ -50,6 +50,34 @@ namespace Acier.Tests.MissionLogic
         }
 
         [Fact]
+        public void OptionalObjectivesAreFulfilledOnTheirConditionWithoutEndingTheMission()
+        {
+            GameObject root = SantaCroce.Load(SantaCroce.Xml());
+            ObjectiveGetInRangeMobile reachCourier = root.GetComponentInChildren<ObjectiveGetInRangeMobile>(true);
+            ObjectiveKillEnemyType killGuards = root.GetComponentInChildren<ObjectiveKillEnemyType>(true);
+            killGuards.UpdateDescription();
+            Assert.Equal("Kill 2 guards", killGuards.Description);
+
+            Vector3 courier = System.Linq.Enumerable.Single(root.GetComponentsInChildren<MissionNpcSpawn>(true), _spawn => _spawn.name == "Courier").GameEntity.Position;
+            LogicMain.Player.transform.position = courier + new Vector3(6.0f, 0.0f, 0.0f);
+            PlayerLoop.RunFrames(5);
+            Assert.Equal(EObjectiveResult.Undefined, reachCourier.Result);
+            LogicMain.Player.transform.position = courier + new Vector3(4.0f, 0.0f, 0.0f);
+            PlayerLoop.RunFrames(5);
+            Assert.Equal(EObjectiveResult.Fulfilled, reachCourier.Result);
+
+            SantaCroce.Kill(root, "Guard_01");
+            PlayerLoop.RunFrames(5);
+            Assert.Equal(EObjectiveResult.Undefined, killGuards.Result);
+            SantaCroce.Kill(root, "Guard_02");
+            PlayerLoop.RunFrames(5);
+            Assert.Equal(EObjectiveResult.Fulfilled, killGuards.Result);
+
+            PlayerLoop.RunFor(2.5f);
+            Assert.Equal(EMissionState.InProgress, m_states[m_states.Count - 1]);
+        }
+
+        [Fact]
         public void KillingTheInformantFailsTheMission()
         {
             GameObject root = SantaCroce.Load(SantaCroce.Xml());
