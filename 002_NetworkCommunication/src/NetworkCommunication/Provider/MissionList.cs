@@ -23,6 +23,12 @@ namespace FensaZa.Provider
 			public string FullMissionUrl { set; private get; }
 			public string ReferencedURL { set; private get; }
 			public BBHashSet<AssetBundleData.AssetBundleInfo> AssetBundles { set; private get; }
+
+			/// <summary>The name the mission is shown with.</summary>
+			public string DisplayName { get { return Name; } }
+
+			/// <summary>The mission's place in the game's mission list.</summary>
+			public int LevelIndex { get; set; }
 		}
 
 		BBHashSet<AssetBundleData.AssetBundleInfo> m_AssetBundleInfos;

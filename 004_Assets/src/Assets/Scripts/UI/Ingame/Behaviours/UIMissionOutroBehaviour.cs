@@ -9,6 +9,40 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
         [SerializeField]
         private GameObject m_mainContainer;
 
+        /// <summary>
+        /// The widgets the outro drives: the animator of its mask.
+        /// </summary>
+        public class Controls
+        {
+            public UIAnimationPlayer introAnimator;
+        }
+
+        private Controls m_controls;
+
+        /// <summary>
+        /// The outro's widgets (its animator is on its main container).
+        /// </summary>
+        public Controls controls
+        {
+            get
+            {
+                if (m_controls == null)
+                {
+                    GameObject animated = m_mainContainer != null ? m_mainContainer : gameObject;
+                    m_controls = new Controls { introAnimator = animated.GetComponent<UIAnimationPlayer>() ?? animated.AddComponent<UIAnimationPlayer>() };
+                }
+                return m_controls;
+            }
+        }
+
+        /// <summary>
+        /// The root of the animated outro, shown while it plays.
+        /// </summary>
+        public GameObject RootAnimator
+        {
+            get { return gameObject; }
+        }
+
         public override void SetVisibility(bool _visible)
         {
             if (_visible)
