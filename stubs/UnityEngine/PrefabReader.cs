@@ -6,7 +6,9 @@
 //                                   "atlas": {"$resource": "UI/Atlas"} } } ],
 //     "children": [ { ... } ] }
 // "rotation" is Euler angles; a field (or property, private ones too) takes its JSON value; "$ref" is a
-// path from the prefab's root ("" for the root), "$resource" a Resources path.
+// path from the prefab's root ("" for the root), "$resource" a Resources path; {"$fields": {...}} is a serialized
+// class of a component (such as an NGUI EventDelegate: {"$fields": {"mTarget": {"$ref": ...}, "mMethodName": "OnTap"}}),
+// its fields set by name, private ones too.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -165,6 +167,23 @@ namespace UnityEngine
                 Array array = Array.CreateInstance(element, list.Count);
                 list.CopyTo(array, 0);
                 return array;
+            }
+            if (v.ValueKind == JsonValueKind.Object && v.TryGetProperty("$fields", out JsonElement nested))
+            {
+                object obj = Activator.CreateInstance(type, true);
+                foreach (JsonProperty f in nested.EnumerateObject())
+                {
+                    MemberInfo m = FindMember(type, f.Name);
+                    if (m is FieldInfo fi)
+                    {
+                        fi.SetValue(obj, Convert(f.Value, fi.FieldType, root, loadOther));
+                    }
+                    else if (m is PropertyInfo pi)
+                    {
+                        pi.SetValue(obj, Convert(f.Value, pi.PropertyType, root, loadOther));
+                    }
+                }
+                return obj;
             }
             return v.Deserialize(type, s_options);
         }

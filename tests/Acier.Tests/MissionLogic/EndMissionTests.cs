@@ -1,12 +1,12 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using AcierProtocol;
 using Acier.Tests.Web;
 using Assets.Scripts.Mission;
 using Assets.Scripts.Network;
-using Assets.Scripts.UI.Providers;
 using Assets.Scripts.UI.State.ProfileManager;
 using UnityEngine;
 using Xunit;
@@ -14,32 +14,30 @@ using Xunit;
 namespace Acier.Tests.MissionLogic
 {
     /// <summary>
-    /// A mission opened through the ProfileManager, loaded and played through its objectives sends its token and result to the
-    /// game-server stand-in; the answer's rewards are kept for the debriefing.
+    /// From the start: a mission opened through the ProfileManager, loaded and played through its objectives, ends on the
+    /// game-server stand-in with its token and result; the debriefing shows the answer's rewards, then leads to the Animus.
     /// </summary>
     [Collection("GameServer")]
     public sealed class EndMissionTests : IDisposable
     {
         readonly GameServer.GameServer m_server = new GameServer.GameServer(LoopbackHttpServer.FreePort());
-        readonly ProfileManager m_profile = new ProfileManager();
+        readonly string m_prefs = Path.Combine(Path.GetTempPath(), "acier-endmission-" + Guid.NewGuid() + ".json");
 
         public EndMissionTests()
         {
             PlayerLoop.Reset();
-            NetworkDataStore store = new NetworkDataStore(m_server.ApiUrl);
-            store.AbandonUserProfile();
-            ManualResetEventSlim open = new ManualResetEventSlim();
-            store.OpenSession(_ => open.Set());
-            Assert.True(open.Wait(10000));
-            DataProvider.Instance.SetDataStore(store);
-            m_profile.SetDataStore(store);
+            PlayerPrefs.FilePath = m_prefs;
+            UnityEngine.Resources.RootPath = SantaCroce.ResourcesDir();
+            Environment.SetEnvironmentVariable("ACIER_SERVER_URL", m_server.ApiUrl);
         }
 
         public void Dispose()
         {
             MissionManager.Shutdown();
             PlayerLoop.Reset();
+            Environment.SetEnvironmentVariable("ACIER_SERVER_URL", null);
             m_server.Dispose();
+            File.Delete(m_prefs);
         }
 
         /// <summary>Runs frames until the condition holds.</summary>
@@ -61,34 +59,51 @@ namespace Acier.Tests.MissionLogic
             FramesUntil(() => null != result);
         }
 
-        [Fact]
-        public void AMissionEndedInSuccessSendsItsTokenAndTheProfileGetsTheRewards()
+        static string Label(string _name)
         {
-            Call(_cb => m_profile.UpdateUserProfile(_cb));
-            Call(_cb => m_profile.CreateAssassin(Assassin.EClassTypeId.Shadowblade, "", "Ezio", "Auditore", _cb));
-            string assassinId = m_profile.UserProfile.assassins.assassins[0].id;
-            Call(_cb => m_profile.UserProfileCheat(CheatRequest.CheatType.GET_MISSION, assassinId, new CheatParameters { Param3 = "santacroce_0001" }, _cb));
-            string missionId = m_profile.UserProfile.missions.missions[0].id;
-            Call(_cb => m_profile.OpenMission(missionId, assassinId, null, _cb));
-            Assert.True(m_profile.MissionTicket.Valid);
-            int softCurrency = m_profile.UserProfile.softCurrency;
+            return GameObject.Find(_name).GetComponent<UILabel>().text;
+        }
+
+        [Fact]
+        public void AMissionEndedInSuccessSendsItsTokenAndTheDebriefShowsTheRewardsThenTheAnimus()
+        {
+            Startup startup = new GameObject("Startup").AddComponent<Startup>();
+            FramesUntil(() => startup.ProfileManager != null && startup.ProfileManager.Valid);
+            ProfileManager profile = startup.ProfileManager;
+            Call(_cb => profile.CreateAssassin(Assassin.EClassTypeId.Shadowblade, "", "Ezio", "Auditore", _cb));
+            string assassinId = profile.UserProfile.assassins.assassins[0].id;
+            Call(_cb => profile.UserProfileCheat(CheatRequest.CheatType.GET_MISSION, assassinId, new CheatParameters { Param3 = "santacroce_0001" }, _cb));
+            Call(_cb => profile.OpenMission(profile.UserProfile.missions.missions[0].id, assassinId, null, _cb));
+            Assert.True(profile.MissionTicket.Valid);
+            int softCurrency = profile.UserProfile.softCurrency;
 
             // the mission loads, its primary objectives are fulfilled: it ends once its outro has run
             MissionManager manager = MissionManager.Instance;
             SantaCroce.PlayThrough(SantaCroce.Load(SantaCroce.Xml()));
-            FramesUntil(() => m_profile.UserProfile.softCurrency != softCurrency);
+            FramesUntil(() => null != manager.Debriefing);
 
-            Assert.Equal(softCurrency + 50, m_profile.UserProfile.softCurrency);
-            Assert.Equal(100, m_profile.UserProfile.assassins.assassins[0].xp);
-            Assert.Empty(m_profile.UserProfile.missions.missions);
-            Assert.Null(m_profile.MissionTicket);
-
-            // the answer's rewards are kept for the debriefing, with the result sent and the profile as it was
-            FramesUntil(() => null != manager.MissionReward);
+            Assert.Equal(softCurrency + 50, profile.UserProfile.softCurrency);
+            Assert.Equal(100, profile.UserProfile.assassins.assassins[0].xp);
+            Assert.Empty(profile.UserProfile.missions.missions);
+            Assert.Null(profile.MissionTicket);
             Assert.Equal(100, manager.MissionReward.xp);
-            Assert.Equal(50, manager.MissionReward.resources.resources.Single(_r => _r.type == EResourceType.SoftCurrency).amount);
             Assert.NotNull(manager.MissionReward.MissionResult);
             Assert.Equal(softCurrency, manager.MissionReward.OldUserProfile.softCurrency);
+
+            // the debriefing: a tap plays its rewards to their end
+            Assert.Equal(new Assets.Scripts.UI.Localization.StringId("DEBRIEFING_MISSION_COMPLETED").GetLocalizedString(), Label("MainTitle"));
+            UICamera.Click(GameObject.Find("CancelTweenBox"));
+            PlayerLoop.RunFor(3.0f);
+            Assert.Equal("100", Label("ExpEarned"));
+            Assert.Equal("50", Label("SoftCurrency"));
+
+            // back to the hub: the Animus mission loads in the hub's scene
+            UICamera.Click(GameObject.Find("ReturnButton"));
+            PlayerLoop.RunFrames(10);
+            Assert.Null(manager.Debriefing);
+            Assert.Null(GameObject.Find("UIDebriefing"));
+            Assert.Equal(EMissionType.Animus_EMissionType, SceneLoader.Instance.CurrentMissionDescription.MissionType);
+            Assert.Equal("UI", Application.loadedLevelName);
         }
     }
 }

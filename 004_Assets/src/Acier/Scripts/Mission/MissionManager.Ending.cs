@@ -119,9 +119,7 @@ namespace Assets.Scripts.Mission
         {
             HideDebriefing();
             Startup startup = Object.FindObjectOfType<Startup>();
-            FensaZa.Provider.MissionList.MissionDescExt animus = startup != null && startup.Missions != null
-                ? startup.Missions.Entries.Find(_mission => _mission.MissionType == EMissionType.Animus_EMissionType)
-                : null;
+            FensaZa.Provider.MissionList.MissionDescExt animus = startup != null ? startup.AnimusDesc : null;
             if (animus == null)
             {
                 Debug.LogError("No Animus mission to return to");

@@ -44,6 +44,8 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
         {
             set
             {
+                AssassinDataAtGameStart = MissionAssassin(value.OldUserProfile);
+                DebriefingRewardsBehaviour.SetOldUserProfile(m_assassin);
                 DebriefingRewardsBehaviour.MissionRewardData = value;
                 DebriefingChallengesBehaviour.MissionRewardData = value;
                 SetMissionReward(value);
@@ -59,6 +61,14 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
             {
                 SetOlduserProfile(value);
             }
+        }
+
+        /// <summary>
+        /// The assassin who played the mission, as the profile before it had them (the profile's first).
+        /// </summary>
+        private static Assassin MissionAssassin(UserProfile _profile)
+        {
+            return _profile != null && _profile.assassins != null && _profile.assassins.assassins.Count > 0 ? _profile.assassins.assassins[0] : null;
         }
 
         private void UpdateMainTitle(bool _missionCompleted)

@@ -340,6 +340,8 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Debriefing
                 }
             }
 
+            ExpEarned.SafeSetStartValue(ExpEarned, 0);
+            ExpEarned.SafeSetEndValue(ExpEarned, m_missionRewardData.xp);
             ExpEarned.PlayForward();
             SetSoftCurrency(0, softCurrency);
             SetHardCurrency(0, hardCurrency, true);

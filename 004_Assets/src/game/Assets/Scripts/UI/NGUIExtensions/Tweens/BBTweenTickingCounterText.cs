@@ -43,16 +43,27 @@ namespace Assets.Scripts.UI.NGUIExtensions.Tweens
 
         }
 
+        /// <summary>The label that shows the number: the counter's own.</summary>
         protected override void UpdatedCachedTarget()
         {
-
+            m_numberText = GetComponent<UILabel>();
         }
 
-        protected override void OnUpdate(float factor, bool isFinished) { }
+        /// <summary>The number ticks from 'from' to 'to' with the tween; the label shows it.</summary>
+        protected override void OnUpdate(float factor, bool isFinished)
+        {
+            m_currentValue = (int)(from + (long)Mathf.Round((to - from) * factor));
+            if (m_numberText != null)
+            {
+                m_numberText.text = m_currentValue.ToString(DecimalFormat ?? string.Empty) + m_sufix;
+            }
+        }
 
         private void Awake()
         {
-
+            m_defaultFrom = from;
+            m_defaultTo = to;
+            UpdatedCachedTarget();
         }
 
         public override void SetStartToCurrentValue() { }
