@@ -73,6 +73,12 @@ namespace Acier.Tests.MissionLogic
             PlayerLoop.RunFrames(5);
             Assert.Equal(EObjectiveResult.Fulfilled, killGuards.Result);
 
+            ObjectiveUi tapSmokeBomb = root.GetComponentInChildren<ObjectiveUi>(true);
+            MissionManager.Instance.Phase.OnWidgetPress("HUD/SkillButtons/Flee");
+            Assert.Equal(EObjectiveResult.Undefined, tapSmokeBomb.Result);
+            MissionManager.Instance.Phase.OnWidgetPress("HUD/SkillButtons/SmokeBomb");
+            Assert.Equal(EObjectiveResult.Fulfilled, tapSmokeBomb.Result);
+
             PlayerLoop.RunFor(2.5f);
             Assert.Equal(EMissionState.InProgress, m_states[m_states.Count - 1]);
         }
