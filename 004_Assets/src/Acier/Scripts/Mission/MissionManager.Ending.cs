@@ -18,11 +18,6 @@ namespace Assets.Scripts.Mission
         public AcierProtocol.MissionReward MissionReward { get; private set; }
 
         /// <summary>
-        /// Whether the ended mission was completed.
-        /// </summary>
-        public bool IsMissionCompleted { get { return m_isMissionCompleted; } }
-
-        /// <summary>
         /// The result the game server receives: the counters the player's MissionResult kept during the mission.
         /// </summary>
         static AcierProtocol.MissionResult ToProtocol(IReadOnlyMissionResult _result)
