@@ -87,7 +87,7 @@ namespace Acier.Tests.MissionLogic
             Assert.Empty(profile.UserProfile.missions.missions);
             Assert.Null(profile.MissionTicket);
             Assert.Equal(100, manager.MissionReward.xp);
-            Assert.NotNull(manager.MissionReward.MissionResult);
+            Assert.Equal(1, manager.MissionReward.MissionResult.killedEnemyCount);
             Assert.Equal(softCurrency, manager.MissionReward.OldUserProfile.softCurrency);
 
             // the debriefing: a tap plays its rewards to their end

@@ -141,12 +141,18 @@ namespace Assets.Scripts.Mission.Logic.Components
         {
         }
 
+        /// <summary>
+        /// The mission starts: the counts start at zero and the NPCs' deaths are counted.
+        /// </summary>
         public override void OnActivate()
         {
+            Reset();
+            Messenger.Instance.AddListener<NPCKillEvent>(OnNpcKilled);
         }
 
         public override void OnUnregistered()
         {
+            Messenger.Instance.RemoveListener<NPCKillEvent>(OnNpcKilled);
         }
 
         public void ResetHealthStats()
@@ -157,7 +163,7 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         private void OnNpcKilled(NPCKillEvent _message)
         {
-
+            ++m_killedEnemyCount;
         }
 
         private void OnSkillEvent(SkillEvent _message)
@@ -177,6 +183,15 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         private void Reset()
         {
+            m_assassinations = 0;
+            m_combatCount = 0;
+            m_conqueredEnemyCount = 0;
+            m_enterGroundCount = 0;
+            m_enterRoofCount = 0;
+            m_fledCount = 0;
+            m_killedEnemyCount = 0;
+            m_usedHidingSpotCount = 0;
+            m_usedSkillsCount = 0;
         }
         #endregion
 
