@@ -6,9 +6,7 @@
 //                                   "atlas": {"$resource": "UI/Atlas"} } } ],
 //     "children": [ { ... } ] }
 // "rotation" is Euler angles; a field (or property, private ones too) takes its JSON value; "$ref" is a
-// path from the prefab's root ("" for the root), "$resource" a Resources path; {"$fields": {...}} is a serialized
-// class of a component (such as an NGUI EventDelegate: {"$fields": {"mTarget": {"$ref": ...}, "mMethodName": "OnTap"}}),
-// its fields set by name, private ones too.
+// path from the prefab's root ("" for the root), "$resource" a Resources path.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -168,24 +166,37 @@ namespace UnityEngine
                 list.CopyTo(array, 0);
                 return array;
             }
-            if (v.ValueKind == JsonValueKind.Object && v.TryGetProperty("$fields", out JsonElement nested))
+            if (v.ValueKind == JsonValueKind.Object && type.IsClass && type != typeof(string) && !typeof(Object).IsAssignableFrom(type) && HasReference(v))
             {
-                object obj = Activator.CreateInstance(type, true);
-                foreach (JsonProperty f in nested.EnumerateObject())
+                // A plain serialized object holding references (e.g. an EventDelegate's target): member by member.
+                object plain = Activator.CreateInstance(type, true);
+                foreach (JsonProperty f in v.EnumerateObject())
                 {
                     MemberInfo m = FindMember(type, f.Name);
                     if (m is FieldInfo fi)
                     {
-                        fi.SetValue(obj, Convert(f.Value, fi.FieldType, root, loadOther));
+                        fi.SetValue(plain, Convert(f.Value, fi.FieldType, root, loadOther));
                     }
                     else if (m is PropertyInfo pi)
                     {
-                        pi.SetValue(obj, Convert(f.Value, pi.PropertyType, root, loadOther));
+                        pi.SetValue(plain, Convert(f.Value, pi.PropertyType, root, loadOther));
                     }
                 }
-                return obj;
+                return plain;
             }
             return v.Deserialize(type, s_options);
+        }
+
+        private static bool HasReference(JsonElement v)
+        {
+            foreach (JsonProperty f in v.EnumerateObject())
+            {
+                if (f.Name == "$ref" || f.Name == "$resource" || (f.Value.ValueKind == JsonValueKind.Object && HasReference(f.Value)))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
     }
 }

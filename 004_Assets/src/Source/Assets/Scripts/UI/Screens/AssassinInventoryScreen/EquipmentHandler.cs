@@ -51,6 +51,12 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
         public List<EventDelegate> onSelectionChange;
 
+        /// <summary>The item of the equipment icon selected, or null.</summary>
+        public AcierProtocol.Item SelectedItem
+        {
+            get { return m_currentHandler == null ? null : m_currentHandler.Item; }
+        }
+
 
         public delegate void EquipmentEventHandler(AcierProtocol.Item _item, bool _equipped);
         public event EquipmentEventHandler EquipmentChanged;
@@ -154,6 +160,8 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
         void EnableEventListeners()
         {
+            m_leftHandler.EquipmentChanged += OnEquipmentChanged;
+            m_rightHandler.EquipmentChanged += OnEquipmentChanged;
             foreach (var pair in m_iconHandlers)
             {
                 pair.Value.onSelected.Add(new EventDelegate(this, "OnEquipmentSelected"));
@@ -163,6 +171,8 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
         void DisableEventListeners()
         {
+            m_leftHandler.EquipmentChanged -= OnEquipmentChanged;
+            m_rightHandler.EquipmentChanged -= OnEquipmentChanged;
             foreach (var pair in m_iconHandlers)
             {
                 pair.Value.onSelected.Remove(new EventDelegate(this, "OnEquipmentSelected"));

@@ -43,18 +43,31 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
         public Dictionary<AcierProtocol.Item.EItemCategory, AcierProtocol.Item> CompareItems;
 
+        /// <summary>The item selected in the list, or null.</summary>
+        public AcierProtocol.Item SelectedItem
+        {
+            get { return m_selectedItem; }
+        }
+
+        public void ClearSelection()
+        {
+            m_selectedItem = null;
+        }
+
         public void OnScreenInit()
         {
         }
 
         private void OnItemUpdated(Transform _transform, int _index)
         {
+            _transform.GetComponent<InventoryListItemHandler>().Init(m_items[_index]);
             if (ItemUpdate != null)
                 ItemUpdate(_transform, _index);
         }
 
         private void OnItemCreated(Transform _transform)
         {
+            EventDelegate.Add(_transform.GetComponent<InventoryListItemHandler>().onClick, OnItemSelected);
             if (CompareItems != null)
                 Compare(_transform.GetComponent<InventoryListItemHandler>(), _transform.GetComponent<InventoryListItemHandler>().Item);
         }
