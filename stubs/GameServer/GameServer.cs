@@ -102,6 +102,10 @@ namespace GameServer
                     m_signer.Generate(VerifySignatureHeader.SignedContent(Encoding.UTF8.GetBytes, (HttpStatusCode)status, payload));
                 _context.Response.OutputStream.Write(payload, 0, payload.Length);
             }
+            catch (ObjectDisposedException)
+            {
+                // the stand-in stopped while answering: the connection is gone
+            }
             catch (Exception exception)
             {
                 Console.Error.WriteLine("GameServer: " + exception);
@@ -109,7 +113,13 @@ namespace GameServer
             }
             finally
             {
-                _context.Response.Close();
+                try
+                {
+                    _context.Response.Close();
+                }
+                catch (ObjectDisposedException)
+                {
+                }
             }
         }
 
