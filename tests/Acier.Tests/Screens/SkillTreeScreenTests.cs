@@ -59,7 +59,7 @@ namespace Acier.Tests.Screens
         }
 
         [Fact]
-        public void AResetGivesThePointsBackAndASecondClassIsChosenOnce()
+        public void TrainingWithoutPointsIsRefusedAResetGivesThemBackAndASecondClassIsChosen()
         {
             using (MetaGameSession session = new MetaGameSession())
             {
@@ -72,6 +72,10 @@ namespace Acier.Tests.Screens
                 Tap("TrainButton");
                 Until(() => session.Assassin.assassinSkillInTraining == null);
                 Assert.Equal(0, session.Assassin.skillPoints);
+                Tap("TrainButton");
+                Assert.Equal("No skill points", Text("PopupHeader"));
+                Assert.Null(session.Assassin.assassinSkillInTraining);
+                Tap("PopupClose");
 
                 Tap("ResetButton");
                 Until(() => session.Assassin.skillPoints == 1);

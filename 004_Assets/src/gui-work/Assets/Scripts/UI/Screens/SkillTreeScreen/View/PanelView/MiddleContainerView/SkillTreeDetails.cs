@@ -56,6 +56,8 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 		private static readonly StringId s_notEnoughFundsHeading = new StringId("mta_common_not_enough_funds_header");
 		private static readonly StringId s_notEnoughFundsText = new StringId("mta_common_not_enough_funds");
 		private static readonly StringId s_refusedHeading = new StringId("mta_common_error_header");
+		private static readonly StringId s_noSkillPointsHeading = new StringId("mta_skill_no_points_header");
+		private static readonly StringId s_noSkillPointsText = new StringId("mta_skill_no_points");
 
         private void Awake()
         {
@@ -103,6 +105,12 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 		    TrainingCost cost = m_data.NextLevelCost;
 		    if (cost == null)
 		    {
+		        return;
+		    }
+		    if (m_data.Assassin.skillPoints < 1)
+		    {
+		        // note: a level trained costs a skill point besides its resources
+		        ShowInsufficientFundsPopUp(null, null, null, s_noSkillPointsHeading, s_noSkillPointsText);
 		        return;
 		    }
 		    if (!CanAfford(cost.Resources))
