@@ -196,8 +196,8 @@ namespace Assets.Scripts.UI.ScreenManager
             }
 		}
 
-        /// <summary>The screen registered for this id, loaded from its prefab (not shown) when the scene holds none; else null.</summary>
-        public UIScreen GetOrCreateScreen(EScreenID _screenID)
+        /// <summary>The screen registered for this id, else the one its prefab makes (a screen the UI scene does not hold), or null.</summary>
+        public UIScreen GetScreen(EScreenID _screenID)
         {
             UIScreen screen;
             string prefabName;
@@ -205,13 +205,6 @@ namespace Assets.Scripts.UI.ScreenManager
             {
                 CreateAndRegisterScreen(new Types.UIPath(c_screenPrefabFolder), prefabName, m_sceneData.transform);
             }
-            return GetScreen(_screenID);
-        }
-
-        /// <summary>The screen registered for this id, or null.</summary>
-        public UIScreen GetScreen(EScreenID _screenID)
-        {
-            UIScreen screen;
             return m_screens.TryGetValue(_screenID, out screen) ? screen : null;
         }
 

@@ -77,14 +77,13 @@ namespace Assets.Scripts.UI.ScreenManager
     {
         public static void ShowPopUpScreen(this UIScreenManager _manager, PopUpConfiguration _config)
         {
-            UIPopup popup = _manager.GetScreen(EScreenID.UIPopUp) as UIPopup ?? _manager.GetUIComponent<UIPopup>()
-                ?? _manager.GetOrCreateScreen(EScreenID.UIPopUp) as UIPopup;
+            UIPopup popup = _manager.GetScreen(EScreenID.UIPopUp) as UIPopup ?? _manager.GetUIComponent<UIPopup>();
             if (popup == null)
             {
                 Debug.LogError("ShowPopUpScreen: no popup screen registered");
                 return;
             }
-            // note: shown first, so that the buttons it makes are active for their labels
+            // note: shown first, so that the configuration finds the popup's buttons and content active
             _manager.ShowPopup(popup, null);
             popup.Configure(_config);
         }
