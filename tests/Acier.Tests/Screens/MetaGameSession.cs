@@ -23,6 +23,7 @@ namespace Acier.Tests.Screens
         public MetaGameSession()
         {
             PlayerLoop.Reset();
+            UIScreenManager.Instance.PurgeManager();
             PlayerPrefs.FilePath = m_prefs;
             DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "Acier.sln")))
@@ -32,13 +33,35 @@ namespace Acier.Tests.Screens
             UnityEngine.Resources.RootPath = Path.Combine(dir.FullName, "004_Assets", "src", "Resources");
             Server = new GameServer.GameServer(LoopbackHttpServer.FreePort());
             Environment.SetEnvironmentVariable("ACIER_SERVER_URL", Server.ApiUrl);
+            // The first run: the session registered; the player goes through the first contact and makes an assassin.
+            Boot();
+            Until(() => s_startup != null && s_startup.ProfileManager != null && s_startup.ProfileManager.Valid);
+            IAsyncResult done = null;
+            Profiles.IncCounter(ECounterType.TutorialFirstContactStep, (ulong)ETutorialFirstContactStep.TutFcWelcomeScreen, _ar => done = _ar);
+            Until(() => done != null);
+            done = null;
+            Profiles.CreateAssassin(Assassin.EClassTypeId.Berserker, "head_01", "Ezio", "Auditore", _ar => done = _ar);
+            Until(() => done != null);
+            // A later start: the globe hub.
+            PlayerLoop.Reset();
+            UIScreenManager.Instance.PurgeManager();
+            Boot();
+            Until(() => s_startup.ProfileManager != null && UIScreenManager.Instance.CurrentScreen != null && UIScreenManager.Instance.CurrentScreen.ID == EScreenID.MissionEra
+                && UIScreenManager.Instance.IsInitialized && GuiDatabaseManager.TemplateManager.AvatarDefinition != null && GameObject.Find("SkillTreeButton") != null);
+            Frames(10);
+        }
+
+        /// <summary>Starts the game from its first scene, as the host does.</summary>
+        private static void Boot()
+        {
+            s_startup = null;
             PlayerLoop.SceneNames.AddRange(new[] { "Startup", "UI" });
             PlayerLoop.SceneLoader = _scene =>
             {
                 GameObject root = new GameObject(_scene);
                 if (_scene == "Startup")
                 {
-                    root.AddComponent<Startup>();
+                    s_startup = root.AddComponent<Startup>();
                 }
                 else
                 {
@@ -47,13 +70,9 @@ namespace Acier.Tests.Screens
                 }
             };
             PlayerLoop.LoadScene("Startup");
-            Until(() => UIScreenManager.Instance.CurrentScreen != null && GuiDatabaseManager.TemplateManager.AvatarDefinition != null);
-            // Past the first contact (EULA, profile creation): the hub, as after the first run.
-            UIScreenManager.Instance.LoadScreen(EScreenID.MissionEra);
-            IAsyncResult created = null;
-            Profiles.CreateAssassin(Assassin.EClassTypeId.Berserker, "head_01", "Ezio", "Auditore", _ar => created = _ar);
-            Until(() => created != null);
         }
+
+        private static Startup s_startup;
 
         public GameServer.GameServer Server { get; private set; }
 
@@ -70,6 +89,7 @@ namespace Acier.Tests.Screens
         public void Dispose()
         {
             PlayerLoop.Reset();
+            UIScreenManager.Instance.PurgeManager();
             Environment.SetEnvironmentVariable("ACIER_SERVER_URL", null);
             Server.Dispose();
             File.Delete(m_prefs);
@@ -97,13 +117,13 @@ namespace Acier.Tests.Screens
             }
         }
 
-        /// <summary>A tap on the active object of that name, as the host's "tap".</summary>
+        /// <summary>A tap on the active object of that name, then the frames the host runs after a command.</summary>
         public static void Tap(string _name)
         {
             GameObject target = GameObject.Find(_name);
             Assert.True(target != null, "no active object " + _name);
             UICamera.Click(target);
-            PlayerLoop.RunFrame();
+            Frames(10);
         }
 
         /// <summary>The text of the active label of that name.</summary>
