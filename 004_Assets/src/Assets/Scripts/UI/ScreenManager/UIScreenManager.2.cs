@@ -28,6 +28,13 @@ namespace Assets.Scripts.UI.ScreenManager
             { EScreenID.AssassinInventory, global::Assets.Scripts.Mission.Loading.Scenes.UIAssassinsInventory },
             { EScreenID.AssassinSkillWheel, global::Assets.Scripts.Mission.Loading.Scenes.UIAssassinsSkillWheel },
             { EScreenID.UIDecrytionScreen, global::Assets.Scripts.Mission.Loading.Scenes.UIDecryptionScreen },
+            { EScreenID.MissionLocation, global::Assets.Scripts.Mission.Loading.Scenes.UIMissionsLocation },
+            { EScreenID.MissionSelection, global::Assets.Scripts.Mission.Loading.Scenes.UIMissionsSelection },
+            { EScreenID.MissionLoadout, global::Assets.Scripts.Mission.Loading.Scenes.UIMissionsLoadout },
+            { EScreenID.MissionHireling, global::Assets.Scripts.Mission.Loading.Scenes.UIMissionsHireling },
+            { EScreenID.AssassinSelection, global::Assets.Scripts.Mission.Loading.Scenes.UIAssassinsSelection },
+            { EScreenID.AssassinCreation, global::Assets.Scripts.Mission.Loading.Scenes.UIAssassinsNaming },
+            { EScreenID.AssasinStats, global::Assets.Scripts.Mission.Loading.Scenes.UIAssassinsStatistics },
             { EScreenID.UIPopUp, "UIPopup" },
         };
 
