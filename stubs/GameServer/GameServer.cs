@@ -104,15 +104,23 @@ namespace GameServer
             }
             catch (ObjectDisposedException)
             {
-                // The server stopped while answering: the request is dropped.
-                return;
+                // the stand-in stopped while answering: the connection is gone
             }
             catch (Exception exception)
             {
                 Console.Error.WriteLine("GameServer: " + exception);
                 _context.Response.StatusCode = (int)StatusCode.UNRECOVERABLE;
             }
-            _context.Response.Close();
+            finally
+            {
+                try
+                {
+                    _context.Response.Close();
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+            }
         }
 
         private Response Handle(HttpListenerRequest _request, byte[] _body, out int _status)
