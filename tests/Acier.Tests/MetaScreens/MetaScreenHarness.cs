@@ -105,10 +105,11 @@ namespace Acier.Tests.MetaScreens
         public void Dispose()
         {
             // note: a request the server refused is retried once after 5 s; it is let finish, so that its error state is popped
-            float until = Time.realtimeSinceStartup + 12f;
+            float until = Time.realtimeSinceStartup + 20f;
             while (Time.realtimeSinceStartup < until)
             {
                 PlayerLoop.RunFrame();
+                Thread.Sleep(1);
             }
             PlayerLoop.Reset();
             Environment.SetEnvironmentVariable("ACIER_SERVER_URL", null);
