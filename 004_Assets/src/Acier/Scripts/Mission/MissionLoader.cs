@@ -65,9 +65,28 @@ namespace Assets.Scripts.Mission
             }
         }
 
+        /// <summary>
+        /// Makes _root a parkour hotspot of the level: a tapped mesh between _start and _end, the off-mesh link
+        /// from one to the other and its link data (climbed when the end is above the start).
+        /// </summary>
         public void AddTappedMesh( GameObject _root, GameObject _start, GameObject _end )
         {
+            Bounds bounds = new Bounds(_start.transform.position, Vector3.zero);
+            bounds.Encapsulate(_end.transform.position);
+            BoxCollider collider = _root.AddComponent<BoxCollider>();
+            collider.center = _root.transform.InverseTransformPoint(bounds.center);
+            collider.size = bounds.size + Vector3.one;
 
+            TappedMesh tappedMesh = _root.AddComponent<TappedMesh>();
+            tappedMesh.Type = TappedMesh.eTriggerType.MoveTo;
+            tappedMesh.Data = new TappedMesh.TriggerData { mStart = _start.transform, mEnd = _end.transform };
+
+            OffMeshLink link = _root.AddComponent<OffMeshLink>();
+            link.startTransform = _start.transform;
+            link.endTransform = _end.transform;
+
+            Assets.Scripts.Mission.Motion.Hotspots.OffMeshLinkComponent linkData = _root.AddComponent<Assets.Scripts.Mission.Motion.Hotspots.OffMeshLinkComponent>();
+            linkData.LinkType = _end.transform.position.y > _start.transform.position.y ? eLinkType.Climb : eLinkType.None;
         }
 
         #region BuildTree
@@ -180,13 +199,54 @@ namespace Assets.Scripts.Mission
         }
 
 
+        /// <summary>
+        /// The mission tree is the level the hotspots are looked up in; the mission is bounded by its objects. Each
+        /// link under the "OffMeshLinks" node, with its "Start" and "End" children, becomes a parkour hotspot.
+        /// </summary>
         void SetupEnvironment()
         {
+            MissionLogic.Instance.LevelRoot.Root = Root;
 
+            Bounds bounds = new Bounds(Root.transform.position, Vector3.zero);
+            foreach (Transform node in Root.GetComponentsInChildren<Transform>(true))
+            {
+                bounds.Encapsulate(node.position);
+            }
+            bounds.Expand(LevelBoundsMargin);
+            BoxCollider missionBounds = Root.AddComponent<BoxCollider>();
+            missionBounds.center = Root.transform.InverseTransformPoint(bounds.center);
+            missionBounds.size = bounds.size;
+            LevelDesignMission.MissionBounded = missionBounds;
+
+            GameObject links = MissionLogic.Instance.LevelRoot.FindNode(OffMeshLinksNodeName);
+            if (links == null)
+            {
+                return;
+            }
+            for (int i = 0; i < links.transform.childCount; ++i)
+            {
+                Transform link = links.transform.GetChild(i);
+                Transform start = link.Find("Start");
+                Transform end = link.Find("End");
+                if (start != null && end != null)
+                {
+                    AddTappedMesh(link.gameObject, start.gameObject, end.gameObject);
+                }
+            }
         }
 
+        /// <summary> The node of the level that holds its off-mesh links. </summary>
+        private const string OffMeshLinksNodeName = "OffMeshLinks";
+
+        /// <summary> How far beyond its outermost objects the mission's bounds reach (m). </summary>
+        private const float LevelBoundsMargin = 20.0f;
+
+        /// <summary>
+        /// The hotspot managers create the hotspots of the level.
+        /// </summary>
         void SetupInteractors()
         {
+            Assets.Scripts.Mission.Motion.Hotspots.HotspotService.Instance.Setup();
         }
 
         #endregion
@@ -207,6 +267,8 @@ namespace Assets.Scripts.Mission
                 Root = null;
             }
             MissionMain = null;
+            Assets.Scripts.Mission.Motion.Hotspots.HotspotService.Shutdown();
+            LevelDesignMission.MissionBounded = null;
         }
     }
 }

@@ -99,6 +99,13 @@ namespace Assets.Scripts.Mission
                     camera.transform.SetParent(_loader.Root.transform, true);
                 }
                 _loader.Root.AddComponent<AcierInputHandler>().OnMissionLoaded();
+
+                // the camera controller of the mission's camera; its state follows the player's action
+                if (UnityEngine.Camera.main.GetComponent<AcierCameraController>() == null)
+                {
+                    UnityEngine.Camera.main.gameObject.AddComponent<AcierCameraController>().Initialize();
+                }
+                CameraStateHelper.Initialize();
             }
         }
 
@@ -116,6 +123,7 @@ namespace Assets.Scripts.Mission
         partial void OnLogicMissionUnloaded()
         {
             LevelDesignMission.ActivePlayer = null;
+            CameraStateHelper.Reset();
             if (LogicMain.IsRunning)
             {
                 LogicMain.OnMissionUnloaded();

@@ -102,12 +102,52 @@ public class AnimationTaskClimb : AnimationTaskBase, IAnimation, IParcourAnimati
     private float m_targetEdgeDistanceX;
     #endregion
 
+    /// <summary> The animation state the character climbs in. </summary>
+    public const string ClimbAnimName = "Climb";
+
+    /// <summary> The share of the climb animation spent reaching the foot of the wall; the rest climbs it. </summary>
+    public const float ClimbStartShare = 0.25f;
+
+    private Vector3 m_approachStart;
+    private Vector3 m_linkStart;
+
+    /// <summary>
+    /// The character climbs the off-mesh link: from where it stands to the link's start, then up to its end.
+    /// </summary>
+    public AnimationTaskClimb(Parameters _parameters)
+        : base(_parameters)
+    {
+        OffMeshLinkEntity = _parameters.OffMeshLink;
+        OffMeshLink link = OffMeshLinkEntity.GetComponent<OffMeshLink>();
+        m_linkStart = link.startTransform.position;
+        Destination = link.endTransform.position;
+        States.Add(new AnimationStateVanilla(ClimbAnimName));
+    }
+
     public override void OnEnter()
     {
+        base.OnEnter();
+        m_approachStart = AnimationController.transform.position;
+        m_climbRouteCompleted = false;
+        NavMeshAgent agent = AnimationController.GetComponent<NavMeshAgent>();
+        if (agent != null)
+        {
+            agent.ResetPath();
+        }
     }
 
     public override void OnExit(bool _isCanceled)
     {
+        base.OnExit(_isCanceled);
+        if (!_isCanceled)
+        {
+            AnimationController.transform.position = Destination;
+            NavMeshAgent agent = AnimationController.GetComponent<NavMeshAgent>();
+            if (agent != null)
+            {
+                agent.Warp(Destination);
+            }
+        }
     }
 
     public override void OnDispose()
@@ -138,6 +178,10 @@ public class AnimationTaskClimb : AnimationTaskBase, IAnimation, IParcourAnimati
     /// </summary>
     public void CheckIsFinished()
     {
+        if (m_climbRouteCompleted)
+        {
+            Exit();
+        }
     }
 
     /// <summary>
@@ -149,8 +193,30 @@ public class AnimationTaskClimb : AnimationTaskBase, IAnimation, IParcourAnimati
     }
     #endregion Completion management
 
+    /// <summary>
+    /// The character moves with the climb animation: to the foot of the link, then up to its end, facing the wall;
+    /// the task ends when the route is completed.
+    /// </summary>
     public override void OnUpdate()
     {
+        float progress = Mathf.Clamp01(StateNormalizedTime);
+        Transform character = AnimationController.transform;
+        if (progress < ClimbStartShare)
+        {
+            character.position = Vector3.Lerp(m_approachStart, m_linkStart, progress / ClimbStartShare);
+        }
+        else
+        {
+            character.position = Vector3.Lerp(m_linkStart, Destination, (progress - ClimbStartShare) / (1.0f - ClimbStartShare));
+        }
+        Vector3 facing = Destination - m_linkStart;
+        facing.y = 0.0f;
+        if (facing.sqrMagnitude > 0.0001f)
+        {
+            character.rotation = Quaternion.LookRotation(facing);
+        }
+        m_climbRouteCompleted = progress >= 1.0f;
+        CheckIsFinished();
     }
 
     /// <summary>

@@ -123,6 +123,18 @@ namespace Assets.Scripts.Animation.Tasks
 			_animationTaskManager.AddAnimationTask(new AnimationTaskPlayerMoveTo(parameters));
 		}
 
+		/// <summary>
+		/// The character climbs the off-mesh link.
+		/// </summary>
+		public static void CreateAnimationTaskClimb(this AnimationTaskManager _animationTaskManager,
+			Assets.Scripts.Mission.Logic.Entities.OffMeshLinkEntity _link)
+		{
+			AnimationTaskClimb.Parameters parameters = new AnimationTaskClimb.Parameters();
+			parameters.AnimationController = _animationTaskManager.AnimationController;
+			parameters.OffMeshLink = _link;
+			_animationTaskManager.AddAnimationTask(new AnimationTaskClimb(parameters));
+		}
+
 		public static void CreateAnimationTaskIdleForcePlay(this AnimationTaskManager _animationTaskManager)
 		{
 		}

@@ -133,6 +133,16 @@ namespace SolraDor.Acier
                 groundPoint = ray.GetPoint(distance);
             }
 
+            OffMeshLinkEntity link = FindTappedLink(groundPoint);
+            if (link != null)
+            {
+                AbortOtherInteractions(EInteractionType.Move);
+                m_moveInterpreter.NextAcrobaticLink = link;
+                m_moveInterpreter.NextAcrobaticLinkType = link.LinkComponent.LinkType;
+                SolraDor.Messenger.Messenger.Instance.Broadcast(new UseLinkEvent(link));
+                return;
+            }
+
             NavMeshHit navMeshHit;
             if (NavMesh.SamplePosition(groundPoint, out navMeshHit, m_tapDownRaycastTolerance, NavMesh.AllAreas))
             {
@@ -149,6 +159,27 @@ namespace SolraDor.Acier
             }
             AbortOtherInteractions(EInteractionType.Move);
             BroadcastPath(m_Path);
+        }
+
+        private readonly BBList<Assets.Scripts.Mission.Motion.Hotspots.OffMeshLinkManager.OffMeshLinkOctreeEntry> m_tappedLinks
+            = new BBList<Assets.Scripts.Mission.Motion.Hotspots.OffMeshLinkManager.OffMeshLinkOctreeEntry>();
+
+        /// <summary>
+        /// The parkour link of the level the tap is on (within the tap tolerance of the tapped point), or null.
+        /// </summary>
+        private OffMeshLinkEntity FindTappedLink(Vector3 _tappedPoint)
+        {
+            m_tappedLinks.Clear();
+            Assets.Scripts.Mission.Motion.Hotspots.HotspotService.Instance.OffMeshLinks.FindOffMeshLinks(_tappedPoint, m_tapDownRaycastTolerance, m_tappedLinks);
+            foreach (Assets.Scripts.Mission.Motion.Hotspots.OffMeshLinkManager.OffMeshLinkOctreeEntry entry in m_tappedLinks)
+            {
+                OffMeshLinkEntity link = entry.Link.GetComponent<OffMeshLinkEntity>();
+                if (link != null && link.LinkComponent != null && link.LinkComponent.LinkType != eLinkType.None)
+                {
+                    return link;
+                }
+            }
+            return null;
         }
 
         private static Comparison<RaycastHit> s_raycastDistanceComparer = new Comparison<RaycastHit>((a, b) => a.distance.CompareTo(b.distance));

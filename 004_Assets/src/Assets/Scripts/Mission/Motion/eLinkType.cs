@@ -3,5 +3,8 @@
 /// </summary>
 public enum eLinkType
 {
-    None
+    None,
+
+    /// <summary> Climbed: the link's end is above its start. </summary>
+    Climb
 }

@@ -29,6 +29,7 @@ namespace Assets.Scripts.Mission.Logic.Components
             base.OnRegistered();
             Messenger.Instance.AddListener<IntentPlayerFollowPath>(OnFollowPath);
             Messenger.Instance.AddListener<MoveToEvent>(OnMoveTo);
+            Messenger.Instance.AddListener<UseLinkEvent>(OnUseLink);
             if (m_player != null && m_player.StateMachinePlayerMain != null)
             {
                 m_player.StateMachinePlayerMain.StateChanged += PlayerMainOnStateChanged;
@@ -39,6 +40,7 @@ namespace Assets.Scripts.Mission.Logic.Components
         {
             Messenger.Instance.RemoveListener<IntentPlayerFollowPath>(OnFollowPath);
             Messenger.Instance.RemoveListener<MoveToEvent>(OnMoveTo);
+            Messenger.Instance.RemoveListener<UseLinkEvent>(OnUseLink);
             if (m_player != null && m_player.StateMachinePlayerMain != null)
             {
                 m_player.StateMachinePlayerMain.StateChanged -= PlayerMainOnStateChanged;
@@ -116,6 +118,22 @@ namespace Assets.Scripts.Mission.Logic.Components
                 return;
             }
             global::Assets.Scripts.Animation.Tasks.AnimationTaskManagerExtensions.CreateAnimationTaskPlayerMoveTo(animator.AnimationTasks(AnimationTaskManager.ELayer.Base), _event);
+        }
+
+        /// <summary>
+        /// The player uses an off-mesh link of the level: the character climbs a climbing link.
+        /// </summary>
+        private void OnUseLink(UseLinkEvent _event)
+        {
+            global::Assets.Scripts.Animation.AnimationController animator = m_player != null ? m_player.GameAnimator : null;
+            if (animator == null || _event.Link == null || _event.Link.LinkComponent == null)
+            {
+                return;
+            }
+            if (_event.Link.LinkComponent.LinkType == eLinkType.Climb)
+            {
+                global::Assets.Scripts.Animation.Tasks.AnimationTaskManagerExtensions.CreateAnimationTaskClimb(animator.AnimationTasks(AnimationTaskManager.ELayer.Base), _event.Link);
+            }
         }
 
         /// <summary>

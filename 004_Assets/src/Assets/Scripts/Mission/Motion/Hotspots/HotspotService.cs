@@ -48,6 +48,23 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
 
             m_spotInspectionManager = new SpotInspectionManager();
         }
+
+        /// <summary> The manager of the level's off-mesh links (climbs, jumps, pass-overs). </summary>
+        public OffMeshLinkManager OffMeshLinks
+        {
+            get { return m_OffmeshLinkManager; }
+        }
+
+        /// <summary>
+        /// Each manager creates its hotspots from its node under the loaded level's root.
+        /// </summary>
+        public void Setup()
+        {
+            foreach (IHotspotManager manager in m_objectManagers)
+            {
+                manager.Initialize();
+            }
+        }
     }
 
     public class InteractableMissionObjectManager : HotspotManager<InteractableMissionObject>

@@ -164,7 +164,7 @@ public class AcierCameraController : CameraController
             string name = type.ToString();
 
             // create each and every type of state object from their prototypes
-            ICameraState template = (ICameraState)gameObject.AddComponent(type);
+            ICameraState template = (ICameraState)new GameObject(name).AddComponent(type);
             template.name = name;
             template.transform.parent = templates;
 
@@ -187,6 +187,8 @@ public class AcierCameraController : CameraController
 
     public void Initialize()
     {
+        AcierCameraController.Instance = this;
+
         this.m_states = new List<Type>(Parser<ECameraState>.Count)
         {
             // Order corresponds to that of the ECameraState enum
@@ -246,6 +248,10 @@ public class AcierCameraController : CameraController
         EventSystem.Instance.removeListener(EventType.PlayerStateChangeEvent, this.OnPlayerStateChange);
 
         AcierCameraController.Events = null;
+        if (AcierCameraController.Instance == this)
+        {
+            AcierCameraController.Instance = null;
+        }
     }
 
     public void Reset()
@@ -611,8 +617,23 @@ public class AcierCameraController : CameraController
         this.m_current.RemoveState();
     }
 
+    /// <summary> The camera state the controller is in; null before the first state starts. </summary>
+    public ICameraState CurrentState
+    {
+        get { return this.m_current; }
+    }
+
     public void StartState(ECameraState _state)
     {
+        // the previous state ends, the new one starts from it
+        ICameraState previous = this.m_current;
+        this.m_current = this.m_templates[_state];
+        if (previous != null && !ReferenceEquals(previous, this.m_current))
+        {
+            previous.EndState();
+        }
+        this.m_current.StartState(previous);
+
         // send state change event
         this.m_cameraStateEventArgs = new CameraStateEventArgs();
         this.m_cameraStateEventArgs.CameraState
