@@ -15,9 +15,9 @@ using Xunit;
 namespace Acier.Tests.Motion
 {
     /// <summary>
-    /// Parkour and the camera in the shipped mission: a tap on the climbing link of the mission's "OffMeshLinks"
-    /// node climbs the player from the link's start to its end, and the mission camera's state follows the player's
-    /// action (climbing, assassinating, else roaming).
+    /// Parkour and the camera in the shipped mission: a tap on a link of the mission's "OffMeshLinks" node climbs
+    /// the player up or jumps it down from the link's start to its end, and the mission camera's state follows the
+    /// player's action (climbing, hiding, assassinating, else roaming).
     /// </summary>
     public sealed class ClimbTests : IDisposable
     {
@@ -95,6 +95,23 @@ namespace Acier.Tests.Motion
             Assert.True(Vector3.Distance(link.endTransform.position, player.transform.position) < 0.05f, "player at " + player.transform.position);
             Assert.Null(tasks.CurrentTask(AnimationTaskManager.ELayer.Base));
             Assert.IsType<CameraStateRoaming>(AcierCameraController.Instance.CurrentState);
+        }
+
+        [Fact]
+        public void ATapOnTheJumpDownLinkJumpsThePlayerFromTheRoofToItsEnd()
+        {
+            GameObject player = LogicMain.Player;
+            OffMeshLink link = SceneLoader.Instance.Root.GetComponentsInChildren<OffMeshLink>(true).Single(_link => _link.name == "JumpDown_CloisterRoof");
+            AnimationTaskManager tasks = player.GetComponent<AnimationController>().AnimationTasks(AnimationTaskManager.ELayer.Base);
+            player.transform.position = link.startTransform.position + new Vector3(-1.0f, 0.0f, 0.0f);
+
+            Touch(link.startTransform.position);
+            AnimationTaskJumpDown jump = Assert.IsType<AnimationTaskJumpDown>(tasks.CurrentTask(AnimationTaskManager.ELayer.Base));
+            Assert.Equal(6.0f, jump.Height, 3);
+
+            Seconds(Animator.StateLength + 0.5f);
+            Assert.True(Vector3.Distance(link.endTransform.position, player.transform.position) < 0.05f, "player at " + player.transform.position);
+            Assert.Null(tasks.CurrentTask(AnimationTaskManager.ELayer.Base));
         }
 
         [Fact]

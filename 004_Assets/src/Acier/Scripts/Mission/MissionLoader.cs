@@ -67,7 +67,8 @@ namespace Assets.Scripts.Mission
 
         /// <summary>
         /// Makes _root a parkour hotspot of the level: a tapped mesh between _start and _end, the off-mesh link
-        /// from one to the other and its link data (climbed when the end is above the start).
+        /// from one to the other and its link data (climbed when the end is above the start, jumped down when it is
+        /// below).
         /// </summary>
         public void AddTappedMesh( GameObject _root, GameObject _start, GameObject _end )
         {
@@ -86,7 +87,8 @@ namespace Assets.Scripts.Mission
             link.endTransform = _end.transform;
 
             Assets.Scripts.Mission.Motion.Hotspots.OffMeshLinkComponent linkData = _root.AddComponent<Assets.Scripts.Mission.Motion.Hotspots.OffMeshLinkComponent>();
-            linkData.LinkType = _end.transform.position.y > _start.transform.position.y ? eLinkType.Climb : eLinkType.None;
+            float rise = _end.transform.position.y - _start.transform.position.y;
+            linkData.LinkType = rise > 0.0f ? eLinkType.Climb : rise < 0.0f ? eLinkType.JumpDown : eLinkType.None;
         }
 
         #region BuildTree

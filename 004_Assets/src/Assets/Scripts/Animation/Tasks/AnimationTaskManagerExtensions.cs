@@ -135,6 +135,18 @@ namespace Assets.Scripts.Animation.Tasks
 			_animationTaskManager.AddAnimationTask(new AnimationTaskClimb(parameters));
 		}
 
+		/// <summary>
+		/// The character jumps down the off-mesh link.
+		/// </summary>
+		public static void CreateAnimationTaskJumpDown(this AnimationTaskManager _animationTaskManager,
+			Assets.Scripts.Mission.Logic.Entities.OffMeshLinkEntity _link)
+		{
+			AnimationTaskJumpDown.Parameters parameters = new AnimationTaskJumpDown.Parameters();
+			parameters.AnimationController = _animationTaskManager.AnimationController;
+			parameters.OffMeshLink = _link;
+			_animationTaskManager.AddAnimationTask(new AnimationTaskJumpDown(parameters));
+		}
+
 		public static void CreateAnimationTaskIdleForcePlay(this AnimationTaskManager _animationTaskManager)
 		{
 		}

@@ -6,5 +6,8 @@ public enum eLinkType
     None,
 
     /// <summary> Climbed: the link's end is above its start. </summary>
-    Climb
+    Climb,
+
+    /// <summary> Jumped down: the link's end is below its start. </summary>
+    JumpDown
 }

@@ -121,7 +121,8 @@ namespace Assets.Scripts.Mission.Logic.Components
         }
 
         /// <summary>
-        /// The player uses an off-mesh link of the level: the character climbs a climbing link.
+        /// The player uses an off-mesh link of the level: the character climbs a climbing link and jumps down a
+        /// jump-down link.
         /// </summary>
         private void OnUseLink(UseLinkEvent _event)
         {
@@ -133,6 +134,10 @@ namespace Assets.Scripts.Mission.Logic.Components
             if (_event.Link.LinkComponent.LinkType == eLinkType.Climb)
             {
                 global::Assets.Scripts.Animation.Tasks.AnimationTaskManagerExtensions.CreateAnimationTaskClimb(animator.AnimationTasks(AnimationTaskManager.ELayer.Base), _event.Link);
+            }
+            else if (_event.Link.LinkComponent.LinkType == eLinkType.JumpDown)
+            {
+                global::Assets.Scripts.Animation.Tasks.AnimationTaskManagerExtensions.CreateAnimationTaskJumpDown(animator.AnimationTasks(AnimationTaskManager.ELayer.Base), _event.Link);
             }
         }
 
