@@ -15,8 +15,8 @@ using Xunit;
 namespace Acier.Tests.Motion
 {
     /// <summary>
-    /// Parkour and the camera in the shipped mission: a tap on a link of the mission's "OffMeshLinks" node climbs
-    /// the player up or jumps it down from the link's start to its end, and the mission camera's state follows the
+    /// Parkour and the camera in the shipped mission: a tap on a link of the mission's "OffMeshLinks" node takes the
+    /// player from the link's start to its end (climbing up, jumping down or passing over, as the link's rise says), and the mission camera's state follows the
     /// player's action (climbing, hiding, assassinating, else roaming).
     /// </summary>
     public sealed class ClimbTests : IDisposable
@@ -97,21 +97,31 @@ namespace Acier.Tests.Motion
             Assert.IsType<CameraStateRoaming>(AcierCameraController.Instance.CurrentState);
         }
 
-        [Fact]
-        public void ATapOnTheJumpDownLinkJumpsThePlayerFromTheRoofToItsEnd()
+        /// <summary> Taps on the start of the link and runs the task it starts to its end. </summary>
+        static AnimationTaskBase CrossLink(OffMeshLink _link)
         {
-            GameObject player = LogicMain.Player;
-            OffMeshLink link = SceneLoader.Instance.Root.GetComponentsInChildren<OffMeshLink>(true).Single(_link => _link.name == "JumpDown_CloisterRoof");
-            AnimationTaskManager tasks = player.GetComponent<AnimationController>().AnimationTasks(AnimationTaskManager.ELayer.Base);
-            player.transform.position = link.startTransform.position + new Vector3(-1.0f, 0.0f, 0.0f);
+            AnimationTaskManager tasks = LogicMain.Player.GetComponent<AnimationController>().AnimationTasks(AnimationTaskManager.ELayer.Base);
+            Touch(_link.startTransform.position);
+            AnimationTaskBase task = tasks.CurrentTask(AnimationTaskManager.ELayer.Base);
+            Seconds(Animator.StateLength + 0.5f);
+            Assert.True(Vector3.Distance(_link.endTransform.position, LogicMain.Player.transform.position) < 0.05f, "player at " + LogicMain.Player.transform.position);
+            Assert.Null(tasks.CurrentTask(AnimationTaskManager.ELayer.Base));
+            return task;
+        }
 
-            Touch(link.startTransform.position);
-            AnimationTaskJumpDown jump = Assert.IsType<AnimationTaskJumpDown>(tasks.CurrentTask(AnimationTaskManager.ELayer.Base));
+        [Fact]
+        public void ALinksDropIsJumpedDownAndALevelLinkPassedOver()
+        {
+            OffMeshLink[] links = SceneLoader.Instance.Root.GetComponentsInChildren<OffMeshLink>(true);
+            OffMeshLink jumpDown = links.Single(_link => _link.name == "JumpDown_CloisterRoof");
+            OffMeshLink passOver = links.Single(_link => _link.name == "PassOver_CloisterBench");
+
+            LogicMain.Player.transform.position = jumpDown.startTransform.position + new Vector3(-1.0f, 0.0f, 0.0f);
+            AnimationTaskJumpDown jump = Assert.IsType<AnimationTaskJumpDown>(CrossLink(jumpDown));
             Assert.Equal(6.0f, jump.Height, 3);
 
-            Seconds(Animator.StateLength + 0.5f);
-            Assert.True(Vector3.Distance(link.endTransform.position, player.transform.position) < 0.05f, "player at " + player.transform.position);
-            Assert.Null(tasks.CurrentTask(AnimationTaskManager.ELayer.Base));
+            LogicMain.Player.transform.position = passOver.startTransform.position + new Vector3(-1.0f, 0.0f, 0.0f);
+            Assert.IsType<AnimationTaskRunPassOver>(CrossLink(passOver));
         }
 
         [Fact]

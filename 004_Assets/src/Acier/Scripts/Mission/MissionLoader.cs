@@ -67,8 +67,8 @@ namespace Assets.Scripts.Mission
 
         /// <summary>
         /// Makes _root a parkour hotspot of the level: a tapped mesh between _start and _end, the off-mesh link
-        /// from one to the other and its link data (climbed when the end is above the start, jumped down when it is
-        /// below).
+        /// from one to the other and its link data: climbed when the end is higher than a character steps, jumped down
+        /// when it is as much lower, passed over at a run otherwise.
         /// </summary>
         public void AddTappedMesh( GameObject _root, GameObject _start, GameObject _end )
         {
@@ -88,7 +88,8 @@ namespace Assets.Scripts.Mission
 
             Assets.Scripts.Mission.Motion.Hotspots.OffMeshLinkComponent linkData = _root.AddComponent<Assets.Scripts.Mission.Motion.Hotspots.OffMeshLinkComponent>();
             float rise = _end.transform.position.y - _start.transform.position.y;
-            linkData.LinkType = rise > 0.0f ? eLinkType.Climb : rise < 0.0f ? eLinkType.JumpDown : eLinkType.None;
+            float step = global::Assets.Scripts.Mission.Motion.ParcourHelper.Acrobatics.MaxLinkHeightDifference;
+            linkData.LinkType = rise > step ? eLinkType.Climb : rise < -step ? eLinkType.JumpDown : eLinkType.PassOver;
         }
 
         #region BuildTree

@@ -147,6 +147,18 @@ namespace Assets.Scripts.Animation.Tasks
 			_animationTaskManager.AddAnimationTask(new AnimationTaskJumpDown(parameters));
 		}
 
+		/// <summary>
+		/// The character runs over the obstacle of the off-mesh link.
+		/// </summary>
+		public static void CreateAnimationTaskRunPassOver(this AnimationTaskManager _animationTaskManager,
+			Assets.Scripts.Mission.Logic.Entities.OffMeshLinkEntity _link)
+		{
+			AnimationTaskRunPassOver.Parameters parameters = new AnimationTaskRunPassOver.Parameters();
+			parameters.AnimationController = _animationTaskManager.AnimationController;
+			parameters.OffMeshLink = _link;
+			_animationTaskManager.AddAnimationTask(new AnimationTaskRunPassOver(parameters));
+		}
+
 		public static void CreateAnimationTaskIdleForcePlay(this AnimationTaskManager _animationTaskManager)
 		{
 		}

@@ -9,5 +9,8 @@ public enum eLinkType
     Climb,
 
     /// <summary> Jumped down: the link's end is below its start. </summary>
-    JumpDown
+    JumpDown,
+
+    /// <summary> Passed over at a run: the link's ends are at about the same height, an obstacle between them. </summary>
+    PassOver
 }

@@ -121,8 +121,8 @@ namespace Assets.Scripts.Mission.Logic.Components
         }
 
         /// <summary>
-        /// The player uses an off-mesh link of the level: the character climbs a climbing link and jumps down a
-        /// jump-down link.
+        /// The player uses an off-mesh link of the level: the character climbs a climbing link, jumps down a jump-down
+        /// link and runs over a pass-over link.
         /// </summary>
         private void OnUseLink(UseLinkEvent _event)
         {
@@ -138,6 +138,10 @@ namespace Assets.Scripts.Mission.Logic.Components
             else if (_event.Link.LinkComponent.LinkType == eLinkType.JumpDown)
             {
                 global::Assets.Scripts.Animation.Tasks.AnimationTaskManagerExtensions.CreateAnimationTaskJumpDown(animator.AnimationTasks(AnimationTaskManager.ELayer.Base), _event.Link);
+            }
+            else if (_event.Link.LinkComponent.LinkType == eLinkType.PassOver)
+            {
+                global::Assets.Scripts.Animation.Tasks.AnimationTaskManagerExtensions.CreateAnimationTaskRunPassOver(animator.AnimationTasks(AnimationTaskManager.ELayer.Base), _event.Link);
             }
         }
 

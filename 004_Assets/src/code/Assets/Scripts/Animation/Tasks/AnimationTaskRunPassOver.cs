@@ -33,12 +33,53 @@ public class AnimationTaskRunPassOver : AnimationTaskBase, IAnimatorEventListene
 
 	public static float LandOffset;
 
+	/// <summary> The animation state the character passes over the obstacle in. </summary>
+	public const string PassOverAnimName = "RunPassOver";
+
+	/// <summary> The share of the animation spent running to the obstacle; the rest passes over it. </summary>
+	public const float EdgeShare = 0.25f;
+
+	private Vector3 m_approachStart;
+	private Vector3 m_edge;
+	private Vector3 m_landing;
+
+	/// <summary>
+	/// The character runs over the obstacle of the off-mesh link: to the link's start, then over to its end.
+	/// </summary>
+	public AnimationTaskRunPassOver(Parameters _parameters)
+		: base(_parameters)
+	{
+		m_link = _parameters.OffMeshLink;
+		OffMeshLink link = m_link.GetComponent<OffMeshLink>();
+		m_edge = link.startTransform.position;
+		m_landing = link.endTransform.position + new Vector3(0.0f, LandOffset, 0.0f);
+		States.Add(new AnimationStateVanilla(PassOverAnimName));
+	}
+
 	public override void OnEnter()
 	{
+		base.OnEnter();
+		m_approachStart = AnimationController.transform.position;
+		m_passedEdge = false;
+		NavMeshAgent agent = AnimationController.GetComponent<NavMeshAgent>();
+		if (agent != null)
+		{
+			agent.ResetPath();
+		}
 	}
 
 	public override void OnExit(bool _isCanceled)
 	{
+		base.OnExit(_isCanceled);
+		if (!_isCanceled)
+		{
+			AnimationController.transform.position = m_landing;
+			NavMeshAgent agent = AnimationController.GetComponent<NavMeshAgent>();
+			if (agent != null)
+			{
+				agent.Warp(m_landing);
+			}
+		}
 	}
 
 	public override void OnDispose()
@@ -49,18 +90,50 @@ public class AnimationTaskRunPassOver : AnimationTaskBase, IAnimatorEventListene
 	{
 	}
 
+	/// <summary>
+	/// The character runs to the obstacle, then over it to the landing, facing the way it passes; the task ends when
+	/// it has landed.
+	/// </summary>
 	public override void OnUpdate()
 	{
+		float progress = Mathf.Clamp01(StateNormalizedTime);
+		Transform character = AnimationController.transform;
+		m_passedEdge = progress >= EdgeShare;
+		if (!m_passedEdge)
+		{
+			character.position = Vector3.Lerp(m_approachStart, m_edge, progress / EdgeShare);
+		}
+		else
+		{
+			character.position = Vector3.Lerp(m_edge, m_landing, (progress - EdgeShare) / (1.0f - EdgeShare));
+		}
+		Vector3 facing = m_landing - m_edge;
+		facing.y = 0.0f;
+		if (facing.sqrMagnitude > 0.0001f)
+		{
+			character.rotation = Quaternion.LookRotation(facing);
+		}
+		if (progress >= 1.0f)
+		{
+			Exit();
+		}
 	}
 
 	public class Parameters : AnimationTaskParameters
 	{
 		private OffMeshLinkEntity m_offMeshLink;
 
+		public Parameters()
+			: base(sTaskType)
+		{
+		}
+
 		public OffMeshLinkEntity OffMeshLink
 		{
+			get { return m_offMeshLink; }
 			set
 			{
+				m_offMeshLink = value;
 			}
 		}
 	}
