@@ -187,8 +187,6 @@ public class AcierCameraController : CameraController
 
     public void Initialize()
     {
-        AcierCameraController.Instance = this;
-
         this.m_states = new List<Type>(Parser<ECameraState>.Count)
         {
             // Order corresponds to that of the ECameraState enum
@@ -238,6 +236,9 @@ public class AcierCameraController : CameraController
         {
             instance.transform.parent = this.transform;
             this.InitializeTemplates(instance);
+
+            // the controller of the mission once its states exist
+            AcierCameraController.Instance = this;
         }
 
         EventSystem.Instance.addListener(EventType.PlayerStateChangeEvent, this.OnPlayerStateChange);
