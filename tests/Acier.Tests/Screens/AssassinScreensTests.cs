@@ -86,7 +86,7 @@ namespace Acier.Tests.Screens
             Assert.Empty(ProfileManager.Instance.UserProfile.assassins.assassins);
             Assert.Equal(EScreenID.AssassinCreation, UIScreenManager.Instance.CurrentScreen.ID);
             Assert.IsType<UIPopup>(UIScreenManager.Instance.CurrentPopup);
-            Assert.Equal("Invalid name", GameObject.Find("PopupHeader").GetComponent<UILabel>().text);
+            Assert.Equal("Invalid name", GameObject.Find("UIPopup/Frame/Header").GetComponent<UILabel>().text);
             UICamera.Click(GameObject.Find("PopupButton"));
             PlayerLoop.RunFrame();
             Assert.Null(UIScreenManager.Instance.CurrentPopup);

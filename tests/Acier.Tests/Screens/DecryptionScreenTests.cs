@@ -34,8 +34,8 @@ namespace Acier.Tests.Screens
 
                 Tap("DecryptButton");
                 Assert.IsType<UIPopup>(UIScreenManager.Instance.CurrentPopup);
-                Assert.Equal("Nothing to decrypt", Text("Header"));
-                Tap("BtnClose");
+                Assert.Equal("Nothing to decrypt", Text("UIPopup/Frame/Header"));
+                Tap("UIPopup/Frame/BtnClose");
                 Assert.Empty(session.Profiles.UserProfile.Inventory.items);
 
                 Tap("AddButton");

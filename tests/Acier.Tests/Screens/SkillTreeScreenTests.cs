@@ -73,9 +73,9 @@ namespace Acier.Tests.Screens
                 Until(() => session.Assassin.assassinSkillInTraining == null);
                 Assert.Equal(0, session.Assassin.skillPoints);
                 Tap("TrainButton");
-                Assert.Equal("No skill points", Text("Header"));
+                Assert.Equal("No skill points", Text("UIPopup/Frame/Header"));
                 Assert.Null(session.Assassin.assassinSkillInTraining);
-                Tap("BtnClose");
+                Tap("UIPopup/Frame/BtnClose");
 
                 Tap("ResetButton");
                 Until(() => session.Assassin.skillPoints == 1);
