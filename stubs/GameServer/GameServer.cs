@@ -105,11 +105,24 @@ namespace GameServer
             catch (Exception exception)
             {
                 Console.Error.WriteLine("GameServer: " + exception);
-                _context.Response.StatusCode = (int)StatusCode.UNRECOVERABLE;
+                try
+                {
+                    _context.Response.StatusCode = (int)StatusCode.UNRECOVERABLE;
+                }
+                catch (ObjectDisposedException)
+                {
+                    // note: the stand-in was stopped while it answered; the answer is dropped
+                }
             }
             finally
             {
-                _context.Response.Close();
+                try
+                {
+                    _context.Response.Close();
+                }
+                catch (ObjectDisposedException)
+                {
+                }
             }
         }
 

@@ -58,7 +58,7 @@ namespace Acier.Tests.Screens
                 }
             };
             new GameObject("Startup").AddComponent<Startup>();
-            FramesUntil(() => UIScreenManager.Instance.CurrentScreen != null);
+            FramesUntil(() => UIScreenManager.Instance.CurrentScreen != null && UIScreenManager.Instance.IsInitialized);
         }
 
         internal static void Shutdown(string _prefs)
