@@ -245,6 +245,12 @@ namespace AcierProtocol
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"UserProfile")]
   public partial class UserProfile : global::ProtoBuf.IExtensible
   {
+    /// <summary>The background of the player's portraits seen from the front, in the screen's size (not serialised).</summary>
+    public ProfileBackground BackgroundForward
+    {
+      get { return new ProfileBackground(new global::UnityEngine.Vector2(global::UnityEngine.Screen.width, global::UnityEngine.Screen.height)); }
+    }
+
     /// <summary>The items of the player's inventory.</summary>
     public System.Collections.Generic.IEnumerable<Item> ItemList
     {
