@@ -109,7 +109,14 @@ namespace GameServer
             catch (Exception exception)
             {
                 Console.Error.WriteLine("GameServer: " + exception);
-                _context.Response.StatusCode = (int)StatusCode.UNRECOVERABLE;
+                try
+                {
+                    _context.Response.StatusCode = (int)StatusCode.UNRECOVERABLE;
+                }
+                catch (ObjectDisposedException)
+                {
+                    // note: the stand-in was stopped while it answered; the answer is dropped
+                }
             }
             finally
             {

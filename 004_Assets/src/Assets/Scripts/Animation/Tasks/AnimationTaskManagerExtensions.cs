@@ -123,6 +123,42 @@ namespace Assets.Scripts.Animation.Tasks
 			_animationTaskManager.AddAnimationTask(new AnimationTaskPlayerMoveTo(parameters));
 		}
 
+		/// <summary>
+		/// The character climbs the off-mesh link.
+		/// </summary>
+		public static void CreateAnimationTaskClimb(this AnimationTaskManager _animationTaskManager,
+			Assets.Scripts.Mission.Logic.Entities.OffMeshLinkEntity _link)
+		{
+			AnimationTaskClimb.Parameters parameters = new AnimationTaskClimb.Parameters();
+			parameters.AnimationController = _animationTaskManager.AnimationController;
+			parameters.OffMeshLink = _link;
+			_animationTaskManager.AddAnimationTask(new AnimationTaskClimb(parameters));
+		}
+
+		/// <summary>
+		/// The character jumps down the off-mesh link.
+		/// </summary>
+		public static void CreateAnimationTaskJumpDown(this AnimationTaskManager _animationTaskManager,
+			Assets.Scripts.Mission.Logic.Entities.OffMeshLinkEntity _link)
+		{
+			AnimationTaskJumpDown.Parameters parameters = new AnimationTaskJumpDown.Parameters();
+			parameters.AnimationController = _animationTaskManager.AnimationController;
+			parameters.OffMeshLink = _link;
+			_animationTaskManager.AddAnimationTask(new AnimationTaskJumpDown(parameters));
+		}
+
+		/// <summary>
+		/// The character runs over the obstacle of the off-mesh link.
+		/// </summary>
+		public static void CreateAnimationTaskRunPassOver(this AnimationTaskManager _animationTaskManager,
+			Assets.Scripts.Mission.Logic.Entities.OffMeshLinkEntity _link)
+		{
+			AnimationTaskRunPassOver.Parameters parameters = new AnimationTaskRunPassOver.Parameters();
+			parameters.AnimationController = _animationTaskManager.AnimationController;
+			parameters.OffMeshLink = _link;
+			_animationTaskManager.AddAnimationTask(new AnimationTaskRunPassOver(parameters));
+		}
+
 		public static void CreateAnimationTaskIdleForcePlay(this AnimationTaskManager _animationTaskManager)
 		{
 		}
