@@ -102,14 +102,31 @@ namespace GameServer
                     m_signer.Generate(VerifySignatureHeader.SignedContent(Encoding.UTF8.GetBytes, (HttpStatusCode)status, payload));
                 _context.Response.OutputStream.Write(payload, 0, payload.Length);
             }
+            catch (ObjectDisposedException)
+            {
+                // the stand-in stopped while answering: the connection is gone
+            }
             catch (Exception exception)
             {
                 Console.Error.WriteLine("GameServer: " + exception);
-                _context.Response.StatusCode = (int)StatusCode.UNRECOVERABLE;
+                try
+                {
+                    _context.Response.StatusCode = (int)StatusCode.UNRECOVERABLE;
+                }
+                catch (ObjectDisposedException)
+                {
+                    // note: the stand-in was stopped while it answered; the answer is dropped
+                }
             }
             finally
             {
-                _context.Response.Close();
+                try
+                {
+                    _context.Response.Close();
+                }
+                catch (ObjectDisposedException)
+                {
+                }
             }
         }
 

@@ -252,6 +252,12 @@ namespace AcierProtocol
 			set { _headGuid = value;}
 		}
 
+		/// <summary>The assassin's equipment slots as the inventory screen sees them: its equipped items.</summary>
+		public List<EquippedItem> EquippableSlots
+		{
+			get { return _equippedItems; }
+		}
+
 		[ProtoMember(18, Name="equippedItems", DataFormat = DataFormat.Default)]
 		public List<EquippedItem> equippedItems
 		{
@@ -325,6 +331,14 @@ namespace AcierProtocol
 		}
 
 		/// <summary>
+		/// The assassin's body, as its class wears it.
+		/// </summary>
+		public AssassinBody Body
+		{
+			get { return new AssassinBody(_classTypeId); }
+		}
+
+		/// <summary>
 		/// The equipped items by what they are worn as.
 		/// </summary>
 		public AssassinEquippedItems EquippedItems
@@ -349,6 +363,18 @@ namespace AcierProtocol
 				}
 				return equipment;
 			}
+		}
+
+		/// <summary>The skill tiers of the assassin's class, null when the profile that carries the assassin (a friend's) left them out.</summary>
+		public AssassinSkillTiers ClassInfo
+		{
+			get { return _baseClassskillTiers; }
+		}
+
+		/// <summary>The skill tiers of the class the assassin trains now: the extended class once chosen, else the base class.</summary>
+		public AssassinSkillTiers TierInfo
+		{
+			get { return _extendedClassTypeId != _classTypeId && _extendedClassskillTiers != null ? _extendedClassskillTiers : _baseClassskillTiers; }
 		}
 
 		private static EquipmentSlotType ToEquipmentSlot(EInventorySlot _slot)

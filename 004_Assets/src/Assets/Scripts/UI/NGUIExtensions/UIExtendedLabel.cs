@@ -12,6 +12,8 @@ public class UIExtendedLabel : UILabel {
 	[SerializeField] private int m_localizationKey = 0;
 	private int m_originalFontSize;
 	private Assets.Scripts.UI.Localization.StringMapper m_localizationVariables;
+	// note: the id of the text set last by SetText, shown again in each language chosen
+	private StringId m_localizedId;
 
 	/// <summary>The text the label shows.</summary>
 	public string Value {
@@ -73,6 +75,7 @@ public class UIExtendedLabel : UILabel {
 	/// <summary>Shows the text of the localisation id in the current language.</summary>
 	public void SetText(StringId _id) {
 		m_useLocalizedText = true;
+		m_localizedId = _id;
 		text = _id.GetLocalizedString();
 	}
 
@@ -86,6 +89,11 @@ public class UIExtendedLabel : UILabel {
 	public void SetStaticText(string _text) {
 		m_useLocalizedText = false;
 		text = _text;
+	}
+
+	/// <summary>Fills the label's own text, as a format, with the parameters.</summary>
+	public void loc(params System.Collections.Generic.KeyValuePair<string, string>[] _parameters) {
+		loc(text, _parameters);
 	}
 
 	/// <summary>Shows the text with each "{key}" replaced by its value.</summary>
@@ -105,14 +113,23 @@ public class UIExtendedLabel : UILabel {
 	}
 
 	protected override void OnEnable() {
+		if (LocalizationManager.onLanguageChange == null)
+			LocalizationManager.onLanguageChange = new System.Collections.Generic.List<EventDelegate>();
+		EventDelegate.Add(LocalizationManager.onLanguageChange, OnLanguageChange);
+		OnLanguageChange();
 	}
 
 	protected override void OnDisable() {
+		if (LocalizationManager.onLanguageChange != null)
+			EventDelegate.Remove(LocalizationManager.onLanguageChange, OnLanguageChange);
 	}
 
 	#region OnChange listeners
 
 	private void OnLanguageChange() {
+		// note: a label of a localisation key shows its text in the language now chosen
+		if (m_useLocalizedText && (m_localizedId != null || m_localizationKey != 0))
+			text = (m_localizedId ?? new StringId(m_localizationKey)).GetLocalizedString();
 	}
 
 
