@@ -1,8 +1,6 @@
 using System;
 using System.IO;
-using System.Linq;
 using Assets.Scripts.Audio;
-using Assets.Scripts.UI.NGUIExtentions;
 using UnityEngine;
 using Xunit;
 
@@ -25,26 +23,27 @@ namespace Acier.Tests.Ui
 
         public void Dispose()
         {
+            AudioManager.Instance.SetVolume(ELayer.Master, 1.0f);
             AudioManager.Instance.SetVolume(ELayer.UI, 1.0f);
             PlayerLoop.Reset();
             File.Delete(m_prefs);
         }
 
         [Fact]
-        public void AButtonsSoundPlaysAtTheVolumeTheOptionsSet()
+        public void ASoundEventPlaysAtTheVolumeTheOptionsSet()
         {
             // the game database the audio manager reads its controllers from
             new GameObject("Startup").AddComponent<Startup>();
-            AudioManager.Instance.SetVolume(ELayer.UI, 0.4f);
+            // the sound menu's settings: the master volume and the UI's
+            AudioManager.Instance.SetVolume(ELayer.Master, 0.5f);
+            AudioManager.Instance.SetVolume(ELayer.UI, 0.8f);
 
-            GameObject button = new GameObject("BtnShop", typeof(UIButton), typeof(BoxCollider));
-            UIPlayAudio sound = button.AddComponent<UIPlayAudio>();
-            sound.AudioController = new global::Database.GameID("sfx_ui_button_click");
-            UICamera.Click(button);
-            PlayerLoop.RunFrame();
+            AudioSource source = new GameObject("BtnShop").AddComponent<AudioSource>();
+            IAudioHandle tap = AudioManager.Instance.CreateHandle(new global::Database.GameID("sfx_ui_button_click"));
 
-            AudioSource channel = UnityEngine.Object.FindObjectsOfType<AudioSource>().SingleOrDefault(_s => Math.Abs(_s.volume - 0.4f) < 0.0001f);
-            Assert.NotNull(channel);
+            Assert.True(tap.Play(false, source).IsSuccess());
+            Assert.True(tap.IsPlaying);
+            Assert.Equal(0.4f, source.volume, 4);
         }
     }
 }

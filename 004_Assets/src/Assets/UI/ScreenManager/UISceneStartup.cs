@@ -15,11 +15,12 @@ namespace Assets.Scripts.UI.ScreenManager
                 m_sceneData = GetComponent<UISceneData>();
             }
             UIScreenManager.Instance.SceneData = m_sceneData;
-            EnvironmentBridgeMain.Instance.Initialize();
         }
 
         void Start()
         {
+            // note: the hub's environment (its camera) first, then the screens, in the same frame as the startup screen
+            EnvironmentBridgeMain.Instance.Initialize();
             UIScreenManager.Instance.Initialize();
             OnScreenManagerInitialized();
         }
