@@ -94,9 +94,10 @@ namespace Assets.Scripts.UI.ScreenManager
         public void Enter()
         {
             Activate();
-            if (m_cameraPosition != CameraMenuManager.EType.None)
+            if (!Modal && m_cameraPosition != CameraMenuManager.EType.None)
             {
-                // note: the hub's camera goes to the screen's location; screens that wait for it (the EULA) show then
+                // note: the hub's camera goes to the screen's location (a modal popup leaves it on the screen under it);
+                // screens that wait for it (the EULA) show then
                 CameraMenuManager.PlayTween(m_cameraPosition, 0f, 0f);
             }
             DoEnter();
