@@ -22,6 +22,15 @@ namespace Assets.Scripts.UI.Ingame.Implementation
         private Boolean m_CheckInput;
         private readonly BBList<TutorialUiEvent> m_WaitingEvents = new BBList<TutorialUiEvent>();
         private readonly BBDictionary<TutorialFlowManager.EFlowId, TutorialFlowManager> m_flowManagers = new BBDictionary<TutorialFlowManager.EFlowId, TutorialFlowManager>();
+        private readonly UiMain m_uiMain;
+
+        /// <summary>
+        /// The tutorial of the mission's UI.
+        /// </summary>
+        public UITutorialManager(UiMain _uiMain)
+        {
+            m_uiMain = _uiMain;
+        }
 
         public void RegisterId(UITutorialId _id)
         {

@@ -16,5 +16,14 @@ namespace UnityEngine.UI
             get { return m_onClick; }
             set { m_onClick = value; }
         }
+
+        // a tap on the button's object (NGUI's UICamera sends OnClick) clicks it
+        private void OnClick()
+        {
+            if (isActiveAndEnabled)
+            {
+                m_onClick.Invoke();
+            }
+        }
     }
 }

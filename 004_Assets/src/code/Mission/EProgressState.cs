@@ -4,6 +4,10 @@ namespace Mission {
         InProgress,
         InRange,
         Fulfilled,
-        Failed
+        Failed,
+        Undetectable,
+        NotUnlocked,
+        Unlocked,
+        Progressed
     }
 }

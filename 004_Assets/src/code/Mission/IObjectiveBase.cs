@@ -18,6 +18,9 @@ namespace Mission {
         string ShortDescription { get; }
         bool DisplayDescriptionOnUpdate { get; }
 
+        /// <summary>The objective as the objective tracker shows it.</summary>
+        ObjectiveContainer Container { get; }
+
         void PrepareRevive();
         void UpdateDescription();
         void UpdateFrame();

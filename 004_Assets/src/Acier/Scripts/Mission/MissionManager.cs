@@ -145,6 +145,7 @@ namespace Assets.Scripts.Mission
 
         void DeInitMissionSystem()
         {
+            OnUiMissionUnloaded();
             DisconnectObjectives();
             m_objectives.Clear();
             if (m_missionLoader != null)
@@ -232,6 +233,7 @@ namespace Assets.Scripts.Mission
             m_missionType = m_missionLoader.MissionMain != null ? m_missionLoader.MissionMain.GetData().MissionDesc.MissionType : EMissionType.Mission_EMissionType;
             DoOutro = m_missionType != EMissionType.Animus_EMissionType;
             ConnectObjectives();
+            OnUiMissionLoaded();
         }
 
         void OnMissionLoaded( MissionLoader _sender )

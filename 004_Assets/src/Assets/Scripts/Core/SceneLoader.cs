@@ -70,6 +70,14 @@ namespace Assets.Scripts.Mission
 
         public GameObject Root { get; set; }
 
+        /// <summary>
+        /// Whether the mission's scene is still loading.
+        /// </summary>
+        public bool IsLoadingPending
+        {
+            get { return m_sceneLoading != null && !m_sceneLoading.isDone; }
+        }
+
         public FensaZa.Provider.MissionList.MissionDescExt CurrentMissionDescription { get; private set; }
 
         public MissionLoaderProvider.ResultData LoadedMissionData { get; set; }

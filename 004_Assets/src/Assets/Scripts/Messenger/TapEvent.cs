@@ -19,6 +19,9 @@ namespace SolraDor.Messenger
 		public Vector2 Position { get; private set; }
 		public Vector2 ScreenPosition { get; private set; }
 		public EFingerId FingerId { get; private set; }
+
+		/// <summary>The object the tap fell on, when one is known.</summary>
+		public GameObject Target { get; set; }
 		#endregion
 	}
 }

@@ -19,4 +19,10 @@ public class NotificationManager
 
     /// <summary> True while the inventory holds items the player has not looked at. </summary>
     public bool DisplayInventoryNotification { get; set; }
+
+    /// <summary> A mission has started running. </summary>
+    public static void NotifyMissionStart()
+    {
+        UnityEngine.Debug.Log("Mission started");
+    }
 }

@@ -53,6 +53,11 @@ namespace Assets.Scripts.Mission.UI
         void OnSharedUILoaded();
 
         /// <summary>
+        /// Called when the camera drawing the UI has been set up.
+        /// </summary>
+        void OnUICameraInitialized();
+
+        /// <summary>
         /// Called when the mission has ended.
         /// </summary>
         void OnMissionEnded();

@@ -58,6 +58,10 @@ public abstract class UISubSystem : UISubSystemLayout, IUISubSystemLayout, IUiSu
     {
     }
 
+    public virtual void OnUICameraInitialized()
+    {
+    }
+
     public virtual void OnMissionEnded()
     {
     }

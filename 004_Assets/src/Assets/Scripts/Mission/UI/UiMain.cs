@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using Assets.Animation;
-using Assets.Scripts.Achievement;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.UI.Ingame.Helpers;
 using SolraDor.Messenger;
@@ -15,6 +13,7 @@ using Assets.Scripts.UI.Types;
 using Database;
 using SolraDor;
 using SystemInfo = Assets.Scripts.Core.Platform.SystemInfo;
+using EMissionType = Assets.Scripts.UI.Types.MissionInfo.EMissionType;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.UI.Helpers;
 using Assets.Scripts.UI.Helpers.Shop;
@@ -24,6 +23,8 @@ using Assets.Scripts.UI.Screens.Popup;
 using LORNEREX.Mobile.Net;
 using SolraDor.Utils;
 using SharedBaseLib.Core;
+using Assets.Scripts.Mission.HUD;
+using Assets.Scripts.UI;
 
 namespace Assets.Scripts.Mission.UI
 {
@@ -369,13 +370,20 @@ namespace Assets.Scripts.Mission.UI
         {
             base.OnDestroy();
 
-            SceneLoader.Instance.AfterLoadingStep -= SceneLoaderOnOnStep;
+            SceneLoader.Instance.OnStep -= SceneLoaderOnOnStep;
             PauseController.Instance.PauseChanged -= OnPauseChanged;
         }
 
         private void OnPauseChanged(bool _isPaused)
         {
-
+            foreach (IUiSubSystem subSystem in m_subSystems)
+            {
+                UIObjectiveTracker tracker = subSystem as UIObjectiveTracker;
+                if (tracker != null)
+                {
+                    tracker.SetPaused(_isPaused);
+                }
+            }
         }
 
         private void OnMissionStateChanged(global::Mission.EMissionState _state)
@@ -566,7 +574,7 @@ namespace Assets.Scripts.Mission.UI
             NetworkRequest( (_asyncCallback, _request) => LogicInterface.GoToAnimus( _asyncCallback, null, new object(), _request ) );
         }
 
-        private void NetworkRequest( UINetworkAdaptor.DataStoreRequest _request, AsyncCallback _successCallback = null ) 
+        private void NetworkRequest( UINetworkAdaptor.DataStoreRequestFunction _request, AsyncCallback _successCallback = null ) 
         {
             UINetworkAdaptor.Instance.NetworkRequestFunction(
                 _request,
@@ -599,5 +607,105 @@ namespace Assets.Scripts.Mission.UI
                 new NetworkScheduler()
             );
         }
+
+        #region HUD
+
+        /// <summary>
+        /// The shared UI root ("UI.SharedRoot": the HUD's widgets), a prefab under Resources.
+        /// </summary>
+        private const string c_sharedRootPrefab = "UI/SharedRoot";
+
+        private static UiMain s_open;
+
+        /// <summary>
+        /// Whether the UI is open on a mission.
+        /// </summary>
+        public static bool IsOpen
+        {
+            get { return s_open != null && s_open.IsRunning; }
+        }
+
+        /// <summary>
+        /// The HUD's subsystems: the objective tracker, the timer, the on-screen messages, the pause button, the
+        /// minimap; the UI follows the mission's pauses and states.
+        /// </summary>
+        protected override void OnInit()
+        {
+            m_subSystems.Add(new UIObjectiveTracker());
+            m_subSystems.Add(new UIOnScreenTimer());
+            m_subSystems.Add(new UIOnScreenMessage());
+            m_subSystems.Add(new UIPause());
+            m_subSystems.Add(new UIMiniMap());
+            PauseController.Instance.PauseChanged += OnPauseChanged;
+            MissionManager.Instance.OnMissionStateChanged += OnMissionStateChanged;
+        }
+
+        /// <summary>
+        /// Opens the UI on the mission that is set up: the HUD's widgets are loaded (once), laid out for the kind of
+        /// mission, and each subsystem finds its widget and follows the mission.
+        /// </summary>
+        public void Open(ILogicInterface _logicInterface)
+        {
+            if (UISharedRoot == null)
+            {
+                LoadSharedRoot();
+            }
+            InitUIScreens();
+            foreach (IUiSubSystem subSystem in m_subSystems)
+            {
+                subSystem.OnSceneLoaded();
+            }
+            OnMissionLoad(MissionInfo.Instance.MissionType, _logicInterface);
+            foreach (IUiSubSystem subSystem in m_subSystems)
+            {
+                subSystem.OnMissionLoad();
+            }
+            OnMissionLoaded();
+            s_open = this;
+        }
+
+        /// <summary>
+        /// Closes the UI with its mission: the subsystems let their widgets go with the HUD.
+        /// </summary>
+        public void Close()
+        {
+            OnMissionUnload();
+            OnMissionUnloaded();
+            foreach (IUiSubSystem subSystem in m_subSystems)
+            {
+                subSystem.OnSceneUnload();
+            }
+            UIScreenWidgetManager.Instance.UnRegisterAllSharedBehaviours();
+            if (UISharedRoot != null)
+            {
+                Destroy(UISharedRoot.gameObject);
+                UISharedRoot = null;
+            }
+            s_open = null;
+        }
+
+        private void LoadSharedRoot()
+        {
+            GameObject prefab = UnityEngine.Resources.Load<GameObject>(c_sharedRootPrefab);
+            GameObject root = (GameObject)Instantiate(prefab, transform);
+            root.name = prefab.name;
+            UISharedRoot = root.GetComponent<UIRoot>();
+            UIScreenWidgetManager.Instance.RegisterAllSharedBehaviours(UISharedRoot);
+            SetupCamera();
+        }
+
+        void Update()
+        {
+            if (!IsRunning)
+            {
+                return;
+            }
+            foreach (IUiSubSystem subSystem in m_subSystems)
+            {
+                subSystem.UpdateFrame(Time.deltaTime);
+            }
+        }
+
+        #endregion
     }
 }

@@ -151,6 +151,35 @@ namespace Assets.Scripts.UI
 
         public void RegisterAllSharedBehaviours(UIRoot _sharedUIRoot)
         {
+            RegisterAllBehavioursFromUIRoot(_sharedUIRoot, m_sharedScreenRegister ?? (m_sharedScreenRegister = new BBDictionary<EUiScreenWidget, Assets.Scripts.UI.Ingame.Behaviours.UIBaseBehaviour>()));
+        }
+
+        /// <summary>
+        /// Forgets the behaviours of the shared UI root (it goes with its mission).
+        /// </summary>
+        public void UnRegisterAllSharedBehaviours()
+        {
+            if (m_sharedScreenRegister != null)
+            {
+                m_sharedScreenRegister.Clear();
+            }
+        }
+
+        /// <summary>
+        /// The behaviour registered for the widget (in game, then in the shared root), else the one given.
+        /// </summary>
+        public T GetBehaviour<T>(EUiScreenWidget _type, T _otherwise) where T : Assets.Scripts.UI.Ingame.Behaviours.UIBaseBehaviour
+        {
+            Assets.Scripts.UI.Ingame.Behaviours.UIBaseBehaviour behaviour;
+            if (m_inGameScreenRegister != null && m_inGameScreenRegister.TryGetValue(_type, out behaviour) && behaviour is T)
+            {
+                return (T)behaviour;
+            }
+            if (m_sharedScreenRegister != null && m_sharedScreenRegister.TryGetValue(_type, out behaviour) && behaviour is T)
+            {
+                return (T)behaviour;
+            }
+            return _otherwise;
         }
 
         public void RegisterAllDownloadScreenBehaviours(UIRoot _downloadScreenRoot)
@@ -161,8 +190,19 @@ namespace Assets.Scripts.UI
         {
         }
 
+        /// <summary>
+        /// Registers each behaviour under the root by the widget its object is named after (e.g. "ObjectiveTracker").
+        /// </summary>
         private void RegisterAllBehavioursFromUIRoot(UIRoot _uiRoot, Dictionary<EUiScreenWidget, Assets.Scripts.UI.Ingame.Behaviours.UIBaseBehaviour> _register)
         {
+            foreach (Assets.Scripts.UI.Ingame.Behaviours.UIBaseBehaviour behaviour in _uiRoot.GetComponentsInChildren<Assets.Scripts.UI.Ingame.Behaviours.UIBaseBehaviour>(true))
+            {
+                EUiScreenWidget type;
+                if (System.Enum.TryParse(behaviour.name, out type))
+                {
+                    _register[type] = behaviour;
+                }
+            }
         }
     }
 }

@@ -211,5 +211,50 @@ namespace Assets.Scripts.Mission.UI.LogicInterface
         void SetDefaultEntityIconVisibility(EntityId _entityId, bool _visibility);
 
         void WidgetGotPressed(string _path);
+
+        /// <summary>
+        /// Whether the player is fleeing (chased by an enemy).
+        /// </summary>
+        bool IsPlayerFleeing();
+
+        /// <summary>
+        /// Whether the mission has a player.
+        /// </summary>
+        bool HasPlayers();
+
+        /// <summary>
+        /// Whether the local player hosts the mission.
+        /// </summary>
+        bool IsLocalPlayerHost();
+
+        /// <summary>
+        /// Whether another player hosts the mission.
+        /// </summary>
+        bool HasHost();
+
+        /// <summary>
+        /// Lets the hireling of the mission go, then runs the callback.
+        /// </summary>
+        void OnHirelingRemovedCall(AsyncCallback _callback);
+
+        /// <summary>
+        /// Sends the end of the mission to the game server; _asyncCallback then _onFinished get its answer.
+        /// </summary>
+        void EndMission(AsyncCallback _asyncCallback, AsyncCallback _onFinished, object _state, Assets.Scripts.UI.Network.UINetworkAdaptor.DataStoreRequestFunction _request);
+
+        /// <summary>
+        /// Restarts the mission; _asyncCallback then _onFinished are told it restarts.
+        /// </summary>
+        void RetryMission(AsyncCallback _asyncCallback, AsyncCallback _onFinished, object _state, Assets.Scripts.UI.Network.UINetworkAdaptor.DataStoreRequestFunction _request);
+
+        /// <summary>
+        /// Leaves the mission for the animus (the hub).
+        /// </summary>
+        void GoToAnimus(AsyncCallback _asyncCallback, AsyncCallback _onFinished, object _state, Assets.Scripts.UI.Network.UINetworkAdaptor.DataStoreRequestFunction _request);
+
+        /// <summary>
+        /// The handler that logs in again and sends the request of the mission again.
+        /// </summary>
+        void SetReloginHandler(Assets.Scripts.UI.Network.UINetworkAdaptor.ReloginHandler _handler);
     }
 }

@@ -52,7 +52,12 @@ namespace Assets.Scripts.Mission.HUD
 
         public override void OnMissionLoaded()
         {
-
+            // the tracker shows the mission's objectives, its icon the mission's kind of objective
+            MissionPhase phase = MissionManager.Instance.Phase;
+            global::Mission.PublicMissionTracker.s_Instance = new global::Mission.PublicMissionTracker(phase.Objectives);
+            m_objectiveTrackerBehaviour.Init(phase.Root.GetData().MissionDesc.ObjectiveType);
+            SetVisible(true);
+            m_objectiveTrackerBehaviour.Show();
         }
 
         public void SetPaused(bool _isPaused)
@@ -86,7 +91,7 @@ namespace Assets.Scripts.Mission.HUD
 
         public override void OnMissionUnloaded()
         {
-            
+            global::Mission.PublicMissionTracker.s_Instance = null;
         }
 
         public override void SetVisible(bool _value)
@@ -112,6 +117,7 @@ namespace Assets.Scripts.Mission.HUD
         public override void UpdateFrame(float _deltaTime)
         {
             UpdateTransformations();            
+            m_objectiveTrackerBehaviour.UpdateTracker(false);
         }
 
         public void StartMissionEndedProcess()
@@ -123,6 +129,7 @@ namespace Assets.Scripts.Mission.HUD
         void Init()
         {
             m_objectiveTrackerBehaviour = new UIObjectiveTrackerBehaviour();
+            m_objectiveTrackerBehaviour = UIScreenWidgetManager.Instance.GetBehaviour(ScreenWidgetType, m_objectiveTrackerBehaviour);
             SetVisible(false);
         }
         #endregion

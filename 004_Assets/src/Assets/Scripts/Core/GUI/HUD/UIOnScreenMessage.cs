@@ -123,7 +123,7 @@ namespace Assets.Scripts.Mission.HUD
         void Init()
         {
             m_queuedMessagesQueue.Clear();
-
+            ScreenMessageBehaviour = UIScreenWidgetManager.Instance.GetBehaviour<UIOnScreenMessageBehaviour>(ScreenWidgetType, null);
 
             InitLogic();   
             MissionManager.Instance.EntityManager.SendMsgToAll(new BuffRegistrationMessage("SendInfoEvent", OnSendInfoEvent));

@@ -99,6 +99,7 @@ namespace Assets.Scripts.Mission.HUD
         void Init()
         {
             m_onScreenTimerBehaviour = new UIOnScreenTimerBehaviour();
+            m_onScreenTimerBehaviour = UIScreenWidgetManager.Instance.GetBehaviour(ScreenWidgetType, m_onScreenTimerBehaviour);
             m_onScreenTimerBehaviour.Events.TimerChanged.AddListener(OnTimerChanged);
             m_onScreenTimerBehaviour.Events.TimerStarted.AddListener(OnTimerStarted);
             SetVisible(false);

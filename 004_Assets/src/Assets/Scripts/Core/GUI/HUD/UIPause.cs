@@ -51,6 +51,7 @@ namespace Assets.Scripts.Mission.HUD
         public void Init()
         {
             m_pauseBehaviour = new UIPauseBehaviour();
+            m_pauseBehaviour = UIScreenWidgetManager.Instance.GetBehaviour(ScreenWidgetType, m_pauseBehaviour);
             m_pauseBehaviour.controls.Button.ButtonComponent.onClick.AddListener(OnTapPause);
         }
 

@@ -728,5 +728,102 @@ namespace Assets.Scripts.Mission.Logic.Components
             get { return m_firstTurn; }
         }
         #endregion
+
+        #region Mission flow
+
+        private Assets.Scripts.UI.Network.UINetworkAdaptor.ReloginHandler m_reloginHandler;
+
+        public bool IsPlayerFleeing()
+        {
+            return IsPlayerBeingChased;
+        }
+
+        public bool HasPlayers()
+        {
+            return LogicMain.PlayerEntity != null;
+        }
+
+        /// <summary>
+        /// The missions are played alone: the local player hosts the one it plays.
+        /// </summary>
+        public bool IsLocalPlayerHost()
+        {
+            return HasPlayers();
+        }
+
+        public bool HasHost()
+        {
+            return HasPlayers() && !IsLocalPlayerHost();
+        }
+
+        /// <summary>
+        /// No hireling stays with the mission once it is left: the callback runs at once.
+        /// </summary>
+        public void OnHirelingRemovedCall(AsyncCallback _callback)
+        {
+            _callback(new CompletedAsyncResult(null));
+        }
+
+        /// <summary>
+        /// Sends the end of the mission with the opened mission's token (won if its objectives are fulfilled); a
+        /// mission whose end was already sent (its token used) answers at once.
+        /// </summary>
+        public void EndMission(AsyncCallback _asyncCallback, AsyncCallback _onFinished, object _state, Assets.Scripts.UI.Network.UINetworkAdaptor.DataStoreRequestFunction _request)
+        {
+            AsyncCallback answered = _ar =>
+            {
+                _asyncCallback(_ar);
+                if (_onFinished != null)
+                {
+                    _onFinished(_ar);
+                }
+            };
+            Assets.Scripts.UI.State.ProfileManager.ProfileManager profile = Assets.Scripts.UI.State.ProfileManager.ProfileManager.Instance;
+            if (profile == null || profile.MissionTicket == null || !profile.MissionTicket.Valid)
+            {
+                answered(new CompletedAsyncResult(_state));
+                return;
+            }
+            MissionPhase phase = MissionManager.Instance.Phase;
+            string ticket = profile.MissionTicket.Value;
+            profile.MissionTicket = null;
+            profile.EndMission(new AcierProtocol.MissionResult(), ticket, phase != null && phase.AreObjectivesFullfilled, answered);
+        }
+
+        /// <summary>
+        /// Reloads the mission the scene loader loaded, as a quick restart.
+        /// </summary>
+        public void RetryMission(AsyncCallback _asyncCallback, AsyncCallback _onFinished, object _state, Assets.Scripts.UI.Network.UINetworkAdaptor.DataStoreRequestFunction _request)
+        {
+            MissionManager.Instance.PrepareMissionLoad(true);
+            SceneLoader.Instance.LoadScene();
+            IAsyncResult result = new CompletedAsyncResult(_state);
+            _asyncCallback(result);
+            if (_onFinished != null)
+            {
+                _onFinished(result);
+            }
+        }
+
+        /// <summary>
+        /// Loads the animus (the hub's UI scene).
+        /// </summary>
+        public void GoToAnimus(AsyncCallback _asyncCallback, AsyncCallback _onFinished, object _state, Assets.Scripts.UI.Network.UINetworkAdaptor.DataStoreRequestFunction _request)
+        {
+            UnityEngine.Application.LoadLevel(Assets.Scripts.Mission.Loading.Scenes.UIAnimusSceneName);
+            IAsyncResult result = new CompletedAsyncResult(_state);
+            _asyncCallback(result);
+            if (_onFinished != null)
+            {
+                _onFinished(result);
+            }
+        }
+
+        public void SetReloginHandler(Assets.Scripts.UI.Network.UINetworkAdaptor.ReloginHandler _handler)
+        {
+            m_reloginHandler = _handler;
+        }
+
+        #endregion
     }
 }

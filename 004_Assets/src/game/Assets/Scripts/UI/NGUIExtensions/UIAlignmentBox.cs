@@ -28,6 +28,19 @@ namespace Assets.Scripts.UI.NGUIExtensions
 
         public bool IsDirty { get { return m_reposition; } }
 
+        /// <summary>The width the box shows of its children (0 hides them); setting it lines them up again.</summary>
+        public float DisplayedWidth
+        {
+            get { return m_displayedWidth; }
+            set
+            {
+                m_displayedWidth = value;
+                m_reposition = true;
+            }
+        }
+
+        private float m_displayedWidth;
+
         /// <summary>Adds an instance of the prefab as a child of the box; the box repositions its children.</summary>
         public GameObject CreateChild(GameObject _prefab)
         {

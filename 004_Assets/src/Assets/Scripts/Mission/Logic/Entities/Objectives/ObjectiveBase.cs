@@ -51,6 +51,16 @@ public abstract class ObjectiveBase<TData> : MissionBase<TData>, IObjectiveBase 
 
     public virtual bool DisplayDescriptionOnUpdate { get { return false; } }
 
+    private ObjectiveContainer m_container;
+
+    /// <summary>
+    /// The objective as the objective tracker shows it.
+    /// </summary>
+    public ObjectiveContainer Container
+    {
+        get { return m_container ?? (m_container = new ObjectiveContainer(this)); }
+    }
+
     public override void OnActivate()
     {
         base.OnActivate();

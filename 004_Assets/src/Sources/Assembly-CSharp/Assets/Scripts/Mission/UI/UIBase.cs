@@ -8,7 +8,7 @@ using UnityEngine;
 
 namespace Assets.Scripts.Mission.UI
 {
-    public abstract class UIBase : UISubSystemLayout
+    public abstract class UIBase : UISubSystemLayout, IUiSubSystem
     {
         public abstract UIScreenWidgetManager.EUiScreenWidget ScreenWidgetType { get; }
 
@@ -42,6 +42,15 @@ namespace Assets.Scripts.Mission.UI
 
         public virtual void OnSharedUILoaded()
         {
+        }
+
+        public virtual void OnUICameraInitialized()
+        {
+        }
+
+        public virtual bool InitiallyVisible
+        {
+            get { return true; }
         }
 
         /// <summary>

@@ -16,5 +16,14 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
         }
 
         public Controls controls = new Controls();
+
+        /// <summary>
+        /// Lines up the modifiers shown under the main objective: the box shows the width they take.
+        /// </summary>
+        private void ReconstructModifierList(global::Mission.ObjectiveContainer _mainObjective)
+        {
+            ModifiersChildContainer.Reposition();
+            ModifiersChildContainer.DisplayedWidth = ModifiersChildContainer.Size.x;
+        }
     }
 }

@@ -1,21 +1,14 @@
-using Acier.Core.Utils;
 using AcierProtocol;
 using Assets.Scripts.Audio;
-using Assets.Scripts.Mission.Actions.Definitions;
-using Assets.Scripts.Mission.Definitions.Level;
-using Assets.Scripts.Mission.Definitions.MissionProgression.Phasing;
 using Assets.Scripts.Mission.Logic.Components;
-using Assets.Scripts.Mission.States.Phasing;
 using Assets.Scripts.UI.Ingame.Implementation;
 using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.Utils;
 using Mission;
-using MissionProgression.Phasing.Definitions;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Action = Assets.Scripts.Mission.Actions.Definitions.Action;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours
 {
@@ -248,6 +241,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
 
 		public void Show()
 		{
+            StartCoroutine(OpenTracker());
 		}
 
 		public void Exclude()
@@ -517,10 +511,10 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
         {
             switch(_objectiveType)
             {
-                case AcierProtocol.EObjectiveType.None:
+                case AcierProtocol.EObjectiveType.None_EObjectiveType:
                     break;
 
-                case AcierProtocol.EObjectiveType.Assassinate:
+                case AcierProtocol.EObjectiveType.Assasinate_EObjectiveType:
                     ObjectiveIcon.spriteName = "hud_obj_icon_assassinate";
                     ObjectiveIcon.depth = 25;
 

@@ -1,0 +1,43 @@
+using Assets.Scripts.Mission.Logic.Components;
+using Assets.Scripts.Mission.UI;
+using Assets.Scripts.UI.Types;
+
+namespace Assets.Scripts.Mission
+{
+    public partial class MissionManager
+    {
+        private readonly MissionProgressReport m_mission = new MissionProgressReport();
+
+        /// <summary>
+        /// The report of the player's progress in the missions.
+        /// </summary>
+        public MissionProgressReport Mission
+        {
+            get { return m_mission; }
+        }
+
+        /// <summary>
+        /// The mission is set up: its UI (the HUD) opens on it, with the logic's interface.
+        /// </summary>
+        partial void OnUiMissionLoaded()
+        {
+            MissionInfo.Instance.MissionType = MissionInfo.FromProtocol(m_missionType);
+            UiMain.Instance.Open(new LogicInterface());
+        }
+
+        /// <summary>
+        /// The mission goes: its UI closes.
+        /// </summary>
+        partial void OnUiMissionUnloaded()
+        {
+            if (UiMain.IsOpen)
+            {
+                UiMain.Instance.Close();
+            }
+        }
+
+        partial void OnUiMissionLoaded();
+
+        partial void OnUiMissionUnloaded();
+    }
+}
