@@ -166,6 +166,24 @@ namespace UnityEngine
                 list.CopyTo(array, 0);
                 return array;
             }
+            if (v.ValueKind == JsonValueKind.Object && type.IsClass && !typeof(Object).IsAssignableFrom(type) && type != typeof(string) && type.GetConstructor(Type.EmptyTypes) != null)
+            {
+                // a plain serialized object (a generated control, a list entry): its members may hold references too
+                object plain = Activator.CreateInstance(type);
+                foreach (JsonProperty f in v.EnumerateObject())
+                {
+                    MemberInfo m = FindMember(type, f.Name);
+                    if (m is FieldInfo fi)
+                    {
+                        fi.SetValue(plain, Convert(f.Value, fi.FieldType, root, loadOther));
+                    }
+                    else if (m is PropertyInfo pi)
+                    {
+                        pi.SetValue(plain, Convert(f.Value, pi.PropertyType, root, loadOther));
+                    }
+                }
+                return plain;
+            }
             return v.Deserialize(type, s_options);
         }
     }

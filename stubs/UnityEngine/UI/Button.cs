@@ -3,7 +3,7 @@ using UnityEngine.Events;
 
 namespace UnityEngine.UI
 {
-    public class Button : Behaviour
+    public class Button : MonoBehaviour
     {
         public class ButtonClickedEvent : UnityEvent
         {

@@ -35,9 +35,5 @@ namespace Assets.Scripts.Mission
                 UiMain.Instance.Close();
             }
         }
-
-        partial void OnUiMissionLoaded();
-
-        partial void OnUiMissionUnloaded();
     }
 }

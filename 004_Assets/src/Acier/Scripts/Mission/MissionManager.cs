@@ -259,6 +259,16 @@ namespace Assets.Scripts.Mission
         partial void OnLogicMissionUnloaded();
 
         /// <summary>
+        /// Opens the mission's UI (the HUD) once the mission is set up (its half waits for the HUD to build).
+        /// </summary>
+        partial void OnUiMissionLoaded();
+
+        /// <summary>
+        /// Closes the mission's UI with the mission (its half waits for the HUD to build).
+        /// </summary>
+        partial void OnUiMissionUnloaded();
+
+        /// <summary>
         /// Whether the mission runs in a debug build (debug messages are shown).
         /// </summary>
         public bool IsDebug

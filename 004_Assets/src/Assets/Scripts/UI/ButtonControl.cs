@@ -5,6 +5,7 @@ namespace Assets.Scripts.UI
     /// <summary>
     /// A button of a screen's generated controls: its game object and its uGUI button.
     /// </summary>
+    [System.Serializable]
     public class ButtonControl
     {
         public GameObject gameObject;

@@ -8,6 +8,11 @@ namespace Assets.Scripts.UI
     public class UIManager : SolraDor.Utils.Singleton<UIManager>
     {
         /// <summary>
+        /// The game started playing (its widgets stop what they did in the editor).
+        /// </summary>
+        public static event System.Action StartedPlaying;
+
+        /// <summary>
         /// The in-game screen (the HUD): its taps on the tracker go to the tracker's listeners.
         /// </summary>
         public class UIInGameScreen

@@ -51,7 +51,7 @@ namespace Assets.Scripts.Mission.HUD
 
         public override void OnMissionLoaded()
         {
-
+            m_uiMiniMapBehaviour.OnMissionLoaded();
         }
 
         public override void OnMissionUnloaded()
@@ -61,6 +61,7 @@ namespace Assets.Scripts.Mission.HUD
         public override void OnMissionUnload()
         {
             base.OnMissionUnload();
+            m_uiMiniMapBehaviour.OnMissionUnload();
         }
 
         #region Init
@@ -72,6 +73,9 @@ namespace Assets.Scripts.Mission.HUD
 
 	    void InitLogic()
 	    {
+            // the minimap's widget of the HUD
+            m_uiMiniMapBehaviour = UIScreenWidgetManager.Instance.GetBehaviour<UIMiniMapBehaviour>(ScreenWidgetType, null);
+            m_uiMiniMapBehaviour.Init();
 		}
         #endregion
 

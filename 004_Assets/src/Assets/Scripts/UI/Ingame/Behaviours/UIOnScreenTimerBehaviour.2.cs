@@ -49,5 +49,43 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
         public TimeValue Seconds = new TimeValue();
 
         public TimerEvents Events = new TimerEvents();
+
+        private global::Mission.IObjectiveTimer m_timer;
+        private int m_shownTime;
+
+        /// <summary>
+        /// Follows the timer of the mission's objectives (the first active one that has a time): TimerStarted once it
+        /// is found, then TimerChanged each time its seconds change.
+        /// </summary>
+        void Update()
+        {
+            Assets.Scripts.Mission.MissionPhase phase = Assets.Scripts.Mission.MissionManager.Instance.Phase;
+            if (phase == null)
+            {
+                m_timer = null;
+                return;
+            }
+            if (m_timer == null)
+            {
+                foreach (global::Mission.IObjectiveBase objective in phase.Objectives)
+                {
+                    global::Mission.IObjectiveTimer timer = objective as global::Mission.IObjectiveTimer;
+                    if (timer != null && timer.HasTimer && objective.IsActive)
+                    {
+                        m_timer = timer;
+                        m_shownTime = timer.GetTime();
+                        Events.TimerStarted.Invoke(m_shownTime);
+                        return;
+                    }
+                }
+                return;
+            }
+            int time = m_timer.GetTime();
+            if (time != m_shownTime)
+            {
+                m_shownTime = time;
+                Events.TimerChanged.Invoke(time);
+            }
+        }
     }
 }

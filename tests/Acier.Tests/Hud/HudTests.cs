@@ -1,0 +1,117 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Acier.Tests.Web;
+using Assets.Scripts.Mission;
+using Assets.Scripts.Mission.UI;
+using UnityEngine;
+using Xunit;
+
+namespace Acier.Tests.Hud
+{
+    /// <summary>
+    /// The HUD over the shipped mission: the game booted against the game-server stand-in, the mission loaded as the
+    /// debug menu's Load Mission From Xml does; UiMain opens the HUD (its shared root's objective tracker, timer and
+    /// pause button) once the mission is set up.
+    /// </summary>
+    public sealed class HudTests : IDisposable
+    {
+        private readonly string m_prefs = Path.Combine(Path.GetTempPath(), "acier-hud-" + Guid.NewGuid() + ".json");
+        private readonly GameServer.GameServer m_server = new GameServer.GameServer(LoopbackHttpServer.FreePort());
+
+        static string ResourcesDir()
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Acier.sln")))
+            {
+                dir = dir.Parent;
+            }
+            return Path.Combine(dir.FullName, "004_Assets", "src", "Resources");
+        }
+
+        public HudTests()
+        {
+            PlayerLoop.Reset();
+            PlayerPrefs.FilePath = m_prefs;
+            Resources.RootPath = ResourcesDir();
+            Environment.SetEnvironmentVariable("ACIER_SERVER_URL", m_server.ApiUrl);
+        }
+
+        public void Dispose()
+        {
+            MissionManager.Shutdown();
+            PlayerLoop.Reset();
+            Environment.SetEnvironmentVariable("ACIER_SERVER_URL", null);
+            m_server.Dispose();
+            File.Delete(m_prefs);
+        }
+
+        /// <summary>
+        /// Boots the game to its hub, loads santacroce_0001 as DebugMenuMission.SwitchScene does and runs a second of
+        /// frames: the HUD is open.
+        /// </summary>
+        static GameObject LoadSantaCroce()
+        {
+            Startup startup = new GameObject("Startup").AddComponent<Startup>();
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!(startup.ProfileManager != null && startup.ProfileManager.Valid && Application.loadedLevelName == "UI") && watch.ElapsedMilliseconds < 20000)
+            {
+                PlayerLoop.RunFrame();
+                Thread.Sleep(5);
+            }
+            string xml = File.ReadAllText(Path.Combine(ResourcesDir(), "Missions", "santacroce_0001.xml"));
+            MissionManager.Instance.PrepareMissionLoad(false);
+            SceneLoader.Instance.PrepareScene(xml, false);
+            PlayerLoop.RunFor(1f);
+            Assert.True(UiMain.IsOpen);
+            return UiMain.Instance.UISharedRoot.gameObject;
+        }
+
+        static string Text(GameObject _hud, string _path)
+        {
+            return _hud.transform.Find(_path).GetComponent<UILabel>().text;
+        }
+
+        [Fact]
+        public void TheTrackerShowsTheMissionsObjectivesAndChecksTheFirstOnceDone()
+        {
+            GameObject hud = LoadSantaCroce();
+
+            Assert.Equal("Find the informant of Informant", Text(hud, "ObjectiveTracker/MainObjective"));
+            Assert.Contains("Stay alive", hud.GetComponentsInChildren<UILabel>().Select(_label => _label.text));
+            UIToggle checkBox = hud.transform.Find("ObjectiveTracker/StatusBox").GetComponent<UIToggle>();
+            Assert.False(checkBox.value);
+
+            // the informant identified: the tracker checks its objective
+            LogicMain.Player.transform.position = new Vector3(30.0f, 0.0f, 5.5f);
+            PlayerLoop.RunFor(2f);
+            Assert.True(checkBox.value);
+            Assert.Equal("Find the informant of Informant", Text(hud, "ObjectiveTracker/MainObjective"));
+        }
+
+        [Fact]
+        public void TheTimerCountsDownAndThePauseButtonStopsTheLogicClock()
+        {
+            GameObject hud = LoadSantaCroce();
+            PlayerLoop.RunFor(2f);
+            Assert.Equal("09", Text(hud, "OnScreenTimer/Minutes"));
+            Assert.InRange(int.Parse(Text(hud, "OnScreenTimer/Seconds")), 55, 58);
+
+            UICamera.Click(hud.transform.Find("Pause/PauseButton").gameObject);
+            PlayerLoop.RunFrame();
+            Assert.True(MissionManager.IsPause);
+            int turn = LogicMain.CurrentTurn;
+            string seconds = Text(hud, "OnScreenTimer/Seconds");
+            PlayerLoop.RunFor(2f);
+            Assert.Equal(turn, LogicMain.CurrentTurn);
+            Assert.Equal(seconds, Text(hud, "OnScreenTimer/Seconds"));
+
+            UICamera.Click(hud.transform.Find("Pause/PauseButton").gameObject);
+            PlayerLoop.RunFor(1f);
+            Assert.False(MissionManager.IsPause);
+            Assert.True(LogicMain.CurrentTurn > turn);
+        }
+    }
+}
