@@ -50,5 +50,14 @@ namespace AcierProtocol
 
         [ProtoEnum(Name = "Invalid_EInfoEventType", Value = 20)]
         Invalid_EInfoEventType = 20,
+
+        [ProtoEnum(Name = "Info", Value = 21)]
+        Info = 21,
+
+        [ProtoEnum(Name = "VerbInfo", Value = 22)]
+        VerbInfo = 22,
+
+        [ProtoEnum(Name = "Prompt", Value = 23)]
+        Prompt = 23,
     }
 }

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using Acier.Tests.Web;
 using Assets.Scripts.Mission;
-using Assets.Scripts.Mission.UI;
 using UnityEngine;
 using Xunit;
 
@@ -65,8 +64,9 @@ namespace Acier.Tests.Hud
             MissionManager.Instance.PrepareMissionLoad(false);
             SceneLoader.Instance.PrepareScene(xml, false);
             PlayerLoop.RunFor(1f);
-            Assert.True(UiMain.IsOpen);
-            return UiMain.Instance.UISharedRoot.gameObject;
+            GameObject hud = GameObject.Find("SharedRoot");
+            Assert.NotNull(hud);
+            return hud;
         }
 
         static string Text(GameObject _hud, string _path)

@@ -17,6 +17,14 @@ namespace Assets.Scripts.Mission
         }
 
         /// <summary>
+        /// The manager of the mission's entities.
+        /// </summary>
+        public Assets.Scripts.Mission.Logic.EntityManager EntityManager
+        {
+            get { return Assets.Scripts.Mission.Logic.EntityManager.Instance; }
+        }
+
+        /// <summary>
         /// The mission is set up: its UI (the HUD) opens on it, with the logic's interface.
         /// </summary>
         partial void OnUiMissionLoaded()

@@ -186,7 +186,7 @@ namespace Assets.Scripts.Mission.HUD
                         {
                             Message = message,
                             IsValid = _messageEvent.IsValid,
-                            EventType = _messageEvent.EventType
+                            EventType = _messageEvent.InfoType
                         });
 
                     ValidateOldMessages(m_currentMessage, m_queuedMessagesQueue.Peek());

@@ -78,5 +78,69 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
         {
             OnRelease = () => OnHidden();
         }
+
+        private const int c_infoDisplayTime = 3;
+        private const int c_verbDisplayTime = 2;
+
+        private Func<bool> m_isMessageValid;
+
+        /// <summary>
+        /// The message's text was hidden (its time is up, or it is no longer valid).
+        /// </summary>
+        public event Action OnMessageTextHidden;
+
+        /// <summary>
+        /// Shows an information message for its time.
+        /// </summary>
+        public void ShowMessageInfo(string _message)
+        {
+            gameObject.SetActive(true);
+            ShowMessage(_message, c_infoDisplayTime);
+        }
+
+        /// <summary>
+        /// Shows the message of a verb (an action the player took) for its time.
+        /// </summary>
+        public void ShowMessageVerb(string _message)
+        {
+            gameObject.SetActive(true);
+            ShowMessage(_message, c_verbDisplayTime);
+        }
+
+        /// <summary>
+        /// What the message's button answers: a condition keeps the message shown while it holds.
+        /// </summary>
+        public void OnButtonPressed(object _userData)
+        {
+            m_isMessageValid = _userData as Func<bool>;
+        }
+
+        /// <summary>
+        /// Hides the message shown.
+        /// </summary>
+        public void HideMessages()
+        {
+            m_showTime = 0;
+            m_isMessageValid = null;
+            MessageLabel.text = string.Empty;
+            TweenHelper.StartRvTween();
+            if (OnMessageTextHidden != null)
+            {
+                OnMessageTextHidden();
+            }
+        }
+
+        void Update()
+        {
+            if (m_showTime <= 0)
+            {
+                return;
+            }
+            m_showTime -= Time.deltaTime;
+            if (m_showTime <= 0 || (m_isMessageValid != null && !m_isMessageValid()))
+            {
+                HideMessages();
+            }
+        }
     }
 }

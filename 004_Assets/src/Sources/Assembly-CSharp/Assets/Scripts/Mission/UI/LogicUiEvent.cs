@@ -235,6 +235,27 @@ namespace Assets.Scripts.Mission.UI
                 m_waitForConfirmation = value;
             }
         }
+
+        /// <summary>
+        /// The key of the message's text in the in-game texts: its text id.
+        /// </summary>
+        public string DataName
+        {
+            get { return m_textId.ToString(); }
+        }
+
+        /// <summary>
+        /// The values the message's text is filled in with.
+        /// </summary>
+        public System.Collections.Generic.List<string> ParamList { get; } = new System.Collections.Generic.List<string>();
+
+        /// <summary>
+        /// Whether the message has a text to show.
+        /// </summary>
+        public bool IsValid
+        {
+            get { return m_textId >= 0 && m_infoType != EInfoEventType.Invalid_EInfoEventType; }
+        }
     }
 
     public abstract class LogicUiEvent : Message, ILogicUiEvent
