@@ -21,6 +21,14 @@ public class GameLogic : BehaviourSingleton<GameLogic>
     /// </summary>
     public bool InTutorial { get; set; }
 
+    /// <summary>
+    /// The logic of the mission being played.
+    /// </summary>
+    public MissionLogic Mission
+    {
+        get { return MissionLogic.Instance; }
+    }
+
     public void UpdateFrame()
     {
         if (!m_IsStarted)

@@ -241,4 +241,12 @@ public class MissionLogic : Singleton<MissionLogic>
     }
 
     #endregion // CONSTRUCTION
+
+    /// <summary>
+    /// The skills of the mission's player (null while there is none).
+    /// </summary>
+    public Assets.Scripts.Mission.Logic.Components.Skills CurrentSkill
+    {
+        get { return LogicMain.PlayerEntity != null ? LogicMain.PlayerEntity.Skills : null; }
+    }
 }

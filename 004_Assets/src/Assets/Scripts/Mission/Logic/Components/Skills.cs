@@ -117,6 +117,23 @@ namespace Assets.Scripts.Mission.Logic.Components
         }
         #endregion
 
+        /// <summary>
+        /// The slot of a skill: of the skill selected now for SkillTypes.CURRENT_SELECTED_SKILL, else of the named skill.
+        /// Its SkillComponent is null when the player has no such skill.
+        /// </summary>
+        public SkillSlotObject GetSkillSlotObject(string _slot)
+        {
+            foreach (SkillInfo info in m_SkillInfos)
+            {
+                bool inSlot = _slot == SkillTypes.CURRENT_SELECTED_SKILL ? info.Type.Equals(m_SelectedType) : info.Type.ToString() == _slot;
+                if (inSlot)
+                {
+                    return new SkillSlotObject(info);
+                }
+            }
+            return new SkillSlotObject(null);
+        }
+
         public ISkillPayload GetSkillPayload(Enum<SkillTypes> _type)
         {
             foreach (SkillInfo info in m_SkillInfos)
@@ -194,7 +211,7 @@ namespace Assets.Scripts.Mission.Logic.Components
         {
         }
 
-        private class SkillInfo
+        public class SkillInfo
         {
             #region Instance variables and properties
 
@@ -274,6 +291,22 @@ namespace Assets.Scripts.Mission.Logic.Components
             public int Rank
             {
                 get { return (m_Definition != null ? m_Definition.Rank : 0) + m_RankBonus; }
+            }
+
+            /// <summary>
+            /// The definition of the skill.
+            /// </summary>
+            public ISkillDefinition GetSkillDefinition()
+            {
+                return Definition;
+            }
+
+            /// <summary>
+            /// Whether the data of the skill's activation is all used (no payload is left to it).
+            /// </summary>
+            public bool AllActivationDataConsumed
+            {
+                get { return m_SkillPayload == null; }
             }
 
             public ISkillPayload Payload

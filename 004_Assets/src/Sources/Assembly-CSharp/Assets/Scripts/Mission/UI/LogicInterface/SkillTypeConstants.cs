@@ -24,6 +24,15 @@ namespace Assets.Scripts.Mission.UI.LogicInterface
         // Hero Ability Constants
         public const string Assassination_Stealth = "Assassination_Stealth";
         public const string Flee_From_Combat = "Flee_From_Combat";
+
+        /// <summary>The slot of the skill selected now (not a skill's name).</summary>
+        public const string CURRENT_SELECTED_SKILL = "CURRENT_SELECTED_SKILL";
+
+        // Hero basic abilities
+        public const string Self_Defense = "Self_Defense";
+        public const string Bait = "Bait";
+        public const string Assassinate = "Assassinate";
+        public const string Disappear = "Disappear";
 		
         //Mercenary WeaponSkill constants
         public const string Heartseeker	            = "Heartseeker"                   + BaseSkillSuffix;
