@@ -5,7 +5,7 @@ namespace Assets.Scripts.Mission.Logic.Components
     /// </summary>
     public class SkillSlotObject
     {
-        public SkillSlotObject(Skills.SkillInfo _skillComponent)
+        public SkillSlotObject(ISkillComponent _skillComponent)
         {
             SkillComponent = _skillComponent;
         }
@@ -13,6 +13,6 @@ namespace Assets.Scripts.Mission.Logic.Components
         /// <summary>
         /// The skill in the slot, or null.
         /// </summary>
-        public Skills.SkillInfo SkillComponent { get; private set; }
+        public ISkillComponent SkillComponent { get; private set; }
     }
 }

@@ -389,7 +389,7 @@ namespace Assets.Scripts.Mission.Logic.Components
             SolraDor.Messenger.EventManager.Instance().Post(_event);
         }
 
-        public class SkillInfo
+        private class SkillInfo : ISkillComponent
         {
             #region Instance variables and properties
 

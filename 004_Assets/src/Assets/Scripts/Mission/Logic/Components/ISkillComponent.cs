@@ -1,0 +1,14 @@
+using static Assets.Scripts.Mission.Definitions.SkillData;
+
+namespace Assets.Scripts.Mission.Logic.Components
+{
+    /// <summary>
+    /// A skill the player carries, as its button sees it: its definition and whether its activation's data is used up.
+    /// </summary>
+    public interface ISkillComponent
+    {
+        ISkillDefinition GetSkillDefinition();
+
+        bool AllActivationDataConsumed { get; }
+    }
+}
