@@ -196,7 +196,9 @@ namespace AcierProtocol
     [global::ProtoBuf.ProtoEnum(Name=@"Alerted", Value=1)]
     Alerted = 1,
     [global::ProtoBuf.ProtoEnum(Name=@"Exposed", Value=2)]
-    Exposed = 2
+    Exposed = 2,
+    [global::ProtoBuf.ProtoEnum(Name=@"HotZone", Value=3)]
+    HotZone = 3
   }
 
   [global::ProtoBuf.ProtoContract(Name=@"EDirtyFlag")]

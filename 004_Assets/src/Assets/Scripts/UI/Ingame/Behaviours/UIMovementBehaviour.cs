@@ -8,7 +8,6 @@ using Assets.Scripts.UI.NGUIExtensions;
 using Assets.Scripts.UI.TweenHandling;
 using Assets.Scripts.UI.Utils;
 using UnityEngine;
-using Enum = Assets.Scripts.Mission.Utilities.Enum;
 using Assets.Scripts.UI.Ingame.Behaviours.Skills;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours

@@ -1,12 +1,10 @@
 using Assets.Scripts.Audio;
 using static Assets.Scripts.Mission.Definitions.SkillData;
-using Assets.Scripts.Mission.Logic.Component.Skills;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.UI.Ingame.Behaviours.Skills;
 using UnityEngine;
-using Enum = Assets.Scripts.Mission.Utilities.Enum;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours
 {
