@@ -166,10 +166,10 @@ namespace UnityEngine
                 list.CopyTo(array, 0);
                 return array;
             }
-            if (v.ValueKind == JsonValueKind.Object && type.IsClass && !typeof(Object).IsAssignableFrom(type) && type != typeof(string) && type.GetConstructor(Type.EmptyTypes) != null)
+            if (v.ValueKind == JsonValueKind.Object && type.IsClass && type != typeof(string) && !typeof(Object).IsAssignableFrom(type) && HasReference(v))
             {
-                // a plain serialized object (a generated control, a list entry): its members may hold references too
-                object plain = Activator.CreateInstance(type);
+                // A plain serialized object holding references (e.g. an EventDelegate's target): member by member.
+                object plain = Activator.CreateInstance(type, true);
                 foreach (JsonProperty f in v.EnumerateObject())
                 {
                     MemberInfo m = FindMember(type, f.Name);
@@ -185,6 +185,18 @@ namespace UnityEngine
                 return plain;
             }
             return v.Deserialize(type, s_options);
+        }
+
+        private static bool HasReference(JsonElement v)
+        {
+            foreach (JsonProperty f in v.EnumerateObject())
+            {
+                if (f.Name == "$ref" || f.Name == "$resource" || (f.Value.ValueKind == JsonValueKind.Object && HasReference(f.Value)))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
     }
 }
