@@ -12,6 +12,27 @@ namespace Assets.Scripts.Audio
             get { return m_uiController ?? (m_uiController = new UIAudioController()); }
         }
 
+        private string m_loadScreenLoop;
+
+        /// <summary> Plays the menus' music (the animus ambience) as the loop of the loading screens. </summary>
+        public void PlayMenuMusic()
+        {
+            Play(GameID.NpMusicAnimusAmbient);
+            m_loadScreenLoop = "Menu";
+        }
+
+        /// <summary> Whether a loading screen's loop plays. </summary>
+        public bool IsPlayingDownloadScreenloop()
+        {
+            return m_loadScreenLoop != null;
+        }
+
+        /// <summary> The name of the loading screens' loop playing, or null. </summary>
+        public string GetCurrentLoadScreenLoop()
+        {
+            return m_loadScreenLoop;
+        }
+
         /// <summary> Stops every sound playing. </summary>
         public void StopAll()
         {
@@ -47,6 +68,7 @@ namespace Assets.Scripts.Audio
         public class UIAudioController
         {
             public readonly UIAudioEvent AlarmTerminalMissionDescription = new UIAudioEvent("ui_alarm_terminal_mission_description");
+            public readonly UIAudioEvent DownloadScreenLoaded = new UIAudioEvent("ui_download_screen_loaded");
             public readonly UIAudioEvent AlarmTerminalSupportTimeOut = new UIAudioEvent("ui_alarm_terminal_support_time_out");
             public readonly UIAudioEvent ExitSubPhaseDebriefing = new UIAudioEvent("ui_exit_sub_phase_debriefing");
             public readonly UIAudioEvent ExitUiHUD = new UIAudioEvent("ui_exit_ui_hud");

@@ -19,7 +19,6 @@ using Assets.Scripts.UI.Types;
 using AssetBundleData;
 using SharedBaseLib.Core;
 using SharedBaseLib.System.Cache;
-using AssetsUnityCache = SharedBaseLib.System.Cache.AssetsUnityCache;
 using Assets.Scripts.Audio;
 
 namespace Assets.Scripts.Mission.UI

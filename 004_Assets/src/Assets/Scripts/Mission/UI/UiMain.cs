@@ -618,6 +618,14 @@ namespace Assets.Scripts.Mission.UI
         private static UiMain s_open;
 
         /// <summary>
+        /// The UI's subsystems.
+        /// </summary>
+        public IEnumerable<IUiSubSystem> SubSystems
+        {
+            get { return m_subSystems; }
+        }
+
+        /// <summary>
         /// Whether the UI is open on a mission.
         /// </summary>
         public static bool IsOpen

@@ -24,6 +24,14 @@ namespace Assets.Scripts.Mission.UI
 
         public bool HasMissionEnded { get; private set; }
 
+        /// <summary>
+        /// The game object of the subsystem's widget (null while it has none).
+        /// </summary>
+        public GameObject gameObject
+        {
+            get { return Details != null ? Details.gameObject : null; }
+        }
+
         public virtual void UpdateFrame(float _deltaTime)
         {
         }

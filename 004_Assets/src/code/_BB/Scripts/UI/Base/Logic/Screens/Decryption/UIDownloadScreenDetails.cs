@@ -19,6 +19,7 @@ namespace Assets.Scripts.UI
             LoadingMission,
             WaitForTap,
             Closing,
+            Loading,
         }
 
         public delegate void TapScreen();
@@ -48,6 +49,67 @@ namespace Assets.Scripts.UI
         public ScreenClosed OnScreenClosed;
 
         public EState CurrentState { set { m_currentState = value; UpdateState(); } }
+
+        /// <summary>The download screen shown now.</summary>
+        public static UIDownloadScreenDetails g_instance;
+
+        /// <summary>The "tap to start" prompt, shown once the loading is done.</summary>
+        public GameObject m_TapToStart;
+
+        /// <summary>How the loading went.</summary>
+        public Assets.Scripts.Network.Error.ErrorState m_loadingState;
+
+        /// <summary>The error the loading met, if any.</summary>
+        public Assets.Scripts.Network.Error.ErrorState ErrorState { get; set; }
+
+        /// <summary>The screen's state.</summary>
+        public EState State
+        {
+            get { return m_currentState; }
+            set { CurrentState = value; }
+        }
+
+        /// <summary>The text of the loading's progress.</summary>
+        public string ProgressString
+        {
+            set { m_progressLabel.text = value; }
+        }
+
+        /// <summary>The loading's progress, in percent.</summary>
+        public int LoadingProgress
+        {
+            set { m_progressLabel.text = value + "%"; }
+        }
+
+        /// <summary>The loading is done: the screen waits for a tap.</summary>
+        public void StartWaitingForTap()
+        {
+            if (m_TapToStart != null)
+            {
+                m_TapToStart.SetActive(true);
+            }
+            CurrentState = EState.WaitForTap;
+        }
+
+        /// <summary>The screen no longer waits for a tap.</summary>
+        public void StopWaitingForTap()
+        {
+            if (m_TapToStart != null)
+            {
+                m_TapToStart.SetActive(false);
+            }
+        }
+
+        /// <summary>The screen fades out, then closes.</summary>
+        public void FadeOut()
+        {
+            CurrentState = EState.Closing;
+        }
+
+        void Awake()
+        {
+            g_instance = this;
+        }
 
         public void Open()
         {
