@@ -810,12 +810,11 @@ namespace Assets.Scripts.Mission.Logic.Components
         }
 
         /// <summary>
-        /// Reloads the mission the scene loader loaded, as a quick restart.
+        /// Restarts the mission (a quick restart, as the mission manager's retry).
         /// </summary>
         public void RetryMission(AsyncCallback _asyncCallback, AsyncCallback _onFinished, object _state, Assets.Scripts.UI.Network.UINetworkAdaptor.DataStoreRequestFunction _request)
         {
-            MissionManager.Instance.PrepareMissionLoad(true);
-            SceneLoader.Instance.LoadScene();
+            MissionManager.Instance.Retry();
             IAsyncResult result = new CompletedAsyncResult(_state);
             _asyncCallback(result);
             if (_onFinished != null)
@@ -825,11 +824,11 @@ namespace Assets.Scripts.Mission.Logic.Components
         }
 
         /// <summary>
-        /// Loads the animus (the hub's UI scene).
+        /// Leaves the mission for the animus (the hub).
         /// </summary>
         public void GoToAnimus(AsyncCallback _asyncCallback, AsyncCallback _onFinished, object _state, Assets.Scripts.UI.Network.UINetworkAdaptor.DataStoreRequestFunction _request)
         {
-            UnityEngine.Application.LoadLevel(Assets.Scripts.Mission.Loading.Scenes.UIAnimusSceneName);
+            MissionManager.Instance.GoToAnimus();
             IAsyncResult result = new CompletedAsyncResult(_state);
             _asyncCallback(result);
             if (_onFinished != null)
