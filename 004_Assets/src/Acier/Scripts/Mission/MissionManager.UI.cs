@@ -17,6 +17,27 @@ namespace Assets.Scripts.Mission
         }
 
         /// <summary>
+        /// The state of the game in the mission: its player.
+        /// </summary>
+        public class MissionGameState
+        {
+            /// <summary>
+            /// The skills of the mission's player (none while there is no player).
+            /// </summary>
+            public Assets.Scripts.Mission.Logic.Components.Skills Player
+            {
+                get { return LogicMain.PlayerEntity != null ? LogicMain.PlayerEntity.Skills : null; }
+            }
+        }
+
+        private readonly MissionGameState m_gameState = new MissionGameState();
+
+        public MissionGameState GameState
+        {
+            get { return m_gameState; }
+        }
+
+        /// <summary>
         /// The manager of the mission's entities.
         /// </summary>
         public Assets.Scripts.Mission.Logic.EntityManager EntityManager

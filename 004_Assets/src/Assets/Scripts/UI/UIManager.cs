@@ -31,7 +31,39 @@ namespace Assets.Scripts.UI
             }
         }
 
+        /// <summary>
+        /// The player's input as the UI reads it.
+        /// </summary>
+        public class UIInputController
+        {
+            /// <summary>
+            /// Where an input (a touch, the mouse) was pressed.
+            /// </summary>
+            public struct InputPosition
+            {
+                public UnityEngine.Vector2 Location;
+            }
+
+            /// <summary>
+            /// Where the last touch (else the mouse) is.
+            /// </summary>
+            public InputPosition LastInputPressPosition
+            {
+                get
+                {
+                    UnityEngine.Vector2 location = UnityEngine.Input.touchCount > 0 ? UnityEngine.Input.GetTouch(0).position : (UnityEngine.Vector2)UnityEngine.Input.mousePosition;
+                    return new InputPosition { Location = location };
+                }
+            }
+        }
+
         private readonly UIInGameScreen m_inGameScreen = new UIInGameScreen();
+        private readonly UIInputController m_inputController = new UIInputController();
+
+        public UIInputController InputController
+        {
+            get { return m_inputController; }
+        }
 
         public UIInGameScreen InGameScreen
         {

@@ -8,6 +8,11 @@ namespace Assets.Scripts.Mission.Environment
     public class ProceduralMissionManager
     {
         /// <summary>
+        /// Whether the mission plays itself (an automated run).
+        /// </summary>
+        public bool IsAutomation { get; set; }
+
+        /// <summary>
         /// The level's layout: the decor cells of each decor (by its number).
         /// </summary>
         public class MissionLayoutData

@@ -24,18 +24,23 @@ namespace Assets.Scripts.Mission.HUD
         public override void OnMissionLoaded()
         {
             InitLogic();  
-            global::Mission.Instance.EntityManager.SendMsgToAll(new BuffRegistrationMessage("N_SkillUpdate", OnSkillUpdateCallback));
+            MissionManager.Instance.EntityManager.SendMsgToAll(new BuffRegistrationMessage("N_SkillUpdate", OnSkillUpdateCallback));
         }
 
         public override void OnMissionUnloaded()
         {
             base.OnMissionUnloaded();
-            global::Mission.Instance.EntityManager.SendMsgToAll(new BuffRegistrationMessage("N_SkillUpdate", OnSkillUpdateCallback, false));
+            MissionManager.Instance.EntityManager.SendMsgToAll(new BuffRegistrationMessage("N_SkillUpdate", OnSkillUpdateCallback, false));
+        }
+
+        private void OnSkillUpdateCallback(SkillEvent _message)
+        {
+            OnSkillUpdate(_message);
         }
 
         protected virtual void OnSkillUpdateButton(SkillEvent _message, UISkillButtonBaseBehaviour _baseButton)
         {
-            if(_baseButton.skillType.GetCurrent() == _message.Type)
+            if(_baseButton.skillType.GetCurrent() == _message.SkillType)
             {
                 UpdateSkillButtonState(_baseButton);
             }
@@ -45,7 +50,7 @@ namespace Assets.Scripts.Mission.HUD
         {
             var inCombat = PlayerEntityComponent.Instance.IsInCombat;
 
-            var skill = global::Mission.Instance.GameState.Player.GetSkill(_baseButton.skillType.GetCurrent());
+            var skill = MissionManager.Instance.GameState.Player.GetSkill(_baseButton.skillType.GetCurrent());
             var currentSkillInCooldown = skill != null && skill.InCooldown;
             
             var condition = AnimusCharacter.Current.IsSkillConditionComplete(_baseButton.skillType.GetCurrent());

@@ -4,6 +4,7 @@ using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.UI.Ingame.Behaviours;
 using SolraDor.Messenger;
 using Assets.Scripts.UI;
+using Assets.Scripts.Mission.Environment;
 
 namespace Assets.Scripts.Mission.HUD
 {

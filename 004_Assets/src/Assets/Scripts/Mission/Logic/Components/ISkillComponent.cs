@@ -10,5 +10,11 @@ namespace Assets.Scripts.Mission.Logic.Components
         ISkillDefinition GetSkillDefinition();
 
         bool AllActivationDataConsumed { get; }
+
+        /// <summary>Whether the skill is cooling down (used, not yet usable again).</summary>
+        bool InCooldown { get; }
+
+        /// <summary>The turn the skill's cool-down ends.</summary>
+        int CoolDownEnd { get; }
     }
 }

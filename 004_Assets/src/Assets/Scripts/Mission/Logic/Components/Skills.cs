@@ -300,6 +300,21 @@ namespace Assets.Scripts.Mission.Logic.Components
             return new SkillSlotObject(null);
         }
 
+        /// <summary>
+        /// The skill of the type the player carries, or null.
+        /// </summary>
+        public ISkillComponent GetSkill(Enum<SkillTypes> _type)
+        {
+            foreach (SkillInfo info in m_SkillInfos)
+            {
+                if (info.Type.Equals(_type))
+                {
+                    return info;
+                }
+            }
+            return null;
+        }
+
         public ISkillPayload GetSkillPayload(Enum<SkillTypes> _type)
         {
             foreach (SkillInfo info in m_SkillInfos)
@@ -496,6 +511,11 @@ namespace Assets.Scripts.Mission.Logic.Components
             /// <summary>
             /// Whether the data of the skill's activation is all used (no payload is left to it).
             /// </summary>
+            public bool InCooldown
+            {
+                get { return m_CoolDownEnd > LogicMain.CurrentTurn && CurrentState != ESkillState.Active; }
+            }
+
             public bool AllActivationDataConsumed
             {
                 get { return m_SkillPayload == null; }

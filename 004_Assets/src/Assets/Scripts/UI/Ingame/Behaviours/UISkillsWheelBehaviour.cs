@@ -1,6 +1,7 @@
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.UI.Ingame.Behaviours.Skills;
 using UnityEngine;
+using Assets.Scripts.UI.EnvironmentBridge;
 
 namespace Assets.Scripts.UI.Ingame.Behaviours
 {
@@ -8,6 +9,20 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
     {
         public UISkillWheelControllerBehaviour WheelControllerBehaviour;
         public UISkillWheelBehaviour SkillWheelBehaviour;
+
+        /// <summary>
+        /// The wheel's named skill buttons.
+        /// </summary>
+        [System.Serializable]
+        public class Controls
+        {
+            public UISkillButtonBaseBehaviour Eagle;
+            public UISkillButtonBaseBehaviour Bait;
+            public UISkillButtonBaseBehaviour LastAward;
+            public UISkillButtonBaseBehaviour Disappear;
+        }
+
+        public Controls controls = new Controls();
 
         private bool m_closeOnTap = false;
         

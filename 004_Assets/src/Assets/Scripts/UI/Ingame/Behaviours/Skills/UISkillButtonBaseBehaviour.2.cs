@@ -8,6 +8,29 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Skills
 {
     public partial class UISkillButtonBaseBehaviour
     {
+        private readonly SkillButtonGroupBehaviour.ButtonState m_skillButtonState = new SkillButtonGroupBehaviour.ButtonState();
+
+        /// <summary>
+        /// The skill of the button.
+        /// </summary>
+        public Enum<SkillTypes> skillType
+        {
+            get { return m_skillType; }
+        }
+
+        /// <summary>
+        /// The state the button shows (usable in stealth or combat, locked, disabled).
+        /// </summary>
+        public SkillButtonGroupBehaviour.ButtonState skillButtonState
+        {
+            get { return m_skillButtonState; }
+        }
+
+        /// <summary>
+        /// The timer of the button's cool-down.
+        /// </summary>
+        public Assets.Scripts.Mission.HUD.UIOnScreenTimer progressBarOnScreenTimer = new Assets.Scripts.Mission.HUD.UIOnScreenTimer();
+
         /// <summary>
         /// Greys the button's icons out (skill not selectable) or gives them back their colour.
         /// </summary>

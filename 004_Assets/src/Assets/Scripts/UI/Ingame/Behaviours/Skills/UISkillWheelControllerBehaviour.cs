@@ -14,6 +14,31 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Skills
         public      UnityEngine.GameObject SkillIndicatorsContainer;
         public      UISkillWheelBehaviour SkillWheelBehaviour;
 
+        /// <summary>The arrow that shows whether the wheel opens or closes on a tap.</summary>
+        public      UISprite         ArrowIconSprite;
+
+        /// <summary>The tween of the wheel's skill slots: forward shows them, in reverse hides them.</summary>
+        public      UITweener        UpgradeSlotTween;
+
+        /// <summary>
+        /// Plays the slots' tween the given way.
+        /// </summary>
+        public void StartUpgradeSlotTween(ETweenState _state)
+        {
+            if (UpgradeSlotTween == null)
+            {
+                return;
+            }
+            if (_state == ETweenState.FORWARD)
+            {
+                UpgradeSlotTween.PlayForward();
+            }
+            else
+            {
+                UpgradeSlotTween.PlayReverse();
+            }
+        }
+
         private readonly List<UISkillIndicatorBehaviour> m_children = new List<UISkillIndicatorBehaviour>();      
 
         public void OnUIAlignmentChanged(bool _isRightHanded)

@@ -60,6 +60,14 @@ namespace SolraDor.Messenger
         {
         }
 
+        /// <summary>
+        /// An event of the mission player's skill of that name: its activity starts (or ends).
+        /// </summary>
+        public SkillEvent(string _skillType, bool _activityStarts)
+            : this(Assets.Scripts.Mission.MissionManager.MissionPlayerEntity, _activityStarts ? ESkillEventType.ActivityStart : ESkillEventType.ActivityEnd, new Enum<SkillTypes>(_skillType))
+        {
+        }
+
         public SkillEvent(EntityId _entityId, ESkillEventType _subType, Enum<SkillTypes> _skillType)
         {
             EntityId = _entityId;
