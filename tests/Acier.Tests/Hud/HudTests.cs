@@ -80,7 +80,11 @@ namespace Acier.Tests.Hud
             GameObject hud = LoadSantaCroce();
 
             Assert.Equal("Find the informant of Informant", Text(hud, "ObjectiveTracker/MainObjective"));
-            Assert.Contains("Stay alive", hud.GetComponentsInChildren<UILabel>().Select(_label => _label.text));
+            // the modifiers under it show the next objectives of the mission that are shown (active or decided)
+            string[] labels = hud.GetComponentsInChildren<UILabel>().Select(_label => _label.text).ToArray();
+            string[] shown = global::Mission.PublicMissionTracker.s_Instance.Objectives.Skip(1).Take(3).Where(_objective => _objective.Container.Visible).Select(_objective => _objective.Description).ToArray();
+            Assert.NotEmpty(shown);
+            Assert.All(shown, _description => Assert.Contains(_description, labels));
             UIToggle checkBox = hud.transform.Find("ObjectiveTracker/StatusBox").GetComponent<UIToggle>();
             Assert.False(checkBox.value);
 

@@ -125,7 +125,7 @@ namespace Assets.Scripts.Audio
 
         private static void InitGameDb()
         {
-            m_gameDb = UnityEngine.Object.FindObjectOfType<Startup>().GameDB; // note: the loaded database holds every audio controller
+            m_gameDb = GameDB.Instance; // note: the loaded database (Startup's) holds every audio controller
             m_audioControllerSubDb = m_gameDb.GetSubDB(typeof(AudioControllerDef));
         }
 
