@@ -3,5 +3,14 @@
 /// </summary>
 public enum eLinkType
 {
-    None
+    None,
+
+    /// <summary> Climbed: the link's end is above its start. </summary>
+    Climb,
+
+    /// <summary> Jumped down: the link's end is below its start. </summary>
+    JumpDown,
+
+    /// <summary> Passed over at a run: the link's ends are at about the same height, an obstacle between them. </summary>
+    PassOver
 }
