@@ -200,6 +200,7 @@ namespace Assets.Scripts.Mission
                     MissionLoadProgress = c_MissionPhase2Progress;
                     m_nextJob = EMissionJob.JobEmpty;
                     HandleMissionStateChanged(EMissionState.WaitingForGo);
+                    OnUiMissionLoaded();
                     return;
             }
 
@@ -232,7 +233,6 @@ namespace Assets.Scripts.Mission
             m_missionType = m_missionLoader.MissionMain != null ? m_missionLoader.MissionMain.GetData().MissionDesc.MissionType : EMissionType.Mission_EMissionType;
             DoOutro = m_missionType != EMissionType.Animus_EMissionType;
             ConnectObjectives();
-            OnUiMissionLoaded();
         }
 
         void OnMissionLoaded( MissionLoader _sender )
@@ -258,7 +258,7 @@ namespace Assets.Scripts.Mission
         partial void OnLogicMissionUnloaded();
 
         /// <summary>
-        /// Opens the mission's UI (the HUD) once the mission is set up (its half waits for the HUD to build).
+        /// Opens the mission's UI (the HUD) once the mission is set up and waits for go (its half waits for the HUD to build).
         /// </summary>
         partial void OnUiMissionLoaded();
 
