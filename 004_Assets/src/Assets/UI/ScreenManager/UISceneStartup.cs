@@ -15,6 +15,7 @@ namespace Assets.Scripts.UI.ScreenManager
                 m_sceneData = GetComponent<UISceneData>();
             }
             UIScreenManager.Instance.SceneData = m_sceneData;
+            EnvironmentBridgeMain.Instance.Initialize();
         }
 
         void Start()

@@ -34,7 +34,7 @@ namespace Assets.Scripts.Mission.UI
             {
                 return false;
             }
-            Exception failure = UINetworkAdaptor.ErrorOf(_asyncResult);
+            Exception failure = UINetworkAdaptor.ErrorOfResult(_asyncResult);
             if (failure != null && !_silent)
             {
                 error(ErrorManager.ErrorFunction.Network, failure);

@@ -1,21 +1,19 @@
-using Assets.Scripts.Mission.UI;
 using Assets.Scripts.UI.Ingame.Behaviours;
+using Assets.Scripts.UI.Ingame.Implementation;
 
 namespace Assets.Scripts.UI.Ingame
 {
-    /// <summary>
-    /// Hands the tutorial's widget ids to the tutorial of the mission's UI.
-    /// </summary>
+    /// <summary>Hands the tutorial ids of the in-game widgets to the tutorial manager of the in-game UI.</summary>
     public static class TutorialHandler
     {
-        /// <summary>
-        /// The widget's id is known to the tutorial (once the mission's UI has one).
-        /// </summary>
+        /// <summary>The tutorial manager of the in-game UI, once it is made.</summary>
+        public static UITutorialManager Manager { get; set; }
+
         public static void RegisterTutorialId(UITutorialId _id)
         {
-            if (UiMain.IsOpen && UiMain.Instance.TutorialManager != null)
+            if (Manager != null)
             {
-                UiMain.Instance.TutorialManager.RegisterId(_id);
+                Manager.RegisterId(_id);
             }
         }
     }
