@@ -31,13 +31,20 @@ namespace Acier.Tests.MetaScreens
             }
             Resources.RootPath = Path.Combine(dir.FullName, "004_Assets", "src", "Resources");
             Environment.SetEnvironmentVariable("ACIER_SERVER_URL", Server.ApiUrl);
+            // The first run registers and stops at the first contact; the player passes it, and a later start shows the hub.
             Boot();
+            Until(() => ProfileManager.Instance != null && ProfileManager.Instance.Valid);
+            IAsyncResult done = null;
+            ProfileManager.Instance.IncCounter(AcierProtocol.ECounterType.TutorialFirstContactStep, (ulong)AcierProtocol.ETutorialFirstContactStep.TutFcWelcomeScreen, _ar => done = _ar);
+            Until(() => done != null);
+            Restart();
         }
 
         /// <summary>Quits the game and starts it again on this device (its player prefs) and server.</summary>
         public void Restart()
         {
             PlayerLoop.Reset();
+            UIScreenManager.Instance.PurgeManager();
             Boot();
         }
 
@@ -59,7 +66,7 @@ namespace Acier.Tests.MetaScreens
                 }
             };
             PlayerLoop.LoadScene("Startup");
-            Until(() => UIScreenManager.Instance.CurrentScreen != null);
+            Until(() => UIScreenManager.Instance.CurrentScreen != null && UIScreenManager.Instance.IsInitialized);
         }
 
         public ProfileManager Profile
