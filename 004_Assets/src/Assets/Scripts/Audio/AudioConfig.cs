@@ -13,7 +13,21 @@ namespace Assets.Scripts.Audio
         public static float[] ChannelCounts = CreateChannelCounts();
 
         /// <summary> The channel templates, indexed by layer; dropped once the channels are made. </summary>
-        public static AudioSource[] AudioSources = CreateAudioSources();
+        private static AudioSource[] s_audioSources;
+
+        /// <summary> The channels' templates, one per layer (made when first asked for again once released or gone). </summary>
+        public static AudioSource[] AudioSources
+        {
+            get
+            {
+                if (s_audioSources == null || s_audioSources[0] == null)
+                {
+                    s_audioSources = CreateAudioSources();
+                }
+                return s_audioSources;
+            }
+            set { s_audioSources = value; }
+        }
 
         private static float[] CreateChannelCounts()
         {

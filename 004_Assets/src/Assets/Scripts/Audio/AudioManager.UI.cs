@@ -14,6 +14,15 @@ namespace Assets.Scripts.Audio
 
         private string m_loadScreenLoop;
 
+        /// <summary> The audio manager goes with its container's inspector (the game quits): a later use makes a new one. </summary>
+        internal static void OnInspectorDestroyed(AudioManagerInspector _inspector)
+        {
+            if (m_instance != null && m_instance.m_audioManagerInspector == _inspector)
+            {
+                m_instance = null;
+            }
+        }
+
         /// <summary> Plays the menus' music (the animus ambience) as the loop of the loading screens. </summary>
         public void PlayMenuMusic()
         {

@@ -12,6 +12,11 @@ namespace Assets.Scripts.Audio
      * */
     public class AudioManagerInspector : MonoBehaviour
     {
+        private void OnDestroy()
+        {
+            AudioManager.OnInspectorDestroyed(this);
+        }
+
         [SerializeField]
         private GameObject m_channels;
 
