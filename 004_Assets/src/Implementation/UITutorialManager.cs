@@ -22,7 +22,6 @@ namespace Assets.Scripts.UI.Ingame.Implementation
         private Boolean m_CheckInput;
         private readonly BBList<TutorialUiEvent> m_WaitingEvents = new BBList<TutorialUiEvent>();
         private readonly BBDictionary<TutorialFlowManager.EFlowId, TutorialFlowManager> m_flowManagers = new BBDictionary<TutorialFlowManager.EFlowId, TutorialFlowManager>();
-
         private readonly UiMain m_main;
 
         /// <summary>The tutorial manager of the in-game UI: the widgets with a tutorial id are registered with it.</summary>

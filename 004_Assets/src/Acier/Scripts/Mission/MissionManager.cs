@@ -145,6 +145,7 @@ namespace Assets.Scripts.Mission
 
         void DeInitMissionSystem()
         {
+            OnUiMissionUnloaded();
             DisconnectObjectives();
             m_objectives.Clear();
             if (m_missionLoader != null)
@@ -199,6 +200,7 @@ namespace Assets.Scripts.Mission
                     MissionLoadProgress = c_MissionPhase2Progress;
                     m_nextJob = EMissionJob.JobEmpty;
                     HandleMissionStateChanged(EMissionState.WaitingForGo);
+                    OnUiMissionLoaded();
                     return;
             }
 
@@ -254,6 +256,16 @@ namespace Assets.Scripts.Mission
         /// Stops the logic of the mission being unloaded.
         /// </summary>
         partial void OnLogicMissionUnloaded();
+
+        /// <summary>
+        /// Opens the mission's UI (the HUD) once the mission is set up and waits for go (its half waits for the HUD to build).
+        /// </summary>
+        partial void OnUiMissionLoaded();
+
+        /// <summary>
+        /// Closes the mission's UI with the mission (its half waits for the HUD to build).
+        /// </summary>
+        partial void OnUiMissionUnloaded();
 
         /// <summary>
         /// Whether the mission runs in a debug build (debug messages are shown).

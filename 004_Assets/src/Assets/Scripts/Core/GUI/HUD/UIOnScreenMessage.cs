@@ -123,7 +123,7 @@ namespace Assets.Scripts.Mission.HUD
         void Init()
         {
             m_queuedMessagesQueue.Clear();
-
+            ScreenMessageBehaviour = UIScreenWidgetManager.Instance.GetBehaviour<UIOnScreenMessageBehaviour>(ScreenWidgetType, null);
 
             InitLogic();   
             MissionManager.Instance.EntityManager.SendMsgToAll(new BuffRegistrationMessage("SendInfoEvent", OnSendInfoEvent));
@@ -186,7 +186,7 @@ namespace Assets.Scripts.Mission.HUD
                         {
                             Message = message,
                             IsValid = _messageEvent.IsValid,
-                            EventType = _messageEvent.EventType
+                            EventType = _messageEvent.InfoType
                         });
 
                     ValidateOldMessages(m_currentMessage, m_queuedMessagesQueue.Peek());
