@@ -55,6 +55,8 @@ internal static class Program
                 // The UI scene's root: its data, then its startup, which makes the screen manager show the first screen.
                 root.AddComponent(game.GetType("Assets.Scripts.UI.ScreenManager.UISceneData"));
                 root.AddComponent(game.GetType("Assets.Scripts.UI.ScreenManager.UISceneStartup"));
+                // and the hub camera's controller
+                new GameObject("HubCamera").AddComponent(game.GetType("Assets.Scripts.Mission.Camera.CameraController"));
             }
         };
         PlayerLoop.LoadScene("Startup");

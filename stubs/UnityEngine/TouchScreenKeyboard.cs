@@ -1,4 +1,5 @@
-// Stand-in for Unity's UnityEngine.TouchScreenKeyboard: the keyboard a host types into (Current).
+// Stand-in for Unity's UnityEngine.TouchScreenKeyboard: the keyboard a host types into (Current). While open it
+// shows as the object "TouchScreenKeyboard", which takes the host's typed text (TouchScreenKeyboardInput).
 namespace UnityEngine
 {
     public sealed class TouchScreenKeyboard
@@ -11,8 +12,26 @@ namespace UnityEngine
         public static bool visible { get { return Current != null && Current.active; } }
         public static Rect area { get { return new Rect(0f, 0f, Screen.width, Screen.height / 2f); } }
 
+        private GameObject m_object;
+        private bool m_active;
+
         public string text { get; set; }
-        public bool active { get; set; }
+
+        /// <summary>Whether the keyboard is open; closed, its object goes.</summary>
+        public bool active
+        {
+            get { return m_active; }
+            set
+            {
+                m_active = value;
+                if (!value && m_object != null)
+                {
+                    Object.Destroy(m_object);
+                    m_object = null;
+                }
+            }
+        }
+
         public bool done { get; set; }
         public bool wasCanceled { get; set; }
         public TouchScreenKeyboardType type { get; private set; }
@@ -20,6 +39,8 @@ namespace UnityEngine
         public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType = TouchScreenKeyboardType.Default, bool autocorrection = true, bool multiline = false, bool secure = false, bool alert = false, string textPlaceholder = "")
         {
             Current = new TouchScreenKeyboard { text = text ?? string.Empty, active = true, type = keyboardType };
+            Current.m_object = new GameObject("TouchScreenKeyboard");
+            Current.m_object.AddComponent<TouchScreenKeyboardInput>().Keyboard = Current;
             return Current;
         }
     }

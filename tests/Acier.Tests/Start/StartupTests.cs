@@ -80,12 +80,44 @@ namespace Acier.Tests.Start
             Assert.True(PlayerPrefs.HasKey(Assets.Scripts.UI.Network.BackendCommandQueue.ACCEPTED_USER_AGREEMENT_KEY));
             Assert.False(UIScreenManager.Instance.GetScreen(EScreenID.Eula).gameObject.activeSelf);
 
-            // the account screen, once the name is set, hands over to the login state
-            LoginScreen.CurrentLoginScreen.TransitionToLoggedInState();
+            // the player card's name, typed on the keyboard and confirmed, names the profile on the server
+            NameThePlayer("Altair");
             UiHost.RunUntilScreen(EScreenID.WelcomeScreen);
+            Assert.Equal("Altair", UserProxy.GetPlayerName());
 
             UiHost.Boot();
             UiHost.RunUntilScreen(EScreenID.MissionEra);
+        }
+
+        [Fact]
+        public void ANameTheServerRefusesKeepsThePlayerOnAccountCreation()
+        {
+            using GameServer.GameServer server = new GameServer.GameServer(LoopbackHttpServer.FreePort());
+            Environment.SetEnvironmentVariable("ACIER_SERVER_URL", server.ApiUrl);
+            UiHost.Boot();
+            UiHost.RunUntilScreen(EScreenID.Eula);
+            UICamera.Click(GameObject.Find("BtnAccept"));
+            UiHost.RunUntilScreen(EScreenID.AccountCreation);
+
+            // spaces are not in the server's name pattern
+            NameThePlayer("Ezio  Auditore");
+            UiHost.RunUntil(() => !InputManagerInstanceManager.SuppressInput);
+            Stopwatch settle = Stopwatch.StartNew();
+            UiHost.RunUntil(() => settle.ElapsedMilliseconds > 1000);
+
+            Assert.Equal(EScreenID.AccountCreation, UIScreenManager.Instance.CurrentScreen.ID);
+            Assert.True(string.IsNullOrEmpty(UserProxy.GetPlayerName()));
+            Assert.True(GameObject.Find("BtnCreateAccount").activeInHierarchy);
+        }
+
+        /// <summary>Taps the account screen's create button, types the name on the keyboard, and confirms it.</summary>
+        private static void NameThePlayer(string _name)
+        {
+            UICamera.Click(GameObject.Find("BtnCreateAccount"));
+            UICamera.Type(GameObject.Find("TouchScreenKeyboard"), _name + "\n");
+            UiHost.RunUntil(() => UIScreenManager.Instance.CurrentPopup != null);
+            Assert.Equal("You typed '" + System.Text.RegularExpressions.Regex.Replace(_name, @"\s+", " ") + "', correct?", GameObject.Find("Message").GetComponent<UILabel>().text);
+            UICamera.Click(GameObject.Find("PopupButton"));
         }
 
         [Fact]

@@ -39,6 +39,7 @@ namespace Acier.Tests.Ui
                 if (_scene == "UI")
                 {
                     new GameObject(_scene, typeof(UISceneData), typeof(UISceneStartup));
+                    new GameObject("HubCamera", typeof(Assets.Scripts.Mission.Camera.CameraController));
                 }
             };
             Startup startup = new GameObject("Startup").AddComponent<Startup>();

@@ -3,9 +3,10 @@ using UnityEngine;
 namespace Assets.Scripts.Mission.Camera
 {
     /// <summary>
-    /// Base of the mission's camera controllers: the Unity camera it drives and what it last framed.
+    /// Base of the mission's camera controllers: the Unity camera it drives and what it last framed. As such it is also
+    /// the hub's camera controller, in the UI scene, whose view the account screen zooms.
     /// </summary>
-    public abstract class CameraController : MonoBehaviour
+    public class CameraController : MonoBehaviour
     {
         /// <summary> The Unity camera on the controller's object. </summary>
         protected UnityEngine.Camera m_camera;

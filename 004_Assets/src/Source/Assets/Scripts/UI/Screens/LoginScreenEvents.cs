@@ -15,6 +15,8 @@ namespace Assets.Scripts.UI.Screens
 
         public void DispatchEvent(EEvent _event)
         {
+            // the login screen, which these events are for, listens from the first one on
+            _ = LoginScreen.CurrentLoginScreen;
             if (OnEvent != null)
                 OnEvent(_event);
         }
