@@ -4,7 +4,12 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Acier.Tests.Web;
+using AssetBundleData;
 using Assets.Scripts.Mission;
+using Assets.Scripts.Mission.Logic;
+using Assets.Scripts.Mission.UI.LogicInterface;
+using Assets.Scripts.Mission.Utilities;
+using Database;
 using UnityEngine;
 using Xunit;
 
@@ -19,6 +24,25 @@ namespace Acier.Tests.Hud
     {
         private readonly string m_prefs = Path.Combine(Path.GetTempPath(), "acier-hud-" + Guid.NewGuid() + ".json");
         private readonly GameServer.GameServer m_server = new GameServer.GameServer(LoopbackHttpServer.FreePort());
+        private readonly string m_databaseDir = Path.Combine(Path.GetTempPath(), "acier-hud-db-" + Guid.NewGuid().ToString("N"));
+
+        /// <summary>
+        /// A game database whose bait skill is used through the intimidation rule (as SkillTests' database does).
+        /// </summary>
+        const string Database = @"<?xml version=""1.0"" encoding=""utf-8""?>
+<Database>
+  <Entry Class=""RuleDefinition"" GameID=""IntimidationRule"">
+    <Status>Production</Status>
+    <Name>IntimidationRule</Name>
+  </Entry>
+  <Entry Class=""SkillDefinition"" GameID=""Bait"">
+    <Status>Production</Status>
+    <Name>Bait</Name>
+    <Type>Bait</Type>
+    <BaseSkillType>Bait</BaseSkillType>
+    <RuleType>IntimidationRule</RuleType>
+  </Entry>
+</Database>";
 
         static string ResourcesDir()
         {
@@ -45,6 +69,10 @@ namespace Acier.Tests.Hud
             Environment.SetEnvironmentVariable("ACIER_SERVER_URL", null);
             m_server.Dispose();
             File.Delete(m_prefs);
+            if (Directory.Exists(m_databaseDir))
+            {
+                Directory.Delete(m_databaseDir, true);
+            }
         }
 
         /// <summary>
@@ -116,6 +144,33 @@ namespace Acier.Tests.Hud
             PlayerLoop.RunFor(1f);
             Assert.False(MissionManager.IsPause);
             Assert.True(LogicMain.CurrentTurn > turn);
+        }
+
+        [Fact]
+        public void ATapOnASkillButtonHasThePlayerUseItsSkillAndTheButtonShowsItInUse()
+        {
+            GameObject hud = LoadSantaCroce();
+            Directory.CreateDirectory(m_databaseDir);
+            File.WriteAllText(Path.Combine(m_databaseDir, "core.database"), Database);
+            new GameDB(m_databaseDir + Path.DirectorySeparatorChar, AssetBundleInfo.EQuality.High);
+            Enum<SkillTypes> bait = new Enum<SkillTypes>(SkillTypes.Bait);
+            LogicMain.PlayerEntity.Skills.AddSkill(bait);
+            UISprite cooldown = hud.transform.Find("SkillWheel/Bait/Cooldown").GetComponent<UISprite>();
+            Assert.True(cooldown.visible);
+
+            // the bait button stands for the bait skill: the player uses it, the button shows it in use
+            UICamera.Click(hud.transform.Find("SkillWheel/Bait").gameObject);
+            Assert.Equal(ESkillState.Active, LogicMain.PlayerEntity.Skills.GetState(bait));
+            Assert.False(cooldown.visible);
+
+            // its rule has no lasting effect: the skill is idle again, and so is its button
+            PlayerLoop.RunFor(0.5f);
+            Assert.Equal(ESkillState.Idle, LogicMain.PlayerEntity.Skills.GetState(bait));
+            Assert.True(cooldown.visible);
+
+            // a button whose skill the player does not carry does nothing
+            UICamera.Click(hud.transform.Find("SkillWheel/Disappear").gameObject);
+            Assert.True(hud.transform.Find("SkillWheel/Disappear/Cooldown").GetComponent<UISprite>().visible);
         }
     }
 }

@@ -51,7 +51,22 @@ namespace Assets.Scripts.Mission
         partial void OnUiMissionLoaded()
         {
             MissionInfo.Instance.MissionType = MissionInfo.FromProtocol(m_missionType);
-            UiMain.Instance.Open(new LogicInterface());
+            m_logicInterface = new LogicInterface();
+            m_logicInterface.OnActivate();
+            UiMain.Instance.Open(m_logicInterface);
+        }
+
+        private LogicInterface m_logicInterface;
+
+        /// <summary>
+        /// The logic's interface follows the logic's player each frame and hands the UI the events it queued.
+        /// </summary>
+        public void UpdateLogicInterface()
+        {
+            if (m_logicInterface != null)
+            {
+                m_logicInterface.DoFrameUpdate(UnityEngine.Time.deltaTime);
+            }
         }
 
         /// <summary>
@@ -62,6 +77,11 @@ namespace Assets.Scripts.Mission
             if (UiMain.IsOpen)
             {
                 UiMain.Instance.Close();
+            }
+            if (m_logicInterface != null)
+            {
+                m_logicInterface.OnUnregistered();
+                m_logicInterface = null;
             }
         }
     }

@@ -12,6 +12,7 @@ namespace Assets.Scripts.Mission
         private void Update()
         {
             MissionManager.Instance.Update();
+            MissionManager.Instance.UpdateLogicInterface();
             MissionManager.Instance.Go();
         }
     }

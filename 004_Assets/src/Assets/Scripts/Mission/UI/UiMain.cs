@@ -635,7 +635,7 @@ namespace Assets.Scripts.Mission.UI
 
         /// <summary>
         /// The HUD's subsystems: the objective tracker, the timer, the on-screen messages, the pause button, the
-        /// minimap; the UI follows the mission's pauses and states.
+        /// minimap, the skill buttons; the UI follows the mission's pauses and states.
         /// </summary>
         protected override void OnInit()
         {
@@ -644,6 +644,7 @@ namespace Assets.Scripts.Mission.UI
             m_subSystems.Add(new UIOnScreenMessage());
             m_subSystems.Add(new UIPause());
             m_subSystems.Add(new UIMiniMap());
+            m_subSystems.Add(new UISkills());
             PauseController.Instance.PauseChanged += OnPauseChanged;
             MissionManager.Instance.OnMissionStateChanged += OnMissionStateChanged;
         }

@@ -1,6 +1,7 @@
 using System;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.UI;
+using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.UI.Ingame.Behaviours.Skills;
 using SolraDor.Messenger;
 
@@ -42,6 +43,14 @@ namespace Assets.Scripts.Mission.HUD
         {
             if(_baseButton.skillType.GetCurrent() == _message.SkillType)
             {
+                // the skill's activity starts (it is in use) or ends (it is idle again)
+                if(_message.SubType == ESkillEventType.ActivityStart || _message.SubType == ESkillEventType.ActivityEnd)
+                {
+                    var logic = UiMain.Instance.LogicInterface;
+                    var started = _message.SubType == ESkillEventType.ActivityStart;
+                    _baseButton.SetSkillState(started ? UISkillButtonBaseBehaviour.ESkillStatus.Activated : UISkillButtonBaseBehaviour.ESkillStatus.None,
+                        logic != null ? logic.GetActivityDuration(_message.SkillType) : 0, logic != null ? logic.GetActivityStart(_message.SkillType) : 0);
+                }
                 UpdateSkillButtonState(_baseButton);
             }
         }

@@ -2,6 +2,7 @@ using Assets.Scripts.Mission.UI;
 using Assets.Scripts.Mission.UI.LogicInterface;
 using Assets.Scripts.Mission.Utilities;
 using Assets.Scripts.UI.Ingame.Behaviours;
+using Assets.Scripts.UI.Ingame.Behaviours.Skills;
 using SolraDor.Messenger;
 using Assets.Scripts.UI;
 using Assets.Scripts.Mission.Environment;
@@ -70,6 +71,36 @@ namespace Assets.Scripts.Mission.HUD
         protected override void Init()
         {        
             m_skillWheelBehaviour = new UISkillsWheelBehaviour();
+            m_skillWheelBehaviour = UIScreenWidgetManager.Instance.GetBehaviour(ScreenWidgetType, m_skillWheelBehaviour);
+            // each button stands for the skill InitLogic names in its place
+            InitButton(m_skillWheelBehaviour.controls.Eagle, SkillTypes.Self_Defense);
+            InitButton(m_skillWheelBehaviour.controls.Bait, SkillTypes.Bait);
+            InitButton(m_skillWheelBehaviour.controls.LastAward, SkillTypes.Assassinate);
+            InitButton(m_skillWheelBehaviour.controls.Disappear, SkillTypes.Disappear);
+        }
+
+        /// <summary>
+        /// Sets the button up for its skill: a tap on it has the player use the skill through the logic.
+        /// </summary>
+        void InitButton(UISkillButtonBaseBehaviour _button, string _skillType)
+        {
+            if (_button == null)
+            {
+                return;
+            }
+            _button.Init(new Enum<SkillTypes>(_skillType));
+            _button.OnTriggerSkill = OnTriggerSkill;
+            UnityEngine.UI.Button button = _button.GetComponent<UnityEngine.UI.Button>();
+            if (button != null)
+            {
+                button.onClick.AddListener(_button.TriggerSkillButton);
+            }
+        }
+
+        bool OnTriggerSkill(UISkillButtonBaseBehaviour _button)
+        {
+            ILogicInterface logic = UiMain.Instance.LogicInterface;
+            return logic != null && logic.Trigger(_button.SkillType);
         }
 
         protected override void InitLogic()

@@ -629,6 +629,11 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         private void OnSkillEvent(SkillEvent message)
         {
+            // the player's skill events reach the UI (its skill buttons) as they happen
+            if (m_PlayerCharacter != null && message.EntityId.Equals(m_PlayerCharacter.Id))
+            {
+                Messenger.Instance.Broadcast(message);
+            }
         }
 
         private void OnCharacterInteraction(StateChangedMessage<CharacterInteraction> message)
@@ -703,6 +708,8 @@ namespace Assets.Scripts.Mission.Logic.Components
         public override void OnActivate()
         {
             Messenger.Instance.AddListener<BuffEvent>(OnBuffEvent);
+            EventManager.Instance().AddListen<SkillEvent>(OnSkillEvent, this);
+            UpdateCache();
             if (EntityManager.Instance != null)
             {
                 EntityManager.Instance.OnEntityUnregistered += OnEntityUnregistered;
@@ -713,6 +720,7 @@ namespace Assets.Scripts.Mission.Logic.Components
         public override void OnUnregistered()
         {
             Messenger.Instance.RemoveListener<BuffEvent>(OnBuffEvent);
+            EventManager.Instance().RemoveListen(this);
             if (EntityManager.Instance != null)
             {
                 EntityManager.Instance.OnEntityUnregistered -= OnEntityUnregistered;

@@ -113,6 +113,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Skills
             m_cooldownStartGameTurn = _startGameTurn;
 
             m_currentSkillStatus = _status;
+            UpdateSkillLayout();
         }
 
 
