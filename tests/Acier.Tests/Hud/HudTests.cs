@@ -172,5 +172,17 @@ namespace Acier.Tests.Hud
             UICamera.Click(hud.transform.Find("SkillWheel/Disappear").gameObject);
             Assert.True(hud.transform.Find("SkillWheel/Disappear/Cooldown").GetComponent<UISprite>().visible);
         }
+
+        [Fact]
+        public void AnInfoTheLogicSendsShowsAsAnOnScreenMessage()
+        {
+            GameObject hud = LoadSantaCroce();
+            var logic = (Assets.Scripts.Mission.Logic.Components.LogicInterface)Assets.Scripts.Mission.UI.UiMain.Instance.LogicInterface;
+
+            // text 452 of the shipped English texts is "Level"
+            logic.OnSendInfo(AcierProtocol.EInfoEventType.Info, 452);
+            PlayerLoop.RunFor(0.2f);
+            Assert.Equal("Level", Text(hud, "OnScreenMessage/Message"));
+        }
     }
 }

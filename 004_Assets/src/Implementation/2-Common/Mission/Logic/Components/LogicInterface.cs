@@ -648,9 +648,12 @@ namespace Assets.Scripts.Mission.Logic.Components
         {
         }
 
+        /// <summary>
+        /// Queues an info message for the UI (its on-screen messages): it reaches them with the next frame's events.
+        /// </summary>
         public void OnSendInfo(EInfoEventType _infoType, int _textId = -1, bool _waitForConfirmation = false)
         {
-
+            m_EventQueue.Add(new InfoEvent(_infoType, _textId, _waitForConfirmation));
         }
 
         private void OnEntityRegistered(IEntity _entity)
