@@ -1,13 +1,10 @@
 using System;
-using System.IO;
 using System.Linq;
-using AssetBundleData;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Database;
 using SolraDor.Acier;
 using UnityEngine;
 using Xunit;
@@ -19,65 +16,8 @@ namespace Acier.Tests.Motion
     /// player from the link's start to its end (climbing up, jumping down or passing over, as the link's rise says), and the mission camera's state follows the
     /// player's action (climbing, hiding, assassinating, else roaming).
     /// </summary>
-    public sealed class ClimbTests : IDisposable
+    public sealed class ClimbTests : ShippedMission
     {
-        /// <summary>
-        /// The bench's interpreter, whose kill the player's taps on an enemy ask for.
-        /// </summary>
-        sealed class BenchKill : BenchInterpreter
-        {
-            public bool Kill(EntityId _id)
-            {
-                return OnKillFromHotspot(_id);
-            }
-        }
-
-        static string ResourcesDir()
-        {
-            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "Acier.sln")))
-            {
-                dir = dir.Parent;
-            }
-            return Path.Combine(dir.FullName, "004_Assets", "src", "Resources");
-        }
-
-        public ClimbTests()
-        {
-            PlayerLoop.Reset();
-            PlayerLoop.RethrowExceptions = true;
-            Resources.RootPath = ResourcesDir();
-            new GameDB(Path.Combine(ResourcesDir(), "Database") + Path.DirectorySeparatorChar, AssetBundleInfo.EQuality.High);
-            MissionManager.Instance.PrepareMissionLoad(false);
-            SceneLoader.Instance.PrepareScene(File.ReadAllText(Path.Combine(ResourcesDir(), "Missions", "santacroce_0001.xml")), false);
-            Seconds(1.0f);
-        }
-
-        public void Dispose()
-        {
-            MissionManager.Shutdown();
-            PlayerLoop.RethrowExceptions = false;
-            PlayerLoop.Reset();
-        }
-
-        static void Seconds(float _seconds)
-        {
-            for (float t = 0.0f; t < _seconds; t += 0.1f)
-            {
-                PlayerLoop.RunFrame(0.1f);
-            }
-        }
-
-        /// <summary> A finger down and up at the screen point of the world position, as the host's touch does. </summary>
-        static void Touch(Vector3 _worldPosition)
-        {
-            Vector2 at = Camera.main.WorldToScreenPoint(_worldPosition);
-            Input.SetTouches(new Touch { fingerId = 0, position = at, phase = TouchPhase.Began, tapCount = 1 });
-            PlayerLoop.RunFrame(0.1f);
-            Input.SetTouches(new Touch { fingerId = 0, position = at, phase = TouchPhase.Ended, tapCount = 1 });
-            PlayerLoop.RunFrame(0.1f);
-        }
-
         [Fact]
         public void ATapOnTheClimbingLinkClimbsThePlayerToItsEndWithTheClimbCamera()
         {
@@ -86,7 +26,7 @@ namespace Acier.Tests.Motion
             AnimationTaskManager tasks = player.GetComponent<AnimationController>().AnimationTasks(AnimationTaskManager.ELayer.Base);
             Assert.IsType<CameraStateRoaming>(AcierCameraController.Instance.CurrentState);
 
-            Touch(link.startTransform.position);
+            Touch(link.startTransform.position, 0.1f);
             Assert.IsType<AnimationTaskClimb>(tasks.CurrentTask(AnimationTaskManager.ELayer.Base));
             Assert.True(player.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName(AnimationTaskClimb.ClimbAnimName));
             Assert.IsType<CameraStateClimb>(AcierCameraController.Instance.CurrentState);
@@ -101,7 +41,7 @@ namespace Acier.Tests.Motion
         static AnimationTaskBase CrossLink(OffMeshLink _link)
         {
             AnimationTaskManager tasks = LogicMain.Player.GetComponent<AnimationController>().AnimationTasks(AnimationTaskManager.ELayer.Base);
-            Touch(_link.startTransform.position);
+            Touch(_link.startTransform.position, 0.1f);
             AnimationTaskBase task = tasks.CurrentTask(AnimationTaskManager.ELayer.Base);
             Seconds(Animator.StateLength + 0.5f);
             Assert.True(Vector3.Distance(_link.endTransform.position, LogicMain.Player.transform.position) < 0.05f, "player at " + LogicMain.Player.transform.position);
@@ -128,7 +68,7 @@ namespace Acier.Tests.Motion
         public void TheCameraTakesTheBenchStatesWhileThePlayerHidesAndKillsFromABench()
         {
             PlayerCharacter player = LogicMain.PlayerEntity;
-            EnemyCharacter guard = (EnemyCharacter)SceneLoader.Instance.Root.GetComponentsInChildren<MissionNpcSpawn>(true).Single(_spawn => _spawn.name == "Guard_02").GameEntity;
+            EnemyCharacter guard = (EnemyCharacter)Npc("Guard_02");
             Bench bench = new Bench();
             EntityManager.Instance.AddEntity(bench);
             LogicMain.Player.transform.position = guard.Position + new Vector3(-2.0f, 0.0f, 0.0f);

@@ -1,13 +1,10 @@
 using System;
-using System.IO;
 using System.Linq;
-using AssetBundleData;
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using Database;
 using UnityEngine;
 using Xunit;
 
@@ -17,49 +14,8 @@ namespace Acier.Tests.Motion
     /// The NPCs of the shipped mission run their behaviour trees: the patrolling guard keeps to its patrol, chases
     /// the player it detects and gives up when it lost him; a civilian flees from him.
     /// </summary>
-    public sealed class NpcAiTests : IDisposable
+    public sealed class NpcAiTests : ShippedMission
     {
-        static string ResourcesDir()
-        {
-            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "Acier.sln")))
-            {
-                dir = dir.Parent;
-            }
-            return Path.Combine(dir.FullName, "004_Assets", "src", "Resources");
-        }
-
-        public NpcAiTests()
-        {
-            PlayerLoop.Reset();
-            PlayerLoop.RethrowExceptions = true;
-            Resources.RootPath = ResourcesDir();
-            new GameDB(Path.Combine(ResourcesDir(), "Database") + Path.DirectorySeparatorChar, AssetBundleInfo.EQuality.High);
-            MissionManager.Instance.PrepareMissionLoad(false);
-            SceneLoader.Instance.PrepareScene(File.ReadAllText(Path.Combine(ResourcesDir(), "Missions", "santacroce_0001.xml")), false);
-            Seconds(1.0f);
-        }
-
-        public void Dispose()
-        {
-            MissionManager.Shutdown();
-            PlayerLoop.RethrowExceptions = false;
-            PlayerLoop.Reset();
-        }
-
-        static void Seconds(float _seconds)
-        {
-            for (float t = 0.0f; t < _seconds; t += 0.1f)
-            {
-                PlayerLoop.RunFrame(0.1f);
-            }
-        }
-
-        GameEntity Npc(string _name)
-        {
-            return SceneLoader.Instance.Root.GetComponentsInChildren<MissionNpcSpawn>(true).Single(_spawn => _spawn.name == _name).GameEntity;
-        }
-
         static void ExposePlayerAt(Vector3 _position)
         {
             LogicMain.Player.transform.position = _position;

@@ -1,11 +1,8 @@
 using System;
-using System.IO;
 using System.Linq;
-using AssetBundleData;
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Utilities;
-using Database;
 using UnityEngine;
 using Xunit;
 
@@ -15,44 +12,8 @@ namespace Acier.Tests.Motion
     /// The shipped mission's patrol: the formation takes its patrol definition by name and walks the route of its
     /// waypoints back and forth, standing at each for the waypoint's idle time.
     /// </summary>
-    public sealed class PatrolTests : IDisposable
+    public sealed class PatrolTests : ShippedMission
     {
-        static string ResourcesDir()
-        {
-            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "Acier.sln")))
-            {
-                dir = dir.Parent;
-            }
-            return Path.Combine(dir.FullName, "004_Assets", "src", "Resources");
-        }
-
-        public PatrolTests()
-        {
-            PlayerLoop.Reset();
-            PlayerLoop.RethrowExceptions = true;
-            Resources.RootPath = ResourcesDir();
-            new GameDB(Path.Combine(ResourcesDir(), "Database") + Path.DirectorySeparatorChar, AssetBundleInfo.EQuality.High);
-            MissionManager.Instance.PrepareMissionLoad(false);
-            SceneLoader.Instance.PrepareScene(File.ReadAllText(Path.Combine(ResourcesDir(), "Missions", "santacroce_0001.xml")), false);
-            Seconds(1.0f);
-        }
-
-        public void Dispose()
-        {
-            MissionManager.Shutdown();
-            PlayerLoop.RethrowExceptions = false;
-            PlayerLoop.Reset();
-        }
-
-        static void Seconds(float _seconds)
-        {
-            for (float t = 0.0f; t < _seconds; t += 0.1f)
-            {
-                PlayerLoop.RunFrame(0.1f);
-            }
-        }
-
         /// <summary> Runs frames until the condition holds; the seconds it took, or -1 when it did not within the limit. </summary>
         static float SecondsUntil(Func<bool> _condition, float _limit)
         {
