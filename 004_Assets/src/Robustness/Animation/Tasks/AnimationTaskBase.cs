@@ -237,6 +237,56 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
     }
 
     /// <summary>
+    /// The character's navigation agent leaves its path: the task moves the character itself.
+    /// </summary>
+    protected void StopAgent()
+    {
+        NavMeshAgent agent = AnimationController.GetComponent<NavMeshAgent>();
+        if (agent != null)
+        {
+            agent.ResetPath();
+        }
+    }
+
+    /// <summary>
+    /// Puts the character, and its navigation agent, at the position.
+    /// </summary>
+    protected void PlaceCharacter(Vector3 _position)
+    {
+        AnimationController.transform.position = _position;
+        NavMeshAgent agent = AnimationController.GetComponent<NavMeshAgent>();
+        if (agent != null)
+        {
+            agent.Warp(_position);
+        }
+    }
+
+    /// <summary>
+    /// Turns the character to the horizontal part of the direction (not when it has none).
+    /// </summary>
+    protected static void TurnTowards(Transform _character, Vector3 _direction)
+    {
+        _direction.y = 0.0f;
+        if (_direction.sqrMagnitude > 0.0001f)
+        {
+            _character.rotation = Quaternion.LookRotation(_direction);
+        }
+    }
+
+    /// <summary>
+    /// Where a character crossing a link is at this progress: from the start to the link's start over the first share
+    /// of it, then on to the end.
+    /// </summary>
+    protected static Vector3 CrossingPosition(Vector3 _start, Vector3 _linkStart, Vector3 _end, float _startShare, float _progress)
+    {
+        if (_progress < _startShare)
+        {
+            return Vector3.Lerp(_start, _linkStart, _progress / _startShare);
+        }
+        return Vector3.Lerp(_linkStart, _end, (_progress - _startShare) / (1.0f - _startShare));
+    }
+
+    /// <summary>
     /// Ends the task: it is finished, and its manager leaves it.
     /// </summary>
     protected void Exit()

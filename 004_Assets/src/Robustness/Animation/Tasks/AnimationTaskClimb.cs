@@ -129,11 +129,7 @@ public class AnimationTaskClimb : AnimationTaskBase, IAnimation, IParcourAnimati
         base.OnEnter();
         m_approachStart = AnimationController.transform.position;
         m_climbRouteCompleted = false;
-        NavMeshAgent agent = AnimationController.GetComponent<NavMeshAgent>();
-        if (agent != null)
-        {
-            agent.ResetPath();
-        }
+        StopAgent();
     }
 
     public override void OnExit(bool _isCanceled)
@@ -141,12 +137,7 @@ public class AnimationTaskClimb : AnimationTaskBase, IAnimation, IParcourAnimati
         base.OnExit(_isCanceled);
         if (!_isCanceled)
         {
-            AnimationController.transform.position = Destination;
-            NavMeshAgent agent = AnimationController.GetComponent<NavMeshAgent>();
-            if (agent != null)
-            {
-                agent.Warp(Destination);
-            }
+            PlaceCharacter(Destination);
         }
     }
 
@@ -201,20 +192,8 @@ public class AnimationTaskClimb : AnimationTaskBase, IAnimation, IParcourAnimati
     {
         float progress = Mathf.Clamp01(StateNormalizedTime);
         Transform character = AnimationController.transform;
-        if (progress < ClimbStartShare)
-        {
-            character.position = Vector3.Lerp(m_approachStart, m_linkStart, progress / ClimbStartShare);
-        }
-        else
-        {
-            character.position = Vector3.Lerp(m_linkStart, Destination, (progress - ClimbStartShare) / (1.0f - ClimbStartShare));
-        }
-        Vector3 facing = Destination - m_linkStart;
-        facing.y = 0.0f;
-        if (facing.sqrMagnitude > 0.0001f)
-        {
-            character.rotation = Quaternion.LookRotation(facing);
-        }
+        character.position = CrossingPosition(m_approachStart, m_linkStart, Destination, ClimbStartShare, progress);
+        TurnTowards(character, Destination - m_linkStart);
         m_climbRouteCompleted = progress >= 1.0f;
         CheckIsFinished();
     }

@@ -42,11 +42,7 @@ public class AnimationTaskJumpDown : AnimationTaskBase, Assets.Scripts.Animation
 	{
 		base.OnEnter();
 		m_approachStart = AnimationController.transform.position;
-		NavMeshAgent agent = AnimationController.GetComponent<NavMeshAgent>();
-		if (agent != null)
-		{
-			agent.ResetPath();
-		}
+		StopAgent();
 	}
 
 	/// <summary>
@@ -79,12 +75,7 @@ public class AnimationTaskJumpDown : AnimationTaskBase, Assets.Scripts.Animation
 		base.OnExit(_isCanceled);
 		if (!_isCanceled)
 		{
-			AnimationController.transform.position = m_landing;
-			NavMeshAgent agent = AnimationController.GetComponent<NavMeshAgent>();
-			if (agent != null)
-			{
-				agent.Warp(m_landing);
-			}
+			PlaceCharacter(m_landing);
 		}
 	}
 

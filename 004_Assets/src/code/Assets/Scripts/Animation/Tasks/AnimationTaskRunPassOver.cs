@@ -61,11 +61,7 @@ public class AnimationTaskRunPassOver : AnimationTaskBase, IAnimatorEventListene
 		base.OnEnter();
 		m_approachStart = AnimationController.transform.position;
 		m_passedEdge = false;
-		NavMeshAgent agent = AnimationController.GetComponent<NavMeshAgent>();
-		if (agent != null)
-		{
-			agent.ResetPath();
-		}
+		StopAgent();
 	}
 
 	public override void OnExit(bool _isCanceled)
@@ -73,12 +69,7 @@ public class AnimationTaskRunPassOver : AnimationTaskBase, IAnimatorEventListene
 		base.OnExit(_isCanceled);
 		if (!_isCanceled)
 		{
-			AnimationController.transform.position = m_landing;
-			NavMeshAgent agent = AnimationController.GetComponent<NavMeshAgent>();
-			if (agent != null)
-			{
-				agent.Warp(m_landing);
-			}
+			PlaceCharacter(m_landing);
 		}
 	}
 
@@ -99,20 +90,8 @@ public class AnimationTaskRunPassOver : AnimationTaskBase, IAnimatorEventListene
 		float progress = Mathf.Clamp01(StateNormalizedTime);
 		Transform character = AnimationController.transform;
 		m_passedEdge = progress >= EdgeShare;
-		if (!m_passedEdge)
-		{
-			character.position = Vector3.Lerp(m_approachStart, m_edge, progress / EdgeShare);
-		}
-		else
-		{
-			character.position = Vector3.Lerp(m_edge, m_landing, (progress - EdgeShare) / (1.0f - EdgeShare));
-		}
-		Vector3 facing = m_landing - m_edge;
-		facing.y = 0.0f;
-		if (facing.sqrMagnitude > 0.0001f)
-		{
-			character.rotation = Quaternion.LookRotation(facing);
-		}
+		character.position = CrossingPosition(m_approachStart, m_edge, m_landing, EdgeShare, progress);
+		TurnTowards(character, m_landing - m_edge);
 		if (progress >= 1.0f)
 		{
 			Exit();
