@@ -237,6 +237,18 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
     }
 
     /// <summary>
+    /// The assassin moves from the start to the strike position as the animation runs, facing its target; true once
+    /// the animation has run through.
+    /// </summary>
+    protected bool ApproachTarget(GameObject _instigator, GameObject _target, Vector3 _start, Vector3 _strikePosition)
+    {
+        float progress = Mathf.Clamp01(StateNormalizedTime);
+        _instigator.transform.position = Vector3.Lerp(_start, _strikePosition, progress);
+        TurnTowards(_instigator.transform, _target.transform.position - _instigator.transform.position);
+        return progress >= 1f;
+    }
+
+    /// <summary>
     /// The character's navigation agent leaves its path: the task moves the character itself.
     /// </summary>
     protected void StopAgent()

@@ -74,15 +74,7 @@ public class AnimationTaskBenchKillInstigator : AnimationTaskBase
     /// </summary>
     public override void OnUpdate()
     {
-        float progress = Mathf.Clamp01(StateNormalizedTime);
-        Instigator.transform.position = Vector3.Lerp(m_start, m_strikePosition, progress);
-        Vector3 toTarget = Target.transform.position - Instigator.transform.position;
-        toTarget.y = 0f;
-        if (toTarget.sqrMagnitude > 0.0001f)
-        {
-            Instigator.transform.rotation = Quaternion.LookRotation(toTarget);
-        }
-        if (progress >= 1f)
+        if (ApproachTarget(Instigator, Target, m_start, m_strikePosition))
         {
             Exit();
         }
