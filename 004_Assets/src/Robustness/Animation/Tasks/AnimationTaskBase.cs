@@ -249,11 +249,57 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
     }
 
     /// <summary>
+    /// The navigation agent that walks the character (none without an animation controller).
+    /// </summary>
+    protected NavMeshAgent Agent
+    {
+        get { return AnimationController != null ? AnimationController.GetComponent<NavMeshAgent>() : null; }
+    }
+
+    /// <summary>
+    /// The character's navigation agent walks it along the path, at the speed when one is given.
+    /// </summary>
+    protected void StartAgent(NavMeshPath _path, float _speed)
+    {
+        NavMeshAgent agent = Agent;
+        if (agent == null || _path == null)
+        {
+            return;
+        }
+        if (_speed > 0f)
+        {
+            agent.speed = _speed;
+        }
+        agent.SetPath(_path);
+        agent.Resume();
+    }
+
+    /// <summary>
+    /// The agent has walked its path, or come within the stopping distance of its end.
+    /// </summary>
+    protected static bool AgentArrived(NavMeshAgent _agent, float _stoppingDistanceSq)
+    {
+        return !_agent.hasPath
+            || _stoppingDistanceSq < float.MaxValue && (_agent.pathEndPosition - _agent.transform.position).sqrMagnitude <= _stoppingDistanceSq;
+    }
+
+    /// <summary>
+    /// The character's animator crossfades to the state (not when it has no animator).
+    /// </summary>
+    protected void CrossFade(string _stateName)
+    {
+        if (AnimationController.Animator != null)
+        {
+            AnimationController.Animator.CrossFade(_stateName, 0.1f, 0);
+        }
+    }
+
+    /// <summary>
     /// The character's navigation agent leaves its path: the task moves the character itself.
     /// </summary>
     protected void StopAgent()
     {
-        NavMeshAgent agent = AnimationController.GetComponent<NavMeshAgent>();
+        NavMeshAgent agent = Agent;
         if (agent != null)
         {
             agent.ResetPath();
@@ -266,7 +312,7 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
     protected void PlaceCharacter(Vector3 _position)
     {
         AnimationController.transform.position = _position;
-        NavMeshAgent agent = AnimationController.GetComponent<NavMeshAgent>();
+        NavMeshAgent agent = Agent;
         if (agent != null)
         {
             agent.Warp(_position);

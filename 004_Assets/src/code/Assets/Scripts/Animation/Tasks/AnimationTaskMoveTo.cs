@@ -24,12 +24,6 @@ public class AnimationTaskMoveTo : AnimationTaskBase
 		OnUpdateTarget(_parameters.Path, _parameters.Speed, _parameters.ResetAgentOnCancel, _parameters.StartIdleWhenFinishedPolicy, _parameters.Accelerate, _parameters.StoppingDistanceSq);
 	}
 
-	/// <summary> The navigation agent that walks the character along the path. </summary>
-	private UnityEngine.NavMeshAgent Agent
-	{
-		get { return AnimationController != null ? AnimationController.GetComponent<UnityEngine.NavMeshAgent>() : null; }
-	}
-
 	/// <summary> The path the character follows. </summary>
 	public UnityEngine.NavMeshPath Path
 	{
@@ -49,7 +43,7 @@ public class AnimationTaskMoveTo : AnimationTaskBase
 		IsFinished = false;
 		if (m_entered)
 		{
-			StartAgent();
+			StartAgent(m_path, m_speed);
 		}
 	}
 
@@ -58,7 +52,7 @@ public class AnimationTaskMoveTo : AnimationTaskBase
 		base.OnEnter();
 		m_entered = true;
 		IsFinished = false;
-		StartAgent();
+		StartAgent(m_path, m_speed);
 	}
 
 	/// <summary>
@@ -68,8 +62,7 @@ public class AnimationTaskMoveTo : AnimationTaskBase
 	{
 		base.OnUpdate();
 		UnityEngine.NavMeshAgent agent = Agent;
-		if (agent == null || !agent.hasPath
-			|| m_stoppingDistanceSq < float.MaxValue && (agent.pathEndPosition - agent.transform.position).sqrMagnitude <= m_stoppingDistanceSq)
+		if (agent == null || AgentArrived(agent, m_stoppingDistanceSq))
 		{
 			Exit();
 		}
@@ -79,30 +72,14 @@ public class AnimationTaskMoveTo : AnimationTaskBase
 	{
 		base.OnExit(_isCanceled);
 		m_entered = false;
-		UnityEngine.NavMeshAgent agent = Agent;
-		if (agent != null && (!_isCanceled || m_resetAgentOnCancel))
+		if (!_isCanceled || m_resetAgentOnCancel)
 		{
-			agent.ResetPath();
+			StopAgent();
 		}
-		if (!_isCanceled && m_startIdleWhenFinishedPolicy == EStartIdleAnimAfterTaskPolicy.Yes && AnimationController.Animator != null)
+		if (!_isCanceled && m_startIdleWhenFinishedPolicy == EStartIdleAnimAfterTaskPolicy.Yes)
 		{
-			AnimationController.Animator.CrossFade(AnimationTaskPlayerMoveTo.IdleAnimName, 0.1f, 0);
+			CrossFade(AnimationTaskPlayerMoveTo.IdleAnimName);
 		}
-	}
-
-	private void StartAgent()
-	{
-		UnityEngine.NavMeshAgent agent = Agent;
-		if (agent == null || m_path == null)
-		{
-			return;
-		}
-		if (m_speed > 0f)
-		{
-			agent.speed = m_speed;
-		}
-		agent.SetPath(m_path);
-		agent.Resume();
 	}
 
 	public class Parameters : AnimationTaskParameters

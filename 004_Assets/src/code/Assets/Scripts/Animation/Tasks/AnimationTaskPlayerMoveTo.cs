@@ -37,12 +37,6 @@ public class AnimationTaskPlayerMoveTo : AnimationTaskBase
 		get { return m_path; }
 	}
 
-	/// <summary> The navigation agent that walks the player along the path. </summary>
-	private NavMeshAgent Agent
-	{
-		get { return AnimationController != null ? AnimationController.GetComponent<NavMeshAgent>() : null; }
-	}
-
 	/// <summary>
 	/// The player goes on along another path (a new tap while running): the task keeps running with it.
 	/// </summary>
@@ -58,7 +52,7 @@ public class AnimationTaskPlayerMoveTo : AnimationTaskBase
 		IsFinished = false;
 		if (m_entered)
 		{
-			StartAgent();
+			StartAgent(m_path, m_speed);
 		}
 	}
 
@@ -67,7 +61,7 @@ public class AnimationTaskPlayerMoveTo : AnimationTaskBase
 		base.OnEnter();
 		m_entered = true;
 		IsFinished = false;
-		StartAgent();
+		StartAgent(m_path, m_speed);
 	}
 
 	/// <summary>
@@ -83,12 +77,7 @@ public class AnimationTaskPlayerMoveTo : AnimationTaskBase
 			Exit();
 			return;
 		}
-		bool arrived = !agent.hasPath;
-		if (!arrived && m_stoppingDistanceSq < float.MaxValue)
-		{
-			arrived = (agent.pathEndPosition - agent.transform.position).sqrMagnitude <= m_stoppingDistanceSq;
-		}
-		if (!arrived)
+		if (!AgentArrived(agent, m_stoppingDistanceSq))
 		{
 			return;
 		}
@@ -103,30 +92,14 @@ public class AnimationTaskPlayerMoveTo : AnimationTaskBase
 	{
 		base.OnExit(_isCanceled);
 		m_entered = false;
-		NavMeshAgent agent = Agent;
-		if (agent != null && (!_isCanceled || m_ResetAgentOnCancel))
+		if (!_isCanceled || m_ResetAgentOnCancel)
 		{
-			agent.ResetPath();
+			StopAgent();
 		}
-		if (!_isCanceled && m_startIdleWhenFinishedPolicy == EStartIdleAnimAfterTaskPolicy.Yes && AnimationController.Animator != null)
+		if (!_isCanceled && m_startIdleWhenFinishedPolicy == EStartIdleAnimAfterTaskPolicy.Yes)
 		{
-			AnimationController.Animator.CrossFade(IdleAnimName, 0.1f, 0);
+			CrossFade(IdleAnimName);
 		}
-	}
-
-	private void StartAgent()
-	{
-		NavMeshAgent agent = Agent;
-		if (agent == null || m_path == null)
-		{
-			return;
-		}
-		if (m_speed > 0f)
-		{
-			agent.speed = m_speed;
-		}
-		agent.SetPath(m_path);
-		agent.Resume();
 	}
 
 	public class Parameters : AnimationTaskParameters
