@@ -49,12 +49,7 @@ public class AnimationTaskBenchKillTarget : AnimationTaskBase
     /// </summary>
     public override void OnUpdate()
     {
-        Vector3 toInstigator = m_Instigator.transform.position - AnimationController.transform.position;
-        toInstigator.y = 0f;
-        if (toInstigator.sqrMagnitude > 0.0001f)
-        {
-            AnimationController.transform.rotation = Quaternion.LookRotation(toInstigator);
-        }
+        TurnTowards(AnimationController.transform, m_Instigator.transform.position - AnimationController.transform.position);
         if (StateNormalizedTime >= 1f)
         {
             Exit();
@@ -67,9 +62,9 @@ public class AnimationTaskBenchKillTarget : AnimationTaskBase
     public override void OnExit(bool _isCanceled)
     {
         base.OnExit(_isCanceled);
-        if (!_isCanceled && AnimationController.Animator != null)
+        if (!_isCanceled)
         {
-            AnimationController.Animator.CrossFade(DeathAnimName, 0.1f, 0);
+            CrossFade(DeathAnimName);
         }
     }
 

@@ -61,9 +61,9 @@ public class AnimationTaskHideoutKillTargetBase : AnimationTaskBase, IAnimatorEv
 	public override void OnExit(bool _isCanceled)
 	{
 		base.OnExit(_isCanceled);
-		if (!_isCanceled && AnimationController.Animator != null)
+		if (!_isCanceled)
 		{
-			AnimationController.Animator.CrossFade(DeathAnimName, 0.1f, 0);
+			CrossFade(DeathAnimName);
 		}
 	}
 
@@ -76,11 +76,9 @@ public class AnimationTaskHideoutKillTargetBase : AnimationTaskBase, IAnimatorEv
 	/// </summary>
 	public override void OnUpdate()
 	{
-		Vector3 toInstigator = m_Instigator.transform.position - m_Target.transform.position;
-		toInstigator.y = 0f;
-		if (m_reactionStarted && toInstigator.sqrMagnitude > 0.0001f)
+		if (m_reactionStarted)
 		{
-			m_Target.transform.rotation = Quaternion.LookRotation(toInstigator);
+			TurnTowards(m_Target.transform, m_Instigator.transform.position - m_Target.transform.position);
 		}
 		if (StateNormalizedTime >= 1f)
 		{
