@@ -213,14 +213,7 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 
 		private void EnableListeners()
 		{
-		    EventDelegate.Add(m_trainButtonHandler.onTrain, OnTrain);
-		    EventDelegate.Add(m_trainButtonHandler.onInstantTrain, OnInstantTrain);
-		    EventDelegate.Add(m_trainButtonHandler.onUnlockSkill, OnUnlockSkill);
-		    EventDelegate.Add(m_abortHandler.onClick, OnAbort);
-		    EventDelegate.Add(m_pointsHandler.onResetPoints, OnResetPoints);
-		    EventDelegate.Add(m_tabHandler.onSelectSecondClass, OnSelectSecondClass);
-		    EventDelegate.Add(m_classHandler.onClassSelected, OnSecondClassSelected);
-		    EventDelegate.Add(m_data.onClassSelectionChanged, OnClassSelectionChange);
+		    ChangeListeners((_list, _callback) => EventDelegate.Add(_list, _callback));
 		    m_treeHandler.OnUnlockHandler = OnUnlockTier;
 		    AppCache.Instance.UserHandler.AddOnProfileLoadListener(OnProfileUpdate);
 		}
@@ -231,16 +224,22 @@ namespace Assets.Scripts.UI.Screens.SkillTreeScreen
 		    {
 		        return;
 		    }
-		    EventDelegate.Remove(m_trainButtonHandler.onTrain, OnTrain);
-		    EventDelegate.Remove(m_trainButtonHandler.onInstantTrain, OnInstantTrain);
-		    EventDelegate.Remove(m_trainButtonHandler.onUnlockSkill, OnUnlockSkill);
-		    EventDelegate.Remove(m_abortHandler.onClick, OnAbort);
-		    EventDelegate.Remove(m_pointsHandler.onResetPoints, OnResetPoints);
-		    EventDelegate.Remove(m_tabHandler.onSelectSecondClass, OnSelectSecondClass);
-		    EventDelegate.Remove(m_classHandler.onClassSelected, OnSecondClassSelected);
-		    EventDelegate.Remove(m_data.onClassSelectionChanged, OnClassSelectionChange);
+		    ChangeListeners((_list, _callback) => EventDelegate.Remove(_list, _callback));
 		    m_treeHandler.OnUnlockHandler = null;
 		    AppCache.Instance.UserHandler.RemoveOnProfileLoadListener(OnProfileUpdate);
+		}
+
+		/// <summary>Adds each of the screen's answers to the event it answers (or removes it), by the change given.</summary>
+		private void ChangeListeners(System.Action<List<EventDelegate>, EventDelegate.Callback> _change)
+		{
+		    _change(m_trainButtonHandler.onTrain, OnTrain);
+		    _change(m_trainButtonHandler.onInstantTrain, OnInstantTrain);
+		    _change(m_trainButtonHandler.onUnlockSkill, OnUnlockSkill);
+		    _change(m_abortHandler.onClick, OnAbort);
+		    _change(m_pointsHandler.onResetPoints, OnResetPoints);
+		    _change(m_tabHandler.onSelectSecondClass, OnSelectSecondClass);
+		    _change(m_classHandler.onClassSelected, OnSecondClassSelected);
+		    _change(m_data.onClassSelectionChanged, OnClassSelectionChange);
 		}
 		#endregion help method
 		#region general screen method
