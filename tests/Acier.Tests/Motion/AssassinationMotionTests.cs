@@ -1,11 +1,8 @@
-using System;
-using System.Linq;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
-using SolraDor.Acier;
 using UnityEngine;
 using Xunit;
 

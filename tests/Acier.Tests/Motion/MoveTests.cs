@@ -1,4 +1,3 @@
-using System;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission;
 using UnityEngine;

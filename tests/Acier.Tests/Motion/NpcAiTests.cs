@@ -1,5 +1,3 @@
-using System;
-using System.Linq;
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Components;
