@@ -1,5 +1,8 @@
 using System.Linq;
 using AcierProtocol;
+using Assets.Scripts.Network;
+using Assets.Scripts.Network.Error;
+using Assets.Scripts.UI.Providers;
 using Assets.Scripts.UI.ScreenManager;
 using UnityEngine;
 using Xunit;
@@ -38,6 +41,12 @@ namespace Acier.Tests.MetaScreens
             {
                 PlayerLoop.RunFrame();
             }
+            Assert.Equal(hard, game.Profile.UserProfile.hardCurrency);
+
+            // note: the purchase goes through the native store's stand-in, whose transaction receipt the server refuses
+            IAsyncDataResult<VerifyReceiptResponse> purchase = DataProvider.Instance.RequestAcierService.PurchaseProductFromShop("acier.hc.100");
+            game.Until(() => purchase.IsCompleted);
+            Assert.Equal(ErrorCode.HC_SHOP_PAYMENT_INVALID, Assert.IsType<AcierErrorException>(purchase.EndGetResult()).Error.ErrorCode);
             Assert.Equal(hard, game.Profile.UserProfile.hardCurrency);
         }
 

@@ -158,7 +158,16 @@ public class Startup : MonoBehaviour
         m_dataStore.ShowConnectingNotification += _result => PotentialConnectionIssue = true;
         m_dataStore.HideConnectingNotification += () => PotentialConnectionIssue = false;
         DataProvider.Instance.SetDataStore(m_dataStore);
+        m_dataStore.SetGameObjectName(gameObject.name);
         m_dataStore.OpenSession(_result => m_openedSession = _result);
+    }
+
+    /// <summary>
+    /// The native store answers this object (the shop's game object): its messages go to the data store.
+    /// </summary>
+    private void OnNativeShopMessage(string _jsonMessage)
+    {
+        m_dataStore.OnNativeShopMessage(_jsonMessage);
     }
 
     private void Update()

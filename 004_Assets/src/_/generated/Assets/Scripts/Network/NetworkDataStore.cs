@@ -32,6 +32,7 @@ namespace Assets.Scripts.Network
         private ShopIOS m_ShopBase;
         private int requestTxId;
         private Dictionary<int, IAsyncDataResult<string>> queue;
+        private string m_shopGameObjectName;
 
         /// <summary>
         /// Network cache directory
@@ -143,6 +144,7 @@ namespace Assets.Scripts.Network
         public void SetGameObjectName(string _gameObjectName)
         {
             m_ShopPortal = EShopPortal.iOS;
+            m_shopGameObjectName = _gameObjectName;
         }
 
         public void SetApplicationUsername(string _applicationUsername)
@@ -158,8 +160,18 @@ namespace Assets.Scripts.Network
             ShopIOS.RemoveTransactionFromQueue(_transactionId);
         }
 
+        /// <summary>
+        /// The native store's answer to a request (UnitySendMessage to the shop's game object): it completes the request of its token.
+        /// </summary>
         public void OnNativeShopMessage(string _jsonMessage)
         {
+            int requestToken = (int)Newtonsoft.Json.Linq.JObject.Parse(_jsonMessage)["RequestToken"];
+            IAsyncDataResult<string> nativeAnswer;
+            if (queue.TryGetValue(requestToken, out nativeAnswer))
+            {
+                queue.Remove(requestToken);
+                ((AsyncDataResult<string>)nativeAnswer).Complete(null, _jsonMessage, null, false);
+            }
         }
 
         public void SendReceipt(
@@ -171,14 +183,38 @@ namespace Assets.Scripts.Network
             AsyncCallback _callback = null,
             IAsyncCallbackScheduler _scheduler = null)
         {
+            VerifyReceipt(_transactionId, _receiptData, _currencyCode, _cost, _formattedPrice, _callback, _scheduler);
         }
 
+        /// <summary>
+        /// The native store priced the products asked for.
+        /// </summary>
         protected void OnProductPricingsResult(IAsyncResult _asyncResult)
         {
+            AsyncDataResult<string> nativeAnswer = (AsyncDataResult<string>)_asyncResult;
+            AsyncDataResult<ProductPricings> result = (AsyncDataResult<ProductPricings>)nativeAnswer.AsyncState;
+            Newtonsoft.Json.Linq.JObject message = Newtonsoft.Json.Linq.JObject.Parse(nativeAnswer.Result());
+            result.Complete(null, message["Products"].ToObject<ProductPricings>(), null, false);
         }
 
+        /// <summary>
+        /// The native store made the transaction: its receipt goes to the server, whose verification is the purchase's answer;
+        /// the transaction then leaves the store's queue.
+        /// </summary>
         protected void OnBuyProductResult(IAsyncResult _asyncResult)
         {
+            AsyncDataResult<string> nativeAnswer = (AsyncDataResult<string>)_asyncResult;
+            AsyncDataResult<VerifyReceiptResponse> result = (AsyncDataResult<VerifyReceiptResponse>)nativeAnswer.AsyncState;
+            Newtonsoft.Json.Linq.JObject transaction = Newtonsoft.Json.Linq.JObject.Parse(nativeAnswer.Result());
+            string transactionId = (string)transaction["TransactionId"];
+            SendReceipt(transactionId, (string)transaction["Receipt"], (string)transaction["CurrencyCode"], (string)transaction["Cost"],
+                (string)transaction["FormattedPrice"], delegate(IAsyncResult _verification)
+                {
+                    IAsyncDataResult<VerifyReceiptResponse> verification = (IAsyncDataResult<VerifyReceiptResponse>)_verification;
+                    Exception exception = verification.EndGetResult();
+                    FinishTransaction(transactionId);
+                    result.Complete(null, verification.Result(), exception, false);
+                }, null);
         }
 
         public void ReAuthenticate(AsyncCallback _callback)
@@ -571,7 +607,7 @@ namespace Assets.Scripts.Network
         /// </summary>
         public IAsyncDataResult<ProductPricings> GetProductPricings(string[] _productIds, AsyncCallback _callback = null, IAsyncCallbackScheduler _scheduler = null)
         {
-            return NativeShopRequest<ProductPricings>(_callback, _scheduler, delegate(int _requestToken) { ShopIOS.RequestProductFromStore(_requestToken, _productIds, _productIds.Length); });
+            return NativeShopRequest<ProductPricings>(_callback, _scheduler, OnProductPricingsResult, delegate(int _requestToken) { ShopIOS.RequestProductFromStore(_requestToken, _productIds, _productIds.Length); });
         }
 
         /// <summary>
@@ -579,19 +615,28 @@ namespace Assets.Scripts.Network
         /// </summary>
         public IAsyncDataResult<VerifyReceiptResponse> BuyProduct(string _productId, AsyncCallback _callback = null, IAsyncCallbackScheduler _scheduler = null)
         {
-            return NativeShopRequest<VerifyReceiptResponse>(_callback, _scheduler, delegate(int _requestToken) { ShopIOS.BuyProduct(_requestToken, _productId); });
+            return NativeShopRequest<VerifyReceiptResponse>(_callback, _scheduler, OnBuyProductResult, delegate(int _requestToken) { ShopIOS.BuyProduct(_requestToken, _productId); });
         }
 
-        private IAsyncDataResult<T> NativeShopRequest<T>(AsyncCallback _callback, IAsyncCallbackScheduler _scheduler, Action<int> _request)
+        /// <summary>
+        /// Sends a request to the native store under a new token; its answer (OnNativeShopMessage) goes to _onNativeAnswer.
+        /// </summary>
+        private IAsyncDataResult<T> NativeShopRequest<T>(AsyncCallback _callback, IAsyncCallbackScheduler _scheduler, AsyncCallback _onNativeAnswer, Action<int> _request)
         {
             AsyncDataResult<T> result = new AsyncDataResult<T>();
             result.AddScheduledCallback(new ScheduledCallback(_callback, _scheduler));
+            AsyncDataResult<string> nativeAnswer = new AsyncDataResult<string>(result);
+            nativeAnswer.AddScheduledCallback(new ScheduledCallback(_onNativeAnswer, null));
+            int requestToken = ++requestTxId;
+            queue[requestToken] = nativeAnswer;
             try
             {
-                _request(++requestTxId);
+                ShopIOS.SetNativeGameObjectName(m_shopGameObjectName);
+                _request(requestToken);
             }
             catch (Exception exception)
             {
+                queue.Remove(requestToken);
                 result.Complete(null, default(T), exception, true);
             }
             return result;
