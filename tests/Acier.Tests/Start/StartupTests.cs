@@ -2,7 +2,10 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using Acier.Tests.Ui;
 using Acier.Tests.Web;
+using Assets.Scripts.UI.ScreenManager;
+using Assets.Scripts.UI.Screens;
 using UnityEngine;
 using Xunit;
 
@@ -60,6 +63,29 @@ namespace Acier.Tests.Start
             Assert.NotNull(startup.GameDB);
             Assert.Equal(2, startup.Missions.Entries.Count);
             Assert.Equal(AcierProtocol.EMissionType.Animus_EMissionType, startup.AnimusDesc.MissionType);
+        }
+
+        [Fact]
+        public void FirstStartGoesFromTheEulaToAccountCreationAndWelcomeALaterStartToTheHub()
+        {
+            using GameServer.GameServer server = new GameServer.GameServer(LoopbackHttpServer.FreePort());
+            Environment.SetEnvironmentVariable("ACIER_SERVER_URL", server.ApiUrl);
+
+            UiHost.Boot();
+            UiHost.RunUntilScreen(EScreenID.Eula);
+            Assert.True(GameObject.Find("BtnAccept").activeInHierarchy);
+
+            UICamera.Click(GameObject.Find("BtnAccept"));
+            UiHost.RunUntilScreen(EScreenID.AccountCreation);
+            Assert.True(PlayerPrefs.HasKey(Assets.Scripts.UI.Network.BackendCommandQueue.ACCEPTED_USER_AGREEMENT_KEY));
+            Assert.False(UIScreenManager.Instance.GetScreen(EScreenID.Eula).gameObject.activeSelf);
+
+            // the account screen, once the name is set, hands over to the login state
+            LoginScreen.CurrentLoginScreen.TransitionToLoggedInState();
+            UiHost.RunUntilScreen(EScreenID.WelcomeScreen);
+
+            UiHost.Boot();
+            UiHost.RunUntilScreen(EScreenID.MissionEra);
         }
 
         [Fact]

@@ -24,6 +24,7 @@ namespace Assets.Scripts.UI.ScreenManager
             { EScreenID.Eula, global::Assets.Scripts.Mission.Loading.Scenes.UIEula },
             { EScreenID.AccountCreation, global::Assets.Scripts.Mission.Loading.Scenes.UIAccountCreation },
             { EScreenID.MissionEra, global::Assets.Scripts.Mission.Loading.Scenes.UIMissionsGlobeScreen },
+            { EScreenID.WelcomeScreen, global::Assets.Scripts.Mission.Loading.Scenes.UIWelcomeScreen },
             { EScreenID.ShopScreen, global::Assets.Scripts.Mission.Loading.Scenes.UIShop },
             { EScreenID.MailScreen, global::Assets.Scripts.Mission.Loading.Scenes.UIMailScreen },
             { EScreenID.FriendsListScreen, global::Assets.Scripts.Mission.Loading.Scenes.UIFriendsList },
