@@ -3,7 +3,7 @@ using UnityEngine.Events;
 
 namespace UnityEngine.UI
 {
-    public class Button : Behaviour
+    public class Button : MonoBehaviour
     {
         public class ButtonClickedEvent : UnityEvent
         {
@@ -15,6 +15,15 @@ namespace UnityEngine.UI
         {
             get { return m_onClick; }
             set { m_onClick = value; }
+        }
+
+        // a tap on the button's object (NGUI's UICamera sends OnClick) clicks it
+        private void OnClick()
+        {
+            if (isActiveAndEnabled)
+            {
+                m_onClick.Invoke();
+            }
         }
     }
 }

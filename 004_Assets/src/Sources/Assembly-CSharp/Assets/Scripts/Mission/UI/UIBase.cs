@@ -8,7 +8,7 @@ using UnityEngine;
 
 namespace Assets.Scripts.Mission.UI
 {
-    public abstract class UIBase : UISubSystemLayout
+    public abstract class UIBase : UISubSystemLayout, IUiSubSystem
     {
         public abstract UIScreenWidgetManager.EUiScreenWidget ScreenWidgetType { get; }
 
@@ -23,6 +23,14 @@ namespace Assets.Scripts.Mission.UI
         public bool IsInitialized { get; protected set; }
 
         public bool HasMissionEnded { get; private set; }
+
+        /// <summary>
+        /// The game object of the subsystem's widget (null while it has none).
+        /// </summary>
+        public GameObject gameObject
+        {
+            get { return Details != null ? Details.gameObject : null; }
+        }
 
         public virtual void UpdateFrame(float _deltaTime)
         {
@@ -42,6 +50,15 @@ namespace Assets.Scripts.Mission.UI
 
         public virtual void OnSharedUILoaded()
         {
+        }
+
+        public virtual void OnUICameraInitialized()
+        {
+        }
+
+        public virtual bool InitiallyVisible
+        {
+            get { return true; }
         }
 
         /// <summary>
