@@ -83,7 +83,8 @@ namespace Acier.Tests.Hud
         {
             Startup startup = new GameObject("Startup").AddComponent<Startup>();
             Stopwatch watch = Stopwatch.StartNew();
-            while (!(startup.ProfileManager != null && startup.ProfileManager.Valid && Application.loadedLevelName == "UI") && watch.ElapsedMilliseconds < 20000)
+            // note: the start's last answer (the statics) is let arrive before the mission loads
+            while (!(startup.ProfileManager != null && startup.ProfileManager.Valid && Application.loadedLevelName == "UI" && Assets.Scripts.UI.Database.GuiDatabaseManager.TemplateManager.AvatarDefinition != null) && watch.ElapsedMilliseconds < 20000)
             {
                 PlayerLoop.RunFrame();
                 Thread.Sleep(5);
