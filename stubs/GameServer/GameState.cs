@@ -259,8 +259,9 @@ namespace GameServer
             }
             else
             {
-                return Operation(_request, account, response);
+                response = Operation(_request, account, response);
             }
+            OfferHirelings(profile);
             return response;
         }
 
@@ -885,6 +886,31 @@ namespace GameServer
                     Owned(_profile, cost.type).amount -= cost.amount;
                 }
             }
+        }
+
+        /// <summary>The friends' assassins can be hired for a mission: the profile's friend hirelings are theirs as they are now.</summary>
+        private void OfferHirelings(UserProfile _profile)
+        {
+            _profile.hirelingAssassins.hirelingAssassins.RemoveAll(h => h.hirelingType == HirelingAssassin.EHirelingType.Friend);
+            foreach (FriendProfile friend in _profile.friends.friendProfiles)
+            {
+                Account other = AccountOf(friend.userProfile.userIdHash);
+                if (null == other)
+                {
+                    continue;
+                }
+                _profile.hirelingAssassins.hirelingAssassins.AddRange(other.Profile.assassins.assassins.Select(a => new HirelingAssassin {
+                    userIdHash = other.Profile.userIdHash, hirelingType = HirelingAssassin.EHirelingType.Friend, userName = other.Profile.userName,
+                    assassinName = a.name, humanoidGuid = a.humanoidGuid, headGuid = a.headGuid, classTypeId = a.classTypeId, hirelingId = a.id,
+                    level = a.level, weaponGuid = a.weaponGuid, colorSetting = a.colorSetting }));
+            }
+        }
+
+        /// <summary>The mission token the server gave out and holds until the mission ends, or null.</summary>
+        public MissionToken MissionTokenOf(string _token)
+        {
+            MissionToken token;
+            return m_missionTokens.TryGetValue(_token ?? "", out token) ? token : null;
         }
 
         /// <summary>Trainings whose time has passed raise their skill a level.</summary>

@@ -23,15 +23,20 @@ namespace Assets.Scripts.UI.Mail
 
         public bool Visible
         {
-            set { } 
+            set { m_content.SetActive(value); } 
         }
 
         public void Initialize()
         {
+            UserProfile profile = AppCache.Instance.UserHandler.Profile;
+            UpdateList(profile == null || profile.friends == null ? null : profile.friends.friendProfiles);
         }
 
         public void Clear()
         {
+            m_recievers = null;
+            m_selected = null;
+            m_profile = null;
         }
         #endregion
 
@@ -78,47 +83,85 @@ namespace Assets.Scripts.UI.Mail
 
         private void UpdateList(List<FriendProfile> _recievers)
         {
-
+            m_recievers = _recievers == null ? new List<FriendProfile>() : new List<FriendProfile>(_recievers);
+            if (m_profile != null && !m_recievers.Exists(_f => _f.ID == m_profile.ID))
+            {
+                m_profile = null;
+                m_selected = null;
+            }
+            m_loadingIndicator.SetActive(false);
+            m_helpContent.SetActive(m_recievers.Count == 0);
+            m_helpLabel.SetText(s_NoFriendsId);
+            m_wrapper.Init(m_recievers.Count, m_recievers);
+            UpdateController();
         }
 
         void OnEnable()
         {
+            EnableListeners();
+            Initialize();
         }
 
         void OnDisable()
         {
+            DisableListeners();
+            Clear();
         }
 
         private void EnableListeners()
         {
+            AppCache.Instance.UserHandler.AddOnProfileLoadListener(Initialize);
         }
 
         private void DisableListeners()
         {
+            AppCache.Instance.UserHandler.RemoveOnProfileLoadListener(Initialize);
         }
 
         void Awake()
         {
+            m_wrapper.OnItemCreated += OnItemCreated;
+            m_wrapper.OnUpdateItem += OnItemUpdated;
+            m_selectButton.onClick.Add(new EventDelegate(OnSelectButtonClicked));
         }
 
         void OnItemUpdated(Transform _transform, int _index)
         {
+            FriendProfile friend = m_recievers[_index];
+            _transform.name = friend.ID;
+            FriendTab tab = _transform.GetComponent<FriendTab>();
+            tab.UpdateData(friend, _index, false);
+            tab.SetSelectedInstant(m_profile != null && m_profile.ID == friend.ID);
         }
 
         void OnItemCreated(Transform _transform)
         {
+            EventDelegate.Add(_transform.GetComponent<FriendTab>().onClick, OnItemSelected);
         }
 
         void OnItemSelected()
         {
+            if (m_selected != null)
+            {
+                m_selected.SetSelected(false);
+            }
+            m_selected = FriendTab.Current;
+            m_selected.SetSelected(true);
+            m_profile = m_selected.Friend;
+            UpdateController();
         }
 
         void OnSelectButtonClicked()
         {
+            if (m_profile != null && OnRecieverSelected != null)
+            {
+                OnRecieverSelected(m_profile);
+            }
         }
 
         private void UpdateController()
         {
+            m_selectButton.isEnabled = m_profile != null;
         }
 
         private static readonly StringId s_NoFriendsId = new StringId(1062);

@@ -134,8 +134,13 @@ namespace Assets.Scripts.UI.State.ProfileManager
         {
         }
 
+        /// <summary>The profile the response carried holds the friend list as it is now (an accepted request adds the friend): its listeners are told.</summary>
         public static void HandleProcessMailFriendRequestResponse(ProcessMailFriendResponse _response)
         {
+            if (ProfileManager.Instance.onProfileUpdate != null)
+            {
+                EventDelegate.Execute(ProfileManager.Instance.onProfileUpdate);
+            }
         }
 
         public static void HandleProcessMailGiftResponse(ProcessMailGiftResponse _response)
@@ -150,8 +155,13 @@ namespace Assets.Scripts.UI.State.ProfileManager
         {
         }
 
+        /// <summary>The profile the response carried holds the friend list as it is now (the friend is gone): its listeners are told.</summary>
         public static void HandleRemoveFriendResponse(RemoveFriendResponse _response)
         {
+            if (ProfileManager.Instance.onProfileUpdate != null)
+            {
+                EventDelegate.Execute(ProfileManager.Instance.onProfileUpdate);
+            }
         }
 
         public static void HandleReadAchievementResponse(ReadAchievementResponse _response)
