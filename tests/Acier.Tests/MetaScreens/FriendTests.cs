@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Threading;
 using AcierProtocol;
 using Assets.Scripts.Mission;
@@ -23,7 +24,10 @@ namespace Acier.Tests.MetaScreens
         {
             using MetaScreenHarness game = new MetaScreenHarness();
             string me = game.Profile.UserProfile.userIdHash;
-            // note: another player, on another device: its own session
+            // note: another player, on another device: its own session and player prefs
+            string prefs = PlayerPrefs.FilePath;
+            PlayerPrefs.Save();
+            PlayerPrefs.FilePath = prefs + ".other";
             NetworkDataStore other = new NetworkDataStore(game.Server.ApiUrl);
             other.AbandonUserProfile();
             ManualResetEventSlim done = new ManualResetEventSlim();
@@ -35,6 +39,8 @@ namespace Acier.Tests.MetaScreens
             done.Reset();
             other.SendFriendRequest(me, _ => done.Set());
             Assert.True(done.Wait(10000));
+            File.Delete(PlayerPrefs.FilePath);
+            PlayerPrefs.FilePath = prefs;
 
             UIScreen mail = game.Open(EScreenID.MailScreen);
             game.Until(() => mail.transform.Find("Headers/List").childCount == 1);
@@ -67,11 +73,18 @@ namespace Acier.Tests.MetaScreens
             game.Until(() => game.Profile.MissionTicket != null);
             Assert.Equal(hireling.hirelingId, game.Server.State.MissionTokenOf(game.Profile.MissionTicket.Value).hirelingId);
 
+            // removed (the game started again at the hub), the friend leaves the friend list as it shows
+            MissionManager.Shutdown();
+            game.Restart();
+            mail = game.Open(EScreenID.MailScreen);
+            friends = mail.transform.Find("Recievers/List");
+            game.Until(() => friends.childCount == 1);
             IAsyncResult removed = null;
             game.Profile.RemoveFriend(friend, _ar => removed = _ar);
             game.Until(() => removed != null);
             Assert.Empty(game.Profile.UserProfile.friends.friendProfiles);
-            MissionManager.Shutdown();
+            game.Until(() => friends.childCount == 0);
+            Assert.True(mail.transform.Find("Recievers/Help").gameObject.activeSelf);
         }
     }
 }
