@@ -629,6 +629,11 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         private void OnSkillEvent(SkillEvent message)
         {
+            // the player's skill events reach the UI (its skill buttons) as they happen
+            if (m_PlayerCharacter != null && message.EntityId.Equals(m_PlayerCharacter.Id))
+            {
+                Messenger.Instance.Broadcast(message);
+            }
         }
 
         private void OnCharacterInteraction(StateChangedMessage<CharacterInteraction> message)
@@ -643,9 +648,12 @@ namespace Assets.Scripts.Mission.Logic.Components
         {
         }
 
+        /// <summary>
+        /// Queues an info message for the UI (its on-screen messages): it reaches them with the next frame's events.
+        /// </summary>
         public void OnSendInfo(EInfoEventType _infoType, int _textId = -1, bool _waitForConfirmation = false)
         {
-
+            m_EventQueue.Add(new InfoEvent(_infoType, _textId, _waitForConfirmation));
         }
 
         private void OnEntityRegistered(IEntity _entity)
@@ -703,6 +711,8 @@ namespace Assets.Scripts.Mission.Logic.Components
         public override void OnActivate()
         {
             Messenger.Instance.AddListener<BuffEvent>(OnBuffEvent);
+            EventManager.Instance().AddListen<SkillEvent>(OnSkillEvent, this);
+            UpdateCache();
             if (EntityManager.Instance != null)
             {
                 EntityManager.Instance.OnEntityUnregistered += OnEntityUnregistered;
@@ -713,6 +723,7 @@ namespace Assets.Scripts.Mission.Logic.Components
         public override void OnUnregistered()
         {
             Messenger.Instance.RemoveListener<BuffEvent>(OnBuffEvent);
+            EventManager.Instance().RemoveListen(this);
             if (EntityManager.Instance != null)
             {
                 EntityManager.Instance.OnEntityUnregistered -= OnEntityUnregistered;
