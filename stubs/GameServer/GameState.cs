@@ -259,9 +259,8 @@ namespace GameServer
             }
             else
             {
-                response = Operation(_request, account, response);
+                return Operation(_request, account, response);
             }
-            OfferHirelings(profile);
             return response;
         }
 
@@ -611,6 +610,8 @@ namespace GameServer
                 }
                 profile.friends.friendProfiles.RemoveAll(f => f.userProfile.userIdHash == other.Profile.userIdHash);
                 other.Profile.friends.friendProfiles.RemoveAll(f => f.userProfile.userIdHash == profile.userIdHash);
+                profile.hirelingAssassins.hirelingAssassins.RemoveAll(h => h.hirelingType == HirelingAssassin.EHirelingType.Friend && h.userIdHash == other.Profile.userIdHash);
+                other.Profile.hirelingAssassins.hirelingAssassins.RemoveAll(h => h.hirelingType == HirelingAssassin.EHirelingType.Friend && h.userIdHash == profile.userIdHash);
                 _response.removeFriendResponse = new RemoveFriendResponse();
             }
             else if (null != _request.readAchievementRequest || null != _request.claimAchievementRequest)
@@ -888,24 +889,6 @@ namespace GameServer
             }
         }
 
-        /// <summary>The friends' assassins can be hired for a mission: the profile's friend hirelings are theirs as they are now.</summary>
-        private void OfferHirelings(UserProfile _profile)
-        {
-            _profile.hirelingAssassins.hirelingAssassins.RemoveAll(h => h.hirelingType == HirelingAssassin.EHirelingType.Friend);
-            foreach (FriendProfile friend in _profile.friends.friendProfiles)
-            {
-                Account other = AccountOf(friend.userProfile.userIdHash);
-                if (null == other)
-                {
-                    continue;
-                }
-                _profile.hirelingAssassins.hirelingAssassins.AddRange(other.Profile.assassins.assassins.Select(a => new HirelingAssassin {
-                    userIdHash = other.Profile.userIdHash, hirelingType = HirelingAssassin.EHirelingType.Friend, userName = other.Profile.userName,
-                    assassinName = a.name, humanoidGuid = a.humanoidGuid, headGuid = a.headGuid, classTypeId = a.classTypeId, hirelingId = a.id,
-                    level = a.level, weaponGuid = a.weaponGuid, colorSetting = a.colorSetting }));
-            }
-        }
-
         /// <summary>The mission token the server gave out and holds until the mission ends, or null.</summary>
         public MissionToken MissionTokenOf(string _token)
         {
@@ -985,6 +968,11 @@ namespace GameServer
         {
             _profile.friends.friendProfiles.Add(new FriendProfile { friendType = EFriendType.FriendTypeBidirectional, userProfile = new UserProfile {
                 id = _friend.id, userIdHash = _friend.userIdHash, userName = _friend.userName, level = _friend.level } });
+            // note: the friend's assassins can be hired for a mission
+            _profile.hirelingAssassins.hirelingAssassins.AddRange(_friend.assassins.assassins.Select(a => new HirelingAssassin {
+                userIdHash = _friend.userIdHash, hirelingType = HirelingAssassin.EHirelingType.Friend, userName = _friend.userName,
+                assassinName = a.name, humanoidGuid = a.humanoidGuid, headGuid = a.headGuid, classTypeId = a.classTypeId, hirelingId = a.id,
+                level = a.level, weaponGuid = a.weaponGuid, colorSetting = a.colorSetting }));
         }
 
         private Response Register(Response _response)
