@@ -154,6 +154,14 @@ internal static class Program
     private static string State(object target, bool nested)
     {
         var text = new System.Text.StringBuilder();
+        if (target.GetType().IsValueType)
+        {
+            // a value such as a position: its fields (x, y, z)
+            foreach (FieldInfo f in target.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public).Where(f => f.FieldType.IsPrimitive))
+            {
+                text.Append(" " + f.Name + "=" + f.GetValue(target));
+            }
+        }
         foreach (PropertyInfo p in target.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
         {
             object value;
