@@ -119,5 +119,66 @@ namespace Acier.Tests.MissionLogic
             Assert.True(retried.GetTime() > 4);
             Assert.True(SceneLoader.Instance.Root.GetComponentInChildren<ObjectiveIdentify>(true).IsActive);
         }
+    
+
+        /// <summary>Kills the mission's player (no health left) and lets the HUD see it.</summary>
+        static void KillPlayer()
+        {
+            Assets.Scripts.Mission.Logic.Entities.Character player = (Assets.Scripts.Mission.Logic.Entities.Character)LogicMain.PlayerEntity;
+            Assets.Scripts.Mission.Logic.Combat.CombatHelper.ApplyGenericDamage(player, player, Assets.Scripts.Mission.Logic.Combat.EApplyDamageFlags.None, player.Health);
+            PlayerLoop.RunFrames(5);
+        }
+
+        /// <summary>Taps the button of the revive popup that has this label.</summary>
+        static void TapRevivePopup(string _label)
+        {
+            UILabel label = System.Linq.Enumerable.Single(UnityEngine.Object.FindObjectsOfType<UILabel>(), _l => _l.text == _label);
+            UICamera.Click(label.GetComponentInParent<UIButton>().gameObject);
+            PlayerLoop.RunFrames(5);
+        }
+
+        [Fact]
+        public void ThePlayersDeathOffersReviveWhichBringsHimBackOrElseTheMissionFails()
+        {
+            GameObject root = SantaCroce.Load(SantaCroce.Xml());
+            ObjectiveStayAlive stayAlive = root.GetComponentInChildren<ObjectiveStayAlive>(true);
+
+            // dead, the player is offered a revive; the mission waits for the answer
+            KillPlayer();
+            Assert.Equal(EObjectiveResult.Failed, stayAlive.Result);
+            PlayerLoop.RunFor(2.5f);
+            Assert.Equal(EMissionState.InProgress, m_states[m_states.Count - 1]);
+            TapRevivePopup("REVIVE");
+            Assert.False(((Assets.Scripts.Mission.Logic.StateMachines.ICheckedGameEntity)LogicMain.PlayerEntity).IsDead);
+            Assert.Equal(EObjectiveResult.Undefined, stayAlive.Result);
+            PlayerLoop.RunFor(2.5f);
+            Assert.Equal(EMissionState.InProgress, m_states[m_states.Count - 1]);
+
+            // dead again, he gives up: the mission fails
+            KillPlayer();
+            TapRevivePopup("GIVE UP");
+            PlayerLoop.RunFor(2.5f);
+            Assert.Equal(EMissionState.Failed, m_states[m_states.Count - 1]);
+        }
+
+        [Fact]
+        public void AfterSuccessTheMissionsOutroRunsBeforeTheMissionEnds()
+        {
+            GameObject root = SantaCroce.Load(SantaCroce.Xml());
+            Outro outro = new GameObject("Outro").AddComponent<Outro>();
+            outro.RaysPrefab = new GameObject("Rays");
+            SantaCroce.PlayThrough(root);
+            PlayerLoop.RunFor(2.0f);
+            while (m_states[m_states.Count - 1] != EMissionState.ShowOutro)
+            {
+                PlayerLoop.RunFrame();
+            }
+            Assert.NotNull(GameObject.Find("Rays(Clone)"));
+
+            // the outro plays its duration, its rays go, then the mission ends in success
+            PlayerLoop.RunFrames(3);
+            Assert.Null(GameObject.Find("Rays(Clone)"));
+            Assert.Equal(new[] { EMissionState.ShowOutro, EMissionState.Success }, m_states.GetRange(m_states.Count - 2, 2));
+        }
     }
 }

@@ -353,14 +353,42 @@ namespace Assets.Scripts.Mission
             }
         }
 
+        /// <summary>
+        /// The dead player is revived: the failed objectives get another try and the mission, no longer decided, goes on.
+        /// </summary>
+        public void Revive()
+        {
+            if (m_isMissionEnded || Phase == null)
+            {
+                return;
+            }
+            Phase.Revive();
+            m_isMissionCompleted = false;
+            m_missionEndTime = 0.0f;
+            WaitForRevive = false;
+        }
+
+        /// <summary>
+        /// The mission's outro plays (the UI's and, when the mission has one, the scene's Outro, which ends it).
+        /// </summary>
         void StartOutro()
         {
             m_ignoreObjectiveStateChange = true;
+            m_missionEndTime = 0.0f;
             HandleMissionStateChanged(EMissionState.ShowOutro);
+            Outro outro = UnityEngine.Object.FindObjectOfType<Outro>();
+            if (outro != null)
+            {
+                outro.StartOutro();
+                return;
+            }
             EndOutro();
         }
 
-        void EndOutro()
+        /// <summary>
+        /// The outro is over: the mission ends.
+        /// </summary>
+        public void EndOutro()
         {
             m_ignoreObjectiveStateChange = false;
             EndMission();

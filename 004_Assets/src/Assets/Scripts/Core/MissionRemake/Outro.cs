@@ -56,6 +56,7 @@ public partial class Outro : MonoBehaviour
 
     bool m_fogFading = false;
     bool m_started = false;
+    bool m_isRunning = false;
 
     int m_fogId;
 
@@ -98,6 +99,8 @@ public partial class Outro : MonoBehaviour
     {
         m_started = false;
         m_rays = Instantiate(RaysPrefab) as GameObject;
+        m_time = 0.0f;
+        m_isRunning = true;
     }
     
     void OnAnimationEvent(string _desc)
@@ -205,10 +208,28 @@ public partial class Outro : MonoBehaviour
             EndOutro();
             ForceEnd = false;
         }
+        if (m_isRunning)
+        {
+            m_time += Time.deltaTime;
+            if (m_time >= m_duration)
+            {
+                EndOutro();
+            }
+        }
     }
 
+    /// <summary>
+    /// The outro has played its duration: its effects go and the mission ends.
+    /// </summary>
     void EndOutro()
     {
+        if (!m_isRunning)
+        {
+            return;
+        }
+        m_isRunning = false;
+        EndFogEffect();
+        MissionManager.Instance.EndOutro();
     }
     
     public void EndFogEffect()

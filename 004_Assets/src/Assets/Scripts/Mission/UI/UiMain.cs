@@ -396,6 +396,19 @@ namespace Assets.Scripts.Mission.UI
                         NotificationManager.NotifyMissionStart();
                     }
                     break;
+                case global::Mission.EMissionState.ShowOutro:
+                    foreach (IUiSubSystem subSystem in m_subSystems)
+                    {
+                        subSystem.OnMissionOutroStarted();
+                    }
+                    break;
+                case global::Mission.EMissionState.Success:
+                case global::Mission.EMissionState.Failed:
+                    foreach (IUiSubSystem subSystem in m_subSystems)
+                    {
+                        subSystem.OnMissionEnded();
+                    }
+                    break;
             }
         }
 
@@ -669,6 +682,7 @@ namespace Assets.Scripts.Mission.UI
                 subSystem.OnMissionLoad();
             }
             OnMissionLoaded();
+            m_playerPopupHelper.Reset();
             s_open = this;
         }
 
@@ -712,6 +726,7 @@ namespace Assets.Scripts.Mission.UI
             {
                 subSystem.UpdateFrame(Time.deltaTime);
             }
+            m_playerPopupHelper.Update();
         }
 
         #endregion

@@ -189,6 +189,10 @@ namespace Assets.Scripts.Mission.Logic.Components
                 return false;
             }
             m_PlayerCharacter.EntityStats.Set_float(StatTypes.EStatType.Character_Conflict_Health, GetStatValue_float(PlayerId, StatTypes.EStatType.Character_Conflict_ActualMaxHealth));
+            if (m_PlayerCharacter.StateMachine != null && m_PlayerCharacter.StateMachine.CurrentStateType == EStateType.Character_Dead)
+            {
+                m_PlayerCharacter.StateMachine.ChangeState(EStateType.Character_Alive);
+            }
             return true;
         }
 
@@ -643,9 +647,12 @@ namespace Assets.Scripts.Mission.Logic.Components
         {
         }
 
+        /// <summary>
+        /// Queues an info message for the UI (the on-screen messages); it goes out with the frame's events
+        /// </summary>
         public void OnSendInfo(EInfoEventType _infoType, int _textId = -1, bool _waitForConfirmation = false)
         {
-
+            m_EventQueue.Add(new InfoEvent(_infoType, _textId, _waitForConfirmation));
         }
 
         private void OnEntityRegistered(IEntity _entity)
