@@ -167,16 +167,18 @@ namespace Acier.Tests.MissionLogic
             GameObject root = SantaCroce.Load(SantaCroce.Xml());
             Outro outro = new GameObject("Outro").AddComponent<Outro>();
             outro.RaysPrefab = new GameObject("Rays");
+            // the scene's outro lasts a second (a serialized field)
+            typeof(Outro).GetField("m_duration", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(outro, 1.0f);
             SantaCroce.PlayThrough(root);
-            PlayerLoop.RunFor(2.0f);
-            while (m_states[m_states.Count - 1] != EMissionState.ShowOutro)
+            for (int i = 0; i < 1000 && !m_states.Contains(EMissionState.ShowOutro); ++i)
             {
                 PlayerLoop.RunFrame();
             }
+            Assert.Equal(EMissionState.ShowOutro, m_states[m_states.Count - 1]);
             Assert.NotNull(GameObject.Find("Rays(Clone)"));
 
             // the outro plays its duration, its rays go, then the mission ends in success
-            PlayerLoop.RunFrames(3);
+            PlayerLoop.RunFor(1.5f);
             Assert.Null(GameObject.Find("Rays(Clone)"));
             Assert.Equal(new[] { EMissionState.ShowOutro, EMissionState.Success }, m_states.GetRange(m_states.Count - 2, 2));
         }
