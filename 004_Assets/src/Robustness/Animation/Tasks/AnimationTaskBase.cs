@@ -237,6 +237,114 @@ public abstract class AnimationTaskBase : AutoUpdateablesCarrier, IAnimation
     }
 
     /// <summary>
+    /// The assassin moves from the start to the strike position as the animation runs, facing its target; true once
+    /// the animation has run through.
+    /// </summary>
+    protected bool ApproachTarget(GameObject _instigator, GameObject _target, Vector3 _start, Vector3 _strikePosition)
+    {
+        float progress = Mathf.Clamp01(StateNormalizedTime);
+        _instigator.transform.position = Vector3.Lerp(_start, _strikePosition, progress);
+        TurnTowards(_instigator.transform, _target.transform.position - _instigator.transform.position);
+        return progress >= 1f;
+    }
+
+    /// <summary>
+    /// The navigation agent that walks the character (none without an animation controller).
+    /// </summary>
+    protected NavMeshAgent Agent
+    {
+        get { return AnimationController != null ? AnimationController.GetComponent<NavMeshAgent>() : null; }
+    }
+
+    /// <summary>
+    /// The character's navigation agent walks it along the path, at the speed when one is given.
+    /// </summary>
+    protected void StartAgent(NavMeshPath _path, float _speed)
+    {
+        NavMeshAgent agent = Agent;
+        if (agent == null || _path == null)
+        {
+            return;
+        }
+        if (_speed > 0f)
+        {
+            agent.speed = _speed;
+        }
+        agent.SetPath(_path);
+        agent.Resume();
+    }
+
+    /// <summary>
+    /// The agent has walked its path, or come within the stopping distance of its end.
+    /// </summary>
+    protected static bool AgentArrived(NavMeshAgent _agent, float _stoppingDistanceSq)
+    {
+        return !_agent.hasPath
+            || _stoppingDistanceSq < float.MaxValue && (_agent.pathEndPosition - _agent.transform.position).sqrMagnitude <= _stoppingDistanceSq;
+    }
+
+    /// <summary>
+    /// The character's animator crossfades to the state (not when it has no animator).
+    /// </summary>
+    protected void CrossFade(string _stateName)
+    {
+        if (AnimationController.Animator != null)
+        {
+            AnimationController.Animator.CrossFade(_stateName, 0.1f, 0);
+        }
+    }
+
+    /// <summary>
+    /// The character's navigation agent leaves its path: the task moves the character itself.
+    /// </summary>
+    protected void StopAgent()
+    {
+        NavMeshAgent agent = Agent;
+        if (agent != null)
+        {
+            agent.ResetPath();
+        }
+    }
+
+    /// <summary>
+    /// Puts the character, and its navigation agent, at the position.
+    /// </summary>
+    protected void PlaceCharacter(Vector3 _position)
+    {
+        AnimationController.transform.position = _position;
+        NavMeshAgent agent = Agent;
+        if (agent != null)
+        {
+            agent.Warp(_position);
+        }
+    }
+
+    /// <summary>
+    /// Turns the character to the horizontal part of the direction (not when it has none).
+    /// </summary>
+    protected static void TurnTowards(Transform _character, Vector3 _direction)
+    {
+        _direction.y = 0.0f;
+        if (_direction.sqrMagnitude > 0.0001f)
+        {
+            _character.rotation = Quaternion.LookRotation(_direction);
+        }
+    }
+
+    /// <summary>
+    /// Where a character crossing a link is at this progress: from the start to the link's start over the first share
+    /// of it, then on to the end.
+    /// </summary>
+    protected static Vector3 CrossingPosition(Vector3 _start, Vector3 _linkStart, Vector3 _end, float _startShare, float _progress)
+    {
+        if (_progress < _startShare)
+        {
+            return Vector3.Lerp(_start, _linkStart, _progress / _startShare);
+        }
+        return Vector3.Lerp(_linkStart, _end, (_progress - _startShare) / (1.0f - _startShare));
+    }
+
+    /// <summary>
     /// Ends the task: it is finished, and its manager leaves it.
     /// </summary>
     protected void Exit()

@@ -633,6 +633,11 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         private void OnSkillEvent(SkillEvent message)
         {
+            // the player's skill events reach the UI (its skill buttons) as they happen
+            if (m_PlayerCharacter != null && message.EntityId.Equals(m_PlayerCharacter.Id))
+            {
+                Messenger.Instance.Broadcast(message);
+            }
         }
 
         private void OnCharacterInteraction(StateChangedMessage<CharacterInteraction> message)
@@ -648,7 +653,7 @@ namespace Assets.Scripts.Mission.Logic.Components
         }
 
         /// <summary>
-        /// Queues an info message for the UI (the on-screen messages); it goes out with the frame's events
+        /// Queues an info message for the UI (its on-screen messages): it reaches them with the next frame's events.
         /// </summary>
         public void OnSendInfo(EInfoEventType _infoType, int _textId = -1, bool _waitForConfirmation = false)
         {
@@ -710,6 +715,8 @@ namespace Assets.Scripts.Mission.Logic.Components
         public override void OnActivate()
         {
             Messenger.Instance.AddListener<BuffEvent>(OnBuffEvent);
+            EventManager.Instance().AddListen<SkillEvent>(OnSkillEvent, this);
+            UpdateCache();
             if (EntityManager.Instance != null)
             {
                 EntityManager.Instance.OnEntityUnregistered += OnEntityUnregistered;
@@ -720,6 +727,7 @@ namespace Assets.Scripts.Mission.Logic.Components
         public override void OnUnregistered()
         {
             Messenger.Instance.RemoveListener<BuffEvent>(OnBuffEvent);
+            EventManager.Instance().RemoveListen(this);
             if (EntityManager.Instance != null)
             {
                 EntityManager.Instance.OnEntityUnregistered -= OnEntityUnregistered;
