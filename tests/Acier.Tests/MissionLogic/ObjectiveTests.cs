@@ -129,11 +129,14 @@ namespace Acier.Tests.MissionLogic
             PlayerLoop.RunFrames(5);
         }
 
-        /// <summary>Taps the button of the revive popup that has this label.</summary>
-        static void TapRevivePopup(string _label)
+        /// <summary>Presses the button of the HUD's revive popup that has this label (the mission has no popup screen).</summary>
+        static void PressRevivePopup(string _label)
         {
-            UILabel label = System.Linq.Enumerable.Single(UnityEngine.Object.FindObjectsOfType<UILabel>(), _l => _l.text == _label);
-            UICamera.Click(label.GetComponentInParent<UIButton>().gameObject);
+            const System.Reflection.BindingFlags c_private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            object helper = typeof(Assets.Scripts.Mission.UI.UiMain).GetField("m_playerPopupHelper", c_private).GetValue(Assets.Scripts.Mission.UI.UiMain.Instance);
+            Assets.Scripts.UI.Screens.Popup.PopUpConfiguration popup = (Assets.Scripts.UI.Screens.Popup.PopUpConfiguration)helper.GetType().GetField("m_popupConfiguration", c_private).GetValue(helper);
+            Assets.Scripts.UI.ScreenManager.PopUpButtonConfiguration button = System.Linq.Enumerable.Single(popup.Buttons, _b => _b.Label == _label);
+            button.OnButtonPressed(button.Data);
             PlayerLoop.RunFrames(5);
         }
 
@@ -148,7 +151,7 @@ namespace Acier.Tests.MissionLogic
             Assert.Equal(EObjectiveResult.Failed, stayAlive.Result);
             PlayerLoop.RunFor(2.5f);
             Assert.Equal(EMissionState.InProgress, m_states[m_states.Count - 1]);
-            TapRevivePopup("REVIVE");
+            PressRevivePopup("REVIVE");
             Assert.False(((Assets.Scripts.Mission.Logic.StateMachines.ICheckedGameEntity)LogicMain.PlayerEntity).IsDead);
             Assert.Equal(EObjectiveResult.Undefined, stayAlive.Result);
             PlayerLoop.RunFor(2.5f);
@@ -156,7 +159,7 @@ namespace Acier.Tests.MissionLogic
 
             // dead again, he gives up: the mission fails
             KillPlayer();
-            TapRevivePopup("GIVE UP");
+            PressRevivePopup("GIVE UP");
             PlayerLoop.RunFor(2.5f);
             Assert.Equal(EMissionState.Failed, m_states[m_states.Count - 1]);
         }

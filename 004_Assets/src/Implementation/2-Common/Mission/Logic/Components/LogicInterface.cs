@@ -179,7 +179,7 @@ namespace Assets.Scripts.Mission.Logic.Components
         /// </summary>
         public bool CanRevice
         {
-            get { return m_PlayerCharacter != null && GetNormalizedHealth(PlayerId) <= 0f; }
+            get { return m_PlayerCharacter != null && m_PlayerCharacter.IsDead; }
         }
 
         public bool Revive()
@@ -188,7 +188,12 @@ namespace Assets.Scripts.Mission.Logic.Components
             {
                 return false;
             }
-            m_PlayerCharacter.EntityStats.Set_float(StatTypes.EStatType.Character_Conflict_Health, GetStatValue_float(PlayerId, StatTypes.EStatType.Character_Conflict_ActualMaxHealth));
+            float maxHealth = GetStatValue_float(PlayerId, StatTypes.EStatType.Character_Conflict_ActualMaxHealth);
+            if (m_PlayerCharacter.EntityStats != null)
+            {
+                m_PlayerCharacter.EntityStats.Set_float(StatTypes.EStatType.Character_Conflict_Health, maxHealth);
+            }
+            m_PlayerCharacter.Health = maxHealth;
             if (m_PlayerCharacter.StateMachine != null && m_PlayerCharacter.StateMachine.CurrentStateType == EStateType.Character_Dead)
             {
                 m_PlayerCharacter.StateMachine.ChangeState(EStateType.Character_Alive);
