@@ -119,5 +119,71 @@ namespace Acier.Tests.MissionLogic
             Assert.True(retried.GetTime() > 4);
             Assert.True(SceneLoader.Instance.Root.GetComponentInChildren<ObjectiveIdentify>(true).IsActive);
         }
+    
+
+        /// <summary>Kills the mission's player (no health left) and lets the HUD see it.</summary>
+        static void KillPlayer()
+        {
+            Assets.Scripts.Mission.Logic.Entities.Character player = (Assets.Scripts.Mission.Logic.Entities.Character)LogicMain.PlayerEntity;
+            Assets.Scripts.Mission.Logic.Combat.CombatHelper.ApplyGenericDamage(player, player, Assets.Scripts.Mission.Logic.Combat.EApplyDamageFlags.None, player.Health);
+            PlayerLoop.RunFrames(5);
+        }
+
+        /// <summary>Presses the button of the HUD's revive popup that has this label (the mission has no popup screen).</summary>
+        static void PressRevivePopup(string _label)
+        {
+            const System.Reflection.BindingFlags c_private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            object helper = typeof(Assets.Scripts.Mission.UI.UiMain).GetField("m_playerPopupHelper", c_private).GetValue(Assets.Scripts.Mission.UI.UiMain.Instance);
+            Assets.Scripts.UI.Screens.Popup.PopUpConfiguration popup = (Assets.Scripts.UI.Screens.Popup.PopUpConfiguration)helper.GetType().GetField("m_popupConfiguration", c_private).GetValue(helper);
+            Assets.Scripts.UI.ScreenManager.PopUpButtonConfiguration button = System.Linq.Enumerable.Single(popup.Buttons, _b => _b.Label == _label);
+            button.OnButtonPressed(button.Data);
+            PlayerLoop.RunFrames(5);
+        }
+
+        [Fact]
+        public void ThePlayersDeathOffersReviveWhichBringsHimBackOrElseTheMissionFails()
+        {
+            GameObject root = SantaCroce.Load(SantaCroce.Xml());
+            ObjectiveStayAlive stayAlive = root.GetComponentInChildren<ObjectiveStayAlive>(true);
+
+            // dead, the player is offered a revive; the mission waits for the answer
+            KillPlayer();
+            Assert.Equal(EObjectiveResult.Failed, stayAlive.Result);
+            PlayerLoop.RunFor(2.5f);
+            Assert.Equal(EMissionState.InProgress, m_states[m_states.Count - 1]);
+            PressRevivePopup("REVIVE");
+            Assert.False(((Assets.Scripts.Mission.Logic.StateMachines.ICheckedGameEntity)LogicMain.PlayerEntity).IsDead);
+            Assert.Equal(EObjectiveResult.Undefined, stayAlive.Result);
+            PlayerLoop.RunFor(2.5f);
+            Assert.Equal(EMissionState.InProgress, m_states[m_states.Count - 1]);
+
+            // dead again, he gives up: the mission fails
+            KillPlayer();
+            PressRevivePopup("GIVE UP");
+            PlayerLoop.RunFor(2.5f);
+            Assert.Equal(EMissionState.Failed, m_states[m_states.Count - 1]);
+        }
+
+        [Fact]
+        public void AfterSuccessTheMissionsOutroRunsBeforeTheMissionEnds()
+        {
+            GameObject root = SantaCroce.Load(SantaCroce.Xml());
+            Outro outro = new GameObject("Outro").AddComponent<Outro>();
+            outro.RaysPrefab = new GameObject("Rays");
+            // the scene's outro lasts a second (a serialized field)
+            typeof(Outro).GetField("m_duration", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(outro, 1.0f);
+            SantaCroce.PlayThrough(root);
+            for (int i = 0; i < 1000 && !m_states.Contains(EMissionState.ShowOutro); ++i)
+            {
+                PlayerLoop.RunFrame();
+            }
+            Assert.Equal(EMissionState.ShowOutro, m_states[m_states.Count - 1]);
+            Assert.NotNull(GameObject.Find("Rays(Clone)"));
+
+            // the outro plays its duration, its rays go, then the mission ends in success
+            PlayerLoop.RunFor(1.5f);
+            Assert.Null(GameObject.Find("Rays(Clone)"));
+            Assert.Equal(new[] { EMissionState.ShowOutro, EMissionState.Success }, m_states.GetRange(m_states.Count - 2, 2));
+        }
     }
 }
