@@ -125,16 +125,8 @@ public class AnimationTaskManager
 	/// </summary>
 	public void AddAnimationTask(AnimationTaskBase _task)
 	{
-		BBList<AnimationTaskBase> tasks = m_CurrentTasks[(int)_task.Layer];
-		while (tasks.Count > 0)
-		{
-			AnimationTaskBase current = tasks[0];
-			tasks.RemoveAt(0);
-			current.OnExit(true);
-			OnAnimationTaskExit(current, true);
-			current.OnDispose();
-		}
-		tasks.Add(_task);
+		Reset(_task.Layer);
+		m_CurrentTasks[(int)_task.Layer].Add(_task);
 		_task.OnEnter();
 		OnAnimationTaskEnter(_task);
 	}
