@@ -2,6 +2,7 @@ using System;
 
 using Assets.Scripts.Mission.UI;
 using Assets.Scripts.UI.Ingame.Behaviours;
+using Assets.Scripts.UI.State.ProfileManager;
 using Assets.Scripts.UI.Tutorial;
 
 using SharedBaseLib;
@@ -41,16 +42,31 @@ namespace Assets.Scripts.UI.Ingame.Implementation
             m_TutorialWidgets.Remove(_id.FullPath ?? _id.Identifier);
         }
 
+        /// <summary>
+        /// Adds the tutorial to the flow (made the first time); once the tutorial completes, the flow's counter is raised
+        /// from the tutorial's step and the flow steps on.
+        /// </summary>
         public void RegisterToFlow(TutorialFlowManager.EFlowId _flow, ITutorialFlowable _tutorial)
         {
+            if (!m_flowManagers.ContainsKey(_flow))
+                m_flowManagers[_flow] = new TutorialFlowManager();
+            m_flowManagers[_flow].Add(_tutorial);
+
+            TutorialFlowBase flow = _tutorial as TutorialFlowBase;
+            if (flow != null)
+                flow.AddEventDelegate(() => BeginIncreaseTutorialCounter(_flow, _result => StepNextInFlow(_flow), _tutorial.Index.Id));
         }
 
         public void UnRegisterToFlow(TutorialFlowManager.EFlowId _flow, ITutorialFlowable _tutorial)
         {
+            if (m_flowManagers.ContainsKey(_flow))
+                m_flowManagers[_flow].Remove(_tutorial);
         }
 
         public void SetFirstAvailableStep(TutorialFlowManager.EFlowId _flow)
         {
+            if (m_flowManagers.ContainsKey(_flow))
+                m_flowManagers[_flow].SetFirstAvailableStep();
         }
 
         public void SetStepInFlow(TutorialFlowManager.EFlowId _flow, STutorialFlowId _id)
@@ -59,10 +75,21 @@ namespace Assets.Scripts.UI.Ingame.Implementation
 
         public void StepNextInFlow(TutorialFlowManager.EFlowId _flow)
         {
+            if (m_flowManagers.ContainsKey(_flow))
+                m_flowManagers[_flow].NextStep();
         }
 
+        /// <summary>
+        /// Raises the flow's counter on the server (the first contact's: the profile's TutorialFirstContactStep) by one
+        /// step; with a current counter, only while the profile's counter still stands there (a step counts once).
+        /// </summary>
         public void BeginIncreaseTutorialCounter(TutorialFlowManager.EFlowId _flow, AsyncCallback _callback = null, Int64? _currentCounter = null)
         {
+            ProfileManager profileManager = ProfileManager.Instance;
+            if (_currentCounter.HasValue && AcierClientLogic.FirstContact.Step(profileManager.UserProfile) != _currentCounter.Value)
+                return;
+
+            profileManager.IncCounter(ECounterType.TutorialFirstContactStep, 1, _callback);
         }
 
         private void OnTutorialUiEvent(TutorialUiEvent _event)

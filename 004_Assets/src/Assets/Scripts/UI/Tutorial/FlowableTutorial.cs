@@ -79,6 +79,7 @@ namespace Assets.Scripts.UI.Tutorial
                 {
                     m_current = currentAvailable;
                     var current = GetCurrent();
+                    m_tutorials.Find(_t => _t.Index.Equals(current)).Activate();
                 }
             }
         }
@@ -87,7 +88,7 @@ namespace Assets.Scripts.UI.Tutorial
         {
             var oldId = m_current;
             var currentAvailableId = GetCurrent();
-            if (oldId.Equals(currentAvailableId))
+            if (!oldId.Equals(currentAvailableId))
             {
                 SetFirstAvailableStep();
             }

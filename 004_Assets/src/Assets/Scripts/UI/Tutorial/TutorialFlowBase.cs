@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using Assets.Scripts.UI.Ingame;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.Tutorial
@@ -28,12 +29,21 @@ namespace Assets.Scripts.UI.Tutorial
 
         public string Name { get { return name; } }
 
+        /// <summary>The flow registers with the first contact's tutorial flow.</summary>
         protected virtual void Awake()
         {
+            TutorialHandler.Manager.RegisterToFlow(TutorialFlowManager.EFlowId.AnimusFirstContact, this);
+        }
+
+        /// <summary>Once the screen's flows are all awake, the flow shows the step the profile has reached.</summary>
+        private void Start()
+        {
+            TutorialHandler.Manager.SetFirstAvailableStep(TutorialFlowManager.EFlowId.AnimusFirstContact);
         }
 
         protected virtual void OnDestroy()
         {
+            TutorialHandler.Manager.UnRegisterToFlow(TutorialFlowManager.EFlowId.AnimusFirstContact, this);
         }
 
         protected virtual void OnApplicationQuit()
@@ -42,10 +52,12 @@ namespace Assets.Scripts.UI.Tutorial
 
         public virtual void Activate()
         {
+            IsActive = true;
         }
 
         public virtual void Deactivate()
         {
+            IsActive = false;
         }
 
         /// <summary>Whether the profile's first-contact tutorial counter stands at the step.</summary>
@@ -112,8 +124,10 @@ namespace Assets.Scripts.UI.Tutorial
         {
         }
 
+        /// <summary>The step's guidance is over (the player did what it showed): the flow completes.</summary>
         protected void CancelTutorial()
         {
+            CompleteFlow();
         }
 
         protected void UnblockOptionsButton(FullscreenBlocker _blocker)
