@@ -1006,6 +1006,12 @@ namespace GameServer
             return _response;
         }
 
+        /// <summary>Raises the counter of every account (the console's "counter" command); their new values.</summary>
+        public List<long> IncCounterOfAll(ECounterType _type, long _num)
+        {
+            return m_accounts.Values.Select(a => Counter(a.Profile, _type).num += _num).ToList();
+        }
+
         private static Counter Counter(UserProfile _profile, ECounterType _type)
         {
             Counter counter = _profile.counters.counters.FirstOrDefault(c => c.type == _type);

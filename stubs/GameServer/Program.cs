@@ -1,4 +1,5 @@
-// Stand-in for the game server: starts it on 127.0.0.1 until standard input closes or "quit" is typed.
+// Stand-in for the game server: starts it on 127.0.0.1 until standard input closes or "quit" is typed; "counter <ECounterType> <n>"
+// raises that counter of every account (as the INC_COUNTER cheat).
 using System;
 
 namespace GameServer
@@ -19,6 +20,17 @@ namespace GameServer
                 string line;
                 while (null != (line = Console.ReadLine()) && "quit" != line.Trim())
                 {
+                    // "counter <ECounterType> <n>": every account's counter raised by n, as the INC_COUNTER cheat does
+                    string[] words = line.Trim().Split(' ');
+                    AcierProtocol.ECounterType type;
+                    long num;
+                    if (words.Length == 3 && "counter" == words[0] && Enum.TryParse(words[1], out type) && long.TryParse(words[2], out num))
+                    {
+                        lock (server.State)
+                        {
+                            Console.WriteLine(words[1] + " = " + string.Join(", ", server.State.IncCounterOfAll(type, num)));
+                        }
+                    }
                 }
             }
             return 0;

@@ -50,7 +50,7 @@ namespace Acier.Tests.MetaScreens
 
         private void Boot()
         {
-            // note: the scenes as the host loads them: Startup's root with its component, UI's with the scene data and startup
+            // note: the scenes as the host loads them: Startup's root with its component, UI's with the scene data and startup, the hub camera and the globe
             PlayerLoop.SceneNames.AddRange(new[] { "Startup", "UI" });
             PlayerLoop.SceneLoader = _scene =>
             {
@@ -63,6 +63,8 @@ namespace Acier.Tests.MetaScreens
                 {
                     root.AddComponent<UISceneData>();
                     root.AddComponent<UISceneStartup>();
+                    new GameObject("HubCamera") { tag = "MainCamera" }.AddComponent<Camera>();
+                    new GameObject("Globe").AddComponent<Assets.Scripts.UI.EnvironmentBridge.EarthSpinManager>();
                 }
             };
             PlayerLoop.LoadScene("Startup");

@@ -36,5 +36,23 @@ namespace Acier.Tests.MetaScreens
             Assert.Equal("option_checkbox_off", controls.transform.Find("Controls/InvertY").GetComponent<UISprite>().spriteName);
             Assert.Equal(0, PlayerPrefs.GetInt(StaticData.kInvertYPlayerPrefsString));
         }
+
+        [Fact]
+        public void NotificationsTurnedOffStayOffAcrossARestart()
+        {
+            using MetaScreenHarness game = new MetaScreenHarness();
+            UIScreen options = game.Open(EScreenID.OptionsMenu);
+            game.Tap(options.transform, "GeneralSettingsButton");
+            UIScreen general = UIScreenManager.Instance.CurrentScreen;
+            Assert.Equal(EScreenID.GeneralSettingsMenu, general.ID);
+            game.Tap(general.transform, "Notifications");
+            Assert.Equal("option_checkbox_off", general.transform.Find("GeneralSettings/Notifications").GetComponent<UISprite>().spriteName);
+
+            game.Restart();
+            general = game.Open(EScreenID.GeneralSettingsMenu);
+            game.Tap(general.transform, "Notifications");
+            Assert.Equal("option_checkbox_on", general.transform.Find("GeneralSettings/Notifications").GetComponent<UISprite>().spriteName);
+            Assert.Equal(1, PlayerPrefs.GetInt("Options.NotificationsEnabled"));
+        }
     }
 }

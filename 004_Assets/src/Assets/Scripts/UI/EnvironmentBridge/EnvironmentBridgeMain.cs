@@ -67,7 +67,10 @@ namespace Assets.Scripts.UI.EnvironmentBridge
 
         #region IManager
 
-        /// <summary>Makes the hub's camera manager, which moves the camera to each screen's location.</summary>
+        /// <summary>
+        /// Makes the hub's camera manager, which moves the camera to each screen's location, and sets the globe of the UI
+        /// scene (the earth spin manager its scene data holds) turning with the hub's cameras.
+        /// </summary>
         public void Initialize()
         {
             if (m_cameraMenuManager != null)
@@ -75,6 +78,11 @@ namespace Assets.Scripts.UI.EnvironmentBridge
                 return;
             }
             CameraMenuManager = new CameraMenuManager(m_uiMainCamera != null ? m_uiMainCamera : Camera.main, Lensflare, m_earthParent, m_atmosRing, EarthLight);
+            EarthSpinManager = FindObjectOfType<EarthSpinManager>();
+            if (m_earthSpinManager != null)
+            {
+                m_earthSpinManager.Init(EarthGlobe, EarthLookAt, m_gameCamera, m_uiMainCamera != null ? m_uiMainCamera : m_gameCamera);
+            }
         }
 
         public void PurgeManager()
