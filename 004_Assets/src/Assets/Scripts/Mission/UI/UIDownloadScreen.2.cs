@@ -40,6 +40,17 @@ namespace Assets.Scripts.Mission.UI
             m_screenDetails.ErrorState = m_errorState;
         }
 
+        /// <summary>
+        /// The screen's object, from its prefab (named as its scene, under Resources/UI); it stays over the scene loads.
+        /// </summary>
+        private void LoadDownloadScreenObject()
+        {
+            m_loadDownloadScreenOperation = UnityEngine.Resources.LoadAsync<UnityEngine.GameObject>("UI/" + Assets.Scripts.Mission.Loading.Scenes.UIDownloadScreen);
+            m_downloadScreenObject = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(((UnityEngine.ResourceRequest)m_loadDownloadScreenOperation).asset);
+            m_downloadScreenObject.name = Assets.Scripts.Mission.Loading.Scenes.UIDownloadScreen;
+            UnityEngine.Object.DontDestroyOnLoad(m_downloadScreenObject);
+        }
+
         private static void DestroyImmediate(UnityEngine.Object _object)
         {
             UnityEngine.Object.DestroyImmediate(_object);

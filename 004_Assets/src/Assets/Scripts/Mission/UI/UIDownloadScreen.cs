@@ -58,7 +58,7 @@ namespace Assets.Scripts.Mission.UI
             {
                 if ( s_instance == null )
                 {
-                    return new UIDownloadScreen();
+                    return s_instance = new UIDownloadScreen();
                 }
                 else{
                     return s_instance;  
@@ -129,6 +129,7 @@ namespace Assets.Scripts.Mission.UI
 
             if (m_screenDetails == null)
             {
+                LoadDownloadScreenObject();
                 m_screenDetails = UIGameObject.InitChild<Assets.Scripts.UI.UIDownloadScreenDetails>(m_downloadScreenObject);
             }
             
@@ -158,6 +159,15 @@ namespace Assets.Scripts.Mission.UI
             switch (_step)
             {
                 case SceneLoader.ELoadingStep.AssetBundle:
+                    break;
+                case SceneLoader.ELoadingStep.AnimusFullyLoaded:
+                    m_isAnimus = true;
+                    break;
+                case SceneLoader.ELoadingStep.AllDone:
+                    if (State == EState.Open)
+                    {
+                        WaitForTap();
+                    }
                     break;
             }
         }
@@ -248,6 +258,15 @@ namespace Assets.Scripts.Mission.UI
 
         private void Init()
         {
+            m_isAnimus = false;
+            SceneLoader.Instance.OnProgress -= OnSceneLoaderProgress;
+            SceneLoader.Instance.OnProgress += OnSceneLoaderProgress;
+            SceneLoader.Instance.OnStep -= OnSceneLoaderStep;
+            SceneLoader.Instance.OnStep += OnSceneLoaderStep;
+            MissionManager.Instance.OnMissionStateChanged -= OnMissionStateChanged;
+            MissionManager.Instance.OnMissionStateChanged += OnMissionStateChanged;
+            m_screenDetails.OnTapScreen = OnTapScreen;
+            m_screenDetails.OnScreenClosed = OnScreenClosed;
         }
         
         private void ClearScene()

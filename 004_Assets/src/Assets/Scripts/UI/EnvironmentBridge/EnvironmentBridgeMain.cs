@@ -67,7 +67,7 @@ namespace Assets.Scripts.UI.EnvironmentBridge
 
         #region IManager
 
-        /// <summary>Makes the hub's camera manager, which moves the camera to each screen's location.</summary>
+        /// <summary>Makes the hub's camera manager, which moves the camera to each screen's location, and starts the hub's music.</summary>
         public void Initialize()
         {
             if (m_cameraMenuManager != null)
@@ -75,6 +75,7 @@ namespace Assets.Scripts.UI.EnvironmentBridge
                 return;
             }
             CameraMenuManager = new CameraMenuManager(m_uiMainCamera != null ? m_uiMainCamera : Camera.main, Lensflare, m_earthParent, m_atmosRing, EarthLight);
+            AudioManager.Instance.PlayMenuMusic();
         }
 
         public void PurgeManager()

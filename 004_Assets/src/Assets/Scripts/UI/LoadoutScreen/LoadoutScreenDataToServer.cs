@@ -115,7 +115,8 @@ namespace Assets.Scripts.UI.LoadoutScreen
 
         /// <summary>
         /// Loads the opened mission from its XML: the mission manager gets ready, the scene loader reads the mission
-        /// and loads its scene.
+        /// and loads its scene, once the download screen that shows its progress
+        /// is open.
         /// </summary>
         private void LoadMission(String missionXml)
         {
@@ -124,7 +125,11 @@ namespace Assets.Scripts.UI.LoadoutScreen
                 return;
             }
             Assets.Scripts.Mission.MissionManager.Instance.PrepareMissionLoad(false);
-            Assets.Scripts.Mission.SceneLoader.Instance.PrepareScene(missionXml, false);
+            Assets.Scripts.Mission.UI.UIDownloadScreen.Instance.Open();
+            Assets.Scripts.Mission.UI.GameScheduler.Instance.AddOnce(delegate
+            {
+                Assets.Scripts.Mission.SceneLoader.Instance.PrepareScene(missionXml, false);
+            }, Assets.Scripts.Mission.UI.TimeBudgetManager.EType.UI);
         }
     }
 }
