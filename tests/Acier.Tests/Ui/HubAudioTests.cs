@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using Acier.Tests.Web;
 using Assets.Scripts.Audio;
+using Assets.Scripts.UI.ScreenManager;
 using UnityEngine;
 using Xunit;
 
@@ -26,6 +28,8 @@ namespace Acier.Tests.Ui
             AudioManager.Instance.SetVolume(ELayer.Master, 1.0f);
             AudioManager.Instance.SetVolume(ELayer.UI, 1.0f);
             PlayerLoop.Reset();
+            UIScreenManager.Instance.PurgeManager();
+            Environment.SetEnvironmentVariable("ACIER_SERVER_URL", null);
             File.Delete(m_prefs);
         }
 
@@ -44,6 +48,18 @@ namespace Acier.Tests.Ui
             Assert.True(tap.Play(false, source).IsSuccess());
             Assert.True(tap.IsPlaying);
             Assert.Equal(0.4f, source.volume, 4);
+        }
+
+        [Fact]
+        public void TheHubStartsTheMenuMusic()
+        {
+            using GameServer.GameServer server = new GameServer.GameServer(LoopbackHttpServer.FreePort());
+            Environment.SetEnvironmentVariable("ACIER_SERVER_URL", server.ApiUrl);
+            UiHost.Boot();
+            UiHost.RunUntilScreen(EScreenID.Eula);
+
+            // note: the stand-in's sounds have no clips: the loop playing shows the menus' music
+            Assert.Equal("Menu", AudioManager.Instance.GetCurrentLoadScreenLoop());
         }
     }
 }
