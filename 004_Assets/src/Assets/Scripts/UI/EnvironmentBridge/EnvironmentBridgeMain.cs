@@ -68,8 +68,8 @@ namespace Assets.Scripts.UI.EnvironmentBridge
         #region IManager
 
         /// <summary>
-        /// Makes the hub's camera manager, which moves the camera to each screen's location, and sets the globe of the UI
-        /// scene (the earth spin manager its scene data holds) turning with the hub's cameras.
+        /// Makes the hub's camera manager, which moves the camera to each screen's location, sets the globe of the UI
+        /// scene (the earth spin manager its scene data holds) turning with the hub's cameras, and starts the hub's music.
         /// </summary>
         public void Initialize()
         {
@@ -83,6 +83,7 @@ namespace Assets.Scripts.UI.EnvironmentBridge
             {
                 m_earthSpinManager.Init(EarthGlobe, EarthLookAt, m_gameCamera, m_uiMainCamera != null ? m_uiMainCamera : m_gameCamera);
             }
+            AudioManager.Instance.PlayMenuMusic();
         }
 
         public void PurgeManager()
