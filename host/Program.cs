@@ -224,7 +224,9 @@ internal static class Program
         PropertyInfo label = null;
         Component withText = t.GetComponents<Component>().FirstOrDefault(c => (label = Writable(c, "text")) != null);
         string text = withText != null ? label.GetValue(withText) as string : null;
-        Console.WriteLine(new string(' ', depth * 2) + t.name + (string.IsNullOrEmpty(text) ? string.Empty : " \"" + text + "\""));
+        // a widget moved off its parent's origin shows where it stands (e.g. the minimap's icons)
+        string at = t.GetComponent<UIWidget>() != null && t.localPosition != Vector3.zero ? " at " + t.localPosition.ToString("F2") : string.Empty;
+        Console.WriteLine(new string(' ', depth * 2) + t.name + at + (string.IsNullOrEmpty(text) ? string.Empty : " \"" + text + "\""));
         foreach (Component c in t.GetComponents<Component>().Where(c => c != null && c.GetType().Assembly != typeof(Component).Assembly && c != withText))
         {
             Console.WriteLine(new string(' ', depth * 2 + 2) + "[" + c.GetType().Name + "]" + State(c, true));

@@ -175,6 +175,28 @@ namespace Acier.Tests.Hud
         }
 
         [Fact]
+        public void TheMiniMapShowsThePlayerAndTheNpcsAroundHimAndFollowsThem()
+        {
+            GameObject hud = LoadSantaCroce();
+            Transform[] icons = hud.transform.Find("MiniMap/Map").GetComponentsInChildren<UISprite>().Select(_sprite => _sprite.transform).ToArray();
+            Transform player = icons.Single(_icon => _icon.name == "Player");
+            Transform target = icons.Single(_icon => _icon.name == "Assassinate");
+            Assert.Equal("hud_minimap_icon_player", player.GetComponent<UISprite>().spriteName);
+            Assert.Equal(2, icons.Count(_icon => _icon.name == "Enemy"));
+            Assert.Equal(Vector3.zero, player.localPosition);
+            // Salviati stands north-east, past the map's reach: his icon waits at the map's border, towards him
+            Assert.Equal("ClippedEntities", target.parent.name);
+            Assert.True(target.localPosition.x > 0.0f && target.localPosition.y > 0.0f);
+            Assert.Equal(100.0f, target.localPosition.magnitude, 1);
+
+            // the player at Salviati's side: Salviati's icon comes to the centre of the map
+            LogicMain.Player.transform.position = SceneLoader.Instance.Root.GetComponentsInChildren<MissionNpcSpawn>(true).Single(_spawn => _spawn.name == "Target_Salviati").GameEntity.Position;
+            PlayerLoop.RunFrame();
+            Assert.Equal("Entities", target.parent.name);
+            Assert.InRange(target.localPosition.magnitude, 0.0f, 1.0f);
+        }
+
+        [Fact]
         public void AnInfoTheLogicSendsShowsAsAnOnScreenMessage()
         {
             GameObject hud = LoadSantaCroce();

@@ -52,6 +52,11 @@ namespace Assets.Scripts.Mission.Logic.Entities
         }
 
         /// <summary>
+        /// The icon the NPC shows on the map, as its mission node gives it (its Entity_MapIconType stat).
+        /// </summary>
+        public AcierProtocol.EMapIconType MapIconType { get; set; }
+
+        /// <summary>
         /// What the other NPCs make of this one.
         /// </summary>
         public Satellite Satellite { get; } = new Satellite();

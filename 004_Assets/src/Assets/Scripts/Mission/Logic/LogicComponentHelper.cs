@@ -42,6 +42,7 @@ namespace Assets.Scripts.Mission.Logic
             Attach(_entity, _entity.CharacterAi);
             Attach(_entity, _entity.NavAgentSurrogate);
             Attach(_entity, _entity.StateMachines);
+            _entity.MapIconType = _mapIconType;
             if (_entity.EntityStats != null)
             {
                 _entity.EntityStats.Set_EMapIconType(StatTypes.EStatType.Entity_MapIconType, _mapIconType);

@@ -21,6 +21,7 @@ namespace Assets.Scripts.Mission.HUD
 
 	    public override void UpdateFrame(float _deltaTime)
 	    {
+            m_uiMiniMapBehaviour.UpdateFrame(_deltaTime);
 	    }
 
 	    //used to broadcast to all system the OnSceneLoaded method

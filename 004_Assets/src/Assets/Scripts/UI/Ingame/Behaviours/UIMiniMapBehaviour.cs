@@ -63,6 +63,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
                 m_miniMapMovingAreas = null;
             }
 
+            m_miniMapEntities.OnMissionUnload();
             m_mapMainContainer.SetActive(false);
         }
 
@@ -80,6 +81,15 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
                 UpdateMaterialRegion(Background, uvObjective);
                 UpdateMaterialRegion(RestrictedOverlay, uvRestrictedOverlay);
             }
+
+            // the entities' icons around the player, the mission's extent over the background
+            UpdateCameraRotation();
+            Bounds mission = LevelDesignMission.MissionBounded.bounds;
+            Vector2 mapSize = new Vector2(mission.size.x, mission.size.z);
+            Vector3 player = LogicMain.Player.transform.position;
+            Vector2 playerPosition = new Vector2(player.x, player.z);
+            Vector2 bgSize = Background.localSize;
+            m_miniMapEntities.Update(ref mapSize, ref playerPosition, ref bgSize, bgSize.x * 0.5f, m_cameraRotation);
         }
 
         private void UpdateMaterialRegion(UICustomTexture _texture, Vector4 _mapUV)
@@ -87,8 +97,12 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
             _texture.material.SetVector(ShaderProperties.MaterialVarriableNames.MapUV, _mapUV);
         }
 
+        /// <summary>
+        /// The map turns with the mission camera's heading.
+        /// </summary>
         private void UpdateCameraRotation()
         {
+            CameraRotation = Camera.main.transform.eulerAngles.y;
         }
     }
 }

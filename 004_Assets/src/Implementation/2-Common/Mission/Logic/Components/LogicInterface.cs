@@ -218,7 +218,13 @@ namespace Assets.Scripts.Mission.Logic.Components
         public EMapIconType GetMapIconType(EntityId _entityId)
         {
             EntityStats stats = GetEntityStats(_entityId);
-            return stats != null && stats.HasStat(StatTypes.EStatType.Entity_MapIconType) ? stats.GetReadonlyStatValue_EMapIconType(StatTypes.EStatType.Entity_MapIconType).Value : default(EMapIconType);
+            if (stats != null && stats.HasStat(StatTypes.EStatType.Entity_MapIconType))
+            {
+                return stats.GetReadonlyStatValue_EMapIconType(StatTypes.EStatType.Entity_MapIconType).Value;
+            }
+            // an NPC without stats keeps the icon its mission node gave it
+            NpcCharacter npc = LogicMain.GetEntity(_entityId) as NpcCharacter;
+            return npc != null ? npc.MapIconType : default(EMapIconType);
         }
 
         public global::Database.IReadonlyHumanoidDef GetHumanoidDef(EntityId _entityId)
@@ -665,12 +671,17 @@ namespace Assets.Scripts.Mission.Logic.Components
             m_EventQueue.Add(new InfoEvent(_infoType, _textId, _waitForConfirmation));
         }
 
+        /// <summary>
+        /// Tells the UI (its minimap) of an entity the logic registered, with the next frame's events.
+        /// </summary>
         private void OnEntityRegistered(IEntity _entity)
         {
+            m_EventQueue.Add(new EntityRegisteredEvent(_entity.Id, true));
         }
 
         private void OnEntityUnregistered(IEntity _entity)
         {
+            m_EventQueue.Add(new EntityRegisteredEvent(_entity.Id, false));
             m_Buffs.Remove(_entity.Id);
             m_DefaultEntityIconVisibility.Remove(_entity.Id);
             m_EntityIcons.Remove(_entity.Id);
@@ -724,6 +735,7 @@ namespace Assets.Scripts.Mission.Logic.Components
             UpdateCache();
             if (EntityManager.Instance != null)
             {
+                EntityManager.Instance.OnEntityRegistered += OnEntityRegistered;
                 EntityManager.Instance.OnEntityUnregistered += OnEntityUnregistered;
             }
             FirstTurn = true;
@@ -735,6 +747,7 @@ namespace Assets.Scripts.Mission.Logic.Components
             EventManager.Instance().RemoveListen(this);
             if (EntityManager.Instance != null)
             {
+                EntityManager.Instance.OnEntityRegistered -= OnEntityRegistered;
                 EntityManager.Instance.OnEntityUnregistered -= OnEntityUnregistered;
             }
         }
@@ -757,8 +770,15 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         #region FirstTurnEvent's
 
+        /// <summary>
+        /// The entities the mission had before the interface came are told to the UI as registered.
+        /// </summary>
         private void OnFirstTurn()
         {
+            foreach (IEntity entity in LogicMain.Entities)
+            {
+                OnEntityRegistered(entity);
+            }
         }
 
         private bool FirstTurn

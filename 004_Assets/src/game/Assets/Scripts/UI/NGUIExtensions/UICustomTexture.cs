@@ -18,8 +18,19 @@ public class UICustomTexture : UIWidget
         }
     }
 
+    /// <summary>
+    /// The widget's own instance of its material (of its shader when it has none), whose values it alone takes.
+    /// </summary>
     public override Material material
     {
+        get
+        {
+            if (m_dynamicMaterial == null)
+            {
+                m_dynamicMaterial = m_materialRef != null ? new Material(m_materialRef) : new Material(mShader);
+            }
+            return m_dynamicMaterial;
+        }
         set
         {
 
