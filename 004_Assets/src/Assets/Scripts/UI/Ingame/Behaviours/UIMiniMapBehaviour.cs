@@ -83,7 +83,6 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
             }
 
             // the entities' icons around the player, the mission's extent over the background
-            UpdateCameraRotation();
             Bounds mission = LevelDesignMission.MissionBounded.bounds;
             Vector2 mapSize = new Vector2(mission.size.x, mission.size.z);
             Vector3 player = LogicMain.Player.transform.position;
@@ -97,12 +96,8 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
             _texture.material.SetVector(ShaderProperties.MaterialVarriableNames.MapUV, _mapUV);
         }
 
-        /// <summary>
-        /// The map turns with the mission camera's heading.
-        /// </summary>
         private void UpdateCameraRotation()
         {
-            CameraRotation = Camera.main.transform.eulerAngles.y;
         }
     }
 }
