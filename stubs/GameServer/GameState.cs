@@ -1006,6 +1006,13 @@ namespace GameServer
             return _response;
         }
 
+        /// <summary>Gives every account resources of the type as the ADD_RESOURCES cheat does (the console's "resource" command); their new amounts.</summary>
+        public List<long> AddResourceOfAll(EResourceType _type, int _num)
+        {
+            CheatRequest cheat = new CheatRequest { type = CheatRequest.CheatType.ADD_RESOURCES, param1 = _num, param2 = (int)_type };
+            return m_accounts.Values.Select(a => Cheat(cheat, a, new Response()) == null ? 0 : Owned(a.Profile, _type).amount).ToList();
+        }
+
         /// <summary>Raises the counter of every account (the console's "counter" command); their new values.</summary>
         public List<long> IncCounterOfAll(ECounterType _type, long _num)
         {

@@ -1,5 +1,5 @@
 // Stand-in for the game server: starts it on 127.0.0.1 until standard input closes or "quit" is typed; "counter <ECounterType> <n>"
-// raises that counter of every account (as the INC_COUNTER cheat).
+// raises that counter of every account (as the INC_COUNTER cheat), "resource <EResourceType> <n>" gives every account n of it.
 using System;
 
 namespace GameServer
@@ -29,6 +29,15 @@ namespace GameServer
                         lock (server.State)
                         {
                             Console.WriteLine(words[1] + " = " + string.Join(", ", server.State.IncCounterOfAll(type, num)));
+                        }
+                    }
+                    // "resource <EResourceType> <n>": every account given n of it, as the ADD_RESOURCES cheat does
+                    AcierProtocol.EResourceType resource;
+                    if (words.Length == 3 && "resource" == words[0] && Enum.TryParse(words[1], out resource) && long.TryParse(words[2], out num))
+                    {
+                        lock (server.State)
+                        {
+                            Console.WriteLine(words[1] + " = " + string.Join(", ", server.State.AddResourceOfAll(resource, (int)num)));
                         }
                     }
                 }

@@ -1,4 +1,5 @@
 using AcierProtocol;
+using Assets.Scripts.Network;
 using Assets.Scripts.UI.Ingame;
 using Assets.Scripts.UI.ScreenManager;
 using UnityEngine;
@@ -16,24 +17,37 @@ namespace Acier.Tests.MetaScreens
             using MetaScreenHarness game = new MetaScreenHarness();
             TutorialHandler.Manager = null;
             game.Profile.IncCounter(ECounterType.TutorialFirstContactStep, 8, null);
-            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideDecrypt);
+            System.IAsyncResult given = null;
+            game.Profile.UserProfileCheat(CheatRequest.CheatType.ADD_RESOURCES, "",
+                new CheatParameters { Param1 = 1, Param2 = (int)EResourceType.EncryptedItem }, _ar => given = _ar);
+            game.Until(() => given != null && Step(game) == (long)ETutorialFirstContactStep.TutFcGuideDecrypt);
             game.Restart();
 
             // the globe's step shows its tip; going to the decryption screen is what it asks, and the next step shows there
             game.Until(() => GameObject.Find("DecryptTip") != null);
             game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "DecryptionButton");
+            string previous = "Decrypt";
             foreach (string tip in new[] { "EncryptedItems", "WeaponHack", "Algorithm" })
             {
                 game.Until(() => GameObject.Find(tip + "Tip") != null && GameObject.Find(tip + "Blocker") != null);
-                Assert.Null(GameObject.Find("DecryptTip"));
+                Assert.Null(GameObject.Find(previous + "Tip"));
                 long step = Step(game);
                 game.Tap(UIScreenManager.Instance.CurrentScreen.transform, tip + "Blocker");
                 game.Until(() => Step(game) == step + 1);
+                previous = tip;
             }
 
-            // past the last step no step may show: the flow ends at the step the profile keeps, and a second tap counts nothing
-            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "AlgorithmBlocker");
-            Assert.Equal((long)ETutorialFirstContactStep.TutFcGuidePressDecryptButton, Step(game));
+            // a completed step takes its tip and blocker away; the next asks for a decryption, whose item the screen shows
+            game.Until(() => GameObject.Find("PressDecryptTip") != null);
+            Assert.Null(GameObject.Find("AlgorithmTip"));
+            Assert.Null(GameObject.Find("AlgorithmBlocker"));
+            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "AddButton");
+            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "DecryptButton");
+            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideClaimDecryptedItem);
+
+            // the claim step shows its tip; no built code completes it, so the flow ends there
+            game.Until(() => GameObject.Find("ClaimTip") != null);
+            Assert.Null(GameObject.Find("PressDecryptTip"));
             TutorialHandler.Manager = null;
         }
 

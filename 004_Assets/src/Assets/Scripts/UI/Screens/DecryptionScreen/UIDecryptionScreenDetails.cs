@@ -206,6 +206,10 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
             m_itemHandler.Enabled = true;
             if (OnItemDecrypted != null)
                 OnItemDecrypted(item);
+            // note: the tutorial's handlers (registered with the event provider) hear of the item shown
+            UIDetailsDisplayItemDecryptedHandler displayed = Tutorial.eventProvider.Instance.Get<UIDecryptionScreenDetails, UIDetailsDisplayItemDecryptedHandler>();
+            if (displayed != null)
+                displayed(item);
             ReloadScreen();
         }
     }

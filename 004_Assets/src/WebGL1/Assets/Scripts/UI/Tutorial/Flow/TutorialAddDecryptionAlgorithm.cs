@@ -66,6 +66,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
             UISetup.ForceButtonState(m_algorithmToggle, true);
             UISetup.ForceButtonState(m_btnUp, false);
             UISetup.ForceButtonState(m_btnDown, false);
+            base.Activate();
         }
 
         private void DecryptionDataOnOnCurrentResourceChange()
@@ -80,6 +81,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
             m_information.DeactivateAndNotify();
             m_addDecryptionAlgorithmButton.DeactivateAndNotify();
             m_decryptionDetails.CurrentResource.OnCurrentResourceChange -= DecryptionDataOnOnCurrentResourceChange;
+            base.Deactivate();
         }
     }
 }

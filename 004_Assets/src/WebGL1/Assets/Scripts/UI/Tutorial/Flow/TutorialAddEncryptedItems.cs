@@ -60,6 +60,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
             m_addItemsButton.Activate();
             UISetup.ForceButtonState(m_encryptedItemsToggle, true);
             m_decryptionDetails.CurrentResource.OnCurrentResourceChange += DecryptionDataOnOnCurrentResourceChange;
+            base.Activate();
         }
 
         private void DecryptionDataOnOnCurrentResourceChange()
@@ -74,6 +75,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
             m_information.DeactivateAndNotify();
             m_addItemsButton.DeactivateAndNotify();
             m_decryptionDetails.CurrentResource.OnCurrentResourceChange -= DecryptionDataOnOnCurrentResourceChange;
+            base.Deactivate();
         }
     }
 }

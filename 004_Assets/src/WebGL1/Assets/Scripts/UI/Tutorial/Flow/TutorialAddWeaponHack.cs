@@ -66,6 +66,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
             UISetup.ForceButtonState(m_hacksToggle, true);
             UISetup.ForceButtonState(m_btnUp, true);
             UISetup.ForceButtonState(m_btnDown, false);
+            base.Activate();
         }
 
         private void DecryptionDataOnOnCurrentResourceChange()
@@ -80,6 +81,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
             m_information.DeactivateAndNotify();
             m_addWeaponHackButton.DeactivateAndNotify();
             m_decryptionDetails.CurrentResource.OnCurrentResourceChange -= DecryptionDataOnOnCurrentResourceChange;
+            base.Deactivate();
         }
     }
 }
