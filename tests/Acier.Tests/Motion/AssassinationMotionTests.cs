@@ -10,7 +10,8 @@ namespace Acier.Tests.Motion
 {
     /// <summary>
     /// The kill from a bench in the shipped mission, as the bench's interpreter asks it: the assassin plays the bench
-    /// kill towards its target, the target its reaction, and the target ends dead.
+    /// kill towards its target, the target its reaction, and the target ends dead; played by taps, from the bench the
+    /// player was led to.
     /// </summary>
     public sealed class AssassinationMotionTests : ShippedMission
     {
@@ -42,6 +43,25 @@ namespace Acier.Tests.Motion
             Assert.Equal(AnimationTaskBenchKillInstigator.StrikeDistance, Vector3.Distance(guard.Position, player.Position), 3);
             Assert.True(guard.GameObject.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName(AnimationTaskBenchKillTarget.DeathAnimName));
             Assert.True(guard.IsDead);
+        }
+
+        [Fact]
+        public void ATapOnTheBenchHidesThePlayerOnItAndATapOnTheTargetBesideItKillsTheTargetFromTheBench()
+        {
+            PlayerCharacter player = LogicMain.PlayerEntity;
+            GameEntity salviati = Npc("Target_Salviati");
+            Vector3 bench = SceneLoader.Instance.Root.transform.Find("Hotspots/Benches/Bench_Basilica").position;
+            // the player stands on the basilica steps, at the top of their climb
+            LogicMain.Player.transform.position = new Vector3(44.0f, 2.5f, 7.0f);
+
+            Touch(bench, 0.1f);
+            Assert.Equal(EStateType.PlayerMain_HidingInObject, player.StateMachinePlayerMain.CurrentStateType);
+            Seconds(5.0f);
+            Assert.True(Vector3.Distance(bench, player.Position) < 0.1f);
+
+            Touch(salviati.Position, 0.1f);
+            Assert.True(((ICheckedGameEntity)salviati).IsDead);
+            Assert.Equal(EStateType.PlayerMain_AssassinationStealth, player.StateMachinePlayerMain.CurrentStateType);
         }
     }
 }

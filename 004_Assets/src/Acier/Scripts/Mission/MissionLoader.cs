@@ -197,14 +197,28 @@ namespace Assets.Scripts.Mission
 
         #region Setups
 
+        /// <summary>
+        /// Makes _bench a bench hotspot of the level: its bench component, the tapped mesh that leads the player to
+        /// it, and its bench entity, which the bench manager takes up.
+        /// </summary>
         void SetupBench( GameObject _bench )
         {
+            _bench.AddComponent<Assets.Scripts.Mission.Motion.Hotspots.BenchComponent>();
+            _bench.AddComponent<BoxCollider>();
+            _bench.AddComponent<TappedMesh>().Type = TappedMesh.eTriggerType.MoveToBench;
+
+            Assets.Scripts.Mission.Logic.Entities.Bench bench = new Assets.Scripts.Mission.Logic.Entities.Bench();
+            bench.Position = _bench.transform.position;
+            bench.Rotation = _bench.transform.rotation;
+            LogicMain.AddEntity(bench);
+            bench.AttachGameObject(_bench.AddComponent<Assets.Scripts.Mission.Logic.EntityWrapperComponent>());
         }
 
 
         /// <summary>
         /// The mission tree is the level the hotspots are looked up in; the mission is bounded by its objects. Each
-        /// link under the "OffMeshLinks" node, with its "Start" and "End" children, becomes a parkour hotspot.
+        /// child of the "Benches" node becomes a bench; each link under the "OffMeshLinks" node, with its "Start" and
+        /// "End" children, becomes a parkour hotspot.
         /// </summary>
         void SetupEnvironment()
         {
@@ -220,6 +234,12 @@ namespace Assets.Scripts.Mission
             missionBounds.center = Root.transform.InverseTransformPoint(bounds.center);
             missionBounds.size = bounds.size;
             LevelDesignMission.MissionBounded = missionBounds;
+
+            GameObject benches = MissionLogic.Instance.LevelRoot.FindNode(BenchesNodeName);
+            for (int i = 0; benches != null && i < benches.transform.childCount; ++i)
+            {
+                SetupBench(benches.transform.GetChild(i).gameObject);
+            }
 
             GameObject links = MissionLogic.Instance.LevelRoot.FindNode(OffMeshLinksNodeName);
             if (links == null)
@@ -237,6 +257,9 @@ namespace Assets.Scripts.Mission
                 }
             }
         }
+
+        /// <summary> The node of the level that holds its benches. </summary>
+        private const string BenchesNodeName = "Benches";
 
         /// <summary> The node of the level that holds its off-mesh links. </summary>
         private const string OffMeshLinksNodeName = "OffMeshLinks";

@@ -224,6 +224,14 @@ public static partial class LogicMain
     }
 
     /// <summary>
+    /// Gives a level's entity its id; it is registered with the next entities (the player's)
+    /// </summary>
+    public static void AddEntity(Entity _entity)
+    {
+        m_entityManager.AddEntity(_entity);
+    }
+
+    /// <summary>
     /// Starts counting turns from the current game time
     /// </summary>
     internal static void StartTurns(float _time)

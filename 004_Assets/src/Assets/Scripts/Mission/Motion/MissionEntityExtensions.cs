@@ -20,7 +20,8 @@ public static class MissionEntityExtensions
     }
 
     /// <summary>
-    /// The entity's game object: the entity itself when it is a Unity component, else its logic components'.
+    /// The entity's game object: the entity itself when it is a Unity component, the one it is attached to, else its
+    /// logic components'.
     /// </summary>
     public static GameObject GetGameObject(this IEntity _entity)
     {
@@ -28,6 +29,12 @@ public static class MissionEntityExtensions
         if (unityComponent != null)
         {
             return unityComponent.gameObject;
+        }
+
+        IGameObjectEntity gameObjectEntity = _entity as IGameObjectEntity;
+        if (gameObjectEntity != null && gameObjectEntity.GameObject != null)
+        {
+            return gameObjectEntity.GameObject;
         }
 
         foreach (IComponent component in _entity.LogicComponents)

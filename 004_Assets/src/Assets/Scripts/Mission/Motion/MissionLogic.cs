@@ -83,6 +83,11 @@ public class MissionLogic : Singleton<MissionLogic>
             else if (unityComponent != null)
             {
                 _entity = unityComponent.GetComponent(typeof(IEntity)) as IEntity;
+                if (_entity == null && unityComponent.GetComponent<EntityWrapperComponent>() != null)
+                {
+                    // a level object carries its entity through its wrapper
+                    _entity = unityComponent.GetComponent<EntityWrapperComponent>().Entity;
+                }
             }
 
             if (_entity == null)

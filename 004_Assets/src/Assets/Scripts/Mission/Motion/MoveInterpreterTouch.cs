@@ -143,6 +143,11 @@ namespace SolraDor.Acier
                 return;
             }
 
+            if (TapHotspot(groundPoint))
+            {
+                return;
+            }
+
             NavMeshHit navMeshHit;
             if (NavMesh.SamplePosition(groundPoint, out navMeshHit, m_tapDownRaycastTolerance, NavMesh.AllAreas))
             {
@@ -180,6 +185,22 @@ namespace SolraDor.Acier
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// A tap on a hideout of the level (within the tap tolerance of the tapped point): the player goes to it and
+        /// hides there; false when no hideout is tapped.
+        /// </summary>
+        private bool TapHotspot(Vector3 _tappedPoint)
+        {
+            IEntity hideout;
+            if (!LevelDesignEntities.FindNearestEntity(_tappedPoint, out hideout) || !(hideout is HideoutObject)
+                || Vector3.Distance(hideout.Position, _tappedPoint) > m_tapDownRaycastTolerance)
+            {
+                return false;
+            }
+            AbortOtherInteractions(EInteractionType.HotSpot);
+            return Assets.Scripts.Mission.Motion.Hotspots.HotspotService.Instance.Interact(LogicMain.PlayerEntity, hideout.GetGameObject(), LogicMain.Player.GetComponent<NavMeshAgent>());
         }
 
         private static Comparison<RaycastHit> s_raycastDistanceComparer = new Comparison<RaycastHit>((a, b) => a.distance.CompareTo(b.distance));

@@ -648,7 +648,7 @@ namespace Assets.Scripts.Mission.UI
 
         /// <summary>
         /// The HUD's subsystems: the objective tracker, the timer, the on-screen messages, the pause button, the
-        /// minimap, the skill buttons; the UI follows the mission's pauses and states.
+        /// minimap, the skill buttons, the mission's outro; the UI follows the mission's pauses and states.
         /// </summary>
         protected override void OnInit()
         {
@@ -658,6 +658,7 @@ namespace Assets.Scripts.Mission.UI
             m_subSystems.Add(new UIPause());
             m_subSystems.Add(new UIMiniMap());
             m_subSystems.Add(new UISkills());
+            m_subSystems.Add(new UIMissionOutro());
             PauseController.Instance.PauseChanged += OnPauseChanged;
             MissionManager.Instance.OnMissionStateChanged += OnMissionStateChanged;
         }

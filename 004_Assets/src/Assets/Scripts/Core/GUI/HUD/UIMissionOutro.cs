@@ -18,8 +18,12 @@ namespace Assets.Scripts.Mission.HUD
 
         #region Public Functions
 
+        /// <summary>
+        /// The mission is there: the outro finds its widget.
+        /// </summary>
         public override void OnMissionLoaded()
         {
+            Init();
         }
 
         public override void OnMissionUnloaded()
@@ -34,8 +38,12 @@ namespace Assets.Scripts.Mission.HUD
         {
         }
         #region Init
+        /// <summary>
+        /// The outro's widget: the shared root's mission outro.
+        /// </summary>
         public void Init()
         {
+            m_missionOutroBehaviour = UIScreenWidgetManager.Instance.GetBehaviour(ScreenWidgetType, m_missionOutroBehaviour);
         }
         #endregion
 

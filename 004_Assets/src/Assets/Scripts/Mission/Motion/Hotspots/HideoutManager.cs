@@ -21,7 +21,7 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
         }
 
         /// <summary>
-        /// Walks the player to the hideout and makes it the current one.
+        /// Walks the player to the hideout, makes it the current one and hides the assassin in it.
         /// </summary>
         protected override bool Interact(AssassinCharacter _assassin, T _entity, NavMeshAgent _agent)
         {
@@ -29,8 +29,25 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
             if (moving)
             {
                 Current = _entity;
+                Hide(_assassin, _entity);
             }
             return moving;
+        }
+
+        /// <summary>
+        /// The assassin hides in the hideout: its hide marker is in the hideout's hiding place, its actor hides and it
+        /// is hidden in the hideout's entity, from which it may kill.
+        /// </summary>
+        private static void Hide(AssassinCharacter _assassin, T _entity)
+        {
+            _assassin.SatelliteHideMarkerTrigger.Location = new Logic.StateMachines.HidingLocation
+            {
+                Entity = new Logic.StateMachines.InputCover { EntityId = _entity.Id },
+                HidingSpot = GetGameObject(_entity).transform
+            };
+            _assassin.ActorController.EnterNextState(PlayerHide.s_cState.m_aBehaviours[0]);
+            _assassin.HiddenInEntityId = _entity.Id;
+            _assassin.StateMachinePlayerMain.ChangeState(Logic.StateMachines.EStateType.PlayerMain_HidingInObject);
         }
 
         protected abstract bool OnKill(EntityId _id);

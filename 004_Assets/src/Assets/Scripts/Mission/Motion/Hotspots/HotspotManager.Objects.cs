@@ -67,26 +67,11 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
         }
 
         /// <summary>
-        /// The game object of a hotspot entity: the entity itself when it is a Unity component, else the game
-        /// object of its logic components.
+        /// The game object of a hotspot entity (see <see cref="MissionEntityExtensions.GetGameObject"/>).
         /// </summary>
         protected static GameObject GetGameObject(T _entity)
         {
-            UnityEngine.Component unityComponent = _entity as UnityEngine.Component;
-            if (unityComponent != null)
-            {
-                return unityComponent.gameObject;
-            }
-
-            foreach (IComponent component in _entity.LogicComponents)
-            {
-                if (component.GameObject != null)
-                {
-                    return component.GameObject;
-                }
-            }
-
-            return null;
+            return MissionEntityExtensions.GetGameObject(_entity);
         }
     }
 }

@@ -56,6 +56,22 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
         }
 
         /// <summary>
+        /// The assassin interacts with the hotspot of the tapped object: the manager whose hotspot it is takes it;
+        /// false when it is no hotspot.
+        /// </summary>
+        public bool Interact(AssassinCharacter _assassin, GameObject _gameObject, NavMeshAgent _agent)
+        {
+            foreach (IHotspotManager manager in m_objectManagers)
+            {
+                if (manager.Interact(_assassin, _gameObject, _agent))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
         /// Each manager creates its hotspots from its node under the loaded level's root.
         /// </summary>
         public void Setup()

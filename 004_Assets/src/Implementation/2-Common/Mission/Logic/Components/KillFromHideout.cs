@@ -119,6 +119,8 @@ namespace Assets.Scripts.Mission.Logic.Components
                 return false;
             }
             KillTarget = _targetId;
+            // the assassin leaves the hiding place to strike
+            assassin.SatelliteHideMarkerTrigger.Location = null;
             assassin.Assassinate(target);
             Update();
             return true;
