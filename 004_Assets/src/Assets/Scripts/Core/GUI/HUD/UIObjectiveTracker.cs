@@ -54,6 +54,12 @@ namespace Assets.Scripts.Mission.HUD
         {
             // the tracker shows the mission's objectives, its icon the mission's kind of objective
             MissionPhase phase = MissionManager.Instance.Phase;
+            if (phase.Objectives.Count == 0)
+            {
+                // the Animus (the hub's mission) has no objectives: no tracker
+                SetVisible(false);
+                return;
+            }
             global::Mission.PublicMissionTracker.s_Instance = new global::Mission.PublicMissionTracker(phase.Objectives);
             m_objectiveTrackerBehaviour.Init(phase.Root.GetData().MissionDesc.ObjectiveType);
             SetVisible(true);
