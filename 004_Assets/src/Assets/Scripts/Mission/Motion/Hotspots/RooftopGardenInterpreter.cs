@@ -16,11 +16,12 @@ namespace SolraDor.Acier
         }
 
         /// <summary>
-        /// A kill from the rooftop garden needs an enemy to kill.
+        /// A kill the player chose from the rooftop garden: the player's rooftop garden kill executes it.
         /// </summary>
         protected override bool OnKillFromHotspot(EntityId _id)
         {
-            return _id.IsValid();
+            PlayerCharacter player = LogicMain.PlayerEntity;
+            return player != null && player.KillFromRooftopGarden != null && player.KillFromRooftopGarden.Kill(_id);
         }
     }
 }
