@@ -51,6 +51,29 @@ namespace Acier.Tests.MetaScreens
             TutorialHandler.Manager = null;
         }
 
+        [Fact]
+        public void TheMissionSelectionGuideShowsItsLocationStepWhichNoBuiltCodeCompletes()
+        {
+            using MetaScreenHarness game = new MetaScreenHarness();
+            TutorialHandler.Manager = null;
+            game.Profile.IncCounter(ECounterType.TutorialFirstContactStep, 3, null);
+            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideLocationSelect);
+            game.Restart();
+
+            // the location screen's step shows its tip; the tip's button fades it out
+            game.Until(() => GameObject.Find("Era_Italy") != null);
+            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "Era_Italy");
+            game.Until(() => GameObject.Find("LocationTip") != null);
+            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "LocationTip/NextButton");
+            game.Until(() => GameObject.Find("LocationTip").GetComponent<UIWidget>().alpha == 0f);
+
+            // the step has no completion in the built code: choosing a location leaves the profile there
+            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "Location_Firenze_SantaCroce");
+            game.Until(() => UIScreenManager.Instance.CurrentScreen.ID == EScreenID.MissionSelection);
+            Assert.Equal((long)ETutorialFirstContactStep.TutFcGuideLocationSelect, Step(game));
+            TutorialHandler.Manager = null;
+        }
+
         private static long Step(MetaScreenHarness _game)
         {
             return AcierClientLogic.FirstContact.Step(_game.Profile.UserProfile);

@@ -50,6 +50,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
         
         protected override void Awake()
         {
+            base.Awake();
         }
 
         private void OnPrepareLocationTabsInitialized(List<LocationselectionTab> _tabs, List<LocationSelectionData.DataPackage> _dataPackages)
