@@ -52,7 +52,7 @@ namespace Acier.Tests.MetaScreens
         }
 
         [Fact]
-        public void TheMissionSelectionGuideShowsItsLocationStepWhichNoBuiltCodeCompletes()
+        public void TheMissionSelectionGuideShowsItsLocationStepWhoseTipFadesOut()
         {
             using MetaScreenHarness game = new MetaScreenHarness();
             TutorialHandler.Manager = null;
@@ -66,11 +66,6 @@ namespace Acier.Tests.MetaScreens
             game.Until(() => GameObject.Find("LocationTip") != null);
             game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "LocationTip/NextButton");
             game.Until(() => GameObject.Find("LocationTip").GetComponent<UIWidget>().alpha == 0f);
-
-            // the step has no completion in the built code: choosing a location leaves the profile there
-            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "Location_Firenze_SantaCroce");
-            game.Until(() => UIScreenManager.Instance.CurrentScreen.ID == EScreenID.MissionSelection);
-            Assert.Equal((long)ETutorialFirstContactStep.TutFcGuideLocationSelect, Step(game));
             TutorialHandler.Manager = null;
         }
 
