@@ -52,18 +52,13 @@ public class AnimationTaskJumpDown : AnimationTaskBase, Assets.Scripts.Animation
 	public override void OnUpdate()
 	{
 		float progress = Mathf.Clamp01(StateNormalizedTime);
-		Transform character = AnimationController.transform;
-		if (progress < EdgeShare)
-		{
-			character.position = Vector3.Lerp(m_approachStart, m_edge, progress / EdgeShare);
-		}
-		else
+		Vector3 position = CrossingPosition(m_approachStart, m_edge, m_landing, EdgeShare, progress);
+		if (progress >= EdgeShare)
 		{
 			float fall = (progress - EdgeShare) / (1.0f - EdgeShare);
-			Vector3 across = Vector3.Lerp(m_edge, m_landing, fall);
-			across.y = m_edge.y - Height * fall * fall;
-			character.position = across;
+			position.y = m_edge.y - Height * fall * fall;
 		}
+		AnimationController.transform.position = position;
 		if (progress >= 1.0f)
 		{
 			Exit();
