@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using Acier.Tests.Ui;
 using Acier.Tests.Web;
 using AssetBundleData;
 using Assets.Scripts.Mission;
@@ -44,21 +45,11 @@ namespace Acier.Tests.Hud
   </Entry>
 </Database>";
 
-        static string ResourcesDir()
-        {
-            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "Acier.sln")))
-            {
-                dir = dir.Parent;
-            }
-            return Path.Combine(dir.FullName, "004_Assets", "src", "Resources");
-        }
-
         public HudTests()
         {
             PlayerLoop.Reset();
             PlayerPrefs.FilePath = m_prefs;
-            Resources.RootPath = ResourcesDir();
+            Resources.RootPath = UiHost.ResourcesPath;
             Environment.SetEnvironmentVariable("ACIER_SERVER_URL", m_server.ApiUrl);
         }
 
@@ -89,7 +80,7 @@ namespace Acier.Tests.Hud
                 PlayerLoop.RunFrame();
                 Thread.Sleep(5);
             }
-            string xml = File.ReadAllText(Path.Combine(ResourcesDir(), "Missions", "santacroce_0001.xml"));
+            string xml = File.ReadAllText(Path.Combine(UiHost.ResourcesPath, "Missions", "santacroce_0001.xml"));
             MissionManager.Instance.PrepareMissionLoad(false);
             SceneLoader.Instance.PrepareScene(xml, false);
             PlayerLoop.RunFor(1f);

@@ -1,4 +1,5 @@
 using System;
+using Acier.Tests.Screens;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -79,13 +80,7 @@ namespace Acier.Tests.MetaScreens
         /// <summary>Runs frames until the condition holds (20 s at most).</summary>
         public void Until(Func<bool> _condition)
         {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!_condition() && watch.ElapsedMilliseconds < 20000)
-            {
-                PlayerLoop.RunFrame();
-                Thread.Sleep(2);
-            }
-            Assert.True(_condition());
+            MissionScreensTests.FramesUntil(_condition);
         }
 
         /// <summary>Shows the screen of this id as the hub's buttons do.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Acier.Tests.Ui;
 using Assets.Scripts.Mission;
 using SolraDor.Debug.UI;
 using UnityEngine;
@@ -20,7 +21,7 @@ namespace Acier.Tests.MissionLogic
         public DebugMenuTests()
         {
             PlayerLoop.Reset();
-            Resources.RootPath = SantaCroce.ResourcesDir();
+            Resources.RootPath = UiHost.ResourcesPath;
             Application.logMessageReceived += OnLog;
             m_menu = new GameObject("DebugMenu").AddComponent<DebugMenuMission>();
         }

@@ -1,8 +1,8 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Threading;
+using Acier.Tests.Screens;
+using Acier.Tests.Ui;
 using AcierProtocol;
 using Acier.Tests.Web;
 using Assets.Scripts.Mission;
@@ -27,7 +27,7 @@ namespace Acier.Tests.MissionLogic
         {
             PlayerLoop.Reset();
             PlayerPrefs.FilePath = m_prefs;
-            UnityEngine.Resources.RootPath = SantaCroce.ResourcesDir();
+            UnityEngine.Resources.RootPath = UiHost.ResourcesPath;
             Environment.SetEnvironmentVariable("ACIER_SERVER_URL", m_server.ApiUrl);
         }
 
@@ -40,25 +40,6 @@ namespace Acier.Tests.MissionLogic
             File.Delete(m_prefs);
         }
 
-        /// <summary>Runs frames until the condition holds.</summary>
-        static void FramesUntil(Func<bool> _done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!_done() && watch.ElapsedMilliseconds < 20000)
-            {
-                PlayerLoop.RunFrame();
-                Thread.Sleep(1);
-            }
-            Assert.True(_done());
-        }
-
-        static void Call(Action<AsyncCallback> _call)
-        {
-            IAsyncResult result = null;
-            _call(_ar => result = result ?? _ar);
-            FramesUntil(() => null != result);
-        }
-
         static string Label(string _name)
         {
             return GameObject.Find(_name).GetComponent<UILabel>().text;
@@ -68,19 +49,19 @@ namespace Acier.Tests.MissionLogic
         public void AMissionEndedInSuccessSendsItsTokenAndTheDebriefShowsTheRewardsThenTheAnimus()
         {
             Startup startup = new GameObject("Startup").AddComponent<Startup>();
-            FramesUntil(() => startup.ProfileManager != null && startup.ProfileManager.Valid);
+            MissionScreensTests.FramesUntil(() => startup.ProfileManager != null && startup.ProfileManager.Valid);
             ProfileManager profile = startup.ProfileManager;
-            Call(_cb => profile.CreateAssassin(Assassin.EClassTypeId.Shadowblade, "", "Ezio", "Auditore", _cb));
+            MissionScreensTests.Call(_cb => profile.CreateAssassin(Assassin.EClassTypeId.Shadowblade, "", "Ezio", "Auditore", _cb));
             string assassinId = profile.UserProfile.assassins.assassins[0].id;
-            Call(_cb => profile.UserProfileCheat(CheatRequest.CheatType.GET_MISSION, assassinId, new CheatParameters { Param3 = "santacroce_0001" }, _cb));
-            Call(_cb => profile.OpenMission(profile.UserProfile.missions.missions[0].id, assassinId, null, _cb));
+            MissionScreensTests.Call(_cb => profile.UserProfileCheat(CheatRequest.CheatType.GET_MISSION, assassinId, new CheatParameters { Param3 = "santacroce_0001" }, _cb));
+            MissionScreensTests.Call(_cb => profile.OpenMission(profile.UserProfile.missions.missions[0].id, assassinId, null, _cb));
             Assert.True(profile.MissionTicket.Valid);
             int softCurrency = profile.UserProfile.softCurrency;
 
             // the mission loads, its primary objectives are fulfilled: it ends once its outro has run
             MissionManager manager = MissionManager.Instance;
             SantaCroce.PlayThrough(SantaCroce.Load(SantaCroce.Xml()));
-            FramesUntil(() => null != manager.Debriefing);
+            MissionScreensTests.FramesUntil(() => null != manager.Debriefing);
 
             Assert.Equal(softCurrency + 50, profile.UserProfile.softCurrency);
             Assert.Equal(100, profile.UserProfile.assassins.assassins[0].xp);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using Acier.Tests.Ui;
 using AssetBundleData;
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.Definitions;
@@ -17,16 +18,6 @@ namespace Acier.Tests.MissionLogic
     /// </summary>
     public sealed class MissionLoadTests : IDisposable
     {
-        static string ResourcesDir()
-        {
-            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "Acier.sln")))
-            {
-                dir = dir.Parent;
-            }
-            return Path.Combine(dir.FullName, "004_Assets", "src", "Resources");
-        }
-
         public MissionLoadTests()
         {
             PlayerLoop.Reset();
@@ -44,8 +35,8 @@ namespace Acier.Tests.MissionLogic
         /// </summary>
         static GameObject LoadSantaCroce()
         {
-            new GameDB(Path.Combine(ResourcesDir(), "Database") + Path.DirectorySeparatorChar, AssetBundleInfo.EQuality.High);
-            string xml = File.ReadAllText(Path.Combine(ResourcesDir(), "Missions", "santacroce_0001.xml"));
+            new GameDB(Path.Combine(UiHost.ResourcesPath, "Database") + Path.DirectorySeparatorChar, AssetBundleInfo.EQuality.High);
+            string xml = File.ReadAllText(Path.Combine(UiHost.ResourcesPath, "Missions", "santacroce_0001.xml"));
             MissionManager.Instance.PrepareMissionLoad(false);
             SceneLoader.Instance.PrepareScene(xml, false);
             for (int i = 0; i < 10; ++i)

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using Acier.Tests.Ui;
 using AssetBundleData;
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.Logic.Combat;
@@ -18,19 +19,9 @@ namespace Acier.Tests.MissionLogic
     /// </summary>
     static class SantaCroce
     {
-        public static string ResourcesDir()
-        {
-            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "Acier.sln")))
-            {
-                dir = dir.Parent;
-            }
-            return Path.Combine(dir.FullName, "004_Assets", "src", "Resources");
-        }
-
         public static string Xml()
         {
-            return File.ReadAllText(Path.Combine(ResourcesDir(), "Missions", "santacroce_0001.xml"));
+            return File.ReadAllText(Path.Combine(UiHost.ResourcesPath, "Missions", "santacroce_0001.xml"));
         }
 
         /// <summary>
@@ -38,8 +29,8 @@ namespace Acier.Tests.MissionLogic
         /// </summary>
         public static void CreateGameDB()
         {
-            Resources.RootPath = ResourcesDir();
-            new GameDB(Path.Combine(ResourcesDir(), "Database") + Path.DirectorySeparatorChar, AssetBundleInfo.EQuality.High);
+            Resources.RootPath = UiHost.ResourcesPath;
+            new GameDB(Path.Combine(UiHost.ResourcesPath, "Database") + Path.DirectorySeparatorChar, AssetBundleInfo.EQuality.High);
         }
 
         /// <summary>

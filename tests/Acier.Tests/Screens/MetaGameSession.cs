@@ -98,13 +98,7 @@ namespace Acier.Tests.Screens
         /// <summary>Runs frames until the condition holds (fails after 20 s).</summary>
         public static void Until(Func<bool> _condition)
         {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!_condition() && watch.ElapsedMilliseconds < 20000)
-            {
-                PlayerLoop.RunFrame();
-                Thread.Sleep(2);
-            }
-            Assert.True(_condition());
+            MissionScreensTests.FramesUntil(_condition);
         }
 
         /// <summary>Runs a few frames, in which an answer could come.</summary>
