@@ -165,7 +165,11 @@ namespace Assets.Scripts.UI.Ingame.MiniMap
                 Vector3 world = entity.Transform.position;
                 Vector3 position = rotation * new Vector3((world.x - _playerPosition.x) / _mapSize.x * _bgSize.x, (world.z - _playerPosition.y) / _mapSize.y * _bgSize.y, 0.0f);
                 bool clipped = position.magnitude > _bgRadius;
-                entity.Go.transform.SetParent(clipped ? m_goClippedRoot.transform : m_goRoot.transform, false);
+                Transform parent = clipped ? m_goClippedRoot.transform : m_goRoot.transform;
+                if (entity.Go.transform.parent != parent)
+                {
+                    entity.Go.transform.SetParent(parent, false);
+                }
                 entity.Go.transform.localPosition = clipped ? position.normalized * _bgRadius : position;
                 if (entity.UpdateRotation)
                 {
