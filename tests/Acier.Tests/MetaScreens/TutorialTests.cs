@@ -20,7 +20,9 @@ namespace Acier.Tests.MetaScreens
             System.IAsyncResult given = null;
             game.Profile.UserProfileCheat(CheatRequest.CheatType.ADD_RESOURCES, "",
                 new CheatParameters { Param1 = 1, Param2 = (int)EResourceType.EncryptedItem }, _ar => given = _ar);
-            game.Until(() => given != null && Step(game) == (long)ETutorialFirstContactStep.TutFcGuideDecrypt);
+            System.IAsyncResult created = null;
+            game.Profile.CreateAssassin(Assassin.EClassTypeId.Berserker, "head_01", "Ezio", "Auditore", _ar => created = _ar);
+            game.Until(() => given != null && created != null && Step(game) == (long)ETutorialFirstContactStep.TutFcGuideDecrypt);
             game.Restart();
 
             // the globe's step shows its tip; going to the decryption screen is what it asks, and the next step shows there
@@ -45,9 +47,13 @@ namespace Acier.Tests.MetaScreens
             game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "DecryptButton");
             game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideClaimDecryptedItem);
 
-            // the claim step shows its tip; no built code completes it, so the flow ends there
+            // the claim step shows its tip; the item's claim button completes it, and the next step asks to go back
             game.Until(() => GameObject.Find("ClaimTip") != null);
             Assert.Null(GameObject.Find("PressDecryptTip"));
+            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "DecryptedEquipButton");
+            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideDecryptBackToAssassinTab && GameObject.Find("GoBackTip") != null);
+            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "BackButton");
+            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideInventory);
             TutorialHandler.Manager = null;
         }
 

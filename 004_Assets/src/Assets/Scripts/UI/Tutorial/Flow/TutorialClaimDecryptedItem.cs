@@ -53,6 +53,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
             m_panelBlocker.IncrementDepth();
             board.Instance.Dispatch(new UIPopup.PopupEvent(m_popup, UIPopup.EEvent.AddDepthIncrement));
             board.Instance.Dispatch(new Event(UIPopup.EEvent.Push, m_popup));
+            EventDelegate.Add(m_decryptionDetails.ClaimButton.GetComponent<UIButton>().onClick, OnButtonClaimedClicked);
             base.Activate();
         }
 
@@ -64,10 +65,12 @@ namespace Assets.Scripts.UI.Tutorial.Flow
                 UIUtils.SetWidgetPosition(m_claimButton.GetComponent<UIWidget>(), m_decryptionDetails.ClaimButton);
                 if (board.Instance != null) board.Instance.Dispatch(new Event(UIScreenController.EScreenManagerEvent.Remove, m_popup));
             }
+            CompleteFlow();
         }
 
         public override void Deactivate()
         {
+            EventDelegate.Remove(m_decryptionDetails.ClaimButton.GetComponent<UIButton>().onClick, OnButtonClaimedClicked);
             DestroyObject(m_panelBlocker.gameObject);
             DestroyObject(m_blocker.gameObject);
             DestroyObject(m_popup.gameObject);

@@ -35,6 +35,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 
         protected override void Awake()
         {
+            base.Awake();
         }
 
         public override void Activate()
@@ -53,6 +54,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 
         public override void Deactivate()
         {
+            ScreenController.screens.ScreenChanged -= OnScreenChanged;
             DestroyObject(m_blocker.gameObject);
             DestroyObject(m_popup.gameObject);
             base.Deactivate();
@@ -62,7 +64,10 @@ namespace Assets.Scripts.UI.Tutorial.Flow
         {
 
             if (ScreenController.screens.CurrentScreen != UIScreen.EUIScreenId.DecryptionScreen)
+            {
                 Deactivate();
+                CompleteFlow();
+            }
         }
     }
 }
