@@ -37,6 +37,7 @@ namespace Acier.Tests.Screens
 
                 Tap("InventoryButton");
                 Assert.Equal(EScreenID.AssassinInventory, UIScreenManager.Instance.CurrentScreen.ID);
+                Assert.Empty(UnityEngine.PlayerLoop.Exceptions);
                 Assert.Equal("2/20", Text("InventorySpace"));
 
                 Tap("InventoryItem0");

@@ -77,7 +77,7 @@ namespace Assets.Scripts.UI.Behaviours {
 
 		public void UpdateAssassin(bool _transition)
 		{
-			if (AssassinSelected != null)
+			if (_transition && AssassinSelected != null)
 				AssassinSelected();
 		}
 
@@ -144,7 +144,7 @@ namespace Assets.Scripts.UI.Behaviours {
 				handles.Add(new AssassinHandle { PlaceHolder = true });
 			m_assassinContainer.Init(handles, index);
 			m_assassinContainer.NavigationButtonsEnabled = true;
-			OnSelectionChange();
+			OnSelectionChange(_transition);
 		}
 
 		void SetupScreen()
@@ -192,13 +192,19 @@ namespace Assets.Scripts.UI.Behaviours {
 		/// <summary>The assassin shown is the one selected (and the current one); the free slot selects none.</summary>
 		void OnSelectionChange()
 		{
+			OnSelectionChange(true);
+		}
+
+		// note: a selection made on the screen is a transition, which AssassinSelected announces; the setup shows the current one without it
+		void OnSelectionChange(bool _transition)
+		{
 			List<AssassinHandle> handles = m_assassinContainer.List;
 			AssassinHandle handle = handles != null && m_assassinContainer.Index < handles.Count ? handles[m_assassinContainer.Index] : null;
 			Assassin assassin = handle != null && !handle.PlaceHolder ? handle.RawAssassin : null;
 			if (assassin != null)
 				State.ProfileManager.ProfileManager.Instance.CurrentAssassinId = new Types.UIAssasinId(assassin.id);
 			State.StateManager.Instance.AssassinSelection.AssassinId = assassin != null ? assassin.id : string.Empty;
-			UpdateAssassin(true);
+			UpdateAssassin(_transition);
 			EventDelegate.Execute(onSelectionChange);
 		}
 
