@@ -36,7 +36,7 @@ namespace Acier.Tests.MetaScreens
             Boot();
             Until(() => ProfileManager.Instance != null && ProfileManager.Instance.Valid);
             IAsyncResult done = null;
-            ProfileManager.Instance.IncCounter(AcierProtocol.ECounterType.TutorialFirstContactStep, (ulong)AcierProtocol.ETutorialFirstContactStep.TutFcWelcomeScreen, _ar => done = _ar);
+            ProfileManager.Instance.IncCounter(AcierProtocol.ECounterType.TutorialFirstContactStep, (ulong)AcierProtocol.ETutorialFirstContactStep.TutFcAssassinCreation, _ar => done = _ar);
             Until(() => done != null);
             Restart();
         }

@@ -16,7 +16,7 @@ namespace Acier.Tests.MetaScreens
         {
             using MetaScreenHarness game = new MetaScreenHarness();
             TutorialHandler.Manager = null;
-            game.Profile.IncCounter(ECounterType.TutorialFirstContactStep, 8, null);
+            game.Profile.IncCounter(ECounterType.TutorialFirstContactStep, 7, null);
             System.IAsyncResult given = null;
             game.Profile.UserProfileCheat(CheatRequest.CheatType.ADD_RESOURCES, "",
                 new CheatParameters { Param1 = 1, Param2 = (int)EResourceType.EncryptedItem }, _ar => given = _ar);
@@ -56,7 +56,7 @@ namespace Acier.Tests.MetaScreens
         {
             using MetaScreenHarness game = new MetaScreenHarness();
             TutorialHandler.Manager = null;
-            game.Profile.IncCounter(ECounterType.TutorialFirstContactStep, 3, null);
+            game.Profile.IncCounter(ECounterType.TutorialFirstContactStep, 2, null);
             game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideLocationSelect);
             game.Restart();
 

@@ -37,7 +37,7 @@ namespace Acier.Tests.Screens
             Boot();
             Until(() => s_startup != null && s_startup.ProfileManager != null && s_startup.ProfileManager.Valid);
             IAsyncResult done = null;
-            Profiles.IncCounter(ECounterType.TutorialFirstContactStep, (ulong)ETutorialFirstContactStep.TutFcWelcomeScreen, _ar => done = _ar);
+            Profiles.IncCounter(ECounterType.TutorialFirstContactStep, (ulong)ETutorialFirstContactStep.TutFcAssassinCreation, _ar => done = _ar);
             Until(() => done != null);
             done = null;
             Profiles.CreateAssassin(Assassin.EClassTypeId.Berserker, "head_01", "Ezio", "Auditore", _ar => done = _ar);

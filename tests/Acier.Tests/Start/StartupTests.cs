@@ -66,7 +66,7 @@ namespace Acier.Tests.Start
         }
 
         [Fact]
-        public void FirstStartGoesFromTheEulaToAccountCreationAndWelcomeALaterStartToTheHub()
+        public void FirstStartGoesFromTheEulaToAccountCreationWelcomeAndOnToTheHubALaterStartToTheHub()
         {
             using GameServer.GameServer server = new GameServer.GameServer(LoopbackHttpServer.FreePort());
             Environment.SetEnvironmentVariable("ACIER_SERVER_URL", server.ApiUrl);
@@ -85,6 +85,12 @@ namespace Acier.Tests.Start
             UiHost.RunUntilScreen(EScreenID.WelcomeScreen);
             Assert.Equal("Altair", UserProxy.GetPlayerName());
 
+            // the welcome's Continue goes on to the hub in the same run, the first contact's step past the welcome on the server
+            UICamera.Click(GameObject.Find("BtnContinue"));
+            UiHost.RunUntilScreen(EScreenID.MissionEra);
+            UiHost.RunUntil(() => AcierClientLogic.FirstContact.Step(Assets.Scripts.UI.State.ProfileManager.ProfileManager.Instance.UserProfile) == (long)AcierProtocol.ETutorialFirstContactStep.TutFcAssassinCreation);
+
+            // (a later start at the welcome's step would show the welcome again)
             UiHost.Boot();
             UiHost.RunUntilScreen(EScreenID.MissionEra);
         }

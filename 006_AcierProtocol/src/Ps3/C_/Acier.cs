@@ -253,6 +253,12 @@ namespace AcierProtocol
       get { return new ProfileBackground(new global::UnityEngine.Vector2(global::UnityEngine.Screen.width, global::UnityEngine.Screen.height)); }
     }
 
+    /// <summary>The player's user id hash, by which the server knows them.</summary>
+    public string ID
+    {
+      get { return userIdHash; }
+    }
+
     /// <summary>The items of the player's inventory.</summary>
     public System.Collections.Generic.IEnumerable<Item> ItemList
     {

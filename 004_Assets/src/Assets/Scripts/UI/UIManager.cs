@@ -1,4 +1,8 @@
+using System.Collections.Generic;
+using AcierClientLogic;
 using Assets.Scripts.UI.Ingame.Behaviours;
+using Assets.Scripts.UI.ScreenManager;
+using Assets.Scripts.UI.State.ProfileManager;
 
 namespace Assets.Scripts.UI
 {
@@ -55,6 +59,78 @@ namespace Assets.Scripts.UI
                     return new InputPosition { Location = location };
                 }
             }
+        }
+
+        /// <summary>
+        /// A screen queue that runs: its entries in order, each screen's name shown as this game's screen.
+        /// </summary>
+        public class ScreenQueue
+        {
+            /// <summary>The stages of a queue at which a screen of it finishes.</summary>
+            public enum ETriggerStage
+            {
+                OnPreInit,
+            }
+
+            /// <summary>The stage the queue is at as its current screen finishes (before the next one's init).</summary>
+            public ETriggerStage onFinishing = ETriggerStage.OnPreInit;
+        }
+
+        // note: the screens a queue names, as this game's screens (the lobby is the globe hub)
+        private static readonly Dictionary<string, EScreenID> c_queueScreens = new Dictionary<string, EScreenID>
+        {
+            { "Screen.Lobby", EScreenID.MissionEra },
+        };
+
+        private long m_lastStep;
+
+        /// <summary>
+        /// Runs the queue's entries in order: an action is run, a screen is shown when its stage and condition hold (a name
+        /// this game has no screen for is passed over), and what follows it is done.
+        /// </summary>
+        public void UpdateScreenQueue(ScreenCollection _screens)
+        {
+            ScreenQueue queue = new ScreenQueue();
+            foreach (ScreenCollection.Entry entry in _screens.Entries)
+            {
+                if (entry.Action != null)
+                {
+                    entry.Action();
+                    continue;
+                }
+                if ((entry.Trigger != null && !entry.Trigger(queue)) || (entry.Condition != null && !entry.Condition()))
+                {
+                    continue;
+                }
+                EScreenID screen;
+                if (!c_queueScreens.TryGetValue(entry.Screen, out screen))
+                {
+                    UnityEngine.Debug.LogWarning("UIManager.UpdateScreenQueue: no screen " + entry.Screen);
+                    continue;
+                }
+                UIScreenManager.Instance.LoadScreen(screen);
+                if (entry.OnFinished != null)
+                {
+                    entry.OnFinished(queue);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Stores the player's place past the screen shown: the first contact's next step, raised on the server (a later start
+        /// shows its screen), and clears the screens' stack.
+        /// </summary>
+        public void StoreLastScreenAndClear()
+        {
+            m_lastStep = FirstContact.Step(ProfileManager.Instance.UserProfile) + 1;
+            FirstContact.MoveTo((AcierProtocol.ETutorialFirstContactStep)m_lastStep);
+            UIScreenManager.Instance.ClearStack();
+        }
+
+        /// <summary>Shows the screen of the place stored last.</summary>
+        public void RevertToLastScreen()
+        {
+            UIScreenManager.Instance.LoadScreen(FirstContact.ScreenOf(m_lastStep));
         }
 
         private readonly UIInGameScreen m_inGameScreen = new UIInGameScreen();

@@ -190,25 +190,11 @@ public class Startup : MonoBehaviour
     }
 
     /// <summary>
-    /// Loads the UI scene at the screen the player's first contact has reached: the EULA, then the profile creation, then the globe.
+    /// Loads the UI scene at the screen the player's first contact has reached: the EULA, the profile creation, the welcome, then the globe.
     /// </summary>
     private void LoadUIScene()
     {
-        AcierProtocol.UserProfile profile = m_profileManager.UserProfile;
-        AcierProtocol.Counter counter = profile != null && profile.counters != null
-            ? profile.counters.counters.Find(_c => _c.type == AcierProtocol.ECounterType.TutorialFirstContactStep)
-            : null;
-        long step = counter == null ? 0L : counter.num;
-        EScreenID first = EScreenID.MissionEra;
-        if (step <= (long)AcierProtocol.ETutorialFirstContactStep.TutFcEula)
-        {
-            first = EScreenID.Eula;
-        }
-        else if (step == (long)AcierProtocol.ETutorialFirstContactStep.TutFcProfileCreation)
-        {
-            first = EScreenID.AccountCreation;
-        }
-        UIScreenManager.Instance.StartUpScreen = first;
+        UIScreenManager.Instance.StartUpScreen = FirstContact.ScreenOf(FirstContact.Step(m_profileManager.UserProfile));
         Application.LoadLevel(Scenes.UIAnimusSceneName);
     }
 
