@@ -54,6 +54,16 @@ namespace Acier.Tests.MetaScreens
             game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideDecryptBackToAssassinTab && GameObject.Find("GoBackTip") != null);
             game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "BackButton");
             game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideInventory);
+
+            // the inventory guide: the hub's step ends on the inventory screen, whose steps end on an item tapped and equipped
+            game.Until(() => GameObject.Find("InventoryTip") != null);
+            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "InventoryButton");
+            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideItemSelect && GameObject.Find("ItemSelectTip") != null);
+            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "InventoryItem0");
+            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideItemEquip && GameObject.Find("ItemEquipTip") != null);
+            // (the claim equipped the decrypted item, so the panel offers to take it off: a change of equipment all the same)
+            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "ItemPanel/UnequipWidget/UnequipButton");
+            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideFinished);
             TutorialHandler.Manager = null;
         }
 

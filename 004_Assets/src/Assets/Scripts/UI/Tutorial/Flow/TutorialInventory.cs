@@ -33,6 +33,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 
         protected override void Awake()
         {
+            base.Awake();
         }
 
         public override void Activate()

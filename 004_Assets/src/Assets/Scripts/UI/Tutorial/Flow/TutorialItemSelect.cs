@@ -35,6 +35,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 
         protected override void Awake()
         {
+            base.Awake();
         }
 
         public override void Activate()
@@ -43,6 +44,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
             m_blocker.SetNonBlocked(new System.Collections.Generic.List<UIWidget>(m_customs) { m_itemContainer.GetComponent<UIWidget>() });
             board.Instance.Dispatch(new UIPopup.PopupEvent(m_popup, UIPopup.EEvent.AddDepthIncrement));
             board.Instance.Dispatch(new Event(UIPopup.EEvent.Push, m_popup));
+            EventDelegate.Add(m_itemContainer.GetComponentsInParent<InventoryListHandler>(true)[0].onSelectionChange, OnItemClicked);
 
             base.Activate();
         }
@@ -57,6 +59,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 
         private void OnItemClicked()
         {
+            CancelTutorial();
         }
 
     }

@@ -208,6 +208,11 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
             m_inventoryListHandler.CompareItems = null;
 
             UserProxy.UpdateUserInfo(null);
+
+            // note: the tutorial's handlers (registered with the event provider) hear of the item equipped or unequipped
+            UIInventoryManagerScreen.ItemEquippedStateChangedHandler changed = Tutorial.eventProvider.Instance.Get<UIInventoryManagerScreen, UIInventoryManagerScreen.ItemEquippedStateChangedHandler>();
+            if (changed != null)
+                changed(_item, _equipped);
         }
 
         #region Unity Callbacks
