@@ -68,20 +68,32 @@ namespace Acier.Tests.MetaScreens
         }
 
         [Fact]
-        public void TheMissionSelectionGuideShowsItsLocationStepWhoseTipFadesOut()
+        public void TheMissionSelectionGuideStepsFromTheLocationToTheHireling()
         {
             using MetaScreenHarness game = new MetaScreenHarness();
             TutorialHandler.Manager = null;
             game.Profile.IncCounter(ECounterType.TutorialFirstContactStep, 2, null);
-            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideLocationSelect);
+            System.IAsyncResult created = null;
+            game.Profile.CreateAssassin(Assassin.EClassTypeId.Berserker, "head_01", "Ezio", "Auditore", _ar => created = _ar);
+            game.Until(() => created != null && Step(game) == (long)ETutorialFirstContactStep.TutFcGuideLocationSelect);
             game.Restart();
 
-            // the location screen's step shows its tip; the tip's button fades it out
+            // the location screen's step shows its tip, whose button ends it; each next screen's step shows there and ends
+            // on the screen's way on (the mission tapped, the hirelings), the hireling step on the mission's start
             game.Until(() => GameObject.Find("Era_Italy") != null);
             game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "Era_Italy");
             game.Until(() => GameObject.Find("LocationTip") != null);
             game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "LocationTip/NextButton");
-            game.Until(() => GameObject.Find("LocationTip").GetComponent<UIWidget>().alpha == 0f);
+            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideMissionSelect);
+            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "Location_Firenze_SantaCroce");
+            game.Until(() => GameObject.Find("MissionSelectTip") != null);
+            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "Mission_santacroce_0001");
+            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideLoadout && GameObject.Find("LoadoutTip") != null);
+            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "Hirelings");
+            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideHirelingSelect && GameObject.Find("HirelingTip") != null);
+            Assert.Null(GameObject.Find("LoadoutTip"));
+            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "StartMission");
+            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideAssassinsTab);
             TutorialHandler.Manager = null;
         }
 

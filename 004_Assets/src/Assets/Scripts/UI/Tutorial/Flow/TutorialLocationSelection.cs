@@ -61,6 +61,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
         private void OnButtonClicked()
         {
              board.Instance.Dispatch(new Event(UIPopup.EEvent.Next, m_popup));
+             CompleteFlow();
         }
 
         public override void Activate()

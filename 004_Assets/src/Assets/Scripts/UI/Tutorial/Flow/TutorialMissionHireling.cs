@@ -33,12 +33,14 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 
         protected override void Awake()
         {
+            base.Awake();
         }
 
         public override void Activate()
         {        
             board.Instance.Dispatch(new UIPopup.PopupEvent(m_popup, UIPopup.EEvent.AddDepthIncrement));
             board.Instance.Dispatch(new Event(UIPopup.EEvent.Push, m_popup));
+            EventDelegate.Add(m_startButton.GetComponent<UIButton>().onClick, CompleteFlow);
             base.Activate();
         }
 

@@ -37,6 +37,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 
         protected override void Awake()
         {
+            base.Awake();
         }
 
         protected override void OnDestroy()
@@ -60,6 +61,10 @@ namespace Assets.Scripts.UI.Tutorial.Flow
        
         public override void Deactivate()
         {
+            ScreenController.screens.ScreenChanged -= OnScreenChanged;
+            DestroyObject(m_blocker.gameObject);
+            DestroyObject(m_popup.gameObject);
+            base.Deactivate();
         }
 
         private void OnScreenChanged()

@@ -37,6 +37,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 
         protected override void Awake()
         {
+            base.Awake();
         }
 
         protected override void OnDestroy()
@@ -89,7 +90,9 @@ namespace Assets.Scripts.UI.Tutorial.Flow
         }
 
         private void OnScreenChanged()
-        {              
+        {
+            m_screenChanged = true;
+            CancelTutorial();
         }
 
         private void Update()
