@@ -94,6 +94,8 @@ namespace Acier.Tests.MetaScreens
             Assert.Null(GameObject.Find("LoadoutTip"));
             game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "StartMission");
             game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideAssassinsTab);
+            Assets.Scripts.Mission.MissionManager.Shutdown();
+            game.Restart();
             TutorialHandler.Manager = null;
         }
 
