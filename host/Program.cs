@@ -55,10 +55,11 @@ internal static class Program
                 // The UI scene's root: its data, then its startup, which makes the screen manager show the first screen.
                 root.AddComponent(game.GetType("Assets.Scripts.UI.ScreenManager.UISceneData"));
                 root.AddComponent(game.GetType("Assets.Scripts.UI.ScreenManager.UISceneStartup"));
-                // and the hub camera (the scene's main camera) with its controller, the globe's spin manager and the hub's
-                // environment, which go with the scene
+                // and the hub camera (the scene's main camera) with its controller and NGUI's event camera, the globe's spin
+                // manager and the hub's environment, which go with the scene
                 var hubCamera = new GameObject("HubCamera") { tag = "MainCamera" };
                 hubCamera.AddComponent<Camera>();
+                hubCamera.AddComponent(game.GetType("UICamera"));
                 hubCamera.AddComponent(game.GetType("Assets.Scripts.Mission.Camera.CameraController"));
                 new GameObject("Globe").AddComponent(game.GetType("Assets.Scripts.UI.EnvironmentBridge.EarthSpinManager"));
                 new GameObject("EnvironmentBridgeMain").AddComponent(game.GetType("Assets.Scripts.UI.EnvironmentBridge.EnvironmentBridgeMain"));

@@ -1,8 +1,10 @@
 using System;
 using AcierProtocol;
+using Assets.Scripts.UI.Ingame;
 using Assets.Scripts.UI.Network;
 using Assets.Scripts.UI.ScreenManager;
 using Assets.Scripts.UI.State.ProfileManager;
+using Assets.Scripts.UI.Tutorial;
 
 namespace AcierClientLogic
 {
@@ -36,7 +38,8 @@ namespace AcierClientLogic
 
         /// <summary>
         /// Moves the player's first contact on to the step: the server's counter is raised to it (a failure shows the
-        /// error popup, whose retry sends it again), then the screen of the step is shown.
+        /// error popup, whose retry sends it again), then the screen of the step is shown and the tutorial's flow steps
+        /// on to the step's guide.
         /// </summary>
         public static void MoveTo(ETutorialFirstContactStep _step)
         {
@@ -50,7 +53,11 @@ namespace AcierClientLogic
             UINetworkAdaptor.NetworkRequest(
                 _callback => profileManager.IncCounter(ECounterType.TutorialFirstContactStep, (ulong)missing, _callback),
                 new RetryHandler(),
-                _result => UIScreenManager.Instance.LoadScreen(ScreenOf(Step(profileManager.UserProfile))));
+                _result =>
+                {
+                    UIScreenManager.Instance.LoadScreen(ScreenOf(Step(profileManager.UserProfile)));
+                    TutorialHandler.Manager.StepNextInFlow(TutorialFlowManager.EFlowId.AnimusFirstContact);
+                });
         }
     }
 }

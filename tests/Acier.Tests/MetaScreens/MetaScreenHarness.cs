@@ -21,7 +21,7 @@ namespace Acier.Tests.MetaScreens
         public readonly GameServer.GameServer Server = new GameServer.GameServer(LoopbackHttpServer.FreePort());
         private readonly string m_prefs = Path.Combine(Path.GetTempPath(), "acier-meta-" + Guid.NewGuid() + ".json");
 
-        public MetaScreenHarness()
+        public MetaScreenHarness(AcierProtocol.ETutorialFirstContactStep _step = AcierProtocol.ETutorialFirstContactStep.TutFcAssassinCreation)
         {
             PlayerLoop.Reset();
             PlayerPrefs.FilePath = m_prefs;
@@ -32,11 +32,12 @@ namespace Acier.Tests.MetaScreens
             }
             Resources.RootPath = Path.Combine(dir.FullName, "004_Assets", "src", "Resources");
             Environment.SetEnvironmentVariable("ACIER_SERVER_URL", Server.ApiUrl);
-            // The first run registers and stops at the first contact; the player passes it, and a later start shows the hub.
+            // The first run registers and stops at the first contact; the player passes it (to the step given: past the welcome
+            // by default), and a later start shows that step's screen.
             Boot();
             Until(() => ProfileManager.Instance != null && ProfileManager.Instance.Valid);
             IAsyncResult done = null;
-            ProfileManager.Instance.IncCounter(AcierProtocol.ECounterType.TutorialFirstContactStep, (ulong)AcierProtocol.ETutorialFirstContactStep.TutFcAssassinCreation, _ar => done = _ar);
+            ProfileManager.Instance.IncCounter(AcierProtocol.ECounterType.TutorialFirstContactStep, (ulong)_step, _ar => done = _ar);
             Until(() => done != null);
             Restart();
         }
@@ -64,7 +65,7 @@ namespace Acier.Tests.MetaScreens
                 {
                     root.AddComponent<UISceneData>();
                     root.AddComponent<UISceneStartup>();
-                    new GameObject("HubCamera") { tag = "MainCamera" }.AddComponent<Camera>();
+                    new GameObject("HubCamera") { tag = "MainCamera" }.AddComponent<Camera>().gameObject.AddComponent<UICamera>();
                     new GameObject("Globe").AddComponent<Assets.Scripts.UI.EnvironmentBridge.EarthSpinManager>();
                 }
             };

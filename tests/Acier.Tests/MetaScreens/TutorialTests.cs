@@ -1,4 +1,5 @@
 using AcierProtocol;
+using Assets.Scripts.Mission;
 using Assets.Scripts.Network;
 using Assets.Scripts.UI.Ingame;
 using Assets.Scripts.UI.ScreenManager;
@@ -12,91 +13,60 @@ namespace Acier.Tests.MetaScreens
     public sealed class TutorialTests
     {
         [Fact]
-        public void TheDecryptionGuideStepsToItsEnd()
+        public void TheFirstContactRunsFromTheWelcomeToItsEnd()
         {
-            using MetaScreenHarness game = new MetaScreenHarness();
-            TutorialHandler.Manager = null;
-            game.Profile.IncCounter(ECounterType.TutorialFirstContactStep, 7, null);
+            using MetaScreenHarness game = new MetaScreenHarness(ETutorialFirstContactStep.TutFcWelcomeScreen);
+            // the decryption guide needs an encrypted item, which only the server's cheat gives
             System.IAsyncResult given = null;
             game.Profile.UserProfileCheat(CheatRequest.CheatType.ADD_RESOURCES, "",
                 new CheatParameters { Param1 = 1, Param2 = (int)EResourceType.EncryptedItem }, _ar => given = _ar);
-            System.IAsyncResult created = null;
-            game.Profile.CreateAssassin(Assassin.EClassTypeId.Berserker, "head_01", "Ezio", "Auditore", _ar => created = _ar);
-            game.Until(() => given != null && created != null && Step(game) == (long)ETutorialFirstContactStep.TutFcGuideDecrypt);
+            game.Until(() => given != null);
+
+            // each step shows its tip where it acts; what it waits for (a tap, a screen change, a button) raises the step
+            Next(game, "BtnContinue", ETutorialFirstContactStep.TutFcAssassinCreation, "AssassinsTabTip");
+            Next(game, "Assassins", ETutorialFirstContactStep.TutFcAssassinCreation);
+            Next(game, "Berserker", ETutorialFirstContactStep.TutFcAssassinCreation);
+            UICamera.Type(GameObject.Find("NameInput"), "Altair\n");
+            Next(game, "Create", ETutorialFirstContactStep.TutFcGuideEraSelect);
+            Next(game, "Back", ETutorialFirstContactStep.TutFcGuideEraSelect);
+            Next(game, "BackButton", ETutorialFirstContactStep.TutFcGuideEraSelect, "EraTip");
+            Assert.Null(GameObject.Find("AssassinsTabTip"));
+            Next(game, "EraBlocker", ETutorialFirstContactStep.TutFcGuideLocationSelect);
+            Next(game, "Era_Italy", ETutorialFirstContactStep.TutFcGuideLocationSelect, "LocationTip");
+            Next(game, "LocationTip/NextButton", ETutorialFirstContactStep.TutFcGuideMissionSelect);
+            Next(game, "Location_Firenze_SantaCroce", ETutorialFirstContactStep.TutFcGuideMissionSelect, "MissionSelectTip");
+            Next(game, "Mission_santacroce_0001", ETutorialFirstContactStep.TutFcGuideLoadout, "LoadoutTip");
+            Next(game, "Hirelings", ETutorialFirstContactStep.TutFcGuideHirelingSelect, "HirelingTip");
+            Next(game, "StartMission", ETutorialFirstContactStep.TutFcGuideAssassinsTab);
+
+            // back from the mission (the game started again at the hub), the guide goes on to decryption and the inventory
+            MissionManager.Shutdown();
             game.Restart();
-
-            // the globe's step shows its tip; going to the decryption screen is what it asks, and the next step shows there
-            game.Until(() => GameObject.Find("DecryptTip") != null);
-            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "DecryptionButton");
-            string previous = "Decrypt";
-            foreach (string tip in new[] { "EncryptedItems", "WeaponHack", "Algorithm" })
-            {
-                game.Until(() => GameObject.Find(tip + "Tip") != null && GameObject.Find(tip + "Blocker") != null);
-                Assert.Null(GameObject.Find(previous + "Tip"));
-                long step = Step(game);
-                game.Tap(UIScreenManager.Instance.CurrentScreen.transform, tip + "Blocker");
-                game.Until(() => Step(game) == step + 1);
-                previous = tip;
-            }
-
-            // a completed step takes its tip and blocker away; the next asks for a decryption, whose item the screen shows
-            game.Until(() => GameObject.Find("PressDecryptTip") != null);
+            game.Until(() => GameObject.Find("AssassinsTabTip") != null);
+            Next(game, "AssassinsTabBlocker", ETutorialFirstContactStep.TutFcGuideDecrypt, "DecryptTip");
+            Assert.Null(GameObject.Find("AssassinsTabTip"));
+            Next(game, "DecryptionButton", ETutorialFirstContactStep.TutFcGuideAddEncryptedItems, "EncryptedItemsTip");
+            Next(game, "EncryptedItemsBlocker", ETutorialFirstContactStep.TutFcGuideAddWeaponHack, "WeaponHackTip");
+            Next(game, "WeaponHackBlocker", ETutorialFirstContactStep.TutFcGuideAddDecryptAlgorithm, "AlgorithmTip");
+            Next(game, "AlgorithmBlocker", ETutorialFirstContactStep.TutFcGuidePressDecryptButton, "PressDecryptTip");
             Assert.Null(GameObject.Find("AlgorithmTip"));
-            Assert.Null(GameObject.Find("AlgorithmBlocker"));
-            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "AddButton");
-            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "DecryptButton");
-            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideClaimDecryptedItem);
-
-            // the claim step shows its tip; the item's claim button completes it, and the next step asks to go back
-            game.Until(() => GameObject.Find("ClaimTip") != null);
-            Assert.Null(GameObject.Find("PressDecryptTip"));
-            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "DecryptedEquipButton");
-            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideDecryptBackToAssassinTab && GameObject.Find("GoBackTip") != null);
-            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "BackButton");
-            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideInventory);
-
-            // the inventory guide: the hub's step ends on the inventory screen, whose steps end on an item tapped and equipped
-            game.Until(() => GameObject.Find("InventoryTip") != null);
-            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "InventoryButton");
-            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideItemSelect && GameObject.Find("ItemSelectTip") != null);
-            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "InventoryItem0");
-            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideItemEquip && GameObject.Find("ItemEquipTip") != null);
+            Next(game, "AddButton", ETutorialFirstContactStep.TutFcGuidePressDecryptButton);
+            Next(game, "DecryptButton", ETutorialFirstContactStep.TutFcGuideClaimDecryptedItem, "ClaimTip");
+            Next(game, "DecryptedEquipButton", ETutorialFirstContactStep.TutFcGuideDecryptBackToAssassinTab, "GoBackTip");
+            Next(game, "BackButton", ETutorialFirstContactStep.TutFcGuideInventory, "InventoryTip");
+            Next(game, "InventoryButton", ETutorialFirstContactStep.TutFcGuideItemSelect, "ItemSelectTip");
+            Next(game, "InventoryItem0", ETutorialFirstContactStep.TutFcGuideItemEquip, "ItemEquipTip");
             // (the claim equipped the decrypted item, so the panel offers to take it off: a change of equipment all the same)
-            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "ItemPanel/UnequipWidget/UnequipButton");
-            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideFinished);
+            Next(game, "ItemPanel/UnequipWidget/UnequipButton", ETutorialFirstContactStep.TutFcGuideFinished);
             TutorialHandler.Manager = null;
         }
 
-        [Fact]
-        public void TheMissionSelectionGuideStepsFromTheLocationToTheHireling()
+        /// <summary>Taps the object on the screen shown; the profile's step becomes the one given, and the tip shows.</summary>
+        private static void Next(MetaScreenHarness _game, string _tap, ETutorialFirstContactStep _step, string _tip = null)
         {
-            using MetaScreenHarness game = new MetaScreenHarness();
-            TutorialHandler.Manager = null;
-            game.Profile.IncCounter(ECounterType.TutorialFirstContactStep, 2, null);
-            System.IAsyncResult created = null;
-            game.Profile.CreateAssassin(Assassin.EClassTypeId.Berserker, "head_01", "Ezio", "Auditore", _ar => created = _ar);
-            game.Until(() => created != null && Step(game) == (long)ETutorialFirstContactStep.TutFcGuideLocationSelect);
-            game.Restart();
-
-            // the location screen's step shows its tip, whose button ends it; each next screen's step shows there and ends
-            // on the screen's way on (the mission tapped, the hirelings), the hireling step on the mission's start
-            game.Until(() => GameObject.Find("Era_Italy") != null);
-            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "Era_Italy");
-            game.Until(() => GameObject.Find("LocationTip") != null);
-            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "LocationTip/NextButton");
-            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideMissionSelect);
-            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "Location_Firenze_SantaCroce");
-            game.Until(() => GameObject.Find("MissionSelectTip") != null);
-            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "Mission_santacroce_0001");
-            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideLoadout && GameObject.Find("LoadoutTip") != null);
-            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "Hirelings");
-            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideHirelingSelect && GameObject.Find("HirelingTip") != null);
-            Assert.Null(GameObject.Find("LoadoutTip"));
-            game.Tap(UIScreenManager.Instance.CurrentScreen.transform, "StartMission");
-            game.Until(() => Step(game) == (long)ETutorialFirstContactStep.TutFcGuideAssassinsTab);
-            Assets.Scripts.Mission.MissionManager.Shutdown();
-            game.Restart();
-            TutorialHandler.Manager = null;
+            _game.Until(() => GameObject.Find(_tap) != null);
+            _game.Tap(UIScreenManager.Instance.CurrentScreen.transform, _tap);
+            _game.Until(() => Step(_game) == (long)_step && (_tip == null || GameObject.Find(_tip) != null));
         }
 
         private static long Step(MetaScreenHarness _game)

@@ -141,6 +141,12 @@ namespace AcierProtocol
 			set { _classTypeId = value;}
 		}
 		
+		/// <summary>The assassin's class (not serialized: classTypeId is).</summary>
+		public AcierProtocol.Assassin.EClassTypeId AvatarType
+		{
+			get { return classTypeId; }
+		}
+		
 		/// <summary>The class type id as a number (not serialized: classTypeId is).</summary>
 		public uint ClassTypeId
 		{

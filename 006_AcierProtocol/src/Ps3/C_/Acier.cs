@@ -259,6 +259,18 @@ namespace AcierProtocol
       get { return userIdHash; }
     }
 
+    /// <summary>The player's assassins by their id.</summary>
+    public System.Collections.Generic.Dictionary<string, Assassin> Assassins
+    {
+      get
+      {
+        System.Collections.Generic.Dictionary<string, Assassin> byId = new System.Collections.Generic.Dictionary<string, Assassin>();
+        if (assassins != null)
+          assassins.assassins.ForEach(_a => byId[_a.id] = _a);
+        return byId;
+      }
+    }
+
     /// <summary>The items of the player's inventory.</summary>
     public System.Collections.Generic.IEnumerable<Item> ItemList
     {

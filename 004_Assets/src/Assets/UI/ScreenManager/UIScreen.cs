@@ -60,6 +60,12 @@ namespace Assets.Scripts.UI.ScreenManager
             set { gameObject.SetActive(value); }
         }
 
+        /// <summary>The screen's audio component (its sounds), or null when it has none.</summary>
+        public MonoBehaviour AudioComponent
+        {
+            get { return GetComponent<Assets.Scripts.UI.NGUIExtentions.UIPlayAudio>(); }
+        }
+
         protected virtual void Awake()
         {
             Modal = m_modal;

@@ -105,6 +105,8 @@ public class EraSelectionData : MonoBehaviour {
             tab.selectedOnStartUp = package.selectedOnStartup;
             tab.MissionStartButtonParent.GetComponent<Assets.Scripts.UI.State.MissionSelection.UIEraSelector>().Era = package.era;
             tab.MissionStartButtonParent.name = "Era_" + package.era;
+            if (package.selectedOnStartup)
+                ActiveButton = tab.MissionStartButtonParent.GetComponent<UIButton>();
             if (tab.Header != null)
                 tab.Header.text = package.era.ToString();
             m_tabList.Add(tab);

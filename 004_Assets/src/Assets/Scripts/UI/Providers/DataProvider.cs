@@ -15,6 +15,12 @@ namespace Assets.Scripts.UI.Providers
         /// </summary>
         public RequestAcierService RequestAcierService { get; private set; }
 
+        /// <summary>The player's profile, as the profile manager holds it.</summary>
+        public AcierProtocol.UserProfile Profile
+        {
+            get { return State.ProfileManager.ProfileManager.Instance.UserProfile; }
+        }
+
         public void SetDataStore(NetworkDataStore _dataStore)
         {
             m_dataStore = _dataStore;

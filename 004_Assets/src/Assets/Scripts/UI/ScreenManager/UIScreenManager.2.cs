@@ -461,5 +461,17 @@ namespace Assets.Scripts.UI.ScreenManager
             m_popups.RemoveAll(_popup => _popup == null);
         }
 		#endregion
+
+        /// <summary>The top of the stack of screens: the screen shown.</summary>
+        public UIScreen Top
+        {
+            get { return CurrentScreen; }
+        }
+
+        /// <summary>The component of this type on the screen shown, or null (another screen is on top).</summary>
+        public T GetTopScreenOfType<T>() where T : Component
+        {
+            return CurrentScreen != null ? CurrentScreen.GetComponent<T>() : null;
+        }
     }
 }

@@ -94,10 +94,10 @@ namespace Assets.Scripts.UI.Tutorial
             }
         }
 
-        /// <summary>The id of the first tutorial (in order) that may show now, or Invalid.</summary>
+        /// <summary>The id of the first tutorial (in order) that may show now (its step reached, on the screen shown), or Invalid.</summary>
         private STutorialFlowId GetCurrent()
         {
-            ITutorialFlowable first = m_tutorials.Find(_t => _t.ConditionAllowShow());
+            ITutorialFlowable first = m_tutorials.Find(_t => _t.ConditionAllowShow() && (!(_t is Component) || ((Component)_t).gameObject.activeInHierarchy));
             return first == null ? STutorialFlowId.Invalid : first.Index;
         }
 

@@ -5,7 +5,8 @@ namespace Assets.Scripts.UI.Tutorial
 {
     /// <summary>
     /// Tells the tutorial flows which screen is current and when it changes; the screen manager sets the
-    /// current screen through <see cref="SetCurrentScreen"/>.
+    /// current screen through <see cref="SetCurrentScreen"/>. The first contact's flow then shows the step the profile
+    /// has reached on the screen now shown.
     /// </summary>
     public class ScreenController
     {
@@ -33,6 +34,7 @@ namespace Assets.Scripts.UI.Tutorial
             CurrentScreen = _id;
             if (ScreenChanged != null)
                 ScreenChanged();
+            Ingame.TutorialHandler.Manager.SetFirstAvailableStep(TutorialFlowManager.EFlowId.AnimusFirstContact);
         }
     }
 }

@@ -27,16 +27,23 @@ namespace Assets.Scripts.UI.Tutorial
             }
         }
 
-        /// <summary>The flow of the type under the parent, created and activated the first time.</summary>
+        /// <summary>
+        /// The flow of the type under the parent (the one the parent's prefab holds, else a new one), activated the first
+        /// time.
+        /// </summary>
         public T CreateTutorialFlow<T>(Transform _parent) where T : TutorialFlowBase
         {
             TutorialFlowBase flow;
             if (m_flows.TryGetValue(typeof(T), out flow) && flow != null)
                 return (T)flow;
 
-            GameObject host = new GameObject(typeof(T).Name);
-            host.transform.parent = _parent;
-            T created = host.AddComponent<T>();
+            T created = _parent.GetComponentInChildren<T>(true);
+            if (created == null)
+            {
+                GameObject host = new GameObject(typeof(T).Name);
+                host.transform.parent = _parent;
+                created = host.AddComponent<T>();
+            }
             m_flows[typeof(T)] = created;
             created.Activate();
             return created;

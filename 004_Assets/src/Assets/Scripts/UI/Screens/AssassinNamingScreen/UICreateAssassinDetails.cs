@@ -79,6 +79,12 @@ namespace Assets.Scripts.UI.Screens.AssassinNamingScreen
 
         #endregion
 
+        /// <summary>The create button attached to the screen.</summary>
+        public UIButton Attached
+        {
+            get { return m_createButton; }
+        }
+
         #region Unity Fields
 
         /// <summary>

@@ -84,6 +84,12 @@ namespace Assets.Scripts.UI.Screens.AssassinSelectionScreen
 
         private Assets.Scripts.UI.ScreenManager.UIScreen m_screen;
 
+        /// <summary>The root the screen shows (its own object).</summary>
+        public GameObject CachedViewedRootTransform
+        {
+            get { return gameObject; }
+        }
+
         private void Awake()
         {
             m_screen = GetComponent<Assets.Scripts.UI.ScreenManager.UIScreen>();

@@ -249,5 +249,11 @@ namespace Assets.Scripts.UI.Behaviours {
 		void OnCameraEnd(CameraMenuManager.EType _eCurrent, CameraMenuManager.EType _eOld) {
 		}
 		#endregion
+
+		/// <summary>The assassins the selection shows, in its order (none for the free slot).</summary>
+		public IEnumerable<Assassin> AllAssassins
+		{
+			get { return m_assassinContainer.List == null ? new List<Assassin>() : m_assassinContainer.List.ConvertAll(_handle => _handle.RawAssassin); }
+		}
 	}
 }

@@ -4,6 +4,9 @@ using Assets.Scripts.UI.Interfaces;
 using Assets.Scripts.UI.Tutorial.Flow;
 using Assets.Scripts.UI.Utils;
 using AcierProtocol;
+using UIAssassinSummaryScreen = Assets.Scripts.UI.Screens.AssassinSelectionScreen.AssassinSelectionDetails;
+using UIAssassinSlotData = Assets.Scripts.UI.Behaviours.UIAssassinSelectionHelper;
+using UIAssassinOverviewPage = Assets.Scripts.UI.Screens.AssassinSelectionScreen.AssassinDetailsHandler;
 
 namespace Assets.Scripts.UI.Tutorial
 {

@@ -80,6 +80,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 
             m_eraSelectionData.OnPrepareEraTabs += OnPrepareEraTabs;
             m_eraSelectionData.OnEraTabButtonClicked += OnEraTabButtonClicked;
+            base.Activate();
         }
 
         public override void Deactivate()
@@ -93,6 +94,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
             m_popup.SetActive(false);
             m_eraSelectionData.OnPrepareEraTabs -= OnPrepareEraTabs;
             m_eraSelectionData.OnEraTabButtonClicked -= OnEraTabButtonClicked;
+            base.Deactivate();
         }
     }
 }

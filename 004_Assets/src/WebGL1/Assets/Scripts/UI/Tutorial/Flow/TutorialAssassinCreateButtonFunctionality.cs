@@ -41,7 +41,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 
         public override void Activate()
         {
-            m_assassinDetails.Attached.IsEnabled = true;
+            m_assassinDetails.Attached.isEnabled = true;
         }
 
         public override void Deactivate()
@@ -56,7 +56,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
         private void OnAssassinCreateFailed()
         {
             // Just complete the flow if there is no other option.
-            if (DataProvider.Instance.Profile.Assassins.Count(_pair => _pair.Value.AvatarType != Assassin.EClassTypeId.TUTORIAL) == 0)
+            if (DataProvider.Instance.Profile.Assassins.Count(_pair => _pair.Value.AvatarType != Assassin.EClassTypeId.None) == 0)
             {
                 CompleteFlow();
             }

@@ -55,11 +55,15 @@ namespace Assets.Scripts.UI.Tutorial.Flow
 
             // Setup blocker on assassin button
             m_assassinButton.UIButtonActivate();
+            base.Activate();
         }
 
         public override void Deactivate()
         {
             m_assassinButton.UIButtonDeactivate();
+            m_popup.SetActive(false);
+            m_blocker.SetActive(false);
+            base.Deactivate();
         }
 
         private void OnScreenChanged()
