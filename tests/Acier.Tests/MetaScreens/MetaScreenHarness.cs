@@ -47,6 +47,8 @@ namespace Acier.Tests.MetaScreens
         {
             PlayerLoop.Reset();
             UIScreenManager.Instance.PurgeManager();
+            // note: a new run starts the tutorial's flows afresh
+            Assets.Scripts.UI.Ingame.TutorialHandler.Manager = null;
             Boot();
         }
 

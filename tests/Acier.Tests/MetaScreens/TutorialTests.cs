@@ -61,6 +61,26 @@ namespace Acier.Tests.MetaScreens
             TutorialHandler.Manager = null;
         }
 
+        [Fact]
+        public void AStepShowsOnlyAtItsStepOnItsScreenAndStaysWhenItsScreenIsLeft()
+        {
+            // the profile past the hub's steps: the hub shows none of them, the decryption screen its own step
+            using MetaScreenHarness game = new MetaScreenHarness(ETutorialFirstContactStep.TutFcGuideAddEncryptedItems);
+            game.Until(() => GameObject.Find("DecryptionButton") != null);
+            foreach (string tip in new[] { "AssassinsTabTip", "EraTip", "DecryptTip", "InventoryTip" })
+            {
+                Assert.Null(GameObject.Find(tip));
+            }
+            Next(game, "DecryptionButton", ETutorialFirstContactStep.TutFcGuideAddEncryptedItems, "EncryptedItemsTip");
+
+            // left through the back button (no flow blocks it), the step waits; back on its screen it shows and ends there
+            Next(game, "BackButton", ETutorialFirstContactStep.TutFcGuideAddEncryptedItems);
+            Assert.Equal(EScreenID.MissionEra, UIScreenManager.Instance.CurrentScreen.ID);
+            Next(game, "DecryptionButton", ETutorialFirstContactStep.TutFcGuideAddEncryptedItems, "EncryptedItemsTip");
+            Next(game, "EncryptedItemsBlocker", ETutorialFirstContactStep.TutFcGuideAddWeaponHack, "WeaponHackTip");
+            TutorialHandler.Manager = null;
+        }
+
         /// <summary>Taps the object on the screen shown; the profile's step becomes the one given, and the tip shows.</summary>
         private static void Next(MetaScreenHarness _game, string _tap, ETutorialFirstContactStep _step, string _tip = null)
         {

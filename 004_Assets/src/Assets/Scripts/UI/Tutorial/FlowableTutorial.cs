@@ -94,10 +94,14 @@ namespace Assets.Scripts.UI.Tutorial
             }
         }
 
-        /// <summary>The id of the first tutorial (in order) that may show now (its step reached, on the screen shown), or Invalid.</summary>
+        /// <summary>
+        /// The id of the first tutorial (in order) that may show now (its step reached, on the screen shown), else of the
+        /// one shown while its step lasts (its screen left for a while), or Invalid.
+        /// </summary>
         private STutorialFlowId GetCurrent()
         {
-            ITutorialFlowable first = m_tutorials.Find(_t => _t.ConditionAllowShow() && (!(_t is Component) || ((Component)_t).gameObject.activeInHierarchy));
+            ITutorialFlowable first = m_tutorials.Find(_t => _t.ConditionAllowShow() && (!(_t is Component) || ((Component)_t).gameObject.activeInHierarchy))
+                ?? m_tutorials.Find(_t => _t.Index.Equals(m_current) && _t.ConditionAllowShow());
             return first == null ? STutorialFlowId.Invalid : first.Index;
         }
 
