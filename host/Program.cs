@@ -3,6 +3,7 @@
 // fixed frame step, and reads commands from standard input:
 //   tap <object>           an NGUI tap (OnPress true/false, OnClick) on an active object
 //   text <object> <text>   type text into an NGUI input field, then submit it
+//   type <object> <text>   type text into an NGUI input field (or the on-screen keyboard), without submitting it
 //   touch <x> <y>          a finger down and up at a screen point
 //   back                   the back key (Escape)
 //   gui <label>            a click on the immediate-mode (OnGUI) button of this label, such as the debug menu's
@@ -87,6 +88,9 @@ internal static class Program
                 case "text":
                     Send(words, go => UICamera.Type(go, (words.Length > 2 ? words[2] : string.Empty) + "\n"));
                     break;
+                case "type":
+                    Send(words, go => UICamera.Type(go, words.Length > 2 ? words[2] : string.Empty));
+                    break;
                 case "touch":
                     var at = new Vector2(words.Length > 1 ? float.Parse(words[1]) : 0f, words.Length > 2 ? float.Parse(words[2]) : 0f);
                     Input.SetTouches(new Touch { fingerId = 0, position = at, phase = TouchPhase.Began, tapCount = 1 });
@@ -109,7 +113,7 @@ internal static class Program
                     Run(SettleFrames);
                     break;
                 default:
-                    Console.WriteLine("? tap <object> | text <object> <text> | touch <x> <y> | back | gui <label> | guitext <text> | frames <n> | quit");
+                    Console.WriteLine("? tap <object> | text <object> <text> | type <object> <text> | touch <x> <y> | back | gui <label> | guitext <text> | frames <n> | quit");
                     break;
             }
         }
