@@ -80,6 +80,7 @@ namespace GameServer
                 return Fail(response, ErrorCategory.SERVER_SESSION, ErrorCode.SESSION_INVALID);
             }
             UserProfile profile = account.Profile;
+            profile.lastActivity = Now();
             response.userProfileHash = profile.userIdHash;
             FinishTrainings(profile, false);
             if (null != _request.getUserProfileRequest)
@@ -234,6 +235,8 @@ namespace GameServer
             }
             else if (null != _request.getMyFriendsRequest)
             {
+                // note: each friend as last active
+                profile.friends.friendProfiles.ForEach(f => f.userProfile.lastActivity = AccountOf(f.userProfile.userIdHash).Profile.lastActivity);
                 response.getMyFriendsResponse = new GetMyFriendsResponse { friends = profile.friends };
             }
             else if (null != _request.getMailHeadersRequest)
@@ -753,7 +756,8 @@ namespace GameServer
 
         private Account AccountOf(string _userIdHash)
         {
-            return m_accounts.Values.FirstOrDefault(a => a.Profile.userIdHash == _userIdHash);
+            // note: a user id is a hex string, in either case
+            return m_accounts.Values.FirstOrDefault(a => string.Equals(a.Profile.userIdHash, _userIdHash, StringComparison.OrdinalIgnoreCase));
         }
 
         private static Assassin AssassinOf(UserProfile _profile, string _assassinId)

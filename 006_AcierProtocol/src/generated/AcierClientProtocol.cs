@@ -1011,6 +1011,12 @@ namespace AcierProtocol
 			long now = (long)(global::System.DateTime.UtcNow - new global::System.DateTime(1970, 1, 1, 0, 0, 0, global::System.DateTimeKind.Utc)).TotalMilliseconds;
 			_lastActivityElapsed = _userProfile == null ? 0 : global::System.Math.Max(0, now - _userProfile.lastActivity);
 		}
+
+		/// <summary>A user's profile as a friend list shows it (the signed-in player's own among his friends).</summary>
+		public static implicit operator FriendProfile(UserProfile _profile)
+		{
+			return new FriendProfile { userProfile = _profile };
+		}
 			
 		#region IExtensible
 		private global::ProtoBuf.IExtension extensionObject;

@@ -69,5 +69,21 @@ namespace Assets.Scripts.UI
         {
             get { return m_inGameScreen; }
         }
+
+        /// <summary>
+        /// The network adaptor through which the screens send their requests.
+        /// </summary>
+        public global::Assets.Scripts.UI.Network.UINetworkAdaptor Network
+        {
+            get { return global::Assets.Scripts.UI.Network.UINetworkAdaptor.Instance; }
+        }
+
+        /// <summary>
+        /// The screen manager's screens, by their id.
+        /// </summary>
+        public global::Assets.Scripts.UI.ScreenManager.UIScreenManager Screens
+        {
+            get { return global::Assets.Scripts.UI.ScreenManager.UIScreenManager.Instance; }
+        }
     }
 }

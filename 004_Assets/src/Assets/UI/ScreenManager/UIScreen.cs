@@ -17,6 +17,9 @@ namespace Assets.Scripts.UI.ScreenManager
         /// <summary>Raised when the screen is left.</summary>
         public event System.Action OnExit;
 
+        /// <summary>Raised once the screen is activated and its activation listeners have run.</summary>
+        public event System.Action OnActivateFinish;
+
         [SerializeField]
         private UITweener m_in;
 
@@ -161,6 +164,10 @@ namespace Assets.Scripts.UI.ScreenManager
             if (OnScreenActivate != null)
             {
                 OnScreenActivate();
+            }
+            if (OnActivateFinish != null)
+            {
+                OnActivateFinish();
             }
         }
 

@@ -40,10 +40,14 @@ public class UIExtendedLabel : UILabel {
 		}
 	}
 
-	/// <summary>The text shown, set as it is (not looked up in the localisation).</summary>
+	/// <summary>The text shown: a localisation key shows its text in the current language, any other text as it is.</summary>
 	public string Text {
 		get { return text; }
-		set { SetStaticText(value); }
+		set {
+			StringId id = string.IsNullOrEmpty(value) ? null : new StringId(value);
+			string localized = id == null ? null : id.GetLocalizedString();
+			SetStaticText(localized == null || localized == "[" + id + "]" ? value : localized);
+		}
 	}
 
 	private readonly System.Collections.Generic.Dictionary<int, object> m_styleParameters = new System.Collections.Generic.Dictionary<int, object>();

@@ -54,6 +54,20 @@ namespace Assets.Scripts.UI.Network {
             });
         }
 
+        /// <summary>
+        /// Runs the callback once the connection the arguments name has made the event: the game server is reached by
+        /// HTTP requests, with no connection to wait for, so at once.
+        /// </summary>
+        public void RequestWithFeedback<T>(TorbevoConnectedEvent.EConnectedEvents _event, Action<T> _callback, T _args, bool _feedback) {
+            _callback(_args);
+        }
+
+        /// <summary>The server's error that the answer of a request for a T carries, or null.</summary>
+        public static AcierErrorException ResolveResponse<T>(IAsyncResult _response, DataStoreRequest _request) {
+            Scripts.Network.IAsyncDataResult<T> result = _response as Scripts.Network.IAsyncDataResult<T>;
+            return result == null ? null : result.EndGetResult() as AcierErrorException;
+        }
+
         // note: the error an answer carries (an IAsyncDataResult of any response type), or null
         public static Exception ErrorOfResult(IAsyncResult _ar) {
             if (_ar == null)

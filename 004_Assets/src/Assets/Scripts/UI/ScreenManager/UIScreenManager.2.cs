@@ -461,5 +461,11 @@ namespace Assets.Scripts.UI.ScreenManager
             m_popups.RemoveAll(_popup => _popup == null);
         }
 		#endregion
+
+        /// <summary>The screen of this id, as GetScreen finds it.</summary>
+        public UIScreen this[EScreenID _screenID]
+        {
+            get { return GetScreen(_screenID); }
+        }
     }
 }

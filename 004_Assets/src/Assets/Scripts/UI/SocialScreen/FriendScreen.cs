@@ -174,7 +174,7 @@ namespace Assets.Scripts.UI.SocialScreen
 
     private void OnWriteMsgClick()
     {
-      m_friendMail.Attribute.RecipientInput = m_selectedFriend.ID;
+      m_friendMail.ReciverId = m_selectedFriend.ID;
       m_friendMail.gameObject.SetActive(true);
     }
 
@@ -183,8 +183,8 @@ namespace Assets.Scripts.UI.SocialScreen
       AsyncCallback dataStore =
         delegate(IAsyncResult _response)
         {
-          m_dataStore = new UINetworkAdaptor.DataStoreRequest(_response);
-          AcierErrorException error = TorbevoHTTPRequest.ResolveResponse<FriendListResponse>(_response, m_dataStore);
+          m_dataStore = new UINetworkAdaptor.DataStoreRequest(_callback => AppCache.Instance.FriendHandler.Get(_callback, asyncDataStore: true));
+          AcierErrorException error = UINetworkAdaptor.ResolveResponse<GetMyFriendsResponse>(_response, m_dataStore);
 
           if (error != null)
           {
@@ -262,6 +262,9 @@ namespace Assets.Scripts.UI.SocialScreen
 
     public void RequestAddFriend(string _friendHash)
     {
+      m_addedFriendHash = _friendHash;
+      m_errorHandlerAddFriend.AddedFriendHash = _friendHash;
+      UINetworkAdaptor.NetworkRequest(_callback => State.ProfileManager.ProfileManager.Instance.SendFriendRequest(m_addedFriendHash, _callback), m_errorHandlerAddFriend, OnResponseAddFriend);
     }
 
     private void OnResponseAddFriend(IAsyncResult _response)
@@ -271,6 +274,10 @@ namespace Assets.Scripts.UI.SocialScreen
 
     private void RequestRemoveSelectedFriend()
     {
+      m_removedFriendId = m_selectedFriend.ID;
+      m_selectedIndex = -1;
+      m_contentWrapper.Init(m_friendList.Count - 1, m_friendList);
+      UINetworkAdaptor.NetworkRequest(_callback => State.ProfileManager.ProfileManager.Instance.RemoveFriend(m_removedFriendId, _callback), null, OnResponseRemoveSelectedFriend);
     }
 
     private void OnResponseRemoveSelectedFriend(IAsyncResult _response)

@@ -1,7 +1,8 @@
 using Assets.Scripts.UI.State.MailManager;
 
 /// <summary>
-/// The client's cache of the signed-in user's data that the screens read: the profile (through the user handler) and the mails.
+/// The client's cache of the signed-in user's data that the screens read: the profile (through the user handler), the mails
+/// and the friends.
 /// </summary>
 public class AppCache
 {
@@ -11,6 +12,7 @@ public class AppCache
     {
         UserHandler = new UserHandler();
         MailManager = new MailManager();
+        FriendHandler = new FriendHandler();
     }
 
     public static AppCache Instance
@@ -29,4 +31,6 @@ public class AppCache
     public UserHandler UserHandler { get; private set; }
 
     public MailManager MailManager { get; private set; }
+
+    public FriendHandler FriendHandler { get; private set; }
 }

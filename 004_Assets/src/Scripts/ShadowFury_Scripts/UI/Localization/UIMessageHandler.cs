@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.UI.Interfaces;
+using Assets.Scripts.UI.ScreenManager;
 using UnityEngine;
 
 namespace Assets.Scripts.UI.Localization
@@ -49,6 +50,7 @@ namespace Assets.Scripts.UI.Localization
             if (_onOk != null)
                 EventDelegate.Add(popup.OnYes, _onOk);
             s_popups.Enqueue(popup);
+            Show(popup);
         }
 
         public static void CreatePopupMessage(Message.EMessageType _type, IUILocalizable _message, EventDelegate _onYes, EventDelegate _onNo)
@@ -59,6 +61,26 @@ namespace Assets.Scripts.UI.Localization
             if (_onNo != null)
                 popup.OnNo.Add(_onNo);
             s_popups.Enqueue(popup);
+            Show(popup);
+        }
+
+        /// <summary>Shows the popup message on the screens' popup, whose buttons answer it.</summary>
+        private static void Show(PopupMessage _popup)
+        {
+            PopUpButtonConfiguration[] buttons = _popup.Type == Message.EMessageType.EMT_YesNo
+                ? new[] { Button("YES", true), Button("NO", false) }
+                : new[] { Button("OK", true) };
+            UIScreenManager.Instance.ShowPopUpScreen(new Assets.Scripts.UI.Screens.Popup.PopUpConfiguration
+            {
+                Heading = _popup.Content.Title,
+                Data = new Assets.Scripts.UI.Screens.Popup.ErrorPopup.ErrorContent.ErrorData { Description = _popup.Content.Description },
+                Buttons = buttons,
+            });
+        }
+
+        private static PopUpButtonConfiguration Button(string _label, bool _yes)
+        {
+            return new PopUpButtonConfiguration { Label = _label, OnButtonPressed = _data => Answer(_yes), CloseOnPress = true };
         }
 
         /// <summary>Answers the oldest popup (yes/OK or no) and takes it off.</summary>

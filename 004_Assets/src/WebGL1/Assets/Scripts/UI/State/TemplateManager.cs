@@ -66,6 +66,7 @@ namespace Assets.Scripts.UI.State
 
         public Globals Globals
         {
+            get { return m_globals; }
             set { m_globals = value; }
         }
 

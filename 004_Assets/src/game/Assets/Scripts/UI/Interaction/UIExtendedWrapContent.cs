@@ -36,6 +36,7 @@ public class UIExtendedWrapContent : MonoBehaviour
     }
 
     public int MaxItemCount { set { m_maxItemCount = value; } }
+
     public void Init()
 {
     m_cachedTransform = transform;
@@ -62,9 +63,14 @@ public class UIExtendedWrapContent : MonoBehaviour
         SetFocusOnChildByIndex(_index);
     }
 
-    /// <summary>The component of the child that shows the item of the index, or null when none shows it.</summary>
+    /// <summary>The component of the child that shows the item of the index (the list grows to hold it), or null when none shows it.</summary>
     public T GetItem<T>(int _index) where T : Component
     {
+        if (_index >= m_maxItemCount)
+        {
+            m_maxItemCount = _index + 1;
+            Init();
+        }
         if (m_children == null || _index < 0 || _index >= m_children.Count || m_children[_index] == null)
             return null;
         return m_children[_index].GetComponent<T>();
