@@ -38,6 +38,11 @@ namespace UnityEngine
 
         public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType = TouchScreenKeyboardType.Default, bool autocorrection = true, bool multiline = false, bool secure = false, bool alert = false, string textPlaceholder = "")
         {
+            // note: the device has one on-screen keyboard: opened again, the keyboard open before closes
+            if (Current != null)
+            {
+                Current.active = false;
+            }
             Current = new TouchScreenKeyboard { text = text ?? string.Empty, active = true, type = keyboardType };
             Current.m_object = new GameObject("TouchScreenKeyboard");
             Current.m_object.AddComponent<TouchScreenKeyboardInput>().Keyboard = Current;
