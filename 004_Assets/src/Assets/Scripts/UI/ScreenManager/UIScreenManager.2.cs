@@ -473,5 +473,11 @@ namespace Assets.Scripts.UI.ScreenManager
         {
             return CurrentScreen != null ? CurrentScreen.GetComponent<T>() : null;
         }
+
+        /// <summary>The screen of this id, as GetScreen finds it.</summary>
+        public UIScreen this[EScreenID _screenID]
+        {
+            get { return GetScreen(_screenID); }
+        }
     }
 }
