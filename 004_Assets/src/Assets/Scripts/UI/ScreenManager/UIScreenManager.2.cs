@@ -462,6 +462,18 @@ namespace Assets.Scripts.UI.ScreenManager
         }
 		#endregion
 
+        /// <summary>The top of the stack of screens: the screen shown.</summary>
+        public UIScreen Top
+        {
+            get { return CurrentScreen; }
+        }
+
+        /// <summary>The component of this type on the screen shown, or null (another screen is on top).</summary>
+        public T GetTopScreenOfType<T>() where T : Component
+        {
+            return CurrentScreen != null ? CurrentScreen.GetComponent<T>() : null;
+        }
+
         /// <summary>The screen of this id, as GetScreen finds it.</summary>
         public UIScreen this[EScreenID _screenID]
         {
