@@ -53,6 +53,8 @@ namespace Acier.Tests.MetaScreens
             Next(game, "AddButton", ETutorialFirstContactStep.TutFcGuidePressDecryptButton);
             Next(game, "DecryptButton", ETutorialFirstContactStep.TutFcGuideClaimDecryptedItem, "ClaimTip");
             Next(game, "DecryptedEquipButton", ETutorialFirstContactStep.TutFcGuideDecryptBackToAssassinTab, "GoBackTip");
+            // (as a player would, the equip of the claimed item is answered before he goes on)
+            game.Until(() => game.Profile.UserProfile.assassins.assassins[0].equippedItems.Count == 1);
             Next(game, "BackButton", ETutorialFirstContactStep.TutFcGuideInventory, "InventoryTip");
             Next(game, "InventoryButton", ETutorialFirstContactStep.TutFcGuideItemSelect, "ItemSelectTip");
             Next(game, "InventoryItem0", ETutorialFirstContactStep.TutFcGuideItemEquip, "ItemEquipTip");
