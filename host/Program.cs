@@ -1,7 +1,7 @@
 // The host: Unity's part and no more. It loads the first scene, "Startup", whose root object carries the
 // component named on the command line (default: the game's Startup class), runs the player loop at a
 // fixed frame step, and reads commands from standard input:
-//   tap <object>           an NGUI tap (OnPress true/false, OnClick) on an active object
+//   tap <object> [n]       an NGUI tap (OnPress true/false, OnClick) on an active object (the n-th of that name)
 //   text <object> <text>   type text into an NGUI input field, then submit it
 //   type <object> <text>   type text into an NGUI input field (or the on-screen keyboard), without submitting it
 //   touch <x> <y>          a finger down and up at a screen point
@@ -84,7 +84,7 @@ internal static class Program
                     Run(words.Length > 1 && int.TryParse(words[1], out int n) ? n : 1);
                     break;
                 case "tap":
-                    Send(words, go => UICamera.Click(go));
+                    Send(words, go => UICamera.Click(go), words.Length > 2 && int.TryParse(words[2], out int nth) ? nth : 1);
                     break;
                 case "text":
                     Send(words, go => UICamera.Type(go, (words.Length > 2 ? words[2] : string.Empty) + "\n"));
@@ -114,7 +114,7 @@ internal static class Program
                     Run(SettleFrames);
                     break;
                 default:
-                    Console.WriteLine("? tap <object> | text <object> <text> | type <object> <text> | touch <x> <y> | back | gui <label> | guitext <text> | frames <n> | quit");
+                    Console.WriteLine("? tap <object> [n] | text <object> <text> | type <object> <text> | touch <x> <y> | back | gui <label> | guitext <text> | frames <n> | quit");
                     break;
             }
         }
@@ -143,9 +143,9 @@ internal static class Program
         }
     }
 
-    private static void Send(string[] words, Action<GameObject> action)
+    private static void Send(string[] words, Action<GameObject> action, int nth = 1)
     {
-        GameObject go = words.Length > 1 ? Find(words[1]) : null;
+        GameObject go = words.Length > 1 ? Find(words[1], nth) : null;
         if (go == null)
         {
             Console.WriteLine("No active object '" + (words.Length > 1 ? words[1] : string.Empty) + "'.");
@@ -155,8 +155,13 @@ internal static class Program
         Run(SettleFrames);
     }
 
-    private static GameObject Find(string name)
+    private static GameObject Find(string name, int nth)
     {
+        if (nth > 1)
+        {
+            // the n-th active object of that name, in the order they were made (a popup's buttons from the left)
+            return Object.FindObjectsOfType<Transform>().Select(t => t.gameObject).Where(g => g.name == name).ElementAtOrDefault(nth - 1);
+        }
         return GameObject.Find(name) ?? Object.FindObjectsOfType<Transform>().Select(t => t.gameObject).FirstOrDefault(g => g.name == name);
     }
 

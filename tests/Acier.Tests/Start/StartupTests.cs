@@ -75,6 +75,14 @@ namespace Acier.Tests.Start
             UiHost.RunUntilScreen(EScreenID.Eula);
             Assert.True(GameObject.Find("BtnAccept").activeInHierarchy);
 
+            // declining asks to leave the game; its CANCEL stays, and the next popup of the run shows in its place
+            UICamera.Click(GameObject.Find("BtnReject"));
+            UiHost.RunUntil(() => UIScreenManager.Instance.CurrentPopup != null);
+            Assert.Equal("LEAVE_GAME", GameObject.Find("Header").GetComponent<UILabel>().text);
+            UICamera.Click(GameObject.Find("PopupButton"));
+            UiHost.RunUntil(() => UIScreenManager.Instance.CurrentPopup == null);
+            Assert.Equal(EScreenID.Eula, UIScreenManager.Instance.CurrentScreen.ID);
+
             UICamera.Click(GameObject.Find("BtnAccept"));
             UiHost.RunUntilScreen(EScreenID.AccountCreation);
             Assert.True(PlayerPrefs.HasKey(Assets.Scripts.UI.Network.BackendCommandQueue.ACCEPTED_USER_AGREEMENT_KEY));
@@ -123,6 +131,7 @@ namespace Acier.Tests.Start
             UICamera.Type(GameObject.Find("TouchScreenKeyboard"), _name + "\n");
             UiHost.RunUntil(() => UIScreenManager.Instance.CurrentPopup != null);
             Assert.Equal("You typed '" + System.Text.RegularExpressions.Regex.Replace(_name, @"\s+", " ") + "', correct?", GameObject.Find("Message").GetComponent<UILabel>().text);
+            Assert.Equal("OK", GameObject.Find("PopupButton").GetComponentInChildren<UILabel>().text);
             UICamera.Click(GameObject.Find("PopupButton"));
         }
 

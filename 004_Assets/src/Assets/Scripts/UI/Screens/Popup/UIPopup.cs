@@ -318,7 +318,8 @@ namespace Assets.Scripts.UI.Screens.Popup
 
         protected override void DoDeActivate()
         {
-            // note: the next configuration brings its own content and buttons
+            // note: the next configuration brings its own content and buttons; the hidden popup's fade out can't run
+            m_popupTween.enabled = false;
             if (m_content != null)
             {
                 m_content.Purge();
