@@ -174,6 +174,11 @@ namespace GameServer
                 _status = (int)StatusCode.NOT_IMPLEMENTED;
                 return null;
             }
+            if (null != response.error)
+            {
+                // a refused request: the error in the Response, under the status of an error that retrying cannot mend
+                _status = (int)StatusCode.UNRECOVERABLE;
+            }
             response.requestToken = request.requestToken;
             return response;
         }

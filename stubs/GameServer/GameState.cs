@@ -27,6 +27,9 @@ namespace GameServer
         private readonly Random m_random = new Random();
         private readonly Dictionary<string, MissionToken> m_missionTokens = new Dictionary<string, MissionToken>();
 
+        /// <summary>The longest profile name the statics' name pattern takes.</summary>
+        private const int MaxProfileNameLength = 16;
+
         public GameState(string _serverUrl, string _cdnUrl)
         {
             m_serverUrl = _serverUrl;
@@ -34,7 +37,7 @@ namespace GameServer
             Globals = new Globals { initialInventorySize = 20, initialSkillpoints = 1, initialSoftCurrency = 500, maxAssassinLevel = 30,
                 maxSkillLevel = 5, initialAssassinSlots = 2, maxAssassinSlots = 6, maxInventorySize = 60, numInventorySlotsPerPurchase = 5,
                 numAssassinSlotsPerPurchase = 1, maxFriends = 50, mailBodyCharLimit = 500, mailSubjectCharLimit = 50,
-                userProfileNameRegex = "^[A-Za-z0-9_]{3,16}$" };
+                userProfileNameRegex = "^[A-Za-z0-9_]{3," + MaxProfileNameLength + "}$" };
             AvatarClasses = NewAvatarClasses();
             NameAvatarClasses(AvatarClasses);
         }
@@ -103,7 +106,8 @@ namespace GameServer
                 string name = _request.modifyProfileNameRequest.username;
                 if (!System.Text.RegularExpressions.Regex.IsMatch(name ?? "", Globals.userProfileNameRegex))
                 {
-                    return Fail(response, ErrorCategory.SERVER_USERPROFILE, ErrorCode.INVALID_PROFILENAME);
+                    return Fail(response, ErrorCategory.SERVER_USERPROFILE,
+                        (name ?? "").Length > MaxProfileNameLength ? ErrorCode.INVALID_PROFILENAME_TOO_LONG : ErrorCode.INVALID_PROFILENAME);
                 }
                 profile.userName = name;
                 response.modifyProfileNameResponse = new ModifyProfileNameResponse { username = name };

@@ -105,6 +105,18 @@ namespace Acier.Tests.MetaScreens
             screen = game.Open(EScreenID.FriendsListScreen);
             game.Until(() => Text(screen, "FriendCount") == "Friends 2/50");
             Assert.Equal("Claudia", Text(screen, "Content/List/Friend1/Username"));
+
+            // asked again, the server refuses it as a friend already, and the screen notifies it
+            string notified = null;
+            Application.LogCallback onLog = (_condition, _stack, _type) => notified = _condition.StartsWith("Friends: ") ? _condition : notified;
+            Application.logMessageReceived += onLog;
+            game.Tap(screen.transform, "AddFriendButton");
+            UICamera.Type(GameObject.Find("TouchScreenKeyboard"), otherId.ToUpperInvariant());
+            PlayerLoop.RunFrame();
+            game.Tap(screen.transform, "SendButton");
+            game.Until(() => notified != null);
+            Application.logMessageReceived -= onLog;
+            Assert.Equal("Friends: Claudia is already your friend.", notified);
             game.Tap(screen.transform, "Friend1");
             game.Tap(screen.transform, "WriteButton");
             Assert.Equal(otherId, screen.GetComponentInChildren<Assets.Scripts.UI.Mail.SendMailController>().ReciverId);
@@ -127,15 +139,15 @@ namespace Acier.Tests.MetaScreens
             UIScreen screen = game.Open(EScreenID.FriendsListScreen);
             game.Until(() => Text(screen, "FriendCount") == "Friends 1/50");
 
-            // note: the server refuses the request (FRIEND_NOT_FOUND); the profile manager retries it, then drops it
+            // note: the server refuses the request (FRIEND_NOT_FOUND), which the screen's error handler passes over
             game.Tap(screen.transform, "AddFriendButton");
             Assert.True(screen.transform.Find("FriendInput/Keyboard").gameObject.activeSelf);
             UICamera.Type(GameObject.Find("TouchScreenKeyboard"), "DEADBEEF");
             PlayerLoop.RunFrame();
             game.Tap(screen.transform, "SendButton");
             Assert.False(screen.transform.Find("FriendInput/Keyboard").gameObject.activeSelf);
-            float retried = Time.realtimeSinceStartup + 12f;
-            game.Until(() => Time.realtimeSinceStartup > retried);
+            float answered = Time.realtimeSinceStartup + 2f;
+            game.Until(() => Time.realtimeSinceStartup > answered);
             Assert.Null(UIScreenManager.Instance.CurrentPopup);
             Assert.Equal("Friends 1/50", Text(screen, "FriendCount"));
 

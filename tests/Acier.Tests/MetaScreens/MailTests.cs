@@ -45,13 +45,11 @@ namespace Acier.Tests.MetaScreens
             Assert.Equal(0, mail.transform.Find("Headers/List").childCount);
             Assert.Equal("No mail selected", Text(mail, "Body/Help"));
 
-            bool answered = false;
-            game.Profile.ProcessMailGift(header.name, true, _ => answered = true);
-            for (int i = 0; i < 50; ++i)
-            {
-                PlayerLoop.RunFrame();
-            }
-            Assert.False(answered);
+            // taken again, the gift is refused, and the refusal reaches the caller
+            Exception refusal = null;
+            game.Profile.ProcessMailGift(header.name, true, _ar => refusal = Assets.Scripts.UI.Network.UINetworkAdaptor.ErrorOfResult(_ar));
+            game.Until(() => refusal != null);
+            Assert.Equal(ErrorCode.MAIL_HEADER_NOT_FOUND, ((Assets.Scripts.Network.Error.AcierErrorException)refusal).Error.ErrorCode);
             Assert.Equal(5, Keys(game.Profile.UserProfile));
         }
 

@@ -104,7 +104,7 @@ namespace Acier.Tests.Start
         }
 
         [Fact]
-        public void ANameTheServerRefusesKeepsThePlayerOnAccountCreation()
+        public void ANameTheServerRefusesKeepsThePlayerOnAccountCreationATooLongOneIsToldAndAGoodOneGoesOn()
         {
             using GameServer.GameServer server = new GameServer.GameServer(LoopbackHttpServer.FreePort());
             Environment.SetEnvironmentVariable("ACIER_SERVER_URL", server.ApiUrl);
@@ -122,6 +122,16 @@ namespace Acier.Tests.Start
             Assert.Equal(EScreenID.AccountCreation, UIScreenManager.Instance.CurrentScreen.ID);
             Assert.True(string.IsNullOrEmpty(UserProxy.GetPlayerName()));
             Assert.True(GameObject.Find("BtnCreateAccount").activeInHierarchy);
+
+            // a name longer than the server takes is refused with its own code, which the screen tells; OK, and a good name goes on
+            NameThePlayer("AltairIbnLaAhadXYZ");
+            UiHost.RunUntil(() => UIScreenManager.Instance.CurrentPopup != null && UIScreenManager.Instance.CurrentPopup.transform.Find("Frame/Header").GetComponent<UILabel>().text == "Invalid name");
+            Assert.Equal("The name \"AltairIbnLaAhadXYZ\" is too long.", GameObject.Find("Message").GetComponent<UILabel>().text);
+            UICamera.Click(GameObject.Find("PopupButton"));
+            UiHost.RunUntil(() => UIScreenManager.Instance.CurrentPopup == null);
+            Assert.True(GameObject.Find("BtnCreateAccount").activeInHierarchy);
+            NameThePlayer("Altair");
+            UiHost.RunUntilScreen(EScreenID.WelcomeScreen);
         }
 
         /// <summary>Taps the account screen's create button, types the name on the keyboard, and confirms it.</summary>

@@ -4,7 +4,7 @@ namespace Assets.Scripts.Network.Error
 {
     public class AcierErrorException : System.Exception
     {
-        public AcierErrorException(Error _error) : base("Server error " + _error)
+        public AcierErrorException(Error _error, System.Exception _status = null) : base("Server error " + _error, _status)
         {
             Error = _error;
             if (_error != null)

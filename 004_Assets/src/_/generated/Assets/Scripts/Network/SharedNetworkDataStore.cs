@@ -175,9 +175,10 @@ namespace Assets.Scripts.Network
                 return null;
             }
             Response response = ((AcierPayload)m_httpClient.EndSend(_asyncResult).Payload).response;
-            if (null == _exception && null != response.error)
+            if (null != response.error)
             {
-                _exception = new AcierErrorException(new Error.Error(response.error.code, response.error.category));
+                // note: a refusal keeps the server's status inside (ProfileManager finds it there)
+                _exception = new AcierErrorException(new Error.Error(response.error.code, response.error.category), _exception);
             }
             if (null == _exception)
             {
