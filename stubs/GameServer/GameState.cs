@@ -936,11 +936,11 @@ namespace GameServer
             return owned;
         }
 
-        /// <summary>A new item of the quality of that rank (the best one above the last) and a random category.</summary>
+        /// <summary>A new item of the quality of that rank (the best one above the last) and a random category (of a slot: not None).</summary>
         private Item NewItem(int _qualityRank, int _value)
         {
             string id = Guid.NewGuid().ToString("N");
-            Array categories = Enum.GetValues(typeof(Item.EItemCategory));
+            Array categories = Enum.GetValues(typeof(Item.EItemCategory)).Cast<Item.EItemCategory>().Where(c => c != Item.EItemCategory.None).ToArray();
             Array qualities = Enum.GetValues(typeof(Item.EItemQuality));
             return new Item { id = id, guid = id, quality = (Item.EItemQuality)qualities.GetValue(Math.Max(0, Math.Min(qualities.Length - 1, _qualityRank))), level = 1, baseValue = 10 * _value, createdAt = Now(), stackSize = 1,
                 category = (Item.EItemCategory)categories.GetValue(m_random.Next(categories.Length)) };

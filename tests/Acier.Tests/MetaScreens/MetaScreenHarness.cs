@@ -111,7 +111,7 @@ namespace Acier.Tests.MetaScreens
 
         public void Dispose()
         {
-            // note: a request the server refused is retried once after 5 s; it is let finish, so that its error state is popped
+            // note: a request that did not reach the server is retried after 5 s; it is let finish, so that its error state is popped
             float until = Time.realtimeSinceStartup + 20f;
             while (Time.realtimeSinceStartup < until)
             {
