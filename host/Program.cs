@@ -157,12 +157,9 @@ internal static class Program
 
     private static GameObject Find(string name, int nth)
     {
-        if (nth > 1)
-        {
-            // the n-th active object of that name, in the order they were made (a popup's buttons from the left)
-            return Object.FindObjectsOfType<Transform>().Select(t => t.gameObject).Where(g => g.name == name).ElementAtOrDefault(nth - 1);
-        }
-        return GameObject.Find(name) ?? Object.FindObjectsOfType<Transform>().Select(t => t.gameObject).FirstOrDefault(g => g.name == name);
+        // the active objects of that name, in the order they were made (a popup's buttons from the left)
+        var named = Object.FindObjectsOfType<Transform>().Select(t => t.gameObject).Where(g => g.name == name);
+        return nth > 1 ? named.ElementAtOrDefault(nth - 1) : GameObject.Find(name) ?? named.FirstOrDefault();
     }
 
     /// <summary>The values of the object's public properties: plain ones, and one level into the others.</summary>

@@ -940,10 +940,10 @@ namespace GameServer
         private Item NewItem(int _qualityRank, int _value)
         {
             string id = Guid.NewGuid().ToString("N");
-            Array categories = Enum.GetValues(typeof(Item.EItemCategory)).Cast<Item.EItemCategory>().Where(c => c != Item.EItemCategory.None).ToArray();
+            Item.EItemCategory[] categories = Enum.GetValues(typeof(Item.EItemCategory)).Cast<Item.EItemCategory>().Where(c => c != Item.EItemCategory.None).ToArray();
             Array qualities = Enum.GetValues(typeof(Item.EItemQuality));
             return new Item { id = id, guid = id, quality = (Item.EItemQuality)qualities.GetValue(Math.Max(0, Math.Min(qualities.Length - 1, _qualityRank))), level = 1, baseValue = 10 * _value, createdAt = Now(), stackSize = 1,
-                category = (Item.EItemCategory)categories.GetValue(m_random.Next(categories.Length)) };
+                category = categories[m_random.Next(categories.Length)] };
         }
 
         /// <summary>A new item of the shop's template.</summary>
