@@ -1,5 +1,6 @@
 using System;
 using AcierProtocol;
+using Database;
 using Assets.Scripts.Mission.Definitions;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Entities;
@@ -85,25 +86,15 @@ namespace Acier.Tests.MissionLogic
         }
 
         /// <summary>
-        /// A guard's definition as the data gives it: it sees 2 m all around (close), 10 m within 60 degrees of its
+        /// The shipped mission's guard ("Salviati Guard") at the origin looking along +z, the player where given. Its
+        /// definition is the shipped game database's: it sees 2 m all around (close), 10 m within 60 degrees of its
         /// forward (normal) and 20 m within 30 degrees (extended).
-        /// </summary>
-        sealed class GuardDefinition : NpcData.NpcDefinition
-        {
-            public GuardDefinition()
-            {
-                Category = ENpcCategory.Enemy_ENpcCategory;
-                m_detectionDistances = new[] { 2f, 10f, 20f };
-                m_detectionAngles = new[] { 180f, 60f, 30f };
-            }
-        }
-
-        /// <summary>
-        /// A guard at the origin looking along +z, the player where given.
         /// </summary>
         EnemyCharacter GuardWithPlayerAt(Vector3 _playerPosition)
         {
-            var guard = (EnemyCharacter)LevelDesignEntities.CreateLivingEntity(new GuardDefinition());
+            SantaCroce.CreateGameDB();
+            var definition = NpcData.Instance.GetDefinition(new GameID("c7b41f08-9e2d-4a6b-b3c5-0f8e1d2a3b11"));
+            var guard = (EnemyCharacter)LevelDesignEntities.CreateLivingEntity(definition);
             m_player.Position = _playerPosition;
             LogicMain.UpdateFrame(0f);
             return guard;

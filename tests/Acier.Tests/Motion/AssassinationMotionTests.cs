@@ -51,7 +51,9 @@ namespace Acier.Tests.Motion
             PlayerCharacter player = LogicMain.PlayerEntity;
             GameEntity salviati = Npc("Target_Salviati");
             Vector3 bench = SceneLoader.Instance.Root.transform.Find("Hotspots/Benches/Bench_Basilica").position;
-            // the player stands on the basilica steps, at the top of their climb
+            // the player stands on the basilica steps, at the top of their climb, when the README's walk brings him
+            // there: the patrolling guard has left them for the far side of the basilica and does not see him
+            Seconds(42.0f);
             LogicMain.Player.transform.position = new Vector3(44.0f, 2.5f, 7.0f);
 
             Touch(bench, 0.1f);

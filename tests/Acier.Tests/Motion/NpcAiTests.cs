@@ -1,8 +1,11 @@
+using AcierProtocol;
 using Assets.Scripts.Mission;
 using Assets.Scripts.Mission.Logic;
 using Assets.Scripts.Mission.Logic.Components;
 using Assets.Scripts.Mission.Logic.Entities;
 using Assets.Scripts.Mission.Logic.StateMachines;
+using Assets.Scripts.Mission.UI;
+using Assets.Scripts.Mission.UI.LogicInterface;
 using UnityEngine;
 using Xunit;
 
@@ -48,6 +51,21 @@ namespace Acier.Tests.Motion
         }
 
         const float LogicConstantsChase = Assets.Scripts.Mission.AI.Actions.ChaseActions.LostTargetChaseDuration;
+
+        [Fact]
+        public void TheStandingGuardSeesThePlayerInFrontOfItAndTheHudIsToldHeIsExposedAndChased()
+        {
+            ILogicInterface logic = UiMain.Instance.LogicInterface;
+            Assert.Equal(EAlertLevel.Anonymous, logic.PlayerAlertLevel);
+
+            // 4 m in front of Guard_02, who stands watching the square: it sees him, runs to him and is alarmed
+            LogicMain.Player.transform.position = new Vector3(53.0f, 2.5f, 6.0f);
+            Seconds(3.0f);
+            Assert.Equal(EStateType.CharacterAwareness_Alarmed, ((NpcCharacter)Npc("Guard_02")).Awareness.CurrentStateType);
+            Assert.Equal(EAlertLevel.Exposed, logic.PlayerAlertLevel);
+            Assert.Equal((int)NotorietyRatio.MAX_VALUE, logic.PlayerNotoriety);
+            Assert.True(logic.IsPlayerBeingChased);
+        }
 
         [Fact]
         public void ACivilianFleesFromTheExposedPlayer()

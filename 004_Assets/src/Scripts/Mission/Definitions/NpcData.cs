@@ -164,6 +164,8 @@ namespace Assets.Scripts.Mission.Definitions
 				base.Serialize(_s);
 
 				m_DataSerializer.Serialize(_s, ref m_category);
+				m_DataSerializer.Serialize(_s, ref m_detectionDistances);
+				m_DataSerializer.Serialize(_s, ref m_detectionAngles);
 				m_DataSerializer.Serialize(_s, ref m_threatLevel);
 				m_DataSerializer.Serialize(_s, ref m_age);
 				m_DataSerializer.Serialize(_s, ref m_mapWeight);

@@ -107,7 +107,7 @@ namespace Assets.Scripts.Mission.Logic.Components
         }
 
         /// <summary>
-        /// Whether an enemy has the player as its target
+        /// Whether a living enemy is alarmed by the player (in combat with him, it chases him)
         /// </summary>
         public bool IsPlayerBeingChased
         {
@@ -119,8 +119,8 @@ namespace Assets.Scripts.Mission.Logic.Components
                 }
                 foreach (IEntity entity in LogicMain.Entities)
                 {
-                    if (entity is EnemyCharacter && entity.EntityStats != null && entity.EntityStats.HasStat(StatTypes.EStatType.Character_Conflict_CurrentTargetCharacter)
-                        && entity.EntityStats.GetReadonlyStatValue_EntityId(StatTypes.EStatType.Character_Conflict_CurrentTargetCharacter).Value.Equals(m_PlayerCharacter.Id))
+                    EnemyCharacter enemy = entity as EnemyCharacter;
+                    if (enemy != null && !enemy.IsDead && enemy.Awareness != null && enemy.Awareness.CurrentStateType == CharacterAwareness.Combat)
                     {
                         return true;
                     }
@@ -144,9 +144,19 @@ namespace Assets.Scripts.Mission.Logic.Components
             return m_PlayerCharacter != null && System.Enum.IsDefined(typeof(EMovementSpeed), _speed);
         }
 
+        /// <summary>
+        /// The player's alert level: exposed as his alert level is, alerted while any notoriety is left
+        /// </summary>
         public EAlertLevel PlayerAlertLevel
         {
-            get { return RoundNotoriety(PlayerNotorietyValue) > 0 ? EAlertLevel.Alerted : EAlertLevel.Anonymous; }
+            get
+            {
+                if (m_PlayerCharacter != null && m_PlayerCharacter.AlertLevel != null && m_PlayerCharacter.AlertLevel.CurrentStateType == EStateType.CharacterAlertLevel_Exposed)
+                {
+                    return EAlertLevel.Exposed;
+                }
+                return RoundNotoriety(PlayerNotorietyValue) > 0 ? EAlertLevel.Alerted : EAlertLevel.Anonymous;
+            }
         }
 
         public int PlayerNotoriety
@@ -156,7 +166,7 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         private float PlayerNotorietyValue
         {
-            get { return GetStatValue_float(PlayerId, StatTypes.EStatType.MissionCharacter_CurrentNotoriety); }
+            get { return m_PlayerCharacter != null && m_PlayerCharacter.AlertLevel != null ? ((global::Assets.Scripts.Mission.Logic.StateMachines.PlayerAlertLevel)m_PlayerCharacter.AlertLevel).Notoriety : 0f; }
         }
 
         public int RoundNotoriety(float _notoriety)

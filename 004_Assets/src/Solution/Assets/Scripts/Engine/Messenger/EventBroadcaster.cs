@@ -17,6 +17,15 @@ namespace SolraDor.Messenger
         private readonly Dictionary<EStateType, List<NpcCharacter>> m_npcsByState = new Dictionary<EStateType, List<NpcCharacter>>();
 
         /// <summary>
+        /// Empties every mailbox.
+        /// </summary>
+        public void Clear()
+        {
+            m_messages.Clear();
+            m_npcsByState.Clear();
+        }
+
+        /// <summary>
         /// Posts a message without content under <paramref name="_handle"/>.
         /// </summary>
         public void PostEvent(EventHandle _handle)

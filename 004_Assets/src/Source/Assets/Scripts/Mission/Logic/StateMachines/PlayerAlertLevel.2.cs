@@ -34,6 +34,14 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         private float m_notoriety;
 
         /// <summary>
+        /// The player's notoriety (what the logic interface tells the UI).
+        /// </summary>
+        public float Notoriety
+        {
+            get { return m_notoriety; }
+        }
+
+        /// <summary>
         /// The notoriety is raised to at least this on the next update.
         /// </summary>
         private float m_increaseToNotoriety;

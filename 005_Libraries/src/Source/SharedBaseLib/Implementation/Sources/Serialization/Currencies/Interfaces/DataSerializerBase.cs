@@ -262,6 +262,17 @@ namespace SharedBaseLib.Serialization
             {
                 return _text;
             }
+            if (_type.IsArray)
+            {
+                // its items, separated by spaces or commas
+                string[] items = _text.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
+                Array array = Array.CreateInstance(_type.GetElementType(), items.Length);
+                for (int i = 0; i < items.Length; ++i)
+                {
+                    array.SetValue(FromText(_type.GetElementType(), items[i]), i);
+                }
+                return array;
+            }
             if (typeof(IConvertible).IsAssignableFrom(_type))
             {
                 return Convert.ChangeType(_text, _type, CultureInfo.InvariantCulture);
