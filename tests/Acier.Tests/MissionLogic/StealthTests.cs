@@ -34,11 +34,6 @@ namespace Acier.Tests.MissionLogic
 
         public void Dispose()
         {
-            // the awareness states the enemy told and nobody read
-            foreach (EStateType awarenessState in EnemyCharacter.s_cSuspiciousStates)
-            {
-                SolraDor.Messenger.EventManager.Broadcaster.GetMessage(awarenessState);
-            }
             EntityManager.Instance.UnregisterEntities();
             LogicMain.OnMissionUnloaded();
             PlayerLoop.RethrowExceptions = false;

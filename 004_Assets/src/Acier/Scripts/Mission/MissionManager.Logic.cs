@@ -118,14 +118,12 @@ namespace Assets.Scripts.Mission
         }
 
         /// <summary>
-        /// The logic stops with the mission, whose entities (the player, the spawned NPCs and objects) leave it, and
-        /// so do the messages they left unread (an NPC's last awareness would alert the next mission's player).
+        /// The logic stops with the mission, whose entities (the player, the spawned NPCs and objects) leave it.
         /// </summary>
         partial void OnLogicMissionUnloaded()
         {
             LevelDesignMission.ActivePlayer = null;
             CameraStateHelper.Reset();
-            SolraDor.Messenger.EventManager.Broadcaster.Clear();
             if (LogicMain.IsRunning)
             {
                 LogicMain.OnMissionUnloaded();

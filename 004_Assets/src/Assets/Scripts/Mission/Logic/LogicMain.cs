@@ -123,6 +123,8 @@ public static partial class LogicMain
     {
         IsRunning = false;
         LayoutCameraTeleportManager.RemoveAllActiveTeleport();
+        // the messages the mission's entities left unread go with it (an NPC's last awareness would alert the next player)
+        SolraDor.Messenger.EventManager.Broadcaster.Clear();
     }
 
     public static void InitPlayer(GameObject _go)

@@ -88,7 +88,7 @@ namespace SharedBaseLib.Serialization
             {
                 return _value;
             }
-            float[] c = Array.ConvertAll(text.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries), _t => float.Parse(_t, CultureInfo.InvariantCulture));
+            float[] c = (float[])FromText(typeof(float[]), text);
             return new UnityEngine.Color(c[0], c[1], c[2], c.Length > 3 ? c[3] : 1f);
         }
 
