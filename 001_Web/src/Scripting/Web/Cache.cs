@@ -151,7 +151,14 @@ namespace LORNEREX.Mobile.Net
                                   fetchAsyncResult, overallAsyncResult);
             if (fetch)
             {
-                mBeginFetch(Fetched, fetchAsyncResult, null);
+                try
+                {
+                    mBeginFetch(Fetched, fetchAsyncResult, null);
+                }
+                catch (Exception exception)
+                {
+                    fetchAsyncResult.CompleteWithError(exception, false);
+                }
             }
             return overallAsyncResult;
         }
