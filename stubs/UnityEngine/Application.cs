@@ -51,7 +51,18 @@ namespace UnityEngine
         public static string unityVersion { get { return "5.6.0f3"; } }
         public static string cloudProjectId { get { return string.Empty; } }
         public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
-        public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
+        private static NetworkReachability? s_internetReachability;
+        /// <summary>The machine's network (a local one when any interface is up), unless a host or test sets it.</summary>
+        public static NetworkReachability internetReachability
+        {
+            get
+            {
+                return s_internetReachability ?? (System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable()
+                    ? NetworkReachability.ReachableViaLocalAreaNetwork
+                    : NetworkReachability.NotReachable);
+            }
+            set { s_internetReachability = value; }
+        }
         public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
 
         /// <summary>The last URL passed to OpenURL (nothing is opened).</summary>

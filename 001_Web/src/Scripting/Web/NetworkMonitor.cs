@@ -1,7 +1,6 @@
 #region Using Directives
 
 using System;
-using System.Net.NetworkInformation;
 using UnityEngine;
 using LORNEREX.Mobile.Net.Http;
 using RequestContext = LORNEREX.Mobile.Net.OwnerContext<object, object>;
@@ -88,9 +87,7 @@ namespace LORNEREX.Mobile.Net
             overallAsyncResult.Context.AttemptRepair = null != mRepairConnection.Value;
             DynamicInvoke readReachability = delegate
             {
-                return NetworkInterface.GetIsNetworkAvailable()
-                    ? NetworkReachability.ReachableViaLocalAreaNetwork
-                    : NetworkReachability.NotReachable;
+                return UnityEngine.Application.internetReachability;
             };
             UnityInvoke.Application.BeginInvoke(readReachability, new object[] { new object[0] },
                                                 InternetReachabilityInvoked, overallAsyncResult, null);
