@@ -351,6 +351,12 @@ namespace FensaZa.AssetBundles
 						while (item.IsDone == false)
 							yield return null;
 
+						if (item.Object is WWW)
+						{
+							WWW www = item.Object as WWW;
+							Bundle = www.assetBundle;
+						}
+
 						if (item.Object == null)
 						{
 							// Forget the bundle, so that it is asked for again next time
@@ -365,12 +371,6 @@ namespace FensaZa.AssetBundles
 							AssetBundleManager.Instance.LastError = null;
 						}
 						AssetBundleManager.Instance.CurrentJob = null;
-
-						if (item.Object is WWW)
-						{
-							WWW www = item.Object as WWW;
-							Bundle = www.assetBundle;
-						}
 					}
 
 					// Queue the next job (least pending job will have same bundle)
