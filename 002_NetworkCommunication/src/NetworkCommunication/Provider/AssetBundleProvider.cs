@@ -113,7 +113,7 @@ namespace FensaZa.Provider
 
 					AssetBundleManager assetBundleManager = AssetBundleManager.Instance;
 
-                    StartCoroutine(UpdateNetworkState(query, assetBundleManager));
+                    yield return StartCoroutine(UpdateNetworkState(query, assetBundleManager));
                 }
 
 				while (m_currentRequest == null || Result == null )
