@@ -118,7 +118,7 @@ namespace SharedDataLib.Mission
 							if ((EObjectiveTextPlaceHolder)type == EObjectiveTextPlaceHolder.None)
 								continue;
 							string value = type.ToString().ToLower().Replace("_", "");
-							if (_node.Value.Contains(value))
+							if (_node.Value.ToLower().Contains(value))
 								_target.Add((EObjectiveTextPlaceHolder)type);
 						}
 
