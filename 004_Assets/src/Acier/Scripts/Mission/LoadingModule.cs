@@ -12,6 +12,7 @@ namespace Assets.Scripts.Mission
 
         private Action<MissionDesc> m_onMissionLeft;
         private MissionDesc m_mission;
+        private MissionManager.MissionStateChangeHandler m_onState;
 
         public static LoadingModule Instance
         {
@@ -56,6 +57,11 @@ namespace Assets.Scripts.Mission
                 }
             };
             MissionManager.Instance.PrepareMissionLoad(_isQuickRestart);
+            if (m_onState != null)
+            {
+                MissionManager.Instance.OnMissionStateChanged -= m_onState;
+            }
+            m_onState = onState;
             MissionManager.Instance.OnMissionStateChanged += onState;
             SceneLoader.Instance.OnStep -= OnStep;
             SceneLoader.Instance.OnStep += OnStep;
