@@ -63,6 +63,7 @@ public partial class AnimatorStateMachineStatic
                     for (int index = 0; index < count; ++index)
                     {
                         AnimatorStateMachineStatic.Parameter parameter = new AnimatorStateMachineStatic.Parameter(dataSerializerBase, true);
+                        this.DefaultParameters[parameter.NameHash] = parameter;
                     }
                 }
             }
@@ -70,11 +71,12 @@ public partial class AnimatorStateMachineStatic
             {
                 data2.DownIndent();
             }
-            string[] strArray = new string[3]
+            string[] strArray = new string[4]
             {
         "Transition",
         "State",
-        "StateMachine"
+        "StateMachine",
+        "Layer"
             };
             foreach (string name3 in strArray)
             {
@@ -437,6 +439,8 @@ public partial class AnimatorStateMachineStatic
           DataSerializerBase _s,
           bool _includeName)
         {
+            this.m_StateMachine = _stateMachine;
+            this.m_Transitions = new BBList<AnimatorStateMachineStatic.Transition>();
             this.Serialize(_s, _includeName);
         }
 
@@ -465,7 +469,7 @@ public partial class AnimatorStateMachineStatic
                 }
                 int count = _s.GetCount(name1);
                 for (int index = 0; index < count; ++index)
-                    this.m_StateMachine.m_Transitions[index] = new AnimatorStateMachineStatic.Transition(this, _s, true);
+                    this.m_Transitions.Add(new AnimatorStateMachineStatic.Transition(this, _s, true));
             }
             finally
             {
@@ -495,6 +499,9 @@ public partial class AnimatorStateMachineStatic
           DataSerializerBase _s,
           bool _includeName)
         {
+            this.m_StateMachine = _stateMachine;
+            this.m_StateMachines = new BBList<AnimatorStateMachineStatic.StateMachine>();
+            this.m_States = new BBList<AnimatorStateMachineStatic.State>();
             this.Serialize(_s, _includeName);
         }
 
@@ -521,11 +528,14 @@ public partial class AnimatorStateMachineStatic
                 DataSerializerBase descriptor = data.Serializer.GetDescriptor("Parameters");
                 int count = descriptor.GetCount("Parameters");
                 for (int index = 0; index < count; ++index)
-                    this.m_StateMachine.DefaultParameters[index] = new AnimatorStateMachineStatic.Parameter(descriptor, true);
-                for (int index = 0; index < this.m_StateMachines.Count; ++index)
-                    this.m_StateMachines[index] = new AnimatorStateMachineStatic.StateMachine(this.m_StateMachine, this, data.Serializer, true);
-                for (int index = 0; index < this.m_States.Count; ++index)
-                    this.m_States[index] = new AnimatorStateMachineStatic.State(this.m_StateMachine, this, data.Serializer, true);
+                {
+                    AnimatorStateMachineStatic.Parameter parameter = new AnimatorStateMachineStatic.Parameter(descriptor, true);
+                    this.m_StateMachine.DefaultParameters[parameter.NameHash] = parameter;
+                }
+                for (int index = 0, smCount = data.Serializer.GetCount("StateMachine"); index < smCount; ++index)
+                    this.m_StateMachines.Add(new AnimatorStateMachineStatic.StateMachine(this.m_StateMachine, this, data.Serializer, true));
+                for (int index = 0, stCount = data.Serializer.GetCount("State"); index < stCount; ++index)
+                    this.m_States.Add(new AnimatorStateMachineStatic.State(this.m_StateMachine, this, data.Serializer, true));
             }
             finally
             {
@@ -549,6 +559,7 @@ public partial class AnimatorStateMachineStatic
           DataSerializerBase _s,
           bool _includeName)
         {
+            this.m_owner = _owner;
             this.Serialize(_s, _includeName);
         }
 
