@@ -105,7 +105,7 @@ namespace Assets.Scripts.Audio
 
         public void OnIntroMissionCathedralClimbWindStart()
         {
-            AudioManager.Instance.Play(GameID.NpMusicIntroMissionWind);
+            m_introMissionWind = AudioManager.Instance.Play(GameID.NpMusicIntroMissionWind);
         }
 
         private void StartTitleThemeForEndOfIntroMission()
@@ -172,7 +172,7 @@ namespace Assets.Scripts.Audio
         private void OnEnterAnimus()
         {
             m_inAnimus = true;
-            AudioManager.Instance.Play(GameID.NpMusicAnimusAmbient);
+            m_hAnimus = AudioManager.Instance.Play(GameID.NpMusicAnimusAmbient);
             m_hEnvironmentMood = AudioManager.Instance.Play(GameID.NpMusicMoodFx, GameID.NpMusicMoodSession, AnimusThemeStarted, false, 1);
         }
 
@@ -183,7 +183,7 @@ namespace Assets.Scripts.Audio
 
         private void AnimusThemeStarted(params object[] _objects)
         {
-            AudioManager.Instance.Play(GameID.NpMusicAnimusDrone);
+            m_hAnimusDrone = AudioManager.Instance.Play(GameID.NpMusicAnimusDrone);
         }
 
         private void OnStartRoaming()
@@ -221,6 +221,7 @@ namespace Assets.Scripts.Audio
 
         public void ConnectEvents()
         {
+            EventManager.Instance().AddListen<StateChangedMessage<CharacterAwareness>>(OnCharacterAwarenessStateChanged, this);
             EventManager.Instance().AddListen<StateChangedMessage<PlayerAlertLevel>>(OnPlayerAlertStateChanged, this);
             EventManager.Instance().AddListen<StateChangedMessage<PlayerDisguise>>(OnPlayerDisguiseStateChanged, this);
             EventManager.Instance().AddListen<StateChangedMessage<PlayerMain>>(OnPlayerMainStateChanged, this);
@@ -276,7 +277,7 @@ namespace Assets.Scripts.Audio
             {
                 return;
             }
-            AudioManager.Instance.Play(GameID.NpMusicChasedLoop);
+            m_hChased = AudioManager.Instance.Play(GameID.NpMusicChasedLoop);
         }
 
         private void OnExitChase()
@@ -379,7 +380,7 @@ namespace Assets.Scripts.Audio
             }
             else
             {
-                AudioManager.Instance.Play(GameID.NpMusicCombatLoopEnd);
+                m_hCombat = AudioManager.Instance.Play(GameID.NpMusicCombatLoopEnd);
             }
             m_isInCombat = true;
         }

@@ -195,7 +195,7 @@ namespace Assets.Scripts.Audio
             }
         }
 
-        public void Play(GameID _eController)
+        public IAudioHandle Play(GameID _eController)
         {
             foreach (AudioController audioController in m_sharedAudioControllers)
             {
@@ -203,7 +203,7 @@ namespace Assets.Scripts.Audio
                 if (audioController.Id == _eController)
                 {
                     Log.Error("Requested sound already shared: " + _eController + ", " + 001, LogHelper.ErrCodePowerfulCode);
-                    return;
+                    return null;
                 }
             }
 
@@ -211,11 +211,13 @@ namespace Assets.Scripts.Audio
             AudioController newAudioController = GetController(_eController);
             if (newAudioController != null)
             {
-                newAudioController.Play();
-                return;
+                IAudioHandle handle = CreateHandle(newAudioController);
+                handle.Play();
+                return handle;
             }
 
             Log.Error("Audio request error" + ", " + 002, LogHelper.ErrCodePowerfulCode);
+            return null;
         }
 
         public float Volume
