@@ -52,7 +52,7 @@ namespace Assets.Scripts.Audio
         private List<AudioController> m_sharedAudioControllers;
         private List<PlayingInfo> m_playing;
 
-        private float m_volume; // [0, 1]
+        private float m_volume = 1.0f; // [0, 1]
         private bool m_isDisabled;
 
         // note: slowmotion is smoothed to next frame
@@ -113,6 +113,7 @@ namespace Assets.Scripts.Audio
             {
                 // note: multi entry point games!!
                 Log.Error("AudioManager: Init(): Already initialized", LogHelper.ErrCodePowerfulCode);
+                return;
             }
             else
             {
@@ -421,7 +422,7 @@ namespace Assets.Scripts.Audio
                     AudioManager.PlayingInfo playing = audioSource.Equals(null) ? null : audioSource.GetComponent<PingPongBackClip>().Playing;
                     if (playing != null && !playing.Equals(null) && _timeScale < 1.0f - Mathf.Epsilon)
                     {
-                        audioSource.pitch = audioSource.pitch / _timeScale;
+                        audioSource.pitch = 1.0f / _timeScale;
                     }
                 }
             }
@@ -437,7 +438,7 @@ namespace Assets.Scripts.Audio
                     {
                         if (_timeScale < 1.0f - Mathf.Epsilon)
                         {
-                            audioSource.pitch = audioSource.pitch / _timeScale;
+                            audioSource.pitch = 1.0f / _timeScale;
                         }
                     }
                 }
@@ -450,7 +451,7 @@ namespace Assets.Scripts.Audio
                     AudioSource audioSource = switchCtx.Current;
                     if (_timeScale < 1.0f - Mathf.Epsilon)
                     {
-                        audioSource.pitch = audioSource.pitch / _timeScale;
+                        audioSource.pitch = 1.0f / _timeScale;
                     }
                 }
             }
@@ -565,11 +566,14 @@ namespace Assets.Scripts.Audio
         private void VolumeChanged()
         {
             // note: i think these summands shouldn't exceed the max value 1.0f
-            foreach (AudioSource channel in AudioConfig.AudioSources)
+            if (AudioConfig.AudioSources != null)
             {
-                foreach (float volume in m_channelVolumes)
+                foreach (AudioSource channel in AudioConfig.AudioSources)
                 {
-                    channel.volume += m_volume * volume;
+                    foreach (float volume in m_channelVolumes)
+                    {
+                        channel.volume += m_volume * volume;
+                    }
                 }
             }
 
@@ -673,7 +677,7 @@ namespace Assets.Scripts.Audio
             ((ILoadStrategyUnloadAll)_playing.AudioHandle.LoadStrategy).UnloadAll();
             _playing.AudioHandle = null;
             _playing.RawSoundLoadDef = SRawSoundLoadDef.Invalid;
-            m_playing.Remove(_playing);
+            EndPlaying(_playing);
         }
 
         private partial class AudioHandle : IAudioLoadHandle, IAudioPlayHandle, IAudioHandle
@@ -1009,14 +1013,18 @@ namespace Assets.Scripts.Audio
             private IEnumerator GetFadeState(DuckingData _data, float _toVolume, float _time, bool _removeWhenFinished = false)
             {
                 _data.DirectionReduce = _toVolume < m_volumes[_data.MixingGroups];
-                m_volumes[_data.MixingGroups] = _toVolume;
+                if (_time <= 0.0f)
+                {
+                    m_volumes[_data.MixingGroups] = _toVolume;
+                }
+                _data.Volume = m_volumes[_data.MixingGroups];
                 bool interrupted = false;
                 while (_time > 0.0f)
                 {
                     if (_data.ShouldStop)
                     {
                         _data.ShouldStop = false;
-                        _data.DirectionReduce = _toVolume < m_volumes[_data.MixingGroups];
+                        _data.DirectionReduce = _toVolume > m_volumes[_data.MixingGroups];
                         
                         // note: _data.Volume should, was set in target but not volume
                         m_volumes[_data.MixingGroups] = _data.Volume; // note: correct volume
@@ -1027,20 +1035,19 @@ namespace Assets.Scripts.Audio
 
                     if (_data.DirectionReduce)
                     {
-                        m_volumes[_data.MixingGroups] -= Time.unscaledDeltaTime;
+                        m_volumes[_data.MixingGroups] = Mathf.Max(m_volumes[_data.MixingGroups] - Time.unscaledDeltaTime, _toVolume);
                     }
                     else
                     {
-                        m_volumes[_data.MixingGroups] += Time.unscaledDeltaTime;
+                        m_volumes[_data.MixingGroups] = Mathf.Min(m_volumes[_data.MixingGroups] + Time.unscaledDeltaTime, _toVolume);
                     }
                     _data.Volume = m_volumes[_data.MixingGroups];
 
-                    if (!interrupted)
-                    {
-                        _time -= Time.unscaledDeltaTime;
-                    }
+                    _time -= Time.unscaledDeltaTime;
                     yield return null;
                 }
+                m_volumes[_data.MixingGroups] = _toVolume;
+                _data.Volume = _toVolume;
 
                 if (_removeWhenFinished)
                 {
@@ -1070,6 +1077,7 @@ namespace Assets.Scripts.Audio
         private partial class VolumeFader : IVolumeFader
         {
             private bool m_shouldStop;
+            private int m_fadeCount;
             private AudioManager.AudioHandle m_handle;
 
             public VolumeFader(AudioHandle _handle)
@@ -1437,19 +1445,23 @@ namespace Assets.Scripts.Audio
             {
                 IsRunning = true;
                 m_shouldStop = false;
+                int fade = ++m_fadeCount;
                 float volumeFrom = m_handle.Volume;
                 float elapsed = 0.0f;
-                while (elapsed < _time && !m_shouldStop)
+                while (elapsed < _time && !m_shouldStop && fade == m_fadeCount)
                 {
                     elapsed += Time.unscaledDeltaTime;
                     m_handle.Volume = Mathf.Lerp(volumeFrom, _volumeTo, _time > 0.0f ? elapsed / _time : 1.0f);
                     yield return null;
                 }
-                if (!m_shouldStop)
+                if (!m_shouldStop && fade == m_fadeCount)
                 {
                     m_handle.Volume = _volumeTo;
                 }
-                IsRunning = false;
+                if (fade == m_fadeCount)
+                {
+                    IsRunning = false;
+                }
             }
         }
 
