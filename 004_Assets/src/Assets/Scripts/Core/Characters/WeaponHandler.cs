@@ -248,10 +248,10 @@ public class WeaponHandler : MonoBehaviour, IAnimatorEventListener
             }
             else
             {
-                float fdist = m_dropPlane.GetDistanceToPoint(transform.position);
+                float fdist = m_dropPlane.GetDistanceToPoint(m_goWeapon.transform.position);
                 if (m_distance > fdist)
                     m_distance = fdist;
-                transform.Translate(Vector3.down * m_distance, Space.World);
+                m_goWeapon.transform.Translate(Vector3.down * m_distance, Space.World);
             }
         }
     }
