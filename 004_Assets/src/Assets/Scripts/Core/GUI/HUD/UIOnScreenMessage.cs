@@ -50,6 +50,7 @@ namespace Assets.Scripts.Mission.HUD
 
         private void OnScreenMessageBehaviourOnHidden()
         {
+            m_currentMessage = null;
             UpdateQueue();
         }
 
@@ -140,7 +141,7 @@ namespace Assets.Scripts.Mission.HUD
         #region Internal Logic
         void UpdateQueue()
         {
-            if(m_queuedMessagesQueue.Count > 0 && (null == m_currentMessage || m_currentMessage.IsValid))
+            if(m_queuedMessagesQueue.Count > 0 && (null == m_currentMessage || !m_currentMessage.IsValid))
             {
                 m_currentMessage = m_queuedMessagesQueue.Dequeue();
                 ShowMessage(m_currentMessage);
