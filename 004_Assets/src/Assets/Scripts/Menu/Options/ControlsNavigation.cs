@@ -100,6 +100,10 @@ public class ControlsNavigation : MonoBehaviour
             m_YInverted = PlayerPrefsExtension.GetBool(StaticData.kInvertYPlayerPrefsString, false);
             m_leftHanded = PlayerPrefsExtension.GetBool(StaticData.kIsLeftHandedPrefsString, false);
         }
+
+        m_Xsprite.spriteName = m_XInverted ? OnSprite : OffSprite;
+        m_Ysprite.spriteName = m_YInverted ? OnSprite : OffSprite;
+        m_LeftHandedSprite.spriteName = m_leftHanded ? OnSprite : OffSprite;
     }
 
     void SaveSettings()
