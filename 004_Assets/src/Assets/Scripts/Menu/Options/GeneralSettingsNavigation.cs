@@ -25,6 +25,8 @@ public class GeneralSettingsNavigation : MonoBehaviour
         m_backButton.SafeAddOnClickDelegate(GoBackToPreviousScreen);
 
         m_notificationsTrigger.SafeAddOnClickDelegate(TriggerNotifications);
+
+        m_checkBox.spriteName = MainEntryPoint.Instance.LocalPlayer.NotificationsEnabled ? m_onSprite : m_offSprite;
     }
 
     void OnDestroy()
