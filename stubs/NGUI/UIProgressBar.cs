@@ -11,6 +11,9 @@ public class UIProgressBar : UIWidgetContainer
     public UIWidget foregroundWidget;
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
+    public delegate void OnDragFinished();
+    public OnDragFinished onDragFinished;
+
     [HideInInspector] [SerializeField] protected float mValue = 1f;
 
     public float value

@@ -74,6 +74,8 @@ public class SoundMenuNavigation : MonoBehaviour
         m_toggleMaster.SafeAddOnClickDelegate(OnToggleMaster);
         EventDelegate.Add(m_musicSlider.onChange, ChangeMusicOnSlider);
         EventDelegate.Add(m_soundSlider.onChange, ChangeSoundOnSlider);
+        m_musicSlider.onDragFinished += OnSliderDragFinished;
+        m_soundSlider.onDragFinished += OnSliderDragFinished;
     }
 
     void OnDestroy()
@@ -86,6 +88,8 @@ public class SoundMenuNavigation : MonoBehaviour
         m_toggleMaster.SafeRemoveOnClickDelegate(OnToggleMaster);
         EventDelegate.Remove(m_musicSlider.onChange, ChangeMusicOnSlider);
         EventDelegate.Remove(m_soundSlider.onChange, ChangeSoundOnSlider);
+        m_musicSlider.onDragFinished -= OnSliderDragFinished;
+        m_soundSlider.onDragFinished -= OnSliderDragFinished;
     }
 
     private void OnToggleMaster()
