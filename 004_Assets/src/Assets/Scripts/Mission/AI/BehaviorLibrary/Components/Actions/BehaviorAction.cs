@@ -27,6 +27,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Actions
 
 		public override int DelegateEnumIndex
 		{
+			get { return m_delegateEnumIndex; }
 			set { m_delegateEnumIndex = value; }
 		}
 
