@@ -96,7 +96,7 @@ namespace Assets.Scripts.Mission.AI.BehaviorLibrary.Components.Composites
 				if (behavior == null)
 				{
 					Debug.LogWarning("Unknown behavior " + _reader.Name + " in " + Name);
-					_reader.Skip();
+					_reader.ReadSubtree().Close();
 					continue;
 				}
 				behavior.Tree = Tree;
