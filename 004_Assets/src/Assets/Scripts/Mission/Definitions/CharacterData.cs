@@ -227,7 +227,7 @@ namespace Assets.Scripts.Mission.Definitions
             protected void ComplementRuleDefinitions()
             {
                 ICharacterDefinition parentDefinition = ConstructorUtils.Find<ICharacterDefinition>(this);
-                while (parentDefinition != null)
+                if (parentDefinition != null)
                 {
                     int index1 = 0;
                     for (int index2 = this.m_ComplementedRuleDefinitions.Count; index1 < index2; ++index1)
@@ -336,7 +336,7 @@ namespace Assets.Scripts.Mission.Definitions
                     {
                         this.m_ComplementedRuleDefinitions[RuleEngine.GetGuardTypeId(guardType)].AddParamValue(defaultParameter);
                         if (this.m_ComplementedRuleDefinitions[RuleEngine.GetGuardTypeId(guardType)].Count != 1)
-                            return;
+                            continue;
                         this.m_ComplementedRuleDefinitions[RuleEngine.GetGuardTypeId(guardType)].AddParamValue(new RuleType.NullValue());
                     }
                 }
