@@ -44,6 +44,8 @@ namespace Assets.Scripts.Mission.Definitions
 
         public void CloseDefinitions()
         {
+            if (this.m_Definitions == null)
+                return;
             using (SharedBaseLib.Core.BBList<Data.Definition>.View items = this.m_Definitions.GetItems())
             {
                 foreach (Data.Definition definition in items)
