@@ -20,7 +20,7 @@ namespace Assets.Scripts.Mission.Definitions
                 _gameID = itemStats.ItemGameID;
                 return !_gameID.IsNull;
             }
-            if (itemStats == null && _stats != null && _stats.HasStat(_statType))
+            if (_stats != null && _stats.HasStat(_statType))
             {
                 string guid = _stats.Get_String(_statType);
                 _gameID = string.IsNullOrEmpty(guid) ? GameID.Null : new GameID(guid);
