@@ -176,8 +176,13 @@ namespace Assets.Scripts.Mission.Logic.Components
         /// </summary>
         public void AddSkill(Enum<SkillTypes> _type)
         {
-            if (FindSkillInfo(_type) != null)
+            SkillInfo existing = FindSkillInfo(_type);
+            if (existing != null)
             {
+                if (existing.CurrentState == ESkillState.Removed)
+                {
+                    existing.Reset();
+                }
                 return;
             }
             m_SkillInfos.Add(new SkillInfo(_type, this));
