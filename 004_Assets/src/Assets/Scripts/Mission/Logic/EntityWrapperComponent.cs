@@ -16,7 +16,7 @@ namespace Assets.Scripts.Mission.Logic
         {
             add
             {
-                if (m_OnInitialized == null && IsInitialized)
+                if (IsInitialized)
                 {
                     value(this);
                 }
