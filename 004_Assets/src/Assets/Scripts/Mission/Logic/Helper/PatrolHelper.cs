@@ -162,7 +162,7 @@ namespace Assets.Scripts.Mission.Logic
             {
                 var deltaFactor = (_character.RemainingDistanceToTarget() / _character.MovementComponent.Velocity.sqrMagnitude) * 0.5f;
                 //rather then move straight to the waypoint we move curved
-                var deltaToNextWaypoint = _target.Normalized() * _character.MovementComponent.Velocity.magnitude + _target;
+                var deltaToNextWaypoint = _character.MovementComponent.Velocity.normalized * _character.MovementComponent.Velocity.magnitude + _target;
                 _targetApproacher.FollowPath.Target = ((deltaToNextWaypoint - _target) * deltaFactor) + _target;
             }
             else
