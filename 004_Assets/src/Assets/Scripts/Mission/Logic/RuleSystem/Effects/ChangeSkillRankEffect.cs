@@ -49,7 +49,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
                 // assuming 2 empowers that bring the skill rank to 5, the next one would only put us to 5 as well, but the third empower
                 // would bump us to 6+. In the end we would only lose 1 turn of that skill even though we would have gotten 2
                 {
-                    newSkillRank = (uint) System.Math.Max(m_Value + skillRank, 0);
+                    newSkillRank = (uint) System.Math.Max(skillRank - m_Value, 0);
                 }
                 else
                 {
