@@ -105,7 +105,7 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
                     {
                         octreeEntry.OffMeshLink.costOverride = Mathf.Abs(octreeEntry.OffMeshLink.costOverride);
                         Vector3 lStart = octreeEntry.OffMeshLink.transform.position + new Vector3(0.0f, octreeEntry.OffMeshLink.startTransform.position.y - octreeEntry.OffMeshLink.transform.position.y, 0.0f);
-                        if (octreeEntry.OffMeshLink.transform.position.y - lStart.y >= 0 && octreeEntry.OffMeshLink.transform.position.y - lStart.y <= maxHeight)
+                        if (octreeEntry.OffMeshLink.transform.position.y - lStart.y > maxHeight)
                         {
                             octreeEntry.OffMeshLink.costOverride = -octreeEntry.OffMeshLink.costOverride;
                         }
@@ -136,13 +136,14 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
                 }
                 else
                 {
-                    var bounds = new Bounds((link.transform.position + link.endTransform.position) / 2.0f * LevelScale.LEVEL_SCALE, Vector3.one * 0.2f * LevelScale.LEVEL_SCALE);
+                    var bounds = new Bounds((link.transform.position + link.endTransform.position) / 2.0f, Vector3.one * 0.2f);
                     var ent = new OffMeshLinkOctreeEntry(link.gameObject, link, bounds);
                     m_OffMeshLinkIndex.Insert(ent.Center, ent);
                 }
 
                 // attach descriptive data component
-                if (offMeshLinkComponents[i] != null)
+                OffMeshLinkComponent linkComponent = link.GetComponent<OffMeshLinkComponent>();
+                if (linkComponent != null)
                 {
                     // set default jump max height for jump down links
                     Vector3 lStart = link.transform.position + new Vector3(0.0f, link.startTransform.position.y - link.transform.position.y, 0.0f);
@@ -151,7 +152,7 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
                         link.costOverride = -link.costOverride;
                     }
 
-                    link.gameObject.AddComponent<OffMeshLinkEntity>().Initialize(offMeshLinkComponents[i]);
+                    link.gameObject.AddComponent<OffMeshLinkEntity>().Initialize(linkComponent);
                     
                 }
 
