@@ -23,17 +23,14 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
         protected override void CreateObject(GameObject _go)
         {
             var htmList = _go.GetComponentsInChildren<TappedMesh>();
+            TappedMesh stalkingHtm = null;
             foreach (var htm in htmList)
             {
                 if (htm != null && htm.gameObject != null)
                     if (htm.gameObject.name.Contains("TriggerData_Stalking"))
                     {
                         ProcessHtm(htm);
-                        foreach (var htmobject in m_Objects)
-                        {
-                            ((StalkingZone) htmobject).FirstStalkerGun = htm.Data.mStart;
-                            ((StalkingZone) htmobject).SecondStalkerGun = htm.Data.mEnd;
-                        }
+                        stalkingHtm = htm;
                     }
             }
 
@@ -50,6 +47,11 @@ namespace Assets.Scripts.Mission.Motion.Hotspots
                     StalkingZone szone = entity as StalkingZone;
                     if (szone != null)
                     {
+                        if (stalkingHtm != null)
+                        {
+                            szone.FirstStalkerGun = stalkingHtm.Data.mStart;
+                            szone.SecondStalkerGun = stalkingHtm.Data.mEnd;
+                        }
                         m_Objects.Add(szone);
                     }
                 }
