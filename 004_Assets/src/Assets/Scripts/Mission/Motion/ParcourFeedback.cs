@@ -107,7 +107,7 @@ public partial class ParcourFeedback : MonoBehaviour
             }
 
             height -= 0.3f;
-            int last = count * (steps - 1);
+            int last = count * steps;
             m_LineVertices[last + i] = baseVector + steps * forward * 0.5f * LineWidth;
             m_LineVertices[last + i].y = height;
         }
