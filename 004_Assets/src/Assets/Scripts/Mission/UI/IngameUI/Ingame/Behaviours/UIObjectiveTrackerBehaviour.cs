@@ -150,6 +150,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
             {
                 var tracker = PublicMissionTracker.s_Instance;
                 var primaryObjective = tracker.GetObjective(_phaseID);
+                IsChangingObjective = true;
             }
             
             if(IsChangingObjective)
@@ -159,7 +160,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
             }
 
             // If current primary objective not yet displayed
-            if(_phaseID != m_currentPrimaryObjectiveID)
+            if(!m_primaryObjectivesToBeShownQueue.Contains(_phaseID) && _phaseID != m_currentPrimaryObjectiveID && !allMissionObjectivesCompleted)
             {
                 // Add this objective to the queue of PrimaryObjective display, it will be displayed once some conditions are met (Transissioning main objectives, animations, etc).
                 m_primaryObjectivesToBeShownQueue.Enqueue(_phaseID);
@@ -173,6 +174,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
                 switch(m_objectiveStatusChangeState)
                 {
                     case EObjectiveStatusChangeState.StartStateChange:
+                        m_objectiveStatusChangeState = EObjectiveStatusChangeState.StateChangeStarted;
                         StartCoroutine(MarkObjectiveFinalized());
                         break;
                     case EObjectiveStatusChangeState.StateChangeCompleted:
@@ -321,15 +323,15 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
         private void UpdateData(List<global::Mission.IObjectiveBase> _objectiveData)
         {
             bool hasModifierToDisplay = false;
-            for (int i = 1; i < ObjectiveModifiers.Length; ++i)
+            for (int i = 0; i < ObjectiveModifiers.Length; ++i)
             {
-                if (_objectiveData.Count <= i)
+                if (_objectiveData.Count <= i + 1)
                 {
                     ObjectiveModifiers[i].Init(null);
                 }
                 else
                 {
-                    ObjectiveModifiers[i].Init(_objectiveData[i].Container);
+                    ObjectiveModifiers[i].Init(_objectiveData[i + 1].Container);
                     hasModifierToDisplay = true;
                 }
             }
