@@ -59,6 +59,7 @@ namespace Assets.Scripts.Mission.Utilities
 
                 foreach (SkinnedMeshRenderer renderer in m_OriginalBodyRenderers)
                 {
+                    materials = renderer.materials;
                     if (renderer.gameObject.tag.Equals(AnimalFrontend.EQUIPMENT_HARMONIC_CAPE))
                     {
                         for (int i = 0; i < renderer.materials.Length; ++i)
