@@ -58,7 +58,7 @@ namespace Assets.Scripts.Mission.Utilities.AutoUpdating
         protected override bool UpdateFrameInternal(float _gameTimeDelta)
         {
             m_Timer += _gameTimeDelta;
-            if (m_Timer < StartDelay)
+            if (m_Parameter < 1f && m_Timer < StartDelay)
             {
                 return true;
             }
