@@ -89,7 +89,7 @@ public class AnimatorIK : MonoBehaviour
                 // Check if characters can be placed on a walkable surface, the agent dimension should be taken into consideration
                 if (WorkingMapManager.Instance.CharacterPlacementNavMesh.HintHit(raycastHit))
                 {
-                    PinFoot(weight, _ikgoal, m_ray.origin, raycastHit.point, raycastHit.normal);
+                    PinFoot(weight, _ikgoal, m_animator.GetIKPosition(_ikgoal), raycastHit.point, raycastHit.normal);
                 }
             }
         }
