@@ -104,10 +104,10 @@ namespace Assets.Scripts.UI.EnvironmentBridge
 
             public EarthPinLocation(Vector3 _lookAt, GameObject _environmentPin, GameObject _pin, EraSelectionTab _tab)
             {
+                CorrespondingTab = _tab ?? null;
                 LookAt = _lookAt;
                 EnvironmentPin = _environmentPin;
                 Pin = _pin;
-                CorrespondingTab = _tab ?? null;
             }
 
             public Vector3 LookAt // Earths transform rotation we need to rotate to, when that ui pin is being used
@@ -158,7 +158,7 @@ namespace Assets.Scripts.UI.EnvironmentBridge
         {
             set
             {
-                m_old = value;
+                m_old = m_current;
                 m_current = value;
             }
         }
