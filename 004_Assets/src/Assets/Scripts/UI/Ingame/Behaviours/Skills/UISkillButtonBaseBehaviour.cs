@@ -183,7 +183,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Skills
                 case ESkillStatus.CoolDown:
                     {
                         SetTintColorOfIconsToGrey(true);
-                        CooldownIndicator.visible = false;
+                        CooldownIndicator.visible = true;
                         break;
                     }
 
