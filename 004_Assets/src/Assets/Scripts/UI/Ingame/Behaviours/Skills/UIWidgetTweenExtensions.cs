@@ -13,7 +13,11 @@ namespace Assets.Scripts.UI.Ingame.Behaviours.Skills
         /// </summary>
         public static void TweenRotation(this UIWidget _widget, float _angle, float _duration, iTween.EaseType _easeType)
         {
-            global::TweenRotation tween = _widget.GetComponent<global::TweenRotation>() ?? _widget.gameObject.AddComponent<global::TweenRotation>();
+            global::TweenRotation tween = _widget.GetComponent<global::TweenRotation>();
+            if (tween == null)
+            {
+                tween = _widget.gameObject.AddComponent<global::TweenRotation>();
+            }
             tween.from = _widget.transform.localEulerAngles;
             tween.to = new Vector3(tween.from.x, tween.from.y, _angle);
             tween.duration = _duration;
