@@ -175,9 +175,9 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
         {
             m_missionRepositionCalbackWaitCounter++;
 
-            int pannelWidth = 950 * m_missionRepositionCalbackWaitCounter++;
+            int pannelWidth = 950 * m_missionRepositionCalbackWaitCounter;
 
-            if (MissionTable.GetChildList().Count >= pannelWidth)
+            if (pannelWidth >= 950 * MissionTable.GetChildList().Count)
             {
                 MissionTable.Reposition();
                 MissionTableScrollView.gameObject.SetActive(true);
