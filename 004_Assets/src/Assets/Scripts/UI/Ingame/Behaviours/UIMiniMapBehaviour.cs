@@ -25,7 +25,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
 
                 if (m_visibleSize > 0f)
                 {
-                    Background.material.SetFloat(ShaderProperties.MaterialVarriableNames.Rotation, -value + m_visibleSize);
+                    Background.material.SetFloat(ShaderProperties.MaterialVarriableNames.Rotation, -value);
                 }
             }
         }
