@@ -29,7 +29,12 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
                 if (m_controls == null)
                 {
                     GameObject animated = m_mainContainer != null ? m_mainContainer : gameObject;
-                    m_controls = new Controls { introAnimator = animated.GetComponent<UIAnimationPlayer>() ?? animated.AddComponent<UIAnimationPlayer>() };
+                    UIAnimationPlayer player = animated.GetComponent<UIAnimationPlayer>();
+                    if (player == null)
+                    {
+                        player = animated.AddComponent<UIAnimationPlayer>();
+                    }
+                    m_controls = new Controls { introAnimator = player };
                 }
                 return m_controls;
             }
