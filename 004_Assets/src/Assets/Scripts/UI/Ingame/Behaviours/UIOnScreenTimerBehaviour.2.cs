@@ -52,6 +52,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
 
         private global::Mission.IObjectiveTimer m_timer;
         private int m_shownTime;
+        private Assets.Scripts.Mission.MissionPhase m_phase;
 
         /// <summary>
         /// Follows the timer of the mission's objectives (the first active one that has a time): TimerStarted once it
@@ -65,6 +66,12 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
                 m_timer = null;
                 return;
             }
+            global::Mission.IObjectiveBase followed = m_timer as global::Mission.IObjectiveBase;
+            if (m_timer != null && (phase != m_phase || !m_timer.HasTimer || (followed != null && !followed.IsActive)))
+            {
+                m_timer = null;
+            }
+            m_phase = phase;
             if (m_timer == null)
             {
                 foreach (global::Mission.IObjectiveBase objective in phase.Objectives)
