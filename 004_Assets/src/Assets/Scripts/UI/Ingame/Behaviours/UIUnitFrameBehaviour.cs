@@ -229,7 +229,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
                         skipBuffUpdate = true;
                     }
 
-                    if (skipBuffUpdate == false)
+                    if (skipBuffUpdate == false && ReferenceEquals(BuffsSprite[i], null) == false)
                     {
                         SetBuffIcon((Assets.Scripts.Mission.UI.LogicInterface.EBuffType)i, BuffsSprite[i]);
                         usedBuffs.Add((Assets.Scripts.Mission.UI.LogicInterface.EBuffType)i);
