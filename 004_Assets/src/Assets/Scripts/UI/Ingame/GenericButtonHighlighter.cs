@@ -111,6 +111,8 @@ public class GenericButtonHighlighter : MonoBehaviour
     {
         m_tweenScale = (TweenScale)gameObject.AddComponent( typeof( TweenScale ) );
         m_tweenScale.enabled = false;
+        if ( m_button == null )
+            return;
         m_tweenScale.from       = m_button.pressedTransform.localScale;
         m_tweenScale.to         = m_button.transform.localScale;
         m_tweenScale.duration   = 0.04f;
@@ -120,9 +122,9 @@ public class GenericButtonHighlighter : MonoBehaviour
     {
         // Toggling back and forth between pressed and normal doesn't work in NGUI, so we need to force the normal state.
         // http://forum.unity3d.com/threads/issue-with-the-script-uibutton.164472/#post-1111191
-        UIButton.current.SetState( UIButtonColor.State.Normal, false );
+        m_button.SetState( UIButtonColor.State.Normal, false );
 
-        m_tweenScale.duration = UIButton.current.duration;
+        m_tweenScale.duration = m_button.duration;
         m_tweenScale.from.x = 0.98f;
         m_tweenScale.from.y = 0.98f;
         m_tweenScale.from.z = 0.0f;
@@ -132,7 +134,7 @@ public class GenericButtonHighlighter : MonoBehaviour
         m_tweenScale.to.z = 0.0f;
         
         // Wrap the tween followed by the state restore in a sequence.
-        m_tweenScale.AppendCallback( () => { UIButton.current.SetState( UIButtonColor.State.Hover, true ); } );
+        m_tweenScale.AppendCallback( () => { m_button.SetState( UIButtonColor.State.Hover, true ); } );
 
         m_tweenScale.PlayForward();
     }
