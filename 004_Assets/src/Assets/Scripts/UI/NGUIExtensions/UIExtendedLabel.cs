@@ -86,7 +86,8 @@ public class UIExtendedLabel : UILabel {
 	/// <summary>Shows the text of the localisation key in the current language.</summary>
 	public void SetToDefaultText(string _key) {
 		m_useLocalizedText = true;
-		text = new StringId(_key).GetLocalizedString();
+		m_localizedId = new StringId(_key);
+		text = m_localizedId.GetLocalizedString();
 	}
 
 	/// <summary>Shows the text as it is, not looked up in the localisation.</summary>
@@ -117,6 +118,7 @@ public class UIExtendedLabel : UILabel {
 	}
 
 	protected override void OnEnable() {
+		base.OnEnable();
 		if (LocalizationManager.onLanguageChange == null)
 			LocalizationManager.onLanguageChange = new System.Collections.Generic.List<EventDelegate>();
 		EventDelegate.Add(LocalizationManager.onLanguageChange, OnLanguageChange);
@@ -126,6 +128,7 @@ public class UIExtendedLabel : UILabel {
 	protected override void OnDisable() {
 		if (LocalizationManager.onLanguageChange != null)
 			EventDelegate.Remove(LocalizationManager.onLanguageChange, OnLanguageChange);
+		base.OnDisable();
 	}
 
 	#region OnChange listeners
