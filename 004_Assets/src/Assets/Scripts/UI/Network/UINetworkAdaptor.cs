@@ -27,12 +27,13 @@ namespace Assets.Scripts.UI.Network {
 
         /// <summary>Sends the request as NetworkRequest does, with the wait shown over the screens until it is answered.</summary>
         public static void BlockedNetworkRequest(DataStoreRequest _request, IUIErrorHandler _errorHandler = null, AsyncCallback _callback = null) {
-            ScreenManager.UIScreenManager.Instance.GetUIUtilityScreen.ShowWait();
-            NetworkRequest(_request, _errorHandler, _ar => {
-                ScreenManager.UIScreenManager.Instance.GetUIUtilityScreen.HideWait();
-                if (_callback != null)
-                    _callback(_ar);
-            });
+            NetworkRequest(_answer => {
+                ScreenManager.UIScreenManager.Instance.GetUIUtilityScreen.ShowWait();
+                _request(_ar => {
+                    ScreenManager.UIScreenManager.Instance.GetUIUtilityScreen.HideWait();
+                    _answer(_ar);
+                });
+            }, _errorHandler, _callback);
         }
 
         /// <summary>
