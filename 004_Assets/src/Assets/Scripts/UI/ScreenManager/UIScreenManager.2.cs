@@ -168,6 +168,7 @@ namespace Assets.Scripts.UI.ScreenManager
             m_history.Clear();
             while (m_popups.Count > 0)
             {
+                m_popups.RemoveAll(_popup => _popup == null);
                 HideCurrentPopupScreen();
             }
             PlayTween(_tween);
