@@ -303,7 +303,7 @@ namespace Assets.Scripts.UI.Screens.AssassinNamingScreen
         {
             m_currentFirstName = null;
             m_currentLastName = null;
-            m_currentHeadIdx = -1;
+            m_currentHeadIdx = 0;
         }
 
         private void CreateAssassinAsync(Assassin.EClassTypeId _avatarType, string _headGuid, string _firstName, string _lastName)
