@@ -443,17 +443,18 @@ namespace Assets.Scripts.UI.Screens.Popup
         {
             m_closeButton.gameObject.SetActive(false);
             m_nextContent = _conf;
-            if(_conf.Data != null)    
+            if(_conf.Data != null && m_content != null)    
                 NGUITools.SetActive(m_content.gameObject, false);
             
             yield return new WaitForSeconds(AUTO_CONFIGURE_TIME);
             if (m_nextContent != null)
             {
                 Debug.Log(" async config executed", m_popupTween.gameObject);
-                m_closeHandler = m_nextContent.OnCloseButtonClicked;
-                Configure(m_nextContent);
-                m_popupTween.ComesFromStart = true;
+                PopUpConfiguration next = m_nextContent;
                 m_nextContent = null;
+                m_closeHandler = next.OnCloseButtonClicked;
+                Configure(next);
+                m_popupTween.ComesFromStart = true;
             }
 
                 
