@@ -76,11 +76,11 @@ namespace Assets.Scripts.UI.Screens.Popup
             Action closed = _popup.OnClosed;
             _popup.OnClosed = () =>
             {
-                m_shown = null;
                 if (closed != null)
                 {
                     closed();
                 }
+                m_shown = null;
                 Proceed();
             };
             Add(() =>
@@ -99,6 +99,16 @@ namespace Assets.Scripts.UI.Screens.Popup
         /// </summary>
         public void ShowPopupsSynced(FramePopupBase _popup)
         {
+            Action closed = _popup.OnClosed;
+            _popup.OnClosed = () =>
+            {
+                if (closed != null)
+                {
+                    closed();
+                }
+                m_shown = null;
+                Proceed();
+            };
             m_shown = _popup;
             _popup.Show();
         }
