@@ -270,12 +270,12 @@ public class SkillWheelUI : MonoBehaviour
       }
     }
 
-    if (hasHalbleiter)
+    if (hasHalbleiter && assassin.ClassType == 0)
     {
       AppCache.Instance.AchievementQueue.Enqueue("Achievement.Halbleiter.Title", "Achievement.Halbleiter.Description", "achievement_icon_x");
     }
 
-    if (hasAssassin1 || hasAssassin2 || hasAssassin3)
+    if ((hasAssassin1 && assassin.ClassType == 1) || (hasAssassin2 && assassin.ClassType == 2) || (hasAssassin3 && assassin.ClassType == 3))
     {
       AppCache.Instance.AchievementQueue.Enqueue("Achievement.Assassin.Title", "Achievement.Assassin.Description", "achievement_icon_x");
     }
