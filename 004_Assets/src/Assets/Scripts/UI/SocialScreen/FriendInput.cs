@@ -54,6 +54,9 @@ namespace Assets.Scripts.UI.SocialScreen
 
           m_fakeKeyboardLabel.value = text;
 
+          if (keyboard.done && !keyboard.wasCanceled)
+            m_friendScreen.RequestAddFriend(text);
+
           if (keyboard.wasCanceled || keyboard.done)
             Hide();
         }
