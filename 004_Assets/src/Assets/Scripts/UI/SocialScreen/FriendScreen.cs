@@ -371,7 +371,10 @@ namespace Assets.Scripts.UI.SocialScreen
       m_removeFriendButton.gameObject.SetActive(m_selectedFriend.IsUsableFriend);
 
       // Visuals
-      m_selectedTab.SetSelected(false);
+      if (m_selectedTab != null)
+      {
+        m_selectedTab.SetSelected(false);
+      }
       m_selectedTab = FriendTab.Current;
       m_selectedTab.SetSelected(true);
 
