@@ -55,6 +55,7 @@ namespace Assets.Scripts.UI.Tutorial
             m_title.SetToDefaultText(_data.Title);
             m_text.SetToDefaultText(_data.Text);
             m_buttonLabel.SetToDefaultText(_data.ButtonText);
+            m_eventDelegates.Clear();
             if (_callback != null)
                 m_eventDelegates.Add(new EventDelegate(_callback));
 
