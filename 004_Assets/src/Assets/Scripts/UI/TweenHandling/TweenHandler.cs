@@ -63,6 +63,7 @@ namespace Assets.Scripts.UI.TweenHandling
                 foreach(var item in m_allBBTweensOnTweenTarget)
                     if(item.Tween != null)
                         item.Tween.ApplyCurrentValuesToTargetProperty();
+                m_playingDirection  = EPlayDirection.Forward;
                 ResetFinnishedTweensStartState();
                 m_startTime         = Time.time;
                 m_currentTweenGroupIndex = 0;
@@ -74,6 +75,7 @@ namespace Assets.Scripts.UI.TweenHandling
         public void StartTweeningReverse()
         {
             ResetToEnd();
+            m_playingDirection  = EPlayDirection.Reverse;
             ResetFinnishedTweensStartState();
             m_startTime         = Time.time;
             m_currentTweenGroupIndex = m_tweenGroups.Count - 1;
@@ -212,7 +214,7 @@ namespace Assets.Scripts.UI.TweenHandling
 
         private void OnDisable()
         {
-            if (gameObject.activeInHierarchy)
+            if (gameObject.activeInHierarchy && m_activeTweens > 0)
             {
                 StartCoroutine(GameTools.Delayed(0.001f, delegate()
                 {
@@ -281,7 +283,7 @@ namespace Assets.Scripts.UI.TweenHandling
 
         private void TryStartNextTweenGroup()
         {
-            if (m_tweenGroups.Count <= m_currentTweenGroupIndex)
+            if (m_currentTweenGroupIndex < 0 || m_tweenGroups.Count <= m_currentTweenGroupIndex)
                  return;
             
             if (m_tweeningPausedAtGroupFinished)
@@ -335,7 +337,10 @@ namespace Assets.Scripts.UI.TweenHandling
             }
             m_isStartingTweenGroup = false;
 
-            ++m_currentTweenGroupIndex;
+            if (m_playingDirection == EPlayDirection.Reverse)
+                --m_currentTweenGroupIndex;
+            else
+                ++m_currentTweenGroupIndex;
         }
 
         private void ResetFinnishedTweensStartState()
@@ -411,7 +416,7 @@ namespace Assets.Scripts.UI.TweenHandling
         /// <summary> True once every group has played and no tween runs. </summary>
         public bool AllTweensFinished()
         {
-            return m_activeTweens == 0 && m_currentTweenGroupIndex >= m_tweenGroups.Count;
+            return m_activeTweens == 0 && (m_currentTweenGroupIndex >= m_tweenGroups.Count || m_currentTweenGroupIndex < 0);
         }
 
         /// <summary> Counts a tween of the running group as done. </summary>
@@ -426,7 +431,7 @@ namespace Assets.Scripts.UI.TweenHandling
             if (m_activeTweens > 0)
                 --m_activeTweens;
 
-            if (m_activeTweens == 0 && m_currentTweenGroupIndex >= m_tweenGroups.Count)
+            if (m_activeTweens == 0 && (m_currentTweenGroupIndex >= m_tweenGroups.Count || m_currentTweenGroupIndex < 0))
             {
                 m_startNextTweenPhase = true;
                 UpdateTweenPhase();
