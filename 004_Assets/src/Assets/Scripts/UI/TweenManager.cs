@@ -17,7 +17,7 @@ namespace Assets.Scripts.UI
             m_refTween = NGUITools.FindActive<TweenPosition>();
             if (m_refTween == null)
                 m_refTween = NGUITools.FindActive<TweenTransform>();
-            var startPosition=ScreenElements[0].transform.localPosition;
+            var startPosition = ScreenElements.Count > 0 ? ScreenElements[0].transform.localPosition : Vector3.zero;
             if (m_refTween != null)
             {
                 m_refTween.Finished();
