@@ -121,7 +121,7 @@ namespace Assets.Scripts.UI
                 m_EntryTabs.ForEach(_entry =>
                 {
                     // find all entries that are for this era.
-                    if (_tab != null && _tab.data != null && _entry != null && _entry.data != null)
+                    if (_tab != null && _entry != null && _entry.data != null)
                     {
                         if (_entry.data.era == t_currentEra)
                         {
@@ -151,6 +151,7 @@ namespace Assets.Scripts.UI
         public void UpdateReadStatus()
         {
             GetData();
+            CreateElements();
             
             m_allTabs = new List<GenericTab>();
             m_allTabs.AddRange(m_EraTabs);
@@ -238,7 +239,7 @@ namespace Assets.Scripts.UI
                     // get an Era and add it to the dictionary if it doesn't already exist
                     EEra _eraData = _entry.structure.eraDefinition.era.eraType;
                     
-                    if (!EraEntryDictionary.ContainsKey(_eraData))
+                    // record every entry of this era
                     {
                         CodexEntryClass _eraEntryClass = new CodexEntryClass();
                         _eraEntryClass.structure = _entry.structure;// store assigned structure
@@ -248,7 +249,10 @@ namespace Assets.Scripts.UI
                         
                         codexEntryClassList.Add(_eraEntryClass);
 
-                        EraEntryDictionary.Add(_eraData, _eraEntryClass);
+                        if (!EraEntryDictionary.ContainsKey(_eraData))
+                        {
+                            EraEntryDictionary.Add(_eraData, _eraEntryClass);
+                        }
 
                         //setup the dictionary for category too
 
