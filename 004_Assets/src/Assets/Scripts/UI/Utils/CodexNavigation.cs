@@ -124,14 +124,14 @@ namespace Assets.Scripts.UI
 
 
                     // handle our text.
-                    if (tab.data.text != null)
+                    if (layout != null && tab.data.text != null)
                     {
                         // add appropriate text THIS NEEDS TO BE LAST!
                         layout.text.text = tab.data.text.text;
                     }
 
                     // handle our header
-                    if (tab.data.header != null)
+                    if (layout != null && tab.data.header != null)
                     {
                         layout.Header.text = tab.data.header.text;
                     }
