@@ -74,6 +74,7 @@ namespace Assets.Scripts.UI
                 _obj.gameObject.SetActive(true);
             }
 
+            if (ScaleTween.eventReceiver != null && ScaleTween.eventReceiver.GetEventDelegateYam() != null)
             foreach (EventDelegate.Parameter _param in ScaleTween.eventReceiver.GetEventDelegateYam().parameters)
             {
                 if (_param.value != ScaleTween.eventReceiver)
@@ -199,6 +200,7 @@ namespace Assets.Scripts.UI
                             break;
                     }
                 }
+                m_tweening = false;
             }
         }
 
@@ -253,6 +255,7 @@ namespace Assets.Scripts.UI
                 m_scaleTweenEntry.duration = 0f;
                 TweenScale.Begin(m_scaleTweenEntry.gameObject, 0.0f, new Vector3(1.0f, 0.0f, 1.0f));
                 DeActivateChildren();
+                m_tweening = false;
             }
         }
 
