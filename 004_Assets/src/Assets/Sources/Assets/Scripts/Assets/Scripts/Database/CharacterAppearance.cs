@@ -72,7 +72,7 @@ namespace Assets.Scripts.Database
 		
 			if (_assassin.Head.MaterialGameId != -1)
 			{
-				m_HeadMaterials = m_HeadDef.MaterialVariations.Where((HeadDef.HeadMaterials item) => item.Material.GameID == _assassin.Head.MaterialGameId).FirstOrDefault();
+				m_HeadMaterials = m_HeadDef?.MaterialVariations.Where((HeadDef.HeadMaterials item) => item.Material.GameID == _assassin.Head.MaterialGameId).FirstOrDefault();
 			}
 			else
 			{
