@@ -132,7 +132,7 @@ namespace Assets.Scripts.Database
 			_s.Serialize32(ref m_StructureType);
 		}
 
-		public void ClearCache()
+		public override void ClearCache()
 		{
 			if (m_Picture != null)
 			{
