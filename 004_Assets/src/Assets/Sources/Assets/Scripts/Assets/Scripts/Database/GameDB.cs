@@ -143,6 +143,7 @@ namespace Database
 			}
 			else
 			{
+				m_assetBundleInfos = new BBDictionary<int, AssetBundleData.AssetBundleInfo>();
 				CreateSubDBs(s_SubDbTypes);
 				AssetBundleData.AssetBundleInfo objectsAssetBundleInfo = AssetBundleData.AssetBundleInfo.GetObjectsAssetBundleInfo(_quality);
 				DataSerializer.Read(_filename + "lod.database", delegate(IDataReader _reader)
