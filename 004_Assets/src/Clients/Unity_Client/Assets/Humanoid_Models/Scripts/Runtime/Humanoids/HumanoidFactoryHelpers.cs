@@ -73,7 +73,10 @@ namespace Humanoids {
             }
 
             // Delete rigidbody
-            UnityEngine.Object.Destroy(_dest.GetComponent<Rigidbody>());
+            Rigidbody oldRigidBody = _dest.GetComponent<Rigidbody>();
+            if(oldRigidBody != null) {
+                UnityEngine.Object.DestroyImmediate(oldRigidBody);
+            }
 
             // Duplicate rigidbody
             Rigidbody rigidBody = _dest.AddComponent<Rigidbody>();
@@ -93,7 +96,10 @@ namespace Humanoids {
             }
 
             // Delete Navmesh agent
-            UnityEngine.Object.Destroy(_dest.GetComponent<NavMeshAgent>());
+            NavMeshAgent oldNavMeshAgent = _dest.GetComponent<NavMeshAgent>();
+            if(oldNavMeshAgent != null) {
+                UnityEngine.Object.DestroyImmediate(oldNavMeshAgent);
+            }
 
             // Duplicate Navmesh agent
             NavMeshAgent navMeshAgent = _dest.AddComponent<NavMeshAgent>();
