@@ -22,8 +22,8 @@ namespace Database {
             }
             bool culled = Vector3.Distance(camera.transform.position, transform.position) > CullDistance;
             Mesh mesh = culled && CullMesh != null ? CullMesh : OriginalMesh;
-            if (m_meshFilter.mesh != mesh) {
-                m_meshFilter.mesh = mesh;
+            if (m_meshFilter.sharedMesh != mesh) {
+                m_meshFilter.sharedMesh = mesh;
             }
         }
     }
