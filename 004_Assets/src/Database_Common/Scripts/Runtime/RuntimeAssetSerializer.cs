@@ -117,14 +117,14 @@ namespace Database {
                         
                         _s.Serialize(assetBundleInfo.sha1StrippingMask, kHeader, "Mask");
 
-                        _s.Serialize(assetBundleInfo.bundleID, kAssetBundleList, kBundleID);
-                        _s.Serialize(assetBundleInfo.bundleIDName, kAssetBundleList, kType);
-                        _s.Serialize(assetBundleInfo.maxVar, kAssetBundleList, kVariations);
-                        _s.Serialize(assetBundleInfo.versions[0], kAssetBundleList, kVersion);
+                        _s.Serialize(assetBundleInfo.bundleID, kRoot, kBundleID);
+                        _s.Serialize(assetBundleInfo.bundleIDName, kRoot, kType);
+                        _s.Serialize(assetBundleInfo.maxVar, kRoot, kVariations);
+                        _s.Serialize(assetBundleInfo.versions[0], kRoot, kVersion);
                         
                         // Fill in bundle availability for all clients.
                         for(int i = 0; i < GameDatabase.Instance.GetNumberOfClients(); ++i) {
-                            _s.Serialize(assetBundleInfo.IsAvailable((AssetBundleInfo.EQuality)i) ? "1" : "0", kAssetBundleList, kAssetBundleAvailable + ((AssetBundleInfo.EQuality)i).ToString());
+                            _s.Serialize(assetBundleInfo.IsAvailable((AssetBundleInfo.EQuality)i) ? "1" : "0", kRoot, kAssetBundleAvailable + ((AssetBundleInfo.EQuality)i).ToString());
                         }
 
                         _s.SerializeExit(kAssetBundleList + assetBundleInfo.bundleID);
