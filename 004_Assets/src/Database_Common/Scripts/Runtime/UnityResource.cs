@@ -57,7 +57,10 @@ namespace Database {
         public IEnumerator InternalQueueWaiting<T>() where T : UObject {
             yield return new WaitForEndOfFrame();
 
-            if (m_object == null) {
+            if (m_object == null && m_internalResource) {
+                m_object = Resources.Load(m_resourcePath);
+            }
+            else if (m_object == null) {
                 AsyncLoadResult<UObject> asyncLoadResult = AssetBundlesMgr.PreloadAssetBundleLocal<UObject>(m_assetGuid, m_bundleInfo);
 
                 if (!asyncLoadResult.Failed) {
