@@ -92,9 +92,18 @@ public class MissionLoaderProvider : FensaZa.Communication.IProvider
         }
         ResultData result = new ResultData();
         result.RuntimeAssetBundles = new HashSet<GameID>();
-        using (XmlReader reader = XmlReader.Create(new StringReader(xml)))
+        try
         {
-            result.MissionTree = MissionSerializerReader.ReadGameObject(reader);
+            using (XmlReader reader = XmlReader.Create(new StringReader(xml)))
+            {
+                result.MissionTree = MissionSerializerReader.ReadGameObject(reader);
+            }
+        }
+        catch (Exception e)
+        {
+            Debug.LogException(e);
+            _query.EndRead(new FensaZa.Communication.RequestResult(FensaZa.Communication.RequestResult.Status.Failed), null);
+            return;
         }
         Data = result;
         PotentialConnectionIssue = false;
