@@ -530,6 +530,7 @@ namespace Assets.Scripts.Mission.Logic.Components
         /// </summary>
         public void Move(Vector3 _target)
         {
+            m_idles = false;
             StartSidetrack(_target, false);
         }
 
@@ -539,6 +540,8 @@ namespace Assets.Scripts.Mission.Logic.Components
         public void StopAndIdle()
         {
             StopSidetrack();
+            m_idles = true;
+            m_idleTimeLeft = float.PositiveInfinity;
             NextState = State.Standing;
         }
 
