@@ -324,6 +324,7 @@ namespace Assets.Scripts.Mission.Logic.Stats
 				if (this.GetValue(statType) == null)
 				{
 					Debug.LogError("Trying to read stat '" + statType + "' from '" + this.LogId + "', but it doesn't exist in this value dictionary");
+					continue;
 				}
 				IManagedStatValueBase statValue = this.GetStatValue(statType);
 				statValue.Read(_v);
