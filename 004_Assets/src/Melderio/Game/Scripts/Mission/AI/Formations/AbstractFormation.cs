@@ -134,8 +134,8 @@ namespace Assets.Scripts.Mission.AI.Formations
         {
             for (int i = 0; i < m_maxCount; ++i)
             {
-                m_entityIndexToSlot[i] = 0;
-                m_slotToEntityIndex[i] = 0;
+                m_entityIndexToSlot[i] = i;
+                m_slotToEntityIndex[i] = i;
             }
         }
 
