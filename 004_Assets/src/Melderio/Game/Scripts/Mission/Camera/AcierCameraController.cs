@@ -128,14 +128,14 @@ public class AcierCameraController : CameraController
         // Change camera state corresponding to new player state
         if (this.CurrentPlayerState == EPlayerState.HidingInPatrol)
         {
-            if (this.GetComponent<CameraStateRoaming>() != null)
+            if (this.m_templates != null && this.m_templates[ECameraState.Roaming] != null)
             {
                 this.StartState(ECameraState.Roaming);
             }
         }
         else if (this.CurrentPlayerState == EPlayerState.Undefined)
         {
-            if (this.GetComponent<AnyCameraState>() != null)
+            if (this.m_templates != null && this.m_templates[ECameraState.Any] != null)
             {
                 this.StartState(ECameraState.Any);
             }
@@ -175,7 +175,7 @@ public class AcierCameraController : CameraController
             ICameraState prototypeTarget = gameObject.GetComponent(type) as ICameraState;
             ICameraState prototype = (ICameraState)ResourceGameObject.Instantiate("Camera/Prototypes/" + name).GetComponent(type);
             prototype.transform.parent = templates;
-            this.m_prototypeTemplates[(ECameraState)i] = prototypeTarget;
+            this.m_prototypeTemplates[(ECameraState)i] = prototype;
 
             // remove it from this controller
             Object.DestroyImmediate((Object)prototypeTarget);
