@@ -165,7 +165,7 @@ namespace Assets.Scripts.UI.Ingame.MiniMap
                 Vector3 world = entity.Transform.position;
                 Vector3 position = rotation * new Vector3((world.x - _playerPosition.x) / _mapSize.x * _bgSize.x, (world.z - _playerPosition.y) / _mapSize.y * _bgSize.y, 0.0f);
                 bool clipped = position.magnitude > _bgRadius;
-                Transform parent = clipped ? m_goClippedRoot.transform : m_goRoot.transform;
+                Transform parent = clipped && m_goClippedRoot != null ? m_goClippedRoot.transform : m_goRoot.transform;
                 if (entity.Go.transform.parent != parent)
                 {
                     entity.Go.transform.SetParent(parent, false);
