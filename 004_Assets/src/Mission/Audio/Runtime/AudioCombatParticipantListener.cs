@@ -45,8 +45,7 @@ namespace Assets.Scripts.Audio
         public void AttackWasKillMoveChanged(bool _old, bool _new)
         {
             if (m_handleWeaponSwoosh != null
-            && _new != _old && !_new 
-            && _new != _old && _new) {
+            && _new != _old) {
                 m_handleWeaponSwoosh.Stop();
                 OnWeaponChanged(null);
             }
