@@ -17,7 +17,6 @@ public class AcierInputHandler : InputHandler
 
     #region General technical variables
 
-    [SerializeField]
     public Camera UiCamera { set { m_camera = value; } private get { return m_camera; } }
 
     public bool ShowParcourFeedback = false;
@@ -58,7 +57,6 @@ public class AcierInputHandler : InputHandler
     public CombatInterpreter CombatInterpreter { private set { m_combatInterpreter = value; } get { return m_combatInterpreter; } }
     public ParcourInterpreter ParcourInterpreter { private set { m_ParcourInterpreter = value; } get { return m_ParcourInterpreter; } }
 
-    [SerializeField]
     public IInterpreter ActiveInterpreter { private set { m_activeInterpreter = value; } get { return m_activeInterpreter; } }
 
     bool m_triggerOutroMove = false;
