@@ -215,8 +215,7 @@ namespace Assets.Scripts.UI.Behaviours {
 			if(m_currentAvatar != null && !m_isCreatingAssassin) {
 				if(UICamera.currentScheme == UICamera.ControlScheme.Mouse){
 					if(UICamera.mouseOverObject == gameObject){
-						m_currentAvatar.transform.Rotate(1, 0, 0, Space.World);
-						m_currentAvatar.transform.Rotate(0, 0, 1, Space.World);
+						m_currentAvatar.transform.Rotate(0, -_delta.x, 0, Space.World);
 					}
 				} else {
 					if(UICamera.dragObject == gameObject){
@@ -253,7 +252,7 @@ namespace Assets.Scripts.UI.Behaviours {
 		/// <summary>The assassins the selection shows, in its order (none for the free slot).</summary>
 		public IEnumerable<Assassin> AllAssassins
 		{
-			get { return m_assassinContainer.List == null ? new List<Assassin>() : m_assassinContainer.List.ConvertAll(_handle => _handle.RawAssassin); }
+			get { return m_assassinContainer.List == null ? new List<Assassin>() : m_assassinContainer.List.FindAll(_handle => !_handle.PlaceHolder).ConvertAll(_handle => _handle.RawAssassin); }
 		}
 	}
 }
