@@ -43,6 +43,13 @@ public class AnimationPlotSequence
             return;
         }
 
+        int index = m_states.IndexOf( _state );
+        if ( index >= 0 && index + 1 < m_states.Count )
+        {
+            m_states[ index + 1 ].OnStart();
+            return;
+        }
+
         foreach ( AnimationPlotStateBase state in m_states )
         {
             if ( !state.Finished )
