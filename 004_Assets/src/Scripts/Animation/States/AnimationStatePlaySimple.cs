@@ -11,10 +11,12 @@ namespace Assets.Scripts.Animation.States
 
         private int m_StateHash;
         private bool m_Started;
+        private bool m_Reached;
 
         public override void OnEnter()
         {
             m_Started = false;
+            m_Reached = false;
             IsFinished = false;
             Animator animator = AnimationController != null ? AnimationController.Animator : null;
             if (animator == null || string.IsNullOrEmpty(AnimName))
@@ -34,7 +36,16 @@ namespace Assets.Scripts.Animation.States
                 return;
             }
             AnimatorStateInfo stateInfo = AnimationController.Animator.GetCurrentAnimatorStateInfo(0);
-            if (stateInfo.fullPathHash != m_StateHash || stateInfo.normalizedTime >= 1f)
+            if (stateInfo.shortNameHash != m_StateHash)
+            {
+                if (m_Reached)
+                {
+                    IsFinished = true;
+                }
+                return;
+            }
+            m_Reached = true;
+            if (!AnimationController.Animator.IsInTransition(0) && stateInfo.normalizedTime >= 1f)
             {
                 IsFinished = true;
             }
