@@ -27,6 +27,6 @@ namespace Assets.Scripts.Audio
 
         private readonly float m_randomWeightSum;
 
-        private static int m_sharedIndex;
+        private int m_sharedIndex;
     }
 }
