@@ -162,6 +162,7 @@ namespace Assets.Scripts.Mission.Definitions
 			public override void Serialize(DataSerializerBase _s)
 			{
 				base.Serialize(_s);
+				m_Type = new NpcType(GameID);
 
 				m_DataSerializer.Serialize(_s, ref m_category);
 				m_DataSerializer.Serialize(_s, ref m_detectionDistances);
