@@ -291,6 +291,15 @@ namespace Assets.Scripts.Mission.Definitions
 				base.Serialize(_s);
 
 				m_DataSerializer.Serialize(_s, ref m_InteractionReason);
+				m_DataSerializer.Serialize(_s, ref m_MaxDistance);
+				m_DataSerializer.Serialize(_s, ref m_MinDistance);
+				m_DataSerializer.Serialize(_s, ref m_StartDistance);
+				m_DataSerializer.Serialize(_s, ref m_MinHeight);
+				m_DataSerializer.Serialize(_s, ref m_StartHeight);
+				m_DataSerializer.Serialize(_s, ref m_Speed);
+				m_DataSerializer.Serialize(_s, ref m_StopAfterApproaching);
+				m_DataSerializer.Serialize(_s, ref m_RetainPathAfterApproaching);
+				m_DataSerializer.Serialize(_s, ref m_ApproachingModeFlags);
 			}
 			#endregion Serialization
 
