@@ -119,6 +119,7 @@ namespace Assets.Scripts.Mission.Definitions
 		#region Construction
 		public StaticObjectData()
 		{
+			m_TypesAccess = new ReadOnlyCollection<ObjectType>(m_Types);
 		}
 		#endregion Construction
 
