@@ -36,7 +36,7 @@ namespace Assets.Scripts.UI.Localization
         private BBDictionary<StringId, string> m_languageData;
         private BBDictionary<StringId, string> m_currentLoadingDict;
         //Used to map enums to localized strings
-        private readonly List<object> m_mappedValues;
+        private readonly List<object> m_mappedValues = new List<object>();
 
         private bool m_tagTranslatedText = false;
         private bool m_showStringId = false;
@@ -72,7 +72,11 @@ namespace Assets.Scripts.UI.Localization
         private void Setup()
         {
             if (m_language == ELanguages.AlvoRia)
+            {
                 m_language = (AcierProtocol.ELanguages)TorbevoEnv.ClientSpecific.UserLanguage;
+                if (BBResources.Load(PATH_NAMES.LOCALIZATION_FILE_PATH + (int)m_language) == null)
+                    m_language = FallbackLanguage;
+            }
 
             PlayerPrefs.SetInt(s_LanguagePref, (int) m_language);
 
