@@ -7,7 +7,7 @@ namespace Assets.Scripts.UI.Localization
 {
     public class StringMapper : IEnumerable
     {
-        private readonly BBDictionary<uint, object> m_dict;
+        private readonly BBDictionary<uint, object> m_dict = new BBDictionary<uint, object>();
         public StringMapper()
         {
         }
