@@ -199,7 +199,7 @@ namespace Assets.Scripts.UI.Mail
             if (_header != null)
             {
                 m_loadingIndicator.SetActive(true);
-                AppCache.Instance.MailManager.GetMailBody(_header, OnBodyLoaded);
+                AppCache.Instance.MailManager.GetMailBody(_header, _body => { if (ReferenceEquals(_header, m_mailHeader)) OnBodyLoaded(_body); });
             }
             UpdateContent();
         }
