@@ -76,6 +76,6 @@ public abstract class MissionSpawnEntity<TData> : MissionBase<TData>, IMissionEn
 
     public void SetLastKnownPosition()
     {
-        LastKnownPosition = transform.position;
+        LastKnownPosition = GameEntity != null ? GameEntity.Position : transform.position;
     }
 }
