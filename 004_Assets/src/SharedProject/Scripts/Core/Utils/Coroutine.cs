@@ -29,7 +29,7 @@ namespace Assets.Scripts.UI.Utils
                     throw;
                 }
 
-                m_result = (T)current;
+                if (current is T) m_result = (T)current;
                 yield return current;
             }
         }
