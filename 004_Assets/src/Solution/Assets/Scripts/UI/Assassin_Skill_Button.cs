@@ -114,13 +114,13 @@ public class SkillButton : MonoBehaviour
 
 	public void SwapSkills(SkillButton _button)
 	{
-		Texture2D backupTexture = _button.SkillTextureUp;
-		_button.SkillTextureUp = SkillTextureUp;
-		SkillTextureUp = backupTexture;
+		Texture2D backupTexture = _button.m_textureUp;
+		_button.m_textureUp = m_textureUp;
+		m_textureUp = backupTexture;
 		
-		backupTexture = _button.SkillTextureDown;
-		_button.SkillTextureDown = SkillTextureDown;
-		SkillTextureDown = backupTexture;
+		backupTexture = _button.m_textureDown;
+		_button.m_textureDown = m_textureDown;
+		m_textureDown = backupTexture;
 		
 		ISkillDefinition temp = SkillDescription;
 		SkillDescription = _button.SkillDescription;
