@@ -13,6 +13,7 @@ sealed class MessengerManager : MonoBehaviour
     #region MonoBehaviour
 
     private static bool mbCreated = false;
+    private bool mbOwner = false;
 
     private void Awake()
     {
@@ -33,6 +34,7 @@ sealed class MessengerManager : MonoBehaviour
         mbCreated = true;
 #endif
 
+        mbOwner = true;
         DontDestroyOnLoad( gameObject );
     }
 
@@ -46,6 +48,10 @@ sealed class MessengerManager : MonoBehaviour
 
     private void OnDestroy()
     {
+        if ( !mbOwner )
+        {
+            return;
+        }
         mbCreated = false;
         IsDestroyed = true;
     }
