@@ -31,13 +31,13 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
       if (target.IsDead)
       {
         patrol.StopAndIdle();
-        _statemachine.ChangeState(DancingState.s_cState, payload);
+        _statemachine.ChangeState(DancingState.s_cState, CreateDancingPayload(payload.Target));
       }
 
       if (patrol.ContainsPointInStopRadius(target.Transform.position))
       {
         patrol.StopAndIdle();
-        _statemachine.ChangeState(DancingState.s_cState, payload);
+        _statemachine.ChangeState(DancingState.s_cState, CreateDancingPayload(payload.Target));
       }
 
       if (payload.StopGuardsTimer.PollExpiration())
@@ -89,7 +89,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
       if (payload.ActiveTimer.PollExpiration())
       {
         StopSeduceGuards(payload);
-        _statemachine.ChangeState(ApproachingState.s_cState, payload.Courtesans[payload.CurrentCourtesanIndex]);
+        _statemachine.ChangeState(ApproachingState.s_cState, new ApproachingState.Payload { Target = payload.Courtesans[payload.CurrentCourtesanIndex] });
       }
     }
 
@@ -100,6 +100,13 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
     private static void StopSeduceGuards(DancingState.Payload _payload)
     {
 
+    }
+
+    private static DancingState.Payload CreateDancingPayload(EntityId _target)
+    {
+      var dancingPayload = new DancingState.Payload();
+      dancingPayload.Courtesans.Add(_target);
+      return dancingPayload;
     }
 
     #endregion
