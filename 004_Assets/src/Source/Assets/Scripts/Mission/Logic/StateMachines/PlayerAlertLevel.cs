@@ -51,9 +51,6 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
       playerAlert.DecreaseNotorietyIfNotConspicious(playerAlert.m_entityStatusCache);
       playerAlert.Reset();
       playerAlert.UpdateAlertLevelFromNotoriety();
-
-      uint damageDelta = (uint)(playerAlert.m_notoriety * 100f);
-      _statemachine.Owner.Damageable.ProcessHit(damageDelta);
     }
 
     /// <summary>
@@ -234,7 +231,9 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
       m_muteAlertLevelReason.Clear();
       RegisteredInteraction = EInteractionReason.none;
       CheckForIncreaseAndDecreaseToNotoriety();
+      bool prevConspicious = m_entityStatusCache.PrevConspicious;
       m_entityStatusCache.Reset();
+      m_entityStatusCache.PrevConspicious = prevConspicious;
     }
 
     private void CheckForSuspiciousCharacters(EntityStatusCache _entityStatusCache)
@@ -686,7 +685,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
       public static void IncreaseNotorietyAbove(GameEntity _target, float _minValue)
       {
         var state = ((PlayerAlertLevel)_target.AlertLevel);
-        if (state.m_notoriety <= _minValue)
+        if (state.m_notoriety <= _minValue && state.m_increaseToNotoriety < _minValue)
         {
           state.m_increaseToNotoriety = _minValue;
         }
