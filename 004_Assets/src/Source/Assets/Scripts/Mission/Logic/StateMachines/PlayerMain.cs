@@ -694,7 +694,9 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
         #region <Interface> API
         public override void Reset()
         {
+          base.Reset();
           Predicate = OnlyWhenTriggerIn;
+          ShouldExit = false;
         }
 
         public bool ShouldExit
