@@ -122,6 +122,9 @@ namespace Acier.Tests.Start
             Assert.Equal(EScreenID.AccountCreation, UIScreenManager.Instance.CurrentScreen.ID);
             Assert.True(string.IsNullOrEmpty(UserProxy.GetPlayerName()));
             Assert.True(GameObject.Find("BtnCreateAccount").activeInHierarchy);
+            Assert.Equal("Invalid name", UIScreenManager.Instance.CurrentPopup.transform.Find("Frame/Header").GetComponent<UILabel>().text);
+            UICamera.Click(GameObject.Find("PopupButton"));
+            UiHost.RunUntil(() => UIScreenManager.Instance.CurrentPopup == null);
 
             // a name longer than the server takes is refused with its own code, which the screen tells; OK, and a good name goes on
             NameThePlayer("AltairIbnLaAhadXYZ");

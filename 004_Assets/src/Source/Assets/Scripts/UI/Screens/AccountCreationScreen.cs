@@ -254,7 +254,7 @@ namespace Assets.Scripts.UI.Screens
                     errormessageFormat = StringTableId.InvalidNameTooLong;
                     break;
                 default:
-                    return;
+                    break;
             }
 
             var errorMessagePopup = PopupUtils.CreatePopupMessage(
@@ -477,6 +477,7 @@ namespace Assets.Scripts.UI.Screens
 
                     if (userName.IsNullOrEmpty())
                     {
+                        HideLoadingOverlay();
                         SetShowType(EShowType.TypeName);
                         OpenKeyboard(m_facebookManager.FacebookUserName);
                     }
@@ -664,8 +665,8 @@ namespace Assets.Scripts.UI.Screens
         private enum EShowType
         {
             CreateOrLogin = 1,
-            Create = 1,
-            Login = 1,
+            Create = 0,
+            Login = 2,
             TypeName = 3,
             Confirm = 4
         }
