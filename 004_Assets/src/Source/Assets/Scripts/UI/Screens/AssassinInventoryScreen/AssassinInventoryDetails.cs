@@ -65,7 +65,7 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
         private void DisableScreen()
         {
-            gameObject.SetActive(false);
+            DisableListeners();
             EnableListeners();
         }
 
@@ -107,6 +107,7 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
             var showHiddenItems = false;
 
             m_inventoryListHandler.OnScreenInit();
+            m_inventoryListHandler.ItemUpdate -= OnInventoryItemUpdate;
             m_inventoryListHandler.ItemUpdate += OnInventoryItemUpdate;
             m_inventoryListHandler.Init(items, showHiddenItems);
             m_inventoryListHandler.CompareItems = null;
@@ -203,7 +204,7 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
             UserInventory.GetValidItems(_item.EquippedItems, _item.Category, true);
 
-            var items = UserProxy.GetEquippedItems(false);
+            var items = Social.LocalUser.ItemList.ToList();
             m_inventoryListHandler.Init(items, false);
             m_inventoryListHandler.CompareItems = null;
 
@@ -237,6 +238,7 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
         void OnScreenActivate()
         {
+            DisableListeners();
             EnableListeners();
         }
 
