@@ -189,6 +189,9 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
                 m_currentHandler.Selected = false;
 
             m_currentHandler = toSelect;
+
+            if (SelectedItem != null)
+                EventDelegate.Execute(onSelectionChange);
         }
 
         void OnEequipmentClicked()
@@ -202,7 +205,7 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
 
             var isMelleHandler = _handler == m_icon1Handler;
 
-            var uiCenter = Camera.main.ScreenToViewportPoint(new Vector3(Screen.width, Screen.height, 0));
+            var uiCenter = Camera.main.ScreenToViewportPoint(new Vector3(Screen.width * 0.5f, Screen.height * 0.5f, 0));
 
             var textBoxPosition = Camera.main.ScreenToViewportPoint(new Vector3(_handler.transform.position.x, _handler.transform.position.y, 0));
 
