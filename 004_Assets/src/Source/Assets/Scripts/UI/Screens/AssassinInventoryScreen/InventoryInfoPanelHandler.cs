@@ -417,6 +417,8 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
                             break;
                         case AsyncRequest.EState.Completed:
                             UIScreenManager.Instance.GetUIUtilityScreen.HideWait();
+                            if (_asyncRequest.Error != ErrorCode.NoError)
+                                break;
 
                                     var assassinId = UIScreenManager.Instance.GetUIComponent<UIAssassinSelectionState>().CurrentAssassin.ID;
 
