@@ -26,7 +26,7 @@ namespace Assets.Scripts.Network.Model
 
         public void WriteExternal(out string _data)
         {
-            _data = JsonConvert.SerializeObject(this);
+            _data = JsonConvert.SerializeObject(new { Token, Expires, Created });
         }
     }
 }
