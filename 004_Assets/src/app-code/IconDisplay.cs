@@ -33,7 +33,10 @@ public class IconDisplay : MonoBehaviour
     {
         if (Prefab != null)
         {
-            Resources.UnloadAsset(Prefab);
+            if (!(Prefab is GameObject))
+            {
+                Resources.UnloadAsset(Prefab);
+            }
             Prefab = null;
         }
 
