@@ -257,6 +257,10 @@ public partial class BlendImagesInDownloadScreen : MonoBehaviour
 
         m_textureIndexOne = (m_textureIndexOne + 1) % imagePackageList.Count;
         ImagePackage package = imagePackageList[m_textureIndexOne];
+        if (package.Image == null && package.imageResource != null && package.imageResource.IsLoaded())
+        {
+            package.Image = package.imageResource.GetObject<Texture>();
+        }
         m_TextureOne.mainTexture = package.Image;
         switch (package.alignment)
         {
