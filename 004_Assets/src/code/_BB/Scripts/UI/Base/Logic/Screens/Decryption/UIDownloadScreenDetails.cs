@@ -175,7 +175,7 @@ namespace Assets.Scripts.UI
                 {
                     HideProgress();
                     m_downloadWidgetTween.enabled = true;
-                    m_downloadWidgetTween.onFinished.Add(new EventDelegate(OnCloseTweenFinished));
+                    EventDelegate.Add(m_downloadWidgetTween.onFinished, OnCloseTweenFinished, true);
                     m_downloadWidgetTween.Play(false);
                     if (DownloadScreenClosedEvent != null)
                     {
