@@ -91,6 +91,7 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
         public void Clear()
         {
             m_data.OnCurrentTypeChanged -= OnDataUpdated;
+            m_data.eventAggregator.Forget<AudioEvent>(OnAudioEvent);
             m_data = null;
         }
         
@@ -115,12 +116,14 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
         
         private void OnDisable()
         {
-            m_data.eventAggregator.Forget<AudioEvent>(OnAudioEvent);
+            if (m_data != null)
+                m_data.eventAggregator.Forget<AudioEvent>(OnAudioEvent);
         }
         
         private void OnDestroy()
         {
-            m_data.eventAggregator.Forget<AudioEvent>(OnAudioEvent);
+            if (m_data != null)
+                m_data.eventAggregator.Forget<AudioEvent>(OnAudioEvent);
         }
 
         private void Awake()
@@ -252,6 +255,7 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
         private void OnUp()
         {
             this.PlayTweens(true);
+            SelectPreviousIndex();
             OnDataUpdated();
         }
         
@@ -272,6 +276,7 @@ namespace Assets.Scripts.UI.Screens.DecryptionScreen
         private void OnDown()
         {
             this.PlayTweens(false);
+            SelectNextIndex();
             OnDataUpdated();
         }
         
