@@ -52,15 +52,16 @@ namespace Assets.Scripts.UI.Screens
 
             UIPopup.SetPopupData(EPopup.GenericPopup, UIPopup.EContentType.Response, "LEAVE_GAME",
                 "LEAVE_GAME_MSG", new List<UIPopup.Button.Action> { OnCancelSecondPopup, OnRejectSecondPopup });
-        }
 
-        private void OnEnable()
-        {
             CameraMenuManager.OnTypeChangingStart += OnCameraStarted;
             CameraMenuManager.OnTypeChangingEnd += OnCameraEnded;
             CameraMenuManager.OnTypeChanging += OnCameraTweenUpdate;
 
             gameObject.SetActive(false);
+        }
+
+        private void OnEnable()
+        {
         }
 
         private void OnApplicationQuit()
@@ -69,6 +70,10 @@ namespace Assets.Scripts.UI.Screens
         }
 
         private void OnDisable()
+        {
+        }
+
+        private void OnDestroy()
         {
             CameraMenuManager.OnTypeChangingStart -= OnCameraStarted;
             CameraMenuManager.OnTypeChangingEnd -= OnCameraEnded;
