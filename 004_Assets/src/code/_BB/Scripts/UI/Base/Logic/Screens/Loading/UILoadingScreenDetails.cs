@@ -61,6 +61,7 @@ namespace Assets.Scripts.UI.LoadingScreen
         public void Open()
         {
             gameObject.SetActive(true);
+            ShowProgressBar(true);
             Tweener.PlayTween(true);
             m_tweenerDone = false;
         }
@@ -190,6 +191,7 @@ namespace Assets.Scripts.UI.LoadingScreen
                 m_missionTypeContainer.spriteName = _missionDesc.Type.ToTypeString();
                 MissionType.spriteName = _missionDesc.Type.ToTypeIndicatorString();
                 MissionType.gameObject.SetActive(true);
+                MissionType.enabled = true;
                 
                 // update background texture
                 var di = resourceManager.GetCinematicMenu(_missionDesc.BriefingMenu);
