@@ -248,7 +248,7 @@ namespace Assets.Scripts.UI.NGUIExtensions.Tweens
 
         }
 
-        private void Awake()
+        protected void Awake()
         {
             EventDelegate.Add(onFinished, () => EventDelegate.Execute(onConstrained));
         }
