@@ -48,7 +48,7 @@ namespace Assets.Scripts.UI.NGUIExtensions.Tweens
 
         private void Awake()
         {
-
+            base.Awake();
         }
 
         protected override void OnUpdate(float factor, bool isFinished) { }
