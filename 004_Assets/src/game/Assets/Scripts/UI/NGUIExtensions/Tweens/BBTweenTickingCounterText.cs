@@ -8,7 +8,7 @@ namespace Assets.Scripts.UI.NGUIExtensions.Tweens
         public long from;
         public long to;
         private long m_defaultFrom, m_defaultTo;
-        private int m_currentValue;
+        private long m_currentValue;
         private string m_sufix;
         private UILabel m_numberText;
 
@@ -52,7 +52,7 @@ namespace Assets.Scripts.UI.NGUIExtensions.Tweens
         /// <summary>The number ticks from 'from' to 'to' with the tween; the label shows it.</summary>
         protected override void OnUpdate(float factor, bool isFinished)
         {
-            m_currentValue = (int)(from + (long)Mathf.Round((to - from) * factor));
+            m_currentValue = from + (long)System.Math.Round((to - from) * (double)factor);
             if (m_numberText != null)
             {
                 m_numberText.text = m_currentValue.ToString(DecimalFormat ?? string.Empty) + m_sufix;
