@@ -24,6 +24,7 @@ namespace SharedBaseLib.Core
         private readonly int m_MaxEntitiesPerCell;
         private readonly BBList<KeyValuePair<Vector3, IOctreeDynamicEntity>> m_Entities = new BBList<KeyValuePair<Vector3, IOctreeDynamicEntity>>();
         private OctreeDynamic[] m_Children;
+        private Bounds m_Reach;
 
         public OctreeDynamic(Bounds _bounds, int _maxDepth, int _maxOptimizeDepth, int _maxEntitiesPerCell)
             : this(_bounds, 0, _maxDepth, _maxOptimizeDepth, _maxEntitiesPerCell)
@@ -33,6 +34,7 @@ namespace SharedBaseLib.Core
         private OctreeDynamic(Bounds _bounds, int _depth, int _maxDepth, int _maxOptimizeDepth, int _maxEntitiesPerCell)
         {
             m_Bounds = _bounds;
+            m_Reach = _bounds;
             m_Depth = _depth;
             m_MaxDepth = _maxDepth;
             m_MaxOptimizeDepth = _maxOptimizeDepth;
@@ -60,6 +62,7 @@ namespace SharedBaseLib.Core
 
         public void Insert(Vector3 _position, IOctreeDynamicEntity _entity)
         {
+            m_Reach.Encapsulate(new Bounds(_position, Vector3.one * (2f * _entity.Radius)));
             if (m_Children != null)
             {
                 ChildAt(_position).Insert(_position, _entity);
@@ -117,7 +120,7 @@ namespace SharedBaseLib.Core
             {
                 foreach (OctreeDynamic child in m_Children)
                 {
-                    Bounds loose = child.m_Bounds;
+                    Bounds loose = child.m_Reach;
                     loose.Expand(child.m_Bounds.size);
                     if (loose.Intersects(_box))
                     {
