@@ -179,7 +179,7 @@ namespace AcierProtocol {
       get { return _numInventorySlotsPerPurchase; }
       set { _numInventorySlotsPerPurchase = value; }
     }
-    private int _initialAssassinSlots = default(int);
+    private int _initialAssassinSlots = 2;
 
     [global::ProtoBuf.ProtoMember(23, IsRequired = false, Name = @"initialAssassinSlots", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(2)]
@@ -203,7 +203,7 @@ namespace AcierProtocol {
       get { return _maxAssassinSlots; }
       set { _maxAssassinSlots = value; }
     }
-    private int _maxFriendsHirelings = default(int);
+    private int _maxFriendsHirelings = 5;
 
     [global::ProtoBuf.ProtoMember(26, IsRequired = false, Name = @"maxFriendsHirelings", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(5)]
@@ -211,7 +211,7 @@ namespace AcierProtocol {
       get { return _maxFriendsHirelings; }
       set { _maxFriendsHirelings = value; }
     }
-    private long _friendHirelingsActiveThresholdSeconds = default(long);
+    private long _friendHirelingsActiveThresholdSeconds = 86400L;
 
     [global::ProtoBuf.ProtoMember(27, IsRequired = false, Name = @"friendHirelingsActiveThresholdSeconds", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(86400L)]
@@ -235,7 +235,7 @@ namespace AcierProtocol {
       get { return _usedFriendHirelingFcReward; }
       set { _usedFriendHirelingFcReward = value; }
     }
-    private long _userHirelingsActiveThresholdSeconds = default(long);
+    private long _userHirelingsActiveThresholdSeconds = 1209600L;
 
     [global::ProtoBuf.ProtoMember(30, IsRequired = false, Name = @"userHirelingsActiveThresholdSeconds", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(1209600L)]
@@ -243,7 +243,7 @@ namespace AcierProtocol {
       get { return _userHirelingsActiveThresholdSeconds; }
       set { _userHirelingsActiveThresholdSeconds = value; }
     }
-    private int _maxFriends = default(int);
+    private int _maxFriends = 100;
 
     [global::ProtoBuf.ProtoMember(31, IsRequired = false, Name = @"maxFriends", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(100)]
@@ -260,7 +260,7 @@ namespace AcierProtocol {
       set { _addFriendReward = value; }
     }
 
-    private int _addFriendRewardCoolDown = default(int);
+    private int _addFriendRewardCoolDown = 604800;
 
     [global::ProtoBuf.ProtoMember(33, IsRequired = false, Name = @"addFriendRewardCoolDown", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(604800)]
@@ -268,7 +268,7 @@ namespace AcierProtocol {
       get { return _addFriendRewardCoolDown; }
       set { _addFriendRewardCoolDown = value; }
     }
-    private int _friendsPerMaxLevelCharacter = default(int);
+    private int _friendsPerMaxLevelCharacter = 10;
 
     [global::ProtoBuf.ProtoMember(34, IsRequired = false, Name = @"friendsPerMaxLevelCharacter", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(10)]
@@ -276,7 +276,7 @@ namespace AcierProtocol {
       get { return _friendsPerMaxLevelCharacter; }
       set { _friendsPerMaxLevelCharacter = value; }
     }
-    private double _itemModRecurringWeightModifier = default(double);
+    private double _itemModRecurringWeightModifier = 0.5;
 
     [global::ProtoBuf.ProtoMember(35, IsRequired = false, Name = @"itemModRecurringWeightModifier", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(0.5)]
@@ -284,7 +284,7 @@ namespace AcierProtocol {
       get { return _itemModRecurringWeightModifier; }
       set { _itemModRecurringWeightModifier = value; }
     }
-    private int _randomEasyMissionsPerLocation = default(int);
+    private int _randomEasyMissionsPerLocation = 1;
 
     [global::ProtoBuf.ProtoMember(36, IsRequired = false, Name = @"randomEasyMissionsPerLocation", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(1)]
@@ -292,7 +292,7 @@ namespace AcierProtocol {
       get { return _randomEasyMissionsPerLocation; }
       set { _randomEasyMissionsPerLocation = value; }
     }
-    private int _randomMediumMissionsPerLocation = default(int);
+    private int _randomMediumMissionsPerLocation = 2;
 
     [global::ProtoBuf.ProtoMember(37, IsRequired = false, Name = @"randomMediumMissionsPerLocation", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(2)]
@@ -300,7 +300,7 @@ namespace AcierProtocol {
       get { return _randomMediumMissionsPerLocation; }
       set { _randomMediumMissionsPerLocation = value; }
     }
-    private int _randomHardMissionsPerLocation = default(int);
+    private int _randomHardMissionsPerLocation = 1;
 
     [global::ProtoBuf.ProtoMember(38, IsRequired = false, Name = @"randomHardMissionsPerLocation", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(1)]
@@ -340,7 +340,7 @@ namespace AcierProtocol {
       get { return _failedRandomMissionXpRewardFactor; }
       set { _failedRandomMissionXpRewardFactor = value; }
     }
-    private int _shopTutorialMailHCReward = default(int);
+    private int _shopTutorialMailHCReward = 30;
 
     [global::ProtoBuf.ProtoMember(43, IsRequired = false, Name = @"shopTutorialMailHCReward", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(30)]
@@ -348,7 +348,7 @@ namespace AcierProtocol {
       get { return _shopTutorialMailHCReward; }
       set { _shopTutorialMailHCReward = value; }
     }
-    private int _mailBodyCharLimit = default(int);
+    private int _mailBodyCharLimit = 2000;
 
     [global::ProtoBuf.ProtoMember(44, IsRequired = false, Name = @"mailBodyCharLimit", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(2000)]
@@ -356,7 +356,7 @@ namespace AcierProtocol {
       get { return _mailBodyCharLimit; }
       set { _mailBodyCharLimit = value; }
     }
-    private int _mailSubjectCharLimit = default(int);
+    private int _mailSubjectCharLimit = 128;
 
     [global::ProtoBuf.ProtoMember(45, IsRequired = false, Name = @"mailSubjectCharLimit", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(128)]
@@ -364,7 +364,7 @@ namespace AcierProtocol {
       get { return _mailSubjectCharLimit; }
       set { _mailSubjectCharLimit = value; }
     }
-    private string _userProfileNameRegex = default(string);
+    private string _userProfileNameRegex = @"^(?=.{4,16}$)(([\w'-]+)(\s[\w'-]+)*)+";
 
     [global::ProtoBuf.ProtoMember(46, IsRequired = false, Name = @"userProfileNameRegex", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(@"^(?=.{4,16}$)(([\w'-]+)(\s[\w'-]+)*)+")]
