@@ -5,7 +5,7 @@ namespace AcierProtocol {
   [global::System.Serializable, ProtoContract(Name=@"IncrementCounterRequest")]
   public partial class IncrementCounterRequest : IExtensible {
 
-    private ECounterType _type = default(ECounterType);
+    private ECounterType _type = ECounterType.MissionsFinished;
 
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(ECounterType.MissionsFinished)]
