@@ -14,7 +14,7 @@ namespace AcierProtocol {
       get { return _budget; }
       set { _budget = value; }
     }
-    private EHotspotParameter _name = default(EHotspotParameter);
+    private EHotspotParameter _name = EHotspotParameter.WorldHotspotCountHaystack;
 
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"name", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(EHotspotParameter.WorldHotspotCountHaystack)]
