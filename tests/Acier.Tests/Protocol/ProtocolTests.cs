@@ -60,6 +60,15 @@ namespace Acier.Tests.Protocol
             Assert.Equal("Ezio", parsed.userProfile.assassins.assassins.Single().name);
         }
 
+        [Fact]
+        public void GlobalsAtTheirDeclaredDefaultsReadBackTheSame()
+        {
+            Globals parsed = RoundTrip(new Globals { maxFriends = 100, mailSubjectCharLimit = 128 });
+
+            Assert.Equal(100, parsed.maxFriends);
+            Assert.Equal(128, parsed.mailSubjectCharLimit);
+        }
+
         /// <summary>
         /// Every message of the protocol keeps each of its fields through a serialise and parse.
         /// </summary>

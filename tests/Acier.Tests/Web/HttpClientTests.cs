@@ -113,6 +113,23 @@ namespace Acier.Tests.Web
         }
 
         [Fact]
+        public void AFetchThatThrowsAtItsStartFailsTheReadersAndIsStartedAgain()
+        {
+            int starts = 0;
+            Cache<string> cache = new Cache<string>(
+                TimeSpan.FromSeconds(30),
+                (callback, state, scheduler) => { starts++; throw new IOException("no network"); },
+                asyncResult => null);
+
+            Assert.Throws<IOException>(() => cache.EndGet(cache.BeginGet(null, null)));
+            IAsyncResult second = cache.BeginGet(null, null);
+
+            Assert.True(second.AsyncWaitHandle.WaitOne(2000));
+            Assert.Throws<IOException>(() => cache.EndGet(second));
+            Assert.Equal(2, starts);
+        }
+
+        [Fact]
         public void PinnedHostIsTrustedOnlyWithItsPinnedCertificate()
         {
             using X509Certificate2 serverCertificate = SelfSigned();
