@@ -38,6 +38,34 @@ namespace Acier.Tests.MetaScreens
         }
 
         [Fact]
+        public void ADraggedVolumeIsKeptAcrossARestart()
+        {
+            using MetaScreenHarness game = new MetaScreenHarness();
+            UIScreen sound = game.Open(EScreenID.SoundMenu);
+            UISlider music = sound.transform.Find("SoundMenu/MusicSlider").GetComponent<UISlider>();
+            // a drag: the slider moves, then NGUI tells its end
+            music.value = 0.3f;
+            music.onDragFinished?.Invoke();
+            game.Tap(sound.transform, "Back");
+
+            game.Restart();
+            sound = game.Open(EScreenID.SoundMenu);
+            Assert.Equal(0.3f, sound.transform.Find("SoundMenu/MusicSlider").GetComponent<UISlider>().value, 3);
+        }
+
+        [Fact]
+        public void TheControlsScreenShowsTheSavedControls()
+        {
+            using MetaScreenHarness game = new MetaScreenHarness();
+            UIScreen controls = game.Open(EScreenID.ControlsMenu);
+            game.Tap(controls.transform, "InvertY");
+
+            game.Restart();
+            controls = game.Open(EScreenID.ControlsMenu);
+            Assert.Equal("option_checkbox_on", controls.transform.Find("Controls/InvertY").GetComponent<UISprite>().spriteName);
+        }
+
+        [Fact]
         public void NotificationsTurnedOffStayOffAcrossARestart()
         {
             using MetaScreenHarness game = new MetaScreenHarness();
