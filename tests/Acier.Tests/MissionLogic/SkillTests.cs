@@ -101,5 +101,17 @@ namespace Acier.Tests.MissionLogic
             Assert.False(m_player.Skills.Trigger(Intimidation, null));
             Assert.Equal(new[] { ESkillEventType.Triggered, ESkillEventType.ActivityStart }, m_events);
         }
+
+        [Fact]
+        public void ARemovedSkillAddedAgainIsCarriedAndUsedAgain()
+        {
+            m_player.Skills.AddSkill(Intimidation);
+            m_player.Skills.RemoveSkill(Intimidation);
+            Assert.False(m_player.Skills.Has(Intimidation));
+
+            m_player.Skills.AddSkill(Intimidation);
+            Assert.True(m_player.Skills.Has(Intimidation));
+            Assert.True(m_player.Skills.Trigger(Intimidation, null));
+        }
     }
 }

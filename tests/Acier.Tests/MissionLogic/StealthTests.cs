@@ -70,6 +70,15 @@ namespace Acier.Tests.MissionLogic
         }
 
         [Fact]
+        public void AnAlertedPlayerTakesNoDamageFromItsNotoriety()
+        {
+            AlertLevel.RegisterIncreaseToNotoriety(10f);
+            Turns(5);
+            Assert.Equal(EStateType.CharacterAlertLevel_Alerted, AlertLevel.CurrentStateType);
+            Assert.Equal(0u, m_player.Damageable.m_damageTaken);
+        }
+
+        [Fact]
         public void TheNotorietyOfAnInconspicuousPlayerDecreasesBackToAnonymous()
         {
             AlertLevel.RegisterIncreaseToNotoriety(3f);
