@@ -50,7 +50,7 @@ namespace Assets.Scripts.UI.NGUIExtensions.Tweens
 
         private void Awake()
         {
-
+            base.Awake();
         }
 
         public override void SetStartToCurrentValue() { }
