@@ -61,6 +61,7 @@ namespace Assets.Scripts.UI.NGUIExtensions.Tweens
 
         private void Awake()
         {
+            base.Awake();
             m_defaultFrom = from;
             m_defaultTo = to;
             UpdatedCachedTarget();
