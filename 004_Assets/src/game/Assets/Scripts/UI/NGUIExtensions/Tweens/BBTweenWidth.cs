@@ -31,7 +31,7 @@ namespace Assets.Scripts.UI.NGUIExtensions.Tweens
 
         private void Awake()
         {
-
+            base.Awake();
         }
 
         [ContextMenu("Set 'From' to current value")]
