@@ -198,5 +198,34 @@ namespace Acier.Tests.Hud
             PlayerLoop.RunFor(0.2f);
             Assert.Equal("Level", Text(hud, "OnScreenMessage/Message"));
         }
+
+        [Fact]
+        public void TwoInfosSentTogetherShowOneAfterTheOther()
+        {
+            GameObject hud = LoadSantaCroce();
+            var logic = (Assets.Scripts.Mission.Logic.Components.LogicInterface)Assets.Scripts.Mission.UI.UiMain.Instance.LogicInterface;
+
+            // texts 452 and 2825 of the shipped English texts are "Level" and "Equip"; an info shows for 3 seconds
+            logic.OnSendInfo(AcierProtocol.EInfoEventType.Info, 452);
+            logic.OnSendInfo(AcierProtocol.EInfoEventType.Info, 2825);
+            PlayerLoop.RunFor(1f);
+            Assert.Equal("Level", Text(hud, "OnScreenMessage/Message"));
+            PlayerLoop.RunFor(3f);
+            Assert.Equal("Equip", Text(hud, "OnScreenMessage/Message"));
+        }
+
+        [Fact]
+        public void AnAlphaTweenRunsItsConstrainedCallbacksOnceItHasPlayed()
+        {
+            // the HUD timer's running-out fade is such a tween; a tween handler waits on these callbacks
+            var tween = new GameObject("Fade").AddComponent<Assets.Scripts.UI.NGUIExtensions.Tweens.BBTweenAlpha>();
+            tween.duration = 0.1f;
+            bool constrained = false;
+            EventDelegate.Add(tween.onConstrained, () => constrained = true);
+
+            tween.PlayForward();
+            PlayerLoop.RunFor(0.5f);
+            Assert.True(constrained);
+        }
     }
 }
