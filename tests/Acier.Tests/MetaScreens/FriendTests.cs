@@ -160,6 +160,19 @@ namespace Acier.Tests.MetaScreens
             Assert.False(screen.transform.Find("FriendInput/Keyboard").gameObject.activeSelf);
         }
 
+        [Fact]
+        public void AnIdConfirmedOnTheDeviceKeyboardIsSent()
+        {
+            using MetaScreenHarness game = new MetaScreenHarness();
+            NetworkDataStore other = OtherPlayer(game);
+            UIScreen screen = game.Open(EScreenID.FriendsListScreen);
+            game.Until(() => Text(screen, "FriendCount") == "Friends 1/50");
+
+            game.Tap(screen.transform, "AddFriendButton");
+            UICamera.Type(GameObject.Find("TouchScreenKeyboard"), other.UserProfile.userIdHash.ToUpperInvariant() + "\n");
+            game.Until(() => Call(_callback => other.GetMailHeaders(0, 0, _callback)).Result().headers.headers.Any());
+        }
+
         /// <summary>Another player, on another device (its own session and player prefs), with an assassin.</summary>
         private static NetworkDataStore OtherPlayer(MetaScreenHarness _game)
         {
