@@ -1202,7 +1202,11 @@ namespace Assets.Scripts.Audio
             {
                 return PlayResult.FailedNoAvailableChannels;
             }
-            PingPongBackClip clip = channel.GetComponent<PingPongBackClip>() ?? channel.gameObject.AddComponent<PingPongBackClip>();
+            PingPongBackClip clip = channel.GetComponent<PingPongBackClip>();
+            if (clip == null)
+            {
+                clip = channel.gameObject.AddComponent<PingPongBackClip>();
+            }
             if (clip.Playing != null)
             {
                 RemovePlaying(clip.Playing);
