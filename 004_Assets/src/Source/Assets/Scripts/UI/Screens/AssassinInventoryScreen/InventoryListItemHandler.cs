@@ -94,8 +94,9 @@ namespace Assets.Scripts.UI.Screens.AssassinInventoryScreen
             {
                 if (PreviousHighlight != null)
                 {
-                    TweenAlpha tween = TweenAlpha.Begin(PreviousHighlight, 0.3f, 0.0f);
-                    EventDelegate.Set(tween.onFinished, () => NGUITools.SetActive(PreviousHighlight, false));
+                    GameObject fadingHighlight = PreviousHighlight;
+                    TweenAlpha tween = TweenAlpha.Begin(fadingHighlight, 0.3f, 0.0f);
+                    EventDelegate.Set(tween.onFinished, () => NGUITools.SetActive(fadingHighlight, false));
                 }
 
                 Current = this;
