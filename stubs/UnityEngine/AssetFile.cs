@@ -62,7 +62,7 @@ namespace UnityEngine
             type = type ?? typeof(Object);
             if (asset is GameObject go && type != typeof(Object) && type != typeof(GameObject))
             {
-                return go.GetComponent(type) as Object;
+                return go.GetComponent(type);
             }
             return type.IsInstanceOfType(asset) ? asset : null;
         }

@@ -14,7 +14,7 @@ namespace UnityEngine
             {
                 if (m_mesh == null)
                 {
-                    m_mesh = sharedMesh != null ? (Mesh)Instantiate(sharedMesh) : new Mesh();
+                    m_mesh = sharedMesh != null ? Instantiate(sharedMesh) : new Mesh();
                     sharedMesh = m_mesh;
                 }
                 return m_mesh;

@@ -40,7 +40,7 @@ namespace Acier.Tests.MissionLogic
             // the entities other tests left
             EntityManager.Instance.UnregisterEntities();
             LogicMain.InitPlayer(new GameObject("Player"));
-            m_player = (PlayerCharacter)LogicMain.PlayerEntity;
+            m_player = LogicMain.PlayerEntity;
             m_enemy = (EnemyCharacter)LevelDesignEntities.CreateLivingEntity(new NpcData.NpcDefinition { Category = ENpcCategory.Enemy_ENpcCategory });
             m_enemy.Health = 100f;
             m_bench = new Bench();

@@ -27,7 +27,7 @@ namespace Acier.Tests.MissionLogic
             LogicMain.OnMissionLoad(EMissionType.Mission_EMissionType);
             LogicMain.OnMissionLoaded();
             LogicMain.InitPlayer(new GameObject("Player"));
-            m_player = (PlayerCharacter)LogicMain.PlayerEntity;
+            m_player = LogicMain.PlayerEntity;
             m_player.WeaponDamage = 40f;
             m_enemy = (EnemyCharacter)LevelDesignEntities.CreateLivingEntity(new NpcData.NpcDefinition { Category = ENpcCategory.Enemy_ENpcCategory });
             m_enemy.Health = 100f;

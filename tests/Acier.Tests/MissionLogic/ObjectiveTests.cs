@@ -124,7 +124,7 @@ namespace Acier.Tests.MissionLogic
         /// <summary>Kills the mission's player (no health left) and lets the HUD see it.</summary>
         static void KillPlayer()
         {
-            Assets.Scripts.Mission.Logic.Entities.Character player = (Assets.Scripts.Mission.Logic.Entities.Character)LogicMain.PlayerEntity;
+            Assets.Scripts.Mission.Logic.Entities.Character player = LogicMain.PlayerEntity;
             Assets.Scripts.Mission.Logic.Combat.CombatHelper.ApplyGenericDamage(player, player, Assets.Scripts.Mission.Logic.Combat.EApplyDamageFlags.None, player.Health);
             PlayerLoop.RunFrames(5);
         }

@@ -49,7 +49,7 @@ namespace Acier.Tests.MissionLogic
         /// </summary>
         public static void Kill(GameObject _root, string _spawnName)
         {
-            PlayerCharacter player = (PlayerCharacter)LogicMain.PlayerEntity;
+            PlayerCharacter player = LogicMain.PlayerEntity;
             player.WeaponDamage = 50.0f;
             GameEntity target = _root.GetComponentsInChildren<MissionNpcSpawn>(true).Single(_spawn => _spawn.name == _spawnName).GameEntity;
             for (int i = 0; i < 20 && !((ICheckedGameEntity)target).IsDead; ++i)

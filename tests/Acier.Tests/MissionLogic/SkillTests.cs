@@ -56,7 +56,7 @@ namespace Acier.Tests.MissionLogic
             LogicMain.OnMissionLoad(EMissionType.Mission_EMissionType);
             LogicMain.OnMissionLoaded();
             LogicMain.InitPlayer(new GameObject("Player"));
-            m_player = (PlayerCharacter)LogicMain.PlayerEntity;
+            m_player = LogicMain.PlayerEntity;
             m_player.Skills.OnSkillEvent += _event => m_events.Add(_event.EventType);
             LogicMain.UpdateFrame(0f);
         }

@@ -28,7 +28,7 @@ namespace Acier.Tests.MissionLogic
             // the entities other tests left
             EntityManager.Instance.UnregisterEntities();
             LogicMain.InitPlayer(new GameObject("Player"));
-            m_player = (PlayerCharacter)LogicMain.PlayerEntity;
+            m_player = LogicMain.PlayerEntity;
             LogicMain.UpdateFrame(0f);
         }
 
