@@ -98,15 +98,15 @@ namespace Acier.Tests.MetaScreens
         /// <summary>Taps the active object at this path under the root (as the host's tap does).</summary>
         public void Tap(Transform _root, string _path)
         {
-            Transform target = _root.GetComponentsInChildren<Transform>().FirstOrDefault(_t => Path_(_t, _root).EndsWith(_path));
+            Transform target = _root.GetComponentsInChildren<Transform>().FirstOrDefault(_t => PathUnder(_t, _root).EndsWith(_path));
             Assert.NotNull(target);
             UICamera.Click(target.gameObject);
             PlayerLoop.RunFrame();
         }
 
-        private static string Path_(Transform _t, Transform _root)
+        private static string PathUnder(Transform _t, Transform _root)
         {
-            return _t == _root || _t.parent == null ? _t.name : Path_(_t.parent, _root) + "/" + _t.name;
+            return _t == _root || _t.parent == null ? _t.name : PathUnder(_t.parent, _root) + "/" + _t.name;
         }
 
         public void Dispose()
