@@ -274,12 +274,12 @@ public class SkillWheel : IExtensible
     get
     {
       Segment[] wheel = new Segment[SegmentCount];
-      for (int w = 0; w < SegmentCount; w++)
+      for (int segment = 0; segment < SegmentCount; segment++)
       {
         SkillWheelEntry[] segmentEntries = new SkillWheelEntry[SegmentSize];
         for (int i = 0; i < SegmentSize; i++)
         {
-          int position = w * SegmentSize + i;
+          int position = segment * SegmentSize + i;
           SkillWheelEntry entry = this._entries.Find(_e => _e.position == position);
           if (entry == null)
           {
@@ -288,7 +288,7 @@ public class SkillWheel : IExtensible
           }
           segmentEntries[i] = entry;
         }
-        wheel[w] = new Segment(segmentEntries);
+        wheel[segment] = new Segment(segmentEntries);
       }
       return wheel;
     }
