@@ -399,7 +399,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
 
         public float TimeSinceTurnUpdate
         {
-            get { return TurnsSinceTurnUpdate * 0.1f; } // LogicMain.TurnDuration
+            get { return TurnsSinceTurnUpdate * LogicMain.TurnDuration; }
         }
 
         public void ScheduleTurnUpdate(bool _resetLastTurnUpdateTurn)

@@ -22,7 +22,7 @@ namespace Assets.Scripts.Mission.Logic.Components
         public float NextFrameUpdateTime { private set; get; }
         public virtual float FrameUpdateIntervalSeconds { get { return 0.0f; } }
         public virtual float FrameUpdateOffsetPercent { get { return 0.0f; } }
-        public int TurnsSinceFrameUpdate { get { return (int)(TimeSinceFrameUpdate / 0.1f); } } // LogicMain.TurnDuration
+        public int TurnsSinceFrameUpdate { get { return (int)(TimeSinceFrameUpdate / LogicMain.TurnDuration); } }
         public float TimeSinceFrameUpdate { get { return NextFrameUpdateTime - LastFrameUpdateTime; } }
 
 		public virtual void DoFrameUpdate(float _deltaTime)

@@ -17,10 +17,10 @@ namespace Assets.Scripts.Mission.Logic.Components
         public virtual int TurnUpdateIntervalTurns { get { return 1; } }
         public virtual int TurnUpdateOffsetTurns { get { return 0; } }
         public int TurnsSinceTurnUpdate { get { return NextTurnUpdateTurn - LastTurnUpdateTurn; } }
-        public float TimeSinceTurnUpdate { get { return TurnsSinceTurnUpdate * 0.1f; } } // LogicMain.TurnDuration
+        public float TimeSinceTurnUpdate { get { return TurnsSinceTurnUpdate * LogicMain.TurnDuration; } }
         public virtual float FrameUpdateIntervalSeconds { get { return 0.0f; } }
         public virtual float FrameUpdateOffsetPercent { get { return 0.0f; } }
-        public int TurnsSinceFrameUpdate { get { return (int)(TimeSinceFrameUpdate / 0.1f); } } // LogicMain.TurnDuration
+        public int TurnsSinceFrameUpdate { get { return (int)(TimeSinceFrameUpdate / LogicMain.TurnDuration); } }
         public float TimeSinceFrameUpdate { get { return NextFrameUpdateTime - LastFrameUpdateTime; } }
 
 		public virtual void DoTurnUpdate(int _deltaTurns)

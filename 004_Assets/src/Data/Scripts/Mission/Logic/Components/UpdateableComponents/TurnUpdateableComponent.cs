@@ -24,7 +24,7 @@ namespace Assets.Scripts.Mission.Logic.Components
         public virtual int TurnUpdateIntervalTurns { get { return 1; } }
         public virtual int TurnUpdateOffsetTurns { get { return 0; } }
         public int TurnsSinceTurnUpdate { get { return NextTurnUpdateTurn - LastTurnUpdateTurn; } }
-        public float TimeSinceTurnUpdate { get { return TurnsSinceTurnUpdate * 0.1f; } } // LogicMain.TurnDuration
+        public float TimeSinceTurnUpdate { get { return TurnsSinceTurnUpdate * LogicMain.TurnDuration; } }
 
 		public virtual void DoTurnUpdate(int _deltaTurns)
 		{
