@@ -68,7 +68,7 @@ namespace Assets.Scripts.Mission.HUD
 
         public void SetPaused(bool _isPaused)
         {
-            m_objectiveTrackerBehaviour.controls.doobedoo.enabled = !_isPaused;
+            m_objectiveTrackerBehaviour.controls.animation.enabled = !_isPaused;
         }
 
         void OnMissionStateChanged(global::Mission.EMissionState _state)

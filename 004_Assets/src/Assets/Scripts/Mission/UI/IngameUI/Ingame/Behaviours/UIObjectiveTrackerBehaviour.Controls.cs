@@ -12,7 +12,7 @@ namespace Assets.Scripts.UI.Ingame.Behaviours
         public class Controls
         {
             /// <summary>The tracker's idle animation, stopped while the game is paused.</summary>
-            public Behaviour doobedoo;
+            public Behaviour animation;
         }
 
         public Controls controls = new Controls();
