@@ -18,8 +18,7 @@ namespace Assets.Scripts.Database.Hack
             {
                 return null;
             }
-            GameObject accessoire = new GameObject(hairpiece.Name);
-            return accessoire;
+            return new GameObject(hairpiece.Name);
         }
     }
 }
