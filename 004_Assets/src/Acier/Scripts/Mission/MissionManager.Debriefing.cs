@@ -30,7 +30,7 @@ namespace Assets.Scripts.Mission
                     Debug.LogError("No debriefing at " + c_debriefingPrefab);
                     return;
                 }
-                GameObject debriefing = (GameObject)Object.Instantiate(prefab);
+                GameObject debriefing = Object.Instantiate(prefab);
                 debriefing.name = prefab.name;
                 Debriefing = debriefing.GetComponentInChildren<UIDebriefingBehaviour>(true);
                 Debriefing.Init();

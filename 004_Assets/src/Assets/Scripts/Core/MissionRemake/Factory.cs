@@ -9,7 +9,7 @@ namespace Assets.Scripts.Mission.Environment
     {
         public static GameObject Instantiate(GameObject _prefab, Vector3 _position, Quaternion _rotation)
         {
-            return (GameObject)Object.Instantiate(_prefab, _position, _rotation);
+            return Object.Instantiate(_prefab, _position, _rotation);
         }
     }
 }

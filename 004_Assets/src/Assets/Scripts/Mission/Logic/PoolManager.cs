@@ -15,7 +15,7 @@ namespace Assets.Scripts.Mission.Logic
         {
             GameObject pool = new GameObject("Pool " + _path);
             GameObject prefab = Resources.Load<GameObject>(_path);
-            GameObject instance = prefab != null ? (GameObject)Object.Instantiate(prefab) : new GameObject(_path);
+            GameObject instance = prefab != null ? Object.Instantiate(prefab) : new GameObject(_path);
             instance.transform.parent = pool.transform;
             return instance;
         }

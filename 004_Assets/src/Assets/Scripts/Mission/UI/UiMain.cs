@@ -711,7 +711,7 @@ namespace Assets.Scripts.Mission.UI
         private void LoadSharedRoot()
         {
             GameObject prefab = UnityEngine.Resources.Load<GameObject>(c_sharedRootPrefab);
-            GameObject root = (GameObject)Instantiate(prefab, transform);
+            GameObject root = Instantiate(prefab, transform);
             root.name = prefab.name;
             UISharedRoot = root.GetComponent<UIRoot>();
             UIScreenWidgetManager.Instance.RegisterAllSharedBehaviours(UISharedRoot);

@@ -41,7 +41,7 @@ namespace Assets.Scripts.Mission.Utilities
         {
             string piece = m_pieces != null && m_pieces.Count > 0 ? m_pieces[0] : string.Empty;
             GameObject prefab = string.IsNullOrEmpty(piece) ? null : Resources.Load<GameObject>(PiecesPath + piece);
-            GameObject pieceObject = prefab != null ? (GameObject)Object.Instantiate(prefab) : new GameObject(piece);
+            GameObject pieceObject = prefab != null ? Object.Instantiate(prefab) : new GameObject(piece);
             pieceObject.name = piece;
             pieceObject.tag = _tag;
             pieceObject.transform.parent = m_body.transform;

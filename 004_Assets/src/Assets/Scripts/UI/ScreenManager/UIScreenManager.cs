@@ -438,7 +438,7 @@ namespace Assets.Scripts.UI.ScreenManager
                 Debug.LogError("UIScreenManager: no screen prefab " + _path.Value + _name);
                 return;
             }
-            GameObject instance = (GameObject)Object.Instantiate(prefab, _parent);
+            GameObject instance = Object.Instantiate(prefab, _parent);
             instance.name = _name;
             RegisterScreen(instance.GetComponent<UIScreen>());
 		}

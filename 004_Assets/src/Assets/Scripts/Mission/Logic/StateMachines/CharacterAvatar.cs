@@ -26,7 +26,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
             {
                 return;
             }
-            var vfx = (GameObject)UnityEngine.Object.Instantiate(prefab, m_character.Transform.position, m_character.Transform.rotation);
+            var vfx = UnityEngine.Object.Instantiate(prefab, m_character.Transform.position, m_character.Transform.rotation);
             vfx.transform.parent = m_character.Transform;
             if (_lifeTime > 0f)
             {

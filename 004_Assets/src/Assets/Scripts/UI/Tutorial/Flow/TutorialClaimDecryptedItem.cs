@@ -61,7 +61,7 @@ namespace Assets.Scripts.UI.Tutorial.Flow
         {
             if (m_claimButton == null)
             {
-                m_claimButton = ((GameObject)NGUITools.AddChild(gameObject, UnityEngine.Resources.Load<GameObject>(TutorialHelper.kDefaultButtonHighlightPrefab))).GetComponent<UIButton>();
+                m_claimButton = NGUITools.AddChild(gameObject, UnityEngine.Resources.Load<GameObject>(TutorialHelper.kDefaultButtonHighlightPrefab)).GetComponent<UIButton>();
                 UIUtils.SetWidgetPosition(m_claimButton.GetComponent<UIWidget>(), m_decryptionDetails.ClaimButton);
                 if (board.Instance != null) board.Instance.Dispatch(new Event(UIScreenController.EScreenManagerEvent.Remove, m_popup));
             }

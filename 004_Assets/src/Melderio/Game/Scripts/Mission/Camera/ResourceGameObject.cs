@@ -17,6 +17,6 @@ public static class ResourceGameObject
             return null;
         }
 
-        return (GameObject)Object.Instantiate(prefab);
+        return Object.Instantiate(prefab);
     }
 }
