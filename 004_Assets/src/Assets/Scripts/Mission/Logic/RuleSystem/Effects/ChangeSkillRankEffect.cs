@@ -66,7 +66,7 @@ namespace Assets.Scripts.Mission.Logic.RuleSystem.Effects
         protected override IEffectInstance Apply(T _entity, IBuffedStatsCollectionHandle _stats)
         {
             ISkillsCarrier target = EffectTargetHelper.GetTargetEntity<ISkillsCarrier>(_entity, TargetEntityId) ?? _entity;
-            int skillRank = (int) target.GetSkillRank(m_SkillType);
+            int skillRank = target.GetSkillRank(m_SkillType);
             target.SetSkillRank(m_SkillType, (uint) System.Math.Max(skillRank + m_Value, 0));
             return new EffectInstance(this, target, m_SkillType, m_Value, LogicMain.CurrentTurn + m_TurnDuration);
         }
