@@ -62,7 +62,7 @@ namespace Assets.Scripts.Mission
         /// </summary>
         void SendEndMission(ProfileManager _profile)
         {
-            IMissionResultCarrier carrier = LogicMain.PlayerEntity as IMissionResultCarrier;
+            IMissionResultCarrier carrier = LogicMain.PlayerEntity;
             AcierProtocol.MissionResult result = ToProtocol(carrier != null ? carrier.MissionResult : null);
             UserProfile oldProfile = _profile.UserProfile;
             bool won = m_isMissionCompleted;

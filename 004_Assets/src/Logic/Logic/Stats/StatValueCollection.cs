@@ -380,7 +380,7 @@ namespace Assets.Scripts.Mission.Logic.Stats
 
 		private IManagedStatValueBase GetStatValue(StatTypes.EStatType _statType)
 		{
-			return this.GetStatValue((int)(_statType - this.Range.Start), _statType);
+			return this.GetStatValue(_statType - this.Range.Start, _statType);
 		}
 
 		private IManagedStatValueBase GetStatValue(int _index, StatTypes.EStatType _statType)

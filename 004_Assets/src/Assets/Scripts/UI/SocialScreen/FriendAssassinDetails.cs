@@ -79,7 +79,7 @@ namespace Assets.Scripts.UI.SocialScreen
       Assassin assassin = m_tabs[m_selection].Assassin;
 
       m_assassinNameLabel.Text = assassin.name;
-      FriendUtil.SetAssassinClassLabel(m_assassinClassLabel, (EClassTypeId)assassin.classTypeId, (EClassTypeId)assassin.extendedClassTypeId);
+      FriendUtil.SetAssassinClassLabel(m_assassinClassLabel, assassin.classTypeId, assassin.extendedClassTypeId);
       m_assassinLevelLabel.text = assassin.level.ToString();
 
       for (int i = 0; i < m_activeTabs; ++i)

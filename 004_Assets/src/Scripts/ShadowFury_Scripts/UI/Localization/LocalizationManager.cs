@@ -73,7 +73,7 @@ namespace Assets.Scripts.UI.Localization
         {
             if (m_language == ELanguages.AlvoRia)
             {
-                m_language = (AcierProtocol.ELanguages)TorbevoEnv.ClientSpecific.UserLanguage;
+                m_language = TorbevoEnv.ClientSpecific.UserLanguage;
                 if (BBResources.Load(PATH_NAMES.LOCALIZATION_FILE_PATH + (int)m_language) == null)
                     m_language = FallbackLanguage;
             }

@@ -156,7 +156,7 @@ namespace Assets.Scripts.Mission.Logic.Components
                 return;
             }
             Logic.StateMachines.PlayerMain.AssassinationStealthPayload payload = m_player.StateMachinePlayerMain.TryGetPayload<Logic.StateMachines.PlayerMain.AssassinationStealthPayload>(_to);
-            Entities.Character target = payload != null ? payload.Target as Entities.Character : null;
+            Entities.Character target = payload != null ? payload.Target : null;
             global::Assets.Scripts.Animation.AnimationController instigatorAnimator = m_player.GameAnimator;
             global::Assets.Scripts.Animation.AnimationController targetAnimator = target != null ? target.GameAnimator : null;
             if (instigatorAnimator == null || targetAnimator == null)

@@ -278,7 +278,7 @@ namespace Assets.Scripts.Mission.Logic.StateMachines
     /// </summary>
     static private void OnEnterHidingInObject(IStateMachine<AssassinCharacter> _stateMachine, IPayload _payload, IState<AssassinCharacter> _prevState, IState<AssassinCharacter> _currentState)
     {
-      var owner = _stateMachine.Owner as AssassinCharacter;
+      var owner = _stateMachine.Owner;
       var killFromHideout = owner != null && owner.HiddenInEntityId.IsValid() ? owner.GetKillFromHideout(owner.HiddenInEntityId.GetEntity()) : null;
       if (killFromHideout != null)
       {
