@@ -32,10 +32,10 @@ namespace Assets.Scripts.Audio
             return handle != null && handle.AudioController != null && handle.AudioController.Layer == ELayer.UI;
         }
 
-        /// <summary> Plays the controller once. </summary>
-        public static void Play(this AudioController _controller)
+        /// <summary> Plays the controller once; the handle that plays it. </summary>
+        public static IAudioHandle Play(this AudioController _controller)
         {
-            AudioManager.Instance.PlayController(_controller);
+            return AudioManager.Instance.PlayController(_controller);
         }
     }
 }

@@ -212,9 +212,7 @@ namespace Assets.Scripts.Audio
             AudioController newAudioController = GetController(_eController);
             if (newAudioController != null)
             {
-                IAudioHandle handle = CreateHandle(newAudioController);
-                handle.Play();
-                return handle;
+                return newAudioController.Play();
             }
 
             Log.Error("Audio request error" + ", " + 002, LogHelper.ErrCodePowerfulCode);
@@ -1018,7 +1016,6 @@ namespace Assets.Scripts.Audio
                     m_volumes[_data.MixingGroups] = _toVolume;
                 }
                 _data.Volume = m_volumes[_data.MixingGroups];
-                bool interrupted = false;
                 while (_time > 0.0f)
                 {
                     if (_data.ShouldStop)
@@ -1030,7 +1027,6 @@ namespace Assets.Scripts.Audio
                         m_volumes[_data.MixingGroups] = _data.Volume; // note: correct volume
 
                         _toVolume = /* reversed direction */ (_toVolume == 0.0f ? 1.0f : 0.0f);
-                        interrupted = true;
                     }
 
                     if (_data.DirectionReduce)
@@ -1134,9 +1130,11 @@ namespace Assets.Scripts.Audio
         }
 
         /// <summary> Plays a controller once on a channel of its layer. </summary>
-        internal void PlayController(AudioController _controller)
+        internal IAudioHandle PlayController(AudioController _controller)
         {
-            CreateHandle(_controller, _controller.Id).Play();
+            AudioHandle handle = CreateHandle(_controller, _controller.Id);
+            handle.Play();
+            return handle;
         }
 
         internal PlayResult PlayLooped(IStoppedFinishedStrategy _strategy, bool _loop)
