@@ -60,17 +60,9 @@ namespace Assets.Scripts.UI.Screens
             gameObject.SetActive(false);
         }
 
-        private void OnEnable()
-        {
-        }
-
         private void OnApplicationQuit()
         {
             m_isQuitting = true;
-        }
-
-        private void OnDisable()
-        {
         }
 
         private void OnDestroy()
