@@ -51,6 +51,16 @@ namespace Acier.Tests.Ui
         }
 
         [Fact]
+        public void ARegionIntroStartsItsMusicOutOfCombat()
+        {
+            new GameObject("Startup").AddComponent<Startup>();
+            AudioEventManager events = new AudioEventManager();
+            events.OnMissionLoadedUiMapData(new UIMapData { RegionId = AcierProtocol.ERegion.Firenze_SantaCroce });
+
+            Assert.Null(Record.Exception(() => events.OnRegionIntroStarted()));
+        }
+
+        [Fact]
         public void TheHubStartsTheMenuMusic()
         {
             using GameServer.GameServer server = new GameServer.GameServer(LoopbackHttpServer.FreePort());

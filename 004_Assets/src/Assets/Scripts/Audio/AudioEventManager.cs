@@ -56,10 +56,17 @@ namespace Assets.Scripts.Audio
 
         public AudioEventManager()
         {
+            m_regionIntroductionMusic = new BBDictionary<ERegion, GameID>();
+            AddRegoinIntroMusic();
         }
 
+        // note: the level start music (the camera pan over the region) is the one the game has for each region
         private void AddRegoinIntroMusic()
         {
+            foreach (ERegion region in Enum.GetValues(typeof(ERegion)))
+            {
+                m_regionIntroductionMusic[region] = AudioManager.AudioControllerConfigManager.ac_mus_italy_generic_levelstart_camerapan;
+            }
         }
 
         private void AddEnvironmentMoods()
