@@ -77,7 +77,7 @@ namespace Assets.Scripts.Audio
         {
             if (m_isInCombat == false)
             {
-                AudioManager.Instance.Play(m_regionIntroductionMusic[m_currentRegion]);
+                m_hRegionIntro = AudioManager.Instance.Play(m_regionIntroductionMusic[m_currentRegion]);
             }
         }
 
