@@ -98,9 +98,10 @@ public class WeaponHandler : MonoBehaviour, IAnimatorEventListener
     private bool m_shown = true;
     #region Properties
 
-    private WeaponDesc CurrentWeaponDesc
+    public WeaponDesc CurrentWeaponDesc
     {
-        set
+        get { return m_weaponDesc; }
+        private set
         {
             OnCurrentWeaponChanged(value);
 

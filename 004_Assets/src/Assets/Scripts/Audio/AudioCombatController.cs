@@ -20,7 +20,7 @@ namespace Assets.Scripts.Audio
                 m_weaponHandler = _participant.PhysicalDescription.m_weaponsHandler;
                 Participant = _participant;
                 m_weaponHandler.WeaponChanged.Add(OnWeaponChanged);
-                OnWeaponChanged(null);
+                m_audioCtrl.Load(GetWeaponType(m_weaponHandler.CurrentWeaponDesc), Participant.Armor.ArmorType, Participant);
             }
 
             public void Release()
@@ -30,9 +30,9 @@ namespace Assets.Scripts.Audio
 
             private void OnWeaponChanged(WeaponHandler.WeaponDesc _old)
             {
-                WeaponHandler.WeaponDesc newActiveWeaponHandler = new WeaponHandler.WeaponDesc();
-                m_audioCtrl.Unload(m_audioCtrl.GetWeaponType(_old), Participant.Armor.ArmorType, Participant);
-                m_audioCtrl.Load(m_audioCtrl.GetWeaponType(newActiveWeaponHandler), Participant.Armor.ArmorType, Participant);
+                WeaponHandler.WeaponDesc newActiveWeaponHandler = m_weaponHandler.CurrentWeaponDesc;
+                m_audioCtrl.Unload(GetWeaponType(_old), Participant.Armor.ArmorType, Participant);
+                m_audioCtrl.Load(GetWeaponType(newActiveWeaponHandler), Participant.Armor.ArmorType, Participant);
             }
         }
 
@@ -128,7 +128,7 @@ namespace Assets.Scripts.Audio
                     break;
                 }
             }
-            Unload(GetWeaponType(new WeaponHandler.WeaponDesc()), _participant.Armor.ArmorType, _participant);
+            Unload(GetWeaponType(_participant.PhysicalDescription.m_weaponsHandler.CurrentWeaponDesc), _participant.Armor.ArmorType, _participant);
         }
 
         public void Release()
@@ -207,8 +207,8 @@ namespace Assets.Scripts.Audio
             }
         }
 
-        // note: the hit sounds are those of knives, or of swords for the sword weapons
-        private EAudioWeaponType GetWeaponType(WeaponHandler.WeaponDesc _weapon)
+        // note: the hit and swoosh sounds are those of knives, or of swords for the sword weapons
+        internal static EAudioWeaponType GetWeaponType(WeaponHandler.WeaponDesc _weapon)
         {
             if (_weapon == null)
             {

@@ -86,8 +86,8 @@ namespace Assets.Scripts.Audio
             if (m_handleWeaponSwoosh != null) {
                 m_handleWeaponSwoosh.Stop();
             }
-            WeaponHandler.WeaponDesc newWeaponDesc = new WeaponHandler.WeaponDesc();
-            m_handleWeaponSwoosh = AudioManager.Instance.CreateHandle(m_weaponSwooshTable[newWeaponDesc.WeaponType]);
+            WeaponHandler.WeaponDesc newWeaponDesc = m_weaponHandler.CurrentWeaponDesc;
+            m_handleWeaponSwoosh = AudioManager.Instance.CreateHandle(m_weaponSwooshTable[AudioCombatController.GetWeaponType(newWeaponDesc)]);
         }
 
         private void OnCombatBehaviourTypeChanged(ECombatBehaviourType _type, params object[] _params)
