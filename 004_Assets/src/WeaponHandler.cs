@@ -84,7 +84,7 @@ public class WeaponHandler : MonoBehaviour, IAnimatorEventListener
         get { return m_weaponChanged; }
     }
 
-    private static readonly BBDictionary<Database.ItemDef.EWeaponTypes, WeaponDesc> WeaponDescs = null;
+    private static readonly BBDictionary<Database.ItemDef.EWeaponTypes, WeaponDesc> WeaponDescs = new BBDictionary<Database.ItemDef.EWeaponTypes, WeaponDesc>();
 
     private GameObject m_goWeapon;
     private GameObject m_hideBone;
@@ -118,6 +118,17 @@ public class WeaponHandler : MonoBehaviour, IAnimatorEventListener
 
     #endregion Properties
     
+    /// <summary>
+    /// The description of each weapon type: its category as the type gives it, no bones of its own.
+    /// </summary>
+    static WeaponHandler()
+    {
+        foreach (Database.ItemDef.EWeaponTypes type in System.Enum.GetValues(typeof(Database.ItemDef.EWeaponTypes)))
+        {
+            WeaponDescs[type] = new WeaponDesc(type, EWeaponCategory.Unarmed, default(Assets.Scripts.Audio.EAudioWeaponType), null, null, Vector3.zero);
+        }
+    }
+
     void Start()
     {
         Animator = GetComponent<Animator>();

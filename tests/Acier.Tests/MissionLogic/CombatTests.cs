@@ -87,5 +87,18 @@ namespace Acier.Tests.MissionLogic
             EffectsHelper.CharacterKnockdown(m_player, m_enemy, 3);
             Assert.Equal(EStateType.CharacterCondition_Knockdowned, m_enemy.EnemyCharacterStateMachines.CharacterCondition.CurrentStateType);
         }
+
+        [Fact]
+        public void AWeaponHandlerTakesTheWeaponOfTheItem()
+        {
+            WeaponHandler handler = new GameObject("Weapon").AddComponent<WeaponHandler>();
+            WeaponHandler.WeaponDesc current = null;
+            handler.OnCurrentWeaponChanged += _desc => current = _desc;
+
+            handler.Initialize(new global::Database.ItemDef(null) { WeaponType = global::Database.ItemDef.EWeaponTypes.OneHandedSword });
+
+            Assert.Equal(EWeaponCategory.Swords, current.Category);
+            Assert.Equal(2, handler.GetComponent<AnimatorDataController>().m_defAnimatorIndex);
+        }
     }
 }
