@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using AssetBundleData;
 using Assets.Scripts.Database;
+using Assets.Scripts.Mission.Definitions;
 using Database;
 using Xunit;
 
@@ -46,6 +47,24 @@ namespace Acier.Tests.Database
             Assert.IsType<SplashScreenDef>(db.GetEntry(new GameID("splash_main")));
             Assert.Null(db.GetSubDB(typeof(QualityDefinition)));
             Assert.Null(db.GetEntry(new GameID("quality_iphone")));
+        }
+
+        [Fact]
+        public void TheGameDefinitionReadsItsEnemySettings()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "acier-db-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(dir + "core.database", "<Database><Entry Class=\"GameDefinition\" GameID=\"game\"><Status>Production</Status><Name>Game</Name><Enemy_ChaseSpeedFactor>1.5</Enemy_ChaseSpeedFactor><Enemy_SearchSweepAngle>90</Enemy_SearchSweepAngle></Entry></Database>");
+            try
+            {
+                GameData.GameDefinition game = new GameDB(dir, AssetBundleInfo.EQuality.High).GetDef<GameData.GameDefinition>(new GameID("game"));
+                Assert.Equal(1.5f, game.EnemyChaseSpeedFactor);
+                Assert.Equal(90f, game.EnemySearchSweepAngle);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
         }
 
         [Fact]

@@ -69,6 +69,7 @@ namespace Assets.Scripts.Mission.Definitions
                 _s.Use("Weapon_Bow_Arrow_Speed", ref this.m_BowArrowSpeed);
                 _s.Use("Flee_NpcFleeFromCaptureMinTime", ref this.m_NpcFleeFromCaptureMinTime);
                 _s.Use("Enemy_ChaseSpeedFactor", ref this.m_EnemyChaseSpeedFactor);
+                _s.Use("Enemy_SearchSweepAngle", ref this.m_EnemySearchSweepAngle);
                 _s.Use("Notoriety_ContinuousIncrease", ref this.m_NotoritiesContinuous);
             }
 
