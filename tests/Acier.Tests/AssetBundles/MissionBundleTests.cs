@@ -151,6 +151,20 @@ namespace Acier.Tests.AssetBundles
         }
 
         [Fact]
+        public void ALoadResultFromABundleHereIsCompletedAndCanBeWaitedOn()
+        {
+            Request(null, m_missionBundle);
+            AsyncLoadResult<TextAsset> result = AssetBundlesMgr.PreloadAssetBundleLocal<TextAsset>("santacroce_0001", m_missionBundle);
+            Assert.True(result.IsCompleted);
+            Assert.True(result.AsyncWaitHandle.WaitOne(0));
+            Assert.Contains(m_run, result.uObject.text);
+
+            AsyncLoadResult<TextAsset> missing = AssetBundlesMgr.PreloadAssetBundleLocal<TextAsset>("santacroce_0001", new AssetBundleInfo { SubPath = "none.unity3d", FileHash = "none" });
+            Assert.True(missing.Failed);
+            Assert.True(missing.IsCompleted);
+        }
+
+        [Fact]
         public void AMissingBundleFailsTheRequestAndIsAskedForAgainNextTime()
         {
             byte[] scene;

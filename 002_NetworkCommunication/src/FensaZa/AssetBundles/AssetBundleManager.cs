@@ -31,6 +31,8 @@ namespace FensaZa.AssetBundles
 			m_Name = _resource;
 
 			m_bundleLoadEnum = m_Info == null ? null : m_Info.LoadAsync();
+			m_loadAssetEnum = m_Info == null || m_Info.Bundle == null ? null : m_Info.Bundle.LoadAssetAsync(m_Name, typeof(T));
+			WaitHandle.Set();
 		}
 
 		/// <summary>True when the asset can't be had: its bundle isn't here or doesn't hold it.</summary>
@@ -42,14 +44,14 @@ namespace FensaZa.AssetBundles
 		#region IAsyncResult Members
 
 		public object AsyncState { get { return m_asyncState; } internal set { m_asyncState = value; } }
-		public WaitHandle AsyncWaitHandle { get { return null; } }
+		public WaitHandle AsyncWaitHandle { get { return WaitHandle; } }
 		public bool CompletedSynchronously { get { return false; } }
 
 		public bool IsCompleted 
 		{
 			get
 			{
-				return m_loadAssetEnum != null && m_loadAssetEnum.isDone;
+				return m_loadAssetEnum == null || m_loadAssetEnum.isDone;
 			}
 		}
 
