@@ -120,6 +120,14 @@ namespace Acier.Tests.MissionData
         }
 
         [Fact]
+        public void ADescriptionWhoseFirstPlaceHolderIsTheTargetGuidIsMarkedTypeGuidOnly()
+        {
+            SerializedNode root = Read(new StringReader(
+                "<GameObject name='m'><Component type='Objective'><Kill ID='1' targets='10' Description='Kill {0}' placeHolderValue1='targetguid' /></Component></GameObject>"));
+            Assert.Equal(new[] { EObjectiveTextPlaceHolder.TypeGuidOnly }, One<ObjectiveKillData>(root).UsedPlaceHolders);
+        }
+
+        [Fact]
         public void MalformedNodesAreHandledAsTheSerializerSays()
         {
             // An unknown node is skipped and an unreadable GenerationTime is left unset; the nodes after them are read.

@@ -109,6 +109,8 @@ namespace SharedDataLib.Mission
 				switch (_node?.Name)
 				{
 					case "placeHolderValue1":
+						if (_node.Value.ToLower().Contains("targetguid"))
+							goto default;
 						// if targetGuid only, do not override
 						if (_target.Count == 1 && _target[0] == EObjectiveTextPlaceHolder.TypeGuidOnly)
 							break;
