@@ -376,7 +376,7 @@ namespace Assets.Scripts.UI
 
                         // store our gameID
                         entryTab.GameId = new GameID();
-                        entryTab.GameId.Id = (int)_pairEra.Key;
+                        entryTab.GameId.Id = _entryPair.entry.GameID.Id;
                         entryTab.data = _entryPair.entry;
 
                         // REMOVE header and instead assign text.
