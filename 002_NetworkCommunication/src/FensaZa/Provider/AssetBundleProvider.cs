@@ -41,6 +41,7 @@ namespace FensaZa.Provider
 		IEnumerator UpdateNetworkState(AssetBundleProviderInput _input, AssetBundleManager _assetBundleManager)
         {
 			int bundleCount = _input.AssetBundles.Count;
+			ProviderResult = new AssetBundleProviderResult();
 			if (bundleCount == 0)
 			{
 				// send fail
