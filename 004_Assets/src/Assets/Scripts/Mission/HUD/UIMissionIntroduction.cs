@@ -66,6 +66,7 @@ namespace Assets.Scripts.Mission.HUD
         /// </summary>
         public void Init()
         {           
+            m_missionIntroductionBehaviour = UIScreenWidgetManager.Instance.GetBehaviour(ScreenWidgetType, m_missionIntroductionBehaviour);
             m_missionIntroductionBehaviour.Visible = false;
             m_listener = m_missionIntroductionBehaviour.GameObject.AddComponent<AnimationEventListener>();
             m_listener.AddListener(OnAnimationEvent);
