@@ -37,6 +37,7 @@ namespace Assets.Scripts.Mission.HUD
         protected override void Init()
         {
             m_movementBehaviour = new UIMovementBehaviour();
+            m_movementBehaviour = UIScreenWidgetManager.Instance.GetBehaviour(ScreenWidgetType, m_movementBehaviour);
             m_movementBehaviour.controls.flee.ButtonComponent.onClick.AddListener(OnTapChangeMoveProfile);
             m_movementBehaviour.controls.Walk_Normal.ButtonComponent.onClick.AddListener(OnTapChangeMoveProfile);
             m_movementBehaviour.controls.Run_Normal.ButtonComponent.onClick.AddListener(OnTapChangeMoveProfile);
