@@ -46,6 +46,7 @@ public class SmallSkillWheelDistributor : MonoBehaviour
 		{
 			if ( assassinChanger.NewAssassin != null )
 			{
+				m_currentSkillwheel = assassinChanger.NewAssassin.skillWheel;
 				if ( assassinChanger.NewAssassin.m_eClassType == EAssassinClassType.EAssassinClassType_Aguila )
 				{
 					Assassin_Aguila aguila = ( Assassin_Aguila )assassinChanger.NewAssassin;
