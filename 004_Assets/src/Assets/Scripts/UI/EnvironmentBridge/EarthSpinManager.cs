@@ -166,6 +166,7 @@ namespace Assets.Scripts.UI.EnvironmentBridge
         public void MoveToNextPin()
         {
             m_transitions[0].Transition(m_earthLookAt.position, m_earth.position);
+            m_transitions[1].Transition(m_earthLookAt.position, m_earthPins[m_current].CorrespondingTab.LookAtVector);
             m_transitions[2].Transition(m_earth.position, m_uiPins[m_current].transform.position, 3.5f);
 
             if (m_uiCamera == null)
