@@ -52,6 +52,8 @@ public class EraSelectionData : MonoBehaviour {
 
 	void Awake () {
         m_navigation = GetComponent<EraSelectionNavigation>();
+        if (m_navigation != null)
+            m_navigation.GetInitialized(m_tabList);
         Assets.Scripts.UI.ScreenManager.UIScreen screen = GetComponent<Assets.Scripts.UI.ScreenManager.UIScreen>();
         if (screen != null)
             screen.OnActivate += OnScreenEnter;

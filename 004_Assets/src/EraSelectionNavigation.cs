@@ -13,6 +13,7 @@ public class EraSelectionNavigation : MonoBehaviour
     #endregion
 
     public void GetInitialized(List<Assets.Scripts.UI.EraSelectionTab> _tabList) {
+        m_tabList = _tabList;
 	}
 
     Transform m_earthLookAt;

@@ -125,5 +125,23 @@ namespace Acier.Tests.Screens
             Call(_cb => profile.EndMission(new MissionResult(), profile.MissionTicket.Value, true, _cb));
             Assert.Empty(profile.UserProfile.missions.missions);
         }
+
+        [Fact]
+        public void TheEraNavigationKeepsOnlyTheTabsOfTheLastEntryOfTheEraScreen()
+        {
+            // an era screen with its navigation, entered twice: the tabs of the first entry go
+            GameObject parent = new GameObject("EraScreenParent");
+            parent.SetActive(false);
+            GameObject screen = UnityEngine.Object.Instantiate(UnityEngine.Resources.Load<GameObject>("UI/Screens/UIMissionsGlobeScreen"), parent.transform);
+            EraSelectionNavigation navigation = screen.AddComponent<EraSelectionNavigation>();
+            parent.SetActive(true);
+            screen.GetComponent<UIScreen>().Activate();
+            screen.GetComponent<UIScreen>().Activate();
+            PlayerLoop.RunFrame();
+
+            System.Collections.Generic.List<Assets.Scripts.UI.EraSelectionTab> tabs = (System.Collections.Generic.List<Assets.Scripts.UI.EraSelectionTab>)typeof(EraSelectionNavigation)
+                .GetField("m_tabList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(navigation);
+            Assert.Equal("EraTab_Italy", Assert.Single(tabs).name);
+        }
     }
 }
