@@ -32,7 +32,10 @@ namespace FensaZa.AssetBundles
 
 			m_bundleLoadEnum = m_Info == null ? null : m_Info.LoadAsync();
 			m_loadAssetEnum = m_Info == null || m_Info.Bundle == null ? null : m_Info.Bundle.LoadAssetAsync(m_Name, typeof(T));
-			WaitHandle.Set();
+			if (IsCompleted)
+				WaitHandle.Set();
+			else
+				m_loadAssetEnum.completed += _request => WaitHandle.Set();
 		}
 
 		/// <summary>True when the asset can't be had: its bundle isn't here or doesn't hold it.</summary>
