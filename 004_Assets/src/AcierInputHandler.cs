@@ -405,6 +405,10 @@ public class AcierInputHandler : InputHandler
                 break;
             case TouchPhase.Moved:
             case TouchPhase.Stationary:
+                if (touch.Phase == TouchPhase.Moved)
+                {
+                    touch.state = TouchInternal.ETouchState.Drag;
+                }
                 DispatchTouch(new TouchEvent(InputEvent.InputPhase.Updated, touch.position, fingerId));
                 break;
             case TouchPhase.Ended:

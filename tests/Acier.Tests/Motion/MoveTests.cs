@@ -32,5 +32,24 @@ namespace Acier.Tests.Motion
             Assert.True(Vector3.Distance(target, player.transform.position) < 0.05f, "player at " + player.transform.position);
             Assert.Null(tasks.CurrentTask(AnimationTaskManager.ELayer.Base));
         }
+
+        [Fact]
+        public void AQuickSwipeIsADragAndNoTap()
+        {
+            GameObject player = LogicMain.Player;
+            AnimationTaskManager tasks = player.GetComponent<AnimationController>().AnimationTasks(AnimationTaskManager.ELayer.Base);
+            Vector2 from = Camera.main.WorldToScreenPoint(player.transform.position + new Vector3(-4.0f, 0.0f, 4.0f));
+            Vector2 to = Camera.main.WorldToScreenPoint(player.transform.position + new Vector3(6.0f, 0.0f, 4.0f));
+
+            Input.SetTouches(new Touch { fingerId = 0, position = from, phase = TouchPhase.Began, tapCount = 1 });
+            PlayerLoop.RunFrame(PlayerLoop.FrameStep);
+            Input.SetTouches(new Touch { fingerId = 0, position = to, phase = TouchPhase.Moved, tapCount = 1 });
+            PlayerLoop.RunFrame(PlayerLoop.FrameStep);
+            Input.SetTouches(new Touch { fingerId = 0, position = to, phase = TouchPhase.Ended, tapCount = 1 });
+            PlayerLoop.RunFrame(PlayerLoop.FrameStep);
+
+            Assert.Null(tasks.CurrentTask(AnimationTaskManager.ELayer.Base));
+            Assert.Equal(new Vector3(12.5f, 0.0f, -40.0f), player.transform.position);
+        }
     }
 }
