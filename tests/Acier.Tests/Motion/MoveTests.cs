@@ -1,5 +1,8 @@
+using System.Collections.Generic;
 using Assets.Scripts.Animation;
 using Assets.Scripts.Mission;
+using Assets.Scripts.Mission.Motion;
+using SolraDor.Messenger;
 using UnityEngine;
 using Xunit;
 
@@ -50,6 +53,22 @@ namespace Acier.Tests.Motion
 
             Assert.Null(tasks.CurrentTask(AnimationTaskManager.ELayer.Base));
             Assert.Equal(new Vector3(12.5f, 0.0f, -40.0f), player.transform.position);
+        }
+
+        [Fact]
+        public void TheGamepadsVelocityIsSentAsAMoveIntent()
+        {
+            var moves = new List<IntentPlayerMove>();
+            Messenger.EventCallback<IntentPlayerMove> onMove = moves.Add;
+            Messenger.Instance.AddListener(onMove);
+            LogicMain.Player.AddComponent<AiMotionComponent>().TotalVelocity = new Vector3(3.0f, 0.0f, 0.0f);
+
+            PlayerLoop.RunFrame(PlayerLoop.FrameStep);
+            Messenger.Instance.RemoveListener(onMove);
+
+            Assert.Single(moves);
+            Assert.Equal(3.0f, moves[0].SpeedFactor);
+            Assert.True(moves[0].Velocity.x > 0.0f, "velocity " + moves[0].Velocity);
         }
     }
 }

@@ -346,6 +346,7 @@ namespace SolraDor.Acier
                             }
                         }
                     }
+                    Move(velocity, speedFactor, DispatcherType.Gamepad);
                 }
             }
 
