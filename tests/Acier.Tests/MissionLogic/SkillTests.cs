@@ -88,6 +88,24 @@ namespace Acier.Tests.MissionLogic
         }
 
         [Fact]
+        public void TheLogicInterfaceTellsTheSkillsOwnCoolDown()
+        {
+            var logic = new Assets.Scripts.Mission.Logic.Components.LogicInterface();
+            m_player.Skills.AddSkill(Intimidation);
+            // used a turn into the mission, its activity ends at the next turn
+            PlayerLoop.RunFrame(LogicMain.TurnDuration);
+            LogicMain.UpdateFrame(LogicMain.TurnDuration);
+            Assert.True(m_player.Skills.Trigger(Intimidation, null));
+            PlayerLoop.RunFrame(LogicMain.TurnDuration);
+            LogicMain.UpdateFrame(LogicMain.TurnDuration);
+            logic.DoFrameUpdate(0f);
+
+            Assets.Scripts.Mission.Logic.Components.ISkillComponent skill = m_player.Skills.GetSkill(Intimidation);
+            Assert.Equal(skill.CoolDownEnd, logic.GetCoolDownEnd(Intimidation));
+            Assert.Equal(skill.InCooldown, logic.GetIsCoolingDown(Intimidation));
+        }
+
+        [Fact]
         public void ASkillNotCarriedWithoutARuleOrInUseIsRefused()
         {
             Enum<SkillTypes> camouflage = new Enum<SkillTypes>(SkillTypes.Camouflage);

@@ -461,7 +461,8 @@ namespace Assets.Scripts.Mission.Logic.Components
 
         public int GetCoolDownEnd(Enum<SkillTypes> _type)
         {
-            return GetActivityEnd(_type);
+            ISkillComponent skill = PlayerSkills != null ? PlayerSkills.GetSkill(_type) : null;
+            return skill != null ? skill.CoolDownEnd : 0;
         }
 
         public int GetCoolDownDuration(Enum<SkillTypes> _type)
