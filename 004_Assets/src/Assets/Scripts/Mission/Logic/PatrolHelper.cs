@@ -69,7 +69,7 @@ namespace Assets.Scripts.Mission.Logic
 
             var remainingDistance = _character.RemainingDistanceToTarget();
             
-            if (_forcePathRecalculation || nextWaypoint != _targetApproacher.FollowPath.Target || remainingDistance >= MaxRemainingDistanceToRecalculateSqr && _character.MovementComponent.Velocity.sqrMagnitude <= MinVelocityToRecalculateSqr)
+            if (_forcePathRecalculation || nextWaypoint != _targetApproacher.FollowPath.Destination || remainingDistance >= MaxRemainingDistanceToRecalculateSqr && _character.MovementComponent.Velocity.sqrMagnitude <= MinVelocityToRecalculateSqr)
             {
                 RestartTargetApproacher(_character, _targetApproacher, nextWaypoint, MovementSpeedUtil.MovementSpeedToFloat(_character.MovementComponent.CurrentSpeed.MovementSpeed));
             }

@@ -18,9 +18,13 @@ namespace Assets.Scripts.Mission.Motion
             /// <summary> How near the point the approacher stops. </summary>
             public float Approach { set; get; }
 
+            /// <summary> The point the following was restarted for; <see cref="Target"/> may lead to it in a curve. </summary>
+            public Vector3 Destination { private set; get; }
+
             /// <summary> Follows a new point. </summary>
             public void Restart(Vector3 _target)
             {
+                Destination = _target;
                 Target = _target;
             }
         }
