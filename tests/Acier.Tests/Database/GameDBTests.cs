@@ -49,17 +49,15 @@ namespace Acier.Tests.Database
             Assert.Null(db.GetEntry(new GameID("quality_iphone")));
         }
 
-        [Fact]
-        public void TheGameDefinitionReadsItsEnemySettings()
+        /// <summary>Runs the test on a folder that holds only the given database file.</summary>
+        private static void WithDatabase(string _file, string _xml, Action<string> _test)
         {
             string dir = Path.Combine(Path.GetTempPath(), "acier-db-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(dir);
-            File.WriteAllText(dir + "core.database", "<Database><Entry Class=\"GameDefinition\" GameID=\"game\"><Status>Production</Status><Name>Game</Name><Enemy_ChaseSpeedFactor>1.5</Enemy_ChaseSpeedFactor><Enemy_SearchSweepAngle>90</Enemy_SearchSweepAngle></Entry></Database>");
+            File.WriteAllText(dir + _file, _xml);
             try
             {
-                GameData.GameDefinition game = new GameDB(dir, AssetBundleInfo.EQuality.High).GetDef<GameData.GameDefinition>(new GameID("game"));
-                Assert.Equal(1.5f, game.EnemyChaseSpeedFactor);
-                Assert.Equal(90f, game.EnemySearchSweepAngle);
+                _test(dir);
             }
             finally
             {
@@ -68,19 +66,21 @@ namespace Acier.Tests.Database
         }
 
         [Fact]
+        public void TheGameDefinitionReadsItsEnemySettings()
+        {
+            WithDatabase("core.database", "<Database><Entry Class=\"GameDefinition\" GameID=\"game\"><Status>Production</Status><Name>Game</Name><Enemy_ChaseSpeedFactor>1.5</Enemy_ChaseSpeedFactor><Enemy_SearchSweepAngle>90</Enemy_SearchSweepAngle></Entry></Database>", _dir =>
+            {
+                GameData.GameDefinition game = new GameDB(_dir, AssetBundleInfo.EQuality.High).GetDef<GameData.GameDefinition>(new GameID("game"));
+                Assert.Equal(1.5f, game.EnemyChaseSpeedFactor);
+                Assert.Equal(90f, game.EnemySearchSweepAngle);
+            });
+        }
+
+        [Fact]
         public void AnEntryWithoutGameIDIsRefused()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "acier-db-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(dir + "lod.database", "<Database><Entry Class=\"ColorDef\"><Status>Production</Status></Entry></Database>");
-            try
-            {
-                Assert.Throws<UnsupportedModuleException>(() => new GameDB(dir, AssetBundleInfo.EQuality.Medium));
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
-            }
+            WithDatabase("lod.database", "<Database><Entry Class=\"ColorDef\"><Status>Production</Status></Entry></Database>", _dir =>
+                Assert.Throws<UnsupportedModuleException>(() => new GameDB(_dir, AssetBundleInfo.EQuality.Medium)));
         }
     }
 }
