@@ -22,7 +22,7 @@ namespace Acier.Tests.MissionLogic
     public sealed class SkillTests : IDisposable
     {
         /// <summary>
-        /// A game database with the intimidation skill and its rule, the skill's name being its id.
+        /// A game database with the intimidation skill, of rank 2, and its rule, the skill's name being its id.
         /// </summary>
         const string Database = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <Database>
@@ -36,6 +36,14 @@ namespace Acier.Tests.MissionLogic
     <Type>Intimidation_01</Type>
     <BaseSkillType>Intimidation_01</BaseSkillType>
     <RuleType>IntimidationRule</RuleType>
+    <Categories>None</Categories>
+    <ActivationType>None</ActivationType>
+    <Priority>0</Priority>
+    <Blocking>true</Blocking>
+    <Abortable>false</Abortable>
+    <ForceSkillWheel>false</ForceSkillWheel>
+    <Rank>2</Rank>
+    <MaxRank>5</MaxRank>
   </Entry>
 </Database>";
 
@@ -74,6 +82,7 @@ namespace Acier.Tests.MissionLogic
         public void ACarriedSkillIsUsedThroughItsRuleUntilItsEffectsAreOver()
         {
             m_player.Skills.AddSkill(Intimidation);
+            Assert.Equal(2, m_player.Skills.GetSkillRank(Intimidation));
 
             Assert.True(m_player.Skills.Trigger(Intimidation, null));
             Assert.Equal(ESkillState.Active, m_player.Skills.GetState(Intimidation));

@@ -111,6 +111,8 @@ namespace Assets.Scripts.Mission.Definitions
 				m_DataSerializer.Serialize(_s, ref m_Blocking);
 				m_DataSerializer.Serialize(_s, ref m_Abortable);
 				m_DataSerializer.Serialize(_s, ref m_ForceSkillWheel);
+				m_DataSerializer.Serialize(_s, ref m_Rank);
+				m_DataSerializer.Serialize(_s, ref m_MaxRank);
 			}
 			#endregion Serialization
 
