@@ -1120,7 +1120,8 @@ namespace Assets.Scripts.Audio
             handle.Play(_loop, null, _delay);
             if (handle.IsPlaying)
             {
-                m_mixStateManager.Start(new MixGroupCarrier(_mixState));
+                handle.MixState = new MixGroupCarrier(_mixState);
+                m_mixStateManager.Start(handle.MixState);
                 if (handle.OnScheduledPlay != null)
                 {
                     handle.OnScheduledPlay.Invoke(handle.CurrentSound);
@@ -1268,6 +1269,11 @@ namespace Assets.Scripts.Audio
                     clip.Playing = null;
                 }
             }
+            if (_playing.AudioHandle != null && _playing.AudioHandle.MixState != null)
+            {
+                m_mixStateManager.Stop(_playing.AudioHandle.MixState);
+                _playing.AudioHandle.MixState = null;
+            }
             m_playing.Remove(_playing);
         }
 
@@ -1340,6 +1346,9 @@ namespace Assets.Scripts.Audio
             }
 
             public SRawSoundLoadDef CurrentSound { get; private set; }
+
+            /// <summary> The mix state this handle's playback ducks, stopped when the playback ends. </summary>
+            public IMixGroupCarrier MixState { get; set; }
 
             public IVolumeFader VolumeFader
             {
