@@ -440,6 +440,7 @@ public partial class AnimatorStateMachineStatic
           bool _includeName)
         {
             this.m_StateMachine = _stateMachine;
+            this.ParentStateMachine = _parent;
             this.m_Transitions = new BBList<AnimatorStateMachineStatic.Transition>();
             this.Serialize(_s, _includeName);
         }
@@ -500,6 +501,7 @@ public partial class AnimatorStateMachineStatic
           bool _includeName)
         {
             this.m_StateMachine = _stateMachine;
+            this.ParentStateMachine = _parent;
             this.m_StateMachines = new BBList<AnimatorStateMachineStatic.StateMachine>();
             this.m_States = new BBList<AnimatorStateMachineStatic.State>();
             this.Serialize(_s, _includeName);
