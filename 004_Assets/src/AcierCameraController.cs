@@ -412,7 +412,7 @@ public class AcierCameraController : CameraController
             if (this.m_raycastTargetDistance < this.m_raycastDistance
                 && wallCollision)
             {
-                Vector3 flat_camera_front = new Vector3(0.0f, 0.0f, 0.0f);
+                Vector3 flat_camera_front = this.m_camera.transform.forward;
 
                 Vector3 newCameraPos
                     = -(flat_camera_front.normalized * this.m_raycastCurrentLength);
@@ -422,6 +422,9 @@ public class AcierCameraController : CameraController
 
                 this.LastCameraFrustum
                     = GeometryUtility.CalculateFrustumPlanes(this.m_camera);
+
+                this.m_lastFrustumSegment
+                    = this.m_ray.origin - this.m_camera.transform.position;
 
                 Vector3 rayIntersection;
                 float rayIntersectionDistance;
@@ -438,11 +441,14 @@ public class AcierCameraController : CameraController
                 else
                 {
                     this.LastCameraPosition
-                        = newCameraPos;
+                        = this.m_ray.origin + newCameraPos;
                 }
 
                 this.m_camera.transform.position
                     = this.LastCameraPosition;
+
+                this.m_lastTarget
+                    = this.m_ray.origin;
 
                 this.m_camera.transform.LookAt(this.m_lastTarget);
             }
